@@ -1,0 +1,321 @@
+/*
+ * Builds a flat button from a UserControl with one child Label docked to fill it. The label
+ * carries the visible text, image, flat style, alignment and colour, and the control's public
+ * properties read and write the label directly. Mouse events from both the control and the label
+ * go to the same Btn_ handlers, which recolour the label. A click on the label is raised as the
+ * control's own Click. Init touches lb, so it must run after InitializeComponent has created the
+ * label.
+ */
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.ComponentModel;
+
+namespace WelteLor.Controls
+{
+    [DefaultEvent("Click")]
+    public class JY1Button : UserControl
+    {
+        /// <summary>
+        /// Resting colour: mouse-up outside the control and re-enabling both restore it.
+        /// </summary>
+        private Color m_backColor = Color.FromArgb(0, 181, 227);
+        private Color m_backColorMouseEnter = Color.FromArgb(0, 161, 227);
+        private Color m_backColorMouseDown = Color.FromArgb(0, 141, 227);
+        private String m_Text = "";
+        private IContainer components = null;
+        private Label lb;
+        public JY1Button()
+        {
+            // Must come first; it creates lb, which Init uses.
+            InitializeComponent();
+
+            // Repaints the whole control whenever it is resized.
+            ResizeRedraw = true;
+            Init();
+        }
+        public JY1Button(IContainer container)
+            : this()
+        {
+            container.Add(this);
+            // Init has already run through this(); running it again only reassigns the same fixed
+            // values.
+            Init();
+        }
+        private void Init()
+        {
+            this.BackColor = Color.FromArgb(0, 181, 227);
+
+            // The label fills the control, so the label's colour is the colour the user sees.
+            lb.BackColor = m_backColor;
+            lb.ForeColor = Color.White;
+            lb.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+
+            // The default image comes from the project resources and sits on the right of the
+            // label.
+            Image img = Properties.Resources.Next;
+            this.Image = img;
+            this.FlatStyle = FlatStyle.Flat;
+            this.ImageAlign = ContentAlignment.MiddleRight;
+            lb.Left = 0;
+            lb.Width = this.Width ;
+        }
+
+        [DefaultValue("")]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        [Browsable(true)]
+        public override string Text
+        {
+            get
+            {
+                return lb.Text;
+            }
+            set
+            {
+                m_Text = value;
+                lb.Text = value;
+            }
+        }
+        /// <summary>
+        /// FlatStyle, Image and ImageAlign keep no copy of their own; they pass straight through to
+        /// the label.
+        /// </summary>
+        [Browsable(true)]
+        public FlatStyle FlatStyle
+        {
+            get{return this.lb.FlatStyle;}
+            set{this.lb.FlatStyle = value;}
+        }
+        [Browsable(true)]
+        public Image Image
+        {
+            get { return this.lb.Image; }
+            set { this.lb.Image = value; }
+        }
+        [Browsable(true)]
+        public ContentAlignment ImageAlign
+        {
+            get { return this.lb.ImageAlign; }
+            set { this.lb.ImageAlign = value; }
+        }
+
+        /// <summary>
+        /// Always reports true and ignores any value assigned to it.
+        /// </summary>
+        [Browsable(false)]
+        [DefaultValue(false)]
+        public override bool AutoSize
+        {
+            get { return true; }
+            set { }
+        }
+        [Localizable(true)]
+        [DefaultValue(ContentAlignment.MiddleCenter)]
+        public ContentAlignment TextAlign
+        {
+            get { return lb.TextAlign; }
+            set
+            {
+                lb.TextAlign = value;
+            }
+        }
+
+
+        /// <summary>
+        /// Hidden from the property grid; BtnBackColor takes its place for the visible colour.
+        /// </summary>
+        [Browsable(false)]
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { base.BackColor = value; }
+        }
+
+        /// <summary>
+        /// The setter recolours the label at once and also stores the value that mouse-up and
+        /// re-enabling restore.
+        /// </summary>
+        [Category("外观")]
+        [Browsable(true)]
+        [Description("组件的背景色\r\n替代原来BackColor属性")]
+        public Color BtnBackColor
+        {
+            get { return this.m_backColor; }
+            set { this.m_backColor = value; 
+                this.lb.BackColor=value;
+                
+            }
+        }
+        [Category("外观")]
+        [Browsable(true)]
+        [Description("鼠标在组件上时,组件的背景色,如果和 BtnBackColor一致则不使用此背景色")]
+        [DefaultValue(null)]
+        public Color BtnBackColorMouseEnter
+        {
+            get { return this.m_backColorMouseEnter; }
+            set { this.m_backColorMouseEnter = value; }
+        }
+        [Category("外观")]
+        [Browsable(true)]
+        [Description("鼠标按下组件时,组件的背景色")]
+        [DefaultValue(null)]
+        public Color BtnBackColorMouseDown
+        {
+            get { return this.m_backColorMouseDown; }
+            set { this.m_backColorMouseDown = value; }
+        }
+
+
+        #region 鼠标进出及单击事件
+        /// <summary>
+        /// Hover and leave use fixed greys (166,166,166) and (211,211,211) rather than the Btn
+        /// colour properties.
+        /// </summary>
+        private void Btn_MouseEnter(object sender, EventArgs e)
+        {
+            this.lb.BackColor=Color.FromArgb(166,166,166);
+        }
+        private void Btn_MouseLeave(object sender, EventArgs e)
+        {
+            this.lb.BackColor = Color.FromArgb(211, 211, 211);
+        }
+        private void Btn_MouseDown(object sender, EventArgs e)
+        {
+            this.lb.BackColor = GetBackColorForMouseDown();
+        }
+        private void Btn_MouseUp(object sender, EventArgs e)
+        {
+            
+            //判断鼠标是否在该组件上.如果在,则显示鼠标进入后的颜色
+            if (this.RectangleToScreen(this.ClientRectangle).Contains(Control.MousePosition))
+            {
+                this.lb.BackColor = GetBackColorForMouseEnter();
+            }
+            else
+            {
+                this.lb.BackColor = m_backColor;
+            }
+        }
+
+        /// <summary>
+        /// Enabled uses the stored colour and a 9-point font, and disabled uses light grey and 8
+        /// points. A new Font is created each time.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            if (this.Enabled)
+            {
+                this.lb.BackColor=m_backColor;
+                this.lb.Font = new Font("微软雅黑", 9);
+            }
+            else
+            {
+                this.lb.BackColor = Color.FromArgb(211, 211, 211);
+                this.lb.Font = new Font("微软雅黑", 8);
+            }
+                // Calling the base raises EnabledChanged after the label has been restyled.
+                base.OnEnabledChanged(e);
+            this.lb.Invalidate();
+        }
+
+        private Color GetBackColorForMouseEnter()
+        {
+            return Color.FromArgb(166, 166, 166);
+        }
+        private Color GetBackColorForMouseDown()
+        {
+            return m_backColorMouseDown;
+        }
+        #endregion
+
+        #region 将 label 上的事件转换为 此组件的事件
+        /// <summary>
+        /// Clicks land on the covering label, so the label's clicks are forwarded to raise this
+        /// control's Click, which is its default event.
+        /// </summary>
+        private void lb_Click(object sender, EventArgs e)
+        {
+            this.OnClick(e);
+        }
+        #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+        }
+
+		#region 组件设计器生成的代码
+		/// <summary>
+		/// 设计器支持所需的方法 - 不要删除或修改
+		/// 使用代码编辑器修改此方法的内容。
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.lb = new System.Windows.Forms.Label();
+			this.SuspendLayout();
+			// 
+			// lb
+			// 
+			this.lb.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(219)))), ((int)(((byte)(166)))), ((int)(((byte)(109)))));
+			this.lb.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.lb.Font = new System.Drawing.Font("微软雅黑", 8F);
+			this.lb.ForeColor = System.Drawing.Color.White;
+			this.lb.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.lb.Location = new System.Drawing.Point(0, 0);
+			this.lb.Name = "lb";
+			this.lb.Size = new System.Drawing.Size(273, 40);
+			this.lb.TabIndex = 0;
+			this.lb.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lb.Click += new System.EventHandler(this.lb_Click);
+			this.lb.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lb_MouseDown);
+			this.lb.MouseEnter += new System.EventHandler(this.lb_MouseEnter);
+			this.lb.MouseLeave += new System.EventHandler(this.lb_MouseLeave);
+			this.lb.MouseUp += new System.Windows.Forms.MouseEventHandler(this.lb_MouseUp);
+			// 
+			// JY1Button
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Controls.Add(this.lb);
+			this.Name = "JY1Button";
+			this.Size = new System.Drawing.Size(273, 40);
+			this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Btn_MouseDown);
+			this.MouseEnter += new System.EventHandler(this.Btn_MouseEnter);
+			this.MouseLeave += new System.EventHandler(this.Btn_MouseLeave);
+			this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Btn_MouseUp);
+			this.ResumeLayout(false);
+		}
+		#endregion
+
+		/// <summary>
+		/// lb 鼠标按下
+		/// </summary>
+		private void lb_MouseDown(object o, System.Windows.Forms.MouseEventArgs e)
+		{
+			// The docked label covers the control, so these four forwarders are how mouse input
+			// reaches the Btn_ handlers.
+			Btn_MouseDown(o,e);
+		}
+		/// <summary>
+		/// lb 鼠标松开
+		/// </summary>
+		private void lb_MouseUp(object o, System.Windows.Forms.MouseEventArgs e)
+		{
+			Btn_MouseUp(o,e);
+		}
+		/// <summary>
+		/// lb 鼠标进入
+		/// </summary>
+		private void lb_MouseEnter(object o, System.EventArgs e)
+		{
+			Btn_MouseEnter(o,e);
+		}
+		/// <summary>
+		/// lb 鼠标离开
+		/// </summary>
+		private void lb_MouseLeave(object o, System.EventArgs e)
+		{
+			Btn_MouseLeave(o,e);
+		}
+    }
+}

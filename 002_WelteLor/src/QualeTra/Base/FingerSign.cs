@@ -1,0 +1,188 @@
+/*
+ * Loads stored fingerprint templates from a DataTable into a fingerprint engine control, then
+ * handles its capture events. It shows each received image in the PictureBox, writes status text
+ * to the Label and, when a capture matches a template, records and announces the matching user ID.
+ * The constructor fills the engine and m_strUserIDList in step, one ID per template added. The
+ * capture handler relies on that order to turn the engine's match number into an ID. Capture
+ * starts in the constructor and ends with CaptureClose.
+ */
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using AxZKFPEngXControl;
+
+namespace QualeTra.Base
+{
+    /// <summary>
+    /// Signature of FingerSigned handlers; the event args carry the matched user ID.
+    /// </summary>
+    public delegate void FingerSignEventHandler(object sender, FingerSignEventArgs e);
+
+    class FingerSign
+    {
+        private AxZKFPEngX m_zwFinger;
+        private PictureBox m_pbImage;
+        private Label m_lbResult;
+        /// <summary>
+        /// Source of templates; each row supplies an ID column and two template columns, whose
+        /// names are passed to the constructor.
+        /// </summary>
+        private DataTable m_dtInputData;
+        private string m_strColName_ID;
+        private string m_strColName_ZW1;
+        private string m_strColName_ZW2;
+
+        public event FingerSignEventHandler FingerSigned;
+
+        /// <summary>
+        /// One entry per template added to the engine, in the same order, so a user with two
+        /// templates appears twice; entry n-1 belongs to engine match number n.
+        /// </summary>
+        List<string> m_strUserIDList = new List<string>();
+        /// <summary>
+        /// Last matched ID; a failed or unmatched capture leaves the previous value in place.
+        /// </summary>
+        private string m_strSignUserID;
+        public string StrSignUserID
+        {
+            get { return m_strSignUserID; }
+        }
+
+        public FingerSign(PictureBox pbImage, Label lbResult, DataTable dtInput, string strIDColName, string strZW1ColName, string strZW2ColName)
+        {
+            m_pbImage = pbImage;
+            m_lbResult = lbResult;
+            m_dtInputData = dtInput;
+            m_strColName_ID = strIDColName;
+            m_strColName_ZW1 = strZW1ColName;
+            m_strColName_ZW2 = strZW2ColName;
+            try
+            {
+                m_zwFinger = new AxZKFPEngX();
+                m_zwFinger.OnFingerTouching += new EventHandler(m_zwFinger_OnFingerTouching);
+                m_zwFinger.OnFingerLeaving += new EventHandler(m_zwFinger_OnFingerLeaving);
+                m_zwFinger.OnCapture += new System.EventHandler<AxZKFPEngXControl.IZKFPEngXEvents_OnCaptureEvent>(m_zwFinger_OnCapture);
+                m_zwFinger.OnImageReceived += new System.EventHandler<AxZKFPEngXControl.IZKFPEngXEvents_OnImageReceivedEvent>(m_zwFinger_OnImageReceived);
+                m_zwFinger.OnFeatureInfo += new System.EventHandler<AxZKFPEngXControl.IZKFPEngXEvents_OnFeatureInfoEvent>(m_zwFinger_OnFeatureInfo);
+
+
+                m_zwFinger.EncodingSize = 400;
+                m_zwFinger.SensorIndex = 0;
+                m_zwFinger.FPEngineVersion = "10";
+                m_zwFinger.IsRegister = false;
+                m_zwFinger.EnrollCount = int.Parse("3");
+                m_zwFinger.Threshold = 50;
+                m_zwFinger.SensorIndex = 0;
+                m_zwFinger.BeginCapture();
+
+                // With a null table nothing is loaded, so the ID list stays empty.
+                if (m_dtInputData != null)
+                {
+                    for (int iRow = 0; iRow < m_dtInputData.Rows.Count; iRow++)
+                    {
+                        // Trim and the empty-string tests below skip blank cells; a DBNull cell
+                        // also yields an empty string from ToString.
+                        string strZW1 = m_dtInputData.Rows[iRow][m_strColName_ZW1].ToString().Trim();
+                        string strZW2 = m_dtInputData.Rows[iRow][m_strColName_ZW2].ToString().Trim();
+                        if (strZW1 != "")
+                        {
+                            string strBase16 = CBase64Manager.Base64DecodeStr(strZW1);
+                            m_zwFinger.AddRegTemplateStrToFPEngine(strBase16);
+                            // The ID is added right after its template so list position and engine
+                            // order stay in step; e.g. row A with both templates and row B with
+                            // only the second give [A, A, B].
+                            m_strUserIDList.Add(m_dtInputData.Rows[iRow][m_strColName_ID].ToString().Trim());
+                        }
+                        if (strZW2 != "")
+                        {
+                            string strBase16 = CBase64Manager.Base64DecodeStr(strZW2);
+                            m_zwFinger.AddRegTemplateStrToFPEngine(strBase16);
+                            m_strUserIDList.Add(m_dtInputData.Rows[iRow][m_strColName_ID].ToString().Trim());
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+
+            }
+        }
+        private void m_zwFinger_OnImageReceived(object sender, IZKFPEngXEvents_OnImageReceivedEvent e)
+        {
+            // Converts the engine's current image data to a Base64 bitmap string, decodes it to
+            // bytes and loads them as the picture box image.
+            string strBase64 = m_zwFinger.GetBase64BitmapFromImageData(m_zwFinger.ImageData);
+            m_pbImage.Image = Image.FromStream(new MemoryStream(Convert.FromBase64String(strBase64)));
+        }
+        public void CaptureClose()
+        {
+            // The engine is created only in the constructor, so once it is cancelled and disposed
+            // here this instance cannot capture again.
+            m_dtInputData = null; m_zwFinger.CancelCapture();
+            m_zwFinger.Dispose();
+        }
+        private void m_zwFinger_OnFingerTouching(object sender, EventArgs e)
+        {
+            // Touching and leaving only reset colour and text, clearing any earlier red result.
+            m_lbResult.ForeColor = System.Drawing.SystemColors.ControlText;
+            m_lbResult.Text = "Ö¸ÎÆÊäÈëÖÐ£¢£¢£¢";
+        }
+        private void m_zwFinger_OnFingerLeaving(object sender, EventArgs e)
+        {
+            m_lbResult.ForeColor = System.Drawing.SystemColors.ControlText;
+            m_lbResult.Text = "";
+        }
+        private void m_zwFinger_OnCapture(object sender, IZKFPEngXEvents_OnCaptureEvent e)
+        {
+            // FlagClass.m_bFPFlag is true while the capture is handled and afterwards holds
+            // whether the engine's TemplateLen is zero.
+            FlagClass.m_bFPFlag = true;
+            if (e.actionResult == false)
+            {
+                m_lbResult.ForeColor = System.Drawing.Color.Red;
+                m_lbResult.Text = "Ö¸ÎÆÊäÈëÁ÷³Ì³ö´í";
+            }
+            else
+            {
+                // Zero is treated as no match; any other value as a 1-based position, so with the
+                // list [A, A, B] a result of 3 gives B.
+                int index = m_zwFinger.IdentificationInFPEngine();
+                if (index != 0)
+                {
+                    // The ID is stored before FingerSigned is raised so handlers can already read
+                    // StrSignUserID.
+                    m_strSignUserID = m_strUserIDList[index - 1];
+
+                    if (FingerSigned != null)
+                        FingerSigned(this, new FingerSignEventArgs(m_strUserIDList[index - 1]));
+                    m_lbResult.ForeColor = System.Drawing.SystemColors.ControlText;
+                    m_lbResult.Text = "Ö¸ÎÆÍ¨¹ý";
+                }
+                else
+                {
+                    m_lbResult.ForeColor = System.Drawing.Color.Red;
+                    m_lbResult.Text = "Ö¸ÎÆ¼ì²éÊ§°Ü";
+                }
+            }
+            FlagClass.m_bFPFlag = m_zwFinger.TemplateLen == 0;
+        }
+        private void m_zwFinger_OnFeatureInfo(object sender, IZKFPEngXEvents_OnFeatureInfoEvent e)
+        {
+            // Any nonzero quality value shows the red text; only zero gives the normal-colour
+            // text.
+            if (e.aQuality != 0)
+            {
+                m_lbResult.ForeColor = System.Drawing.Color.Red;
+                m_lbResult.Text = "Ö¸ºÛÖÊÁ¿½ÏÈõ£¬ÇëÖØ·Å";
+            }
+            else
+            {
+                m_lbResult.ForeColor = System.Drawing.SystemColors.ControlText;
+                m_lbResult.Text = "Ö¸ºÛÖÊÁ¿ÕýÈ·";
+            }
+        }
+    }
+}

@@ -1,0 +1,370 @@
+/*
+ * Lets the user set one product's price and its stock count, upper limit and lower limit, then
+ * saves them through BranchProductSetPresenter. The form hands itself to the presenter as the
+ * view, so the presenter can read and fill the four boxes through the string properties. Typing is
+ * filtered and length-capped as it happens. The OK button checks the required fields, converts the
+ * text to numbers, calls SumbitInfo and turns the returned code into a message.
+ */
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using WelteLor.Controls;
+using WelteLor.Presenter.Branch;
+using WelteLor.Message;
+
+namespace QualeTra.Forms
+{
+    public class BranchProductSetForm : Form, IBranchProductSetView
+    {
+        /// <summary>
+        /// Built in the constructor with this form as its view. AddOrUpdate copies the converted
+        /// inputs onto it before every submit.
+        /// </summary>
+        private BranchProductSetPresenter presenter;
+
+        public string ID
+        {
+            get { return m_strProID; }
+        }
+
+        public string Price 
+        { 
+            get { return tbMoney.Text; }
+            set { tbMoney.Text = value; }
+        }
+
+        public string InventoryCount
+        {
+            get { return tbCount.Text; }
+            set { tbCount.Text = value; }
+        }
+
+        public string InventoryMax
+        {
+            get { return tbMax.Text; }
+            set { tbMax.Text = value; }
+        }
+
+        public string InventoryMin
+        {
+            get { return tbMin.Text; }
+            set { tbMin.Text = value; }
+        }
+
+        public BranchProductSetForm(string strProID, string strProName)
+        {
+            // Runs first so the label and boxes exist before the caption is written and before the
+            // presenter receives the view.
+            InitializeComponent();
+            this.m_strProID = strProID;
+            lbDiscountUnit.Text = "当前品牌： " + strProName;
+            presenter = new BranchProductSetPresenter(this);
+        }
+
+        string m_strProID = "";
+
+        #region 取消
+        private void gbExit_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+        #endregion
+
+        #region 确定
+        private void gbtnOK_Click(object sender, EventArgs e)
+        {
+            // Only price and stock count are required here. An empty box shows a warning for 3000
+            // ms, takes the focus and stops the submit.
+            if (string.IsNullOrEmpty(tbMoney.Text))
+            {
+                AlertBox.Show("请填写产品价格", AlertBoxIcon.Warn, 3000);
+                tbMoney.Focus();
+                return;
+            }
+
+            if (string.IsNullOrEmpty(tbCount.Text))
+            {
+                AlertBox.Show("请填写产品库存数量", AlertBoxIcon.Warn, 3000);
+                tbCount.Focus();
+                return;
+            }
+
+            AddOrUpdate();
+        }
+        #endregion
+
+
+        #region 添加和修改菜品信息
+        private void AddOrUpdate()
+        {
+            presenter.ProductID = m_strProID;
+            presenter.Price = Convert.ToDecimal(tbMoney.Text);
+            presenter.InventoryCount = Convert.ToInt32(tbCount.Text);
+            presenter.InventoryMax = Convert.ToInt32(tbMax.Text);
+            presenter.InventoryMin = Convert.ToInt32(tbMin.Text);
+
+            int iResult = presenter.SumbitInfo();
+            // Codes 0 and 1 report a change or an addition and set DialogResult to OK, which
+            // closes a form opened with ShowDialog. Codes -1 and -2 report failure and leave the
+            // dialog open. Any other code shows nothing.
+            switch (iResult)
+            {
+                case 0:
+                    AlertBox.Show("修改成功", AlertBoxIcon.Succeed, 1000);
+                    this.DialogResult = System.Windows.Forms.DialogResult.OK;
+                    break;
+                case 1:
+                    AlertBox.Show("添加成功", AlertBoxIcon.Succeed, 1000);
+                    this.DialogResult = System.Windows.Forms.DialogResult.OK;
+                    break;
+                case -1:
+                    AlertBox.Show("修改失败", AlertBoxIcon.Error, 3000);
+                    break;
+                case -2:
+                    AlertBox.Show("添加失败", AlertBoxIcon.Error, 3000);
+                    break;
+            }   
+        }
+        #endregion
+
+        #region 文本框整数限制
+
+        private void tbMoney_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Lets through digits, backspace (char 8) and '.', and discards every other key by
+            // marking it handled. All four boxes share this handler.
+            if (!(Char.IsDigit(e.KeyChar)) && (e.KeyChar != 8) && e.KeyChar != '.')
+            {
+                e.Handled = true;
+            }
+        }
+
+        #endregion
+
+        #region 文本框小数限制
+
+        private void tbMoney_TextChanged(object sender, EventArgs e)
+        {
+            // Runs the length check on every text change. TextBox_KeyPress never reads its event
+            // argument, so the null passed here is not used.
+            TextBox_KeyPress(sender, null);
+        }
+
+        private void TextBox_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            TextBox textBox = sender as TextBox;
+
+            if (textBox == null || textBox.Text.Equals(""))
+            {
+                return;
+            }
+
+            #region 设置文本框输入长度
+            int _iTextBoxLength = 10;
+
+            if (sender == tbMoney)
+            {
+                _iTextBoxLength = GlobalClass.YSWS;
+            }
+
+            // Example with a limit of 10: an 11-character text is cut to its first 10 characters
+            // and the caret moves to the end. That assignment raises TextChanged again, and since
+            // 10 > 10 is false the check stops after one round.
+            if (textBox.Text.Length > _iTextBoxLength)
+            {
+                AlertBox.Show("当前最多只可输入" + _iTextBoxLength + "位整数", AlertBoxIcon.Warn, 2000);
+
+                textBox.Text = textBox.Text.Substring(0, _iTextBoxLength);
+                textBox.Select(textBox.Text.Length, 0);
+
+                return;
+            }
+            #endregion
+        }
+
+        #endregion
+
+        private System.ComponentModel.IContainer components = null;
+        private JY1Button gbExit;
+        private JY1Button gbtnOK;
+        private JYGroupBox gbInfo;
+        private JYLable lbDiscountUnit;
+        private JYTextBox tbMoney;
+        private JYLable label7;
+        private JYTextBox tbMin;
+        private JYLable label3;
+        private JYTextBox tbMax;
+        private JYLable label2;
+        private JYTextBox tbCount;
+        private JYLable label1;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.gbExit = new JY1Button();
+            this.gbtnOK = new JY1Button();
+            this.gbInfo = new JYGroupBox();
+            this.lbDiscountUnit = new JYLable();
+            this.tbMoney = new JYTextBox();
+            this.label7 = new JYLable();
+            this.tbMin = new JYTextBox();
+            this.label3 = new JYLable();
+            this.tbMax = new JYTextBox();
+            this.label2 = new JYLable();
+            this.tbCount = new JYTextBox();
+            this.label1 = new JYLable();
+            this.gbInfo.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // gbExit
+            // 
+            this.gbExit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.gbExit.Location = new System.Drawing.Point(292, 225);
+            this.gbExit.Name = "gbExit";
+            this.gbExit.Size = new System.Drawing.Size(80, 30);
+            this.gbExit.TabIndex = 2;
+            this.gbExit.Text = "取消";
+            this.gbExit.Click += new System.EventHandler(this.gbExit_Click);
+            // 
+            // gbtnOK
+            // 
+            this.gbtnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.gbtnOK.Location = new System.Drawing.Point(206, 225);
+            this.gbtnOK.Name = "gbtnOK";
+            this.gbtnOK.Size = new System.Drawing.Size(80, 30);
+            this.gbtnOK.TabIndex = 1;
+            this.gbtnOK.Text = "确定";
+            this.gbtnOK.Click += new System.EventHandler(this.gbtnOK_Click);
+            // 
+            // gbInfo
+            // 
+            this.gbInfo.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.gbInfo.Controls.Add(this.lbDiscountUnit);
+            this.gbInfo.Controls.Add(this.label7);
+            this.gbInfo.Controls.Add(this.tbMoney);
+            this.gbInfo.Controls.Add(this.label1);
+            this.gbInfo.Controls.Add(this.tbCount);
+            this.gbInfo.Controls.Add(this.label2);
+            this.gbInfo.Controls.Add(this.tbMax);
+            this.gbInfo.Controls.Add(this.label3);
+            this.gbInfo.Controls.Add(this.tbMin);
+            this.gbInfo.Location = new System.Drawing.Point(12, 12);
+            this.gbInfo.Name = "gbInfo";
+            this.gbInfo.Size = new System.Drawing.Size(360, 205);
+            this.gbInfo.TabIndex = 0;
+            this.gbInfo.TabStop = false;
+            // 
+            // lbDiscountUnit
+            // 
+            this.lbDiscountUnit.AutoSize = true;
+            this.lbDiscountUnit.Location = new System.Drawing.Point(20, 25);
+            this.lbDiscountUnit.Name = "lbDiscountUnit";
+            this.lbDiscountUnit.Size = new System.Drawing.Size(80, 17);
+            this.lbDiscountUnit.TabIndex = 0;
+            this.lbDiscountUnit.Text = "当前品牌：";
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Location = new System.Drawing.Point(20, 60);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(68, 17);
+            this.label7.TabIndex = 1;
+            this.label7.Text = "产品价格：";
+            // 
+            // tbMoney
+            // 
+            this.tbMoney.Location = new System.Drawing.Point(110, 56);
+            this.tbMoney.Name = "tbMoney";
+            this.tbMoney.Size = new System.Drawing.Size(220, 23);
+            this.tbMoney.TabIndex = 2;
+            this.tbMoney.TextChanged += new System.EventHandler(this.tbMoney_TextChanged);
+            this.tbMoney.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbMoney_KeyPress);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(20, 95);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(68, 17);
+            this.label1.TabIndex = 3;
+            this.label1.Text = "库存数量：";
+            // 
+            // tbCount
+            // 
+            this.tbCount.Location = new System.Drawing.Point(110, 91);
+            this.tbCount.Name = "tbCount";
+            this.tbCount.Size = new System.Drawing.Size(220, 23);
+            this.tbCount.TabIndex = 4;
+            this.tbCount.TextChanged += new System.EventHandler(this.tbMoney_TextChanged);
+            this.tbCount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbMoney_KeyPress);
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(20, 130);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(68, 17);
+            this.label2.TabIndex = 5;
+            this.label2.Text = "库存上限：";
+            // 
+            // tbMax
+            // 
+            this.tbMax.Location = new System.Drawing.Point(110, 126);
+            this.tbMax.Name = "tbMax";
+            this.tbMax.Size = new System.Drawing.Size(220, 23);
+            this.tbMax.TabIndex = 6;
+            this.tbMax.TextChanged += new System.EventHandler(this.tbMoney_TextChanged);
+            this.tbMax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbMoney_KeyPress);
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(20, 165);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(68, 17);
+            this.label3.TabIndex = 7;
+            this.label3.Text = "库存下限：";
+            // 
+            // tbMin
+            // 
+            this.tbMin.Location = new System.Drawing.Point(110, 161);
+            this.tbMin.Name = "tbMin";
+            this.tbMin.Size = new System.Drawing.Size(220, 23);
+            this.tbMin.TabIndex = 8;
+            this.tbMin.TextChanged += new System.EventHandler(this.tbMoney_TextChanged);
+            this.tbMin.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbMoney_KeyPress);
+            // 
+            // BranchProductSetForm
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.ClientSize = new System.Drawing.Size(384, 267);
+            this.Controls.Add(this.gbInfo);
+            this.Controls.Add(this.gbtnOK);
+            this.Controls.Add(this.gbExit);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "BranchProductSetForm";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "产品设置";
+            this.gbInfo.ResumeLayout(false);
+            this.gbInfo.PerformLayout();
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,15 @@
+/*
+ * Declares the in-store notice setting service, with no members of its own.
+ */
+using WelteLor.DAL;
+using WelteLor.DTO.BaseInfo;
+using WelteLor.DTO.SelroTra.Supply;
+using WelteLor.Common;
+
+namespace WelteLor.BLL.BaseInfo
+{
+    public class InStoreNoticeSetBLL : IInStoreNoticeSetBLL
+    {
+
+    }
+}

@@ -1,0 +1,88 @@
+/*
+ * Adds, reads and updates one member record at a time, with each call going straight to the
+ * IBase_ThDAL object. The result, such as the success flag and message from Add and Update, comes
+ * back unchanged.
+ */
+using System;
+using WelteLor.DAL;
+using WelteLor.DTO.BaseInfo;
+using WelteLor.Common;
+
+namespace WelteLor.BLL.BaseInfo
+{
+    public class MembershipSetBLL : IMembershipSetBLL
+    {
+
+        IBase_ThDAL m_dalBaseTH;
+
+        IYg_Tc_ThDAL m_dalYgTcTh;
+
+        IBase_Th_UfdDAL m_dalBaseThUfd;
+
+        IBase_ThxmDAL m_dalThxm;
+
+        /// <summary>
+        /// All four data-access objects are stored here; the parameterless constructor leaves every
+        /// field null.
+        /// </summary>
+        public MembershipSetBLL(IBase_ThDAL dalBaseTH, IYg_Tc_ThDAL dalYgTcTh, IBase_Th_UfdDAL dalBaseThUfd, IBase_ThxmDAL dalThxm)
+        {
+
+            this.m_dalBaseTH = dalBaseTH;
+
+            this.m_dalYgTcTh = dalYgTcTh;
+
+            this.m_dalBaseThUfd = dalBaseThUfd;
+
+            this.m_dalThxm = dalThxm;
+
+        }
+
+        public MembershipSetBLL()
+        {
+        }
+
+
+
+        #region 添加会员
+
+        public Tuple<bool, string> Add(MembershipSetDTO dto)
+        {
+
+            return this.m_dalBaseTH.Add(dto);
+
+        }
+
+        #endregion
+
+
+        #region 获得会员详细
+
+        /// <summary>
+        /// Gives back the data layer's DTO for the id as is.
+        /// </summary>
+        public MembershipSetDTO GetMembershipInfo(string id)
+        {
+
+            return this.m_dalBaseTH.GetMembershipInfo(id);
+
+        }
+
+        #endregion
+
+
+        #region 更新
+
+        public Tuple<bool, string> Update(MembershipSetDTO dto)
+        {
+
+            return this.m_dalBaseTH.Update(dto);
+
+        }
+
+
+        #endregion
+
+
+    }
+}

@@ -1,0 +1,9 @@
+namespace WelteLor.BLL.EmployeeAttendance
+{
+    /// <summary>
+    /// 员工状态
+    /// </summary>
+    public class EmployeeStatusBLL : IEmployeeStatusBLL
+    {
+    }
+}

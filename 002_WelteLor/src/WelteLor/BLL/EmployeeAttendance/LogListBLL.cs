@@ -1,0 +1,9 @@
+namespace WelteLor.BLL.EmployeeAttendance
+{
+    /// <summary>
+    /// 日志列表
+    /// </summary>
+    public class LogListBLL : ILogListBLL
+    {
+    }
+}

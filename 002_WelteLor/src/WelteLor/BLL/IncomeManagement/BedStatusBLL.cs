@@ -1,0 +1,18 @@
+using WelteLor.DAL;
+using WelteLor.DTO.BASE;
+using WelteLor.DTO.IncomeManagement;
+using WelteLor.Model;
+using WelteLor.Common;
+using System.Transactions;
+using WelteLor.DAL.XS;
+
+namespace WelteLor.BLL.IncomeManagement
+{
+    /// <summary>
+    ///仓库管理-》单据库位操作
+    /// </summary>
+    public class BedStatusBLL : IBedStatusBLL
+    {
+
+    }
+}

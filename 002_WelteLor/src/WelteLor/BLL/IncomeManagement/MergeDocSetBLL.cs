@@ -1,0 +1,13 @@
+using WelteLor.DAL;
+using WelteLor.DTO.BASE;
+using WelteLor.Model;
+
+namespace WelteLor.BLL.IncomeManagement
+{
+    /// <summary>
+    /// 多客户并账业务流程
+    /// </summary>
+    public class MergeDocSetBLL : IMergeDocSetBLL
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using WelteLor.PLL.IncomeManagement;
+using WelteLor.DAL;
+
+namespace WelteLor.BLL.IncomeManagement
+{
+    /// <summary>
+    /// 会员下钻业务层
+    /// </summary>
+    public class ReceiptMembershipRewardSetBLL : IReceiptMembershipRewardSetBLL
+    {
+       
+    }
+}

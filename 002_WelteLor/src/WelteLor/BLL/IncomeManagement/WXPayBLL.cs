@@ -1,0 +1,13 @@
+using WelteLor.PLL.IncomeManagement;
+using WelteLor.DAL;
+
+namespace WelteLor.BLL.IncomeManagement
+{
+    /// <summary>
+    /// 微支付
+    /// </summary>
+    public class WXPayBLL : IWXPayBLL
+    {
+        
+    }
+}

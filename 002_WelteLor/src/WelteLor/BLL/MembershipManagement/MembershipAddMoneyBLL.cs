@@ -1,0 +1,114 @@
+/*
+ * Gathers the lookup lists a top-up screen needs into one HyAddMoneyOutDTO. GetInitData runs three
+ * private queries in turn: two read dictionary rows filtered by a type code, and one reads
+ * employee rows. Each list is stored on the matching property. No state is kept between calls
+ * except the injected data-access objects, so every call queries afresh.
+ */
+using System.Collections.Generic;
+using WelteLor.BLL.Base;
+using WelteLor.DAL;
+using WelteLor.DTO;
+using WelteLor.DTO.Hy;
+using WelteLor.Common.DateTime;
+using WelteLor.APP.Common;
+
+
+namespace WelteLor.BLL.MembershipManagement
+{
+    public class MembershipAddMoneyBLL:IMembershipAddMoneyBLL
+    {
+        #region  私有变量
+        WelteLor.DAL.IBase_YgDAL m_dalBaseYg ;
+        WelteLor.DAL.IBase_DictDAL m_dalBaseDict;
+        WelteLor.DAL.IBase_RegDAL m_dalBaseReg;
+        #endregion
+
+        #region 构造函数
+        /// <summary>
+        /// GetInitData reads through m_dalBaseDict and m_dalBaseYg, so those two arguments must not
+        /// be null.
+        /// </summary>
+        public MembershipAddMoneyBLL(WelteLor.DAL.IBase_YgDAL dalBaseYg,
+                              WelteLor.DAL.IBase_DictDAL dalBaseDict,
+                              WelteLor.DAL.IBase_RegDAL dalBaseReg)
+        {
+            this.m_dalBaseYg = dalBaseYg;
+            this.m_dalBaseDict = dalBaseDict;
+            this.m_dalBaseReg = dalBaseReg;
+        }
+
+        /// <summary>
+        /// All three data-access fields stay null here, so GetInitData on an instance built this
+        /// way fails at its first dictionary lookup.
+        /// </summary>
+        public MembershipAddMoneyBLL()
+        {
+        }
+        #endregion
+
+        #region 计次服务[计次类型]
+        /// <summary>
+        /// 计次服务[计次类型]
+        /// </summary>
+        /// <returns></returns>
+        private IList<ILookupDTO> GetCountType()
+        {
+            // Asks for the type, name and isUse columns of dictionary rows whose type code is
+            // '09'. The where text is a fixed literal with no caller input.
+            DictOptions options = new DictOptions()
+            {
+                field = "type,name,isUse",
+                where = "type = '09'"
+            };
+
+            return this.m_dalBaseDict.GetLookups(options);
+        }
+        #endregion
+        #region 计时服务[计时类型]
+        /// <summary>
+        /// 计时服务[计时类型]
+        /// </summary>
+        /// <returns></returns>
+        private IList<ILookupDTO> GetItemBuyType()
+        {
+            DictOptions options = new DictOptions()
+            {
+                field = "type,name,isUse",
+                where = "type = '15'"
+            };
+
+            return this.m_dalBaseDict.GetLookups(options);
+        }
+        #endregion
+        #region 私教资料[]
+        /// <summary>
+        /// 私教资料[]
+        /// </summary>
+        /// <returns></returns>
+        private IList<ILookupDTO> GetProSaveType()
+        {
+            // Aliases the employee columns gh and xm to type and name, so employees come back in
+            // the same shape as dictionary lookups. With no where clause, every employee row is
+            // returned.
+            YgOptions options = new YgOptions()
+            {
+                field = "gh as type,xm as name",
+            };
+
+            return this.m_dalBaseYg.GetLookups(options);
+        }
+        #endregion
+        #region 初始化数据
+        public HyAddMoneyOutDTO GetInitData()
+        {
+            HyAddMoneyOutDTO result = new HyAddMoneyOutDTO();
+
+            result.CountType = this.GetCountType();
+            result.ItemBuyType = this.GetItemBuyType();
+            result.ProSaveType = this.GetProSaveType();
+
+            return result;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,193 @@
+/*
+ * Shared enumerations used across the layers: product use, query kind and output target, edit
+ * state, software industry, function and edition, report identifiers and selection count. Most
+ * rely on implicit numbering, so member order decides each value and the zero default.
+ */
+namespace WelteLor.Common
+{
+    /// <summary>
+    /// 产品使用类型
+    /// </summary>
+    public enum ProductUseEnum
+    {
+        /// <summary>
+        /// NONE is -1 so that SALE and CONSUME keep 0 and 1. A default-initialised ProductUseEnum
+        /// is therefore SALE, not NONE.
+        /// </summary>
+        NONE = -1,
+        SALE = 0,
+        CONSUME = 1
+    };
+
+    /// <summary>
+    /// With no explicit values, NONE is 0 and also the default; COMMON is 1 and JXC is 2.
+    /// </summary>
+    public enum QryTypeEnum
+    {
+        NONE, COMMON, JXC
+    }
+    /// <summary>
+    /// Chooses the output target of a query: View (0, the default), Excel (1) or Print (2).
+    /// </summary>
+    public enum QryType
+    {
+        View, Excel, Print
+    }
+    
+    /// <summary>
+    /// Values are pinned explicitly. NONE is 3, not 0, so a default EditTypeEnum is ADD.
+    /// </summary>
+    public enum EditTypeEnum
+    {
+        ADD = 0,
+        DEL = 1,
+        UPDATE = 2,
+        NONE = 3,
+        SELETE = 4
+    }
+
+    //行业类型
+    public enum SoftIndustryTypeEnum
+    {
+        /// <summary>
+        /// NONE comes last here (HAIR 0 through REGIMEN 7, NONE 8), so the zero default is HAIR,
+        /// not NONE.
+        /// </summary>
+        HAIR, COSMETOLOGY, NAIL, CAR, HAIRANDCOSMETOLOGY, COMMON, PET, REGIMEN, NONE
+    }
+
+    //功能类型
+    public enum SoftFunctionTypeEnum
+    {
+        /// <summary>
+        /// Membership is 0 and therefore the default.
+        /// </summary>
+        Membership, Professional
+    }
+
+    //版本类型
+    public enum SoftTypeEnum
+    {
+        /// <summary>
+        /// SINGLE is 0 and is the default; NONE is 3.
+        /// </summary>
+        SINGLE, FOREGROUND, BACKGROUND, NONE
+    }
+
+    /// <summary>
+    /// Identifies each report. Names carry a module prefix such as Income_, Wages_ or ChainStore_,
+    /// and values follow declaration order, so inserting a member shifts every later number. Append
+    /// new reports just before None if the numbers are stored anywhere.
+    /// </summary>
+    public enum ReportTypeEnum
+    {
+        Income_BossViewReport,
+        Income_ConsumeItemReport,
+        Income_Income,
+        Income_SrvItemSum,
+        Income_SrnTypeSum,
+        Income_ProItemSum,
+        Income_ProTypeSum,
+        Income_ProConsumStatistics,
+        Income_UnClearRemind,
+        Income_DailyConsumeSum,
+
+        Membership_CardOpt,
+        Membership_CardTypeSum,
+        Membership_MembershipsInfoReport,
+        Membership_CrossStoreConsumeReport,
+        Membership_CarLimitDateRemind,
+        Membership_SrvCountsReport,
+
+        Customer_OrderRemind,
+        Customer_BirthdayRemind,
+        Customer_CardExpireRemind,
+        Customer_CardNoMoneyRemind,
+        Customer_CardPointRemind,
+        Customer_CardDebtRemind,
+        Customer_ReferrerReport,
+        Customer_ReferrerDetail,
+
+        Wages_WagesReport,
+        Wages_EmployeePerformanceStatistics,
+        Wages_SrvPerformanceDetail,
+        Wages_ProPerformanceDetail,
+        Wages_PercentageDetail,
+        Wages_RegisterPerformanceDetail,
+        Wages_AddMoneyPerformanceDetail,
+        Wages_PackagePerformanceDetail,
+        Wages_MaterialConsumeStatistics,
+        Wages_RepayPerformanceDetail,
+        Wages_GroupsPerformanceSum,
+        Wages_EmployeeBirthday,
+        Wages_EmployeeSaleAmountStatistics,
+        Wages_RegisterPerformanceSum,
+
+        Product_ProductInDetail,
+        Product_ProductInSumReport,
+        Product_ProductOutDetail,
+        Product_ProductOutSumReport,
+        Product_ProductStockRemind,
+        Product_ParentAllocateStatistics,
+        Product_SupplierInSumReport,
+
+        IncomeAndExpense_ExpenseDetail,
+        IncomeAndExpense_ExpenseSumReport,
+        IncomeAndExpense_IncomeDetail,
+        IncomeAndExpense_IncomeSumReport,
+
+        ManagerDecision_ItemConsumeRanklist,
+        ManagerDecision_SellRanklist,
+        ManagerDecision_UnConsumedStatistics,
+        ManagerDecision_EmployeeAppraiseStatistics,
+        ManagerDecision_MembershipConsumeRanklist,
+        ManagerDecision_ProfitDissectReport,
+        ManagerDecision_CardConsumeStatistics,
+        ManagerDecision_StroePerformanceStatistics,
+        ManagerDecision_EmployeeOrderStatistics,
+        ManagerDecision_EmployeePerformanceRanklist,
+        ManagerDecision_ProProfitReport,
+        ManagerDecision_OptLogReport,
+        ManagerDecision_MembershipRegisterChart,
+        ManagerDecision_CustomerFlowChart,
+        ManagerDecision_RevenueChart,
+        ManagerDecision_ExpenditureChart,
+        ManagerDecision_ProfitChart,
+        ManagerDecision_RailyReport,
+
+        Point_PiontExchangeDetail,
+        Point_PionExchangeSum,
+
+        EmployeeAttendance_AttendanceStatistics,
+        EmployeeAttendance_AttendanceDetail,
+
+        ChainStore_BranchsOtherIncomStatistics,
+        ChainStore_BranchsWagesReport,
+        ChainStore_BranchsEmployeesPerformanceStatistics,
+        ChainStore_BranchsMembershipsStatistics,
+        ChainStore_BranchsMembershipCardSum,
+        ChainStore_CrossStoreConsumeDetail,
+        ChainStore_CrossStoreAddMoneyDetail,
+
+        ChainStore_MembeshipChargebackStatistics,
+        ChainStore_BranchsPerformanceStatistics,
+        ChainStore_BranchsProductJXCReport,
+        ChainStore_BranchsMembershipsInfoReport,
+        ChainStore_BranchsProConsumStatisticsReport,
+
+        /// <summary>
+        /// None is last, so its value equals the number of reports above it: 10 Income, 6
+        /// Membership, 8 Customer, 14 Wages, 7 Product, 4 IncomeAndExpense, 18 ManagerDecision, 2
+        /// Point, 2 EmployeeAttendance and 12 ChainStore, making None 83.
+        /// </summary>
+        None
+    }
+
+    /// <summary>
+    /// Selection mode: NONE is 0 and the default, SINGLE is 1 and MULTIPLE is 2.
+    /// </summary>
+    public enum SeleteCountEnum
+    {
+        NONE, SINGLE, MULTIPLE
+    }
+}

@@ -1,0 +1,109 @@
+/*
+ * Works with Base_Card_Ufd, which pairs a Ufd value with a CardID. GetCardsForBranch pages the
+ * Base_Card rows whose CardID appears in a link with the given Ufd. Because the link table is only
+ * read inside IN, a card linked to that Ufd twice still appears once. DeleteInvalidCard prunes
+ * links whose Ufd is gone from Base_Branch, and GetCarsForRegister lists every card by name,
+ * optionally over a connection the caller holds.
+ */
+using System.Collections.Generic;
+using System.Linq;
+using System.Data;
+
+using WelteLor.DataAccess;
+using WelteLor.Model;
+using WelteLor.Common;
+using WelteLor.DTO;
+
+namespace WelteLor.DAL
+{
+    /// <summary>
+    /// 数据访问层:承运人，经营范围的银行卡类(子级界面)
+    /// </summary>
+    public class Base_Card_UfdDAL : BaseDAL,
+        IBase_Card_UfdDAL,
+        IDeleteEnable,
+        ITransEnable,
+        IDALOpenConn
+    {
+        #region 实现基类 BaseDAL 的抽象属性 TableName,
+        /// <summary>
+        /// Fixed table name for the base class; the SQL in this class names Base_Card_Ufd,
+        /// Base_Card and Base_Branch directly.
+        /// </summary>
+        protected override string TableName
+        {
+            get { return "Base_Card_Ufd"; }
+        }
+        #endregion
+
+        #region 实现IBase_CardUfdDAL的增删改及查询方法
+        /// <summary>
+        /// 根据承运人，经营范围获取可办理的银行卡
+        /// </summary>
+        /// <param name="ufd"></param>
+        /// <param name="pageNum"></param>
+        /// <param name="pageSize"></param>
+        /// <returns></returns>
+        public IDataForPage<Base_Card> GetCardsForBranch(string ufd, int pageNum, int pageSize)
+        {
+            //构造SQL语句
+            string sql = "SELECT *  FROM [Base_Card] where CardID in (select CardID from Base_Card_Ufd where Ufd=@ufd)";
+            //调用DAL访问数据库
+            return this.DB.SelectForPage(sql,
+                R => new Base_Card(R),
+                pageNum,
+                pageSize,
+                "ufd", ufd
+             );
+        }
+
+        /// <summary>
+        /// 批量增加合同内卡类信息
+        /// </summary>
+        /// <param name="ufds"></param>
+        /// <param name="cardIDs"></param>
+        public bool Add(List<string> ufds, List<string> cardIDs, IDbTransaction trans = null)
+        {
+                return true;
+        }
+        /// <summary>
+        /// 批量增加合同内卡类信息
+        /// </summary>
+        /// <param name="ufds"></param>
+        /// <returns></returns>
+        public bool AddAll(List<string> ufds)
+        {
+                return true;
+        }
+
+        /// <summary>
+        /// 删除无效的证件信息
+        /// </summary>
+        public void DeleteInvalidCard(IDbTransaction trans = null)
+        {
+            //构造SQL语句
+            string sql = "delete from Base_Card_Ufd where ufd not in (select ufd from Base_Branch)";
+            // Deletes every link row whose ufd is missing from Base_Branch. Under NOT IN, if any
+            // Base_Branch.ufd is null the condition is never true and nothing is deleted; link
+            // rows with a null ufd are never deleted either.
+            trans.ExecuteSql(sql);
+        }
+
+        /// <summary>
+        /// Lists all cards, with CardID as ID plus Name, sorted by Name, over the caller's
+        /// connection when one is given.
+        /// </summary>
+        public IList<ILookupDTO> GetCarsForRegister(IDbConnection conn = null)
+        {
+            //构造SQL语句
+            string sql = @"select 
+                            CardID as ID,
+                            Name
+                            from Base_Card
+                            order by Name";
+            //调用DAL访问数据库
+            return this.DB.SelectForLookup(sql, conn);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+/*
+ * Per-UFD service rows: clears invalid data, copies chosen or all services into UFDs, and updates
+ * one row.
+ */
+using WelteLor.Common;
+using WelteLor.DTO.Branch;
+using WelteLor.DTO.EmployeeAttendance;
+using System.Collections.Generic;
+using System.Data;
+
+namespace WelteLor.DAL
+{
+    public interface IBase_Fw_UfdDAL : IDeleteEnable
+    {
+        void DeleteInvalidData();
+        void AddSomeToUFDs(List<string> srvIDs, List<string> ufds);
+        void AddAllToUFDs(List<string> ufds);
+        bool Update(BranchSrvSetDTO dto);
+        /// <summary>
+        /// Turns service ids into employee grid rows, optionally over a connection the caller
+        /// already holds open.
+        /// </summary>
+        List<EmployeeSrvItemListDgDTO> GetEmployeeClientSrvs(List<string> srvIDs, IDbConnection conn = null);
+    }
+}

@@ -1,0 +1,76 @@
+/*
+ * Carries one discount and point rule between screens and storage as a mutable set of string
+ * properties. Each property is backed by its own private field, with no checks or conversion.
+ * Instances share no state, and no call order is required. Because values arrive and leave as
+ * text, a caller that needs numbers must parse DiscountValue and PointValue itself.
+ */
+namespace WelteLor.DTO.BaseInfo
+{
+    public class DiscountSetDTO
+    {
+        private string _discountID;
+
+        public string DiscountID
+        {
+            get { return _discountID; }
+            set { _discountID = value; }
+        }
+        private string _cardTypeID;
+
+        public string CardTypeID
+        {
+            get { return _cardTypeID; }
+            set { _cardTypeID = value; }
+        }
+        /// <summary>
+        /// The setter accepts any string, including null or empty, and the getter returns it
+        /// unchanged.
+        /// </summary>
+        private string _discountValue;
+
+        public string DiscountValue
+        {
+            get { return _discountValue; }
+            set { _discountValue = value; }
+        }
+        private string _discountType;
+
+        public string DiscountType
+        {
+            get { return _discountType; }
+            set { _discountType = value; }
+        }
+        private string _pointValue;
+
+        public string PointValue
+        {
+            get { return _pointValue; }
+            set { _pointValue = value; }
+        }
+        private string _pointType;
+
+        public string PointType
+        {
+            get { return _pointType; }
+            set { _pointType = value; }
+        }
+        /// <summary>
+        /// ItemID and ItemType sit beside the card type fields, and nothing in the class ties the
+        /// two pairs together.
+        /// </summary>
+        private string _itemID;
+
+        public string ItemID
+        {
+            get { return _itemID; }
+            set { _itemID = value; }
+        }
+        private string _itemType;
+
+        public string ItemType
+        {
+            get { return _itemType; }
+            set { _itemType = value; }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+using System.Collections;
+namespace WelteLor.DTO
+{
+    /// <summary>
+    /// 值对象
+    /// </summary>
+    public interface ILookupDTO
+    {
+        /// <summary>
+        /// 值
+        /// </summary>
+        string Value { get; }
+        /// <summary>
+        /// 文本
+        /// </summary>
+        string Text { get; }
+        /// <summary>
+        /// 数据
+        /// </summary>
+        Hashtable Data { get; set; }
+        /// <summary>
+        /// 儿子
+        /// </summary>
+        IList<ILookupDTO> Childrens { get; set; }
+    }
+}

@@ -1,0 +1,44 @@
+/*
+ * Fills the About view with the program's displayed version and the version of the update assembly
+ * in the startup folder.
+ */
+using System;
+using System.Windows.Forms;
+using WelteLor.ModelView.About;
+using System.Reflection;
+using WelteLor.Controls;
+
+namespace WelteLor.Presenter.About
+{
+    /// <summary>
+    /// 关于更新
+    /// </summary>
+    public class AboutPresenter
+    {
+        private IAbout m_view;
+
+
+        /// <summary>
+        /// 初始化关于更新控制器
+        /// </summary>
+        /// <param name="view">关于更新视图</param>
+        public AboutPresenter(IAbout view)
+        {
+            m_view = view;
+        }
+
+        /// <summary>
+        /// 初始化关于更新视图
+        /// </summary>
+        public void Init()
+        {
+
+            int pos = Application.ProductVersion.LastIndexOf(".");
+            this.m_view.CurVersion ="3.1." + Application.ProductVersion.Substring(0,pos);
+            AssemblyName an = new AssemblyName();
+            // Throws if WelteLor.Update.dll is not in the startup folder.
+            an = System.Reflection.Assembly.LoadFrom(Application.StartupPath + @"\WelteLor.Update.dll").GetName(false);
+            this.m_view.PlatformVersion = an.Version.Major + "." + an.Version.Minor + "." + an.Version.Build + "." + an.Version.Revision;
+        }
+    }
+}

@@ -1,0 +1,20 @@
+/*
+ * Add/edit form for an income or expense item, identified by the get-only ID.
+ */
+using WelteLor.DTO;
+
+namespace WelteLor.Presenter.BaseInfo
+{
+    /// <summary>
+    /// 收支项目新增修改界面
+    /// </summary>
+    public interface IIncomeAndExpenseItemSetView
+    {
+        #region 输入
+        string ID { get; }
+        string ItemName { get; set; }
+        string ItemType { get; set; }
+
+        #endregion
+    }
+}

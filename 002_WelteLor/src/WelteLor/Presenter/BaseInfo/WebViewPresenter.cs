@@ -1,0 +1,42 @@
+/*
+ * Stores a server address view and its business object; the class defines no operations of its
+ * own.
+ */
+using WelteLor.ModelView.BaseInfo;
+using WelteLor.BLL.BaseInfo;
+
+
+namespace WelteLor.Presenter.BaseInfo
+{
+    /// <summary>
+    /// 服务器地址维护控制器
+    /// </summary>
+    public class WebViewPresenter
+    {
+        private IWebViewView m_view;
+        /// <summary>
+        /// Left null when the one-argument constructor is used.
+        /// </summary>
+        private IWebViewBLL m_bll;
+
+
+        /// <summary>
+        /// 初始化服务器地址维护控制器
+        /// </summary>
+        /// <param name="view">服务器地址维护视图</param>
+        /// <param name="bll">服务器地址维护业务逻辑对象</param>
+        public WebViewPresenter(IWebViewView view, IWebViewBLL bll)
+        {
+            m_view = view;
+            m_bll = bll;
+        }
+
+        /// <summary>
+        /// 初始化服务器地址维护控制器
+        /// </summary>
+        public WebViewPresenter(IWebViewView view)
+        {
+            m_view = view;
+        }
+    }
+}

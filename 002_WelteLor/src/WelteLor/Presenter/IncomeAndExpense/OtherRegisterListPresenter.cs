@@ -1,0 +1,48 @@
+/*
+ * Holds the view and business object for the other-registration list screen. Neither constructor
+ * binds any view member, so the view receives no data through this presenter. The one-argument
+ * form asks the income and expense factory for the business object, keyed by GlobalSettings.Item.
+ */
+using System.Windows.Forms;
+using WelteLor.Lib.Utils;
+using WelteLor.Lib.WCF;
+using WelteLor.BLL.IncomeAndExpense;
+
+namespace WelteLor.Presenter.IncomeAndExpense
+{
+    /// <summary>
+    /// 其他叫号界面 数据交互接口
+    /// </summary>
+    public class OtherRegisterListPresenter
+    {
+        //定义界面的接口
+        IOtherRegisterListView m_view;
+        //定义业务层接口
+        IOtherRegisterListBLL m_bll;
+        /// <summary>
+        /// 构造方法
+        /// 先将界面的接口与业务层的接口作为参数传进来
+        /// </summary>
+        /// <param name="view">界面视图接口</param>
+        /// <param name="bll">其他叫号业务接口</param>
+        public OtherRegisterListPresenter(IOtherRegisterListView view, IOtherRegisterListBLL bll)
+        {
+            // Both references are kept only in private fields that nothing in this class reads.
+            m_view = view;
+            m_bll = bll;
+        }
+
+        /// <summary>
+        /// 构造方法
+        /// 先将界面的接口作为参数传进来
+        /// </summary>
+        /// <param name="view">界面视图接口</param>
+        public OtherRegisterListPresenter(IOtherRegisterListView view)
+        {
+            IncomeAndExpenseFactory factory = new IncomeAndExpenseFactory();
+            m_view = view;
+            // A new factory is made on each construction and is not kept afterwards.
+            m_bll = factory.CreateOtherRegisterListBLL(GlobalSettings.Item);
+        }
+    }
+}

@@ -1,0 +1,26 @@
+/*
+ * Presenter for the bed status screen, with private fields for an IBedStatusView and an
+ * IBedStatusBLL. One constructor takes both objects and the other takes only the view.
+ */
+using System.Windows.Forms;
+using ZenlaTix.Beds.Charts.Charts;
+using WelteLor.Message;
+using WelteLor.BLL.IncomeManagement;
+
+namespace WelteLor.Presenter.IncomeManagement
+{
+    public class BedStatusPresenter
+    {
+        private IBedStatusView m_view;
+        #region 属性
+
+        private WelteLor.BLL.IncomeManagement.IBedStatusBLL m_bll;
+        #endregion
+        public BedStatusPresenter(IBedStatusView view, WelteLor.BLL.IncomeManagement.IBedStatusBLL bll)
+        {
+        }
+
+        public BedStatusPresenter(IBedStatusView view) 
+        { }
+    }
+}

@@ -1,0 +1,30 @@
+/*
+ * Pairs an additional member card list view with an IAdditionalCardListBLL object. Both
+ * constructors end in the two-argument one, which stores the references.
+ */
+using WelteLor.BLL.MembershipManagement;
+using WelteLor.DTO.SystemManagement;
+
+namespace WelteLor.Presenter.MembershipManagement
+{
+    public class AdditionalCardListPresenter
+    {
+        private IAdditionalCardListView m_view = null;
+        private WelteLor.BLL.MembershipManagement.IAdditionalCardListBLL m_bll = null;
+
+        public AdditionalCardListPresenter(IAdditionalCardListView view, WelteLor.BLL.MembershipManagement.IAdditionalCardListBLL bll)
+        {
+            this.m_view = view;
+            this.m_bll = bll;
+           
+        }
+
+        /// <summary>
+        /// Uses a new AdditionalCardListModel as the default BLL.
+        /// </summary>
+        public AdditionalCardListPresenter(IAdditionalCardListView view)
+            : this(view, new Model.MembershipManagement.AdditionalCardListModel())
+        {
+        }
+    }
+}

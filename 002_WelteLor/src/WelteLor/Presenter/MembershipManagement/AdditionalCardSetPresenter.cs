@@ -1,0 +1,31 @@
+/*
+ * Pairs an additional card entry view with an IAdditionalCardSetBLL object and keeps both
+ * references.
+ */
+using WelteLor.BLL.MembershipManagement;
+using WelteLor.DTO.SystemManagement;
+
+namespace WelteLor.Presenter.MembershipManagement
+{
+    public class AdditionalCardSetPresenter
+    {
+        private IAdditionalCardSetView m_view = null;
+        private WelteLor.BLL.MembershipManagement.IAdditionalCardSetBLL m_bll = null;
+
+        /// <summary>
+        /// Assigns the view and BLL unchanged, with no null checks. The one-argument overload
+        /// reaches here with a new AdditionalCardSetModel.
+        /// </summary>
+        public AdditionalCardSetPresenter(IAdditionalCardSetView view, WelteLor.BLL.MembershipManagement.IAdditionalCardSetBLL bll)
+        {
+            this.m_view = view;
+            this.m_bll = bll;
+           
+        }
+
+        public AdditionalCardSetPresenter(IAdditionalCardSetView view)
+            : this(view, new Model.MembershipManagement.AdditionalCardSetModel())
+        {
+        }
+    }
+}

@@ -1,0 +1,31 @@
+/*
+ * Binds a card activation view to an activation service, and the presenter holds no state beyond
+ * these two references.
+ */
+using WelteLor.Api.Erp;
+using WelteLor.BLL.MembershipManagement;
+
+namespace WelteLor.Presenter.MembershipManagement
+{
+    public class MembershipCardActivationPresenter
+    {
+        private IMembershipCardActivationView m_view;
+        private WelteLor.BLL.MembershipManagement.IMembershipCardActivationBLL m_bll;
+        /// <summary>
+        /// The fields are written only here, so the pairing chosen at construction lasts for the
+        /// presenter's lifetime.
+        /// </summary>
+        public MembershipCardActivationPresenter(IMembershipCardActivationView view, WelteLor.BLL.MembershipManagement.IMembershipCardActivationBLL bll)
+        {
+            this.m_view = view;
+            this.m_bll = bll;
+        }
+        /// <summary>
+        /// Delegates to the constructor above and creates a separate default activation service.
+        /// </summary>
+        public MembershipCardActivationPresenter(IMembershipCardActivationView view)
+            : this(view, new WelteLor.BLL.MembershipManagement.MembershipCardActivationBLL())
+        {
+        }
+    }
+}

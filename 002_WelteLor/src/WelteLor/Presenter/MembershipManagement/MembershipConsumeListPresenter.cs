@@ -1,0 +1,32 @@
+/*
+ * Links the consumption list view to a service behind IMembershipConsumeListBLL and keeps both in
+ * fields for the presenter's lifetime; the service is either passed in or created by default.
+ */
+using WelteLor.BLL.MembershipManagement;
+using WelteLor.Common;
+using WelteLor.Model.MembershipManagement;
+using System.ServiceModel;
+using System.Windows.Forms;
+
+namespace WelteLor.Presenter.MembershipManagement
+{
+    public class MembershipConsumeListPresenter
+    {
+        private IMembershipConsumeListView m_view;
+        private IMembershipConsumeListBLL m_bll;
+
+        public MembershipConsumeListPresenter(IMembershipConsumeListView view, IMembershipConsumeListBLL bll)
+        {
+            m_view = view;
+            m_bll = bll;
+        }
+
+        public MembershipConsumeListPresenter(IMembershipConsumeListView view)
+        {
+            m_view = view;
+            // Each presenter built with this constructor gets its own new client instead of
+            // sharing one.
+            m_bll = new MembershipConsumeListBLLClient();
+        }
+    }
+}

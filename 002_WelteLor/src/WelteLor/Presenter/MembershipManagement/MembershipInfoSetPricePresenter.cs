@@ -1,0 +1,31 @@
+/*
+ * Joins the member pricing view to its IMembershipInfoSetPriceBLL service, which is either passed
+ * in or created as a default client when only the view is given.
+ */
+using WelteLor.BLL.MembershipManagement;
+using WelteLor.Common;
+using WelteLor.Model.MembershipManagement;
+using System.Windows.Forms;
+
+namespace WelteLor.Presenter.MembershipManagement
+{
+    public class MembershipInfoSetPricePresenter
+    {
+        private IMembershipInfoSetPriceView m_view;
+        private IMembershipInfoSetPriceBLL m_bll;
+        /// <summary>
+        /// The caller's service replaces the default client for this presenter's whole life.
+        /// </summary>
+        public MembershipInfoSetPricePresenter(IMembershipInfoSetPriceView view, IMembershipInfoSetPriceBLL bll)
+        {
+            m_view = view;
+            m_bll = bll;
+        }
+
+        public MembershipInfoSetPricePresenter(IMembershipInfoSetPriceView view)
+        {
+            m_view = view;
+            m_bll = new MembershipInfoSetPriceBLLClient();
+        }
+    }
+}

@@ -1,0 +1,30 @@
+/*
+ * Joins the member password view to its IMenbershipPasswordSetBLL service, which is either passed
+ * in or created by default.
+ */
+using WelteLor.BLL.MembershipManagement;
+using WelteLor.Common;
+using WelteLor.Model.MembershipManagement;
+
+namespace WelteLor.Presenter.MembershipManagement
+{
+    public class MenbershipPasswordSetPresenter
+    {
+        private IMenbershipPasswordSetView m_view;
+        private IMenbershipPasswordSetBLL m_bll;
+        /// <summary>
+        /// The service passed here is kept as given, in place of the default client.
+        /// </summary>
+        public MenbershipPasswordSetPresenter(IMenbershipPasswordSetView view, IMenbershipPasswordSetBLL bll)
+        {
+            m_view = view;
+            m_bll = bll;
+        }
+
+        public MenbershipPasswordSetPresenter(IMenbershipPasswordSetView view)
+        {
+            m_view = view;
+            m_bll = new MenbershipPasswordSetBLLClient();
+        }
+    }
+}

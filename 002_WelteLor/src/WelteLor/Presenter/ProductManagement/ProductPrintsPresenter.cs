@@ -1,0 +1,48 @@
+/*
+ * Pairs a stock document print view with an IProductPrintsBLL object and offers getters for the
+ * In, Out, Allocate and Check print DTOs. Both constructors end in the two-argument one, which
+ * stores the references.
+ */
+using WelteLor.BLL.ProductManagement;
+using WelteLor.DTO.ProductManagement;
+
+namespace WelteLor.Presenter.ProductManagement
+{
+    public class ProductPrintsPresenter
+    {
+        private IProductPrintsView m_view = null;
+        private WelteLor.BLL.ProductManagement.IProductPrintsBLL m_bll = null;
+
+        public ProductPrintsPresenter(IProductPrintsView view, WelteLor.BLL.ProductManagement.IProductPrintsBLL bll)
+        {
+            this.m_view = view;
+            this.m_bll = bll;
+        }
+
+        /// <summary>
+        /// Supplies a new ProductPrintsModel as the default BLL, so that class must implement
+        /// IProductPrintsBLL for this chain to compile.
+        /// </summary>
+        public ProductPrintsPresenter(IProductPrintsView view)
+            : this(view, new WelteLor.Model.ProductManagement.ProductPrintsModel())
+        {
+        }
+
+        public ProductPrintsInDTO GetProIn()
+        {
+            return null;
+        }
+        public ProductPrintsOutDTO GetProOut()
+        {
+            return null;
+        }
+        public ProductPrintsAllocateDTO GetProAllocate()
+        {
+            return null;
+        }
+        public ProductPrintsCheckDTO GetProCheck()
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,83 @@
+/*
+ * Connects the data-check view to the check business logic: each call reads CheckInfo (and
+ * OrderSource for orders) from the view and hands it to the BLL, returning its counts or running
+ * its deletes. The presenter holds no other state.
+ */
+using WelteLor.BLL.SystemSet;
+
+namespace WelteLor.Presenter.SystemSet
+{
+    public class CheckPresenter
+    {
+        private ICheckView m_view = null;
+        private ICheckBLL m_bll = null;
+
+        public CheckPresenter(ICheckView view, ICheckBLL bll)
+        {
+            this.m_view = view;
+            this.m_bll = bll;
+        }
+
+        /// <summary>
+        /// Leaves m_bll null, so every method below then throws NullReferenceException; they need
+        /// the two-argument constructor.
+        /// </summary>
+        public CheckPresenter(ICheckView view)
+        {
+            this.m_view = view;
+        }
+
+        /// <summary>
+        /// 检验原始考勤记录
+        /// </summary>
+        /// <returns></returns>
+        public int GetCountAttendance()
+        {
+            return this.m_bll.CheckedAttendanceCount(m_view.CheckInfo);
+        }
+
+        /// <summary>
+        /// 检查销售数据
+        /// </summary>
+        /// <returns></returns>
+        public int GetCountOrder()
+        {
+            // The order check also passes the view's OrderSource, so counts are limited to that
+            // source.
+            return this.m_bll.CheckedOrderCount(m_view.CheckInfo, m_view.OrderSource);
+        }
+
+        /// <summary>
+        /// 检验备份路径
+        /// </summary>
+        /// <returns></returns>
+        public int CheckDbBackupPath()
+        {
+            return this.m_bll.CheckDbBackupPath();
+        }
+
+        /// <summary>
+        /// 检验备份
+        /// </summary>
+        public int CheckDbQQUseded()
+        {
+            return this.m_bll.CheckDbQQUseded();
+        }
+
+        /// <summary>
+        /// 删除无效考勤记录
+        /// </summary>
+        public void DeleteInvalidDataAttendance()
+        {
+            this.m_bll.DeleteInvalidData(m_view.CheckInfo);
+        }
+
+        /// <summary>
+        /// 删除无效数据
+        /// </summary>
+        public void DeleteInvalidDataOrder()
+        {
+            this.m_bll.DeleteInvalidDataOrder(m_view.CheckInfo, m_view.OrderSource);
+        }
+    }
+}
