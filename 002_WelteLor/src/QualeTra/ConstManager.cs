@@ -26,7 +26,6 @@ using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Text.RegularExpressions;
 using QualeTra.Base;
-using QualeTra.DTO;
 using WelteLor.Common;
 using System.ServiceProcess;
 using System.Diagnostics;

@@ -7,17 +7,14 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using ThoughtWorks.QRCode.Codec;
 using Microsoft.Win32;
 using LitJson;
 
 using QualeTra.Base;
-using QualeTra.Comm;
 
 using WelteLor;
 using WelteLor.Common;
 using WelteLor.Controls;
-using WelteLor.Utils;
 
 namespace QualeTra
 {

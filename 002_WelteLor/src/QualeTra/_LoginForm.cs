@@ -19,9 +19,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using QualeTra.Base;
-using QualeTra.Base.DAO;
 using WelteLor.Common;
-using AxZKFPEngXControl;
 
 namespace QualeTra
 {

@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
-using DShowNET;
 
 namespace QualeTra.Base
 {

@@ -7,7 +7,6 @@
  * own.
  */
 using System.Windows.Forms;
-using QualeTra.Tool;
 
 namespace QualeTra.Base
 {

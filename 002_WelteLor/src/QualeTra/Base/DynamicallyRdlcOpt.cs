@@ -7,8 +7,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using System.Xml.Serialization;
-using Microsoft.Reporting.WinForms;
-using QualeTra.BaseData;
 
 namespace QualeTra.Base
 {

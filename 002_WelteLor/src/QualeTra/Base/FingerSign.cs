@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using System.IO;
-using AxZKFPEngXControl;
 
 namespace QualeTra.Base
 {

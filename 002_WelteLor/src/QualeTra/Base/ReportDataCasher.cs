@@ -9,7 +9,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Microsoft.Reporting.WinForms;
-using QualeTra.Client;
 
 namespace QualeTra.Base
 {

@@ -6,7 +6,6 @@
  * StrEmployee, BeginDate, EndDate and UserInfo are not declared here, so they come from
  * ReportDataBase and are read on the fresh instance.
  */
-using QualeTra.Utils;
 using Microsoft.Reporting.WinForms;
 using System;
 using System.Collections.Generic;

@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Microsoft.Reporting.WinForms;
-using QualeTra.Client;
 
 namespace QualeTra.Base
 {

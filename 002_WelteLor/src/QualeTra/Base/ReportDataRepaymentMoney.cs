@@ -10,9 +10,6 @@ using System.Collections.Generic;
 using System.Data;
 using Microsoft.Reporting.WinForms;
 using QualeTra.Base;
-using QualeTra.Client;
-using QualeTra.Client.Base;
-using QualeTra.Client.BLL;
 
 namespace QualeTra.Base
 {

@@ -17,42 +17,7 @@ using WelteLor.DTO.Branch;
 using WelteLor.Common;
 using WelteLor.DTO;
 using System.Media;
-using WelteLor.Presenter.Utilities;
-using Microsoft.Reporting.WinForms;
-using WelteLor.API;
-using WelteLor.Classes.Interface;
-using WelteLor.Classes.Interface.HYK;
-using WelteLor.Classes.Interface.Model;
-using WelteLor.Classes.Interface.Model.JSK0010;
-using WelteLor.Classes.Interface.Model.JSK0007;
-using WelteLor.Classes.Interface.Model.JSK0017;
-using WelteLor.Classes.Interface.Model.JSK0011;
-using WelteLor.Classes.Interface.Model.JSK0014;
-using WelteLor.Classes.Interface.Model.JSK0022;
-using WelteLor.Classes.Interface.Model.JSK0023;
-using WelteLor.Classes.Interface.Model.JSK0026;
-using WelteLor.Classes.Interface.Model.JSK0028;
-using WelteLor.Presenter.Basic.CO002;
-using WelteLor.DTO.WEBAPI.Request;
-using WelteLor.DTO.WEBAPI.Response.JSK0012;
-using WelteLor.Presenter.Basic.CO012;
 
-using QualeTra.helper;
-using SUP020;
-using ZKFPEngXControl;
-using GZQ;
-using QualeTra.Forms.GZQ;
-using GZQ.Control;
-using QualeTra.Forms.SYStore;
-using QualeTra.Forms.Basic;
-using WXH;
-using CZ.Printers;
-using QualeTra.Forms.Change;
-using GetRequestInfo;
-using QualeTra.Forms.JHLS;
-using QualeTra.Forms.WarehouseIn;
-using QualeTra.Forms.WarehouseOut;
-using QualeTra.Forms.Report;
 
 namespace QualeTra.Forms
 {

@@ -12,7 +12,6 @@ using System.Linq;
 using System.Windows.Forms;
 using WelteLor.Controls;
 using WelteLor.Presenter.Branch;
-using WelteLor.Message;
 
 namespace QualeTra.Forms
 {

@@ -13,7 +13,6 @@ using WelteLor.Controls;
 using System.Runtime.InteropServices;
 using System.Management;
 using WelteLor.Presenter.SystemSet;
-using WelteLor.Json;
 using System.IO;
 using System.ComponentModel;
 using System.Diagnostics;

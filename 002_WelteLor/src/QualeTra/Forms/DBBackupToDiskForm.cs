@@ -5,7 +5,6 @@
  */
 namespace QualeTra.Forms
 {
-    using Infrastructure.Interface;
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using WelteLor.Common;
-using DataSource;
 
 namespace QualeTra.Forms
 {

@@ -10,19 +10,12 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using JYDataBase;
 
-using WelteLor.WinFrame;
-using JYUtils.Common;
-using JYUtils.Utils;
 using WelteLor.Common;
 
-using WelteLor.Context;
-using QualeTra.Forms.BaseInfo;
 
 
 using WelteLor.Presenter.BaseInfo;
-using WelteLor.Model.BaseInfo;
 using WelteLor.DTO.BaseInfo;
 
 

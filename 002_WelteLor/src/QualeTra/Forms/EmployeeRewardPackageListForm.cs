@@ -6,7 +6,6 @@
  * writes any rows still tagged and clears the tag. It runs when the save button is clicked, when
  * focus leaves the grid and after a row is validated.
  */
-using WelteLor.SqlDAL;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

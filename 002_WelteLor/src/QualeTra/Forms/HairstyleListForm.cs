@@ -6,8 +6,6 @@
  * Link-column clicks print a QR code or open a bill dialog, and the list then reloads at page one.
  */
 using QualeTra.Properties;
-using WelteLor.Api;
-using WelteLor.Api.TC;
 using WelteLor.Common;
 using WelteLor.Controls;
 using WelteLor.Model;

@@ -14,7 +14,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using WelteLor.Common;
-using WelteLor.DBUtility;
 
 namespace QualeTra.Forms
 {

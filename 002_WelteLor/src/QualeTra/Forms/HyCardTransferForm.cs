@@ -14,17 +14,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using WelteLor.Controls;
-using WelteLor.DB;
 using System.Data;
 using System.Net.NetworkInformation;
 using System.Data.SqlClient;
-using WelteLor.Security;
-using QualeTra.CardCOMInterface;
-using AxZKFPEngXControl;
-using QualeTra.Tools;
 using LitJson;
-using WxAPI;
-using QualeTra.ExternalDevice;
 
 namespace QualeTra.Forms
 {

@@ -14,10 +14,6 @@ using System.Windows.Forms;
 
  
 using WelteLor.Common;
-using QualeTra.SysLibary;
-using WelteLor.Server.VelteRen.LibInterface;
-using WelteLor.Server.VelteRen.LibModel;
-using WelteLor.Server.VelteRen.MyLibrary.Server;
 
 namespace QualeTra.Forms
 {

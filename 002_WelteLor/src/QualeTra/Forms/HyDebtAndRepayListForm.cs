@@ -14,8 +14,6 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using QualeTra.Common;
-using QualeTra.Bussiness;
 using WelteLor.Common;
 using WelteLor.Controls;
 

@@ -9,12 +9,6 @@
  * record, applies the choices and updates it. When a write-off type exists, it also pushes
  * pipe-joined names and shares to the linked pay request and runs the write-off updater.
  */
-using QualeTra.User;
-using WelteLor.Api;
-using WelteLor.Api.Service;
-using WelteLor.DB.ClientService;
-using WelteLor.DB.ClientService.HyBase;
-using WelteLor.Db.ServiceProxy;
 using System;
 using System.ComponentModel;
 using System.Data;

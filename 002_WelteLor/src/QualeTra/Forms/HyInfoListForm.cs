@@ -11,16 +11,9 @@ using System.Linq;
 using LitJson;
 
 using WelteLor;
-using WelteLor.Base;
-using WelteLor.Base.Tools;
 using WelteLor.Common;
-using WelteLor.Net.Client;
-using WelteLor.Net.Data;
-using WelteLor.Status;
 using WelteLor.Controls;
-using QualeTra.Status;
 using QualeTra.Base;
-using Common;
 
 namespace QualeTra.Forms
 {

@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 using WelteLor;
 using WelteLor.Controls;
-using QualeTra.Api;
-using QualeTra.Api.SyncWebService;
 
 using System.Management;
 

@@ -15,8 +15,6 @@ using System.Windows.Forms;
 using WelteLor.Common;
 using QualeTra.Base;
 using WelteLor.Controls;
-using WelteLor.Models;
-using WelteLor.Voice;
 
 namespace QualeTra.Forms
 {

@@ -17,12 +17,9 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 
 using WelteLor.Controls;
-using WelteLor.Db.Client;
 using WelteLor.Common;
 
-using Microsoft.Reporting.WinForms;
 
-using QualeTra.Business;
 
 namespace QualeTra.Forms
 {

@@ -6,14 +6,11 @@
  * edit, delete and restore the grid's current row, identified by the hidden cID column. Delete and
  * restore then reload page 1, and a query panel floats over the grid's top-right corner.
  */
-using QualeTra.DTO;
-using QualeTra.Presenter.BaseInfo;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 using WelteLor.Common;
 using WelteLor.Controls;
 using WelteLor.DTO.BaseInfo;

@@ -17,8 +17,6 @@ using WelteLor.Presenter.BaseInfo;
 using WelteLor.Common;
 using WelteLor.DTO.BaseInfo;
 using System.Linq;
-using QualeTra.Common.UtilityScripts;
-using WelteLor.Views.LogIn;
 
 namespace QualeTra.Forms
 {

@@ -18,9 +18,7 @@ using System.Security.Cryptography;
 using System.Collections.Generic;
 using QualeTra;
 using QualeTra.Base;
-using QualeTra.TipForms;
 using WelteLor.Controls;
-using QualeTra.Pb;
 
 namespace QualeTra.Forms
 {

@@ -7,10 +7,7 @@
  * parsed amounts. Form-level key handlers, enabled by KeyPreview, move focus between boxes and
  * call CloseForm on Ctrl+Enter.
  */
-using QualeTra.Class;
-using QualeTra.Forms.Studio;
 using WelteLor.Controls;
-using WelteLor.HIS.Clinic;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -11,10 +11,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using LitJson;
-using QualeTra.Tools;
-using QualeTra.Class;
-using QualeTra.WcfDataService;
-using QualeTra.UserCustomControls;
 using WelteLor.Controls;
 
 namespace QualeTra.Forms

@@ -16,9 +16,6 @@ using WelteLor.DTO.BaseInfo;
 using System.IO;
 using WelteLor.DTO;
 using LitJson;
-using WelteLor.Facade;
-using WelteLor.Helper;
-using WelteLor.DTO.Dict;
 
 namespace QualeTra.Forms
 {

@@ -6,10 +6,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using WelteLor.Common;
-using WelteLor.DB.SQLHelper;
-using WelteLor.Business.Mediation.Commands;
-using WelteLor.Forms;
-using WelteLor.TableInfo;
 
 #endregion
 

@@ -1,4 +1,3 @@
-using QualeTra.Tables;
 namespace QualeTra.Forms
 {
     partial class ProductOutSetForm

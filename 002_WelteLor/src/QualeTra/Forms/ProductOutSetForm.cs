@@ -16,10 +16,6 @@ using System.Linq;
 using System.Windows.Forms;
 using myMultiColHeaderDgv;
 using WelteLor.Common;
-using WelteLor.Executers;
-using WelteLor.Executes.DTOs;
-using QualeTra.Tables;
-using QualeTra.MsgExecuter;
 namespace QualeTra.Forms
 {
     public partial class ProductOutSetForm : Form

@@ -7,7 +7,6 @@
  * these checks passes. The card ID, the loaded finger table and the lazily created reader helper
  * are shared by all of these steps.
  */
-using QualeTra.Configs;
 using WelteLor.Controls;
 using System;
 using System.ComponentModel;

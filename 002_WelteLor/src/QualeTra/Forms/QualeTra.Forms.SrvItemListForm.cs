@@ -15,16 +15,12 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using QualeTra.DTO.BaseInfo;
-using QualeTra.Presenter.BaseInfo;
 using System.IO;
 using WelteLor.Common;
 using WelteLor.Presenter.BaseInfo;
 using WelteLor.DTO;
 using WelteLor.DTO.BaseInfo;
-using WelteLor.Common.Excel;
 using System.Data.OleDb;
-using WelteLor.Common.ExceptionHandling;
 using WelteLor.Presenter;
 
 namespace QualeTra.Forms

@@ -7,7 +7,6 @@
  */
 using System;
 using System.Windows.Forms;
-using WelteLor.Api.Client;
 using LitJson;
 using QualeTra.Base;
 using WelteLor.Common;

@@ -7,12 +7,7 @@
  * carries the NoInlining attribute, which tells the JIT never to inline it, so each stays a
  * separate frame in stack traces.
  */
-using JY.Common;
-using JY.Model;
-using JY.Model.AllInOneModel;
-using JY.UIHelper;
 using WelteLor.Controls;
-using WelteLor.Controls.MessageExceptionBox;
 using myMultiColHeaderDgv;
 using System;
 using System.ComponentModel;

@@ -9,10 +9,6 @@
  */
 namespace QualeTra.Forms
 {
-    using QualeTra.Class;
-    using QualeTra.DbFactory;
-    using QualeTra.Entity;
-    using QualeTra.Param;
     using QualeTra.Properties;
     using WelteLor.Controls;
     using System;

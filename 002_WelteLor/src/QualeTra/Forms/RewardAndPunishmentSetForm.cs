@@ -10,9 +10,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using WelteLor.Client;
 using WelteLor.Common;
-using WelteLor.Service;
 using WelteLor.Controls;
 
 namespace QualeTra.Forms

@@ -3,8 +3,6 @@
  * its one active step copies the current unit from the UnitProvider singleton into the static
  * RserInfo.pUnit when the form is shown.
  */
-using QualeTra.util;
-using QualeTra.書院門牌_UHF;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -9,8 +9,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using WelteLor.Common;
 using WelteLor.Controls;
-using WelteLor.Data;
-using WelteLor.Entity;
 
 namespace QualeTra.Forms
 {

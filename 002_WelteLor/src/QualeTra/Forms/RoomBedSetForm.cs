@@ -9,7 +9,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using WelteLor.Common;
-using WelteLor.WinSoft.WebReferences;
 
 namespace QualeTra.Forms
 {

@@ -8,7 +8,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using WelteLor.Common;
-using WelteLor.WinSoft.WebReferences;
 
 namespace QualeTra.Forms
 {

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Web.Script.Serialization;
 using System.Web;
-using ThoughtWorks.QRCode.Codec;
 
 namespace QualeTra.Forms
 {

@@ -8,9 +8,7 @@
  */
 namespace QualeTra.Forms
 {
-    using QualeTra.Service;
     using WelteLor.Common;
-    using WelteLor.ControlTool;
     using WelteLor.Controls;
     using WelteLor.DTO;
     using WelteLor.Presenter.BaseInfo;

@@ -10,7 +10,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using WelteLor.Controls;
 using WelteLor.Presenter.BaseInfo;
-using WelteLor.Models.BaseInfo;
 using WelteLor.Common;
 
 namespace QualeTra.Forms

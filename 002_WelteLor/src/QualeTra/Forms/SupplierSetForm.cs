@@ -7,7 +7,6 @@
 using System;
 using System.Windows.Forms;
 using WelteLor.Presenter.BaseInfo;
-using WelteLor.Forms;
 using WelteLor.Common;
 using WelteLor.Controls;
 

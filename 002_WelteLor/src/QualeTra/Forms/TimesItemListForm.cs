@@ -6,9 +6,6 @@
  * DialogResult.OK. The caller reads StrSrvBM and StrSrvBMs after ShowDialog returns, and StrSrvBMs
  * stays null until a confirmation succeeds.
  */
-using QualeTra.Args;
-using QualeTra.Emun;
-using QualeTra.Factory;
 using System;
 using System.Collections.Generic;
 using System.Data;

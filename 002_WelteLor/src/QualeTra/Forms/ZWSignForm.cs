@@ -11,10 +11,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using QualeTra.Base;
-using QualeTra.Data;
-using QualeTra.Server;
-using QualeTra.JsonBase;
-using QualeTra.Sys;
 
 namespace QualeTra.Forms
 {

@@ -4,7 +4,6 @@ using System.Web;
 using System.Web.Security;
 using System.Security;
 using System.Data.Common;
-using SQLServerDAL;
 namespace QualeTra.WebService
 {
     public class ServiceWXOpt

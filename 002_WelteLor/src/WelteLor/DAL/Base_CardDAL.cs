@@ -15,7 +15,6 @@ using System.Text;
 
 using WelteLor.DataAccess;
 using WelteLor.Model;
-using WelteLor.DataAccess.PackingWay;
 using WelteLor.DTO;
 using WelteLor.DTO.BaseInfo;
 using WelteLor.Common;

@@ -1,6 +1,4 @@
-using FirebirdSql.Data.FirebirdClient;
 using WelteLor.Common;
-using WelteLor.DAL.CustomSetting;
 using WelteLor.DTO.Branch;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using FirebirdSql.Data.FirebirdClient;
 using WelteLor.Common;
 using WelteLor.DTO.BaseInfo;
 using System.Collections.Generic;

@@ -13,7 +13,6 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using WelteLor.Common;
-using WelteLor.Common.Utils;
 using WelteLor.DTO.Branch;
 using WelteLor.DTO.EmployeeAttendance;
 

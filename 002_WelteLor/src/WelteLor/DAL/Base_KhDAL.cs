@@ -4,16 +4,9 @@
  * database, so callers always see no birthday, vehicle or follow-up reminders.
  */
 using WelteLor;
-using WelteLor.DAS.FrameWork;
-using WelteLor.DAS.FrameWork.Components;
 using System.Data.SqlClient;
 using WelteLor.DTO;
-using WelteLor.Public;
-using WelteLor.DAS.FrameWork.Misc;
-using WelteLor.DTO.ClassInfo;
 using WelteLor.DTO.Main;
-using WelteLor.DTO.VehiclesInfo;
-using WelteLor.DTO.Eqp;
 
 namespace WelteLor.DAL
 {

@@ -11,10 +11,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using WelteLor.DAS.FrameWork;
-using WelteLor.DAS.FrameWork.Misc;
 using WelteLor.DTO;
-using WelteLor.DAS.FrameWork.Components;
 using System.Linq;
 using WelteLor.DTO.BaseInfo;
 

@@ -11,18 +11,10 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using WelteLor.DAS.FrameWork;
 using WelteLor.DTO;
 using WelteLor.DTO.Branch;
-using WelteLor.DAS.FrameWork.Misc;
-using WelteLor.DAS.FrameWork.Components;
-using WelteLor.DTO.Download;
 using System.Collections;
-using WelteLor.DTO.LS.UserInfo;
-using WelteLor.DTO.SSSL.BaseInfo;
-using WelteLor.DTO.ZXDM.BaseInfo;
 using WelteLor.DTO.Main;
-using WelteLor.Public;
 
 namespace WelteLor.DAL
 {

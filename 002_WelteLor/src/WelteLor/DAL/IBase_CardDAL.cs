@@ -5,8 +5,6 @@
  * transaction the caller already holds.
  */
 using WelteLor.Common;
-using WelteLor.Core.Tools;
-using WelteLor.Core.Tools.Cache;
 using WelteLor.DTO;
 using WelteLor.DTO.BaseInfo;
 using WelteLor.Model;

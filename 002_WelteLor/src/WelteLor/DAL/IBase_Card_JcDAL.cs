@@ -4,7 +4,6 @@
  * registration that can reuse an open connection.
  */
 using WelteLor.Common;
-using WelteLor.Core.Tools;
 using WelteLor.DTO.BaseInfo;
 using System.Collections.Generic;
 using System.Data;

@@ -4,7 +4,6 @@
  * through ProductListQryArg, and counts inventory reminders.
  */
 using WelteLor.Common;
-using WelteLor.Core.Tools;
 using WelteLor.DTO.BaseInfo;
 using WelteLor.DTO.Branch;
 using System.Data;

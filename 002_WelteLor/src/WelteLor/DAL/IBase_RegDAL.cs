@@ -3,7 +3,6 @@
  * update, and main window data for both single and foreground use.
  */
 using WelteLor.Common;
-using WelteLor.Core.Tools;
 using WelteLor.DTO;
 using WelteLor.DTO.Branch;
 using WelteLor.DTO.Main;

@@ -8,7 +8,6 @@ using WelteLor.DTO.BaseInfo;
 using WelteLor.DTO.Branch;
 using WelteLor.Model;
 using System.Data;
-using WelteLor.Core.Tools;
 
 namespace WelteLor.DAL
 {

@@ -12,13 +12,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Dapper;
 using WelteLor.DTO;
-using WelteLor.IDAL;
-using WelteLor.DB;
-using WelteLor.DTO.SystemManagement;
 using WelteLor.DTO.ProductManagement;
-using WelteLor.DTO.LIMS;
 using System.Windows.Forms;
-using WelteLor.LIMS.AppCode;
 
 namespace WelteLor.DAL
 {

@@ -3,12 +3,8 @@
  * LoginUserInfo.ClientGUID; each method opens its own connection for a single statement.
  */
 using System.Linq;
-using WelteLor.IDAL;
 using Dapper;
-using WelteLor.Controls.ErpCommon;
 using WelteLor.DTO;
-using WelteLor.DTO.SystemManagement;
-using WelteLor.DB;
 
 namespace WelteLor.DAL
 {

@@ -4,13 +4,9 @@
  * what the delete removes.
  */
 using System.Linq;
-using WelteLor.IDAL;
 using Dapper;
 using WelteLor.DTO;
-using WelteLor.DTO.SystemManagement;
-using WelteLor.DB;
 using System.Transactions;
-using WelteLor.Controls.ErpCommon;
 
 namespace WelteLor.DAL
 {

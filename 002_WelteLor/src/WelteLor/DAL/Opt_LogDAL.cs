@@ -3,15 +3,11 @@
  * only for rows whose TF_DEL, TF_UPD and TF_UPP flags are all V.
  */
 using Dapper;
-using WelteLor.DB;
 using System.Data;
 using WelteLor.DTO;
-using WelteLor.DTO.SystemManagement;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using WelteLor.IDAL;
-using WelteLor.Controls.ErpCommon;
 
 namespace WelteLor.DAL
 {

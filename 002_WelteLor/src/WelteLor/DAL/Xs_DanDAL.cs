@@ -7,11 +7,6 @@ using System.Linq;
 using Dapper;
 using System.Data;
 using WelteLor.DTO;
-using WelteLor.IDAL;
-using WelteLor.DB;
-using WelteLor.Controls.BLL;
-using WelteLor.DTO.Sell;
-using WelteLor.Controls.ErpCommon;
 
 namespace WelteLor.DAL
 {

@@ -2,12 +2,9 @@
  * Seeds the default rent commission ZJTC and its two settings with SQL Server MERGE statements.
  * They run on the inherited conn, inside the caller's transaction when one is given.
  */
-using WelteLor.IDAL;
 using Dapper;
 using System.Data;
 using WelteLor.DTO;
-using WelteLor.DTO.SystemManagement;
-using WelteLor.DB;
 
 namespace WelteLor.DAL
 {

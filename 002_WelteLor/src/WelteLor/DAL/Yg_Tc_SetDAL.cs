@@ -2,11 +2,8 @@
  * Soft-deletes every Yg_Tc_Set row of one commission id by setting TF_DEL to T, with the table
  * name from TableName formatted into the statement; rows already deleted are matched again.
  */
-using WelteLor.IDAL;
 using Dapper;
 using WelteLor.DTO;
-using WelteLor.DTO.SystemManagement;
-using WelteLor.DB;
 
 
 namespace WelteLor.DAL

@@ -3,11 +3,8 @@
  * inherited conn, without a transaction. It can be run repeatedly, because existing thresholds are
  * updated in place instead of duplicated.
  */
-using WelteLor.IDAL;
 using Dapper;
 using WelteLor.DTO;
-using WelteLor.DTO.SystemManagement;
-using WelteLor.DB;
 
 namespace WelteLor.DAL
 {

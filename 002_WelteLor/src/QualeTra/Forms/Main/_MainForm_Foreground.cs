@@ -19,34 +19,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics;
 using WelteLor.Common;
-using WelteLor.Api.Employers;
-using WelteLor.Api.Parameter;
-using WelteLor.Classes;
 using WelteLor.Controls;
-using WelteLor.DB.Parameter;
-using WelteLor.Api.Client;
-using WelteLor.Report;
-using WelteLor.Api.MSSQLData;
-using WelteLor.DB.Client;
 
-using WxAPI;
-using ThoughtWorks.QRCode.Codec;
 using System.Web;
 using System.ServiceProcess;
-using WelteLor.DB.Member;
-using WelteLor.DB.KH;
-using WelteLor.DB.SendMessage;
-using WelteLor.DB.Login;
-using WelteLor.Api.Article;
 using System.ServiceModel;
-using WelteLor.Api.LoginDate;
-using WelteLor.Api.YYH;
-using WelteLor.DB.Cashier;
-using JWC;
 using WelteLor.Presenter.Main;
-using WelteLor.DB.HotBaby;
-using WelteLor.Classes.Payment;
-using WelteLor.Classes.YYH;
 
 namespace QualeTra.Forms.Main
 {

@@ -18,35 +18,10 @@ using System.IO.Ports;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using QualeTra.Forms.Base;
-using QualeTra.Forms.Dictionary;
-using QualeTra.Forms.GlobalFunction;
-using QualeTra.Forms.GlobalVariable;
-using QualeTra.Forms.Helpers;
-using QualeTra.WebReference;
 using WelteLor.Common;
 using WelteLor.Controls;
-using WelteLor.Controls.Helpers;
-using WelteLor.External.WXAPI;
-using WelteLor.Forms.Scheduling.SPUT;
-using WelteLor.Forms.Scheduling.SPUT.Manage;
-using WelteLor.Forms.Studio.Finances;
-using WelteLor.Forms.Studio.Managements;
-using WelteLor.Forms.Studio.Products;
-using WelteLor.Forms.Studio.Wages;
-using WelteLor.Forms.System;
-using WelteLor.Forms.User;
-using WelteLor.InterFaces;
 using WelteLor.Presenter;
 using WelteLor.Presenter.Main;
-using WelteLor.Profession.Context;
-using WelteLor.Profession.Entity;
-using WelteLor.Profession.Helpers;
-using WelteLor.Profession.IRepository;
-using WelteLor.Remote.InterFace;
-using WelteLor.Remote.InterFace.Command;
-using Login.Login1;
-using LPOSOnLine.EX;
 
 namespace QualeTra.Forms.Main
 {

@@ -8,7 +8,6 @@
  */
 using System;
 using System.Windows.Forms;
-using QualeTra.Model;
 using QualeTra.Base;
 using WelteLor.Controls;
 using System.Drawing;

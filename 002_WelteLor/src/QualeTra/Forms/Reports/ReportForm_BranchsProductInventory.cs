@@ -15,11 +15,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using WelteLor.Common;
-using WelteLor.Common.DataBase;
-using WelteLor.Common.GlobalData;
-using WelteLor.Common.CountImpl;
-using WelteLor.Common.PageTurn;
-using WelteLor.Common.MyString;
 
 namespace QualeTra.Forms.Reports
 {/// <summary>

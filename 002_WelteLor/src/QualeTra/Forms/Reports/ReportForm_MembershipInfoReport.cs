@@ -10,9 +10,7 @@ using System;
 using System.ComponentModel ;
 using System.Data ;
 using System.Windows.Forms ;
-using WelteLor.Cons;
 using WelteLor.Controls;
-using System.Windows.Forms.DataVisualization.Charting;
 
 
 namespace QualeTra.Forms.Reports

@@ -6,13 +6,8 @@ using System.Data.OleDb;
 
 using Microsoft.Reporting.WinForms;
 
-using WelteLor.HM.Client;
 
 using WelteLor.Common;
-using WelteLor.Parameters;
-using WelteLor.Parameters.BusinessParameter;
-using WelteLor.Parameters.ReportParameter;
-using WelteLor.Toolbox.Tools;
 
 namespace QualeTra.Forms.Reports
 {

@@ -10,7 +10,6 @@ using System.Data;
 using WelteLor.DTO;
 using WelteLor.DTO.BaseInfo;
 using WelteLor.Common;
-using WelteLor.Common.Data;
 using WelteLor.DAL;
 
 namespace WelteLor.BLL.BaseInfo

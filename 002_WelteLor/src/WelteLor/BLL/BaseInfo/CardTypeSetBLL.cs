@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using WelteLor.DTO;
 using WelteLor.DTO.BaseInfo;
 using WelteLor.Common;
-using WelteLor.Common.Data;
 using WelteLor.DAL;
 
 namespace WelteLor.BLL.BaseInfo

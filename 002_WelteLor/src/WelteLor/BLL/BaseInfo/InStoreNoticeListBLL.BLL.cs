@@ -4,7 +4,6 @@
 using WelteLor.Common;
 using WelteLor.DAL;
 using WelteLor.DTO.BaseInfo;
-using WelteLor.DTO.SelroTra.Master;
 
 
 namespace WelteLor.BLL.BaseInfo

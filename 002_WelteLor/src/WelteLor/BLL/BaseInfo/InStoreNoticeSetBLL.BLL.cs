@@ -3,7 +3,6 @@
  */
 using WelteLor.DAL;
 using WelteLor.DTO.BaseInfo;
-using WelteLor.DTO.SelroTra.Supply;
 using WelteLor.Common;
 
 namespace WelteLor.BLL.BaseInfo

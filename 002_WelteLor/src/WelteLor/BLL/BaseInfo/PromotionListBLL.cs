@@ -3,7 +3,6 @@
  * null or empty, and GetDtos always returns null, not an empty list.
  */
 using System.Collections.Generic;
-using WelteLor.Repository;
 using WelteLor.Common;
 using WelteLor.DTO;
 using WelteLor.DAL;

@@ -3,7 +3,6 @@
  * calls, so the calls need no order.
  */
 using System.Collections.Generic;
-using WelteLor.Repository;
 using WelteLor.Common;
 using WelteLor.DTO;
 using WelteLor.DAL;

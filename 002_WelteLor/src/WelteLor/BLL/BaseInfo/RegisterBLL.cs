@@ -2,7 +2,6 @@
  * Gives IRegisterBLL an implementation with only a public parameterless constructor and no members
  * or state of its own.
  */
-using WelteLor.Repository;
 using WelteLor.Common;
 using WelteLor.DTO;
 using WelteLor.DAL;

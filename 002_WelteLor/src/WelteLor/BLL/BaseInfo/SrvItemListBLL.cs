@@ -9,9 +9,7 @@ using System.Transactions;
 using WelteLor.DAL;
 using WelteLor.DTO;
 using WelteLor.DTO.BaseInfo;
-using WelteLor.DTO.System;
 using WelteLor.Model;
-using WelteLor.Repository;
 using WelteLor.Common;
 using System.Data;
 

@@ -4,13 +4,11 @@
  */
 using System;
 using System.Collections.Generic;
-using WelteLor.Repository;
 using WelteLor.Common;
 using WelteLor.DTO;
 using WelteLor.DAL;
 using WelteLor.DTO.BaseInfo;
 using System.Transactions;
-using WelteLor.DTO.System;
 using WelteLor.Model;
 
 namespace WelteLor.BLL.BaseInfo

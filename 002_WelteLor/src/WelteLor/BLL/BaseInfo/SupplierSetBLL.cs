@@ -1,7 +1,6 @@
 /*
  * Adds, fetches and updates suppliers behind ISupplierSetBLL, and keeps no state between calls.
  */
-using WelteLor.Repository;
 using WelteLor.Common;
 using WelteLor.DTO;
 using WelteLor.DAL;

@@ -6,7 +6,6 @@ using WelteLor.Common;
 using WelteLor.DAL;
 using WelteLor.DTO;
 using WelteLor.DTO.Branch;
-using WelteLor.Tran;
 using System.Collections.Generic;
 
 namespace WelteLor.BLL.Branch

@@ -1,4 +1,3 @@
-using WelteLor.PLL.EmployeeAttendance;
 using WelteLor.DAL;
 
 namespace WelteLor.BLL.EmployeeAttendance

@@ -1,7 +1,6 @@
 /*
  * Implements IOtherRegisterListBLL but declares no members, so it holds no logic of its own.
  */
-using WelteLor.PLL.IncomeAndExpense;
 using WelteLor.DAL;
 
 namespace WelteLor.BLL.IncomeAndExpense

@@ -1,4 +1,3 @@
-using WelteLor.PLL.IncomeAndExpense;
 using WelteLor.DAL;
 
 namespace WelteLor.BLL.IncomeAndExpense

@@ -1,10 +1,8 @@
 using WelteLor.DAL;
-using WelteLor.DTO.BASE;
 using WelteLor.DTO.IncomeManagement;
 using WelteLor.Model;
 using WelteLor.Common;
 using System.Transactions;
-using WelteLor.DAL.XS;
 
 namespace WelteLor.BLL.IncomeManagement
 {

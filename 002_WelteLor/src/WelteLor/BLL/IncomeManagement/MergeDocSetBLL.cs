@@ -1,5 +1,4 @@
 using WelteLor.DAL;
-using WelteLor.DTO.BASE;
 using WelteLor.Model;
 
 namespace WelteLor.BLL.IncomeManagement

@@ -1,4 +1,3 @@
-using WelteLor.PLL.IncomeManagement;
 using WelteLor.DAL;
 
 namespace WelteLor.BLL.IncomeManagement

@@ -5,12 +5,9 @@
  * except the injected data-access objects, so every call queries afresh.
  */
 using System.Collections.Generic;
-using WelteLor.BLL.Base;
 using WelteLor.DAL;
 using WelteLor.DTO;
 using WelteLor.DTO.Hy;
-using WelteLor.Common.DateTime;
-using WelteLor.APP.Common;
 
 
 namespace WelteLor.BLL.MembershipManagement

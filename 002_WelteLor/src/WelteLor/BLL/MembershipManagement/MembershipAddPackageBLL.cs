@@ -5,11 +5,9 @@
  * failing query propagates out of GetInitData and no partial result is returned.
  */
 using System.Collections.Generic;
-using WelteLor.BLL.Base;
 using WelteLor.DAL;
 using WelteLor.DTO;
 using WelteLor.DTO.Hy;
-using WelteLor.Common.DateTime;
 
 
 namespace WelteLor.BLL.MembershipManagement

@@ -4,7 +4,6 @@
  */
 using System;
 using System.Windows.Forms;
-using WelteLor.ModelView.About;
 using System.Reflection;
 using WelteLor.Controls;
 

@@ -9,7 +9,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using WelteLor.BLL.BaseInfo;
-using WelteLor.Hcsas.BLL;
 using WelteLor.DTO.BaseInfo;
 
 namespace WelteLor.Presenter.BaseInfo

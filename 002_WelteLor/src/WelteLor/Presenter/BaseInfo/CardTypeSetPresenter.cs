@@ -8,7 +8,6 @@ using System;
 using System.Windows.Forms;
 using WelteLor.BLL.BaseInfo;
 using WelteLor.DTO.BaseInfo;
-using WelteLor.Hcsas.BLL;
 
 namespace WelteLor.Presenter.BaseInfo
 {

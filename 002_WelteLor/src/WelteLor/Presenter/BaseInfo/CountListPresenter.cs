@@ -3,7 +3,6 @@
  */
 using System.Collections.Generic;
 using WelteLor.BLL.BaseInfo;
-using WelteLor.Hcsas.BLL;
 using System.Windows.Forms;
 
 namespace WelteLor.Presenter.BaseInfo

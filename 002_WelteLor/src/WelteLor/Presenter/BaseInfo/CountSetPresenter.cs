@@ -6,7 +6,6 @@
 using System;
 using WelteLor.BLL.BaseInfo;
 using WelteLor.DTO;
-using WelteLor.Hcsas.BLL;
 
 namespace WelteLor.Presenter.BaseInfo
 {

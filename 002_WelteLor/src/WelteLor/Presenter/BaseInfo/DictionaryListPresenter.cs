@@ -3,7 +3,6 @@
  * restores a single entry. An entry is identified by its type ID together with its own ID. On
  * success the view is told, and on failure a message box is shown and false is returned.
  */
-using WelteLor.Hcsas.BLL;
 using System.Windows.Forms;
 using WelteLor.BLL.BaseInfo;
 

@@ -7,7 +7,6 @@
 using System;
 using WelteLor.BLL.BaseInfo;
 using WelteLor.DTO.BaseInfo;
-using WelteLor.Hcsas.BLL.BaseInfo;
 
 namespace WelteLor.Presenter.BaseInfo
 {

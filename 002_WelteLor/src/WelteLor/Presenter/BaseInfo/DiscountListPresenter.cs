@@ -5,8 +5,6 @@
  */
 using System.Collections.Generic;
 using WelteLor.DTO.BaseInfo;
-using WelteLor.Common.Methods;
-using WelteLor.DAL.Factory;
 
 namespace WelteLor.Presenter.BaseInfo
 {

@@ -6,7 +6,6 @@
  */
 using System;
 using System.Collections.Generic;
-using WelteLor.DAL.Factory;
 using WelteLor.DTO.BaseInfo;
 
 namespace WelteLor.Presenter.BaseInfo

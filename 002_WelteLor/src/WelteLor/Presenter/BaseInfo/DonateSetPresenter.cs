@@ -5,7 +5,6 @@
  * message.
  */
 using System;
-using WelteLor.DAL.Factory;
 using WelteLor.DTO.BaseInfo;
 
 namespace WelteLor.Presenter.BaseInfo

@@ -4,9 +4,6 @@
  * UnitName.
  */
 using WelteLor.DTO.BaseInfo;
-using WelteLor.Common.Methods;
-using WelteLor.DAL.Factory;
-using WelteLor.DTO.Enumeration;
 
 namespace WelteLor.Presenter.BaseInfo
 {

@@ -3,8 +3,6 @@
  * BLLFactory keyed by the view's UnitName, which must be set before construction.
  */
 using WelteLor.DTO.BaseInfo;
-using WelteLor.Common.Methods;
-using WelteLor.DAL.Factory;
 
 namespace WelteLor.Presenter.BaseInfo
 {

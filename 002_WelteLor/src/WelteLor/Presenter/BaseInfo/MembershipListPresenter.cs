@@ -5,11 +5,6 @@
  * between calls.
  */
 using WelteLor.BLL.BaseInfo;
-using WelteLor.BLL.Common;
-using WelteLor.Common.BLL;
-using WelteLor.Common.BLL.Platform;
-using WelteLor.Comman.Interfaces;
-using WelteLor.Platform.Enums;
 
 namespace WelteLor.Presenter.BaseInfo
 {

@@ -7,11 +7,7 @@
  * UNIQUENESS unset.
  */
 using WelteLor.BLL.BaseInfo;
-using WelteLor.BLL.Common;
-using WelteLor.Common.BLL;
-using WelteLor.Comman.Interfaces;
 using WelteLor.DTO.BaseInfo;
-using WelteLor.Platform.Enums;
 using System;
 
 namespace WelteLor.Presenter.BaseInfo

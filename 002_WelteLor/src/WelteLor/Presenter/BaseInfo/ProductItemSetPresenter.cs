@@ -6,11 +6,7 @@
  * and message. Only Add assigns a new key and the Unique value.
  */
 using WelteLor.BLL.BaseInfo;
-using WelteLor.BLL.Common;
-using WelteLor.Common.BLL;
-using WelteLor.Comman.Interfaces;
 using WelteLor.DTO.BaseInfo;
-using WelteLor.Platform.Enums;
 using System;
 
 namespace WelteLor.Presenter.BaseInfo

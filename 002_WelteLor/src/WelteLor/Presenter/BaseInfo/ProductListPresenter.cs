@@ -10,7 +10,6 @@ using System;
 using System.Data;
 
 using WelteLor.BLL.BaseInfo;
-using WelteLor.Modal.BaseInfo;
 using WelteLor.DTO.BaseInfo;
 
 namespace WelteLor.Presenter.BaseInfo

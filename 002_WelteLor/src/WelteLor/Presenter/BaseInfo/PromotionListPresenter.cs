@@ -3,7 +3,6 @@
  * data, and Delete passes an ID to the BLL and returns its success flag.
  */
 using WelteLor.BLL.BaseInfo;
-using WelteLor.Modal.BaseInfo;
 using WelteLor.DTO.BaseInfo;
 
 namespace WelteLor.Presenter.BaseInfo

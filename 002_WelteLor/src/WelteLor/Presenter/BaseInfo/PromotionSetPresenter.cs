@@ -4,7 +4,6 @@
  * the stored one. Add or Update then send that same object to the BLL.
  */
 using WelteLor.BLL.BaseInfo;
-using WelteLor.Modal.BaseInfo;
 using WelteLor.DTO.BaseInfo;
 
 namespace WelteLor.Presenter.BaseInfo

@@ -3,7 +3,6 @@
  * RegisterBLL by default. It holds no other logic.
  */
 using WelteLor.BLL.BaseInfo;
-using WelteLor.Modal.BaseInfo;
 using WelteLor.DTO.BaseInfo;
 
 namespace WelteLor.Presenter.BaseInfo

@@ -7,7 +7,6 @@
  */
 using WelteLor.BLL.BaseInfo;
 using WelteLor.DTO.BaseInfo;
-using WelteLor.Model.BaseInfo;
 using System;
 
 namespace WelteLor.Presenter.BaseInfo

@@ -6,7 +6,6 @@
  */
 using System;
 using System.Windows.Forms;
-using WelteLor.ModelView.BaseInfo;
 using WelteLor.DTO.BaseInfo;
 using WelteLor.BLL.BaseInfo;
 using WelteLor.Controls;

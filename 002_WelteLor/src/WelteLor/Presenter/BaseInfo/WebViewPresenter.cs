@@ -2,7 +2,6 @@
  * Stores a server address view and its business object; the class defines no operations of its
  * own.
  */
-using WelteLor.ModelView.BaseInfo;
 using WelteLor.BLL.BaseInfo;
 
 

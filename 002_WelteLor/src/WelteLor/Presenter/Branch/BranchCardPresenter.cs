@@ -4,7 +4,6 @@
  * cards.
  */
 using System.Collections.Generic;
-using WelteLor.Model.Branch;
 
 namespace WelteLor.Presenter.Branch
 {

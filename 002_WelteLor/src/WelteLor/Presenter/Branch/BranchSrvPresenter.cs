@@ -2,7 +2,6 @@
  * Binds a branch-service view to an IBranchSrvBLL. Both references are set once in a constructor
  * and used by every later call.
  */
-using WelteLor.Model.Branch;
 namespace WelteLor.Presenter.Branch
 {
     public class BranchSrvPresenter

@@ -3,7 +3,6 @@
  * assign.
  */
 using WelteLor.BLL.CustomerSrv;
-using WelteLor.Model.CustomerSrv;
 
 namespace WelteLor.Presenter.CustomerSrv
 {

@@ -3,7 +3,6 @@
  * presenter is built.
  */
 using WelteLor.BLL.CustomerSrv;
-using WelteLor.Model.CustomerSrv;
 
 namespace WelteLor.Presenter.CustomerSrv
 {

@@ -2,7 +2,6 @@
  * Links an IHairPermSetView to the perm business logic it relies on, fixed at construction.
  */
 using WelteLor.BLL.CustomerSrv;
-using WelteLor.Model.CustomerSrv;
 
 namespace WelteLor.Presenter.CustomerSrv
 {

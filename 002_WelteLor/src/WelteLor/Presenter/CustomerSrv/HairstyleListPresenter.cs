@@ -3,7 +3,6 @@
  * neither is validated.
  */
 using WelteLor.BLL.CustomerSrv;
-using WelteLor.Model.CustomerSrv;
 
 namespace WelteLor.Presenter.CustomerSrv
 {

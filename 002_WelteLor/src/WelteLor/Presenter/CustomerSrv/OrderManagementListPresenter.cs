@@ -3,7 +3,6 @@
  * tests or callers supply their own IOrderManagementListBLL.
  */
 using WelteLor.BLL.CustomerSrv;
-using WelteLor.Model.CustomerSrv;
 
 namespace WelteLor.Presenter.CustomerSrv
 {

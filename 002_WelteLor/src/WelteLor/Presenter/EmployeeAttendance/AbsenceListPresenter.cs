@@ -6,8 +6,6 @@
  * constructors attach the same six handlers.
  */
 using System.Windows.Forms;
-using WelteLor.Lib.Utils;
-using WelteLor.Lib.WCF;
 using WelteLor.BLL.EmployeeAttendance;
 
 namespace WelteLor.Presenter.EmployeeAttendance

@@ -5,8 +5,6 @@
  * delegate types are shared with the absence list view, with only the load delegate specific to
  * this form.
  */
-using WelteLor.Lib.Utils;
-using WelteLor.Lib.WCF;
 using WelteLor.BLL.EmployeeAttendance;
 
 namespace WelteLor.Presenter.EmployeeAttendance

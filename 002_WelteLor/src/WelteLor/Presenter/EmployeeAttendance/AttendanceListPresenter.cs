@@ -5,8 +5,6 @@
  * request here, unlike the absence and appraisal presenters.
  */
 using System.Windows.Forms;
-using WelteLor.Lib.Utils;
-using WelteLor.Lib.WCF;
 using WelteLor.BLL.EmployeeAttendance;
 
 namespace WelteLor.Presenter.EmployeeAttendance

@@ -4,8 +4,6 @@
  * added with +=, so the view raises its members and the business methods run. Only the load
  * delegate type is specific to this form; the others are shared with the attendance list.
  */
-using WelteLor.Lib.Utils;
-using WelteLor.Lib.WCF;
 using WelteLor.BLL.EmployeeAttendance;
 
 namespace WelteLor.Presenter.EmployeeAttendance

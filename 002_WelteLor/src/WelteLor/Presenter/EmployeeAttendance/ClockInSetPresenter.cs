@@ -3,8 +3,6 @@
  * loads the clock-in time and one saves it. The view calls these members itself. Both constructors
  * assign the same pair.
  */
-using WelteLor.Lib.Utils;
-using WelteLor.Lib.WCF;
 using WelteLor.BLL.EmployeeAttendance;
 
 namespace WelteLor.Presenter.EmployeeAttendance

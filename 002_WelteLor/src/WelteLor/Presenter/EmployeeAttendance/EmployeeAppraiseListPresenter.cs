@@ -6,8 +6,6 @@
  * the same six handlers, so a change to one list must be copied to the other.
  */
 using System.Windows.Forms;
-using WelteLor.Lib.Utils;
-using WelteLor.Lib.WCF;
 using WelteLor.BLL.EmployeeAttendance;
 
 namespace WelteLor.Presenter.EmployeeAttendance

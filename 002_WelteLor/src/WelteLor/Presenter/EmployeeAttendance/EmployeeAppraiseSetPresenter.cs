@@ -5,8 +5,6 @@
  * without the presenter taking part. Apart from the load delegate, it uses the same delegate types
  * as the appraisal list view. Both constructors bind the same six members.
  */
-using WelteLor.Lib.Utils;
-using WelteLor.Lib.WCF;
 using WelteLor.BLL.EmployeeAttendance;
 
 namespace WelteLor.Presenter.EmployeeAttendance

@@ -4,7 +4,6 @@
  */
 using System.Collections.Generic;
 using WelteLor.BLL.EmployeeAttendance;
-using WelteLor.Model.EmployeeAttendance;
 
 namespace WelteLor.Presenter.EmployeeAttendance
 {

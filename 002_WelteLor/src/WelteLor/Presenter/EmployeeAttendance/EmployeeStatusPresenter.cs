@@ -3,7 +3,6 @@
  * checks.
  */
 using WelteLor.BLL.EmployeeAttendance;
-using WelteLor.Model.EmployeeAttendance;
 
 namespace WelteLor.Presenter.EmployeeAttendance
 {

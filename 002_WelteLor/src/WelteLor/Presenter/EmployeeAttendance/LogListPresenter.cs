@@ -2,7 +2,6 @@
  * Connects a log list view to its business logic, held in fields that only the constructors set.
  */
 using WelteLor.BLL.EmployeeAttendance;
-using WelteLor.Model.EmployeeAttendance;
 
 namespace WelteLor.Presenter.EmployeeAttendance
 {

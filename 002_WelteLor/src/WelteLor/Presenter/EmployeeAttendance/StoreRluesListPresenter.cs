@@ -3,7 +3,6 @@
  * without null checks.
  */
 using WelteLor.BLL.EmployeeAttendance;
-using WelteLor.Model.EmployeeAttendance;
 
 namespace WelteLor.Presenter.EmployeeAttendance
 {

@@ -3,7 +3,6 @@
  * constructors, and never reassigned.
  */
 using WelteLor.BLL.EmployeeAttendance;
-using WelteLor.Model.EmployeeAttendance;
 
 namespace WelteLor.Presenter.EmployeeAttendance
 {

@@ -4,8 +4,6 @@
  * business object through the password retrieval factory from GlobalSettings.Item.
  */
 using System;
-using WelteLor.Lib.Utils;
-using WelteLor.Lib.WCF;
 using WelteLor.BLL.GetPwd;
 
 namespace WelteLor.Presenter.GetPwd

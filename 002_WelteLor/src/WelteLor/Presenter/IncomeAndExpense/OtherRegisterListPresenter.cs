@@ -4,8 +4,6 @@
  * form asks the income and expense factory for the business object, keyed by GlobalSettings.Item.
  */
 using System.Windows.Forms;
-using WelteLor.Lib.Utils;
-using WelteLor.Lib.WCF;
 using WelteLor.BLL.IncomeAndExpense;
 
 namespace WelteLor.Presenter.IncomeAndExpense

@@ -4,8 +4,6 @@
  * through this class. The one-argument constructor uses the income and expense factory with
  * GlobalSettings.Item.
  */
-using WelteLor.Lib.Utils;
-using WelteLor.Lib.WCF;
 using WelteLor.BLL.IncomeAndExpense;
 
 namespace WelteLor.Presenter.IncomeAndExpense

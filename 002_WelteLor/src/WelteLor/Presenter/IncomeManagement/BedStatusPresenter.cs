@@ -3,8 +3,6 @@
  * IBedStatusBLL. One constructor takes both objects and the other takes only the view.
  */
 using System.Windows.Forms;
-using ZenlaTix.Beds.Charts.Charts;
-using WelteLor.Message;
 using WelteLor.BLL.IncomeManagement;
 
 namespace WelteLor.Presenter.IncomeManagement

@@ -2,8 +2,6 @@
  * Presenter for the bill of lading list screen, with private fields for the list view and its
  * business-logic interface. It is created through one of two constructor overloads.
  */
-using ZenlaTix.CardTypes.CardType;
-using WelteLor.Message;
 using WelteLor.BLL.IncomeManagement;
 
 namespace WelteLor.Presenter.IncomeManagement

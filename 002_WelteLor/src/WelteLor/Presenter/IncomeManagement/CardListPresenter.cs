@@ -2,8 +2,6 @@
  * Presenter that connects the member card list view to ICardListBLL through private fields. Its
  * second constructor takes only the view, with no business-logic object.
  */
-using ZenlaTix.CardTypes.CardType;
-using WelteLor.Message;
 using WelteLor.BLL.IncomeManagement;
 
 namespace WelteLor.Presenter.IncomeManagement

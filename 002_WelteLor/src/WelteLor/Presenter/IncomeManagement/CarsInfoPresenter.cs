@@ -3,7 +3,6 @@
  * be constructed with or without the business-logic object.
  */
 using System.Windows.Forms;
-using WelteLor.Message;
 using WelteLor.BLL.IncomeManagement;
 
 namespace WelteLor.Presenter.IncomeManagement

@@ -3,13 +3,7 @@
  * GetHandDnoNo, whose return type is a pair of strings.
  */
 using System;
-using ZenlaTix.COM;
-using ZenlaTix.CardTypes.CardType;
-using WelteLor.Message;
 using WelteLor.BLL.IncomeManagement;
-using WelteLor.UserControls;
-using WelteLor.Drivers;
-using WelteLor.Svr;
 namespace WelteLor.Presenter.IncomeManagement
 {
     public class CashierPresenter

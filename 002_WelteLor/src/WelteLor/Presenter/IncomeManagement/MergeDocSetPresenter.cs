@@ -2,9 +2,7 @@
  * Presenter for the document merge settings screen, with IMergeDocSetView and IMergeDocSetBLL
  * fields. One constructor receives both objects and the other receives only the view.
  */
-using WelteLor.Message;
 using WelteLor.BLL.IncomeManagement;
-using WelteLor.UserControls;
 
 namespace WelteLor.Presenter.IncomeManagement
 {

@@ -2,9 +2,7 @@
  * Presenter for the cash clearing screen, with fields for IMoneyClearView and IMoneyClearBLL. It
  * is built through either a two-argument constructor or a view-only constructor.
  */
-using WelteLor.Message;
 using WelteLor.BLL.IncomeManagement;
-using WelteLor.UserControls;
 
 namespace WelteLor.Presenter.IncomeManagement
 {

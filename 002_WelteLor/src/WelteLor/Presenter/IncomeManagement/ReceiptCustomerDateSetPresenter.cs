@@ -4,7 +4,6 @@
  * passed in.
  */
 using WelteLor.BLL.IncomeManagement;
-using WelteLor.Message;
 using LitJson;
 
 namespace WelteLor.Presenter.IncomeManagement

@@ -3,8 +3,6 @@
  * IReceiptCustomerListBLL as private fields. Callers may pass the business-logic object or
  * construct the presenter from the view alone.
  */
-using ZenlaTix.CardTypes.CardType;
-using WelteLor.Message;
 using WelteLor.BLL.IncomeManagement;
 using LitJson;
 

@@ -3,7 +3,6 @@
  * and its business-logic interface. Its constructors take either both objects or just the view.
  */
 using WelteLor.BLL.IncomeManagement;
-using WelteLor.Message;
 
 namespace WelteLor.Presenter.IncomeManagement
 {

@@ -2,7 +2,6 @@
  * Presenter for the receipt list screen, with IReceiptListView and IReceiptListBLL fields. It
  * offers one constructor taking both objects and one taking only the view.
  */
-using WelteLor.Message;
 using WelteLor.BLL.IncomeManagement;
 
 namespace WelteLor.Presenter.IncomeManagement

@@ -3,8 +3,6 @@
  * IReceiptMembershipListBLL. A second constructor overload accepts only the view, without a
  * business-logic object.
  */
-using ZenlaTix.CardTypes.CardType;
-using WelteLor.Message;
 using WelteLor.BLL.IncomeManagement;
 
 namespace WelteLor.Presenter.IncomeManagement

@@ -4,7 +4,6 @@
  * business-logic object is supplied by the caller.
  */
 using WelteLor.BLL.IncomeManagement;
-using WelteLor.Message;
 
 namespace WelteLor.Presenter.IncomeManagement
 {

@@ -3,7 +3,6 @@
  * IReceiptMembershipRewardSetView and its matching business-logic interface. It can be constructed
  * either with both objects or from the view alone.
  */
-using WelteLor.Message;
 using WelteLor.BLL.IncomeManagement;
 
 namespace WelteLor.Presenter.IncomeManagement

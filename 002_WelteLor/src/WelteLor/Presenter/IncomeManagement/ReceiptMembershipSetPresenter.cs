@@ -3,7 +3,6 @@
  * and IReceiptMembershipSetBLL. It is created through a view-plus-logic constructor or a view-only
  * constructor.
  */
-using WelteLor.Message;
 using WelteLor.BLL.IncomeManagement;
 
 namespace WelteLor.Presenter.IncomeManagement

@@ -4,8 +4,6 @@
  * no view request reaches the business layer through this class.
  */
 using System.Windows.Forms;
-using WelteLor.Lib.Utils;
-using WelteLor.Lib.WCF;
 using WelteLor.BLL.IncomeManagement;
 
 namespace WelteLor.Presenter.IncomeManagement

@@ -5,8 +5,6 @@
  * Both constructors do the same wiring; the one-argument form first builds the business object
  * through the factory.
  */
-using WelteLor.Lib.Utils;
-using WelteLor.Lib.WCF;
 using WelteLor.BLL.IncomeManagement;
 
 namespace WelteLor.Presenter.IncomeManagement

@@ -4,8 +4,6 @@
  * by the presenter. The two-argument constructor takes a supplied business object, which makes it
  * the one to use with a substitute business layer.
  */
-using WelteLor.Lib.Utils;
-using WelteLor.Lib.WCF;
 using WelteLor.BLL.IncomeManagement;
 
 namespace WelteLor.Presenter.IncomeManagement

@@ -3,8 +3,6 @@
  * the view calls to query order status. The presenter keeps both references but adds no logic. The
  * two constructors differ only in where the business object comes from.
  */
-using WelteLor.Lib.Utils;
-using WelteLor.Lib.WCF;
 using WelteLor.BLL.IncomeManagement;
 
 namespace WelteLor.Presenter.IncomeManagement

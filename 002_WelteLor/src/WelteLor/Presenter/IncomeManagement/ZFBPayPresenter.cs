@@ -4,8 +4,6 @@
  * The one-argument constructor takes the business object from the factory using
  * GlobalSettings.Item.
  */
-using WelteLor.Lib.Utils;
-using WelteLor.Lib.WCF;
 using WelteLor.BLL.IncomeManagement;
 
 namespace WelteLor.Presenter.IncomeManagement

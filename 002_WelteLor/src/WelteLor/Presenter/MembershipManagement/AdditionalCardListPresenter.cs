@@ -3,7 +3,6 @@
  * constructors end in the two-argument one, which stores the references.
  */
 using WelteLor.BLL.MembershipManagement;
-using WelteLor.DTO.SystemManagement;
 
 namespace WelteLor.Presenter.MembershipManagement
 {

@@ -3,7 +3,6 @@
  * references.
  */
 using WelteLor.BLL.MembershipManagement;
-using WelteLor.DTO.SystemManagement;
 
 namespace WelteLor.Presenter.MembershipManagement
 {

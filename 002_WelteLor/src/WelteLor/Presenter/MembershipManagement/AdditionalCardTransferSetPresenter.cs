@@ -3,7 +3,6 @@
  * both references set by the two-argument constructor.
  */
 using WelteLor.BLL.MembershipManagement;
-using WelteLor.DTO.SystemManagement;
 
 namespace WelteLor.Presenter.MembershipManagement
 {

@@ -2,7 +2,6 @@
  * Pairs a membership date setting view with an IDateTimeSetBLL object and keeps both references.
  */
 using WelteLor.BLL.MembershipManagement;
-using WelteLor.DTO.SystemManagement;
 
 namespace WelteLor.Presenter.MembershipManagement
 {

@@ -1,7 +1,6 @@
 /*
  * Pairs a money top-up view with its service, storing both once at construction.
  */
-using WelteLor.Api.Erp;
 
 namespace WelteLor.Presenter.MembershipManagement
 {

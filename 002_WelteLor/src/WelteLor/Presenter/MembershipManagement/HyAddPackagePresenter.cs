@@ -2,7 +2,6 @@
  * Links a package purchase view to the service behind it; both are fixed when the presenter is
  * created.
  */
-using WelteLor.Api.Erp;
 
 namespace WelteLor.Presenter.MembershipManagement
 {

@@ -5,9 +5,7 @@
  */
 using System.Windows.Forms;
 using System.ServiceModel;
-using WelteLor.Model.MembershipManagement;
 using WelteLor.Common;
-using WelteLor.PageIntegerationModel;
 using WelteLor.BLL.MembershipManagement;
 
 namespace WelteLor.Presenter.MembershipManagement

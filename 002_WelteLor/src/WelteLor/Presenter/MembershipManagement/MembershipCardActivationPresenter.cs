@@ -2,7 +2,6 @@
  * Binds a card activation view to an activation service, and the presenter holds no state beyond
  * these two references.
  */
-using WelteLor.Api.Erp;
 using WelteLor.BLL.MembershipManagement;
 
 namespace WelteLor.Presenter.MembershipManagement

@@ -2,7 +2,6 @@
  * Connects a card type change view with its service, keeping both as private fields set at
  * construction.
  */
-using WelteLor.Api.Erp;
 using WelteLor.BLL.MembershipManagement;
 
 namespace WelteLor.Presenter.MembershipManagement

@@ -2,7 +2,6 @@
  * Associates a card cancellation view with the cancellation service that carries its business
  * rules.
  */
-using WelteLor.Api.Erp;
 using WelteLor.BLL.MembershipManagement;
 
 namespace WelteLor.Presenter.MembershipManagement

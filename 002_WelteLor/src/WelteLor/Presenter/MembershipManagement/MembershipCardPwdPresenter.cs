@@ -2,7 +2,6 @@
  * Couples a card password view with its password service, and both are captured once at
  * construction.
  */
-using WelteLor.Api.Erp;
 using WelteLor.BLL.MembershipManagement;
 
 namespace WelteLor.Presenter.MembershipManagement

@@ -2,7 +2,6 @@
  * Ties a card reissue view to its reissue service, and these two fields are the presenter's only
  * state.
  */
-using WelteLor.Api.Erp;
 using WelteLor.BLL.MembershipManagement;
 
 namespace WelteLor.Presenter.MembershipManagement

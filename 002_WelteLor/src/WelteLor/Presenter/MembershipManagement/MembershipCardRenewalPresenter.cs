@@ -2,7 +2,6 @@
  * Joins a card renewal view to the renewal service and fixes both references when the presenter is
  * built.
  */
-using WelteLor.Api.Erp;
 using WelteLor.BLL.MembershipManagement;
 
 namespace WelteLor.Presenter.MembershipManagement

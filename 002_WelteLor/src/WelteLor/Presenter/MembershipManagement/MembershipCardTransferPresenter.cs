@@ -2,7 +2,6 @@
  * Links a card transfer view with its transfer service, held in private fields that are assigned
  * only at construction.
  */
-using WelteLor.Api.Erp;
 using WelteLor.BLL.MembershipManagement;
 
 namespace WelteLor.Presenter.MembershipManagement

@@ -3,7 +3,6 @@
  * only in where that service comes from.
  */
 using WelteLor.BLL.MembershipManagement;
-using WelteLor.Model.MembershipManagement;
 
 namespace WelteLor.Presenter.MembershipManagement
 {

@@ -4,8 +4,6 @@
  */
 using WelteLor.BLL.MembershipManagement;
 using WelteLor.Common;
-using WelteLor.ExceptionCls;
-using WelteLor.Model.MembershipManagement;
 
 namespace WelteLor.Presenter.MembershipManagement
 {

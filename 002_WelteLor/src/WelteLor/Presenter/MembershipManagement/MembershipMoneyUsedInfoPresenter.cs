@@ -4,8 +4,6 @@
  */
 using WelteLor.BLL.MembershipManagement;
 using WelteLor.Common;
-using WelteLor.Model.FrontDesk;
-using WelteLor.Model.MembershipManagement;
 using System.Windows.Forms;
 
 namespace WelteLor.Presenter.MembershipManagement

@@ -4,7 +4,6 @@
  */
 using WelteLor.BLL.MembershipManagement;
 using WelteLor.Common;
-using WelteLor.Model.MembershipManagement;
 using System.Windows.Forms;
 
 namespace WelteLor.Presenter.MembershipManagement

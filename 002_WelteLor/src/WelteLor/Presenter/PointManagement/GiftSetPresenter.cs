@@ -1,8 +1,6 @@
 /*
  * Pairs a gift rule view with an IGiftSetBLL object and keeps both references.
  */
-using WelteLor.BLL.PointManagement;
-using WelteLor.DTO.SystemManagement;
 
 namespace WelteLor.Presenter.PointManagement
 {

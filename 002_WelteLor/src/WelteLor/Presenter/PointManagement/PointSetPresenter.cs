@@ -1,8 +1,6 @@
 /*
  * Pairs a point rule view with an IPointSetBLL object and keeps both references.
  */
-using WelteLor.BLL.PointManagement;
-using WelteLor.DTO.SystemManagement;
 
 namespace WelteLor.Presenter.PointManagement
 {

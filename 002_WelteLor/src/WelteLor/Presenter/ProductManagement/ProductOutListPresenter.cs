@@ -3,7 +3,6 @@
  * presenter's lifetime.
  */
 using WelteLor.BLL.ProductManagement;
-using WelteLor.DTO.SystemManagement;
 
 namespace WelteLor.Presenter.ProductManagement
 {
