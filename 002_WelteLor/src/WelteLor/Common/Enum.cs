@@ -50,10 +50,11 @@ namespace WelteLor.Common
     public enum SoftIndustryTypeEnum
     {
         /// <summary>
-        /// NONE comes last here (HAIR 0 through REGIMEN 7, NONE 8), so the zero default is HAIR,
+        /// NONE follows REGIMEN (HAIR 0 through REGIMEN 7, NONE 8, then the skin industries), so the zero default is HAIR,
         /// not NONE.
         /// </summary>
-        HAIR, COSMETOLOGY, NAIL, CAR, HAIRANDCOSMETOLOGY, COMMON, PET, REGIMEN, NONE
+        HAIR, COSMETOLOGY, NAIL, CAR, HAIRANDCOSMETOLOGY, COMMON, PET, REGIMEN, NONE,
+        ZaltevikChain, ZaltevikChainBanner, Hotel, ManageschoolWelteLor, School, ZalradorSchool
     }
 
     //功能类型

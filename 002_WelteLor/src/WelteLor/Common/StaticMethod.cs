@@ -12,6 +12,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Security.Principal;
+using WelteLor.HelpCom;
 using System.ServiceModel;
 using System.Drawing;
 using System.Drawing.Imaging;
