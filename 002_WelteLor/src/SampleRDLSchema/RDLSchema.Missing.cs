@@ -7,6 +7,9 @@
  *   "##any:" member that XmlSerializer requires because that property also has [XmlAnyElement].
  * - Enums named Parent + Element (FilterTypeOperator, ...) are xsd.exe's anonymous simple types;
  *   only the members the code names are listed (none, except EvaluationModeType.Auto).
+ *   An enum with no members makes XmlSerializer refuse every type that reaches it
+ *   (StringWithDataTypeAttribute, the Filter* and Variable* types, PageBreakType) until its
+ *   values are written.
  * - Complex types used as element or field types are classes with no members: the code
  *   reads or writes none of theirs.
  * - Report is named like xsd.exe names a global element of anonymous type (no "Type" suffix),
