@@ -38,8 +38,8 @@ namespace QualeTra
         }
 
         /// <summary>
-        /// Win32 call that fills free and total byte counts for a drive root; CheckDiskStorageSpace
-        /// reads only the total free bytes.
+        /// Win32 call that fills free and total byte counts for a drive root. CheckDiskStorageSpace
+        /// reads the free bytes through DriveInfo instead, which also runs where there is no kernel32.
         /// </summary>
         [DllImport("kernel32.dll")]
         public static extern bool GetDiskFreeSpaceEx(string lpDirectoryName, out ulong lpFreeBytesAvailable, out ulong lpTotalNumberOfBytes, out ulong lpTotalNumberOfFreeBytes);
@@ -291,6 +291,17 @@ namespace QualeTra
         }
 
         /// <summary>
+        /// True when the database holds no login user yet, so there is nobody to check against.
+        /// </summary>
+        private bool isNullForm()
+        {
+            using (SqlConnectionService service = new SqlConnectionService())
+            {
+                return Convert.ToInt32(service.CreateCommand("SELECT COUNT(*) FROM BASE_USER", service.OpenSqlDbConnection()).ExecuteScalar()) == 0;
+            }
+        }
+
+        /// <summary>
         /// Chooses the LoginUserCheck overload by isNullForm: when it is true the password is not
         /// passed at all. Either overload fills g_strUserID and g_strErr.
         /// </summary>
@@ -425,7 +436,7 @@ namespace QualeTra
 
         private void llDataContent_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            DataBaseBackUpForm ff = new DataBaseBackUpForm();
+            QualeTra.Forms.DBBackupToDiskForm ff = new QualeTra.Forms.DBBackupToDiskForm();
             // The login window is hidden while the modal backup dialog is open; ShowDialog blocks
             // until that dialog closes, and then the window is shown again.
             Visible = false;
@@ -467,7 +478,7 @@ namespace QualeTra
             ulong freebytesAvailable;
             ulong totalNumberOfBytes;
             ulong totalNumberOffreeBytes;
-            GetDiskFreeSpaceEx(diskName + ":\\", out freebytesAvailable, out totalNumberOfBytes, out totalNumberOffreeBytes);
+            totalNumberOffreeBytes = (ulong)new System.IO.DriveInfo(System.IO.Path.GetPathRoot(path)).TotalFreeSpace;
             if (((totalNumberOffreeBytes / MEGABYTE) / 1024) < Setting.m_iLimitItemsNum)
             {
                 MessageBox.Show("掌上收银机最低运行内存为" + Setting.m_iLimitItemsNum + "G,当前磁盘" + diskName + "剩余内存为" + ((totalNumberOffreeBytes / MEGABYTE) / 1024) + "G,为了不影响您使用，请清理后，再使用！", "内存不够提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -486,7 +497,7 @@ namespace QualeTra
             {
                 using (SqlConnectionService sqlService = new SqlConnectionService(Setting.m_strServer, Setting.m_strDatabase, Setting.m_strSqlUser, Setting.m_strSqlPassword, Setting.m_iSqlServerPort))
                 {
-                    using (SqlConnection conn = sqlService.OpenSqlDbConnection())
+                    using (System.Data.Common.DbConnection conn = sqlService.OpenSqlDbConnection())
                     {
                         string sProc = "DtbStallInfoSvrInfo..Get_User_Fingers";
                         List<SqlParameter> list = new List<SqlParameter>
@@ -498,10 +509,9 @@ namespace QualeTra
 
                         // The adapter opens nothing itself here: it runs on the already-open
                         // connection, which the using blocks close when the method returns.
-                        SqlDataAdapter da = new SqlDataAdapter();
-                        da.SelectCommand = new SqlCommand(sProc, conn);
+                        System.Data.Common.DbDataAdapter da = sqlService.CreateDataAdapter();
+                        da.SelectCommand = sqlService.CreateCommand(sProc, conn, paras);
                         da.SelectCommand.CommandType = CommandType.StoredProcedure;
-                        da.SelectCommand.Parameters.AddRange(paras);
 
                         DataTable dt = new DataTable();
                         da.Fill(dt);

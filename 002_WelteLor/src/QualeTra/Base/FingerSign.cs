@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using AxZKFPEngXControl;
 
 namespace QualeTra.Base
 {
@@ -115,6 +116,22 @@ namespace QualeTra.Base
             // bytes and loads them as the picture box image.
             string strBase64 = m_zwFinger.GetBase64BitmapFromImageData(m_zwFinger.ImageData);
             m_pbImage.Image = Image.FromStream(new MemoryStream(Convert.FromBase64String(strBase64)));
+        }
+        /// <summary>
+        /// Registers one more stored template for the given user, in step with the ID list.
+        /// </summary>
+        public void AddRegTemplate(string strUserID, string strTemplate, int iFPEngineVersion)
+        {
+            m_zwFinger.FPEngineVersion = iFPEngineVersion.ToString();
+            m_zwFinger.AddRegTemplateStrToFPEngine(strTemplate);
+            m_strUserIDList.Add(strUserID);
+        }
+        /// <summary>
+        /// Stops identifying: the capture is closed.
+        /// </summary>
+        public void StopIdentify()
+        {
+            this.CaptureClose();
         }
         public void CaptureClose()
         {

@@ -14,6 +14,18 @@ namespace QualeTra.Base
             get { return m_strUserID; }
         }
 
+        /// <summary>
+        /// The event is raised for a match, so a matched user ID means the check passed.
+        /// </summary>
+        public bool CheckResult
+        {
+            get { return !string.IsNullOrEmpty(m_strUserID); }
+        }
+        public string UserID
+        {
+            get { return m_strUserID; }
+        }
+
         public FingerSignEventArgs(string strUserID)
         {
             m_strUserID = strUserID;

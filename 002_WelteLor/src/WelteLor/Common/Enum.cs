@@ -70,9 +70,9 @@ namespace WelteLor.Common
     public enum SoftTypeEnum
     {
         /// <summary>
-        /// SINGLE is 0 and is the default; NONE is 3.
+        /// SINGLE is 0 and is the default; NONE is 3; TH, which the login sets, is 4.
         /// </summary>
-        SINGLE, FOREGROUND, BACKGROUND, NONE
+        SINGLE, FOREGROUND, BACKGROUND, NONE, TH
     }
 
     /// <summary>
