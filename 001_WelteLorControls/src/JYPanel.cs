@@ -2,7 +2,8 @@
  * A Panel subclass that adds only designer plumbing: a components container, created in
  * InitializeComponent and disposed with the panel. The second constructor first adds the panel to
  * a supplied container, so the panel is disposed when that container is. A null container makes
- * that call throw.
+ * that call throw. The style members that the forms set (DockMode, BorderColor, FillColor, title)
+ * only keep their value.
  */
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -35,6 +36,36 @@ namespace WelteLor.Controls
 			InitializeComponent();
 		}
 
+
+		/// <summary>
+		/// 停靠样式
+		/// </summary>
+		public JYControlSytle.StyleMode DockMode { get; set; }
+
+		/// <summary>
+		/// 边框颜色
+		/// </summary>
+		public System.Drawing.Color BorderColor { get; set; }
+
+		/// <summary>
+		/// 填充颜色
+		/// </summary>
+		public System.Drawing.Color FillColor { get; set; }
+
+		/// <summary>
+		/// 是否显示顶部图标
+		/// </summary>
+		public bool IsShowTopIco { get; set; }
+
+		/// <summary>
+		/// 是否显示标题
+		/// </summary>
+		public bool ShowTitle { get; set; }
+
+		/// <summary>
+		/// 标题
+		/// </summary>
+		public string Title { get; set; }
 
 		/// <summary> 
 		/// 清理所有正在使用的资源。
