@@ -5,6 +5,10 @@
  * go to the same Btn_ handlers, which recolour the label. A click on the label is raised as the
  * control's own Click. Init touches lb, so it must run after InitializeComponent has created the
  * label.
+ * It also carries the members that the forms set on it: DialogResult, PerformClick and
+ * JYButtonClicked work as on a Button (a click closes a dialog with DialogResult and raises
+ * JYButtonClicked); ShowText, ButtonText and ButtonImage are other names for Text and Image;
+ * HideOrShow sets Visible; the other style members only keep their value.
  */
 using System;
 using System.Windows.Forms;
@@ -14,7 +18,7 @@ using System.ComponentModel;
 namespace WelteLor.Controls
 {
     [DefaultEvent("Click")]
-    public class JY1Button : UserControl
+    public class JY1Button : UserControl, IButtonControl
     {
         /// <summary>
         /// Resting colour: mouse-up outside the control and re-enabling both restore it.
@@ -165,6 +169,154 @@ namespace WelteLor.Controls
             set { this.m_backColorMouseDown = value; }
         }
 
+
+        #region 窗体使用的其他属性
+        /// <summary>
+        /// 单击时返回给父窗体的对话框结果
+        /// </summary>
+        [DefaultValue(DialogResult.None)]
+        public DialogResult DialogResult { get; set; }
+
+        /// <summary>
+        /// 按钮单击事件
+        /// </summary>
+        public event JYButtonEventHandler JYButtonClicked;
+
+        /// <summary>
+        /// 通知按钮是否为默认按钮(外观不变)
+        /// </summary>
+        public void NotifyDefault(bool value)
+        {
+        }
+
+        /// <summary>
+        /// 引发单击事件
+        /// </summary>
+        public void PerformClick()
+        {
+            if (this.Enabled)
+            {
+                this.OnClick(EventArgs.Empty);
+            }
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            if (this.JYButtonClicked != null)
+            {
+                this.JYButtonClicked(this, e);
+            }
+            // As on a Button: a dialog closes with this result.
+            Form form = this.FindForm();
+            if (form != null && this.DialogResult != DialogResult.None)
+            {
+                form.DialogResult = this.DialogResult;
+            }
+        }
+
+        /// <summary>
+        /// 按权限显示或隐藏按钮
+        /// </summary>
+        public void HideOrShow(bool bShow)
+        {
+            this.Visible = bShow;
+        }
+
+        /// <summary>
+        /// 显示文本(同Text)
+        /// </summary>
+        public string ShowText
+        {
+            get { return this.Text; }
+            set { this.Text = value; }
+        }
+
+        /// <summary>
+        /// 按钮文本(同Text)
+        /// </summary>
+        public string ButtonText
+        {
+            get { return this.Text; }
+            set { this.Text = value; }
+        }
+
+        /// <summary>
+        /// 按钮图片(同Image)
+        /// </summary>
+        public Image ButtonImage
+        {
+            get { return this.Image; }
+            set { this.Image = value; }
+        }
+
+        /// <summary>
+        /// 文字颜色
+        /// </summary>
+        public Color TextColor
+        {
+            get { return this.lb.ForeColor; }
+            set { this.lb.ForeColor = value; }
+        }
+
+        /// <summary>
+        /// 平面样式的边框和鼠标颜色
+        /// </summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public JYFlatAppearance FlatAppearance { get; } = new JYFlatAppearance();
+
+        public bool UseVisualStyleBackColor { get; set; }
+        public TextImageRelation TextImageRelation { get; set; }
+        public bool BolPowerSet { get; set; }
+        public string StrPowerCode { get; set; }
+        public Color BorderColor { get; set; }
+        public bool IsFocus { get; set; }
+        public State StaticStyle { get; set; }
+        public bool EffectBound { get; set; }
+        public Color MouseColor { get; set; }
+        public Color NormalColor { get; set; }
+        public Color PressColor { get; set; }
+        public Color ButtonColor { get; set; }
+        public DrawStyle DrawStyle { get; set; }
+        public bool ExecFocus { get; set; }
+        public int ExecTimeMill { get; set; }
+        public int ImageIndex { get; set; }
+        public ImageList ImageList { get; set; }
+        public Size ImageSize { get; set; }
+        public bool IsCommandButton { get; set; }
+        public bool IsExecButton { get; set; }
+        public JYButtonStyles JYButtonStyle { get; set; }
+        public Color PenColor { get; set; }
+        public string Tips { get; set; }
+        public string ToolTipInfo { get; set; }
+        public Color BackColor2 { get; set; }
+        public Color JYFocus { get; set; }
+        public Color JYFocusBorder { get; set; }
+        public Color OnFocusBackColor { get; set; }
+        public Color OnFocusBackColor2 { get; set; }
+        public Color OnFocusForeColor { get; set; }
+        public Image OnFocusImage { get; set; }
+        public bool StayPress { get; set; }
+        public JYButtonColorType BtnType { get; set; }
+        public JYButtonPaintType PaintType { get; set; }
+        public Color ActiveColor { get; set; }
+        public Color BackgroundColor { get; set; }
+        public bool singleButton { get; set; }
+        public JY1Controls.StockIobtColor ColorSchemes { get; set; }
+        public JY1Controls.EFillSchemes FillSchemes { get; set; }
+        public int HotShadow { get; set; }
+
+        /// <summary>
+        /// 平面样式外观
+        /// </summary>
+        public class JYFlatAppearance
+        {
+            public Color BorderColor { get; set; }
+            public int BorderSize { get; set; }
+            public Color MouseDownBackColor { get; set; }
+            public Color MouseOverBackColor { get; set; }
+        }
+        #endregion
 
         #region 鼠标进出及单击事件
         /// <summary>
