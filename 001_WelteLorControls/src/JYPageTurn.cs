@@ -1,13 +1,20 @@
 /*
- * Keeps the pager's state in its label texts and reads it back by parsing them: current page,
- * total records and total pages. The page size comes from the picker's item text, taken as the
- * part after the colon. Setting Total or ProPageCount recomputes TotalPage by rounding the
- * division up. The navigation handlers only raise PageTurnButton_Clicked with a target page and
- * never change CurPage themselves, so a page becomes current only when a handler sets CurPage.
- * Calling LabelsEnable afterwards refreshes which buttons can be clicked.
+ * Keeps the pager's state in its texts and reads it back by parsing them: current page (the page
+ * box txtCurPage), total records and total pages (labels). The page size is kept in a field and
+ * chosen in the size picker, whose items read "20:20". Setting Total or ProPageCount recomputes
+ * TotalPage by rounding the division up. A navigation link makes its target page current and then
+ * raises PageTurnButton_Clicked, PageTurnButton_LinkClicked and PageTurnEvent with it, so a
+ * handler may read either the event's page or the pager's own. Calling LabelsEnable afterwards
+ * refreshes which links can be clicked.
+ * The forms name the same state in several ways (PageIndex, PageNum, PageNo, CurrentPage,
+ * ClsPageNow, ClsPageIndex for CurPage; PageSize and ClsPageSize for ProPageCount; TotalCount,
+ * TotalNum, SumCount and blackdata_count for Total; PageCount, PageTotal and TotalPageNum for
+ * TotalPage): each is a plain alias. The pager does no data access of its own.
  */
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -38,17 +45,27 @@ namespace WelteLor.Controls
 		private System.Windows.Forms.Label lbLastPage;
 		private System.Windows.Forms.Label lbDownPage;
 		public System.Windows.Forms.Label lTotalPage;
-		public System.Windows.Forms.Label lCurPage;
 		public System.Windows.Forms.Label label7;
 		private System.Windows.Forms.Label lbUpPage;
 		private System.Windows.Forms.Label lbFirstPage;
 		private System.Windows.Forms.Panel panel2;
 		private System.Windows.Forms.ComboBox cmbProPageCount;
+		private System.Windows.Forms.Label lbGoPage;
+		/// <summary>
+		/// 当前页输入框
+		/// </summary>
+		public System.Windows.Forms.TextBox txtCurPage;
+		/// <summary>
+		/// 跳转页数
+		/// </summary>
+		public System.Windows.Forms.NumericUpDown NumericUpDown_PageNum;
 
         public JYPageTurn()
         {
             // 该调用是 Windows.Forms 窗体设计器所必需的。
             this.InitializeComponent();
+            this.SetCmb();
+            this.LabelsEnable();
 
             this.MouseEnter += new EventHandler(Control_MouseEnter);
             this.MouseLeave += new EventHandler(Control_MouseLeave);
@@ -60,14 +77,13 @@ namespace WelteLor.Controls
 		{
 			get
 			{
-				
-				// int.Parse throws FormatException when the label text is not a number, for
-				// example when it is empty.
-				return int.Parse(this.lCurPage.Text.ToString());
+				int iPage;
+				// A blank or non-numeric page box reads as page 1.
+				return int.TryParse(this.txtCurPage.Text, out iPage) ? iPage : 1;
 			}
 			set
 			{
-				this.lCurPage.Text = value.ToString();
+				this.txtCurPage.Text = value.ToString();
 			}
 		}
         [Description("每页显示记录条数")]
@@ -78,17 +94,15 @@ namespace WelteLor.Controls
 		{
 			get
 			{
-				// Item text "20:20" splits into ["20","20"] and index 1 gives 20. Text without a
-				// colon makes index 1 out of range.
-				this.m_iProPageCount = int.Parse(this.cmbProPageCount.Text.Split(':')[1].ToString());
 				return this.m_iProPageCount;
 			}
 			set
 			{
 				this.m_iProPageCount = value;
+				this.SelectSize(value);
                 // Records are divided by page size and rounded up. For example, 25 records at 10
                 // per page gives 2.5, which becomes 3 pages, and 0 records gives 0 pages.
-                this.TotalPage = (int)Math.Ceiling((double)this.m_iTotalPageCount / (double)this.m_iProPageCount);
+                this.TotalPage = this.CountPages();
 			}
 		}
         [Description("总记录数,只可输入数字")]
@@ -106,7 +120,7 @@ namespace WelteLor.Controls
 				// Keeps the record count in the field, so a later page-size change can recompute
 				// pages without parsing lTotal.
 				this.m_iTotalPageCount = value;
-                this.TotalPage = (int)Math.Ceiling((double)this.m_iTotalPageCount / (double)this.m_iProPageCount);
+                this.TotalPage = this.CountPages();
 			}
 		}
         [Description("总页数,只可输入数字")]
@@ -122,10 +136,161 @@ namespace WelteLor.Controls
 			{
 				// Only writes the label and does not clamp CurPage to the new page count.
 				this.lTotalPage.Text = value.ToString();
+				this.NumericUpDown_PageNum.Maximum = Math.Max(1, value);
 			}
 		}
+
+		#region 窗体使用的别名和属性
+		public int PageIndex { get { return CurPage; } set { CurPage = value; } }
+		public int PageNum { get { return CurPage; } set { CurPage = value; } }
+		public int PageNo { get { return CurPage; } set { CurPage = value; } }
+		public int CurrentPage { get { return CurPage; } set { CurPage = value; } }
+		public int ClsPageNow { get { return CurPage; } set { CurPage = value; } }
+		public int ClsPageIndex { get { return CurPage; } set { CurPage = value; } }
+		public int PageSize { get { return ProPageCount; } set { ProPageCount = value; } }
+		public int ClsPageSize { get { return ProPageCount; } set { ProPageCount = value; } }
+		public int TotalCount { get { return Total; } set { Total = value; } }
+		public int TotalNum { get { return Total; } set { Total = value; } }
+		public int SumCount { get { return Total; } set { Total = value; } }
+		public int blackdata_count { get { return Total; } set { Total = value; LabelsEnable(); } }
+		public int PageCount { get { return TotalPage; } set { TotalPage = value; } }
+		public int PageTotal { get { return TotalPage; } set { TotalPage = value; } }
+		public int TotalPageNum { get { return TotalPage; } set { TotalPage = value; } }
+
+		/// <summary>
+		/// 可选的每页条数,设置后重建下拉列表
+		/// </summary>
+		public IList<int> PageSizeCollections
+		{
+			get
+			{
+				List<int> list = new List<int>();
+				foreach (object item in this.cmbProPageCount.Items)
+				{
+					list.Add(ParseSize(item.ToString()));
+				}
+				return list;
+			}
+			set
+			{
+				if (value == null)
+				{
+					return;
+				}
+				this.cmbProPageCount.Items.Clear();
+				foreach (int iSize in value)
+				{
+					this.cmbProPageCount.Items.Add(iSize + ":" + iSize);
+				}
+				this.SelectSize(this.m_iProPageCount);
+			}
+		}
+
+		/// <summary>
+		/// 当前页的数据(IDataForPage),PageTurn 从中读取记录数和每页条数
+		/// </summary>
+		public object DataForPage { get; set; }
+
+		public JYControlSytle.StyleMode DockMode { get; set; }
+		public int ButtonCount { get; set; }
+		public string SumMoney { get; set; }
+		public bool AppendNavigator { get; set; }
+		public bool AppendSizeCombo { get; set; }
+		public Color HideControlColor { get; set; }
+		public UserControl Theme { get; set; }
+
+		/// <summary>
+		/// 按记录数、每页条数和当前页初始化
+		/// </summary>
+		public void Initialize(int iTotal, int iPageSize, int iPageNum)
+		{
+			this.ProPageCount = iPageSize;
+			this.Total = iTotal;
+			this.CurPage = iPageNum;
+			this.LabelsEnable();
+		}
+
+		/// <summary>
+		/// 显示总记录数
+		/// </summary>
+		public void ShowCount(int iTotal)
+		{
+			this.Total = iTotal;
+			this.LabelsEnable();
+		}
+
+		/// <summary>
+		/// 显示 DataForPage 的第 iPageIndex 页(小于1时为第1页)
+		/// </summary>
+		public void PageTurn(int iPageIndex)
+		{
+			if (this.DataForPage != null)
+			{
+				// DataForPage is an IDataForPage<T> of any T, so its counts are read by name.
+				object oSize = GetValue(this.DataForPage, "PageSize");
+				if (oSize is int && (int)oSize > 0)
+				{
+					this.m_iProPageCount = (int)oSize;
+				}
+				object oCount = GetValue(this.DataForPage, "RowCount");
+				if (oCount is int)
+				{
+					this.Total = (int)oCount;
+				}
+			}
+			this.CurPage = iPageIndex < 1 ? 1 : iPageIndex;
+			this.LabelsEnable();
+		}
+
+		/// <summary>
+		/// 请求记录前调用:记录数由 blackdata_count 传入,这里只刷新按钮状态
+		/// </summary>
+		public void blackdata_requestRecord()
+		{
+			this.LabelsEnable();
+		}
+
+		/// <summary>
+		/// 按SQL分页取数:此控件不访问数据库,调用即抛出 NotSupportedException
+		/// </summary>
+		public DataTable DataInit(string strSql, string strConnection, IDataParameter[] parameters, int iPageNum, out int iTotal)
+		{
+			throw new NotSupportedException("JYPageTurn does no data access; query the page through the program's data layer.");
+		}
+
+		private static object GetValue(object obj, string strName)
+		{
+			System.Reflection.PropertyInfo pi = obj.GetType().GetProperty(strName);
+			return pi == null ? null : pi.GetValue(obj, null);
+		}
+		#endregion
 		
 		public delegate void PageTurnButtonEventHandler(object sender, PageTurnButtonEventArgs e);
+
+		/// <summary>
+		/// 翻页按钮项
+		/// </summary>
+		public enum PageButtonItem
+		{
+			First,
+			Prev,
+			Next,
+			Last,
+			Redirect
+		}
+
+		/// <summary>
+		/// 被点击的翻页链接,matchingString 为链接文字(首页、前一页、后一页、尾页、页数)
+		/// </summary>
+		public class PageTurnLinkInfo
+		{
+			public string matchingString;
+
+			public PageTurnLinkInfo(string strText)
+			{
+				matchingString = strText;
+			}
+		}
 		
 		public class PageTurnButtonEventArgs : EventArgs
 		{
@@ -137,7 +302,8 @@ namespace WelteLor.Controls
 				FistPage,          
 				UpPage,      
 				DownPage,
-				LastPage
+				LastPage,
+				Redirect
 			}
 			public PageTurnButtonEventType EventType
 			{
@@ -146,6 +312,31 @@ namespace WelteLor.Controls
 			public int PageNumber
 			{
 				get { return pageNumber; }
+			}
+			/// <summary>
+			/// 目标页(同 PageNumber)
+			/// </summary>
+			public int RequestedPageNum { get { return pageNumber; } }
+			public int ToPage { get { return pageNumber; } }
+			public int Value { get { return pageNumber; } }
+			public int PageIndex { get { return pageNumber; } }
+			/// <summary>
+			/// 被点击的按钮项
+			/// </summary>
+			public PageButtonItem ClickedItem
+			{
+				get { return (PageButtonItem)(int)eventType; }
+			}
+			/// <summary>
+			/// 被点击的链接
+			/// </summary>
+			public PageTurnLinkInfo LinkInfo
+			{
+				get
+				{
+					string[] texts = { "首页", "前一页", "后一页", "尾页", "页数" };
+					return new PageTurnLinkInfo(texts[(int)eventType]);
+				}
 			}
 			public PageTurnButtonEventArgs (PageTurnButtonEventType eType, int iPageNumber)
 			{
@@ -158,38 +349,58 @@ namespace WelteLor.Controls
         [Description("翻页按钮点击事件")]
         [Category("分页控件操作")]
 		public event PageTurnButtonEventHandler PageTurnButton_Clicked;
+        [Description("翻页链接点击事件")]
+        [Category("分页控件操作")]
+		public event PageTurnButtonEventHandler PageTurnButton_LinkClicked;
+        [Description("翻页事件")]
+        [Category("分页控件操作")]
+		public event PageTurnButtonEventHandler PageTurnEvent;
+
+		/// <summary>
+		/// Makes the target page current, then raises the three page events with it.
+		/// </summary>
+		private void RaisePageTurn(PageTurnButtonEventArgs.PageTurnButtonEventType eType, int iPageNumber)
+		{
+			this.CurPage = iPageNumber;
+			this.LabelsEnable();
+			PageTurnButtonEventArgs e = new PageTurnButtonEventArgs(eType, iPageNumber);
+			if (this.PageTurnButton_Clicked != null)	//如果存在事件处理程序
+			{
+				this.PageTurnButton_Clicked(this, e);
+			}
+			if (this.PageTurnButton_LinkClicked != null)
+			{
+				this.PageTurnButton_LinkClicked(this, e);
+			}
+			if (this.PageTurnEvent != null)
+			{
+				this.PageTurnEvent(this, e);
+			}
+		}
 
 		private void lbFirstPage_Clicked(object sender, EventArgs e)
 		{
-			if (this.PageTurnButton_Clicked != null)	//如果存在事件处理程序
-			{
-                // Always targets page 1, whatever the current page.
-                this.PageTurnButton_Clicked(this, new PageTurnButtonEventArgs(PageTurnButtonEventArgs.PageTurnButtonEventType.FistPage, 1));
-			}
+            // Always targets page 1, whatever the current page.
+            this.RaisePageTurn(PageTurnButtonEventArgs.PageTurnButtonEventType.FistPage, 1);
 		}
 		private void lbUpPage_Clicked(object sender, EventArgs e)
 		{
-			if (this.PageTurnButton_Clicked != null)	//如果存在事件处理程序
-			{
-				// The target has no lower bound. At page 1 it is only kept from reaching 0 because
-				// LabelsEnable disables this label, and disabled controls raise no Click.
-				this.PageTurnButton_Clicked(this,new PageTurnButtonEventArgs(PageTurnButtonEventArgs.PageTurnButtonEventType.UpPage, this.CurPage - 1)); 
-			}
+			// At page 1 this label is disabled by LabelsEnable, and disabled controls raise no
+			// Click.
+			this.RaisePageTurn(PageTurnButtonEventArgs.PageTurnButtonEventType.UpPage, this.CurPage - 1);
 		}
 		private void lbDownPage_Clicked(object sender, EventArgs e)
 		{
-			if (this.PageTurnButton_Clicked != null)	//如果存在事件处理程序
-			{
-				this.PageTurnButton_Clicked(this,new PageTurnButtonEventArgs(PageTurnButtonEventArgs.PageTurnButtonEventType.DownPage, this.CurPage + 1)); 
-			}
+			this.RaisePageTurn(PageTurnButtonEventArgs.PageTurnButtonEventType.DownPage, this.CurPage + 1);
 		}
 		private void lbLastPage_Clicked(object sender, EventArgs e)
 		{
-			if (this.PageTurnButton_Clicked != null)	//如果存在事件处理程序
-			{
-				// The target is whatever TotalPage's label currently holds.
-				this.PageTurnButton_Clicked(this,new PageTurnButtonEventArgs(PageTurnButtonEventArgs.PageTurnButtonEventType.LastPage, this.TotalPage)); 
-			}
+			// The target is whatever TotalPage's label currently holds.
+			this.RaisePageTurn(PageTurnButtonEventArgs.PageTurnButtonEventType.LastPage, this.TotalPage);
+		}
+		private void lbGoPage_Clicked(object sender, EventArgs e)
+		{
+			this.RaisePageTurn(PageTurnButtonEventArgs.PageTurnButtonEventType.Redirect, (int)this.NumericUpDown_PageNum.Value);
 		}
 		
 		/// <summary> 
@@ -206,7 +417,7 @@ namespace WelteLor.Controls
 				lbUpPage.Enabled = false;
 				lbDownPage.Enabled = false;
 				lbLastPage.Enabled = false;
-				this.lCurPage.Enabled = false;
+				this.txtCurPage.Enabled = false;
 			}
 		    else
 			{				
@@ -214,7 +425,7 @@ namespace WelteLor.Controls
 				lbUpPage.Enabled = true;
 				lbDownPage.Enabled = true;
 				lbLastPage.Enabled = true;		
-				this.lCurPage.Enabled = true;
+				this.txtCurPage.Enabled = true;
 			}
 			//响应当前页显示与设置
 			if (CurPage <= 1)
@@ -259,17 +470,43 @@ namespace WelteLor.Controls
 			this.cmbProPageCount.Items.Add("10:10");
 			this.cmbProPageCount.Items.Add("20:20");
 			this.cmbProPageCount.Items.Add("30:30");
+			this.SelectSize(this.m_iProPageCount);
+		}
+
+		/// <summary>
+		/// Selects the picker item for the size, adding it when the list lacks it. The picker's
+		/// change handler is skipped, so no page event is raised.
+		/// </summary>
+		private void SelectSize(int iSize)
+		{
+			string strItem = iSize + ":" + iSize;
+			if (!this.cmbProPageCount.Items.Contains(strItem))
+			{
+				this.cmbProPageCount.Items.Add(strItem);
+			}
+			this.cmbProPageCount.SelectedValueChanged -= new EventHandler(this.cmbProPageCount_SelectedValueChanged);
+			this.cmbProPageCount.SelectedItem = strItem;
+			this.cmbProPageCount.SelectedValueChanged += new EventHandler(this.cmbProPageCount_SelectedValueChanged);
+		}
+
+		private static int ParseSize(string strItem)
+		{
+			// Item text "20:20" splits into ["20","20"] and index 1 gives 20.
+			return int.Parse(strItem.Split(':')[1]);
+		}
+
+		private int CountPages()
+		{
+			return (int)Math.Ceiling((double)this.m_iTotalPageCount / (double)this.m_iProPageCount);
 		}
 
 		private void cmbProPageCount_SelectedValueChanged(object sender, EventArgs e)
 		{
-			// Uses the same colon split as the ProPageCount getter, then recomputes the page count
-			// for the new size from the stored record count.
-			this.m_iProPageCount = int.Parse(this.cmbProPageCount.Text.Split(':')[1].ToString());
-            this.TotalPage = (int)Math.Ceiling((double)this.m_iTotalPageCount / (double)this.m_iProPageCount);
-
-			if (this.PageTurnButton_Clicked != null)	//如果存在事件处理程序
-                this.PageTurnButton_Clicked(this, new PageTurnButtonEventArgs(PageTurnButtonEventArgs.PageTurnButtonEventType.DownPage, 0));
+			// Recomputes the page count for the new size from the stored record count, then goes
+			// back to page 1.
+			this.m_iProPageCount = ParseSize(this.cmbProPageCount.Text);
+            this.TotalPage = this.CountPages();
+			this.RaisePageTurn(PageTurnButtonEventArgs.PageTurnButtonEventType.FistPage, 1);
 		}
 
 		/// <summary> 
@@ -289,6 +526,22 @@ namespace WelteLor.Controls
 			base.Dispose( disposing );
 		}
 
+		private Label NewLink(string strText, EventHandler click)
+		{
+			Label lb = new Label();
+			lb.AutoSize = true;
+			lb.Dock = DockStyle.Left;
+			lb.Padding = new Padding(4, 6, 4, 0);
+			lb.Text = strText;
+			lb.Cursor = Cursors.Hand;
+			lb.ForeColor = Color.Blue;
+			if (click != null)
+			{
+				lb.Click += click;
+			}
+			return lb;
+		}
+
 		#region 组件设计器生成的代码
 		/// <summary> 
 		/// 设计器支持所需的方法 - 不要使用代码编辑器修改
@@ -297,33 +550,90 @@ namespace WelteLor.Controls
 		private void InitializeComponent()
 		{
             this.components = new System.ComponentModel.Container();
-            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(JYPageTurn));
             this.cmbProPageCount = new ComboBox();
             this.imageList = new System.Windows.Forms.ImageList(this.components);
+            this.panel1 = new Panel();
+            this.panel2 = new Panel();
+            this.lbFirstPage = NewLink("首页", new EventHandler(this.lbFirstPage_Clicked));
+            this.lbUpPage = NewLink("前一页", new EventHandler(this.lbUpPage_Clicked));
+            this.lbDownPage = NewLink("后一页", new EventHandler(this.lbDownPage_Clicked));
+            this.lbLastPage = NewLink("尾页", new EventHandler(this.lbLastPage_Clicked));
+            this.lbGoPage = NewLink("跳转", new EventHandler(this.lbGoPage_Clicked));
+            this.label1 = NewLink("第", null);
+            this.label7 = NewLink("页/共", null);
+            this.lTotalPage = NewLink("0", null);
+            this.label3 = NewLink("页 记录数", null);
+            this.lTotal = NewLink("0", null);
+            this.txtCurPage = new TextBox();
+            this.NumericUpDown_PageNum = new NumericUpDown();
+            foreach (Label lb in new Label[] { this.label1, this.label7, this.lTotalPage, this.label3, this.lTotal })
+            {
+                lb.Cursor = Cursors.Default;
+                lb.ForeColor = SystemColors.ControlText;
+            }
+            this.panel1.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // txtCurPage
+            // 
+            this.txtCurPage.Dock = DockStyle.Left;
+            this.txtCurPage.Name = "txtCurPage";
+            this.txtCurPage.Size = new Size(40, 21);
+            this.txtCurPage.Text = "1";
+            // 
+            // NumericUpDown_PageNum
+            // 
+            this.NumericUpDown_PageNum.Dock = DockStyle.Left;
+            this.NumericUpDown_PageNum.Minimum = 1;
+            this.NumericUpDown_PageNum.Name = "NumericUpDown_PageNum";
+            this.NumericUpDown_PageNum.Size = new Size(50, 21);
             // 
             // cmbProPageCount
             // 
             this.cmbProPageCount.Dock = DockStyle.Fill;
-            this.cmbProPageCount.Font = new Font("黑体", 12F, FontStyle.Regular);
+            this.cmbProPageCount.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbProPageCount.FormattingEnabled = true;
             this.cmbProPageCount.Location = new Point(0, 0);
             this.cmbProPageCount.Name = "cmbProPageCount";
-            this.cmbProPageCount.Size = new Size(121, 23);
+            this.cmbProPageCount.Size = new Size(70, 23);
             this.cmbProPageCount.TabIndex = 22;
             this.cmbProPageCount.SelectedValueChanged += new EventHandler(this.cmbProPageCount_SelectedValueChanged);
             // 
             // imageList
             // 
-            this.imageList.ImageStream = ((ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+            this.imageList.Images.Add(Properties.Resources.PageTurn);
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList.Images.SetKeyName(0, "");
             // 
+            // panel1: the links and page texts, laid out left to right. Controls docked Left are
+            // placed in reverse order of adding, so they are added last-first.
+            // 
+            this.panel1.Dock = DockStyle.Fill;
+            this.panel1.Name = "panel1";
+            this.panel1.Controls.AddRange(new Control[] {
+                this.lbGoPage, this.NumericUpDown_PageNum, this.lTotal, this.label3,
+                this.lbLastPage, this.lbDownPage, this.lTotalPage, this.label7, this.txtCurPage,
+                this.label1, this.lbUpPage, this.lbFirstPage });
+            // 
+            // panel2: the page-size picker on the right.
+            // 
+            this.panel2.Controls.Add(this.cmbProPageCount);
+            this.panel2.Dock = DockStyle.Right;
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new Size(70, 30);
+            // 
             // JYPageTurn
             // 
-            this.Controls.Add(this.cmbProPageCount);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.panel2);
             this.Name = "PageTurn";
             this.Size = new Size(655, 30);
             this.TabStop = false;
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
+            this.panel2.ResumeLayout(false);
+            this.ResumeLayout(false);
 		}
         #endregion
 	}
