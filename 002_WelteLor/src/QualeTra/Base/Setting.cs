@@ -33,7 +33,7 @@ namespace QualeTra.Base
         /// <summary>
         /// 最低剩余磁盘空间(G)
         /// </summary>
-        public static int m_iLimitItemsNum = 1;
+        public static uint m_iLimitItemsNum = 1;
         public static DateTime m_dLastUpdateTime = DateTime.Now;
         public static string m_strEnCodeCWStockF = "";
         public static string m_strEnCodeNTErpF = "";
@@ -57,7 +57,7 @@ namespace QualeTra.Base
             m_eDbType = (DatabaseTypeEnum)Enum.Parse(typeof(DatabaseTypeEnum), IniReader.Read("SYSTEM", "DbType", m_eDbType.ToString()), true);
             m_strIslandID = IniReader.Read("SYSTEM", "IslandID", m_strIslandID);
             m_eShowScreenType = (ShowScreenTypeEnum)Enum.Parse(typeof(ShowScreenTypeEnum), IniReader.Read("SYSTEM", "ShowScreenType", m_eShowScreenType.ToString()), true);
-            m_iLimitItemsNum = int.Parse(IniReader.Read("SYSTEM", "LimitItemsNum", m_iLimitItemsNum.ToString()));
+            m_iLimitItemsNum = uint.Parse(IniReader.Read("SYSTEM", "LimitItemsNum", m_iLimitItemsNum.ToString()));
             m_dLastUpdateTime = DateTime.Parse(IniReader.Read("SYSTEM", "LastUpdateTime", m_dLastUpdateTime.ToString("yyyy-MM-dd HH:mm:ss")));
             m_strEnCodeCWStockF = IniReader.Read("ENCODE", "SOFTREORT", m_strEnCodeCWStockF);
             m_strEnCodeNTErpF = IniReader.Read("ENCODE", "SOFTSTRSERIAL", m_strEnCodeNTErpF);
