@@ -58,6 +58,7 @@ namespace QualeTra.SqlServerStandIn
             {
                 CharacterSet = "utf8mb4",
                 ConvertZeroDateTime = true,
+                NoBackslashEscapes = true,      // matches the session's sql_mode
             };
             foreach (string key in src.Keys)
             {
