@@ -5,7 +5,6 @@
 // ever touched. Batches that start with CREATE, ALTER or DROP pass through unchanged.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Text;
 
@@ -420,7 +419,7 @@ namespace QualeTra.SqlServerStandIn
             string name = Expr(n, j), qualifier = name;
             int a = Skip(j, e);
             if (IsWord(a, "AS")) a = Skip(a + 1, e);
-            if ((t.Count > a && t[a].Kind == K.Word && !NotAlias.Contains(t[a].Text)) || (a < e && t[a].Kind == K.Name))
+            if (a < e && ((t[a].Kind == K.Word && !NotAlias.Contains(t[a].Text)) || t[a].Kind == K.Name))
             {
                 qualifier = t[a].Text;
                 a = Skip(a + 1, e);
