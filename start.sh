@@ -8,9 +8,15 @@ if ! mysqladmin ping >/dev/null 2>&1; then
   for _ in $(seq 60); do mysqladmin ping >/dev/null 2>&1 && break; sleep 1; done
 fi
 
-# --- DATABASE: create the database from the schema when it is absent (schema comes later) ---
+# The database and its user; the tables come with the schema (next issue).
+mysql -e "CREATE DATABASE IF NOT EXISTS qualetra CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
+  CREATE USER IF NOT EXISTS 'qualetra'@'localhost' IDENTIFIED BY 'qualetra';
+  GRANT ALL ON qualetra.* TO 'qualetra'@'localhost';"
 
 dotnet build QualeTra.csproj
+# The program's settings file: the SQL Server stand-in over MariaDB.
+ini=bin/Debug/net48/Setting.ini
+[ -f "$ini" ] || printf '[DB]\nProvider=QualeTra.SqlServerStandIn\nServer=127.0.0.1\nPort=3306\nDatabase=qualetra\nUser=qualetra\nPassword=qualetra\n' > "$ini"
 cmd=(mono bin/Debug/net48/QualeTra.exe "$@")
 [ -z "${DISPLAY:-}" ] && cmd=(xvfb-run -a "${cmd[@]}")
 MONO_IOMAP=all exec "${cmd[@]}"

@@ -677,11 +677,14 @@ namespace QualeTra
             this.jyPanel1.Controls.Add(this.lbInfo);
             this.jyPanel1.Controls.Add(this.pFinger);
             this.jyPanel1.Name = "jyPanel1";
+            this.jyPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.jyPanel1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.frmMain_MouseDown);
             // 
             // pbImage
             // 
             this.pbImage.Name = "pbImage";
+            this.pbImage.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pbImage.Size = new System.Drawing.Size(380, 60);
             // 
             // fpLogin
             // 
@@ -693,74 +696,112 @@ namespace QualeTra
             this.fpLogin.Controls.Add(this.tbUserPwd);
             this.fpLogin.Controls.Add(this.cbMemory);
             this.fpLogin.Name = "fpLogin";
+            this.fpLogin.Location = new System.Drawing.Point(40, 80);
+            this.fpLogin.Size = new System.Drawing.Size(300, 130);
             // 
             // lbStoreCode
             // 
             this.lbStoreCode.Name = "lbStoreCode";
+            this.lbStoreCode.Text = "门店编号";
+            this.lbStoreCode.Size = new System.Drawing.Size(80, 23);
+            this.lbStoreCode.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // tbBranchNo
             // 
             this.tbBranchNo.Name = "tbBranchNo";
+            this.tbBranchNo.Size = new System.Drawing.Size(200, 23);
             // 
             // lbName
             // 
             this.lbName.Name = "lbName";
+            this.lbName.Text = "用户名";
+            this.lbName.Size = new System.Drawing.Size(80, 23);
+            this.lbName.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // tbUserName
             // 
             this.tbUserName.Name = "tbUserName";
+            this.tbUserName.Size = new System.Drawing.Size(200, 23);
             this.tbUserName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbUserName_KeyPress);
             // 
             // lbPwd
             // 
             this.lbPwd.Name = "lbPwd";
+            this.lbPwd.Text = "密码";
+            this.lbPwd.Size = new System.Drawing.Size(80, 23);
+            this.lbPwd.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // tbUserPwd
             // 
             this.tbUserPwd.Name = "tbUserPwd";
+            this.tbUserPwd.Size = new System.Drawing.Size(200, 23);
+            this.tbUserPwd.PasswordChar = '*';
             this.tbUserPwd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbUserPwd_KeyPress);
             // 
             // cbMemory
             // 
             this.cbMemory.Name = "cbMemory";
+            this.cbMemory.Text = "记住用户名";
+            this.cbMemory.Margin = new System.Windows.Forms.Padding(86, 3, 3, 3);
+            this.cbMemory.Size = new System.Drawing.Size(120, 23);
             // 
             // btnLogin
             // 
             this.btnLogin.Name = "btnLogin";
+            this.btnLogin.Text = "登录";
+            this.btnLogin.Location = new System.Drawing.Point(126, 215);
+            this.btnLogin.Size = new System.Drawing.Size(120, 32);
             this.btnLogin.Click += new System.EventHandler(this.gbtnOK_Click);
             // 
             // llDataContent
             // 
             this.llDataContent.Name = "llDataContent";
+            this.llDataContent.Text = "数据库";
+            this.llDataContent.Location = new System.Drawing.Point(40, 260);
+            this.llDataContent.Size = new System.Drawing.Size(80, 20);
             this.llDataContent.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llDataContent_LinkClicked);
             // 
             // llGetPwd
             // 
             this.llGetPwd.Name = "llGetPwd";
+            this.llGetPwd.Text = "忘记密码";
+            this.llGetPwd.Location = new System.Drawing.Point(260, 260);
+            this.llGetPwd.Size = new System.Drawing.Size(80, 20);
             this.llGetPwd.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llGetPwd_LinkClicked);
             // 
             // lbInfo
             // 
             this.lbInfo.Name = "lbInfo";
+            this.lbInfo.Location = new System.Drawing.Point(40, 285);
+            this.lbInfo.Size = new System.Drawing.Size(300, 40);
+            this.lbInfo.ForeColor = System.Drawing.Color.Red;
             // 
             // pFinger
             // 
             this.pFinger.Controls.Add(this.pbFinger);
             this.pFinger.Controls.Add(this.lbResult);
             this.pFinger.Name = "pFinger";
+            this.pFinger.Location = new System.Drawing.Point(40, 80);
+            this.pFinger.Size = new System.Drawing.Size(300, 130);
             this.pFinger.Visible = false;
             // 
             // pbFinger
             // 
             this.pbFinger.Name = "pbFinger";
+            this.pbFinger.Size = new System.Drawing.Size(100, 100);
             // 
             // lbResult
             // 
             this.lbResult.Name = "lbResult";
+            this.lbResult.Location = new System.Drawing.Point(110, 40);
+            this.lbResult.Size = new System.Drawing.Size(180, 23);
             // 
             // btnClose
             // 
             this.btnClose.Name = "btnClose";
+            this.btnClose.Text = "×";
+            this.btnClose.Location = new System.Drawing.Point(350, 0);
+            this.btnClose.Size = new System.Drawing.Size(30, 30);
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             this.btnClose.MouseEnter += new System.EventHandler(this.btnClose_MouseEnter);
             this.btnClose.MouseLeave += new System.EventHandler(this.btnClose_MouseLeave);
@@ -780,6 +821,8 @@ namespace QualeTra
             this.Controls.Add(this.pContainer);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "_LoginForm";
+            this.ClientSize = new System.Drawing.Size(380, 330);
+            this.Text = "登录";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.LoginInForm_FormClosed);
             this.Shown += new System.EventHandler(this.LoginInForm_Shown);
