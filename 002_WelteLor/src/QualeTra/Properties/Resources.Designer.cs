@@ -12,7 +12,7 @@ namespace QualeTra.Properties {
     // (以 /str 作为命令选项)，或重新生成 VS 项目。
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "15.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    public class Resources {
+    public partial class Resources {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
@@ -28,7 +28,8 @@ namespace QualeTra.Properties {
         public static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("QualeTra.Properties.Resources", typeof(Resources).Assembly);
+                    // There is no .resx: every name resolves to a placeholder (Resources.Placeholders.cs).
+                    global::System.Resources.ResourceManager temp = new PlaceholderResourceManager();
                     resourceMan = temp;
                 }
                 return resourceMan;
