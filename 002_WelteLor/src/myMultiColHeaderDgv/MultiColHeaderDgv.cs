@@ -8,6 +8,9 @@
  * move to the next cell or row, governed by BIsProcessKey and BIsAutoAddLine. EnterProcessed is
  * raised when the last cell of the bottom row wraps, and Enter, the arrow keys and Escape are
  * reported as already handled.
+ * The members the forms add (SetDTSource, GetDataRowFromDataGridViewRow, TabToCell,
+ * TabToNextCell, GetBottomIndex, IndexInRowCount) bind, read and move the current cell; the
+ * style members (EnterKeyPostWay, MatchColors, ReadOnlyBackColor, ...) only keep their value.
  */
 using System;
 using System.Collections.Generic;
@@ -555,6 +558,148 @@ namespace myMultiColHeaderDgv
                 return true;
             else
                 return base.ProcessCmdKey(ref msg, keyData);
+        }
+    
+        /// <summary>
+        /// 按顺序把节点下的叶节点加入 ColLists
+        /// </summary>
+        private void InitColListNode(TreeNode tn)
+        {
+            foreach (TreeNode child in tn.Nodes)
+            {
+                if (child.Nodes.Count <= 0)
+                    ColLists.Add(child);
+                else
+                    InitColListNode(child);
+            }
+        }
+
+        #region 窗体使用的其他成员
+        /// <summary>
+        /// 回车后光标移动方向
+        /// </summary>
+        public enum EnterKeyPostWays
+        {
+            ToRight,
+            ToLeft
+        }
+
+        /// <summary>
+        /// 回车后光标移动方向(只保存设置,回车处理见 BIsProcessKey)
+        /// </summary>
+        public EnterKeyPostWays EnterKeyPostWay { get; set; }
+        public EnterKeyPostWays ShiftEnterKeyPostWay { get; set; }
+        public bool MatchColors { get; set; }
+        public Color ReadOnlyBackColor { get; set; }
+        public string TextMemberMark { get; set; }
+        /// <summary>
+        /// 是否正在读卡
+        /// </summary>
+        public bool readCard { get; set; }
+
+        /// <summary>
+        /// 边框样式(同BorderStyle)
+        /// </summary>
+        public BorderStyle BorderStyleEx
+        {
+            get { return this.BorderStyle; }
+            set { this.BorderStyle = value; }
+        }
+
+        /// <summary>
+        /// 绑定数据表
+        /// </summary>
+        public void SetDTSource(System.Data.DataTable dt)
+        {
+            this.DataSource = dt;
+        }
+
+        /// <summary>
+        /// 取表格行绑定的数据行,未绑定时为null
+        /// </summary>
+        public System.Data.DataRow GetDataRowFromDataGridViewRow(DataGridViewRow row)
+        {
+            System.Data.DataRowView drv = row.DataBoundItem as System.Data.DataRowView;
+            return drv == null ? null : drv.Row;
+        }
+
+        /// <summary>
+        /// 滚动到底部时首个显示行的索引
+        /// </summary>
+        public int GetBottomIndex()
+        {
+            return Math.Max(0, this.RowCount - this.DisplayedRowCount(false));
+        }
+
+        /// <summary>
+        /// 把行索引限制在 0 到 RowCount - iReserve 之间
+        /// </summary>
+        public int IndexInRowCount(int iIndex, int iReserve)
+        {
+            return Math.Max(0, Math.Min(iIndex, this.RowCount - iReserve));
+        }
+
+        /// <summary>
+        /// 移到指定单元格
+        /// </summary>
+        public void TabToCell(int iColumnIndex, int iRowIndex)
+        {
+            this.CurrentCell = this.Rows[iRowIndex].Cells[iColumnIndex];
+        }
+
+        /// <summary>
+        /// 移到下一个可见且可编辑的单元格,行末转到下一行
+        /// </summary>
+        public void TabToNextCell()
+        {
+            if (this.CurrentCell == null)
+            {
+                return;
+            }
+            int iCol = this.CurrentCell.ColumnIndex;
+            int iRow = this.CurrentCell.RowIndex;
+            while (true)
+            {
+                iCol++;
+                if (iCol >= this.ColumnCount)
+                {
+                    iCol = 0;
+                    iRow++;
+                    if (iRow >= this.RowCount)
+                    {
+                        return;
+                    }
+                }
+                DataGridViewCell cell = this.Rows[iRow].Cells[iCol];
+                if (cell.Visible && !cell.ReadOnly)
+                {
+                    this.CurrentCell = cell;
+                    return;
+                }
+            }
+        }
+        #endregion
+    }
+}
+
+namespace myMultiColHeaderDgv
+{
+    /// <summary>
+    /// 回车处理完成事件
+    /// </summary>
+    public delegate void EnterProcessEventHandler(Keys keyCode, Keys modifiers);
+
+    /// <summary>
+    /// 按键状态
+    /// </summary>
+    internal static class TestKey
+    {
+        /// <summary>
+        /// 修饰键(Ctrl、Shift、Alt)当前是否按下
+        /// </summary>
+        public static bool IsKeyDown(Keys key)
+        {
+            return (Control.ModifierKeys & key) == key;
         }
     }
 }
