@@ -4,7 +4,8 @@
  * EditType names and calls InitializeEditingControl. The value moves between the cell and the
  * control as a plain string through EditingControlFormattedValue. Typing runs OnTextChanged, which
  * marks the control as changed and tells the grid that the current cell is dirty, so the grid can
- * commit the text as the cell's value.
+ * commit the text as the cell's value. A click on the control's button is raised as the
+ * column's ButtonClick.
  */
 using System;
 using System.Drawing;
@@ -18,11 +19,34 @@ namespace QualeTra
     /// </summary>
     public class TextBoxButtonColumn : DataGridViewColumn
     {
+        public TextBoxButtonColumn()
+            : base(new TextBoxButtonCell())
+        {
+        }
+
+        /// <summary>
+        /// 单元格按钮被点击时触发,sender 为编辑控件
+        /// </summary>
+        public event EventHandler ButtonClick;
+
+        /// <summary>
+        /// 最大输入长度(只保存设置,由窗体在 EditingControlShowing 中使用)
+        /// </summary>
+        public int MaxInputLength { get; set; }
+
+        internal void OnButtonClick(object sender, EventArgs e)
+        {
+            if (ButtonClick != null)
+            {
+                ButtonClick(sender, e);
+            }
+        }
+
         public override DataGridViewCell CellTemplate
         {
             get
             {
-                return null;
+                return base.CellTemplate;
             }
 
             set
@@ -61,6 +85,12 @@ namespace QualeTra
 
             TextBoxButtonEditingControl control =
                 DataGridView.EditingControl as TextBoxButtonEditingControl;
+            if (control != null)
+            {
+                // The grid reuses one editing control, so it is pointed at this cell's column on
+                // every edit; its button then raises that column's ButtonClick.
+                control.OwningColumn = this.OwningColumn as TextBoxButtonColumn;
+            }
         }
         public override Type EditType
         {
@@ -111,6 +141,20 @@ namespace QualeTra
         public TextBoxButtonEditingControl()
             : base()
         {
+            this.ExButtonClicked += new EventHandler(this.OnExButtonClicked);
+        }
+
+        /// <summary>
+        /// 当前编辑单元格所在的列
+        /// </summary>
+        internal TextBoxButtonColumn OwningColumn { get; set; }
+
+        private void OnExButtonClicked(object sender, EventArgs e)
+        {
+            if (OwningColumn != null)
+            {
+                OwningColumn.OnButtonClick(this, e);
+            }
         }
 
         public object EditingControlFormattedValue
