@@ -3,6 +3,12 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 
+# Table names as SQL Server treats them: without regard to case.
+cnf=/etc/mysql/mariadb.conf.d/60-qualetra.cnf
+if [ ! -f "$cnf" ]; then
+  printf '[mysqld]\nlower_case_table_names=1\n' > "$cnf"
+  mysqladmin ping >/dev/null 2>&1 && service mariadb restart
+fi
 if ! mysqladmin ping >/dev/null 2>&1; then
   service mariadb start || (mysqld_safe >/dev/null 2>&1 &)
   for _ in $(seq 60); do mysqladmin ping >/dev/null 2>&1 && break; sleep 1; done
