@@ -40,10 +40,19 @@ namespace QualeTra.Base
         /// </summary>
         public DbConnection OpenSqlDbConnection()
         {
-            m_conn = m_factory.CreateConnection();
-            m_conn.ConnectionString = m_strConnectionString;
+            m_conn = CreateSqlDbConnection();
             m_conn.Open();
             return m_conn;
+        }
+
+        /// <summary>
+        /// 建立数据库连接(未打开)，由调用方释放
+        /// </summary>
+        public DbConnection CreateSqlDbConnection()
+        {
+            DbConnection conn = m_factory.CreateConnection();
+            conn.ConnectionString = m_strConnectionString;
+            return conn;
         }
 
         /// <summary>

@@ -1,0 +1,26 @@
+using WelteLor.Common;
+
+namespace WelteLor.DAL
+{
+    /// <summary>
+    /// 当前登录用户信息
+    /// </summary>
+    public class CurrentUserInfo
+    {
+        public CurrentUserInfo(string userID, SoftTypeEnum softType)
+        {
+            UserID = userID;
+            SoftType = softType;
+        }
+
+        /// <summary>
+        /// 用户ID
+        /// </summary>
+        public string UserID { get; private set; }
+
+        /// <summary>
+        /// 版本类型
+        /// </summary>
+        public SoftTypeEnum SoftType { get; private set; }
+    }
+}
