@@ -12,6 +12,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using Dapper;
 using WelteLor.Common;
+using WelteLor.DataAccess;
 
 namespace WelteLor.DAL
 {
@@ -49,6 +50,14 @@ namespace WelteLor.DAL
         protected DALHelper helper
         {
             get { return m_helper; }
+        }
+
+        /// <summary>
+        /// 查询封装
+        /// </summary>
+        protected DBPacking DB
+        {
+            get { return new DBPacking(m_helper); }
         }
 
         /// <summary>

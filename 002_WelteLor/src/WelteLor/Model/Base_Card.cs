@@ -2,6 +2,10 @@
  * Holds one membership card type record, with every column as a public string field, so values are
  * neither typed nor checked here and may be null.
  */
+using System;
+using System.Data;
+using System.Reflection;
+
 namespace WelteLor.Model
 {
     /// <summary>
@@ -30,5 +34,22 @@ namespace WelteLor.Model
         public string DTM;
         public string LSNO;
         public string ISDEL;
+
+        public Base_Card()
+        {
+        }
+
+        /// <summary>
+        /// 由数据行构造，字段按同名列(不分大小写)取值
+        /// </summary>
+        public Base_Card(DataRow row)
+        {
+            foreach (FieldInfo f in typeof(Base_Card).GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                DataColumn col = row.Table.Columns[f.Name];
+                if (col != null && row[col] != DBNull.Value)
+                    f.SetValue(this, Convert.ToString(row[col]));
+            }
+        }
     }
 }
