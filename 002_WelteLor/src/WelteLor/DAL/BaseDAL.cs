@@ -61,6 +61,14 @@ namespace WelteLor.DAL
         }
 
         /// <summary>
+        /// SQL 执行帮助
+        /// </summary>
+        protected DbHelperSQL DbHelperSQL
+        {
+            get { return new DbHelperSQL(); }
+        }
+
+        /// <summary>
         /// 当前部门编码
         /// </summary>
         protected string Ufd
@@ -89,7 +97,7 @@ namespace WelteLor.DAL
         /// </summary>
         protected CurrentUserInfo CurrentUserInfo
         {
-            get { return new CurrentUserInfo(LoginUserInfo.UserID, LoginUserInfo.SoftType); }
+            get { return new CurrentUserInfo(LoginUserInfo.UserID, LoginUserInfo.SoftType, LoginUserInfo.ImportantDegree); }
         }
 
         /// <summary>

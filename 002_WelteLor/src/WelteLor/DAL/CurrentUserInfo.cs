@@ -7,8 +7,9 @@ namespace WelteLor.DAL
     /// </summary>
     public class CurrentUserInfo
     {
-        public CurrentUserInfo(string userID, SoftTypeEnum softType)
+        public CurrentUserInfo(string userID, SoftTypeEnum softType, string importantDegree)
         {
+            ImportantDegree = importantDegree;
             UserID = userID;
             SoftType = softType;
         }
@@ -22,5 +23,10 @@ namespace WelteLor.DAL
         /// 版本类型
         /// </summary>
         public SoftTypeEnum SoftType { get; private set; }
+
+        /// <summary>
+        /// 可查看的访单等级，逗号分隔
+        /// </summary>
+        public string ImportantDegree { get; private set; }
     }
 }

@@ -33,6 +33,11 @@ namespace WelteLor.DAL
         public static SoftTypeEnum SoftType { get; set; } = SoftTypeEnum.SINGLE;
 
         /// <summary>
+        /// 用户可查看的访单等级，逗号分隔(空为默认等级)
+        /// </summary>
+        public static string ImportantDegree { get; set; } = "";
+
+        /// <summary>
         /// 客户端用户的 UGUID
         /// </summary>
         public static string ClientGUID
