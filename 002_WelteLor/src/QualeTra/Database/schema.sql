@@ -245,3 +245,119 @@ CREATE TABLE IF NOT EXISTS Yg_Tc_Th (
   TF_DEL CHAR(1) NOT NULL DEFAULT 'V', TF_UPD CHAR(1), TF_UPP CHAR(1), TF_PRINT CHAR(1), USER_ID_OPT VARCHAR(50), DATET_OPT DATETIME,
   KEY (tc_id, th_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+-- Warehouse documents and label printing (Jxc_DanDAL, Xs_DanDAL) --------------------------------
+CREATE TABLE IF NOT EXISTS jxc_dan (
+  dno VARCHAR(50) NOT NULL, date DATETIME, type VARCHAR(20), code VARCHAR(50), spm VARCHAR(50), order_no VARCHAR(50),
+  shipping_no VARCHAR(50), cus_code VARCHAR(50), gys_code VARCHAR(50), local_code VARCHAR(50), user_id VARCHAR(50),
+  memo VARCHAR(500), bz VARCHAR(500), flag VARCHAR(10), sign_date DATETIME, sh_flag VARCHAR(10), zsc_code VARCHAR(10),
+  wm_code VARCHAR(10), bc_code VARCHAR(50), ch_code VARCHAR(20), pc_no VARCHAR(50), iso_code VARCHAR(50), cjrq DATETIME,
+  cplot_no VARCHAR(50), ga_code VARCHAR(50), qty DECIMAL(18,2), unit_qty DECIMAL(18,2), qty_pack DECIMAL(18,2),
+  pack_unit VARCHAR(20), qty_deliver DECIMAL(18,2), deliver_unit VARCHAR(20), style_name VARCHAR(100),
+  wg_no1 VARCHAR(50), wg_no2 VARCHAR(50), wg_no3 VARCHAR(50), wg_no4 VARCHAR(50), wg_no5 VARCHAR(50), KEY (dno)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS jxc_danDal (
+  dno VARCHAR(50), code VARCHAR(50), no_spm1 VARCHAR(50), no_spm2 VARCHAR(50), no_spm3 VARCHAR(50), no_spm4 VARCHAR(50),
+  no_spm5 VARCHAR(50), cus_order_no1 VARCHAR(50), cus_order_no2 VARCHAR(50), cus_order_no3 VARCHAR(50),
+  cus_order_no4 VARCHAR(50), cus_order_no5 VARCHAR(50), KEY (dno)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS Jxc_Dan_FlDal (
+  dno VARCHAR(50), px INT, memo VARCHAR(500), tag_value VARCHAR(200), fl_code VARCHAR(50), flxm VARCHAR(50), KEY (dno)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS jxc_dan_fl (
+  dno VARCHAR(50), fl_code VARCHAR(50), tag_value VARCHAR(200), px INT, note VARCHAR(500), flxm VARCHAR(50), KEY (dno)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS Jxc_Dan_FSD (
+  dno VARCHAR(50), date DATETIME, code VARCHAR(50), order_no VARCHAR(50), iso_code VARCHAR(50), spm VARCHAR(50),
+  qty DECIMAL(18,2), unit_qty DECIMAL(18,2), ga_code VARCHAR(50), cplot_no VARCHAR(50), user_id VARCHAR(50),
+  qty_pack DECIMAL(18,2), pack_unit VARCHAR(20), qty_deliver DECIMAL(18,2), deliver_unit VARCHAR(20), px INT,
+  fl_code VARCHAR(50), tag_value VARCHAR(200), memo VARCHAR(500), zsc_code VARCHAR(10), wm_code VARCHAR(10), KEY (dno)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS Jxc_Dan_OPriceDal (
+  dno VARCHAR(50), KEY (dno)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS jxc_dan_odalDal (
+  dno VARCHAR(50), oiqty DECIMAL(18,2), ovqty DECIMAL(18,2), ocqty DECIMAL(18,2), glqty DECIMAL(18,2),
+  transferqty DECIMAL(18,2), adjustinqty DECIMAL(18,2), KEY (dno)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS jxc_dan_dyDal (
+  dnoj VARCHAR(50), shipping_no VARCHAR(50), KEY (dnoj)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS Jxc_Dan_sprintStock (
+  dno VARCHAR(50), qty_in DECIMAL(18,2), pack_unit VARCHAR(20), qty_out DECIMAL(18,2), deliver_unit VARCHAR(20), KEY (dno)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS Jxc_DanPack (
+  dno VARCHAR(50), dn VARCHAR(50), iso_code VARCHAR(50), ga_code VARCHAR(50), order_no VARCHAR(50), type_code VARCHAR(50),
+  cplot_no VARCHAR(50), crateWgt DECIMAL(18,2), QRCode VARCHAR(200), Product VARCHAR(100), KEY (dno), KEY (dn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS Jxc_DanUnit (
+  dno VARCHAR(50), iso_code VARCHAR(50), type_code VARCHAR(50), cplot_no VARCHAR(50), KEY (dno)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS jxc_PrintPh (
+  dno VARCHAR(50), praddressID INT, praddress VARCHAR(200), prmessageID INT, prmessage VARCHAR(200), KEY (dno)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS Jxc_Dm (
+  code VARCHAR(50), NAME VARCHAR(100), colorno VARCHAR(50), hz VARCHAR(50), FLAG VARCHAR(10), KEY (code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS Jxc_DmDAL (
+  code VARCHAR(50), mc VARCHAR(100), name VARCHAR(100), hz VARCHAR(50), KEY (code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS Jxc_DmFl (
+  code VARCHAR(50) NOT NULL, name VARCHAR(100), PRIMARY KEY (code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS Jxc_Order_FlDAL (
+  fl_no VARCHAR(50), KEY (fl_no)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS Jxc_Order_ProDal (
+  no_spm VARCHAR(50), qty_order DECIMAL(18,2), qty_pack DECIMAL(18,2), qty_deliver DECIMAL(18,2), KEY (no_spm)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS jxc_spm (
+  spm VARCHAR(50) NOT NULL, code VARCHAR(50), memo VARCHAR(500), wldw VARCHAR(50), zp_code VARCHAR(50), cc_code VARCHAR(50),
+  col_code VARCHAR(50), ysbs VARCHAR(50), PRIMARY KEY (spm)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS Jxc_SpmDal (
+  spm VARCHAR(50), yz VARCHAR(50), KEY (spm)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS Jxc_SpmFlDAL (
+  spm VARCHAR(50), fl_code VARCHAR(50), KEY (spm)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS Base_gysDal (
+  gys_code VARCHAR(50), department_id VARCHAR(50), attr1 VARCHAR(100), KEY (gys_code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS BASE_GYS (
+  gys_code VARCHAR(50) NOT NULL, mc VARCHAR(100), PRIMARY KEY (gys_code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS base_department (
+  id VARCHAR(50) NOT NULL, mc VARCHAR(100), PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS Base_ISO (
+  id VARCHAR(50) NOT NULL, mc VARCHAR(100), order_unit VARCHAR(20), pack_unit VARCHAR(20), deliver_unit VARCHAR(20),
+  pack_pcs INT, deliver_pcs INT, PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS sysiso (
+  iso_code VARCHAR(50)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
