@@ -361,3 +361,19 @@ CREATE TABLE IF NOT EXISTS Base_ISO (
 CREATE TABLE IF NOT EXISTS sysiso (
   iso_code VARCHAR(50)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+-- Functions and stored procedures -----------------------------------------------------------------
+CREATE OR REPLACE FUNCTION FNC_ParseWords(words VARCHAR(8000), word VARCHAR(200)) RETURNS VARCHAR(200)
+  DETERMINISTIC SQL SECURITY INVOKER RETURN IF(FIND_IN_SET(TRIM(word), REPLACE(IFNULL(words, ''), ' ', '')) > 0, word, '');
+
+-- Base_RegDAL.DbClear: type 1 resets the serial numbers, 2 the archive analysis, for one store.
+-- The tables it cleared are not known from the code, so it does nothing yet.
+CREATE OR REPLACE PROCEDURE sp_dic_clear(IN type VARCHAR(10), IN ufd VARCHAR(20), IN djrq DATETIME,
+  IN czry VARCHAR(50), IN czyxm VARCHAR(50))
+  SQL SECURITY INVOKER BEGIN END;
+
+-- Seed rows: the store and its login user ----------------------------------------------------------
+INSERT IGNORE INTO Base_Branch (ufd, DepName) VALUES ('001', '总店');
+INSERT IGNORE INTO Reg (ufd, RecordStatus) VALUES ('001', 'Normal');
+INSERT IGNORE INTO BASE_USER (UGUID, USER_ID, USER_NAME, UPWD, UFD, EMP_TAG, BINDING_TYPE)
+  VALUES ('6f1c2a5e-0d3b-4c7a-9e21-5b8d4f0a7c13', 'admin', '管理员', 'admin', '001', 0, 0);
