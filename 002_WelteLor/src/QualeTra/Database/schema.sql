@@ -5,7 +5,7 @@
 --
 -- Tables: one CREATE TABLE per table. Where a DAL reads SELECT * into a DTO or a Model whose
 -- property names the table's own columns do not give, those names are added as columns on the
--- last line of the table (a virtual column where it is only another name for an existing one).
+-- table's last lines (a virtual column where it is only another name for an existing one).
 --
 -- User functions that the DAL SQL calls:
 -- * dbo.SplitString(@list, ',', 1) (Base_Fw_UfdDAL.AddSomeToUFDs, Base_HfDAL.GetRemindCountRevisit)
