@@ -14,9 +14,12 @@ if ! mysqladmin ping >/dev/null 2>&1; then
   for _ in $(seq 60); do mysqladmin ping >/dev/null 2>&1 && break; sleep 1; done
 fi
 
-# The database and its user; the tables come with the schema (next issue).
-mysql -e "CREATE DATABASE IF NOT EXISTS qualetra CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
-  CREATE USER IF NOT EXISTS 'qualetra'@'localhost' IDENTIFIED BY 'qualetra';
+# The database, made from the schema when it is absent, and its user.
+if ! mysql -e "USE qualetra" 2>/dev/null; then
+  mysql -e "CREATE DATABASE qualetra CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci"
+  mysql qualetra < 002_WelteLor/src/QualeTra/Database/schema.sql
+fi
+mysql -e "CREATE USER IF NOT EXISTS 'qualetra'@'localhost' IDENTIFIED BY 'qualetra';
   GRANT ALL ON qualetra.* TO 'qualetra'@'localhost';"
 
 dotnet build QualeTra.csproj

@@ -34,7 +34,7 @@ namespace QualeTra.SqlServerStandIn
             { "WHERE", "JOIN", "LEFT", "RIGHT", "INNER", "OUTER", "CROSS", "FULL", "ON", "GROUP", "ORDER", "UNION", "HAVING", "WITH" };
         static readonly Dictionary<string, string> Renamed = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
             { { "ISNULL", "IFNULL" }, { "GETDATE", "NOW" }, { "NEWID", "UUID" }, { "CHARINDEX", "LOCATE" } };
-        static readonly HashSet<string> Special = new HashSet<string>(Renamed.Keys.Concat(new[] { "LEN", "CONVERT", "CAST", "DATEDIFF", "SUBSTRING" }), StringComparer.OrdinalIgnoreCase);
+        static readonly HashSet<string> Special = new HashSet<string>(Renamed.Keys.Concat(new[] { "LEN", "CONVERT", "CAST", "DATEDIFF", "SUBSTRING", "SERVERPROPERTY" }), StringComparer.OrdinalIgnoreCase);
 
         readonly List<Tok> t;
         readonly string m_sql;
@@ -510,6 +510,10 @@ namespace QualeTra.SqlServerStandIn
                                     : Convert(Raw(asAt + 1, close), Expr(open + 1, asAt).Trim(), null);
                 case "DATEDIFF":
                     return DateDiff(Raw(args[0][0], args[0][1]).Trim().ToUpperInvariant(), arg(1), arg(2));
+                case "SERVERPROPERTY":  // only the collation is asked for (the login's edition check)
+                    if (arg(0).Trim('\'').Equals("Collation", StringComparison.OrdinalIgnoreCase))
+                        return "@@collation_server";
+                    break;
                 case "SUBSTRING":
                     // T-SQL counts a start below 1 against the length: SUBSTRING(x, 0, n) gives n-1 chars
                     int start;
