@@ -28,7 +28,8 @@ namespace WelteLor.BLL.BaseInfo
         public Tuple<bool, string> Add(IncomeAndExpenseItemSetDTO dto)
         {
 
-            return this.m_dalBaseSz .Add(dto);
+            bool ok = this.m_dalBaseSz.Add(dto);
+            return Tuple.Create(ok, ok ? "" : "保存失败");
 
         }
 
@@ -46,7 +47,8 @@ namespace WelteLor.BLL.BaseInfo
         public Tuple<bool, string> Update(IncomeAndExpenseItemSetDTO dto)
         {
 
-            return this.m_dalBaseSz.Update(dto);
+            bool ok = this.m_dalBaseSz.Update(dto);
+            return Tuple.Create(ok, ok ? "" : "保存失败");
 
         }
 
