@@ -30,5 +30,28 @@ namespace WelteLor.DAL
         {
             return trans == null ? conn : trans.Connection;
         }
+
+        /// <summary>
+        /// 在事务中执行：trans 为 null 时在 conn 上开启事务，完成后提交
+        /// </summary>
+        public static T InTrans<T>(IDbConnection conn, IDbTransaction trans, System.Func<IDbTransaction, T> work)
+        {
+            if (trans != null) return work(trans);
+            using (IDbTransaction own = conn.BeginTransaction())
+            {
+                T result = work(own);
+                own.Commit();
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// 文本金额、数量转为数值，空或非数字为 0
+        /// </summary>
+        public static decimal Dec(string s)
+        {
+            decimal d;
+            return decimal.TryParse(s, out d) ? d : 0m;
+        }
     }
 }

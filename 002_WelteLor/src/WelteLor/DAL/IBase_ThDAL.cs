@@ -28,5 +28,10 @@ namespace WelteLor.DAL
         bool Update(MembershipSetDTO dto, IDbTransaction trans = null);
 
         MembershipSetDTO GetMembershipInfo(string id);
+
+        /// <summary>
+        /// 彻底删除套餐
+        /// </summary>
+        bool Delete(string id);
     }
 }

@@ -35,7 +35,7 @@ namespace WelteLor.BLL.BaseInfo
         public IDataForPage<MembershipListDTO> GetList(int pageNum, int pageSize, bool isShowDel, string qryType, string qryValue)
         {
 
-            return this.m_dalBaseTh.GetList(pageNum, pageSize, isShowDel, qryType, qryValue);
+            return this.m_dalBaseTh.GetMemberships(pageNum, pageSize, isShowDel, qryType, qryValue);
 
         }
 
@@ -67,7 +67,7 @@ namespace WelteLor.BLL.BaseInfo
         public bool UnDelete(string id)
         {
 
-            return this.m_dalBaseTh.UnDelete(id);
+            return this.m_dalBaseTh.IsDel(id, false);
 
         }
 

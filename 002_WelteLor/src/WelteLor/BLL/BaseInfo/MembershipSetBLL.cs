@@ -49,7 +49,8 @@ namespace WelteLor.BLL.BaseInfo
         public Tuple<bool, string> Add(MembershipSetDTO dto)
         {
 
-            return this.m_dalBaseTH.Add(dto);
+            string id = this.m_dalBaseTH.Add(dto);
+            return Tuple.Create(!string.IsNullOrEmpty(id), id);
 
         }
 
@@ -76,7 +77,8 @@ namespace WelteLor.BLL.BaseInfo
         public Tuple<bool, string> Update(MembershipSetDTO dto)
         {
 
-            return this.m_dalBaseTH.Update(dto);
+            bool ok = this.m_dalBaseTH.Update(dto);
+            return Tuple.Create(ok, ok ? "" : "保存失败");
 
         }
 
