@@ -1,0 +1,72 @@
+/*
+ * Employees in base_yg (ID, NAME, ufd, BMID = base_department.id, RecordStatus 'Deleted' for a
+ * removed employee, state 1 = working, and the flags CanPutDno, CanClearDno, CanRegister,
+ * CanAddMoney, CanEditPrice) and the services an employee is bound to in Base_Yg_Fw (YgID, SrvID =
+ * Base_Fw.ID). A method given a connection runs on it, else on the DAL's own.
+ */
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Dapper;
+using WelteLor.DTO;
+using WelteLor.DTO.EmployeeAttendance;
+
+namespace WelteLor.DAL
+{
+    /// <summary>
+    /// 员工
+    /// </summary>
+    public class Base_YgDAL : BaseDAL, IBase_YgDAL
+    {
+        protected override string TableName
+        {
+            get { return "base_yg"; }
+        }
+
+        /// <summary>
+        /// 分店在职员工：值为员工ID，文本为姓名，Data["BMMC"] 为部门名
+        /// </summary>
+        public IList<ILookupDTO> GetYGWithIdAndBmName(string ufd, IDbConnection conn = null)
+        {
+            return (conn ?? this.conn).Query(@"SELECT y.ID, y.NAME, ISNULL(d.mc,'') AS BMMC FROM base_yg y
+                LEFT JOIN base_department d ON d.id=y.BMID
+                WHERE y.ufd=@ufd AND ISNULL(y.RecordStatus,'')<>'Deleted' AND y.state=1 ORDER BY y.NAME", new { ufd })
+                .Select(r => (ILookupDTO)new LookupDTO(System.Convert.ToString(r.ID), System.Convert.ToString(r.NAME), new Hashtable { { "BMMC", System.Convert.ToString(r.BMMC) } })).ToList();
+        }
+
+        /// <summary>
+        /// 员工的上钟设置和绑定的服务项目；无此员工时为 null
+        /// </summary>
+        public EmployeeSrvItemListDTO GetClientSetInfo(string id, IDbConnection conn = null)
+        {
+            IDbConnection c = conn ?? this.conn;
+            EmployeeSrvItemListDTO dto = c.Query<EmployeeSrvItemListDTO>(@"SELECT ISNULL(CanPutDno,1) CanPutDno, ISNULL(CanClearDno,1) CanClearDno,
+                ISNULL(CanRegister,1) CanRegister, ISNULL(CanAddMoney,1) CanAddMoney, ISNULL(CanEditPrice,1) CanEditPrice
+                FROM base_yg WHERE ID=@id", new { id }).FirstOrDefault();
+            if (dto == null) return null;
+            dto.Datas = c.Query<EmployeeSrvItemListDgDTO>(@"SELECT f.ID, b.LBMC AS FJG, f.MC AS NAME FROM Base_Yg_Fw g
+                INNER JOIN Base_Fw f ON f.ID=g.SrvID LEFT JOIN Base_SrvItem_Class b ON b.ID=f.LBID
+                WHERE g.YgID=@id ORDER BY f.BM", new { id }).ToList();
+            dto.FwIDs = dto.Datas.Select(d => d.ID).ToList();
+            return dto;
+        }
+
+        /// <summary>
+        /// 保存员工的上钟设置，并以 dto.FwIDs 替换其绑定的服务项目
+        /// </summary>
+        public bool UpdataClientSet(string id, EmployeeSrvItemListDTO dto)
+        {
+            return DALQuery.InTrans(conn, null, t =>
+            {
+                int rows = t.Connection.Execute(@"UPDATE base_yg SET CanPutDno=@CanPutDno, CanClearDno=@CanClearDno, CanRegister=@CanRegister,
+                    CanAddMoney=@CanAddMoney, CanEditPrice=@CanEditPrice WHERE ID=@id",
+                    new { id, dto.CanPutDno, dto.CanClearDno, dto.CanRegister, dto.CanAddMoney, dto.CanEditPrice }, t);
+                t.Connection.Execute("DELETE FROM Base_Yg_Fw WHERE YgID=@id", new { id }, t);
+                foreach (string srvID in dto.FwIDs ?? new List<string>())
+                    t.Connection.Execute("INSERT INTO Base_Yg_Fw (YgID, SrvID) VALUES (@id, @srvID)", new { id, srvID }, t);
+                return rows > 0;
+            });
+        }
+    }
+}
