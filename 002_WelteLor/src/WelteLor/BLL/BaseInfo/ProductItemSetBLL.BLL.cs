@@ -76,7 +76,7 @@ namespace WelteLor.BLL.BaseInfo
             }
             else
             {
-                return this.m_dalBaseCp.GetAutoCode();
+                return this.m_dalBaseCp.GetBMAuto();
             }
 
         }
@@ -87,7 +87,7 @@ namespace WelteLor.BLL.BaseInfo
         public ProductItemDTO GetProInfo(string id)
         {
 
-            return this.m_dalBaseCp.GetProInfo(id);
+            return this.m_dalBaseCp.GetProInfoByID(id);
 
         }
         #endregion
@@ -100,7 +100,8 @@ namespace WelteLor.BLL.BaseInfo
             }
             else
             {
-                return this.m_dalBaseCp.Add(dto);
+                string id = this.m_dalBaseCp.Add(dto);
+                return Tuple.Create(!string.IsNullOrEmpty(id), id);
             }
 
         }
@@ -114,7 +115,8 @@ namespace WelteLor.BLL.BaseInfo
             }
             else
             {
-                return this.m_dalBaseCp.Update(dto);
+                bool ok = this.m_dalBaseCp.Update(dto);
+                return Tuple.Create(ok, ok ? "" : "保存失败");
             }
 
         }
