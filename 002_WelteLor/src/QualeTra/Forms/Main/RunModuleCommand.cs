@@ -1,0 +1,205 @@
+/*
+ * The module dispatcher behind the main forms' menus. A menu handler names its job by a module
+ * path under 系统基础 ("系统基础\会员管理\客户资料" and so on); DefaultMenuInitManager holds the one
+ * mapping from each path to what opens it: a form of the program (shown modally over the main
+ * window) or a report (opened in the main window's tabs through IMainForm.AddTabPage). A path whose
+ * form is not in the program yet answers that the function is not open yet. The root path
+ * 系统基础 with an empty sub-path is the home page.
+ */
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using WelteLor.Common;
+
+namespace QualeTra.Forms.Main
+{
+    /// <summary>
+    /// 模块命令执行环境
+    /// </summary>
+    public class CommandContext
+    {
+        public CommandContext(MainBaseForm mainForm)
+        {
+            MainForm = mainForm;
+        }
+
+        /// <summary>
+        /// 主界面
+        /// </summary>
+        public MainBaseForm MainForm { get; private set; }
+    }
+
+    /// <summary>
+    /// 打开模块的命令
+    /// </summary>
+    public class RunModuleCommand
+    {
+        private string m_strModuleName;
+        private string m_strModulePath;
+        private string m_strArgument;
+
+        /// <param name="moduleName">发出命令的模块</param>
+        /// <param name="modulePath">模块路径,如 系统基础\会员管理\客户资料</param>
+        public RunModuleCommand(string moduleName, string modulePath)
+            : this(moduleName, modulePath, null)
+        {
+        }
+
+        /// <param name="moduleName">发出命令的模块</param>
+        /// <param name="modulePath">模块路径</param>
+        /// <param name="argument">子路径;空串表示模块首页</param>
+        public RunModuleCommand(string moduleName, string modulePath, string argument)
+        {
+            m_strModuleName = moduleName;
+            m_strModulePath = modulePath;
+            m_strArgument = argument;
+        }
+
+        /// <summary>
+        /// 模块路径
+        /// </summary>
+        public string ModulePath
+        {
+            get { return m_strModulePath; }
+        }
+
+        public void Execute(CommandContext context)
+        {
+            MainBaseForm mainForm = context == null ? null : context.MainForm;
+            string strPath = m_strModulePath ?? "";
+            if (m_strArgument != null && m_strArgument.Length > 0)
+            {
+                strPath = strPath + "\\" + m_strArgument;
+            }
+
+            if (strPath == DefaultMenuInitManager.RootModule)
+            {
+                if (mainForm != null)
+                {
+                    mainForm.ShowWelcome();
+                }
+                return;
+            }
+
+            ReportTypeEnum emReport;
+            Func<Form> createForm;
+            if (DefaultMenuInitManager.TryGetReport(strPath, out emReport))
+            {
+                IMainForm main = mainForm as IMainForm;
+                if (main != null)
+                {
+                    main.AddTabPage(emReport);
+                    return;
+                }
+            }
+            else if (DefaultMenuInitManager.TryGetForm(strPath, out createForm))
+            {
+                using (Form form = createForm())
+                {
+                    form.StartPosition = FormStartPosition.CenterParent;
+                    form.ShowDialog(mainForm);
+                }
+                return;
+            }
+
+            MessageBox.Show(mainForm, "该功能尚未开放:" + DefaultMenuInitManager.Caption(strPath), "提示",
+                MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+    }
+
+    /// <summary>
+    /// 菜单模块表:模块路径到窗体或报表
+    /// </summary>
+    public class DefaultMenuInitManager
+    {
+        /// <summary>
+        /// 根模块
+        /// </summary>
+        public const string RootModule = "系统基础";
+
+        private static readonly Dictionary<string, Func<Form>> s_forms = new Dictionary<string, Func<Form>>();
+        private static readonly Dictionary<string, ReportTypeEnum> s_reports = new Dictionary<string, ReportTypeEnum>();
+
+        static DefaultMenuInitManager()
+        {
+            #region 窗体
+            // 会员管理
+            Form("会员管理\\会员积分清零", () => new HyPointClearSetForm());
+            // 服务管理
+            Form("服务管理\\划卡消费提取密码", () => new PwdResetForm());
+            // 系统维护
+            Form("系统维护\\数据备份", () => new DBBackupToDiskForm());
+            #endregion
+
+            #region 报表
+            // 收银
+            Report("报表中心\\老板查询", ReportTypeEnum.Income_BossViewReport);
+            Report("报表中心\\消费项目报表", ReportTypeEnum.Income_ConsumeItemReport);
+            Report("报表中心\\收银报表", ReportTypeEnum.Income_Income);
+            Report("报表中心\\服务项目汇总报表", ReportTypeEnum.Income_SrvItemSum);
+            Report("报表中心\\服务类别汇总报表", ReportTypeEnum.Income_SrnTypeSum);
+            Report("报表中心\\产品项目汇总报表", ReportTypeEnum.Income_ProItemSum);
+            Report("报表中心\\产品类别汇总报表", ReportTypeEnum.Income_ProTypeSum);
+            Report("报表中心\\产品消费统计报表", ReportTypeEnum.Income_ProConsumStatistics);
+            Report("报表中心\\每日消费汇总", ReportTypeEnum.Income_DailyConsumeSum);
+            Report("服务管理\\计时服务中提醒", ReportTypeEnum.Income_UnClearRemind);
+            // 会员
+            Report("会员管理\\会员操作统计报表", ReportTypeEnum.Membership_CardOpt);
+            Report("会员管理\\会员类别统计报表", ReportTypeEnum.Membership_CardTypeSum);
+            Report("会员管理\\跨店消费报表", ReportTypeEnum.Membership_CrossStoreConsumeReport);
+            Report("会员管理\\会员车辆保养提醒", ReportTypeEnum.Membership_CarLimitDateRemind);
+            // 回访
+            Report("回访管理\\预约提醒", ReportTypeEnum.Customer_OrderRemind);
+            Report("回访管理\\宝贝长大提醒", ReportTypeEnum.Customer_BirthdayRemind);
+            Report("回访管理\\会员到期提醒", ReportTypeEnum.Customer_CardExpireRemind);
+            Report("回访管理\\会员余额提醒", ReportTypeEnum.Customer_CardNoMoneyRemind);
+            Report("回访管理\\介绍人统计报表", ReportTypeEnum.Customer_ReferrerReport);
+            Report("回访管理\\介绍人明细报表", ReportTypeEnum.Customer_ReferrerDetail);
+            // 经营决策
+            Report("经营决策\\利润分析表", ReportTypeEnum.ManagerDecision_ProfitDissectReport);
+            Report("经营决策\\会员业绩消费明细", ReportTypeEnum.ManagerDecision_CardConsumeStatistics);
+            Report("经营决策\\部门业绩统计报表", ReportTypeEnum.ManagerDecision_StroePerformanceStatistics);
+            Report("经营决策\\店员预约和到店统计报表", ReportTypeEnum.ManagerDecision_EmployeeOrderStatistics);
+            Report("经营决策\\产品毛利统计报表", ReportTypeEnum.ManagerDecision_ProProfitReport);
+            Report("报表中心\\财务日结与新会员统计报表", ReportTypeEnum.ManagerDecision_RailyReport);
+            #endregion
+        }
+
+        /// <summary>
+        /// 命令执行环境:当前主界面
+        /// </summary>
+        public CommandContext CommandContext
+        {
+            get { return new CommandContext(MainBaseForm.Current); }
+        }
+
+        private static void Form(string strPath, Func<Form> createForm)
+        {
+            s_forms[RootModule + "\\" + strPath] = createForm;
+        }
+
+        private static void Report(string strPath, ReportTypeEnum emReport)
+        {
+            s_reports[RootModule + "\\" + strPath] = emReport;
+        }
+
+        public static bool TryGetForm(string strPath, out Func<Form> createForm)
+        {
+            return s_forms.TryGetValue(strPath, out createForm);
+        }
+
+        public static bool TryGetReport(string strPath, out ReportTypeEnum emReport)
+        {
+            return s_reports.TryGetValue(strPath, out emReport);
+        }
+
+        /// <summary>
+        /// 路径的最后一段,如 系统基础\会员管理\客户资料 的 客户资料
+        /// </summary>
+        public static string Caption(string strPath)
+        {
+            int pos = strPath.LastIndexOf('\\');
+            return pos < 0 ? strPath : strPath.Substring(pos + 1);
+        }
+    }
+}
