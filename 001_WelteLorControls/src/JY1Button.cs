@@ -282,6 +282,8 @@ namespace WelteLor.Controls
         public int ExecTimeMill { get; set; }
         public int ImageIndex { get; set; }
         public ImageList ImageList { get; set; }
+        public bool CompressImageStyle { get; set; }
+        public int BorderSize { get; set; }
         public Size ImageSize { get; set; }
         public bool IsCommandButton { get; set; }
         public bool IsExecButton { get; set; }

@@ -8,7 +8,7 @@ namespace QualeTra.Forms
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    public class AboutForm : Form, WelteLor.Presenter.About.IAbout
+    public partial class AboutForm : Form, WelteLor.Presenter.About.IAbout
     {
         private WelteLor.Presenter.About.AboutPresenter presenter;
         private IContainer components;
@@ -34,6 +34,9 @@ namespace QualeTra.Forms
 
         public AboutForm()
         {
+            InitializeComponent();
+            presenter = new WelteLor.Presenter.About.AboutPresenter(this);
+            presenter.Init();
         }
 
         /// <summary>
@@ -42,6 +45,10 @@ namespace QualeTra.Forms
         /// </summary>
         private void llCopy_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            if (tbNo.Text.Length > 0)
+            {
+                Clipboard.SetText(tbNo.Text);
+            }
         }
 
         /// <summary>
@@ -50,14 +57,19 @@ namespace QualeTra.Forms
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void llWebSite_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-        }
-
-        private void InitializeComponent()
-        {
+            if (llWebSite.Text.Length > 0)
+            {
+                System.Diagnostics.Process.Start(llWebSite.Text);
+            }
         }
 
         /// <summary>
@@ -68,6 +80,7 @@ namespace QualeTra.Forms
         {
             set
             {
+                lbAddress.Text = value;
             }
         }
 
@@ -75,6 +88,7 @@ namespace QualeTra.Forms
         {
             set
             {
+                lbName.Text = value;
             }
         }
 
@@ -82,6 +96,7 @@ namespace QualeTra.Forms
         {
             set
             {
+                lbPhone.Text = value;
             }
         }
 
@@ -89,6 +104,7 @@ namespace QualeTra.Forms
         {
             set
             {
+                llWebSite.Text = value;
             }
         }
 
@@ -96,6 +112,7 @@ namespace QualeTra.Forms
         {
             set
             {
+                tbNo.Text = value;
             }
         }
 
@@ -103,6 +120,7 @@ namespace QualeTra.Forms
         {
             set
             {
+                lbSoftVer.Text = value;
             }
         }
 
@@ -110,6 +128,23 @@ namespace QualeTra.Forms
         {
             set
             {
+                toolTip1.SetToolTip(lbSoftVer, "服务器:" + value);
+            }
+        }
+   
+        public string CurVersion
+        {
+            set
+            {
+                lbSoftVer.Text = value;
+            }
+        }
+
+        public string PlatformVersion
+        {
+            set
+            {
+                label5.Text = value;
             }
         }
     }

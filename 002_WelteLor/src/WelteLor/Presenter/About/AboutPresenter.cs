@@ -34,9 +34,15 @@ namespace WelteLor.Presenter.About
 
             int pos = Application.ProductVersion.LastIndexOf(".");
             this.m_view.CurVersion ="3.1." + Application.ProductVersion.Substring(0,pos);
-            AssemblyName an = new AssemblyName();
-            // Throws if WelteLor.Update.dll is not in the startup folder.
-            an = System.Reflection.Assembly.LoadFrom(Application.StartupPath + @"\WelteLor.Update.dll").GetName(false);
+            // The platform version is that of the update assembly in the startup folder; without it
+            // the platform version stays empty.
+            string strUpdateDll = System.IO.Path.Combine(Application.StartupPath, "WelteLor.Update.dll");
+            if (!System.IO.File.Exists(strUpdateDll))
+            {
+                this.m_view.PlatformVersion = "";
+                return;
+            }
+            AssemblyName an = System.Reflection.Assembly.LoadFrom(strUpdateDll).GetName(false);
             this.m_view.PlatformVersion = an.Version.Major + "." + an.Version.Minor + "." + an.Version.Build + "." + an.Version.Revision;
         }
     }

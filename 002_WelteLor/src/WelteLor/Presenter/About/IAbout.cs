@@ -15,5 +15,7 @@ namespace WelteLor.Presenter.About
         string CompWebSite { set; }
         string CompAddress { set; }
         string KeyNo { set; }
+        string CurVersion { set; }
+        string PlatformVersion { set; }
     }
 }
