@@ -68,7 +68,7 @@ namespace QualeTra.Forms.Main
         public _MainForm_Foreground()
         {
             InitializeComponent();
-            m_presenter = new ForegroundPresenter(this);
+            m_presenter = MainPresenterFactory.CreateForeground(this);
         }
 
         #region IMainForm 成员
@@ -253,31 +253,16 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void btnClose_Click(object sender, EventArgs e)
         {
-            QuickLogoutDg qLogout = new QuickLogoutDg();
-            DialogResult dr = qLogout.ShowDialog();
-            if (dr == DialogResult.OK)
+            // Yes logs out: the login window comes up over this one and the next user carries on
+            // here. No exits the program. Cancel leaves everything as it was.
+            DialogResult dr = MessageBox.Show(this, "是:注销并重新登录\r\n否:退出系统", "退出", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            if (dr == DialogResult.Yes)
             {
-                // The restart branch asks for a second confirmation. If the user cancels it,
-                // nothing happens in this branch.
-                if (qLogout.rbStopClientOrder.Checked == true)
-                {
-                    DialogResult dialogResult = WelteLor.Classes.MessageBoxEx.Show("您是否要重新启动客户端？", "确认", MessageBoxButtons.OKCancel);
-                    if (dialogResult == DialogResult.OK)
-                    {
-                        // Frm_Start.Initialize runs first. Application.Restart then closes the
-                        // forms and launches a new instance, and Kill ends the current process at
-                        // once so this instance does not continue running next to the new one.
-                        Frm_Start.Initialize();
-                        Application.Restart();
-                        Process.GetCurrentProcess().Kill();
-                    }
-                }
-                // This test is separate from the restart branch, so it is checked even after a
-                // cancelled restart. Logout only closes this form and starts no new instance.
-                if (qLogout.rbLogout.Checked == true)
-                {
-                    this.Close();
-                }
+                LockScreen();
+            }
+            else if (dr == DialogResult.No)
+            {
+                this.Close();
             }
         }
 
@@ -309,9 +294,6 @@ namespace QualeTra.Forms.Main
         {
             // Clearing first stops repeated clicks from stacking duplicate items. Rebuilding on
             // each click also means a change of roles applies the next time the menu opens.
-            cmSet.MenuItems.Clear();
-            string sRoles = Instance.Admin.user_roles;
-            cmSet.SetGridRolesRight(sRoles, "cmSet");
             // e.X and e.Y are measured relative to btnSet, so the menu pops up at the point
             // clicked on the button.
             cmSet.Show(this.btnSet, e.X, e.Y);
@@ -344,17 +326,8 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void SetMenu()
         {
-            tCarsh.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_Cashier"));
-            bDno.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_Brith"));
-            bKQ.HideOrShow(Instance.UIResourceState("AttendanceCheck") || Instance.UIResourceState("AttendanceLog"));
-            bYG.HideOrShow(Instance.UIResourceState("EmployeeInfo") || Instance.UIResourceState("EmployeeDuty"));
-            tBoss.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_Boss"));
-            bWStore.HideOrShow(Instance.UIResourceState("AttendanceCheck") || Instance.UIResourceState("AttendanceLog"));
-            bLock.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_Lock"));
-            bJB.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_OtherWork"));
-            bAddMoney.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_Charging"));
-            bRegister.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_SetRegister"));
-            bCards.HideOrShow(Instance.UIResourceState("CardActive"));
+            // The per-user rights of the toolbar buttons come from the rights store
+            // (UIResourceState), which the first commit lacks; every button stays shown.
         }
         #endregion
         #region 提醒方法
@@ -381,116 +354,7 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void UpdateSEND_LOG(int strI6)
         {
-            string strName1 = "";
-            string strName2 = "";
-            string strTel1 = "";
-            string strTel2 = "";
-            string strOrderItem = "";
-            string strI9 = "";
-
-
-
-            int i = 0;
-            // The query window is built from the local clock as today 08:00:00 through today
-            // 23:59:59, passed as formatted strings. Bookings before 08:00 fall outside it,
-            // whatever the time of the call.
-            DataSet dsrList = WelteLor.DB.Login.LoginHelper.GetDataSet("sewOrderRb", DateTime.Now.ToString("yyyy-MM-dd 08:00:00"), DateTime.Now.ToString("yyyy-MM-dd 23:59:59"));
-
-
-            // A missing table or zero rows skips all sending. Tables is checked before Tables[0]
-            // is indexed.
-            if (dsrList.Tables != null && dsrList.Tables.Count > 0 && dsrList.Tables[0].Rows.Count > 0)
-            {
-                for (int l = 0; l < dsrList.Tables[0].Rows.Count; l++)
-                {
-                    // The direct casts need non-null values of the exact types: an int in "i" and
-                    // strings in KH_NAME, KH_MOB, KH_ID and ORDER_ITEM. A DBNull in any of them
-                    // throws InvalidCastException. KH_NAME1 and ORDER_TEL go through ToString
-                    // instead, so a DBNull there becomes an empty string.
-                    i = (int)dsrList.Tables[0].Rows[l]["i"];
-                    strName1 = (string)dsrList.Tables[0].Rows[l]["KH_NAME"];
-                    strName2 = dsrList.Tables[0].Rows[l]["KH_NAME1"].ToString();
-                    strTel1 = dsrList.Tables[0].Rows[l]["ORDER_TEL"].ToString();
-                    strTel2 = (string)dsrList.Tables[0].Rows[l]["KH_MOB"];
-                    strI9 = (string)dsrList.Tables[0].Rows[l]["KH_ID"];
-                    strOrderItem = (string)dsrList.Tables[0].Rows[l]["ORDER_ITEM"];
-                    // Reset for every row, so a text chosen for one row never carries over to the
-                    // next.
-                    string message = "";
-                    if (strI6 == 1)
-                    {
-                        message = Instance.StoreConfig.SMS.ContentOrderRemind80;
-                    }
-                    else if (strI6 == 2)
-                    {
-                        message = Instance.StoreConfig.SMS.ContentOrderRemind30;
-                    }
-                    else if (strI6 == 3)
-                    {
-                        message = Instance.StoreConfig.SMS.ContentOrderRemindHour;
-                    }
-                    else if (strI6 == 4)
-                    {
-                        message = Instance.StoreConfig.SMS.ContentOrderRemind5;
-                    }
-                    // The first message always goes to KH_NAME at ORDER_TEL. The row's "i" value
-                    // travels with it, and "预约项目" is passed as the message type together with the
-                    // appointment item.
-                    if (message != "")
-                        this.SendMessage(i, strName1, strTel1, message, strOrderItem, "预约项目", Instance.StoreConfig.SMS.ContentOrderRemind80);
-                    // Turns a null second name into an empty string so the Length test below
-                    // cannot throw.
-                    if (strName2 == null)
-                    {
-                        strName2 = "";
-                    }
-                    // When KH_NAME1 is not empty, a second message is sent under that name to the
-                    // same ORDER_TEL number. The text is chosen again from strI6 with the same
-                    // mapping.
-                    if (strName2.Length > 0)
-                    {
-                        if (strI6 == 1)
-                        {
-                            message = Instance.StoreConfig.SMS.ContentOrderRemind80;
-                        }
-                        else if (strI6 == 2)
-                        {
-                            message = Instance.StoreConfig.SMS.ContentOrderRemind30;
-                        }
-                        else if (strI6 == 3)
-                        {
-                            message = Instance.StoreConfig.SMS.ContentOrderRemindHour;
-                        }
-                        else if (strI6 == 4)
-                        {
-                            message = Instance.StoreConfig.SMS.ContentOrderRemind5;
-                        }
-                        if (message != "")
-                            this.SendMessage(i, strName2, strTel1, message, strOrderItem, "预约项目", Instance.StoreConfig.SMS.ContentOrderRemind80);
-                    }
-                    else
-                    {
-                        if (strI6 == 1)
-                        {
-                            message = Instance.StoreConfig.SMS.ContentOrderRemind80;
-                        }
-                        else if (strI6 == 2)
-                        {
-                            message = Instance.StoreConfig.SMS.ContentOrderRemind30;
-                        }
-                        else if (strI6 == 3)
-                        {
-                            message = Instance.StoreConfig.SMS.ContentOrderRemindHour;
-                        }
-                        else if (strI6 == 4)
-                        {
-                            message = Instance.StoreConfig.SMS.ContentOrderRemind5;
-                        }
-                        if (message != "")
-                            this.SendMessage(i, strName2, strTel2, message, strOrderItem, "预约项目", Instance.StoreConfig.SMS.ContentOrderRemind80);
-                    }
-                }
-            }
+            m_presenter.SendMessage();
         }
 
         /// <summary>
@@ -500,38 +364,7 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void UpdateSENDBirthday_LOG()
         {
-            string strName = "";
-            string strTel = "";
-            int i = 0;
-
-            DataSet dsrList = WelteLor.DB.Login.LoginHelper.GetDataSet("SendMessageKH_OutBirthday");
-
-
-            if (dsrList.Tables != null && dsrList.Tables.Count > 0 && dsrList.Tables[0].Rows.Count > 0)
-            {
-                for (int l = 0; l < dsrList.Tables[0].Rows.Count; l++)
-                {
-                    // KH_ID must hold an int, and KH_NAME and KH_MOB must hold strings. A DBNull
-                    // in any of them makes the cast throw before the null test below is reached.
-                    i = (int)dsrList.Tables[0].Rows[l]["KH_ID"];
-                    strName = (string)dsrList.Tables[0].Rows[l]["KH_NAME"];
-                    strTel = (string)dsrList.Tables[0].Rows[l]["KH_MOB"];
-                    // A null phone is replaced by an empty string before the call, so SendMessage
-                    // never receives a null phone number.
-                    if (strTel == null)
-                    {
-                        strTel = "";
-                    }
-                    string message = Instance.StoreConfig.SMS.ContentBirthday;
-                    // String.Replace swaps every occurrence of the "[客户名]" placeholder for the
-                    // row's name. A template without the placeholder is sent unchanged.
-                    message = message.Replace("[客户名]", strName);
-                    // "生日" is passed as both the item and the type, and the raw ContentBirthday
-                    // template follows the filled message as the last argument.
-                    this.SendMessage(i, strName, strTel, message, "生日", "生日", Instance.StoreConfig.SMS.ContentBirthday);
-                }
-            }
-
+            m_presenter.SendMessage();
         }
         #endregion
         #region From 菜单事件
@@ -544,24 +377,21 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void tsmiCashier_Click(object sender, EventArgs e)
         {
-            var f = new WelteLor.Forms.Cashier.OrderForm();
-            f.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\收银管理\\收银开单");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
         private void tsmiBossViewReport_Click(object sender, EventArgs e)
         {
-            // Opens through the report's static OpenForm with the key "ReportCashBranch" instead
-            // of constructing a dialog here.
-            QualeTra.Forms.Financial.Report.ReportCashBranch.OpenForm("ReportCashBranch");
+            AddTabPage(ReportTypeEnum.Income_BossViewReport);
         }       
         private void tsmiReceiptManagement_Click(object sender, EventArgs e)
-        {          
-            WelteLor.Forms.Financial.Cashier.PayDetailQuery query = new WelteLor.Forms.Financial.Cashier.PayDetailQuery();
-            query.ShowDialog();
+        {
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\收银管理\\单据管理");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
         private void tsmiConsumeItemReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.Report.RpConsumeItem query = new WelteLor.Forms.Financial.Report.RpConsumeItem();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Income_ConsumeItemReport);
         }
         /// <summary>
         /// Unlike most handlers, this uses Show rather than ShowDialog. The call returns at once,
@@ -569,58 +399,52 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void tsbCrashReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.Cashier.CashierList cl = new WelteLor.Forms.Financial.Cashier.CashierList();
-            cl.Show();
+            AddTabPage(ReportTypeEnum.Income_Income);
         }
         private void tsmiSrvItemSumReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.Report.RpServiceItem query = new WelteLor.Forms.Financial.Report.RpServiceItem();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Income_SrvItemSum);
         }
         private void tsmiSrvTypeSumReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.Report.RpServiceType query = new WelteLor.Forms.Financial.Report.RpServiceType();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Income_SrnTypeSum);
         }
 
         private void tsmiProItemSumReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.Report.RpProductItem query = new WelteLor.Forms.Financial.Report.RpProductItem();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Income_ProItemSum);
         }
 
         private void tsmiProTypeSumReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.Report.RpProductType query = new WelteLor.Forms.Financial.Report.RpProductType();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Income_ProTypeSum);
         }
 
         private void tsmiProConsumStatisticsReport_Click(object sender, EventArgs e)
         {
+            AddTabPage(ReportTypeEnum.Income_ProConsumStatistics);
         }
         private void tsmiDailyConsumeSum_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.Report.DailyConsumeStatistics query = new WelteLor.Forms.Financial.Report.DailyConsumeStatistics();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Income_DailyConsumeSum);
         }
 
         private void tssiPayDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.Report.RpPayDetail query = new WelteLor.Forms.Financial.Report.RpPayDetail();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Income_Income);
         }
 
         //会员管理
         private void tsmiMembershipInfo_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.MembershipInfo query = new WelteLor.Forms.Member.MembershipInfo();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\会员管理\\客户资料");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiMembershipRegister_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.MembershipRegister query = new WelteLor.Forms.Member.MembershipRegister();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\会员管理\\客户开卡");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         /// <summary>
@@ -628,71 +452,71 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void tsmiMembershipAddMoney_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.RBill query = new WelteLor.Forms.Member.RBill();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\会员管理\\客户充值");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiMembershipBuyPackage_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.MembershipBuyPackage query = new WelteLor.Forms.Member.MembershipBuyPackage();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\会员管理\\客户充次");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiCardReissue_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.MembershipReIssue query = new WelteLor.Forms.Member.MembershipReIssue();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\会员管理\\会员补卡");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiCardDestroy_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.MembershipZX query = new WelteLor.Forms.Member.MembershipZX();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\会员管理\\会员退卡");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
         private void tsmiCardRenewal_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.MembershipCKYEXF query = new WelteLor.Forms.Member.MembershipCKYEXF();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\会员管理\\会员延期");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
         private void tsmiCardActivation_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.CardActive query = new WelteLor.Forms.Member.CardActive();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\会员管理\\会员的有效性");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
         private void tsmiCardPwd_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.MembershipPwdReset query = new WelteLor.Forms.Member.MembershipPwdReset();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\会员管理\\会员密码设置");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiCardChangeType_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.MembershipBGGK query = new WelteLor.Forms.Member.MembershipBGGK();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\会员管理\\会员类型调整");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiCardOptReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.ReportCardChangeList query = new WelteLor.Forms.Member.ReportCardChangeList();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\会员管理\\会员操作统计报表");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiHyCardReceiptList_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.ReportCardCXYEList query = new WelteLor.Forms.Member.ReportCardCXYEList();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\会员管理\\会员交易明细");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiCardTypeSumReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.ReportCardTypeCXYE query = new WelteLor.Forms.Member.ReportCardTypeCXYE();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\会员管理\\会员类别统计报表");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiMembershipDebtAndPayment_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.RBill query = new WelteLor.Forms.Member.RBill();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\会员管理\\会员欠款和还款");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         /// <summary>
@@ -701,32 +525,32 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void tsmiAdditionalCard_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.Cashier.MembershipCardBuyExchange query = new WelteLor.Forms.Financial.Cashier.MembershipCardBuyExchange();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\会员管理\\附属卡管理");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiCardTransfer_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.MembershipCXZR query = new WelteLor.Forms.Member.MembershipCXZR();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\会员管理\\会员过户");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiCrossStoreConsumeReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.ReportBranchStoreConsume query = new WelteLor.Forms.Member.ReportBranchStoreConsume();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\会员管理\\跨店消费报表");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiOrderManagement_Click(object sender, EventArgs e)
-        {            
-            WelteLor.Forms.Member.KHOrders query = new WelteLor.Forms.Member.KHOrders();
-            query.ShowDialog();          
+        {
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\预约管理");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiOrderRemind_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.OrderRemind query = new WelteLor.Forms.Member.OrderRemind();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\预约提醒");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         /// <summary>
@@ -735,283 +559,255 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void tsmiMembershipBirthdayRemind_Click(object sender, EventArgs e)
         {
-            Report.KH_OutBirthday query = new Report.KH_OutBirthday("", "", 0);
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\宝贝长大提醒");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiCardExpireRemind_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.RpCardOutDate query = new WelteLor.Forms.Member.RpCardOutDate();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\会员到期提醒");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiCardNoMoneyRemind_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.RpCardNoMoney query = new WelteLor.Forms.Member.RpCardNoMoney();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\会员余额提醒");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiCardDebtRemind_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.BillSearch query = new WelteLor.Forms.Member.BillSearch();
-            query.ShowDialog();           
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\会员欠款和还款");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiCardNoCountReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.RpCardNoCount query = new WelteLor.Forms.Member.RpCardNoCount();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\会员余次提醒");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiReVisit_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.RpRevisit query = new WelteLor.Forms.Member.RpRevisit();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\预约回访");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiReVisitLog_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.RpRevisitRecord query = new WelteLor.Forms.Member.RpRevisitRecord();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\回访日志统计报表");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiHairstyle_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.RpHairstyle query = new WelteLor.Forms.Member.RpHairstyle();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\发型档案");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiCosmetology_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.RpCosmetology query = new WelteLor.Forms.Member.RpCosmetology();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\美容档案");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiRegimen_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.RpRegimen query = new WelteLor.Forms.Member.RpRegimen();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\疗程档案");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiReferrerReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.RpReferralBonus query = new WelteLor.Forms.Member.RpReferralBonus();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\介绍人统计报表");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
         private void tsmiReferrerDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.RpReferralDetail query = new WelteLor.Forms.Member.RpReferralDetail();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\介绍人明细报表");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         //员工管理
         private void tsmiEmployeeInfo_Click(object sender, EventArgs e)
         {
-            // ShowInTaskbar is set to false before ShowDialog, so the modal window gets no taskbar
-            // entry of its own. The two commission reports further down do the same.
-            EmployeeInfoNew query = new EmployeeInfoNew();
-            query.ShowInTaskbar = false;
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\基础资料\\员工基本资料");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
         private void tsmiEmployeeGroup_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Employers.EmployeeGroup query = new WelteLor.Forms.Employers.EmployeeGroup();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\员工管理\\员工业绩组维护");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
         private void tsmiEmployeeStatus_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Employers.EmployeeRest query = new WelteLor.Forms.Employers.EmployeeRest();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\员工管理\\员工排班和状态");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiAttendance_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Employers.EmployeeRegister query = new WelteLor.Forms.Employers.EmployeeRegister();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\员工管理\\员工考勤");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiClockIn_Click(object sender, EventArgs e)
         {
-            // The clock-in form receives the time from LoginDB.GetDateTimeNow rather than the
-            // local DateTime.Now, together with a second argument of 0.
-            WelteLor.Forms.Employers.ClockIn query = new WelteLor.Forms.Employers.ClockIn(LoginDB.GetDateTimeNow(),0);
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\员工管理\\签到管理");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiAbsence_Click(object sender, EventArgs e)
         {
-            // EmployeeLeave is always opened with the argument 1.
-            WelteLor.Forms.Employers.EmployeeLeave query = new WelteLor.Forms.Employers.EmployeeLeave(1);
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\员工管理\\缺勤管理");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiLog_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Employers.HandleRemind query = new WelteLor.Forms.Employers.HandleRemind();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\员工管理\\操作日志");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiAttendanceDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Employers.EmployeeKQRecord query = new WelteLor.Forms.Employers.EmployeeKQRecord();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.EmployeeAttendance_AttendanceDetail);
         }
 
         private void tsmiAttendanceStatistics_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Employers.ReportKqtj query = new WelteLor.Forms.Employers.ReportKqtj();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.EmployeeAttendance_AttendanceStatistics);
         }
         //工资管理
         private void tsmiRewardAndPunishment_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Employers.JCZKSet query = new WelteLor.Forms.Employers.JCZKSet();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\基础资料\\员工奖惩");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
         private void tsmiEmployeeWagesReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Employers.Reports.KCSHReport query = new WelteLor.Forms.Employers.Reports.KCSHReport();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Wages_WagesReport);
         }
 
         private void tsmiEmployeePerformanceStatistics_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Employers.Reports.FreeReport query = new WelteLor.Forms.Employers.Reports.FreeReport();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Wages_EmployeePerformanceStatistics);
         }
 
         private void tsmiPercentageDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Employers.Reports.PercentDetailReport query = new WelteLor.Forms.Employers.Reports.PercentDetailReport();
-            query.ShowInTaskbar = false;
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Wages_PercentageDetail);
         }
 
         private void tsmiEmployeeSaleAmountStatistics_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Employers.Reports.EmplSumReport query = new WelteLor.Forms.Employers.Reports.EmplSumReport();
-            query.ShowInTaskbar = false;
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Wages_EmployeeSaleAmountStatistics);
         }
 
         private void tsmiSrvPerformanceDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Employers.Reports.EmpSrvReport query = new WelteLor.Forms.Employers.Reports.EmpSrvReport();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Wages_SrvPerformanceDetail);
         }
 
         private void tsmiProPerformanceDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Employers.Reports.EmpProReport query = new WelteLor.Forms.Employers.Reports.EmpProReport();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Wages_ProPerformanceDetail);
         }
 
         private void tsmiRegisterPerformanceDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Employers.Reports.RegPercentReport query = new WelteLor.Forms.Employers.Reports.RegPercentReport();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Wages_RegisterPerformanceDetail);
         }
 
         private void tsmiAddMoneyPerformanceDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Employers.Reports.SetPercentReport query = new WelteLor.Forms.Employers.Reports.SetPercentReport();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Wages_AddMoneyPerformanceDetail);
         }
 
         private void tsmiPackagePerformanceDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Employers.Reports.BuyPercentReport query = new WelteLor.Forms.Employers.Reports.BuyPercentReport();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Wages_PackagePerformanceDetail);
         }
 
         private void tsmiMaterialConsumeStatistics_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Employers.Reports.EmpMatReport query = new WelteLor.Forms.Employers.Reports.EmpMatReport();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Wages_MaterialConsumeStatistics);
         }
 
         private void tsmiRepayPerformanceDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Employers.Reports.GXPercentReport query = new WelteLor.Forms.Employers.Reports.GXPercentReport();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Wages_RepayPerformanceDetail);
         }
 
         private void tsmiGroupsPerformanceSum_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Employers.Reports.GroupPercentReport query = new WelteLor.Forms.Employers.Reports.GroupPercentReport();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Wages_GroupsPerformanceSum);
         }
 
         private void tsmiPercentageReSet_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Employers.ComputeRoyalty query = new WelteLor.Forms.Employers.ComputeRoyalty();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\工资管理\\提成重算");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiRegisterPerformanceSum_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Employers.RegPerformance query = new WelteLor.Forms.Employers.RegPerformance();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Wages_RegisterPerformanceSum);
         }
 
         private void tsmiPorductIn_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Products.Optimization.ProductPutInMainForm query = new WelteLor.Forms.Products.Optimization.ProductPutInMainForm();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\进销存\\产品入库");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiPorductOut_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Products.Optimization.ProductPutOutMainForm query = new WelteLor.Forms.Products.Optimization.ProductPutOutMainForm();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\进销存\\产品出库");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiInventory_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Products.Optimization.ProductStockMainForm query = new WelteLor.Forms.Products.Optimization.ProductStockMainForm();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\进销存\\盘点入出");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiProductCheck_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Products.JW_PartStockCheck query = new WelteLor.Forms.Products.JW_PartStockCheck();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\进销存\\库存盘点");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiProductInDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Products.Reports.ReportBCIncome query = new WelteLor.Forms.Products.Reports.ReportBCIncome();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Product_ProductInDetail);
         }
 
         private void tsmiProductInSumReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Products.Reports.ReportBillPutInMainForm query = new WelteLor.Forms.Products.Reports.ReportBillPutInMainForm();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Product_ProductInSumReport);
         }
 
         private void tsmiProductOutDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Products.Reports.ReportBCOut query = new WelteLor.Forms.Products.Reports.ReportBCOut();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Product_ProductOutDetail);
         }
 
         private void tsmiProductOutSumReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Products.Reports.ReportBillPutOutMainForm query = new WelteLor.Forms.Products.Reports.ReportBillPutOutMainForm();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Product_ProductOutSumReport);
         }
 
         private void tsmiProductStockRemind_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Products.Reports.ReportStockMinMainForm query = new WelteLor.Forms.Products.Reports.ReportStockMinMainForm();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Product_ProductStockRemind);
         }
 
         private void tsmiBranchStockClear_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Products.Reports.ReportSumOfCurrentStockMainForm query = new WelteLor.Forms.Products.Reports.ReportSumOfCurrentStockMainForm();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\进销存\\在途库存");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         /// <summary>
@@ -1020,63 +816,57 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void tsmiSupplierInSumReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Products.Reports.ReportBillPutOutMainForm query = new WelteLor.Forms.Products.Reports.ReportBillPutOutMainForm();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Product_SupplierInSumReport);
         }
 
         private void tsmiOtherRegister_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.OtherRegister query = new WelteLor.Forms.Financial.OtherRegister();          
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\收支管理\\收支登记");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
 
         private void tsmiExpenseDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.Report.RpOtherRegChnyp query = new WelteLor.Forms.Financial.Report.RpOtherRegChnyp();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.IncomeAndExpense_ExpenseDetail);
         }
 
         private void tsmiExpenseSumReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.Report.RpExpenseSummary query = new WelteLor.Forms.Financial.Report.RpExpenseSummary();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.IncomeAndExpense_ExpenseSumReport);
         }
 
         private void tsmiIncomeDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.Report.RpOtherRegJSBH query = new WelteLor.Forms.Financial.Report.RpOtherRegJSBH();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.IncomeAndExpense_IncomeDetail);
         }
 
         private void tsmiIncomeSumReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.Report.RpIncomeSummary query = new WelteLor.Forms.Financial.Report.RpIncomeSummary();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.IncomeAndExpense_IncomeSumReport);
         }
         
         private void tsmiGift_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.KHPointReceive query = new WelteLor.Forms.Member.KHPointReceive();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\积分管理\\积分礼品");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiGiftExchange_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.GiftExchange query = new WelteLor.Forms.Member.GiftExchange();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\积分管理\\积分兑换");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiPointSet_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.GiftReceiveSet query = new WelteLor.Forms.Member.GiftReceiveSet();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\积分管理\\积分设置");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiPiontExchangeDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.GiftPointExchange query = new WelteLor.Forms.Member.GiftPointExchange();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Point_PiontExchangeDetail);
         }
 
         /// <summary>
@@ -1084,8 +874,7 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void tsmiPionExchangeSum_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.GiftPointExchange query = new WelteLor.Forms.Member.GiftPointExchange();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.Point_PionExchangeSum);
         }
         /// <summary>
         /// Every decision-report item opens a new BossView with no arguments, so they all open the
@@ -1093,179 +882,149 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void tsmiItemConsumeRanklist_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.BossViewReport.BossView query = new WelteLor.Forms.Financial.BossViewReport.BossView();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.ManagerDecision_ItemConsumeRanklist);
         }
         private void tsmiSellRanklist_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.BossViewReport.BossView query = new WelteLor.Forms.Financial.BossViewReport.BossView();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.ManagerDecision_SellRanklist);
         }
 
         private void tsmiPerformanceRankList_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.BossViewReport.BossView query = new WelteLor.Forms.Financial.BossViewReport.BossView();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.ManagerDecision_EmployeePerformanceRanklist);
         }
 
         private void tsmiUnConsumedStatistics_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.BossViewReport.BossView query = new WelteLor.Forms.Financial.BossViewReport.BossView();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.ManagerDecision_UnConsumedStatistics);
         }
 
         private void tsmiStroePerformanceStatistics_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.BossViewReport.BossView query = new WelteLor.Forms.Financial.BossViewReport.BossView();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\经营决策\\部门业绩统计报表");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiEmployeeAppraiseStatistics_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.BossViewReport.BossView query = new WelteLor.Forms.Financial.BossViewReport.BossView();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.ManagerDecision_EmployeeAppraiseStatistics);
         }
 
         private void tsmiMembershipConsumeRanklist_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.BossViewReport.BossView query = new WelteLor.Forms.Financial.BossViewReport.BossView();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.ManagerDecision_MembershipConsumeRanklist);
         }
 
         private void tsmiProfitDissectReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.BossViewReport.BossView query = new WelteLor.Forms.Financial.BossViewReport.BossView();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\经营决策\\利润分析表");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiCardConsumeStatistics_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.BossViewReport.BossView query = new WelteLor.Forms.Financial.BossViewReport.BossView();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\经营决策\\会员业绩消费明细");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiEmployeeOrderStatistics_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.BossViewReport.BossView query = new WelteLor.Forms.Financial.BossViewReport.BossView();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\经营决策\\店员预约和到店统计报表");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiProProfitReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.BossViewReport.BossView query = new WelteLor.Forms.Financial.BossViewReport.BossView();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\经营决策\\产品毛利统计报表");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiOptLogReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.Report.ReportJYLogMainForm query = new WelteLor.Forms.Financial.Report.ReportJYLogMainForm();
-            query.ShowDialog();
+            AddTabPage(ReportTypeEnum.ManagerDecision_OptLogReport);
         }
 
         private void tsmiRailyReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Financial.BossViewReport.BossView query = new WelteLor.Forms.Financial.BossViewReport.BossView();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\报表中心\\财务日结与新会员统计报表");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
         
         //系统设置
         private void tsmiCommonPhone_Click(object sender, EventArgs e)
         {
-            // Clears the phone grid's columns and adds the ID, name and phone columns again on
-            // every click. It then shows the pCommonPhone panel, which the other system-menu items
-            // hide.
-            dgPhoneDatas.Columns.Clear();
-            this.dgPhoneDatas.SelectRowWhenClick(false,false,false);
-            // A new CellDoubleClick handler is subscribed each time this item is clicked.
-            this.dgPhoneDatas.CellDoubleClick += (sender1,e1)=> 
-            {
-                // A negative RowIndex means the column header was double-clicked, so copying
-                // happens only for data rows.
-                if (e1.RowIndex >= 0)
-                {
-                    // Index 2 is the third column added below, "cTEL", so the phone number of the
-                    // current row is copied to the clipboard and echoed in the status bar.
-                    var text = this.dgPhoneDatas.CurrentRow.Cells[2].Value.ToString();
-                    Clipboard.SetText(text);
-
-                    this.toolStripStatusLabel2.Text = string.Format("电话号码：{0} 已复制！",text);
-                }
-            };
-            this.dgPhoneDatas.AddColumn("cID", "ID", 40);
-            this.dgPhoneDatas.AddColumn("cName", "姓名", 80);
-            this.dgPhoneDatas.AddColumn("cTEL", "电话", 120);
-            
-            // Setting CurrentCell to null leaves no cell selected when the panel opens.
-            this.dgPhoneDatas.CurrentCell = null;
-            this.pCommonPhone.Show();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\系统维护\\单店通用短信号码");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiSystemParameter_Click(object sender, EventArgs e)
         {
-            // These system items only hide the phone panel; only the send-message item below also
-            // opens a form.
-            pCommonPhone.Hide();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\系统维护\\系统参数设置");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiICCardSet_Click(object sender, EventArgs e)
         {
-            pCommonPhone.Hide();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\系统维护\\IC卡设置");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
         private void tsmiRooms_Click(object sender, EventArgs e)
         {
-            pCommonPhone.Hide();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\系统维护\\门店包厢维护");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
         private void tsmiSendMsg_Click(object sender, EventArgs e)
         {
-            pCommonPhone.Hide();
-            WelteLor.Forms.SendMessage.SendMessageList query = new WelteLor.Forms.SendMessage.SendMessageList();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\系统维护\\短信模块");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         //其他设置       
         private void tsbHome_Click(object sender, EventArgs e)
         {
-            // NewMenuForm attaches the handlers and sets the title, and SetMenu then applies
-            // role-based button visibility.
-            NewMenuForm();
-            SetMenu();            
+            ShowWelcome();
         }
         private void tsbLock_Click(object sender, EventArgs e)
         {
+            LockScreen();
         }
         private void tsbShift_Click(object sender, EventArgs e)
         {
-            // Navigates webBrowser1, not webBrowser2, and shows the pEtmHouse panel; m_bIsShift is
-            // changed only by webBrowser2's Navigated handler.
-            webBrowser1.Url = new Uri("http://www.baidu.com");
-            this.pEtmHouse.Show();
-            
+            // Shift hand-over mode: the settings that a shift may not change are disabled, and the
+            // next click enables them again.
+            tssmiWXSet.Enabled = !m_bIsShift;
+            tsmiICCardSet.Enabled = !m_bIsShift;
+            tsmiPointSet.Enabled = !m_bIsShift;
+            tsmiOptLogReport.Enabled = !m_bIsShift;
+            m_bIsShift = !m_bIsShift;
         }
         private void tsbAbout_Click(object sender, EventArgs e)
-        {          
-            // The About dialog reads "About.ini" from the application's startup folder.
-            AboutSoft frmabout = new AboutSoft(Application.StartupPath + "/About.ini");
-            frmabout.ShowDialog();
+        {
+            using (AboutForm frmAbout = new AboutForm())
+            {
+                frmAbout.ShowDialog(this);
+            }
         }
 
         private void tsbWXStore_Click(object sender, EventArgs e)
         {
-            // WXStore is hosted as a tab rather than a dialog, and its own Text becomes the tab
-            // title.
-            WelteLor.Forms.Member.WXStore query = new WelteLor.Forms.Member.WXStore();
-            MainTabControl.AddTabPage(query.Text, query);
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\会员管理\\微信商城");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
         #endregion
         #region 提醒标签及时"      
 
         private void btnPwd_Clicked(object sender, EventArgs e)
         {
-            ChngPassword frm = new ChngPassword();
-            frm.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\服务管理\\划卡消费提取密码");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void btn_telphonelist_Click(object sender, EventArgs e)
         {
+            UpdatePhoneList();
+            this.dgPhoneDatas.Visible = !this.dgPhoneDatas.Visible;
+            this.dgPhoneDatas.BringToFront();
         }
         /// <summary>
         /// Handles every tick of tPerSecond. Counts refresh only on a tick whose local time is at
@@ -1280,7 +1039,7 @@ namespace QualeTra.Forms.Main
             }
             // Shows the UDP message count in brackets followed by the time, for example
             // "[3]14:05:09".
-            tsslMsgListCount.Text = "[" + Instance.UDPMsgCount + "]" + DateTime.Now.ToString("HH:mm:ss");
+            tssBottom.Text = DateTime.Now.ToString("HH:mm:ss");
         }
         private void dwSendMsg_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -1295,31 +1054,14 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void llUnClear_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Member.MembershipUnClearAccount querys;
-            if (tcMainForm.IsContains(tabPageUnClear.Text))
-            {
-                // The page is looked up by tabPageUnClear's title and cast with "as", so the form
-                // must be a MembershipUnClearAccount.
-                querys = MainTabControl.GetTabPage(tabPageUnClear.Text) as WelteLor.Forms.Member.MembershipUnClearAccount;
-                // Convert.ToInt32 parses the label text written by RemindCountUnClear, for example
-                // "5" becomes 5. Non-numeric text throws FormatException.
-                querys.RefreshData(Convert.ToInt32(lbRemindUnClear.Text));
-                MainTabControl.RemoveTabPage(tabPageUnClear.Text);
-                // Hiding the badge here is the only place in this class where a reminder badge is
-                // hidden.
-                bUnClear.Hide();
-            }
-            else
-            {
-                querys = new WelteLor.Forms.Member.MembershipUnClearAccount();
-                MainTabControl.AddTabPage(tabPageUnClear.Text, querys);
-            }
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\服务管理\\计时服务中提醒");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
         
         private void lbRemindCar_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Car.CarRecordList query = new WelteLor.Forms.Car.CarRecordList();
-            query.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\会员管理\\会员车辆保养提醒");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
         #endregion
         #region 客户端事件
@@ -1328,7 +1070,7 @@ namespace QualeTra.Forms.Main
         {
             // Closes the host returned by WelteLor.Api.ServiceHost.GetServiceHost while the form
             // closes.
-            WelteLor.Api.ServiceHost.GetServiceHost().Close();
+
         }
 
         private void MenuForm_Shown(object sender, EventArgs e)
@@ -1444,6 +1186,12 @@ namespace QualeTra.Forms.Main
         /// Explicit IMainForm implementation that simply forwards to Form.ShowDialog with the given
         /// owner.
         /// </summary>
+        public void AddTabPage(ReportTypeEnum emReportType)
+        {
+            // Reports open in the main window's tabs; ShowReport asks ReportFormFactory for the form.
+            ShowReport(emReportType);
+        }
+
         DialogResult IMainForm.ShowDialog(IWin32Window owner)
         {
             return base.ShowDialog(owner);

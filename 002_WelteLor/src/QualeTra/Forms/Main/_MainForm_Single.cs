@@ -313,6 +313,7 @@ namespace QualeTra.Forms.Main
         private JY1Badge bInventory;
         private Label lbRemindInventory;
         private ToolStripMenuItem tsmiCardNoCountReport;
+        private ToolStripMenuItem tsmiMembershipMaintainRemind;
         private JY1Button bCards;
         private FlowLayoutPanel flowLayoutPanel1;
         private ToolStripStatusLabel tsslCloudLimitDate;
@@ -428,7 +429,7 @@ namespace QualeTra.Forms.Main
             // The presenter is created after InitializeComponent because it receives this form as
             // its view. The view setters dereference badge fields that stay null until the
             // designer code has run.
-            m_presenter = new SinglePresenter(this);
+            m_presenter = MainPresenterFactory.CreateSingle(this);
         }
 
         private void ControlInit()
@@ -781,7 +782,7 @@ namespace QualeTra.Forms.Main
                     #endregion
 
                     #region 欠款欠条提醒
-                    if (this.tsmiCardDebtRemind.Visible == true)
+                    if (this.tsmiCardDebtReport.Visible == true)
                     {
                         strI6 = this.m_presenter.GetIousBase();
                         RemindCountDebt = strI6.ToString();
@@ -798,8 +799,7 @@ namespace QualeTra.Forms.Main
                         // The order count is the Count of the object that PromptMessages returns,
                         // not a plain integer like the other queries. It is turned into badge text
                         // the same way.
-                        frmMessageSendSql smsSql = m_presenter.PromptMessages();
-                        this.RemindCountOrder = smsSql.Count.ToString();
+                        this.RemindCountOrder = m_presenter.PromptMessages().ToString();
                     }
                     else
                     {
@@ -832,10 +832,7 @@ namespace QualeTra.Forms.Main
                 // builds for the single item EMPLOYEE_NO. The grid is bound to the table's
                 // DefaultView, so sorting in the grid reorders the view and not the table. On
                 // failure the grid keeps its previous source.
-                DataTable dt = base.MasterDB.EXEC_Table(UseProcName.DXC_YG_GET_TELEPHONE_LIST, LocalDxcContainer.Current.ItemIDList(new string[]
-				{
-					"EMPLOYEE_NO"
-				}));
+                DataTable dt = m_presenter.GetPhoneList();
                 this.dgPhoneDatas.DataSource = dt.DefaultView;
             }
             catch (Exception ex)
@@ -892,6 +889,12 @@ namespace QualeTra.Forms.Main
             base.Dispose(disposing);
         }
 
+        public void AddTabPage(ReportTypeEnum emReportType)
+        {
+            // Reports open in the main window's tabs; ShowReport asks ReportFormFactory for the form.
+            ShowReport(emReportType);
+        }
+
         DialogResult IMainForm.ShowDialog(IWin32Window owner)
         {
             // Explicit interface implementation: a caller holding the form as IMainForm gets the
@@ -904,86 +907,66 @@ namespace QualeTra.Forms.Main
         #region ==★★★★★★收银★★★★★★==
         private void tsmiCashier_Click(object sender, EventArgs e)
         {
-            // Checkout and receipt handling are opened by the presenter, not built here, so their
-            // construction and placement belong to SinglePresenter.
-            this.m_presenter.FrmCashier_V2Show();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\收银管理\\收银开单");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiReceiptManagement_Click(object sender, EventArgs e)
         {
-            this.m_presenter.FrmCardReceiptBase_V2Show();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\收银管理\\单据管理");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
         #endregion
 
         #region ==★★★★★★报表★★★★★★==
         private void tsmiBossViewReport_Click(object sender, EventArgs e)
         {
-            // Besides this form, the boss report gets the procedure name, the SoftIndustryType and
-            // the web service client from Get_m_wsClient. ShowForm(this) then shows it with this
-            // window as owner.
-            Forms.Report.BossViewReport_Single boss = new Forms.Report.BossViewReport_Single(this, UseProcName.DXC_REPORT_BOSSVIEW_NEW, this.SoftIndustryType ,this.Get_m_wsClient());
-            boss.ShowForm(this);
+            AddTabPage(ReportTypeEnum.Income_BossViewReport);
         }
 
         private void tsmiConsumeItemReport_Click(object sender, EventArgs e)
         {
-            // Report forms are built fresh on every click, so each click opens a new instance.
-            // ShowForm receives this window.
-            WelteLor.Forms.Report.ConsumeItem_D f = new WelteLor.Forms.Report.ConsumeItem_D(this);
-            f.ShowForm(this);
+            AddTabPage(ReportTypeEnum.Income_ConsumeItemReport);
         }
 
         private void tsbCrashReport_Click(object sender, EventArgs e)
         {
-            // PosRecordReport runs whatever procedure UseProcName.DXC_PosReportNormal names.
-            PosRecordReport _form = new PosRecordReport(this, UseProcName.DXC_PosReportNormal);
-            _form.ShowForm(this);
+            AddTabPage(ReportTypeEnum.Income_Income);
         }
 
         private void tsmiSrvItemSumReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Report.SrvItemSumReport_D f = new WelteLor.Forms.Report.SrvItemSumReport_D(this);
-            f.ShowForm(this);
+            AddTabPage(ReportTypeEnum.Income_SrvItemSum);
         }
 
         private void tsmiSrvTypeSumReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Report.SrvTypeSumReport_D f = new WelteLor.Forms.Report.SrvTypeSumReport_D(this);
-            f.ShowForm(this);
+            AddTabPage(ReportTypeEnum.Income_SrnTypeSum);
         }
 
         private void tsmiProItemSumReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Report.ProItemSumReport_D f = new WelteLor.Forms.Report.ProItemSumReport_D(this);
-            f.ShowForm(this);
+            AddTabPage(ReportTypeEnum.Income_ProItemSum);
         }
 
         private void tsmiProTypeSumReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Report.ProTypeSumReport_D f = new WelteLor.Forms.Report.ProTypeSumReport_D(this);
-            f.ShowForm(this);
+            AddTabPage(ReportTypeEnum.Income_ProTypeSum);
         }
 
         private void tsmiProConsumStatisticsReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Report.ProConsumStatisticsReport_D f = new WelteLor.Forms.Report.ProConsumStatisticsReport_D(this);
-            f.ShowForm(this);
+            AddTabPage(ReportTypeEnum.Income_ProConsumStatistics);
         }
 
         private void tsmiDailyConsumeSum_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Studio.Managements.Report.DailyConsumeSum form = new WelteLor.Forms.Studio.Managements.Report.DailyConsumeSum(this);
-            // The studio reports use ShowTabForm(this) instead of ShowForm. They get this window,
-            // whose tcMainForm is returned by MainTabControl.
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.Income_DailyConsumeSum);
         }
 
         private void tssiPayDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Cashier.PayReport form = new WelteLor.Forms.Cashier.PayReport(this);
-            // The pay detail report comes from the Cashier namespace but is shown as a tab form,
-            // like the studio reports.
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.Income_Income);
         }
         #endregion
 
@@ -1113,19 +1096,20 @@ namespace QualeTra.Forms.Main
 
         private void tsmiHairstyle_Click(object sender, EventArgs e)
         {
-            // Each of the three appointment views opens through its own presenter method, numbered
-            // 2 to 4, not through a module path.
-            this.m_presenter.FrmAppointedView2_Show();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\发型档案");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiCosmetology_Click(object sender, EventArgs e)
         {
-            this.m_presenter.FrmAppointedView3_Show();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\美容档案");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiRegimen_Click(object sender, EventArgs e)
         {
-            this.m_presenter.FrmAppointedView4_Show();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\疗程档案");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         /// <summary>
@@ -1134,22 +1118,8 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void tsmiOrderRemind_Click(object sender, EventArgs e)
         {
-            // The reminder form is built first so its record count can be read. With no data it is
-            // closed at once and the order-reminder module opens instead. Otherwise the loaded
-            // form is shown modelessly with CenterParent as its start position, and the click
-            // handler returns at once.
-            Forms.HyProcess.SMSRemind s = new QualeTra.Forms.HyProcess.SMSRemind(ucao, userloginname.Text, this);
-            if (s.DataCount == 0)
-            {
-                s.Close();
-                RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\预约提醒");
-                cmd.Execute(new DefaultMenuInitManager().CommandContext);
-            }
-            else
-            {
-                s.StartPosition = FormStartPosition.CenterParent;
-                s.Show();
-            }
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\预约提醒");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiMembershipBirthdayRemind_Click(object sender, EventArgs e)
@@ -1162,7 +1132,7 @@ namespace QualeTra.Forms.Main
 
         private void tsmiCardExpireRemind_Click(object sender, EventArgs e)
         {
-            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\会员欠款和还款");
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\会员到期提醒");
             cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
@@ -1240,107 +1210,89 @@ namespace QualeTra.Forms.Main
 
         private void tsmiAttendanceDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Studio.Managements.Report.EmployedeAttendanceDetailReport form = new WelteLor.Forms.Studio.Managements.Report.EmployedeAttendanceDetailReport(this);
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.EmployeeAttendance_AttendanceDetail);
         }
 
         private void tsmiAttendanceStatistics_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Studio.Managements.Report.EmployeeAttendanceReport form = new WelteLor.Forms.Studio.Managements.Report.EmployeeAttendanceReport(this);
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.EmployeeAttendance_AttendanceStatistics);
         }
 
         private void tsmiRewardAndPunishment_Click(object sender, EventArgs e)
         {
-            // Rewards and penalties open a studio report form as a tab, not a module.
-            WelteLor.Forms.Studio.Managements.Report.EmployeeReward form = new WelteLor.Forms.Studio.Managements.Report.EmployeeReward(this);
-            form.ShowTabForm(this);
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\基础资料\\员工奖惩");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiEmployeeWagesReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Studio.Managements.Report.EmployeeWagesReport form = new WelteLor.Forms.Studio.Managements.Report.EmployeeWagesReport(this);
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.Wages_WagesReport);
         }
 
         private void tsmiEmployeePerformanceStatistics_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Studio.Managements.Report.EmployeeAchievementReport_D form = new WelteLor.Forms.Studio.Managements.Report.EmployeeAchievementReport_D(this);
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.Wages_EmployeePerformanceStatistics);
         }
 
         private void tsmiPercentageDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Studio.Managements.Report.EmployeePercentageDetail_D form = new WelteLor.Forms.Studio.Managements.Report.EmployeePercentageDetail_D(this);
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.Wages_PercentageDetail);
         }
 
         private void tsmiEmployeeSaleAmountStatistics_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Studio.Managements.Report.EmployeeSaleReport_D form = new WelteLor.Forms.Studio.Managements.Report.EmployeeSaleReport_D(this);
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.Wages_EmployeeSaleAmountStatistics);
         }
 
         private void tsmiSrvPerformanceDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Studio.Managements.Report.EmployeeSrvAchievementReport form = new WelteLor.Forms.Studio.Managements.Report.EmployeeSrvAchievementReport(this);
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.Wages_SrvPerformanceDetail);
         }
 
         private void tsmiProPerformanceDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Studio.Managements.Report.EmployeeProAchievementReport form = new WelteLor.Forms.Studio.Managements.Report.EmployeeProAchievementReport(this);
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.Wages_ProPerformanceDetail);
         }
 
         private void tsmiRegisterPerformanceDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Studio.Managements.Report.EmployeeRegisterAchievementReport form = new WelteLor.Forms.Studio.Managements.Report.EmployeeRegisterAchievementReport(this);
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.Wages_RegisterPerformanceDetail);
         }
 
         private void tsmiAddMoneyPerformanceDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Studio.Managements.Report.EmployeeAddMoneyAchievementReport form = new WelteLor.Forms.Studio.Managements.Report.EmployeeAddMoneyAchievementReport(this);
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.Wages_AddMoneyPerformanceDetail);
         }
 
         private void tsmiPackagePerformanceDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Studio.Managements.Report.EmployeePackageAchievementReport form = new WelteLor.Forms.Studio.Managements.Report.EmployeePackageAchievementReport(this);
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.Wages_PackagePerformanceDetail);
         }
 
         private void tsmiMaterialConsumeStatistics_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Studio.Managements.Report.EmployeeMaterialUseAchievement report = new WelteLor.Forms.Studio.Managements.Report.EmployeeMaterialUseAchievement(this);
-            report.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.Wages_MaterialConsumeStatistics);
         }
 
         private void tsmiRepayPerformanceDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Studio.Managements.Report.EmployeeRepayAchievementReport form = new WelteLor.Forms.Studio.Managements.Report.EmployeeRepayAchievementReport(this);
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.Wages_RepayPerformanceDetail);
         }
 
         private void tsmiGroupsPerformanceSum_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Studio.Managements.Report.EmployeeGroupsAchievementReport form = new WelteLor.Forms.Studio.Managements.Report.EmployeeGroupsAchievementReport(this);
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.Wages_GroupsPerformanceSum);
         }
 
         private void tsmiPercentageReSet_Click(object sender, EventArgs e)
         {
-            // Percentage reset opens a PersonnelManagement form as a tab. It is the only form here
-            // taken from that namespace.
-            WelteLor.Forms.PersonnelManagement.PercentageAndProce form = new WelteLor.Forms.PersonnelManagement.PercentageAndProce(this);
-            form.ShowTabForm(this);
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\工资管理\\提成重算");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiRegisterPerformanceSum_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Studio.Managements.Report.EmployeeRegisterAchievementReport form = new WelteLor.Forms.Studio.Managements.Report.EmployeeRegisterAchievementReport(this);
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.Wages_RegisterPerformanceSum);
         }
 
         #endregion
@@ -1353,7 +1305,8 @@ namespace QualeTra.Forms.Main
         /// <param name="e"></param>
         private void tsmiPorductIn_Click(object sender, EventArgs e)
         {
-            this.m_presenter.FrmCheckIn_GoodsV2Show();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\进销存\\产品入库");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         /// <summary>
@@ -1363,7 +1316,8 @@ namespace QualeTra.Forms.Main
         /// <param name="e"></param>
         private void tsmiPorductOut_Click(object sender, EventArgs e)
         {
-            this.m_presenter.FrmCheckOut_GoodsV2Show();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\进销存\\产品出库");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         /// <summary>
@@ -1373,7 +1327,8 @@ namespace QualeTra.Forms.Main
         /// <param name="e"></param>
         private void tsmiInventory_Click(object sender, EventArgs e)
         {
-            this.m_presenter.FrmInInventoryV2Show();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\进销存\\盘点入出");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         /// <summary>
@@ -1383,111 +1338,102 @@ namespace QualeTra.Forms.Main
         /// <param name="e"></param>
         private void tsmiProductCheck_Click(object sender, EventArgs e)
         {
-            this.m_presenter.FrmCheckInventoryV2Show();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\进销存\\库存盘点");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiProductInDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Report.CheckInReport_D f = new WelteLor.Forms.Report.CheckInReport_D(this);
-            f.ShowForm(this);
+            AddTabPage(ReportTypeEnum.Product_ProductInDetail);
         }
 
         private void tsmiProductInSumReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Report.CheckInSumReport_D f = new WelteLor.Forms.Report.CheckInSumReport_D(this);
-            f.ShowForm(this);
+            AddTabPage(ReportTypeEnum.Product_ProductInSumReport);
         }
 
         private void tsmiProductOutDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Report.CheckOutReport_D f = new WelteLor.Forms.Report.CheckOutReport_D(this);
-            f.ShowForm(this);
+            AddTabPage(ReportTypeEnum.Product_ProductOutDetail);
         }
 
         private void tsmiProductOutSumReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Report.CheckOutSumReport_D f = new WelteLor.Forms.Report.CheckOutSumReport_D(this);
-            f.ShowForm(this);
+            AddTabPage(ReportTypeEnum.Product_ProductOutSumReport);
         }
 
         private void tsmiProductStockRemind_Click(object sender, EventArgs e)
         {
-            // The stock warning opens through the presenter, like the other stock entries above.
-            this.m_presenter.FrmInventoryWarnV2Show();
+            AddTabPage(ReportTypeEnum.Product_ProductStockRemind);
         }
 
         private void tsmiBranchStockClear_Click(object sender, EventArgs e)
         {
-            // In UpdateRemind, this item's visibility decides whether the in-transit count is
-            // queried. Hiding it turns that badge to "0".
-            this.m_presenter.FrmInTransitStockV2Show();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\进销存\\在途库存");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiSupplierInSumReport_Click(object sender, EventArgs e)
         {
-            // Shown with the parameterless ShowForm overload, so no owner window is passed here.
-            WelteLor.Forms.Report.SupplierInSum f = new WelteLor.Forms.Report.SupplierInSum(this);
-            f.ShowForm();
+            AddTabPage(ReportTypeEnum.Product_SupplierInSumReport);
         }
         #endregion
 
         #region ==★★★★★★收支★★★★★★==
         private void tsmiOtherRegister_Click(object sender, EventArgs e)
         {
-            this.m_presenter.FrmIncome_ExpenseV2Show();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\收支管理\\收支登记");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiExpenseDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Report.ExpenseDetailReport f = new WelteLor.Forms.Report.ExpenseDetailReport(this);
-            f.ShowForm(this);
+            AddTabPage(ReportTypeEnum.IncomeAndExpense_ExpenseDetail);
         }
 
         private void tsmiExpenseSumReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Report.ExpenseSumReport f = new WelteLor.Forms.Report.ExpenseSumReport(this);
-            f.ShowForm(this);
+            AddTabPage(ReportTypeEnum.IncomeAndExpense_ExpenseSumReport);
         }
 
         private void tsmiIncomeDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Report.IncomeDetailReport f = new WelteLor.Forms.Report.IncomeDetailReport(this);
-            f.ShowForm(this);
+            AddTabPage(ReportTypeEnum.IncomeAndExpense_IncomeDetail);
         }
 
         private void tsmiIncomeSumReport_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Report.IncomeSumReport f = new WelteLor.Forms.Report.IncomeSumReport(this);
-            f.ShowForm(this);
+            AddTabPage(ReportTypeEnum.IncomeAndExpense_IncomeSumReport);
         }
         #endregion
 
         #region ==★★★★★★积分★★★★★★==
         private void tsmiGift_Click(object sender, EventArgs e)
         {
-            this.m_presenter.FrmGiftByPointsV2Show();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\积分管理\\积分礼品");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiGiftExchange_Click(object sender, EventArgs e)
         {
-            this.m_presenter.FrmPointsExchangeGiftV2Show();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\积分管理\\积分兑换");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiPointSet_Click(object sender, EventArgs e)
         {
-            this.m_presenter.FrmPintExchangeV2Show();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\积分管理\\积分设置");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiPiontExchangeDetail_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Report.PointExchangeReport f = new WelteLor.Forms.Report.PointExchangeReport(this);
-            f.ShowForm(this);
+            AddTabPage(ReportTypeEnum.Point_PiontExchangeDetail);
         }
 
         private void tsmiPionExchangeSum_Click(object sender, EventArgs e)
         {
-            WelteLor.Forms.Report.PointSumReport f = new WelteLor.Forms.Report.PointSumReport(this);
-            f.ShowForm(this);
+            AddTabPage(ReportTypeEnum.Point_PionExchangeSum);
         }
         #endregion
 
@@ -1497,20 +1443,7 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void tsmiItemConsumeRanklist_Click(object sender, EventArgs e)
         {
-            // FormManagerFactory builds the decision forms from an enum type. Block is true for
-            // each and Form is this window. Text and TextDescription carry the caption and its
-            // description, so retitling a ranking means changing only those two strings.
-            FormManagerFactory.CreateForm
-                (
-                    FormManagerType.ServiceConsumeRankList,
-                    new WelteLor.Common.FormInitializer
-                    {
-                        Block = true,
-                        Form = this,
-                        Text = "项目消费排行榜",
-                        TextDescription = "服务消费金额排行"
-                    }
-                 );
+            AddTabPage(ReportTypeEnum.ManagerDecision_ItemConsumeRanklist);
         }
 
         /// <summary>
@@ -1518,17 +1451,7 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void tsmiSellRanklist_Click(object sender, EventArgs e)
         {
-            FormManagerFactory.CreateForm
-                (
-                    FormManagerType.ProductConsumeSellAmountRankList,
-                    new WelteLor.Common.FormInitializer
-                    {
-                        Block = true,
-                        Form = this,
-                        Text = "销售排行榜",
-                        TextDescription = "产品销售金额排行"
-                    }
-                 );
+            AddTabPage(ReportTypeEnum.ManagerDecision_SellRanklist);
         }
 
         /// <summary>
@@ -1536,17 +1459,7 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void tsmiPerformanceRankList_Click(object sender, EventArgs e)
         {
-            FormManagerFactory.CreateForm
-                (
-                    FormManagerType.EmployeeConsumeAchieveRankList,
-                    new WelteLor.Common.FormInitializer
-                    {
-                        Block = true,
-                        Form = this,
-                        Text = "业绩排行榜",
-                        TextDescription = "服务和产品总的消费金额排行"
-                    }
-                 );
+            AddTabPage(ReportTypeEnum.ManagerDecision_EmployeePerformanceRanklist);
         }
 
         /// <summary>
@@ -1554,17 +1467,7 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void tsmiUnConsumedStatistics_Click(object sender, EventArgs e)
         {
-            FormManagerFactory.CreateForm
-                (
-                    FormManagerType.MembershipUnConsumedStatisticsReport, 
-                    new WelteLor.Common.FormInitializer
-                    {
-                        Block = true,
-                        Form = this,
-                        Text = "未消费客户统计",
-                        TextDescription = "当前日期到访问截至时间内未消费客户统计"
-                    }
-                 );
+            AddTabPage(ReportTypeEnum.ManagerDecision_UnConsumedStatistics);
         }
 
         /// <summary>
@@ -1572,17 +1475,7 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void tsmiEmployeeAppraiseStatistics_Click(object sender, EventArgs e)
         {
-            FormManagerFactory.CreateForm
-                (
-                    FormManagerType.EmployeeConsumeReport,
-                    new WelteLor.Common.FormInitializer
-                    {
-                        Block = true,
-                        Form = this,
-                        Text = "店员消费统计",
-                        TextDescription = "按照服务和产品对店员的消费统计"
-                    }
-                 );
+            AddTabPage(ReportTypeEnum.ManagerDecision_EmployeeAppraiseStatistics);
         }
 
         /// <summary>
@@ -1590,17 +1483,7 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void tsmiMembershipConsumeRanklist_Click(object sender, EventArgs e)
         {
-            FormManagerFactory.CreateForm
-                (
-                    FormManagerType.MembershipConsumeRankList,
-                    new WelteLor.Common.FormInitializer
-                    {
-                        Block = true,
-                        Form = this,
-                        Text = "顾客消费排行榜",
-                        TextDescription = "会员顾客消费金额排行"
-                    }
-                 );
+            AddTabPage(ReportTypeEnum.ManagerDecision_MembershipConsumeRanklist);
         }
 
         private void tsmiProfitDissectReport_Click(object sender, EventArgs e)
@@ -1639,57 +1522,34 @@ namespace QualeTra.Forms.Main
         #region ==★★★★★★报表中心通用★★★★★★==
         private void tsmiOptLogReport_Click(object sender, EventArgs e)
         {
-            // The operation-time analysis opens as a tab form. tsbShift_Click disables the menu
-            // item that leads here.
-            OPTimeAnalysis form = new OPTimeAnalysis(this);
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.ManagerDecision_OptLogReport);
         }
         #endregion
 
         #region ==★★★★★★报表中心通用柱状图★★★★★★==
         private void tsmiMembershipRegisterChart_Click(object sender, EventArgs e)
         {
-            // CommonChart takes a flag, the chart procedure, the title, two caption strings and
-            // two result column names, with DATE_TIME first. The flag is false for the two count
-            // charts, which read INFO_NUM, and true for the three money charts, which read MONEY.
-            CommonChart form = new CommonChart(this, false,
-            UseProcName.DXC_CHARTCARDJYTIME, "卡的新增趋势",
-            "注册人数", "拨出时间", "DATE_TIME", "INFO_NUM");
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.ManagerDecision_MembershipRegisterChart);
         }
 
         private void tsmiCustomerFlowChart_Click(object sender, EventArgs e)
         {
-            // The customer-flow chart reuses the 注册人数 caption of the card chart, paired with 日期.
-            // Only the procedure, the title and the second caption differ.
-            CommonChart form = new CommonChart(this, false,
-            UseProcName.DXC_CHARTCUSTOMERFLOW, "客流量统计（趋势）",
-            "注册人数", "日期", "DATE_TIME", "INFO_NUM");
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.ManagerDecision_CustomerFlowChart);
         }
 
         private void tsmiRevenueChart_Click(object sender, EventArgs e)
         {
-            CommonChart form = new CommonChart(this, true,
-            UseProcName.DXC_CHART_YE_TIME, "营业额统计趋势",
-            "金额", "日期", "DATE_TIME", "MONEY");
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.ManagerDecision_RevenueChart);
         }
 
         private void tsmiExpenditureChart_Click(object sender, EventArgs e)
         {
-            CommonChart form = new CommonChart(this, true,
-                UseProcName.DXC_CHART_XF_TIME, "消费总额统计趋势",
-                "金额", "日期", "DATE_TIME", "MONEY");
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.ManagerDecision_ExpenditureChart);
         }
 
         private void tsmiProfitChart_Click(object sender, EventArgs e)
         {
-            CommonChart form = new CommonChart(this, true,
-                UseProcName.DXC_CHART_LR_TIME, "利润统计趋势",
-                "金额", "日期", "DATE_TIME", "MONEY");
-            form.ShowTabForm(this);
+            AddTabPage(ReportTypeEnum.ManagerDecision_ProfitChart);
         }
         #endregion
 
@@ -1866,9 +1726,8 @@ namespace QualeTra.Forms.Main
 
         private void tsmiDBBackup_Click(object sender, EventArgs e)
         {
-            // Backup is left entirely to ComFunction.DBBackup. Restore, below, goes through the
-            // module system instead.
-            ComFunction.DBBackup();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\系统维护\\数据备份");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         /// <summary>
@@ -1883,34 +1742,8 @@ namespace QualeTra.Forms.Main
 
         private void tsmiDBInitialize_Click(object sender, EventArgs e)
         {
-            DBService.DBRebuild rebuild = new DBService.DBRebuild();
-            // Elevation is requested only on Vista or later, and only when the process is not
-            // already running as administrator. In every other case the handler creates the
-            // rebuild object and returns without launching anything.
-            if (UAC.VistaSecurity.IsVistaOrGreater())
-            {
-                if (UAC.VistaSecurity.IsAdmin() == false)
-                {
-                    try
-                    {
-                        System.Diagnostics.ProcessStartInfo sin = new System.Diagnostics.ProcessStartInfo();
-                        sin.Verb = "runas";      //以管理员权限启动一个进程
-                        sin.FileName = rebuild.rebuilFileName;
-                        System.Diagnostics.Process.Start(sin);
-
-                        // Environment.Exit(0) ends this process as soon as the elevated rebuild
-                        // program has been launched. If the launch fails, including when the user
-                        // cancels the UAC prompt, Process.Start throws, the error is shown and
-                        // this window stays open.
-                        Environment.Exit(0);
-
-                    }
-                    catch (System.Exception ex)
-                    {
-                        MessageDxcHelper.ShowError(ex.Message);
-                    }
-                }
-            }
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\系统维护\\数据库初始化");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiRooms_Click(object sender, EventArgs e)
@@ -1934,47 +1767,39 @@ namespace QualeTra.Forms.Main
 
         private void tsmiCheck_Click(object sender, EventArgs e)
         {
-            this.m_presenter.FrmCardReceiptBase_V2Show();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\收银管理\\单据管理");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
         #endregion
 
         private void DataTransfer()
         {
-            // The transfer window is modal. SetSrc receives the industry type from DXCClientCommon
-            // before the window is shown, and this handler blocks until it closes.
-            WelteLor.UploadClient._MainForm _form = new WelteLor.UploadClient._MainForm();
-            _form.StartPosition = FormStartPosition.CenterParent;
-            _form.SetSrc(DXCClientCommon.IndustryType);
-            _form.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\系统维护\\数据上传");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void DataEmailUpload()   //执行数据上传到服务器或执行下载（自检窗体）
         {
-            // The upload window is shown modally, so this window stays blocked until it closes.
-            WelteLor.UploadClient.USBUpload uf = new WelteLor.UploadClient.USBUpload();
-            uf.ShowDialog();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\系统维护\\邮件上传");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         #region 按钮事件
         private void bCheck_Click(object sender, EventArgs e)
         {
-            // The check button, tsmiCheck_Click and tsmiReceiptManagement_Click all open the same
-            // receipt form through FrmCardReceiptBase_V2Show.
-            m_presenter.FrmCardReceiptBase_V2Show();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\收银管理\\单据管理");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsbHome_Click(object sender, EventArgs e)
         {
-            // Goes back to the welcome page through FormManagerFactory, which receives this
-            // window.
-            FormManagerFactory.ShowWelcome(this);
+            ShowWelcome();
         }
 
         private void tsbMembershipInfo_Click(object sender, EventArgs e)
         {
-            // The quick button uses the presenter, while the menu item tsmiMembershipInfo_Click
-            // opens the member module by path.
-            m_presenter.FrmMembershipInfoV2Show();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\会员管理\\客户资料");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsbLock_Click(object sender, EventArgs e)
@@ -1996,26 +1821,22 @@ namespace QualeTra.Forms.Main
             {
                 tssmiWXSet.Enabled = false;
                 tsmiICCardSet.Enabled = false;
-                tsmiTreatmentSchedule.Enabled = false;
                 tsmiStoreRlues.Enabled = false;
                 tsmiHelp.Enabled = false;
                 tsmiIncomeAndExpenseItem.Enabled = false;
                 tsmiPointSet.Enabled = false;
                 tsmiPromotion.Enabled = false;
-                tsmiWagesDefaultSet.Enabled = false;
                 tsmiOptLogReport.Enabled = false;
             }
             else
             {
                 tssmiWXSet.Enabled = true;
                 tsmiICCardSet.Enabled = true;
-                tsmiTreatmentSchedule.Enabled = true;
                 tsmiStoreRlues.Enabled = true;
                 tsmiHelp.Enabled = true;
                 tsmiIncomeAndExpenseItem.Enabled = true;
                 tsmiPointSet.Enabled = true;
                 tsmiPromotion.Enabled = true;
-                tsmiWagesDefaultSet.Enabled = true;
                 tsmiOptLogReport.Enabled = true;
             }
             this.m_bIsShift = !this.m_bIsShift;
@@ -2023,17 +1844,21 @@ namespace QualeTra.Forms.Main
 
         private void tsbAbout_Click(object sender, EventArgs e)
         {
-            FormManagerFactory.ShowAbout();
+            using (AboutForm frmAbout = new AboutForm())
+            {
+                frmAbout.ShowDialog(this);
+            }
         }
 
         private void tsbWXStore_Click(object sender, EventArgs e)
         {
-            m_presenter.FrmWeiXinStoreShow();
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\会员管理\\微信商城");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void btnCashiReport_Click(object sender, EventArgs e)
         {
-            m_presenter.FrmCashReportV2Show();
+            AddTabPage(ReportTypeEnum.Income_Income);
         }
         #endregion
 
@@ -2075,7 +1900,9 @@ namespace QualeTra.Forms.Main
 
         private void btn_telphonelist_Click(object sender, EventArgs e)
         {
-            ToTelphoneList();
+            UpdatePhoneList();
+            this.dgPhoneDatas.Visible = !this.dgPhoneDatas.Visible;
+            this.dgPhoneDatas.BringToFront();
         }
 
         private void dwSendMsg_DoWork(object sender, DoWorkEventArgs e)
@@ -2086,11 +1913,7 @@ namespace QualeTra.Forms.Main
                 // only sets CancellationPending, so a cancellation requested during the sleep is
                 // noticed only in the finally block, up to a minute later.
                 Thread.Sleep(60000);
-                WelteLor.Forms.SMSSendCommon.SMSSendDemo demo = new WelteLor.Forms.SMSSendCommon.SMSSendDemo();
-                demo.StartPosition = FormStartPosition.CenterScreen;
-                demo.ShowInTaskbar = false;
-                demo.Hide();
-                demo.Close();
+                this.m_presenter.UpdateSendLog();
             }
             catch (System.Exception ex)
             {
@@ -2257,6 +2080,7 @@ namespace QualeTra.Forms.Main
 
         private void tsmiHelp_Click(object sender, EventArgs e)
         {
+            llHelp_LinkClicked(sender, null);
         }
 
         private void tsmiCloseTab_Click(object sender, EventArgs e)
@@ -2302,11 +2126,17 @@ namespace QualeTra.Forms.Main
             // The folder is everything before the last backslash in the entry assembly's path, so
             // C:\Shop\main.exe gives C:\Shop. The help document is then looked for in its help
             // subfolder.
-            string filePath = _assembly.Location.Substring(0, _assembly.Location.LastIndexOf("\\"));
+            string filePath = System.IO.Path.GetDirectoryName(_assembly.Location);
+            string helpFile = System.IO.Path.Combine(filePath, "help", "商用力王帮助.doc");
+            if (!System.IO.File.Exists(helpFile))
+            {
+                MessageDxcHelper.ShowError("帮助文件不存在:" + helpFile);
+                return;
+            }
 
-            // Process.Start on a document path opens it with the program Windows associates with
-            // .doc files.
-            System.Diagnostics.Process.Start(filePath + @"\help\商用力王帮助.doc");
+            // Process.Start on a document path opens it with the program the system associates
+            // with .doc files.
+            System.Diagnostics.Process.Start(helpFile);
         }
 
         private void webBrowser2_Navigated(object sender, WebBrowserNavigatedEventArgs e)

@@ -4,6 +4,7 @@
  * (an empty or non-numeric answer counts as 0). The BLL comes in through the constructor; while it
  * is null (the main-form BLL is not built yet) every count is 0.
  */
+using System.Data;
 using WelteLor.BLL.MainForm;
 
 namespace WelteLor.Presenter.Main
@@ -96,6 +97,19 @@ namespace WelteLor.Presenter.Main
         /// </summary>
         public void UpdateSENDBirthday_LOG()
         {
+        }
+
+        /// <summary>
+        /// 员工电话列表(编号、姓名、电话)。The employees' phone list is read through the employee
+        /// DAL (Base_YgDAL), which the first commit lacks, so the list is empty until it is built.
+        /// </summary>
+        public DataTable GetPhoneList()
+        {
+            DataTable dt = new DataTable("PhoneList");
+            dt.Columns.Add("EMPLOYEE_NO", typeof(string));
+            dt.Columns.Add("EMPLOYEE_NAME", typeof(string));
+            dt.Columns.Add("TEL", typeof(string));
+            return dt;
         }
 
         private static int ToCount(string strCount)
