@@ -1,6 +1,7 @@
 /*
  * The program's entry point: loads the settings, routes unhandled errors to the error log, and
- * shows the login window.
+ * shows the login window; after a successful login it runs the main window that the edition
+ * names (SINGLE: _MainForm_Single, FOREGROUND: _MainForm_Foreground).
  */
 using System;
 using System.Windows.Forms;
@@ -21,7 +22,27 @@ namespace QualeTra
             Setting.Load();
             using (_LoginForm login = new _LoginForm())
             {
-                login.ShowDialog();
+                if (login.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+            }
+
+            // The edition names the main window.
+            switch (Setting.m_eSoftType)
+            {
+                case SoftTypeEnum.SINGLE:
+                    QualeTra.Forms.Main._MainForm_Single single = new QualeTra.Forms.Main._MainForm_Single();
+                    single.NewMenuForm();
+                    Application.Run(single);
+                    break;
+                case SoftTypeEnum.FOREGROUND:
+                    Application.Run(new QualeTra.Forms.Main._MainForm_Foreground());
+                    break;
+                default:
+                    MessageBox.Show("此版本(" + Setting.m_eSoftType + ")在本程序中没有主界面,程序将退出。", "提示",
+                        MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    break;
             }
         }
     }

@@ -421,10 +421,25 @@ namespace QualeTra
 
         private void bw_DoWork(object sender, DoWorkEventArgs e)
         {
+            // The credentials were checked before the worker started; the worker hands the
+            // checked user on to the completion, which runs on the UI thread.
+            e.Result = this.g_strUserID ?? "";
         }
 
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                this.lbInfo.Text = e.Error.Message;
+                return;
+            }
+            // The session's user and store, where the data-access classes read them: the user's
+            // UGUID, the login name typed, the store (department) number and the edition.
+            WelteLor.DAL.LoginUserInfo.UserID = (string)e.Result;
+            WelteLor.DAL.LoginUserInfo.UserName = this.tbUserName.Text.Trim();
+            WelteLor.DAL.LoginUserInfo.Ufd = this.tbBranchNo.Text.Trim();
+            WelteLor.DAL.LoginUserInfo.SoftType = Setting.m_eSoftType;
+            this.DialogResult = DialogResult.OK;
         }
 
         #endregion
