@@ -4,6 +4,9 @@
  * Instances share no state, and no call order is required. Because values arrive and leave as
  * text, a caller that needs numbers must parse DiscountValue and PointValue itself.
  */
+using System;
+using System.Collections.Generic;
+
 namespace WelteLor.DTO.BaseInfo
 {
     public class DiscountSetDTO
@@ -72,5 +75,30 @@ namespace WelteLor.DTO.BaseInfo
             get { return _itemType; }
             set { _itemType = value; }
         }
+
+        /// <summary>
+        /// 折扣ID(Base_Card_Zk.ID)
+        /// </summary>
+        public string ID { get; set; }
+        public DateTime? ModifyDate { get; set; }
+        public string Operator { get; set; }
+        public string CheckTag { get; set; }
+        /// <summary>
+        /// 按类别折扣时的类别(取第一项)
+        /// </summary>
+        public List<DiscountItemDTO> List_LB { get; set; } = new List<DiscountItemDTO>();
+        /// <summary>
+        /// 按商品折扣时的商品(取第一项)
+        /// </summary>
+        public List<DiscountItemDTO> List_Pro { get; set; } = new List<DiscountItemDTO>();
+    }
+
+    /// <summary>
+    /// 折扣对应的类别或商品
+    /// </summary>
+    public class DiscountItemDTO
+    {
+        public string ItemID { get; set; }
+        public string ProID { get; set; }
     }
 }

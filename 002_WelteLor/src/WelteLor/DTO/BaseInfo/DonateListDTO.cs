@@ -2,6 +2,9 @@
  * Holds one row of a top-up bonus list as four string properties that pass stored text through
  * unchanged.
  */
+using System;
+using System.Collections.Generic;
+
 namespace WelteLor.DTO.BaseInfo
 {
     public class DonateListDTO
@@ -38,5 +41,13 @@ namespace WelteLor.DTO.BaseInfo
             get { return _zstype; }
             set { _zstype = value; }
         }
+
+        public string ZsID { get; set; }
+        public string ProID { get; set; }
+        public string ProName { get; set; }
+        public decimal ProQty { get; set; }
+        public string Remark { get; set; }
+        public DateTime? ModifyDate { get; set; }
+        public string Operator { get; set; }
     }
 }

@@ -2,6 +2,9 @@
  * Holds one top-up bonus setting as string properties with plain get and set, carrying values
  * between screens and storage without validation.
  */
+using System;
+using System.Collections.Generic;
+
 namespace WelteLor.DTO.BaseInfo
 {
     public class DonateSetDTO
@@ -45,5 +48,17 @@ namespace WelteLor.DTO.BaseInfo
             get { return _cardID; }
             set { _cardID = value; }
         }
+
+        public string CardTypeID { get; set; }
+        public decimal SaveMoney { get; set; }
+        public DateTime? EndDate { get; set; }
+        public string Remark { get; set; }
+        public string DeleteTag { get; set; } = "0";
+        public DateTime? ModifyDate { get; set; }
+        public string Operator { get; set; }
+        /// <summary>
+        /// 赠送明细(Base_Card_Zs_Pro)
+        /// </summary>
+        public List<DonateListDTO> List { get; set; } = new List<DonateListDTO>();
     }
 }
