@@ -70,9 +70,10 @@ namespace WelteLor.Common
     public enum SoftTypeEnum
     {
         /// <summary>
-        /// SINGLE is 0 and is the default; NONE is 3; TH, which the login sets, is 4.
+        /// SINGLE is 0 and is the default; NONE is 3; TH, which the login sets, is 4; BranchSoft
+        /// (the branch client, whose service items have LBID 'FWCL…') is 5.
         /// </summary>
-        SINGLE, FOREGROUND, BACKGROUND, NONE, TH
+        SINGLE, FOREGROUND, BACKGROUND, NONE, TH, BranchSoft
     }
 
     /// <summary>

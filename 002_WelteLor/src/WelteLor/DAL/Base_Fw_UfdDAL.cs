@@ -111,7 +111,7 @@ WHERE NOT EXISTS(SELECT 1 FROM dbo.Base_Fw_Ufd WHERE UpperClaId = a.Value AND Sr
 
             // A supplied conn is used for the reader; without one, the single-argument overload
             // runs.
-            using (SqlDataReader dr = conn == null ? DbHelperSQL.ExecuteReader(sql_2) : DbHelperSQL.ExecuteReader(sql_2, conn as SqlConnection))
+            using (IDataReader dr = conn == null ? DbHelperSQL.ExecuteReader(sql_2) : DbHelperSQL.ExecuteReader(sql_2, conn))
             {
                 while (dr.Read())
                 {

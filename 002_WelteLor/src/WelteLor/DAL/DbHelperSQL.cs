@@ -96,6 +96,16 @@ namespace WelteLor.DAL
         }
 
         /// <summary>
+        /// 在调用方的连接上返回数据读取器(连接由调用方关闭)
+        /// </summary>
+        public IDataReader ExecuteReader(string sql, IDbConnection conn, params SqlParameter[] paras)
+        {
+            if (conn.State != ConnectionState.Open) conn.Open();
+            using (SqlConnectionService svc = new SqlConnectionService())
+                return svc.CreateCommand(sql, (DbConnection)conn, paras).ExecuteReader();
+        }
+
+        /// <summary>
         /// 查询，返回数据集
         /// </summary>
         public DataSet Query(string sql, params SqlParameter[] paras)

@@ -23,5 +23,18 @@ namespace WelteLor.DTO.Branch
             get { return fjg; }
             set { fjg = value; }
         }
+
+        /// <summary>
+        /// 服务项目分类ID(Base_SrvItem_Class.ID)，为空时新增
+        /// </summary>
+        public string TypeID { get; set; }
+        /// <summary>
+        /// 分类编码(LBBM)
+        /// </summary>
+        public string TypeBM { get; set; }
+        /// <summary>
+        /// 分类名称(LBMC)
+        /// </summary>
+        public string TypeName { get; set; }
     }
 }

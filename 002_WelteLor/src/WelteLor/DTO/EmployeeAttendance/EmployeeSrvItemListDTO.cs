@@ -25,6 +25,19 @@ namespace WelteLor.DTO.EmployeeAttendance
         /// 名称
         /// </summary>
         public string NAME { get; set; }
+
+        /// <summary>
+        /// 服务项目ID
+        /// </summary>
+        public string ServiceID { get; set; }
+        /// <summary>
+        /// 服务项目名称
+        /// </summary>
+        public string ServiceName { get; set; }
+        /// <summary>
+        /// 价格
+        /// </summary>
+        public decimal Money { get; set; }
     }
     /// <summary>
     /// 用于绑定上钟员工的绑定项目
