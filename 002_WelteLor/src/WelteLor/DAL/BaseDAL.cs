@@ -1,6 +1,7 @@
 /*
  * The base of every data-access class. It gives the subclasses their table name, one shared open
- * connection (conn) and a helper that opens further connections, all made by the provider factory
+ * connection (conn), a helper that opens further connections and the query helpers (DB, DbHelperSQL,
+ * SQLDB, SqlHelper, BDP), all made by the provider factory
  * that the settings name, plus the current user's values (Ufd, Operator, ModifyDate,
  * CurrentUserInfo) and the common members of the DAL interfaces (Open, BeginTrans, Delete, IsDel,
  * NameIsNotRepeat), which work on TableName through its ID, Name and DeleteTag columns.
@@ -12,6 +13,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using Dapper;
 using WelteLor.Common;
+using WelteLor.DAS.FrameWork;
 using WelteLor.DataAccess;
 
 namespace WelteLor.DAL
@@ -66,6 +68,22 @@ namespace WelteLor.DAL
         protected DbHelperSQL DbHelperSQL
         {
             get { return new DbHelperSQL(); }
+        }
+
+        /// <summary>
+        /// 按列、表、条件查询
+        /// </summary>
+        protected SQLDB SQLDB
+        {
+            get { return new SQLDB(); }
+        }
+
+        /// <summary>
+        /// 在已有连接上执行
+        /// </summary>
+        protected SqlHelper SqlHelper
+        {
+            get { return new SqlHelper(); }
         }
 
         /// <summary>

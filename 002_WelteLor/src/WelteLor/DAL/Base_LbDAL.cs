@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
+using WelteLor.DAS.FrameWork;
 using WelteLor.DTO;
 using System.Linq;
 using WelteLor.DTO.BaseInfo;
@@ -38,7 +39,7 @@ namespace WelteLor.DAL
                 sb.AppendFormat("  values (@lb ,@lbmc ,@px,@subject_id)  ");
                 List<SqlParameter> param = new List<SqlParameter>();
                 param.Add(new SqlParameter("@lb", dto.lbCode));
-                param.Add(new SqlParameter("@lbmc", dto.lbName));
+                param.Add(new SqlParameter("@lbmc", dto.LBName));
                 param.Add(new SqlParameter("@px", dto.sortCode));
                 param.Add(new SqlParameter("@subject_id", dto.TypeID_Main));
                 return SqlHelper.ExecuteNonQuery(conn, CommandType.Text, sb.ToString(), param.ToArray()) > 0;
@@ -181,10 +182,11 @@ namespace WelteLor.DAL
                                where lbid = @lbid ");
             List<SqlParameter> param = new List<SqlParameter>();
             param.Add(new SqlParameter("@lb", dto.lbCode));
-            param.Add(new SqlParameter("@lbmc", dto.lbName));
+            param.Add(new SqlParameter("@lbmc", dto.LBName));
             param.Add(new SqlParameter("@px", dto.sortCode));
             param.Add(new SqlParameter("@lbid", dto.ID));
-            return SqlHelper.ExecuteNonQuery(SQLDB.GetSqlConnection(), CommandType.Text, sb.ToString(), param.ToArray()) > 0;
+            using (IDbConnection conn = SQLDB.GetSqlConnection())
+                return SqlHelper.ExecuteNonQuery(conn, CommandType.Text, sb.ToString(), param.ToArray()) > 0;
         }
 
         public bool NameIsNotRepeat(string name, string typeCode, string id = "")
@@ -202,7 +204,9 @@ namespace WelteLor.DAL
                                 new SqlParameter("@subject_id", typeCode)
                             };
 
-            int result = Convert.ToInt32(SQLDB.ExecuteScalar(SQLDB.GetSqlConnection(), CommandType.Text, @" select " + columnName + " from " + tableName + " where " + where, para));
+            int result;
+            using (IDbConnection conn = SQLDB.GetSqlConnection())
+                result = Convert.ToInt32(SQLDB.ExecuteScalar(conn, CommandType.Text, @" select " + columnName + " from " + tableName + " where " + where, para));
             return result == 0;
         }
 
@@ -247,7 +251,7 @@ namespace WelteLor.DAL
             DataRow row = SQLDB.QuerySingle(columnName, tableJoin, where, para);
             info.ID = row["lbid"].ToString();
             info.lbCode = row["lb"].ToString();
-            info.lbName = (string)row["lbmc"];
+            info.LBName = (string)row["lbmc"];
             info.sortCode = (int)row["px"];
             info.TypeID_Main = typeCode; //类别的父ID
             return info;
@@ -298,7 +302,8 @@ namespace WelteLor.DAL
             param.Add(new SqlParameter("@px", dto.sortCode));
             param.Add(new SqlParameter("@id", dto.ID));
 
-            return SqlHelper.ExecuteNonQuery(SQLDB.GetSqlConnection(), CommandType.Text, sb.ToString(), param.ToArray()) > 0;
+            using (IDbConnection conn = SQLDB.GetSqlConnection())
+                return SqlHelper.ExecuteNonQuery(conn, CommandType.Text, sb.ToString(), param.ToArray()) > 0;
         }
 
         public TypeMainSetDTO GetMainInfo(string id, string typeCode)

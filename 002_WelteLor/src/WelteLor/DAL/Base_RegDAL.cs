@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
+using WelteLor.DAS.FrameWork;
 using WelteLor.DTO;
 using WelteLor.DTO.Branch;
 using System.Collections;

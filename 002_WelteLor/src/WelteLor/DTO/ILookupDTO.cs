@@ -14,7 +14,7 @@ namespace WelteLor.DTO
         /// <summary>
         /// 文本
         /// </summary>
-        string Text { get; }
+        string Text { get; set; }
         /// <summary>
         /// 数据
         /// </summary>
@@ -23,5 +23,9 @@ namespace WelteLor.DTO
         /// 儿子
         /// </summary>
         IList<ILookupDTO> Childrens { get; set; }
+        /// <summary>
+        /// 编号(同 Value)
+        /// </summary>
+        string ID { get; set; }
     }
 }

@@ -1,10 +1,13 @@
 /*
  * Pairs a value with display text for drop-down and similar lists, optionally carrying a Hashtable
- * of bound data and a list of child entries. Text and Value are fixed at construction, while Data
- * and Childrens can be replaced later through their setters.
+ * of bound data and a list of child entries. Text and Value (also readable as ID) come from a
+ * constructor or from the ID and Text setters; Data and Childrens can be replaced as well. Creator
+ * builds one from a data row whose first column is the value and second the text.
  */
 using System.Collections.Generic;
+using System;
 using System.Collections;
+using System.Data;
 
 namespace WelteLor.DTO
 {
@@ -25,6 +28,13 @@ namespace WelteLor.DTO
         /// either can set it to null.
         /// </summary>
         private IList<ILookupDTO> m_childrens = new List<ILookupDTO>();
+
+        /// <summary>
+        /// 空项，由 ID 和 Text 赋值
+        /// </summary>
+        public LookupDTO()
+        {
+        }
 
         /// <summary>
         /// UI查找LookupDTO的初始化，专门解决下拉框等控件的值对应问题
@@ -75,6 +85,7 @@ namespace WelteLor.DTO
         public string Text
         {
             get { return m_text; }
+            set { m_text = value ?? string.Empty; }
         }
 
         /// <summary>
@@ -113,5 +124,20 @@ namespace WelteLor.DTO
             // value.
             return this.m_text;
         }
+
+        /// <summary>
+        /// 编号，与 Value 相同
+        /// </summary>
+        public string ID
+        {
+            get { return m_value; }
+            set { m_value = value ?? string.Empty; }
+        }
+
+        /// <summary>
+        /// 由数据行建立：第一列为值，第二列为文本
+        /// </summary>
+        public static readonly Func<DataRow, LookupDTO> Creator =
+            row => new LookupDTO(Convert.ToString(row[0]), Convert.ToString(row[1]));
     }
 }

@@ -61,5 +61,18 @@ namespace WelteLor.DTO.BaseInfo
             get { return id; }
             set { id = value; }
         }
+
+        /// <summary>
+        /// 类别编码(base_lb.lb)
+        /// </summary>
+        public string lbCode { get; set; }
+        /// <summary>
+        /// 排序(base_lb.px)
+        /// </summary>
+        public int sortCode { get; set; }
+        /// <summary>
+        /// 所属大类(base_lb.subject_id)
+        /// </summary>
+        public string TypeID_Main { get; set; }
     }
 }

@@ -37,8 +37,26 @@ namespace WelteLor.DTO.BaseInfo
             get { return itemTypeCode; }
             set { itemTypeCode = value; }
         }
-        
+
+        /// <summary>
+        /// 大类编码(Base_MainType.lb)
+        /// </summary>
+        public string lbCode { get; set; }
+        /// <summary>
+        /// 标题(Base_MainType.label)
+        /// </summary>
+        public string typeLabelName { get; set; }
+        /// <summary>
+        /// 上级类型(Base_MainType.typeCode)
+        /// </summary>
+        public string typeFatherCode { get; set; }
+        /// <summary>
+        /// 列间距(Base_MainType.colSpace)
+        /// </summary>
+        public string colSpace { get; set; }
+        /// <summary>
+        /// 排序(Base_MainType.px)
+        /// </summary>
+        public int sortCode { get; set; }
     }
-
-
 }

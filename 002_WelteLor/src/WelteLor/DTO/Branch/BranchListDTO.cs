@@ -170,5 +170,13 @@ namespace WelteLor.DTO.Branch
         }
         #endregion 扩展属性
 
+        /// <summary>
+        /// 记录状态(Reg.RecordStatus)
+        /// </summary>
+        public string RecordStatus { get; set; }
+        /// <summary>
+        /// 记录只读(已删除)
+        /// </summary>
+        public bool ReadOnlyRecord { get; set; }
     }
 }

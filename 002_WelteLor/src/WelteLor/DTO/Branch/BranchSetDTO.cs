@@ -80,5 +80,42 @@ namespace WelteLor.DTO.Branch
             get { return smsqm; }
             set { smsqm = value; }
         }
+
+        /// <summary>
+        /// 部门编码(Reg.ufd)
+        /// </summary>
+        public string UFD { get; set; }
+        /// <summary>
+        /// 地址(Reg.dz)
+        /// </summary>
+        public string Address { get; set; }
+        /// <summary>
+        /// 邮编(Reg.yb)
+        /// </summary>
+        public string PostNumber { get; set; }
+        /// <summary>
+        /// 开户名(Reg.km)
+        /// </summary>
+        public string AccountName { get; set; }
+        /// <summary>
+        /// 开户行(Reg.khh)
+        /// </summary>
+        public string OpenBank { get; set; }
+        /// <summary>
+        /// 月销售设定(Reg.xxbmjd)
+        /// </summary>
+        public int SetMonthSale { get; set; }
+        /// <summary>
+        /// 月任务设定(Reg.cpjd)
+        /// </summary>
+        public int SetMonthTask { get; set; }
+        /// <summary>
+        /// 尚无登记记录
+        /// </summary>
+        public bool IsAddNewRecord { get; set; }
+        /// <summary>
+        /// 记录只读(已删除)
+        /// </summary>
+        public bool ReadOnlyRecord { get; set; }
     }
 }

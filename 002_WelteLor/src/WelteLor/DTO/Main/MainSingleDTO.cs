@@ -32,5 +32,27 @@ namespace WelteLor.DTO.Main
         /// 提醒车辆
         /// </summary>
         public string IsRemindCar { get; set; }
+
+        /// <summary>
+        /// 部门编码
+        /// </summary>
+        public string UFD { get; set; }
+        public string ForeDB { get; set; }
+        public string ForeUserID { get; set; }
+        public string ForeUserName { get; set; }
+        public string ForeUserUFD { get; set; }
+        public string ForeUserAuthor { get; set; }
+        public string CopyDB { get; set; }
+        public string DesktopDB { get; set; }
+        public string SystemUserID { get; set; }
+        public string DownloadDB { get; set; }
+        public string DownloadDBPath { get; set; }
+        public string JscomputerDB { get; set; }
+        public string Logon { get; set; }
+        public string LogonKH { get; set; }
+        public string LogonName { get; set; }
+        public string LogonUser { get; set; }
+        public string LogonUserKH { get; set; }
+        public string LogonUserName { get; set; }
     }
 }
