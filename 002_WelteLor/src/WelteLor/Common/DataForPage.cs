@@ -76,6 +76,15 @@ namespace WelteLor.Common
         }
 
         /// <summary>
+        /// 总行数(同 RowCount)
+        /// </summary>
+        public int MaxPageIndex
+        {
+            get { return m_rowCount; }
+            set { m_rowCount = value; }
+        }
+
+        /// <summary>
         /// Returns a page with null Data and SumList, zero rows and page 0, keeping pageSize, so
         /// TotalPage is 0.
         /// </summary>

@@ -17,5 +17,10 @@ namespace WelteLor.Common
         /// </summary>
         int TotalPage { get; }
         int PageSize { get; set; }
+        /// <summary>
+        /// The data-access classes store the total row count here; it is RowCount under another
+        /// name.
+        /// </summary>
+        int MaxPageIndex { get; set; }
     }
 }

@@ -71,6 +71,14 @@ namespace WelteLor.DAL
         }
 
         /// <summary>
+        /// 分页语句
+        /// </summary>
+        protected BDP BDP
+        {
+            get { return new BDP(); }
+        }
+
+        /// <summary>
         /// 按列、表、条件查询
         /// </summary>
         protected SQLDB SQLDB

@@ -137,7 +137,7 @@ namespace WelteLor.DTO
         /// <summary>
         /// 由数据行建立：第一列为值，第二列为文本
         /// </summary>
-        public static readonly Func<DataRow, LookupDTO> Creator =
+        public static readonly Func<DataRow, ILookupDTO> Creator =
             row => new LookupDTO(Convert.ToString(row[0]), Convert.ToString(row[1]));
     }
 }

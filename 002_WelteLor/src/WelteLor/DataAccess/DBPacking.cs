@@ -68,7 +68,7 @@ namespace WelteLor.DataAccess
                 sql += " ORDER BY " + order;
             int total;
             DataTable dt = Run(null, sql, pars.ToArray(), pageNum, pageSize, out total);
-            return new DataForPageResult(dt, total);
+            return new DataForPageResult(dt, total, pageNum, pageSize);
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace WelteLor.DataAccess
         {
             int total;
             DataTable dt = Run(null, sql, new object[0], pageNum, pageSize, out total);
-            return new DataForPageResult(dt, total);
+            return new DataForPageResult(dt, total, pageNum, pageSize);
         }
 
         /// <summary>
@@ -171,10 +171,12 @@ namespace WelteLor.DataAccess
     /// </summary>
     public class DataForPageResult : IDataForPageResult
     {
-        public DataForPageResult(DataTable data, int rowCount)
+        public DataForPageResult(DataTable data, int rowCount, int pageNum = 0, int pageSize = 0)
         {
             Data = data;
             RowCount = rowCount;
+            PageNum = pageNum;
+            PageSize = pageSize;
             SumList = new List<string>();
         }
 
@@ -191,6 +193,19 @@ namespace WelteLor.DataAccess
         }
 
         public List<string> SumList { get; set; }
+
+        /// <summary>
+        /// 总行数(同 RowCount)
+        /// </summary>
+        public int MaxPageIndex
+        {
+            get { return RowCount; }
+            set { RowCount = value; }
+        }
+
+        public int PageNum { get; set; }
+
+        public int PageSize { get; set; }
     }
 
     /// <summary>

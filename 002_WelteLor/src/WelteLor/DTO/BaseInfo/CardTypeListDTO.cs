@@ -4,6 +4,9 @@
  * accessor only stores or returns its value. Fees and discounts therefore carry no numeric type,
  * range or format check here, and unset members remain null.
  */
+using System;
+using System.Data;
+
 namespace WelteLor.DTO.BaseInfo
 {
     public class CardTypeListDTO
@@ -161,5 +164,22 @@ namespace WelteLor.DTO.BaseInfo
             get { return sjbz; }
             set { sjbz = value; }
         }
+
+        public CardTypeListDTO()
+        {
+        }
+
+        /// <summary>
+        /// 由数据行建立，属性按同名列取值
+        /// </summary>
+        public CardTypeListDTO(DataRow row)
+        {
+            DataRowFill.Fill(this, row);
+        }
+
+        /// <summary>
+        /// 由数据行建立实体
+        /// </summary>
+        public static readonly Func<DataRow, CardTypeListDTO> Creator = row => new CardTypeListDTO(row);
     }
 }
