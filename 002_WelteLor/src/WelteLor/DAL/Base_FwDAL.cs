@@ -194,7 +194,7 @@ namespace WelteLor.DAL
 
             SrvItemSetDTO dto = null;
 
-            using (SqlDataReader dr = DbHelperSQL.ExecuteReader(sql, p0))
+            using (IDataReader dr = DbHelperSQL.ExecuteReader(sql, p0))
             {
                 if (dr.Read())
                 {
@@ -245,7 +245,7 @@ namespace WelteLor.DAL
         {
             var rst = GetSrvsListBase(qryArg, pageNum, pageSize);
 
-            IDataForPage<SrvItemListDTO> ret = new IDataForPage<SrvItemListDTO>();
+            IDataForPage<SrvItemListDTO> ret = new DataForPage<SrvItemListDTO>(null, 0, null, pageNum, pageSize);
 
             ret.MaxPageIndex = rst.MaxPageIndex;
 
@@ -352,14 +352,14 @@ WHERE a.DOWNFLAG = 0 and b.TEP='1'  ORDER BY b.TEPOrder,b.LBBM,a.BM";
 
             var sqlForPage = BDP.PageSql(listsql, pageNum, pageSize, pc, countsql, "ID", 30);
 
-            WelteLor.Common.IDataForPage<WelteLor.DTO.Branch.BranchSrvDTO> ret = new WelteLor.Common.IDataForPage<WelteLor.DTO.Branch.BranchSrvDTO>();
+            WelteLor.Common.IDataForPage<WelteLor.DTO.Branch.BranchSrvDTO> ret = new WelteLor.Common.DataForPage<WelteLor.DTO.Branch.BranchSrvDTO>(null, 0, null, pageNum, pageSize);
 
             // AllDataCount is passed on under the name MaxPageIndex, as in the other list methods.
             ret.MaxPageIndex = sqlForPage.AllDataCount;
 
             ret.Data = new List<WelteLor.DTO.Branch.BranchSrvDTO>();
 
-            using (SqlDataReader dr = DbHelperSQL.ExecuteReader(sqlForPage.PageSql, pc.ToSqlParams()))
+            using (IDataReader dr = DbHelperSQL.ExecuteReader(sqlForPage.PageSql, pc.ToSqlParams()))
             {
                 while (dr.Read())
                 {
@@ -452,13 +452,13 @@ ORDER BY b.TEPOrder,b.LBBM,a.BM";
 
             var sqlForPage = BDP.PageSql(listsql, pageNum, pageSize, pc, countsql, "ID", 30);
 
-            WelteLor.Common.IDataForPage<WelteLor.DTO.Branch.BranchSrvDTO> ret = new WelteLor.Common.IDataForPage<WelteLor.DTO.Branch.BranchSrvDTO>();
+            WelteLor.Common.IDataForPage<WelteLor.DTO.Branch.BranchSrvDTO> ret = new WelteLor.Common.DataForPage<WelteLor.DTO.Branch.BranchSrvDTO>(null, 0, null, pageNum, pageSize);
 
             ret.MaxPageIndex = sqlForPage.AllDataCount;
 
             ret.Data = new List<WelteLor.DTO.Branch.BranchSrvDTO>();
 
-            using (SqlDataReader dr = DbHelperSQL.ExecuteReader(sqlForPage.PageSql, pc.ToSqlParams()))
+            using (IDataReader dr = DbHelperSQL.ExecuteReader(sqlForPage.PageSql, pc.ToSqlParams()))
             {
                 while (dr.Read())
                 {
@@ -711,11 +711,11 @@ ORDER BY b.TEPOrder,b.LBBM,a.BM";
                 pc.AddParam("@MC", string.Format("%{0}%", qryArg.MC.Trim()));
             }
 
-            if (!string.IsNullOrEmpty(qryArg.LBID))
+            if (!string.IsNullOrEmpty(qryArg.LbID))
             {
                 // 按照项目类别搜索
                 whereSql.Append(" AND LBID = @LBID ");
-                pc.AddParam("@LBID", string.Format("{0}", qryArg.LBID.Trim()));
+                pc.AddParam("@LBID", string.Format("{0}", qryArg.LbID.Trim()));
             }
 
             if (!string.IsNullOrEmpty(qryArg.UpperClasCode))
@@ -755,7 +755,7 @@ WHERE a.DOWNFLAG = 0";
 
             var sqlForPage = BDP.PageSql(listsql, pageNum, pageSize, pc, countsql, "ID", 30);
 
-            WelteLor.DataAccess.IDataForPageResult rst = new DataAccess.IDataForPageResult();
+            WelteLor.DataAccess.IDataForPageResult rst = new DataAccess.DataForPageResult(null, 0, pageNum, pageSize);
 
             rst.MaxPageIndex = sqlForPage.AllDataCount;
 

@@ -3,6 +3,8 @@
  * no validation or conversion. Even price, points and the deletion flag stay as text, so readers
  * must parse them and handle null, because nothing here sets a default.
  */
+using System;
+
 namespace WelteLor.DTO.BaseInfo
 {
     /// <summary>
@@ -112,5 +114,40 @@ namespace WelteLor.DTO.BaseInfo
             get;
             set;
         }
+
+        #region 服务项目列表(Base_Fw)
+        public int CashWay { get; set; }
+        public decimal DJ { get; set; }
+        public string LBID { get; set; }
+        public string MC { get; set; }
+        /// <summary>
+        /// 类别名称(Base_SrvItem_Class.LBMC)
+        /// </summary>
+        public string SRVLBMC { get; set; }
+        /// <summary>
+        /// 单位名称(Base_Fw_DW.DW)
+        /// </summary>
+        public string DWMC { get; set; }
+        public int HLJL { get; set; }
+        public int XMJS { get; set; }
+        public int CLJL { get; set; }
+        public string FWSM { get; set; }
+        public int YG { get; set; }
+        public DateTime CREATE_TIME { get; set; }
+        public string CREATE_BY { get; set; }
+        public string ProfitSet { get; set; }
+        public int EnableTicheng { get; set; }
+        public int Scblx { get; set; }
+        public decimal Scbmbl { get; set; }
+        public int Yjblx { get; set; }
+        public decimal Yjbmbl { get; set; }
+        public string ekCode { get; set; }
+        public int ExId { get; set; }
+        public decimal DJ2 { get; set; }
+        public int UseScope { get; set; }
+        public string UpperClasCode { get; set; }
+        public string SecondClasCode { get; set; }
+        public string TypeClasCode { get; set; }
+        #endregion
     }
 }

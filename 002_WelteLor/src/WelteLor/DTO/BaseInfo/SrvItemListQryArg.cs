@@ -87,5 +87,17 @@ namespace WelteLor.DTO.BaseInfo
            
             return true;
         }
+
+        /// <summary>
+        /// 首字母(前缀匹配 FIRSTLTR)
+        /// </summary>
+        public string CODE { get; set; }
+        /// <summary>
+        /// 项目名称(模糊匹配)
+        /// </summary>
+        public string MC { get; set; }
+        public string UpperClasCode { get; set; }
+        public string SecondClasCode { get; set; }
+        public string TypeClasCode { get; set; }
     }
 }

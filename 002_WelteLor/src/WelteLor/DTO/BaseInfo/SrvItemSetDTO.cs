@@ -99,5 +99,38 @@ namespace WelteLor.DTO.BaseInfo
             get;
             set;
         }
+
+        #region 服务项目(Base_Fw)
+        public string LBID { get; set; }
+        public string CODE { get; set; }
+        public string MC { get; set; }
+        public string FIRSTLTR { get; set; }
+        public decimal DJ { get; set; }
+        public string DW { get; set; }
+        public int HLJL { get; set; }
+        public int XMJS { get; set; }
+        public int CLJL { get; set; }
+        public string FWSM { get; set; }
+        public string XMBZ { get; set; }
+        public int YG { get; set; }
+        public string ProfitSet { get; set; }
+        public int CashWay { get; set; }
+        public int Scblx { get; set; }
+        public decimal Scbmbl { get; set; }
+        public int Yjblx { get; set; }
+        public decimal Yjbmbl { get; set; }
+        public int EnableTicheng { get; set; } = 1;
+        public int IsOffline { get; set; } = 1;
+        public int UseScope { get; set; }
+        public string UpperClasCode { get; set; }
+        public string SecondClasCode { get; set; }
+        public string TypeClasCode { get; set; }
+        public string ekCode { get; set; }
+        public int ExId { get; set; }
+        /// <summary>
+        /// 已下架(逻辑删除)
+        /// </summary>
+        public bool DOWNFLAG { get; set; }
+        #endregion
     }
 }

@@ -3,6 +3,8 @@
  * first and then wrapped one by one. Every accessor only reads or writes its field, so nothing is
  * validated or defaulted, and unset members stay null.
  */
+using System;
+
 namespace WelteLor.DTO.Branch
 {
     public class BranchSrvDTO
@@ -92,5 +94,39 @@ namespace WelteLor.DTO.Branch
             get { return del; }
             set { del = value; }
         }
+
+        #region 分店服务项目(Base_Fw)
+        public string LBID { get; set; }
+        public int TEP { get; set; }
+        public int TEPOrder { get; set; }
+        public string LBMC { get; set; }
+        public string CODE { get; set; }
+        public string MC { get; set; }
+        public string FIRSTLTR { get; set; }
+        public decimal DJ { get; set; }
+        public string ProfitSet { get; set; }
+        /// <summary>
+        /// 结算方式名称
+        /// </summary>
+        public string DW { get; set; }
+        public int HLJL { get; set; }
+        public int XMJS { get; set; }
+        public int CLJL { get; set; }
+        public string FWSM { get; set; }
+        public string XMBZ { get; set; }
+        public int YG { get; set; }
+        public DateTime CREATE_TIME { get; set; }
+        public string CREATE_BY { get; set; }
+        public int CashWay { get; set; }
+        public int Scblx { get; set; }
+        public decimal Scbmbl { get; set; }
+        public int Yjblx { get; set; }
+        public decimal Yjbmbl { get; set; }
+        public int EnableTicheng { get; set; }
+        public int UseScope { get; set; }
+        public int RemindFlag { get; set; }
+        public string CJCXID { get; set; }
+        public int SrvCardCounts { get; set; }
+        #endregion
     }
 }
