@@ -318,7 +318,7 @@ namespace WelteLor.DAL
                 }
 
                 // The QR code content is the document number itself.
-                result.qrcode = result.dno;
+                result.qrcode = result.DNO;
                 // With coname S1 and cusno P9 the mark is "S1 P9". A null coname leaves just a
                 // leading space before cusno, because string concatenation treats null as empty.
                 result.stylmark = result.coname + " " + result.cusno;

@@ -19,6 +19,32 @@ namespace WelteLor.DTO.ProductManagement
             set { this._Details = value; }
         }
 
+        #region 标签打印(Jxc_DanDAL)
+        /// <summary>
+        /// 包装方式规格(Jxc_SpmFlDAL)
+        /// </summary>
+        public List<ProductPrintsCheckDetailDTO> details { get; set; } = new List<ProductPrintsCheckDetailDTO>();
+        public string cusid { get; set; }
+        public string cusname { get; set; }
+        public string customorname { get; set; }
+        public string isoname { get; set; }
+        public string gysno { get; set; }
+        public string gylistno { get; set; }
+        public string customorstandcode { get; set; }
+        public string cusno { get; set; }
+        public string spm { get; set; }
+        public string spmno { get; set; }
+        public string cusbarcode { get; set; }
+        /// <summary>
+        /// 产品图片地址
+        /// </summary>
+        public string ftp { get; set; }
+        /// <summary>
+        /// 外箱唛头图片地址
+        /// </summary>
+        public string mtp { get; set; }
+        #endregion
+
         public class Items
         {
             private string _Name;
@@ -53,5 +79,17 @@ namespace WelteLor.DTO.ProductManagement
                 set { this._CheckCount = value; }
             }
         }
+    }
+
+    /// <summary>
+    /// 包装方式规格行
+    /// </summary>
+    public class ProductPrintsCheckDetailDTO
+    {
+        public string spm { get; set; }
+        public string fl_code { get; set; }
+        public string typename { get; set; }
+        public string tag_value { get; set; }
+        public string memo { get; set; }
     }
 }

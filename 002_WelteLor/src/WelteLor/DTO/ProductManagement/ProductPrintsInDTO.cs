@@ -5,6 +5,7 @@
  * plain string that is stored and returned unchanged, so any formatting or arithmetic must be done
  * before the object is filled. Nothing here checks, converts or calculates.
  */
+using System;
 using System.Collections.Generic;
 
 namespace WelteLor.DTO.ProductManagement
@@ -95,11 +96,11 @@ namespace WelteLor.DTO.ProductManagement
         /// The setter replaces it with whatever is passed, including null, and doing so makes
         /// Details return null.
         /// </summary>
-        IList<Items> details = new List<Items>();
+        IList<Items> _details = new List<Items>();
         public IList<Items> Details
         {
-            get { return details; }
-            set { details = value; }
+            get { return _details; }
+            set { _details = value; }
         }
         #endregion
 
@@ -108,6 +109,35 @@ namespace WelteLor.DTO.ProductManagement
         /// are separate types, so a line from one document must be copied field by field to go into
         /// another document's list. Only this one has Supplier.
         /// </summary>
+        #region 标签打印(Jxc_DanDAL)
+        /// <summary>
+        /// 标签项(jxc_dan_fldal)
+        /// </summary>
+        public List<ProductPrintsInDetailDTO> details { get; set; } = new List<ProductPrintsInDetailDTO>();
+        /// <summary>
+        /// 单据明细(jxc_dan_fsd)
+        /// </summary>
+        public List<ProductPrintsDetailDTO> mingxi { get; set; } = new List<ProductPrintsDetailDTO>();
+        public DateTime date { get; set; }
+        public string code { get; set; }
+        public string typecode { get; set; }
+        public string typename { get; set; }
+        public string cusno { get; set; }
+        public string stylno { get; set; }
+        public string stylname { get; set; }
+        public string packqty { get; set; }
+        public string packunit { get; set; }
+        public string deliverqty { get; set; }
+        public string deliverunit { get; set; }
+        public string cplotno { get; set; }
+        public string userid { get; set; }
+        public DateTime? packdate { get; set; }
+        public string name { get; set; }
+        public string coname { get; set; }
+        public string qrcode { get; set; }
+        public string stylmark { get; set; }
+        #endregion
+
         public class Items
         {
             #region 属性
@@ -180,12 +210,50 @@ namespace WelteLor.DTO.ProductManagement
         /// Starts as an empty list, the same as the received document's, so a null check is only
         /// needed if a caller assigns null.
         /// </summary>
-        IList<Items> details = new List<Items>();
+        IList<Items> _details = new List<Items>();
         public IList<Items> Details
         {
-            get { return details; }
-            set { details = value; }
+            get { return _details; }
+            set { _details = value; }
         }
+        #endregion
+
+        #region 标签打印(Jxc_DanDAL)
+        /// <summary>
+        /// 标签项(jxc_dan_fl)
+        /// </summary>
+        public List<ProductPrintsDetailDTO> details { get; set; } = new List<ProductPrintsDetailDTO>();
+        public string typename { get; set; }
+        public string cusno { get; set; }
+        public string stylno { get; set; }
+        public string sizename { get; set; }
+        public string stylname { get; set; }
+        public string colorname { get; set; }
+        public string cuscorname { get; set; }
+        public string piece { get; set; }
+        public string pack { get; set; }
+        public string typepack { get; set; }
+        public string typedeliver { get; set; }
+        public string pasle { get; set; }
+        public string cplotno { get; set; }
+        public string cplotno1 { get; set; }
+        public string userid { get; set; }
+        public string packqty { get; set; }
+        public string packunit { get; set; }
+        public string deliverqty { get; set; }
+        public string deliverunit { get; set; }
+        public string style_no { get; set; }
+        /// <summary>
+        /// 各标签值，barcode1..7 取其中固定位置
+        /// </summary>
+        public List<string> barcode { get; set; } = new List<string>();
+        public string barcode1 { get; set; }
+        public string barcode2 { get; set; }
+        public string barcode3 { get; set; }
+        public string barcode4 { get; set; }
+        public string barcode5 { get; set; }
+        public string barcode6 { get; set; }
+        public string barcode7 { get; set; }
         #endregion
 
         public class Items
@@ -244,17 +312,48 @@ namespace WelteLor.DTO.ProductManagement
             get { return useBreach; }
             set { useBreach = value; }
         }
-        IList<Items> details = new List<Items>();
+        IList<Items> _details = new List<Items>();
         public IList<Items> Details
         {
-            get { return details; }
-            set { details = value; }
+            get { return _details; }
+            set { _details = value; }
         }
         #endregion
         /// <summary>
         /// Same shape as the goods-issued lines, without Supplier, but still a distinct type that
         /// cannot be swapped with the other Items classes.
         /// </summary>
+        #region 标签打印(Jxc_DanDAL)
+        /// <summary>
+        /// 货品标签项(jxc_dan_fl)
+        /// </summary>
+        public List<ProductPrintsDetailDTO> mingxi { get; set; } = new List<ProductPrintsDetailDTO>();
+        public DateTime date { get; set; }
+        public string typename { get; set; }
+        public string typedeliver { get; set; }
+        public string iso_code { get; set; }
+        public string isoname { get; set; }
+        public string isonameEn { get; set; }
+        public string cplotno { get; set; }
+        public string cplotno1 { get; set; }
+        public string coulorCode { get; set; }
+        public List<string> barcode { get; set; } = new List<string>();
+        public string fl00 { get; set; }
+        public string fl2 { get; set; }
+        public string fl3 { get; set; }
+        public string fl4 { get; set; }
+        public string fl5 { get; set; }
+        public string fl6 { get; set; }
+        public string fl7 { get; set; }
+        public string fl8 { get; set; }
+        public string fl9 { get; set; }
+        public string fl10 { get; set; }
+        public string StartM { get; set; }
+        public string StartDay { get; set; }
+        public string EndtM { get; set; }
+        public string EndDay { get; set; }
+        #endregion
+
         public class Items
         {
             #region 属性
@@ -290,5 +389,34 @@ namespace WelteLor.DTO.ProductManagement
             }
             #endregion
         }
+    }
+
+    /// <summary>
+    /// 单据标签明细行
+    /// </summary>
+    public class ProductPrintsDetailDTO
+    {
+        public string px { get; set; }
+        public string code { get; set; }
+        public string fl_code { get; set; }
+        public string typename { get; set; }
+        public string tag_value { get; set; }
+        public string memo { get; set; }
+        public string note { get; set; }
+        public string pcno { get; set; }
+        public string zscheck { get; set; }
+        public string wmcheck { get; set; }
+    }
+
+    /// <summary>
+    /// 入库标签项
+    /// </summary>
+    public class ProductPrintsInDetailDTO
+    {
+        public string px { get; set; }
+        public string memo { get; set; }
+        public string typename { get; set; }
+        public string tag_value { get; set; }
+        public string fl_code { get; set; }
     }
 }
