@@ -1,5 +1,134 @@
-using WelteLor.Common;
-using WelteLor.DTO.Branch;
+/*
+ * The products a branch carries: Base_Cp_Ufd (ID, ProID, Ufd, FKCSX = stock upper limit, FKCXX =
+ * lower limit), one row per product (Base_Cp) and branch (Base_Branch.ufd). Adding copies the
+ * product's own limits and skips pairs that exist; the invalid rows are those whose branch is
+ * gone or whose product is deleted. A branch's stock is the StkFin rows of warehouse STKID = its
+ * ufd (Stkin - Stkout, rows not deleted); clearing it marks those rows deleted. The price comes
+ * from the product (Base_Cp.FJG).
+ */
 using System;
 using System.Collections.Generic;
-namespace WelteLor.DAL{public class Base_Cp_UfdDAL:BaseDAL,IBase_Cp_UfdDAL,IDeleteEnable{protected override string TableName{get{return null;}}public void AddAllCpsToUFDs(List<string> ufds){}public void AddSomeCpsToUFDs(List<string> cpIDs,List<string> ufds){}public void DeleteInvalidData(){}public System.Tuple<string,string> GetInventroyInfo(string proID,string ufd){return null;}public BranchProductSetDTO GetProInfo(string id){return null;}public bool StockClear(string ufd){return true;}public bool Update(BranchProductSetDTO dto){return true;}public bool UpdatInventory(string max,string min,string proID,string ufd){return true;}}}
+using System.Data;
+using System.Linq;
+using Dapper;
+using WelteLor.DTO.Branch;
+
+namespace WelteLor.DAL
+{
+    /// <summary>
+    /// 门店铺货商品
+    /// </summary>
+    public class Base_Cp_UfdDAL : BaseDAL, IBase_Cp_UfdDAL, IDeleteEnable
+    {
+        private const string InsertPair = @"INSERT INTO Base_Cp_Ufd (ID, ProID, Ufd, FKCSX, FKCXX)
+            SELECT NEWID(), c.ID, @ufd, c.FKCSX, c.FKCXX FROM Base_Cp c
+            WHERE c.DeleteTag = '0' {0} AND NOT EXISTS (SELECT 1 FROM Base_Cp_Ufd u WHERE u.ProID = c.ID AND u.Ufd = @ufd)";
+
+        protected override string TableName
+        {
+            get { return "Base_Cp_Ufd"; }
+        }
+
+        /// <summary>
+        /// 删除门店已不存在或商品已删除的铺货
+        /// </summary>
+        public void DeleteInvalidData()
+        {
+            conn.Execute(@"DELETE FROM Base_Cp_Ufd WHERE Ufd NOT IN (SELECT ufd FROM Base_Branch)
+                OR NOT EXISTS (SELECT 1 FROM Base_Cp c WHERE c.ID = Base_Cp_Ufd.ProID AND c.DeleteTag = '0')");
+        }
+
+        /// <summary>
+        /// 把选中的商品铺到各门店(已有的跳过)
+        /// </summary>
+        public void AddSomeCpsToUFDs(List<string> cpIDs, List<string> ufds)
+        {
+            if (cpIDs == null || cpIDs.Count == 0) return;
+            AddToUfds(ufds, string.Format(InsertPair, "AND c.ID IN @ids"), cpIDs.ToArray());
+        }
+
+        /// <summary>
+        /// 把全部未删除商品铺到各门店(已有的跳过)
+        /// </summary>
+        public void AddAllCpsToUFDs(List<string> ufds)
+        {
+            AddToUfds(ufds, string.Format(InsertPair, ""), null);
+        }
+
+        private void AddToUfds(List<string> ufds, string sql, string[] ids)
+        {
+            if (ufds == null || ufds.Count == 0) return;
+            using (IDbTransaction trans = conn.BeginTransaction())
+            {
+                foreach (string ufd in ufds)
+                    conn.Execute(sql, new { ufd, ids }, trans);
+                trans.Commit();
+            }
+        }
+
+        /// <summary>
+        /// 铺货信息：价格、门店库存及上下限
+        /// </summary>
+        public BranchProductSetDTO GetProInfo(string id)
+        {
+            DataRow r = DB.Select(@"SELECT u.ID, c.FJG,
+                    ISNULL((SELECT SUM(s.Stkin - s.Stkout) FROM StkFin s WHERE s.ProID = u.ProID AND s.STKID = u.Ufd AND ISNULL(s.DeleteTag,'0') = '0'), 0) AS QTY,
+                    u.FKCSX, u.FKCXX
+                FROM Base_Cp_Ufd u INNER JOIN Base_Cp c ON c.ID = u.ProID WHERE u.ID = @ID", "@ID", id).Rows.Cast<DataRow>().FirstOrDefault();
+            if (r == null) return null;
+            return new BranchProductSetDTO
+            {
+                ID = Text(r["ID"]), Price = Text(r["FJG"]), InventoryCount = Text(r["QTY"]),
+                InventoryMax = Text(r["FKCSX"]), InventoryMin = Text(r["FKCXX"])
+            };
+        }
+
+        /// <summary>
+        /// 修改铺货的库存上下限
+        /// </summary>
+        public bool Update(BranchProductSetDTO dto)
+        {
+            return conn.Execute("UPDATE Base_Cp_Ufd SET FKCSX = @max, FKCXX = @min WHERE ID = @ID",
+                new { max = Number(dto.InventoryMax), min = Number(dto.InventoryMin), dto.ID }) > 0;
+        }
+
+        /// <summary>
+        /// 门店库存清零(该门店仓库的库存记录标记删除)
+        /// </summary>
+        public bool StockClear(string ufd)
+        {
+            conn.Execute("UPDATE StkFin SET DeleteTag = '1' WHERE STKID = @ufd AND ISNULL(DeleteTag,'0') = '0'", new { ufd });
+            return true;
+        }
+
+        /// <summary>
+        /// 商品在门店的库存上限、下限；未铺货时为 null
+        /// </summary>
+        public Tuple<string, string> GetInventroyInfo(string proID, string ufd)
+        {
+            DataRow r = DB.Select("SELECT FKCSX, FKCXX FROM Base_Cp_Ufd WHERE ProID = @ProID AND Ufd = @Ufd", "@ProID", proID, "@Ufd", ufd)
+                .Rows.Cast<DataRow>().FirstOrDefault();
+            return r == null ? null : Tuple.Create(Text(r["FKCSX"]), Text(r["FKCXX"]));
+        }
+
+        /// <summary>
+        /// 修改商品在门店的库存上限、下限
+        /// </summary>
+        public bool UpdatInventory(string max, string min, string proID, string ufd)
+        {
+            return conn.Execute("UPDATE Base_Cp_Ufd SET FKCSX = @max, FKCXX = @min WHERE ProID = @proID AND Ufd = @ufd",
+                new { max = Number(max), min = Number(min), proID, ufd }) > 0;
+        }
+
+        private static decimal? Number(string text)
+        {
+            decimal d;
+            return decimal.TryParse(text, out d) ? d : (decimal?)null;
+        }
+
+        private static string Text(object value)
+        {
+            return value == DBNull.Value ? "" : Convert.ToString(value);
+        }
+    }
+}
