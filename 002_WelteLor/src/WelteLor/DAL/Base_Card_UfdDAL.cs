@@ -1,10 +1,13 @@
 /*
  * Works with Base_Card_Ufd, which pairs a Ufd value with a CardID. GetCardsForBranch pages the
  * Base_Card rows whose CardID appears in a link with the given Ufd. Because the link table is only
- * read inside IN, a card linked to that Ufd twice still appears once. DeleteInvalidCard prunes
+ * read inside IN, a card linked to that Ufd twice still appears once. Add links chosen cards and
+ * AddAll every card to the given branches, skipping pairs that exist (and, for Add, branches that
+ * do not), in the caller's transaction or in one of their own. DeleteInvalidCard prunes
  * links whose Ufd is gone from Base_Branch, and GetCarsForRegister lists every card by name,
  * optionally over a connection the caller holds.
  */
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
@@ -64,8 +67,19 @@ namespace WelteLor.DAL
         /// <param name="cardIDs"></param>
         public bool Add(List<string> ufds, List<string> cardIDs, IDbTransaction trans = null)
         {
-                return true;
+            if (ufds == null || cardIDs == null) return false;
+            // A pair is written only when the branch exists and the pair is not there yet.
+            const string sql = @"INSERT INTO Base_Card_Ufd (CardID, Ufd)
+                SELECT @CardID, b.ufd FROM Base_Branch b
+                WHERE b.ufd = @Ufd AND NOT EXISTS (SELECT 1 FROM Base_Card_Ufd u WHERE u.CardID = @CardID AND u.Ufd = @Ufd)";
+            return InTrans(trans, t =>
+            {
+                foreach (string ufd in ufds)
+                    foreach (string cardID in cardIDs)
+                        t.ExecuteSql(sql, "@CardID", cardID, "@Ufd", ufd);
+            });
         }
+
         /// <summary>
         /// 批量增加合同内卡类信息
         /// </summary>
@@ -73,7 +87,34 @@ namespace WelteLor.DAL
         /// <returns></returns>
         public bool AddAll(List<string> ufds)
         {
+            if (ufds == null) return false;
+            const string sql = @"INSERT INTO Base_Card_Ufd (CardID, Ufd)
+                SELECT c.CardID, @Ufd FROM Base_Card c
+                WHERE NOT EXISTS (SELECT 1 FROM Base_Card_Ufd u WHERE u.CardID = c.CardID AND u.Ufd = @Ufd)";
+            return InTrans(null, t =>
+            {
+                foreach (string ufd in ufds)
+                    t.ExecuteSql(sql, "@Ufd", ufd);
+            });
+        }
+
+        /// <summary>
+        /// 在调用方的事务中执行；没有事务时在新连接的新事务中执行并提交
+        /// </summary>
+        private bool InTrans(IDbTransaction trans, Action<IDbTransaction> work)
+        {
+            if (trans != null)
+            {
+                work(trans);
                 return true;
+            }
+            using (IDbConnection own = helper.OpenConnection())
+            using (IDbTransaction t = own.BeginTransaction())
+            {
+                work(t);
+                t.Commit();
+            }
+            return true;
         }
 
         /// <summary>

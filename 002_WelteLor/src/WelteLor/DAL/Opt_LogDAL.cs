@@ -1,7 +1,11 @@
 /*
- * Marks rows as deleted by setting TF_DEL to T with the system date and the current user name,
- * only for rows whose TF_DEL, TF_UPD and TF_UPP flags are all V.
+ * Clears a table of the kind that carries the TF_DEL/TF_UPD/TF_UPP flags and the operation time
+ * DATET_OPT (Yg_Tc, Yg_Tc_Set, Yg_Tc_Th): rows operated on more than three days ago whose flags
+ * are all V are marked deleted (TF_DEL = T) with the system date (DEL_DATE) and the current user
+ * name (USER_ID_OPTD). The table is the one named by des, checked to be a plain identifier.
  */
+using System;
+using System.Text.RegularExpressions;
 using Dapper;
 using System.Data;
 using WelteLor.DTO;
@@ -18,14 +22,22 @@ namespace WelteLor.DAL
             get { return null; }
         }
 
+        /// <summary>
+        /// 清理表 des 中三天前操作、未删除且未修改未上传(TF_DEL、TF_UPD、TF_UPP 均为 'V')的记录：标记为删除
+        /// </summary>
+        /// <param name="des">要清理的表名(只能是字母、数字和下划线)</param>
+        /// <param name="ufd">部门编码(这些表不分部门)</param>
+        /// <param name="trans">事务</param>
         public bool DBClear(string des, string ufd, IDbTransaction trans = null)
         {
-            const string sql = @"       UPDATE ""$TABLE$"" 
+            if (des == null || !Regex.IsMatch(des, "^[A-Za-z_][A-Za-z0-9_]*$"))
+                throw new ArgumentException("无效的表名: " + des, "des");
+            string sql = @"       UPDATE ""$TABLE$"" 
                                     SET TF_DEL='T',
 	                                    DEL_DATE=@date,
 	                                    USER_ID_OPTD=@user
-	                                    WHERE  datediff(day,CONVERT(datetime,@user),GETDATE())>3
-	                                    AND TF_DEL='V' AND TF_UPD='V' AND TF_UPP='V'; ";
+	                                    WHERE  datediff(day,CONVERT(datetime,DATET_OPT),GETDATE())>3
+	                                    AND TF_DEL='V' AND TF_UPD='V' AND TF_UPP='V'; ".Replace("$TABLE$", des);
             // With a transaction, the statement runs on that transaction's connection and commits
             // or rolls back with the caller's work; otherwise it opens its own connection. Both
             // paths return true, and a failure surfaces only as an exception.
