@@ -1,0 +1,83 @@
+/*
+ * The one place that creates the business objects: each business interface is mapped to its
+ * WelteLor.BLL class, built with its real data-access classes. BLLFactory<T> hands out one
+ * instance per interface and unit name (the view's UnitName), created on first use.
+ */
+using System;
+using System.Collections.Generic;
+using WelteLor.BLL.BaseInfo;
+using WelteLor.BLL.Branch;
+using WelteLor.BLL.GetPwd;
+
+namespace WelteLor.DAL.Factory
+{
+    public static class BLLCreator
+    {
+        private static readonly Dictionary<Type, Func<object>> m_creators = new Dictionary<Type, Func<object>>
+        {
+            { typeof(ICardTypeListBLL), () => new CardTypeListBLL(new Base_CardDAL(), new Yg_Tc_SetDAL()) },
+            { typeof(ICardTypeSetBLL), () => new CardTypeSetBLL(new Base_CardDAL(), new Yg_Tc_CardDAL(), new Base_Card_UfdDAL()) },
+            { typeof(ICountListBLL), () => new CountListBLL(new Base_Card_JcDAL()) },
+            { typeof(ICountSetBLL), () => new CountSetBLL(new Base_Card_JcDAL()) },
+            { typeof(IDictionaryListBLL), () => new DictionaryListBLL(new Base_DwDAL(), new Base_DictDAL()) },
+            { typeof(IDictionarySetBLL), () => new DictionarySetBLL(new Base_DwDAL(), new Base_DictDAL()) },
+            { typeof(IDiscountListBLL), () => new DiscountListBLL(new Base_Card_ZkDAL()) },
+            { typeof(IDonateListBLL), () => new DonateListBLL(new Base_Card_ZsDAL()) },
+            { typeof(IIncomeAndExpenseItemListBLL), () => new IncomeAndExpenseItemListBLL(new Base_SzDAL()) },
+            { typeof(IIncomeAndExpenseItemSetBLL), () => new IncomeAndExpenseItemSetBLL(new Base_SzDAL()) },
+            { typeof(IMembershipListBLL), () => new MembershipListBLL(new Base_ThDAL()) },
+            { typeof(IMembershipSetBLL), () => new MembershipSetBLL(new Base_ThDAL(), new Yg_Tc_ThDAL(), new Base_Th_UfdDAL(), new Base_ThxmDAL()) },
+            { typeof(IProductListBLL), () => new ProductListBLL(new Base_CpDAL(), new Base_LbDAL(), new Base_Card_ZkDAL()) },
+            { typeof(IPromotionListBLL), () => new PromotionListBLL(new Base_CxDAL(), new Base_RegDAL()) },
+            { typeof(IPromotionSetBLL), () => new PromotionSetBLL(new Base_CxDAL(), new Base_RegDAL()) },
+            { typeof(ISrvItemListBLL), () => new SrvItemListBLL(new Base_FwDAL(), new Base_LbDAL(), new Base_Card_ZkDAL()) },
+            { typeof(ISrvItemSetBLL), () => new SrvItemSetBLL(new Base_FwDAL(), new Base_LbDAL(), new Base_Fw_UfdDAL()) },
+            { typeof(ISupplierListBLL), () => new SupplierListBLL(new Base_CjDAL()) },
+            { typeof(ISupplierSetBLL), () => new SupplierSetBLL(new Base_CjDAL()) },
+            { typeof(IBranchCardBLL), () => new BranchCardBLL(new Base_RegDAL(), new Base_CardDAL(), new Base_Card_UfdDAL()) },
+            { typeof(IBranchCenterProductBLL), () => new BranchCenterProductBLL(new Base_LbDAL(), new Base_CpDAL(), new Base_Cp_UfdDAL()) },
+            { typeof(IBranchListBLL), () => new BranchListBLL(new Base_RegDAL()) },
+            { typeof(IBranchMembershipBLL), () => new BranchMembershipBLL(new Base_ThDAL(), new Base_Th_UfdDAL(), new Base_RegDAL()) },
+            { typeof(IBranchProductBLL), () => new BranchProductBLL(new Base_LbDAL(), new Base_CpDAL(), new Base_Cp_UfdDAL(), new Base_RegDAL()) },
+            { typeof(IBranchProductSetBLL), () => new BranchProductSetBLL(new Base_Cp_UfdDAL()) },
+            { typeof(IBranchSetBLL), () => new BranchSetBLL(new Base_RegDAL()) },
+            { typeof(IBranchSrvBLL), () => new BranchSrvBLL(new Base_RegDAL(), new Base_LbDAL(), new Base_FwDAL(), new Base_Fw_UfdDAL()) },
+            { typeof(IBranchSrvSetBLL), () => new BranchSrvSetBLL(new Base_Fw_UfdDAL()) },
+            { typeof(IBranchStockClearBLL), () => new BranchStockClearBLL(new Base_Cp_UfdDAL()) },
+            { typeof(IGetPwdBLL), () => new GetPwdBLL(new Base_UserDAL()) },
+        };
+
+        /// <summary>
+        /// 创建业务接口对应的业务对象及其数据访问对象
+        /// </summary>
+        public static T Create<T>() where T : class
+        {
+            Func<object> creator;
+            if (!m_creators.TryGetValue(typeof(T), out creator))
+                throw new NotSupportedException("没有业务对象: " + typeof(T).FullName);
+            return (T)creator();
+        }
+    }
+
+    public static class BLLFactory<T> where T : class
+    {
+        private static readonly Dictionary<string, T> m_instances = new Dictionary<string, T>();
+
+        /// <summary>
+        /// 取单元的业务对象，第一次使用时创建
+        /// </summary>
+        public static T GetBLLInstance(string unitName)
+        {
+            lock (m_instances)
+            {
+                T bll;
+                if (!m_instances.TryGetValue(unitName ?? "", out bll))
+                {
+                    bll = BLLCreator.Create<T>();
+                    m_instances.Add(unitName ?? "", bll);
+                }
+                return bll;
+            }
+        }
+    }
+}
