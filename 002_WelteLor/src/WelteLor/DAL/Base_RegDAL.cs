@@ -309,5 +309,23 @@ namespace WelteLor.DAL
             // holds, and the ufd fallback matches GetSystemSet.
             return base.SQLDB.QuerySingle(columnName, tableJoin, where, pamas, conn);
         }
+
+        /// <summary>
+        /// 今天的下一个单据序号：单号是 yyMMdd 加四位序号（jxc_dan.dno），取今天已有单号中最大的序号加一，
+        /// 今天还没有单据时为 1
+        /// </summary>
+        public string GetDocMaxNum()
+        {
+            string today = DateTime.Now.ToString("yyMMdd");
+            int max = 0;
+            DataTable table = SQLDB.Query("dno", "jxc_dan", "dno LIKE @prefix AND LEN(dno) = 10", "dno", CommandType.Text,
+                new SqlParameter("@prefix", today + "____"));
+            foreach (DataRow row in table.Rows)
+            {
+                int num;
+                if (int.TryParse(((string)row["dno"]).Substring(6), out num) && num > max) max = num;
+            }
+            return (max + 1).ToString();
+        }
     }
 }

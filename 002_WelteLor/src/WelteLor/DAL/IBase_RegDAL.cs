@@ -43,5 +43,8 @@ namespace WelteLor.DAL
 
         //根据字段名数组获取多值
         DataRow GetSystemSets(List<string> columns, string ufd = "" ,IDbConnection conn = null);
+
+        //今天的下一个单据序号（单号为 yyMMdd + 四位序号）
+        string GetDocMaxNum();
     }
 }

@@ -45,6 +45,7 @@ namespace WelteLor.DAL.Factory
             { typeof(IBranchSrvSetBLL), () => new BranchSrvSetBLL(new Base_Fw_UfdDAL()) },
             { typeof(IBranchStockClearBLL), () => new BranchStockClearBLL(new Base_Cp_UfdDAL()) },
             { typeof(IGetPwdBLL), () => new GetPwdBLL(new Base_UserDAL()) },
+            { typeof(WelteLor.BLL.IncomeManagement.ICashierBLL), () => new WelteLor.BLL.IncomeManagement.CashierBLL(new Base_RegDAL(), new Xs_DanDAL()) },
         };
 
         /// <summary>
