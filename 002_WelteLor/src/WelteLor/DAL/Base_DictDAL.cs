@@ -97,5 +97,19 @@ namespace WelteLor.DAL
                 .Select(r => (ILookupDTO)new LookupDTO((string)r.FieldContentCode, (string)r.FieldContentName, new Hashtable { { "TYPE", (string)r.FieldCode } }))
                 .ToList();
         }
+
+        /// <summary>
+        /// 字典项查找列表：options 的列和条件作用于 type、typeName、code、name、isUse，值为项编码
+        /// </summary>
+        public IList<ILookupDTO> GetLookups(DictOptions options)
+        {
+            DynamicParameters p = options.Parameters();
+            p.Add("showDel", options.showDel ? 1 : 0);
+            return LookupOptions.ToLookups(conn.Query(@"SELECT x.code AS lookup_value, " + options.field + @" FROM (
+                SELECT d.FieldCode AS type, t.Name AS typeName, d.FieldContentCode AS code, d.FieldContentName AS name,
+                CASE WHEN d.DeleteTag = 0 THEN 1 ELSE 0 END AS isUse
+                FROM Base_SystemDictionary d LEFT JOIN DictType t ON t.BM = d.FieldCode) x
+                WHERE (@showDel = 1 OR x.isUse = 1) AND " + options.Where + " ORDER BY x.type, x.code", p));
+        }
     }
 }

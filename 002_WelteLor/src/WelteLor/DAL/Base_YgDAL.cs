@@ -68,5 +68,18 @@ namespace WelteLor.DAL
                 return rows > 0;
             });
         }
+
+        /// <summary>
+        /// 员工查找列表：门店在职员工，options 的列和条件作用于 gh（工号即 ID）、xm（姓名）、ID、NAME、BMID，值为员工 ID
+        /// </summary>
+        public IList<ILookupDTO> GetLookups(YgOptions options)
+        {
+            DynamicParameters p = options.Parameters();
+            p.Add("ufd", string.IsNullOrEmpty(options.ufd) ? Ufd : options.ufd);
+            return LookupOptions.ToLookups(conn.Query(@"SELECT y.ID AS lookup_value, " + options.field + @" FROM (
+                SELECT ID AS gh, NAME AS xm, ID, NAME, BMID FROM base_yg
+                WHERE ufd = @ufd AND ISNULL(RecordStatus,'') <> 'Deleted' AND state = 1) y
+                WHERE " + options.Where + " ORDER BY y.NAME", p));
+        }
     }
 }

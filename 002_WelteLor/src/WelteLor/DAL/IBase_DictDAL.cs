@@ -30,5 +30,7 @@ namespace WelteLor.DAL
         /// caller already holds open.
         /// </summary>
         List<ILookupDTO> GetItemsByType(List<string> typeCodes, IDbConnection conn = null);
+
+        IList<ILookupDTO> GetLookups(DictOptions options);
     }
 }

@@ -32,5 +32,9 @@ namespace WelteLor.DAL
         /// <param name="dto">服务员对象</param>
         /// <returns>成功为ture 失败为false</returns>
         bool UpdataClientSet(string id, EmployeeSrvItemListDTO dto);
+        /// <summary>
+        /// 员工查找列表（门店在职员工）
+        /// </summary>
+        IList<ILookupDTO> GetLookups(YgOptions options);
     }
 }

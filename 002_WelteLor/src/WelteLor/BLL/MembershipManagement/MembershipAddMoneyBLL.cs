@@ -100,9 +100,9 @@ namespace WelteLor.BLL.MembershipManagement
         {
             HyAddMoneyOutDTO result = new HyAddMoneyOutDTO();
 
-            result.CountType = this.GetCountType();
-            result.ItemBuyType = this.GetItemBuyType();
-            result.ProSaveType = this.GetProSaveType();
+            result.CountTypes = this.GetCountType();
+            result.SrvBuyTypes = this.GetItemBuyType();
+            result.ProSaveTypes = this.GetProSaveType();
 
             return result;
         }

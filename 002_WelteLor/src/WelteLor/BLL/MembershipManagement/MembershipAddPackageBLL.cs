@@ -98,9 +98,9 @@ namespace WelteLor.BLL.MembershipManagement
         {
             HyAddPackageOutDTO result = new HyAddPackageOutDTO();
 
-            result.CountType = this.GetCountType();
-            result.ProSaveType = this.GetProSaveType();
-            result.PayTpye = this.GetPayType();
+            result.CountTypes = this.GetCountType();
+            result.ProSaveTypes = this.GetProSaveType();
+            result.PayTypes = this.GetPayType();
 
             return result;
         }

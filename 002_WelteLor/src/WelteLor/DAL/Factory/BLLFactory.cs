@@ -46,6 +46,8 @@ namespace WelteLor.DAL.Factory
             { typeof(IBranchStockClearBLL), () => new BranchStockClearBLL(new Base_Cp_UfdDAL()) },
             { typeof(IGetPwdBLL), () => new GetPwdBLL(new Base_UserDAL()) },
             { typeof(WelteLor.BLL.IncomeManagement.ICashierBLL), () => new WelteLor.BLL.IncomeManagement.CashierBLL(new Base_RegDAL(), new Xs_DanDAL()) },
+            { typeof(WelteLor.BLL.MembershipManagement.IMembershipAddMoneyBLL), () => new WelteLor.BLL.MembershipManagement.MembershipAddMoneyBLL(new Base_YgDAL(), new Base_DictDAL(), new Base_RegDAL()) },
+            { typeof(WelteLor.BLL.MembershipManagement.IMembershipAddPackageBLL), () => new WelteLor.BLL.MembershipManagement.MembershipAddPackageBLL(new Base_YgDAL(), new Base_DictDAL(), new Base_RegDAL()) },
         };
 
         /// <summary>
