@@ -446,3 +446,9 @@ INSERT IGNORE INTO Base_Branch (ufd, DepName) VALUES ('001', '总店');
 INSERT IGNORE INTO Reg (ufd, RecordStatus) VALUES ('001', 'Normal');
 INSERT IGNORE INTO BASE_USER (UGUID, USER_ID, USER_NAME, UPWD, UFD, EMP_TAG, BINDING_TYPE)
   VALUES ('6f1c2a5e-0d3b-4c7a-9e21-5b8d4f0a7c13', 'admin', '管理员', 'admin', '001', 0, 0);
+
+-- Service items' performance settings (Base_YgDAL.GetStrInfoById): Base_Fw.ProfitSet holds the ID
+-- of an item's row, Str_15 is the performance amount an employee earns for the item.
+CREATE TABLE IF NOT EXISTS Base_Jc_Fw_Str (
+  ID INT NOT NULL AUTO_INCREMENT, Name VARCHAR(100), Str_15 DECIMAL(18,2) NOT NULL DEFAULT 0, PRIMARY KEY (ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;

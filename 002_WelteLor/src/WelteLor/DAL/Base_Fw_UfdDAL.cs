@@ -178,6 +178,26 @@ VALUES  ( @TypeID , -- ID - varchar(50)
 
 
 
+        /// <summary>
+        /// 服务组列表（Base_Fw_Ufd）里的未删除服务项目，编号为 BM，价格为 DJ
+        /// </summary>
+        public List<Base_YgSrvItemFwUfdToDg> GetBaseFwUfds()
+        {
+            return Dapper.SqlMapper.Query<Base_YgSrvItemFwUfdToDg>(conn, @"SELECT CONVERT(INT, f.BM) AS Id, f.MC AS F__Field, ISNULL(f.DJ, 0) AS F_y, f.MC AS F_servicename
+                FROM Base_Fw f WHERE f.DOWNFLAG = 0 AND EXISTS (SELECT 1 FROM Base_Fw_Ufd u WHERE u.SrvID = f.ID)
+                ORDER BY CONVERT(INT, f.BM)").ToList();
+        }
+
+        /// <summary>
+        /// 编号（BM）为 id、在服务组列表里的未删除服务项目；不是自定义项目时为 null
+        /// </summary>
+        public Base_YgSrvItemFwUfdToDg GetBaseFwUfdById(int id)
+        {
+            return Dapper.SqlMapper.Query<Base_YgSrvItemFwUfdToDg>(conn, @"SELECT CONVERT(INT, f.BM) AS Id, f.MC AS F__Field, ISNULL(f.DJ, 0) AS F_y, f.MC AS F_servicename
+                FROM Base_Fw f WHERE CONVERT(INT, f.BM) = @id AND f.DOWNFLAG = 0 AND EXISTS (SELECT 1 FROM Base_Fw_Ufd u WHERE u.SrvID = f.ID)",
+                new { id }).FirstOrDefault();
+        }
+
         #endregion;
     }
 	#endregion;

@@ -81,5 +81,59 @@ namespace WelteLor.DAL
                 WHERE ufd = @ufd AND ISNULL(RecordStatus,'') <> 'Deleted' AND state = 1) y
                 WHERE " + options.Where + " ORDER BY y.NAME", p));
         }
+
+        /// <summary>
+        /// 员工绑定的基础服务项目：不在 Base_Fw_Ufd 里的未删除项目，编号为 BM
+        /// </summary>
+        public List<Base_Ygs_Fw_Jcxm> GetServiceItemsInfoById(string id)
+        {
+            return conn.Query<Base_Ygs_Fw_Jcxm>(@"SELECT CONVERT(INT, f.BM) AS Fw_Id, f.MC AS F_servicename FROM Base_Yg_Fw g
+                INNER JOIN Base_Fw f ON f.ID = g.SrvID
+                WHERE g.YgID = @id AND f.DOWNFLAG = 0 AND NOT EXISTS (SELECT 1 FROM Base_Fw_Ufd u WHERE u.SrvID = f.ID)
+                ORDER BY CONVERT(INT, f.BM)", new { id }).ToList();
+        }
+
+        /// <summary>
+        /// 员工绑定的自定义服务项目：在 Base_Fw_Ufd 里的未删除项目，编号为 BM，价格为 DJ
+        /// </summary>
+        public List<Base_Ygs_Fw_Zdy> GetUfdItemsInfoById(string id)
+        {
+            return conn.Query<Base_Ygs_Fw_Zdy>(@"SELECT CONVERT(INT, f.BM) AS Fw_Id, f.MC AS F_servicename, f.DJ AS F_y FROM Base_Yg_Fw g
+                INNER JOIN Base_Fw f ON f.ID = g.SrvID
+                WHERE g.YgID = @id AND f.DOWNFLAG = 0 AND EXISTS (SELECT 1 FROM Base_Fw_Ufd u WHERE u.SrvID = f.ID)
+                ORDER BY CONVERT(INT, f.BM)", new { id }).ToList();
+        }
+
+        /// <summary>
+        /// 编号（BM）为 srvId 的未删除服务项目：价格 DJ，原价 DJ2（未设为 DJ），业绩设置 ProfitSet
+        /// </summary>
+        public Base_Fw_Jcxm GetSingleServiceItemInfoById(string srvId)
+        {
+            return conn.Query<Base_Fw_Jcxm>(@"SELECT CONVERT(INT, BM) AS Fw_Id, MC AS F_servicename, CONVERT(FLOAT, ISNULL(DJ, 0)) AS F_y,
+                CONVERT(FLOAT, ISNULL(DJ2, ISNULL(DJ, 0))) AS F_z, ISNULL(ProfitSet, '') AS F_liuchengxiangmu, @none AS F_jichuxiangmu, ProfitSet AS F_str
+                FROM Base_Fw WHERE CONVERT(INT, BM) = @bm AND DOWNFLAG = 0", new { bm = int.Parse(srvId), none = "" }).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// 业绩设置行
+        /// </summary>
+        public Base_Jc_Fw_Str GetStrInfoById(int id)
+        {
+            return conn.Query<Base_Jc_Fw_Str>("SELECT ID, Name, Str_15 FROM Base_Jc_Fw_Str WHERE ID = @id", new { id }).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// 员工的绑定换成编号（BM）在 srvIds 里的未删除服务项目，返回绑定数
+        /// </summary>
+        public int UpdateServiceItemsInfoBySrvIdsById(string id, List<int> srvIds)
+        {
+            return DALQuery.InTrans(conn, null, t =>
+            {
+                t.Connection.Execute("DELETE FROM Base_Yg_Fw WHERE YgID = @id", new { id }, t);
+                if (srvIds == null || srvIds.Count == 0) return 0;
+                return t.Connection.Execute(@"INSERT INTO Base_Yg_Fw (YgID, SrvID) SELECT @id, ID FROM Base_Fw
+                    WHERE DOWNFLAG = 0 AND CONVERT(INT, BM) IN @bms", new { id, bms = srvIds.Distinct().ToArray() }, t);
+            });
+        }
     }
 }

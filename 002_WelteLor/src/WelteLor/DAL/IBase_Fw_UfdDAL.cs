@@ -21,5 +21,13 @@ namespace WelteLor.DAL
         /// already holds open.
         /// </summary>
         List<EmployeeSrvItemListDgDTO> GetEmployeeClientSrvs(List<string> srvIDs, IDbConnection conn = null);
+        /// <summary>
+        /// 服务组列表里的全部服务项目（自定义服务项目）
+        /// </summary>
+        List<Base_YgSrvItemFwUfdToDg> GetBaseFwUfds();
+        /// <summary>
+        /// 按编号取一个自定义服务项目，不是自定义项目时为 null
+        /// </summary>
+        Base_YgSrvItemFwUfdToDg GetBaseFwUfdById(int id);
     }
 }

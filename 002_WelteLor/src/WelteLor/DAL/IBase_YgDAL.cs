@@ -36,5 +36,25 @@ namespace WelteLor.DAL
         /// 员工查找列表（门店在职员工）
         /// </summary>
         IList<ILookupDTO> GetLookups(YgOptions options);
+        /// <summary>
+        /// 员工绑定的基础服务项目（不在服务组列表里的）
+        /// </summary>
+        List<Base_Ygs_Fw_Jcxm> GetServiceItemsInfoById(string id);
+        /// <summary>
+        /// 员工绑定的自定义服务项目（在服务组列表里的）
+        /// </summary>
+        List<Base_Ygs_Fw_Zdy> GetUfdItemsInfoById(string id);
+        /// <summary>
+        /// 按编号取一个服务项目及其业绩设置，无则为 null
+        /// </summary>
+        Base_Fw_Jcxm GetSingleServiceItemInfoById(string srvId);
+        /// <summary>
+        /// 业绩设置行，无则为 null
+        /// </summary>
+        Base_Jc_Fw_Str GetStrInfoById(int id);
+        /// <summary>
+        /// 以这些编号的服务项目替换员工的绑定，返回绑定数
+        /// </summary>
+        int UpdateServiceItemsInfoBySrvIdsById(string id, List<int> srvIds);
     }
 }

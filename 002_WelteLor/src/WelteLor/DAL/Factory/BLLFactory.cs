@@ -48,6 +48,7 @@ namespace WelteLor.DAL.Factory
             { typeof(WelteLor.BLL.IncomeManagement.ICashierBLL), () => new WelteLor.BLL.IncomeManagement.CashierBLL(new Base_RegDAL(), new Xs_DanDAL()) },
             { typeof(WelteLor.BLL.MembershipManagement.IMembershipAddMoneyBLL), () => new WelteLor.BLL.MembershipManagement.MembershipAddMoneyBLL(new Base_YgDAL(), new Base_DictDAL(), new Base_RegDAL()) },
             { typeof(WelteLor.BLL.MembershipManagement.IMembershipAddPackageBLL), () => new WelteLor.BLL.MembershipManagement.MembershipAddPackageBLL(new Base_YgDAL(), new Base_DictDAL(), new Base_RegDAL()) },
+            { typeof(WelteLor.BLL.EmployeeAttendance.IEmployeeSrvItemListBLL), () => new WelteLor.BLL.EmployeeAttendance.EmployeeSrvItemListBLL(new Base_YgDAL(), new Base_Fw_UfdDAL()) },
         };
 
         /// <summary>

@@ -38,6 +38,27 @@ namespace WelteLor.DTO.EmployeeAttendance
         /// 价格
         /// </summary>
         public decimal Money { get; set; }
+
+        /// <summary>
+        /// 服务项目编号
+        /// </summary>
+        public string SrvId { get; set; }
+        /// <summary>
+        /// 服务项目名称
+        /// </summary>
+        public string SrvName { get; set; }
+        /// <summary>
+        /// 手工价格
+        /// </summary>
+        public string SrvPrice { get; set; }
+        /// <summary>
+        /// 原价
+        /// </summary>
+        public string SrvOriginalPrice { get; set; }
+        /// <summary>
+        /// 业绩金额
+        /// </summary>
+        public string SrvTechPrice { get; set; }
     }
     /// <summary>
     /// 用于绑定上钟员工的绑定项目
@@ -141,5 +162,19 @@ namespace WelteLor.DTO.EmployeeAttendance
         } 
         #endregion
 
+        /// <summary>
+        /// 原绑定的服务项目编号
+        /// </summary>
+        public List<int> SrvIds_From { get; set; } = new List<int>();
+
+        /// <summary>
+        /// 要保存的服务项目编号
+        /// </summary>
+        public List<int> SrvIds_To { get; set; } = new List<int>();
+
+        /// <summary>
+        /// 自定义服务项目表格数据
+        /// </summary>
+        public List<Base_YgSrvItemFwUfdToDg> Datasource { get; set; }
     }
 }
