@@ -63,8 +63,8 @@ namespace QualeTra.Forms
         /// </summary>
         public bool ShowDel
         {
-            // Returns the constant true; the cbShowDel checkbox value is not read here.
-            get { return true; }
+            // The query panel's show-deleted box.
+            get { return this.cbShowDel.Checked; }
         }
 
         /// <summary>
@@ -106,9 +106,10 @@ namespace QualeTra.Forms
                 // Column generation is off, so only the designer columns appear, each filled
                 // through its DataPropertyName.
                 this.dgDatas.AutoGenerateColumns = false;
-                this.dgDatas.DataSource = (value == null) ? null : value.Datas;
+                this.dgDatas.DataSource = (value == null) ? null : value.Data;
                 // A null result clears the grid and sets the pager to 0 pages.
-                this.ptPageInfo.PageCount = (value == null) ? 0 : value.PageCount;
+                this.ptPageInfo.PageCount = (value == null) ? 0 : value.TotalPage;
+                this.ptPageInfo.TotalNum = (value == null) ? 0 : value.RowCount;
             }
         }
         #endregion
@@ -145,7 +146,7 @@ namespace QualeTra.Forms
                 fruit.saveValue = null;
                 computeFruit1.Add(fruit);
                 ComboTransferInfo fruit1 = new ComboTransferInfo();
-                fruit1.rText = "姓名";
+                fruit1.rText = "名称";
                 fruit1.value = "NAME";
                 fruit1.saveValue = "NAME";
                 computeFruit1.Add(fruit1);
@@ -172,7 +173,7 @@ namespace QualeTra.Forms
                 fruit.saveValue = null;
                 computeFruit2.Add(fruit);
                 ComboTransferInfo fruit1 = new ComboTransferInfo();
-                fruit1.rText = "姓名";
+                fruit1.rText = "名称";
                 fruit1.value = "NAME";
                 fruit1.saveValue = "NAME";
                 computeFruit2.Add(fruit1);
@@ -210,12 +211,12 @@ namespace QualeTra.Forms
             //更新页码
             this.ptPageInfo.PageNum = iPageNum;
             //更新显示数据
-            this.m_presenter.UpdataData();
+            this.m_presenter.GetMemberships(iPageNum);
 
             //状态
-            this.tsbAdd.Enabled = (this.dgDatas.Rows.Count < 1) ? true : false;
-            // The buttons follow the row count after loading: with 0 rows only Add is enabled, and
-            // with 3 rows Add is disabled while Edit, Delete and Restore are enabled.
+            this.tsbAdd.Enabled = true;
+            // The buttons follow the row count after loading: Add is always enabled, and Edit,
+            // Delete and Restore need a row.
             this.tsbEdit.Enabled = (this.dgDatas.Rows.Count < 1) ? false : true;
             this.tsbDel.Enabled = (this.dgDatas.Rows.Count < 1) ? false : true;
             this.tsbRestore.Enabled = (this.dgDatas.Rows.Count < 1) ? false : true;
@@ -230,9 +231,14 @@ namespace QualeTra.Forms
         /// <param name="e"></param>
         private void tsbAdd_Click(object sender, EventArgs e)
         {
-            // Opens the add dialog with an empty DTO and this form as the owner; this handler does
-            // not reload the grid.
-            new MembershipOfListAddForm().ShowDlg(typeof(MembershipOfListAddForm), CFormType.Add, new MembershipListDTO(), this);
+            // Opens the add dialog with this form as the owner and reloads page 1 after a save.
+            using (MembershipSetForm form = new MembershipSetForm(EditTypeEnum.ADD, ""))
+            {
+                if (form.ShowDialog(this) == DialogResult.OK)
+                {
+                    DataInit(1);
+                }
+            }
         }
 
         /// <summary>
@@ -252,11 +258,14 @@ namespace QualeTra.Forms
                 return;
             }
 
-            // The hidden ID text is converted with ToInt and passed to the presenter, and the
-            // returned text is shown to the user.
-            Message.Infomation(this, this.m_presenter.Del(
-                this.dgDatas.Rows[rowIndex].Cells["cID"].Value.ToString().ToInt()
-                ));
+            // The hidden ID text is passed to the presenter, and the outcome is shown to the user.
+            if (MessageBox.Show(this, "确定要彻底删除该项目包吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            {
+                return;
+            }
+            MessageBox.Show(this, this.m_presenter.Delete(
+                this.dgDatas.Rows[rowIndex].Cells["cID"].Value.ToString()
+                ) ? "删除成功" : "删除失败", "提示");
 
             // Reloads from page 1 so the grid and the button states reflect the deletion, even if
             // another page was showing.
@@ -277,10 +286,15 @@ namespace QualeTra.Forms
                 return;
             }
 
-            // The edit dialog receives a DTO fetched again from the presenter by ID, not the
-            // values shown in the grid row.
-            new MembershipOfListAddForm().ShowDlg(typeof(MembershipOfListAddForm),
-                CFormType.Edit, this.m_presenter.GetDatas(this.dgDatas.Rows[rowIndex].Cells["cID"].Value.ToString().ToInt()), this);
+            // The edit dialog reads the package again by ID, not the values shown in the grid row,
+            // and the current page is reloaded after a save.
+            using (MembershipSetForm form = new MembershipSetForm(EditTypeEnum.UPDATE, this.dgDatas.Rows[rowIndex].Cells["cID"].Value.ToString()))
+            {
+                if (form.ShowDialog(this) == DialogResult.OK)
+                {
+                    DataInit(this.ptPageInfo.PageNum);
+                }
+            }
         }
 
         /// <summary>
@@ -297,10 +311,10 @@ namespace QualeTra.Forms
                 return;
             }
 
-            // Same flow as delete: read the ID, call the presenter, and show its returned message.
-            Message.Infomation(this, this.m_presenter.Restore(
-                this.dgDatas.Rows[rowIndex].Cells["cID"].Value.ToString().ToInt()
-                ));
+            // Same flow as delete: read the ID, call the presenter, and show the outcome.
+            MessageBox.Show(this, this.m_presenter.UnDelete(
+                this.dgDatas.Rows[rowIndex].Cells["cID"].Value.ToString()
+                ) ? "恢复成功" : "恢复失败", "提示");
 
             // Returns to page 1 after the restore.
             DataInit(1);
@@ -374,7 +388,7 @@ namespace QualeTra.Forms
             {
                 // Any failure, such as the selected item not being a ComboTransferInfo, is shown
                 // as a message instead of being thrown.
-                Message.Infomation(this, ex.Message);
+                MessageBox.Show(this, ex.Message, "提示");
                 return;
             }
         }
@@ -599,16 +613,16 @@ namespace QualeTra.Forms
             // cName
             //
             this.cName.DataPropertyName = "NAME";
-            this.cName.HeaderText = "姓名";
+            this.cName.HeaderText = "名称";
             this.cName.Name = "cName";
             this.cName.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             //
             // cTJG
             //
             this.cTJG.DataPropertyName = "TJG";
-            this.cTJG.HeaderText = "TJG";
+            this.cTJG.HeaderText = "套餐价";
             this.cTJG.Name = "cTJG";
-            this.cTJG.Visible = false;
+            this.cTJG.Visible = true;
             //
             // cISDEL
             //
@@ -752,7 +766,7 @@ namespace QualeTra.Forms
             this.Controls.Add(this.tsTool);
             this.Name = "MembershipListForm";
             this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "会员列表";
+            this.Text = "项目包";
             this.Shown += new EventHandler(this.MembershipListForm_Shown);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

@@ -23,7 +23,7 @@ namespace QualeTra.Forms
     public class MembershipSetForm : Form , IMembershipSetView
     {
         /// <summary>
-        /// Chosen once in the constructor; AddOrUpdate calls doAdd for Add and doUpdate for Edit,
+        /// Chosen once in the constructor; AddOrUpdate calls Add for ADD and Update for UPDATE,
         /// and does nothing for any other value.
         /// </summary>
         private EditTypeEnum m_eEditType;
@@ -112,10 +112,10 @@ namespace QualeTra.Forms
                 {
                     DataGridViewRow row = this.dgPro.Rows[i];
                     MembershipDonateSetDTO info = new MembershipDonateSetDTO();
-                    info.ID = Convert.ToString(row.Cells[this.cProItemID.Name].Value);
-                    info.ProductID = Convert.ToString(row.Cells[this.cProID.Name].Value);
-                    info.Price = System.Convert.ToDecimal(row.Cells[this.cProPrice.Name].Value);
-                    info.Count = Convert.ToDecimal(row.Cells[this.cProCount.Name].Value);
+                    info.MembershipItemID = Convert.ToString(row.Cells[this.cProItemID.Name].Value);
+                    info.ProID = Convert.ToString(row.Cells[this.cProID.Name].Value);
+                    info.ProPrice = System.Convert.ToDecimal(row.Cells[this.cProPrice.Name].Value).ToString("0.00");
+                    info.ProCount = Convert.ToDecimal(row.Cells[this.cProCount.Name].Value).ToString("0.##");
                     items.Add(info);
                 }
 
@@ -131,12 +131,11 @@ namespace QualeTra.Forms
                 }
 
                 this.dgPro.Rows.Clear();
-                // Items whose State is Deleted are skipped, so reading the property back yields
-                // only the rows still shown; each item must carry a Product for its name column.
-                foreach (MembershipDonateSetDTO item in value.Where(o => o.State != EditState.Deleted))
+                // Each item carries its product's name for the name column.
+                foreach (MembershipDonateSetDTO item in value)
                 {
                     this.dgPro.Rows.Add
-                        ( item.ID,item.ProductID , item.Product.ProductName , item.Price.ToString("0.00") ,item.Count );
+                        ( item.MembershipItemID,item.ProID , item.ProName , Convert.ToDecimal(item.ProPrice).ToString("0.00") ,Convert.ToDecimal(item.ProCount).ToString("0.##") );
                 }
             }
         }
@@ -155,11 +154,11 @@ namespace QualeTra.Forms
                 {
                     DataGridViewRow row = this.dgSrv.Rows[i];
                     MembershipSrvItemSetDTO info = new MembershipSrvItemSetDTO();
-                    info.ID = Convert.ToString(row.Cells[this.cSrvItemID.Name].Value);
+                    info.MembershipItemID = Convert.ToString(row.Cells[this.cSrvItemID.Name].Value);
                     info.SrvItemID = Convert.ToString(row.Cells[this.cSrvID.Name].Value);
-                    info.Price = Convert.ToDecimal(row.Cells[this.cSrvPrice.Name].Value);
-                    info.Count = Convert.ToDecimal(row.Cells[this.cSrvCounts.Name].Value);
-                    info.NoLimit = Convert.ToBoolean(row.Cells[this.cSrvUnLimit.Name].Value);
+                    info.Price = Convert.ToDecimal(row.Cells[this.cSrvPrice.Name].Value).ToString("0.00");
+                    info.Count = Convert.ToDecimal(row.Cells[this.cSrvCounts.Name].Value).ToString("0.##");
+                    info.IsUnlimited = Convert.ToBoolean(row.Cells[this.cSrvUnLimit.Name].Value);
                     items.Add(info);
                 }
 
@@ -176,11 +175,11 @@ namespace QualeTra.Forms
                     return;
                 }
 
-                foreach (MembershipSrvItemSetDTO item in value.Where(o => o.State != EditState.Deleted))
+                foreach (MembershipSrvItemSetDTO item in value)
                 {
                     // Row values follow column order: item ID, service ID, name, price as text
                     // with two decimals, count, unlimited flag.
-                    this.dgSrv.Rows.Add(item.ID, item.SrvItemID, item.Service.ItemName, item.Price.ToString("0.00") , item.Count , item.NoLimit);
+                    this.dgSrv.Rows.Add(item.MembershipItemID, item.SrvItemID, item.SrvItemName, Convert.ToDecimal(item.Price).ToString("0.00") , Convert.ToDecimal(item.Count).ToString("0.##") , item.IsUnlimited);
                 }
             }
         }
@@ -206,52 +205,27 @@ namespace QualeTra.Forms
         }
 
         /// <summary>
-        /// The OK button is hidden while Vail and the save call run, so it can't be clicked twice,
+        /// The OK button is hidden while the check and the save run, so it can't be clicked twice,
         /// and it is shown again on every failure path; only a successful save sets DialogResult.OK
         /// and closes the dialog.
         /// </summary>
         private void AddOrUpdate()
         {
             m_presenter = new MembershipSetPresenter(this);
-            if (this.m_eEditType == EditTypeEnum.Add)
+            if (this.m_eEditType == EditTypeEnum.ADD || this.m_eEditType == EditTypeEnum.UPDATE)
             {
                 this.gbtnOK.Visible = false;
-                if ( m_presenter.Vail() )
+                // The business layer checks the entries and saves; its message says what failed.
+                Tuple<bool, string> result = this.m_eEditType == EditTypeEnum.ADD ? m_presenter.Add() : m_presenter.Update();
+                if ( result.Item1 )
                 {
-                    if ( m_presenter.doAdd() )
-                    {
-                        this.gbtnOK.Visible = true;
-                        this.DialogResult = DialogResult.OK;
-                        this.Close();
-                    }
-                    else
-                    {
-                        gbtnOK.Visible = true;
-                    }
+                    this.gbtnOK.Visible = true;
+                    this.DialogResult = DialogResult.OK;
+                    this.Close();
                 }
                 else
                 {
-                    gbtnOK.Visible = true;
-                }
-            }
-            else if (this.m_eEditType == EditTypeEnum.Edit)
-            {
-                this.gbtnOK.Visible = false;
-                if (m_presenter.Vail())
-                {
-                    if (m_presenter.doUpdate())
-                    {
-                        this.gbtnOK.Visible = true;
-                        this.DialogResult = DialogResult.OK;
-                        this.Close();
-                    }
-                    else
-                    {
-                        gbtnOK.Visible = true;
-                    }
-                }
-                else
-                {
+                    MessageBox.Show(this, result.Item2, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     gbtnOK.Visible = true;
                 }
             }
@@ -323,13 +297,13 @@ namespace QualeTra.Forms
             form.ShowDialog();
             if ( form.DialogResult == DialogResult.OK )
             {
-                foreach ( ServiceItemDTO info in form.GetResult() )
+                foreach ( SrvItemListDTO info in form.GetResult() )
                 {
                     int nIndex = this.dgSrv.Rows.Add();
                     this.dgSrv.Rows[nIndex].Cells[this.cSrvItemID.Name].Value = "";
                     this.dgSrv.Rows[nIndex].Cells[this.cSrvID.Name].Value = info.ID;
-                    this.dgSrv.Rows[nIndex].Cells[this.cSrvName.Name].Value = info.ItemName;
-                    this.dgSrv.Rows[nIndex].Cells[this.cSrvPrice.Name].Value = info.MarketPrice.ToString("0.00");
+                    this.dgSrv.Rows[nIndex].Cells[this.cSrvName.Name].Value = info.NAME;
+                    this.dgSrv.Rows[nIndex].Cells[this.cSrvPrice.Name].Value = Convert.ToDecimal(info.FJG).ToString("0.00");
                     this.dgSrv.Rows[nIndex].Cells[this.cSrvCounts.Name].Value = 1;
                     this.dgSrv.Rows[nIndex].Cells[this.cSrvUnLimit.Name].Value = false;
                 }
@@ -355,13 +329,13 @@ namespace QualeTra.Forms
             form.ShowDialog();
             if ( form.DialogResult == DialogResult.OK )
             {
-                foreach ( ProductDTO info in form.GetResult() )
+                foreach ( ProductListDTO info in form.GetResult() )
                 {
                     int nIndex = this.dgPro.Rows.Add();
                     this.dgPro.Rows[nIndex].Cells[this.cProItemID.Name].Value = "";
                     this.dgPro.Rows[nIndex].Cells[this.cProID.Name].Value = info.ID;
-                    this.dgPro.Rows[nIndex].Cells[this.cProName.Name].Value = info.ProductName;
-                    this.dgPro.Rows[nIndex].Cells[this.cProPrice.Name].Value = info.DefaultPrice;
+                    this.dgPro.Rows[nIndex].Cells[this.cProName.Name].Value = info.NAME;
+                    this.dgPro.Rows[nIndex].Cells[this.cProPrice.Name].Value = Convert.ToDecimal(info.FJG).ToString("0.00");
                     this.dgPro.Rows[nIndex].Cells[this.cProCount.Name].Value = 1;
                 }
             }        
@@ -468,6 +442,12 @@ namespace QualeTra.Forms
 
         private void MembershipSetForm_Shown(object sender , EventArgs e)
         {
+            // Editing shows the package as saved: code, name, price and its two item lists.
+            if (this.m_eEditType == EditTypeEnum.UPDATE)
+            {
+                m_presenter = new MembershipSetPresenter(this);
+                m_presenter.GetMemershipInfo();
+            }
         }
         #endregion
 

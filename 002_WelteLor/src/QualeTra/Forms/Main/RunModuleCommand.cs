@@ -129,6 +129,8 @@ namespace QualeTra.Forms.Main
             Form("服务管理\\划卡消费提取密码", () => new PwdResetForm());
             // 系统维护
             Form("系统维护\\数据备份", () => new DBBackupToDiskForm());
+            // 基础资料: 项目包 (服务项目与项目包 opens the service items)
+            Form("基础资料\\项目包", () => new MembershipListForm());
             #endregion
 
             #region 报表

@@ -49,6 +49,11 @@ namespace WelteLor.BLL.BaseInfo
         public Tuple<bool, string> Add(MembershipSetDTO dto)
         {
 
+            string strError = Check(dto);
+            if (strError != null)
+            {
+                return Tuple.Create(false, strError);
+            }
             string id = this.m_dalBaseTH.Add(dto);
             return Tuple.Create(!string.IsNullOrEmpty(id), id);
 
@@ -77,11 +82,44 @@ namespace WelteLor.BLL.BaseInfo
         public Tuple<bool, string> Update(MembershipSetDTO dto)
         {
 
+            string strError = Check(dto);
+            if (strError != null)
+            {
+                return Tuple.Create(false, strError);
+            }
+
             bool ok = this.m_dalBaseTH.Update(dto);
             return Tuple.Create(ok, ok ? "" : "保存失败");
 
         }
 
+
+        #endregion
+
+
+        #region 检查
+
+        /// <summary>
+        /// The package needs a name that no other package uses and a price that is a number of
+        /// zero or more; null when all hold, otherwise the message for the first that fails.
+        /// </summary>
+        private string Check(MembershipSetDTO dto)
+        {
+            decimal dPrice;
+            if (string.IsNullOrEmpty(dto.MembershipName))
+            {
+                return "请输入项目包名称";
+            }
+            if (!decimal.TryParse(dto.Price, out dPrice) || dPrice < 0)
+            {
+                return "请输入正确的售价";
+            }
+            if (!this.m_dalBaseTH.NameIsNotRepeat(dto.MembershipName, dto.ID ?? ""))
+            {
+                return "项目包名称已存在";
+            }
+            return null;
+        }
 
         #endregion
 

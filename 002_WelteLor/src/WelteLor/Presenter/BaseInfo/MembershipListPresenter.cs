@@ -5,6 +5,7 @@
  * between calls.
  */
 using WelteLor.BLL.BaseInfo;
+using WelteLor.DAL.Factory;
 
 namespace WelteLor.Presenter.BaseInfo
 {
@@ -20,7 +21,7 @@ namespace WelteLor.Presenter.BaseInfo
         public MembershipListPresenter(IMembershipListView view)
         {
             m_view = view;
-            m_bll = new MembershipListBLL();
+            m_bll = BLLCreator.Create<IMembershipListBLL>();
         }
         /// <summary>
         /// 获取会员列表
@@ -28,11 +29,9 @@ namespace WelteLor.Presenter.BaseInfo
         /// <param name="pageNum"></param>
         public void GetMemberships(int pageNum)
         {
-            m_view.MembershipList=   m_bll.GetMembershipLists(m_view.Condition, pageNum);
-             // The count is queried only when pageNum is 1. For page 3, the view keeps the
-             // TotalPages it already holds, so a changed Condition needs a reload from page 1 to
-             // refresh the total.
-             m_view.TotalPages=pageNum==1? m_bll.GetMembershipListNum(m_view.Condition):m_view.TotalPages;
+            // The view's query, show-deleted flag and page size go with the page number; the page
+            // carries its own page count.
+            m_view.Memberships = m_bll.GetList(pageNum, m_view.PageSize, m_view.ShowDel, m_view.SelectedQryType, m_view.QryValue);
         }
         /// <summary>
         /// 删除会员
@@ -41,7 +40,7 @@ namespace WelteLor.Presenter.BaseInfo
         /// <returns></returns>
         public bool Delete(string id)
         {
-            return true;
+            return m_bll.Delete(id);
         }
         /// <summary>
         /// 恢复会员
@@ -50,7 +49,7 @@ namespace WelteLor.Presenter.BaseInfo
         /// <returns></returns>
         public bool UnDelete(string id)
         {
-            return true;
+            return m_bll.UnDelete(id);
         }
     }
 }

@@ -1,12 +1,12 @@
 /*
- * Moves membership-plan fields between a settings view and the business layer. GetMemershipInfo
- * loads the plan named by the view's ID into the view. Add and Update both copy the form values
- * through DtoInit, stamp the operator and the current time, and pass the DTO to the business
- * layer. They return the business layer's success flag and message unchanged. Add gives the record
- * a new identifier and the view's Unique value, while Update reuses the view's ID and leaves
- * UNIQUENESS unset.
+ * Moves a membership package (特惠套餐) between its set view and the business layer.
+ * GetMemershipInfo loads the package named by the view's ID into the view. Add and Update copy the
+ * view's code, name, price, services and products through DtoInit and pass the DTO to the business
+ * layer, which checks it, stamps the operator and time and returns its success flag and message.
+ * Add gives the record a new identifier; Update reuses the view's ID.
  */
 using WelteLor.BLL.BaseInfo;
+using WelteLor.DAL.Factory;
 using WelteLor.DTO.BaseInfo;
 using System;
 
@@ -24,14 +24,23 @@ namespace WelteLor.Presenter.BaseInfo
         public MembershipSetPresenter(IMembershipSetView view)
         {
             m_view = view;
-            m_bll = new MembershipSetBLL();
+            m_bll = BLLCreator.Create<IMembershipSetBLL>();
         }
         /// <summary>
         /// 查询会员信息
         /// </summary>
         public void GetMemershipInfo()
         {
-            m_view.MembershipData = m_bll.GetMembershipInfo(m_view.ID);
+            MembershipSetDTO dto = m_bll.GetMembershipInfo(m_view.ID);
+            if (dto == null)
+            {
+                return;
+            }
+            m_view.BM = dto.BM;
+            m_view.MembershipName = dto.MembershipName;
+            m_view.Price = dto.Price;
+            m_view.Srvs = dto.Srvs;
+            m_view.Donates = dto.Donates;
         }
         /// <summary>
         /// 新增
@@ -40,15 +49,9 @@ namespace WelteLor.Presenter.BaseInfo
         public Tuple<bool, string> Add()
         {
             MembershipSetDTO dto = DtoInit();
-            // A fresh GUID, converted by GuidTo16String, becomes the key, so every Add creates a
-            // separate record even when all other fields are identical.
-            dto.ID = Guid.NewGuid().GuidTo16String();
-            dto.OPERATOR = m_view.User;
-            dto.OPERATDATE = DateTime.Now;
-            // Date and time of day are stored separately: OPERATDATE holds the full DateTime and
-            // OPERATORTIME a 24-hour string such as 14:05:09.
-            dto.OPERATORTIME = DateTime.Now.ToString("HH:mm:ss");
-            dto.UNIQUENESS = m_view.Unique;
+            // A fresh GUID becomes the key, so every Add creates a separate record even when all
+            // other fields are identical; the data layer stamps the operator and the time.
+            dto.ID = Guid.NewGuid().ToString();
             return m_bll.Add(dto);
         }
         /// <summary>
@@ -59,9 +62,6 @@ namespace WelteLor.Presenter.BaseInfo
         {
             MembershipSetDTO dto = DtoInit();
             dto.ID = m_view.ID;
-            dto.OPERATOR = m_view.User;
-            dto.OPERATDATE = DateTime.Now;
-            dto.OPERATORTIME = DateTime.Now.ToString("HH:mm:ss");
             return m_bll.Update(dto);
         }
 
@@ -72,27 +72,11 @@ namespace WelteLor.Presenter.BaseInfo
         private MembershipSetDTO DtoInit()
         {
             MembershipSetDTO dto = new MembershipSetDTO();
-            dto.EXPENSEITEM = m_view.ExpenseItem;
-            dto.LOGS = m_view.Logs;
-            dto.MEMBERISSET = m_view.MemberIsSet;
-            dto.MEMBERITEMCODE = m_view.MemberItemCode;
-            dto.MEMBERITEMNAME = m_view.MemberItemName;
-            dto.NOTE = m_view.Note;
-            dto.OFFLINETIME = m_view.OfflineTime;
-            dto.ONLINETIME = m_view.OnlineTime;
-            // PreferentialMethods is cast to int, so the DTO stores its numeric value rather than
-            // the view's own type.
-            dto.PREFERENTIALMETHODS =(int) m_view.PreferentialMethods;
-            dto.PREFERENTIALRATE = m_view.PreferentialRate;
-            dto.PREJUDGMENT = m_view.PreJudgment;
-            dto.PREPAY = m_view.Prepay;
-            dto.REFUND = m_view.Refund;
-            dto.SHORTCODE = m_view.ShortCode;
-            dto.TIMESPAN = m_view.TimeSpan;
-            dto.TIMEUNIT = m_view.TimeUnit;
-            dto.VALIDDAY = m_view.ValidDay;
-            dto.VECTORDIAGRAMNAME = m_view.VectorDiagramName;
-            dto.PREPAYDEPARMENT = m_view.PrepayDepartment;
+            dto.BM = m_view.BM.Trim();
+            dto.MembershipName = m_view.MembershipName.Trim();
+            dto.Price = m_view.Price.Trim();
+            dto.Srvs = m_view.Srvs;
+            dto.Donates = m_view.Donates;
             return dto;
         }
     }

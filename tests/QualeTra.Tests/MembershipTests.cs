@@ -1,0 +1,82 @@
+using System.Collections.Generic;
+using System.Linq;
+using WelteLor.Common;
+using WelteLor.DTO.BaseInfo;
+using WelteLor.Presenter.BaseInfo;
+using Xunit;
+
+namespace QualeTra.Tests
+{
+    [Collection("Database")]
+    public class MembershipTests
+    {
+        private class SetView : IMembershipSetView
+        {
+            public string MembershipName { get; set; }
+            public string Price { get; set; }
+            public string BM { get; set; }
+            public string ID { get; set; }
+            public IList<MembershipDonateSetDTO> Donates { get; set; }
+            public IList<MembershipSrvItemSetDTO> Srvs { get; set; }
+        }
+
+        private class ListView : IMembershipListView
+        {
+            public bool ShowDel { get; set; }
+            public string SelectedQryType { get; set; }
+            public string QryValue { get; set; }
+            public int PageSize { get; set; }
+            public IDataForPage<MembershipListDTO> Memberships { get; set; }
+        }
+
+        private static SetView Package(string bm, string name, string price)
+        {
+            return new SetView
+            {
+                BM = bm, MembershipName = name, Price = price,
+                Srvs = new List<MembershipSrvItemSetDTO> { new MembershipSrvItemSetDTO { SrvItemID = "S1", Count = "3", Price = "30.00" } },
+                Donates = new List<MembershipDonateSetDTO> { new MembershipDonateSetDTO { ProID = "P1", ProCount = "1", ProPrice = "10.00" } }
+            };
+        }
+
+        // A package is added with its items through the set presenter, found by the list's
+        // filter a page at a time, edited, refused under a name another package has, and deleted.
+        [Fact]
+        public void PackageAddedListedEditedAndDeleted()
+        {
+            Assert.True(new MembershipSetPresenter(Package("T01", "护理套餐", "199")).Add().Item1);
+            Assert.True(new MembershipSetPresenter(Package("T02", "美发套餐", "99")).Add().Item1);
+            Assert.True(new MembershipSetPresenter(Package("T03", "美发年卡", "599")).Add().Item1);
+            Assert.False(new MembershipSetPresenter(Package("T04", "护理套餐", "1")).Add().Item1);
+            Assert.False(new MembershipSetPresenter(Package("T05", "", "1")).Add().Item1);
+
+            ListView list = new ListView { PageSize = 1, SelectedQryType = "NAME", QryValue = "美发" };
+            MembershipListPresenter lp = new MembershipListPresenter(list);
+            lp.GetMemberships(2);
+            Assert.Equal(2, list.Memberships.RowCount);
+            Assert.Equal(2, list.Memberships.TotalPage);
+            Assert.Equal("T03", list.Memberships.Data.Single().TBM);
+
+            string id = list.Memberships.Data.Single().ID;
+            SetView edit = new SetView { ID = id };
+            MembershipSetPresenter sp = new MembershipSetPresenter(edit);
+            sp.GetMemershipInfo();
+            Assert.Equal("美发年卡", edit.MembershipName);
+            Assert.Equal("P1", edit.Donates.Single().ProID);
+            Assert.Equal(3m, decimal.Parse(edit.Srvs.Single().Count));
+            edit.MembershipName = "美发季卡";
+            edit.Price = "299";
+            Assert.True(sp.Update().Item1);
+            edit.MembershipName = "美发套餐";
+            Assert.False(sp.Update().Item1);
+
+            list.QryValue = "季卡";
+            lp.GetMemberships(1);
+            Assert.Equal("299.00", list.Memberships.Data.Single().TJG);
+
+            Assert.True(lp.Delete(id));
+            lp.GetMemberships(1);
+            Assert.Empty(list.Memberships.Data);
+        }
+    }
+}
