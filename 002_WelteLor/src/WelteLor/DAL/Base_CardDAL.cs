@@ -76,6 +76,7 @@ namespace WelteLor.DAL
 
             // qryType chooses the filter: "查询代码" matches on CardID, "查询名称" matches on Name, and
             // any other value, null included, falls to default and returns every card.
+            bool bHasWhere = qryType == "查询代码" || qryType == "查询名称";
             switch (qryType)
             {
                 case "查询代码":
@@ -114,6 +115,12 @@ namespace WelteLor.DAL
                     break;
             }
 
+
+            // Logically deleted card types are left out unless they are asked for.
+            if (!showDel)
+            {
+                selectSql.Append(bHasWhere ? " AND a.DeleteTag=0" : " WHERE a.DeleteTag=0");
+            }
 
             // Pages are cut in ascending a.CreateDate order, so page 1 holds the earliest-created
             // matches and later pages move toward newer cards.
@@ -197,7 +204,7 @@ INSERT INTO [dbo].[Base_Card]
            ,[CardTypeID]
            ,[CardType]
            ,[Name]
-           ,[CardIssueBank]--发卡银行
+           ,[CardIssueBank]-- 发卡银行
            ,[CardOutDate]
            ,[CardFinalDate]
            ,[CardCost]
@@ -270,9 +277,9 @@ INSERT INTO [dbo].[Base_Card]
             }
             if (dto.GPSOutDate != null && dto.GPSOutDate.Trim() != "")
             {
-                // GPSOutDate also brings a second column; the VALUES pass gives it a fixed date
-                // literal.
-                sql.Append(",[GPSOutDate],gpsoutdate");
+                // [GPSOutDate] and gpsoutdate are one column in a case-insensitive database, so it
+                // is named once.
+                sql.Append(",[GPSOutDate]");
             }
             if (dto.OwnerLinkMan != null && dto.OwnerLinkMan.Trim() != "")
             {
@@ -385,7 +392,7 @@ INSERT INTO [dbo].[Base_Card]
             }
             if (dto.GPSOutDate != null && dto.GPSOutDate.Trim() != "")
             {
-                sql.Append(",@GPSOutDate,'1980-01-01'");
+                sql.Append(",@GPSOutDate");
             }
             if (dto.OwnerLinkMan != null && dto.OwnerLinkMan.Trim() != "")
             {
@@ -453,6 +460,8 @@ INSERT INTO [dbo].[Base_Card]
             "@OwnerBankCardCode", dto.OwnerBankCardCode,
             "@OwnerCode", dto.OwnerCode
             );
+            // The card type's own settings go into the same row.
+            SaveTypeSettings(guid, dto, trans);
             // The returned GUID is the key Update and GetCardInfo use to find this card.
             return guid;
         }
@@ -564,7 +573,7 @@ WHERE CardID=@CardID
 ");
             // As in Add, all parameters are passed regardless of which optional fields made it
             // into SET, and the bool from ExecuteSql is returned unchanged.
-            return trans.ExecuteSql(
+            bool bResult = trans.ExecuteSql(
             sql.ToString(),
             "@CardTypeID", dto.CardTypeID,
             "@CardType",dto.CardType,
@@ -601,6 +610,8 @@ WHERE CardID=@CardID
             "@OwnerBankCardCode",dto.OwnerBankCardCode,
             "@OwnerCode", dto.OwnerCode
             );
+            SaveTypeSettings(dto.CardID, dto, trans);
+            return bResult;
         }
         /// <summary>
         /// Loads one card by CardID into a CardTypeSetDTO, or returns null when no row matches.
@@ -613,11 +624,11 @@ WHERE CardID=@CardID
             // sblockcode as YBLocker and gpsoutdate as yGPSOutDate. The row handed to
             // CardTypeSetDTO.Creator carries those names instead.
             sql.Append(@"
-SELECT [CardID]--卡ID
-      ,[TruckCompany]--运输公司
-      ,[CardTypeID]--卡类型
-      ,[CardType]--卡类型
-      ,[Name] --卡名称
+SELECT [CardID]-- 卡ID
+      ,[TruckCompany]-- 运输公司
+      ,[CardTypeID]-- 卡类型
+      ,[CardType]-- 卡类型
+      ,[Name] -- 卡名称
       ,[CardIssueBank]
       ,[CardOutDate]
       ,[CardFinalDate]
@@ -665,13 +676,64 @@ SELECT [CardID]--卡ID
             // built from the first row of the second result.
             if (DB.Select(sql.ToString(), "@CardID", id).Rows.Count > 0)
             {
-                return CardTypeSetDTO.Creator(DB.Select(sql.ToString(), "@CardID", id).Rows[0]);
+                CardTypeSetDTO dto = CardTypeSetDTO.Creator(DB.Select(sql.ToString(), "@CardID", id).Rows[0]);
+                ReadTypeSettings(dto);
+                return dto;
             }
             else
             {
                 return null;
             }
         }
+        /// <summary>
+        /// 会员卡类型的设置列(同一行): LB 卡类别, NOFKNF/KLB 有效期及单位, MZ 售价, KF 卡费,
+        /// FWZK/CPZK 服务/产品折扣, VM 最低充值, FWJF/CPJF 服务/产品积分倍率, ZSJF 注册积分,
+        /// CKJF 充值积分倍率, SJBZ 逐月加减
+        /// </summary>
+        private void SaveTypeSettings(string id, CardTypeSetDTO dto, IDbTransaction trans)
+        {
+            trans.ExecuteSql(@"UPDATE Base_Card SET LB=@LB, NOFKNF=@NOFKNF, KLB=@KLB, MZ=@MZ, KF=@KF, FWZK=@FWZK, CPZK=@CPZK,
+    VM=@VM, FWJF=@FWJF, CPJF=@CPJF, ZSJF=@ZSJF, CKJF=@CKJF, SJBZ=@SJBZ, ModifyDate=@ModifyDate, Operator=@Operator WHERE CardID=@CardID",
+                "@LB", dto.CardLB, "@NOFKNF", Num(dto.LimitTime), "@KLB", dto.LimitType, "@MZ", Num(dto.Price), "@KF", Num(dto.CardCost),
+                "@FWZK", Num(dto.SrvDiscount), "@CPZK", Num(dto.ProDiscount), "@VM", Num(dto.MinMoney), "@FWJF", Num(dto.SrvPointRate),
+                "@CPJF", Num(dto.ProPointRate), "@ZSJF", Num(dto.RegisterPoint), "@CKJF", Num(dto.AddMoneyPointRate),
+                "@SJBZ", Num(dto.UpdateValue), "@ModifyDate", ModifyDate, "@Operator", Operator, "@CardID", id);
+        }
+
+        private void ReadTypeSettings(CardTypeSetDTO dto)
+        {
+            DataTable dt = DB.Select(@"SELECT CardID, LB, NOFKNF, KLB, MZ, KF, FWZK, CPZK, VM, FWJF, CPJF, ZSJF, CKJF, SJBZ
+    FROM Base_Card WHERE CardID=@CardID", "@CardID", dto.CardID);
+            if (dt.Rows.Count == 0)
+            {
+                return;
+            }
+            DataRow row = dt.Rows[0];
+            Func<string, string> text = col => row[col] == DBNull.Value ? "" : Convert.ToString(row[col]);
+            dto.ID = dto.CardID;
+            dto.CardLB = text("LB");
+            dto.LimitTime = text("NOFKNF");
+            dto.LimitType = text("KLB");
+            dto.Price = text("MZ");
+            dto.CardCost = text("KF");
+            dto.SrvDiscount = text("FWZK");
+            dto.ProDiscount = text("CPZK");
+            dto.MinMoney = text("VM");
+            dto.SrvPointRate = text("FWJF");
+            dto.ProPointRate = text("CPJF");
+            dto.RegisterPoint = text("ZSJF");
+            dto.AddMoneyPointRate = text("CKJF");
+            dto.UpdateValue = text("SJBZ");
+        }
+
+        /// <summary>
+        /// 数值列的参数：空串为 null
+        /// </summary>
+        private static object Num(string value)
+        {
+            return string.IsNullOrWhiteSpace(value) ? null : (object)decimal.Parse(value.Trim());
+        }
+
         /// <summary>
         /// 获取所有的卡信息
         /// </summary>

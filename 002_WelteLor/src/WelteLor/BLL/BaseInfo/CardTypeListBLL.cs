@@ -1,8 +1,8 @@
 /*
  * Backs the card-type list: lookups for card categories and query types, a paged search that can
  * include deleted rows, an Excel export, and delete and undo-delete by id. The methods share no
- * state, so they can be called in any order. Every lookup and query returns null, and both delete
- * methods return true for any id.
+ * state, so they can be called in any order. Delete marks the card type deleted (DeleteTag) and
+ * drops its staff commission settings; UnDelete clears the mark.
  */
 using System;
 using System.Collections.Generic;
@@ -24,6 +24,8 @@ namespace WelteLor.BLL.BaseInfo
         public CardTypeListBLL(IBase_CardDAL dalBaseCard,
                                IYg_Tc_SetDAL dalYgTcSet)
         {
+            this.m_dalBaseCard = dalBaseCard;
+            this.m_dalYgTcSet = dalYgTcSet;
         }
         public CardTypeListBLL()
         {
@@ -33,36 +35,44 @@ namespace WelteLor.BLL.BaseInfo
         /// </summary>
         public IList<ILookupDTO> GetCardLBs()
         {
-            return null;
+            return this.m_dalBaseCard.GetCardLBs();
         }
         /// <summary>
         /// 获取查询类型
         /// </summary>
         public IList<ILookupDTO> GetQryTypes()
         {
-            return null;
+            List<ILookupDTO> types = new List<ILookupDTO>();
+            foreach (DataRow row in CommBLL.GetQryTypes("CardInfo").Tables[0].Rows)
+            {
+                types.Add(new LookupDTO(Convert.ToString(row["ID"]), Convert.ToString(row["Name"])));
+            }
+            return types;
         }
         /// <summary>
         /// 获取卡类型列表
         /// </summary>
         public IDataForPage<CardTypeListDTO> GetCards(string qryType, string qryValue, int pageNum, int pageSize, bool showDel)
         {
-            // Callers get null rather than an empty page, whatever the query and paging arguments
-            // are.
-            return null;
+            return this.m_dalBaseCard.GetCards(qryType, qryValue, pageNum, pageSize, showDel);
         }
         /// <summary>
         /// 获取卡类型列表Excel列表
         /// </summary>
         public Tuple<int, DataTable> GetCardsForExcel(string qryType, string qryValue, int pageSize)
         {
-            return null;
+            return this.m_dalBaseCard.GetCardsForExcel(qryType, qryValue, pageSize);
         }
         /// <summary>
         /// 删除卡类型
         /// </summary>
         public bool Delete(string id)
         {
+            if (!this.m_dalBaseCard.IsDel(id, true))
+            {
+                return false;
+            }
+            this.m_dalYgTcSet.DeleteForCardType(id);
             return true;
         }
         /// <summary>
@@ -70,7 +80,7 @@ namespace WelteLor.BLL.BaseInfo
         /// </summary>
         public bool UnDelete(string id)
         {
-            return true;
+            return this.m_dalBaseCard.IsDel(id, false);
         }
     }
 }
