@@ -111,10 +111,15 @@ namespace QualeTra.Forms
         public CardTypeListForm()
         {
             this.InitializeComponent();
+            this.presenter = new WelteLor.Presenter.BaseInfo.CardTypeListPresenter(this);
         }
 
         private void CardTypeListForm_Shown(object sender, EventArgs e)
         {
+            // Lookups first, so the query type is chosen when the first page loads.
+            this.presenter.GetCardLBs();
+            this.presenter.GetQryTypes();
+            this.DataInit(1);
         }
 
         private void cmbQryType_SelectedIndexChanged(object sender, EventArgs e)
@@ -183,10 +188,10 @@ namespace QualeTra.Forms
             {
                 this.dgDatas.Tag = null;
             }
-            var iRecorders = 0;
-            // The presenter returns the page and writes the total record count to iRecorders,
-            // which the pager needs to compute its page count.
-            this.Cards = this.presenter.GetCards(upid, id, name, this.ShowDel, out iRecorders, iPageNum, this.PageSize, bIsExcelExport);
+            // The presenter reads the query type, text and show-deleted box from this view, binds
+            // the page through Cards and returns it; its row count sets the pager.
+            var page = this.presenter.GetCards(iPageNum);
+            var iRecorders = page == null ? 0 : page.RowCount;
             this.ptPageInfo.Initialize(iRecorders, this.PageSize, iPageNum);
             // If binding left no current row, the earlier position is reselected and clamped to
             // the last row. For example, if row 7 was selected and the new page has 5 rows, row 4
@@ -230,10 +235,16 @@ namespace QualeTra.Forms
 
         private void gbtnQry_Click(object sender, EventArgs e)
         {
+            this.DataInit(1);
         }
 
+        /// <summary>
+        /// Clears the query text and shows every card type again.
+        /// </summary>
         private void gbtnQryExit_Click(object sender, EventArgs e)
         {
+            this.tbValue.Text = "";
+            this.DataInit(1);
         }
 
         /// <summary>
@@ -248,7 +259,6 @@ namespace QualeTra.Forms
             DataGridViewCellStyle style2 = new DataGridViewCellStyle();
             DataGridViewCellStyle style3 = new DataGridViewCellStyle();
             DataGridViewCellStyle style4 = new DataGridViewCellStyle();
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(CardTypeListForm));
             this.cName = new DataGridViewTextBoxColumn();
             this.cNOFKNF = new DataGridViewTextBoxColumn();
             this.cLB = new DataGridViewTextBoxColumn();
@@ -305,76 +315,87 @@ namespace QualeTra.Forms
             this.tsTool.SuspendLayout();
             this.gbQryInfo.SuspendLayout();
             base.SuspendLayout();
+            this.cName.DataPropertyName = "NAME";
             this.cName.HeaderText = "卡名称";
             this.cName.Name = "cName";
             this.cName.ReadOnly = true;
             this.cName.Width = 150;
-            this.cNOFKNF.DataPropertyName = "cKNFDesc";
-            this.cNOFKNF.HeaderText = "卡女士分";
+            this.cNOFKNF.DataPropertyName = "NOFKNF";
+            this.cNOFKNF.HeaderText = "有效期";
             this.cNOFKNF.Name = "cNOFKNF";
             this.cNOFKNF.ReadOnly = true;
-            this.cLB.DataPropertyName = "cLBDesc";
+            this.cLB.DataPropertyName = "LB";
             this.cLB.HeaderText = "卡类别";
             this.cLB.Name = "cLB";
             this.cLB.Width = 80;
-            this.cKLB.DataPropertyName = "cKLBDesc";
+            this.cKLB.DataPropertyName = "KLB";
             this.cKLB.FillWeight = 88.2883f;
-            this.cKLB.HeaderText = "卡种类";
+            this.cKLB.HeaderText = "期限单位";
             this.cKLB.Name = "cKLB";
             this.cKLB.Width = 80;
             this.cVM.DefaultCellStyle = style;
             this.cVM.FillWeight = 88.2883f;
-            this.cVM.HeaderText = "金额/次数";
+            this.cVM.DataPropertyName = "VM";
+            this.cVM.HeaderText = "最低充值";
             this.cVM.Name = "cVM";
             this.cVM.Width = 80;
-            this.cVMTYPE.DataPropertyName = "cVMTYPEDesc";
+            this.cVMTYPE.DataPropertyName = "VMTYPE";
+            this.cVMTYPE.Visible = false;
             this.cVMTYPE.FillWeight = 88.2883f;
             this.cVMTYPE.HeaderText = "充值类型";
             this.cVMTYPE.Name = "cVMTYPE";
             this.cVMTYPE.Width = 80;
-            this.cMZ.DataPropertyName = "cMZDesc";
+            this.cMZ.DataPropertyName = "MZ";
             this.cMZ.FillWeight = 88.2883f;
-            this.cMZ.HeaderText = "面值";
+            this.cMZ.HeaderText = "售价";
             this.cMZ.Name = "cMZ";
             this.cMZ.Width = 80;
             this.cKNF.DefaultCellStyle = style2;
             this.cKNF.FillWeight = 88.2883f;
-            this.cKNF.HeaderText = "卡女士分";
+            this.cKNF.DataPropertyName = "KF";
+            this.cKNF.HeaderText = "卡费";
             this.cKNF.Name = "cKNF";
             this.cKNF.Width = 80;
             this.cFWZK.DefaultCellStyle = style3;
             this.cFWZK.DividerWidth = 16;
             this.cFWZK.FillWeight = 88.2883f;
+            this.cFWZK.DataPropertyName = "FWZK";
             this.cFWZK.HeaderText = "服务折扣";
             this.cFWZK.Name = "cFWZK";
             this.cFWZK.Width = 80;
             this.cCPZK.DefaultCellStyle = style4;
             this.cCPZK.FillWeight = 88.2883f;
+            this.cCPZK.DataPropertyName = "CPZK";
             this.cCPZK.HeaderText = "产品折扣";
             this.cCPZK.Name = "cCPZK";
             this.cCPZK.Width = 80;
             this.cZSJF.FillWeight = 88.2883f;
-            this.cZSJF.HeaderText = "赠送积分";
+            this.cZSJF.DataPropertyName = "ZSJF";
+            this.cZSJF.HeaderText = "注册积分";
             this.cZSJF.Name = "cZSJF";
             this.cZSJF.Width = 80;
             this.cCKJF.FillWeight = 88.2883f;
-            this.cCKJF.HeaderText = "余额积分";
+            this.cCKJF.DataPropertyName = "CKJF";
+            this.cCKJF.HeaderText = "充值积分倍率";
             this.cCKJF.Name = "cCKJF";
             this.cCKJF.Width = 80;
             this.cFWJF.FillWeight = 88.2883f;
-            this.cFWJF.HeaderText = "服务积分";
+            this.cFWJF.DataPropertyName = "FWJF";
+            this.cFWJF.HeaderText = "服务积分倍率";
             this.cFWJF.Name = "cFWJF";
             this.cFWJF.Width = 80;
             this.cCPJF.FillWeight = 88.2883f;
-            this.cCPJF.HeaderText = "产品积分";
+            this.cCPJF.DataPropertyName = "CPJF";
+            this.cCPJF.HeaderText = "产品积分倍率";
             this.cCPJF.Name = "cCPJF";
             this.cCPJF.Width = 80;
             this.cSJBZ.FillWeight = 88.2883f;
-            this.cSJBZ.HeaderText = "售价倍折";
+            this.cSJBZ.DataPropertyName = "SJBZ";
+            this.cSJBZ.HeaderText = "逐月加减";
             this.cSJBZ.Name = "cSJBZ";
             this.cSJBZ.Width = 80;
-            this.cISDEL.DataPropertyName = "cISDEL";
-            this.cISDEL.HeaderText = "查看已删除";
+            this.cISDEL.DataPropertyName = "ISDEL";
+            this.cISDEL.HeaderText = "已删除";
             this.cISDEL.Name = "cISDEL";
             this.cISDEL.Visible = false;
             this.cRowNumber.HeaderText = "序号";
@@ -386,7 +407,7 @@ namespace QualeTra.Forms
             this.panel1.Controls.Add(this.label1);
             this.panel1.Controls.Add(this.cbShowDel);
             this.panel1.Dock = DockStyle.Top;
-            this.panel1.Location = new Point(0, 0x20);
+            this.panel1.Location = new Point(0, 0x29);
             this.panel1.Name = "panel1";
             this.panel1.Size = new Size(0x3d4, 0x26);
             this.panel1.TabIndex = 2;
@@ -401,7 +422,7 @@ namespace QualeTra.Forms
             this.label2.Size = new Size(0x44, 12);
             this.label2.TabIndex = 6;
             this.label2.Tag = "cID";
-            this.label2.Text = "卡种类ID";
+            this.label2.Text = "查询内容";
             this.cmbType.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbType.FormattingEnabled = true;
             this.cmbType.Location = new Point(0x35, 6);
@@ -424,9 +445,9 @@ namespace QualeTra.Forms
             this.panel2.Controls.Add(this.dgDatas);
             this.panel2.Controls.Add(this.tsTool);
             this.panel2.Dock = DockStyle.Fill;
-            this.panel2.Location = new Point(0, 0x46);
+            this.panel2.Location = new Point(0, 0x4f);
             this.panel2.Name = "panel2";
-            this.panel2.Size = new Size(0x3d4, 0x2a3);
+            this.panel2.Size = new Size(0x3d4, 480);
             this.panel2.TabIndex = 6;
             this.dgDatas.AllowUserToAddRows = false;
             this.dgDatas.AllowUserToDeleteRows = false;
@@ -466,12 +487,12 @@ namespace QualeTra.Forms
             this.dgDatas.RowHeadMouseForeClor = Color.White;
             this.dgDatas.SelectedrowsColor = Color.FromArgb(0xc5, 0xff, 0xc5);
             this.dgDatas.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dgDatas.Size = new Size(0x3d4, 640);
+            this.dgDatas.Size = new Size(0x3d4, 450);
             this.dgDatas.TabIndex = 1;
             this.dgDatas.VMIndex = 4;
             this.dgDatas.CellDoubleClick += new DataGridViewCellEventHandler(this.dgDatas_CellDoubleClick);
             this.dgDatas.CellEnter += new DataGridViewCellEventHandler(this.dgDatas_CellEnter);
-            this.cID.DataPropertyName = "cID";
+            this.cID.DataPropertyName = "ID";
             this.cID.HeaderText = "ID";
             this.cID.Name = "cID";
             this.cID.ReadOnly = true;
@@ -547,23 +568,20 @@ namespace QualeTra.Forms
             this.tsbRestore.ImageTransparentColor = Color.Magenta;
             this.tsbRestore.Name = "tsbRestore";
             this.tsbRestore.Size = new Size(0x5d, 0x18);
-            this.tsbRestore.Text = "为还原不需要";
+            this.tsbRestore.Text = "还原";
             this.tsbRestore.Click += new EventHandler(this.tsbRestore_Click);
-            this.tsbExportExcel.Image = (Image) resources.GetObject("tsbExportExcel.Image");
             this.tsbExportExcel.ImageScaling = ToolStripItemImageScaling.None;
             this.tsbExportExcel.ImageTransparentColor = Color.Magenta;
             this.tsbExportExcel.Name = "tsbExportExcel";
             this.tsbExportExcel.Size = new Size(0x5d, 0x18);
             this.tsbExportExcel.Text = "导出即时数据";
             this.tsbExportExcel.Click += new EventHandler(this.tsbExportExcel_Click);
-            this.tsbImportExcel.Image = (Image) resources.GetObject("tsbImportExcel.Image");
             this.tsbImportExcel.ImageScaling = ToolStripItemImageScaling.None;
             this.tsbImportExcel.ImageTransparentColor = Color.Magenta;
             this.tsbImportExcel.Name = "tsbImportExcel";
             this.tsbImportExcel.Size = new Size(0x4f, 0x18);
             this.tsbImportExcel.Text = "文件导入";
             this.tsbImportExcel.Click += new EventHandler(this.tsbImportExcel_Click);
-            this.tsbTemplate.Image = (Image) resources.GetObject("tsbTemplate.Image");
             this.tsbTemplate.ImageTransparentColor = Color.Magenta;
             this.tsbTemplate.Name = "tsbTemplate";
             this.tsbTemplate.Size = new Size(0x32, 0x15);
@@ -578,7 +596,7 @@ namespace QualeTra.Forms
             this.gbQryInfo.Controls.Add(this.cmbQryType);
             this.gbQryInfo.Dock = DockStyle.Top;
             this.gbQryInfo.LeftText = null;
-            this.gbQryInfo.Location = new Point(0, 0x20);
+            this.gbQryInfo.Location = new Point(0, 0);
             this.gbQryInfo.Name = "gbQryInfo";
             this.gbQryInfo.Padding = new Padding(5, 10, 0, 5);
             this.gbQryInfo.Size = new Size(0x3d4, 0x29);
@@ -591,6 +609,7 @@ namespace QualeTra.Forms
             this.gbtnQry.Name = "gbtnQry";
             this.gbtnQry.Size = new Size(50, 20);
             this.gbtnQry.TabIndex = 9;
+            this.gbtnQry.Text = "查询";
             this.gbtnQry.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.gbtnQry.Click += new EventHandler(this.gbtnQry_Click);
             this.gbtnQryExit.BackColor = Color.White;
@@ -599,6 +618,7 @@ namespace QualeTra.Forms
             this.gbtnQryExit.Name = "gbtnQryExit";
             this.gbtnQryExit.Size = new Size(50, 20);
             this.gbtnQryExit.TabIndex = 0x11;
+            this.gbtnQryExit.Text = "清除";
             this.gbtnQryExit.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.gbtnQryExit.Click += new EventHandler(this.gbtnQryExit_Click);
             this.cmbQryType.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -618,15 +638,14 @@ namespace QualeTra.Forms
             this.ptPageInfo.TabIndex = 10;
             this.ptPageInfo.TotalNum = 40;
             this.ptPageInfo.TotalPage = 5;
-            this.ptPageInfo.PageTurnButton_LinkClicked += new JYPageTurn.PageTurnButtonEventHandle(this.ptPageInfo_PageTurnButton_LinkClicked);
+            this.ptPageInfo.PageTurnButton_LinkClicked += new JYPageTurn.PageTurnButtonEventHandler(this.ptPageInfo_PageTurnButton_LinkClicked);
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x3d4, 780);
+            base.ClientSize = new Size(0x3d4, 590);
             base.Controls.Add(this.panel2);
             base.Controls.Add(this.ptPageInfo);
             base.Controls.Add(this.gbQryInfo);
             base.Controls.Add(this.panel1);
-            base.Icon = (Icon) resources.GetObject("$this.Icon");
             base.Name = "CardTypeListForm";
             this.Text = "卡种类管理";
             base.Shown += new EventHandler(this.CardTypeListForm_Shown);
@@ -668,14 +687,14 @@ namespace QualeTra.Forms
         /// </summary>
         private void tsbAdd_Click(object sender, EventArgs e)
         {   
-            QualeTra.Forms.CardTypeListDetailForm form = new QualeTra.Forms.CardTypeListDetailForm();
-            string id = "1";
+            using (CardTypeSetForm form = new CardTypeSetForm(EditTypeEnum.ADD, ""))
+            {
                 if (this.cmbType.SelectedValue != null)
                 {
-                    id = this.cmbType.SelectedValue.ToString();
+                    form.CardLBSelected = this.cmbType.SelectedValue.ToString();
                 }
-                form.InitDataToAdd(id);
                 form.ShowDialog(this);
+            }
                 this.tsbQry_Click(null, null);
         }
 
@@ -709,11 +728,8 @@ namespace QualeTra.Forms
         {
             if (this.dgDatas.SelectedRows.Count == 1)
             {
-                QualeTra.Forms.FormDonate1 form = new QualeTra.Forms.FormDonate1();
-
-                var card = this.dgDatas.SelectedRows[0].DataBoundItem as CardTypeListDTO;
-                form.SetData(card);
-                form.ShowDialog(this);
+                // The top-up gift list of the card type is not in the program yet.
+                MessageBox.Show(this, "赠送设置尚未开放", "提示");
             }
         }
 
@@ -725,9 +741,10 @@ namespace QualeTra.Forms
         {
             if (this.dgDatas.SelectedRows.Count == 1)
             {
-                QualeTra.Forms.CardTypeListDetailForm form = new QualeTra.Forms.CardTypeListDetailForm();
-                form.InitDataToModify(this.dgDatas.SelectedRows[0].Cells["cID"].Value.ToString());
-                form.ShowDialog(this);
+                using (CardTypeSetForm form = new CardTypeSetForm(EditTypeEnum.UPDATE, this.dgDatas.SelectedRows[0].Cells["cID"].Value.ToString()))
+                {
+                    form.ShowDialog(this);
+                }
                 this.tsbQry_Click(sender, e);
             }
             else
@@ -748,22 +765,28 @@ namespace QualeTra.Forms
         private void tsbExportExcel_Click(object sender, EventArgs e)
         {
             SaveFileDialog dialog = new SaveFileDialog {
-                Filter = "Excel 97-2003|*.xls",
-                FileName = DwEnv.Env.ODSConfig.cCompany + "-" + base.Text + "-" + DateTime.Now.ToString("yyyyMMddHHmmssfffff")
+                Filter = "CSV|*.csv",
+                FileName = base.Text + "-" + DateTime.Now.ToString("yyyyMMddHHmmssfffff")
             };
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                // The order matters. The grid is first reloaded with the export flag so the two
-                // writers read the export data from it. Then the current page is reloaded so the
-                // screen returns to normal paging before the final export call.
-                this.DataInit(1, true);
-                DataGridViewToExcel.HeadTextToExcel(this.dgDatas, dialog.FileName);
-                DataGridViewToExcel.ContentToExcel(this.dgDatas, dialog.FileName);
-                if (this.ptPageInfo != null)
+                // Every row that matches the query, in the grid's column order and captions.
+                System.Data.DataTable dt = this.presenter.GetCardsForExcel().Item2;
+                System.Text.StringBuilder csv = new System.Text.StringBuilder();
+                System.Collections.Generic.List<DataGridViewColumn> cols = new System.Collections.Generic.List<DataGridViewColumn>();
+                foreach (DataGridViewColumn col in this.dgDatas.Columns)
                 {
-                    this.DataInit(this.ptPageInfo.CurrentPage, false);
+                    if (col.Visible && !string.IsNullOrEmpty(col.DataPropertyName) && dt.Columns.Contains(col.DataPropertyName))
+                    {
+                        cols.Add(col);
+                    }
                 }
-                DataInitExcel.ExportExcel(dialog.FileName);
+                csv.AppendLine(string.Join(",", cols.ConvertAll(c => c.HeaderText)));
+                foreach (System.Data.DataRow row in dt.Rows)
+                {
+                    csv.AppendLine(string.Join(",", cols.ConvertAll(c => "\"" + Convert.ToString(row[c.DataPropertyName]).Replace("\"", "\"\"") + "\"")));
+                }
+                System.IO.File.WriteAllText(dialog.FileName, csv.ToString(), System.Text.Encoding.UTF8);
                 MessageBox.Show("导出成功", "友情提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
@@ -774,18 +797,8 @@ namespace QualeTra.Forms
         /// </summary>
         private void tsbImportExcel_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show("确定清空原有记录并从模板中导入新记录吗", "赠送CRM基础数据", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
-            {
-                OpenFileDialog dialog = new OpenFileDialog {
-                    Filter = "Excel 97-2003|*.xls;*.xlsx"
-                };
-                if (dialog.ShowDialog() == DialogResult.OK)
-                {
-                    DataInitExcel.ImportExcel(dialog.FileName);
-                    MessageBox.Show("导入成功", "友情提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    this.tsbQry_Click(null, null);
-                }
-            }
+            // Importing card types from a template is not in the program yet.
+            MessageBox.Show(this, "文件导入尚未开放", "提示");
         }
 
         /// <summary>
@@ -806,7 +819,7 @@ namespace QualeTra.Forms
             {
                 if (MessageBox.Show("是否确定还原" + this.dgDatas.SelectedRows[0].Cells["cName"].Value.ToString() + "相关记录？", "友情提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    this.presenter.Restore(this.dgDatas.SelectedRows[0].Cells["cID"].Value.ToString());
+                    this.presenter.UnDelete(this.dgDatas.SelectedRows[0].Cells["cID"].Value.ToString());
                 }
                 this.tsbQry_Click(sender, e);
             }
@@ -818,7 +831,7 @@ namespace QualeTra.Forms
         /// </summary>
         private void tsbTemplate_Click(object sender, EventArgs e)
         {
-            DwPublicHelper.OpenXLSTemplate(DwConsts.YHK, base.Text);
+            MessageBox.Show(this, "模板尚未开放", "提示");
         }
 
         /// <summary>
@@ -829,9 +842,9 @@ namespace QualeTra.Forms
         {
             set
             {
+                this.cmbType.DisplayMember = "Text";
+                this.cmbType.ValueMember = "Value";
                 this.cmbType.DataSource = value;
-                this.cmbType.DisplayMember = "cName";
-                this.cmbType.ValueMember = "cID";
             }
         }
 
@@ -844,7 +857,8 @@ namespace QualeTra.Forms
             set
             {
                 base.SuspendLayout();
-                DwPublicHelper.DataForPageToDataGridView(value, this.dgDatas, "cRowNumber");
+                this.dgDatas.AutoGenerateColumns = false;
+                this.dgDatas.DataSource = value == null ? null : value.Data;
                 base.ResumeLayout();
             }
         }
@@ -856,9 +870,9 @@ namespace QualeTra.Forms
         {
             set
             {
+                this.cmbQryType.DisplayMember = "Text";
+                this.cmbQryType.ValueMember = "Value";
                 this.cmbQryType.DataSource = value;
-                this.cmbQryType.DisplayMember = "cName";
-                this.cmbQryType.ValueMember = "cID";
             }
         }
 

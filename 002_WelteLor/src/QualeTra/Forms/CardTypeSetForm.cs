@@ -29,7 +29,7 @@ namespace QualeTra.Forms
         /// Set by the constructor and changed only on OK: an Add form becomes None after its first
         /// OK, and any non-Add mode becomes EDIT on the next OK.
         /// </summary>
-        private EditTypeEnum m_eEditType = EditTypeEnum.None;   //编辑操作
+        private EditTypeEnum m_eEditType = EditTypeEnum.NONE;   //编辑操作
         /// <summary>
         /// Set once from the constructor argument and exposed only through the read-only ID
         /// property.
@@ -115,8 +115,8 @@ namespace QualeTra.Forms
                 // Each item shows its Name, and its ID becomes SelectedValue, which CardLBSelected
                 // and the "00000001" check in cmbType_SelectedIndexChanged both read.
                 cmbType.DataSource = value;
-                cmbType.DisplayMember = "Name";
-                cmbType.ValueMember = "ID";
+                cmbType.DisplayMember = "Text";
+                cmbType.ValueMember = "Value";
             }
         }
         /// <summary>
@@ -263,12 +263,17 @@ namespace QualeTra.Forms
             // Must come first: the focus helper, the field handlers and the presenter all need the
             // controls it creates.
             InitializeComponent();
-            ControlHelper.AddGotFocusEventHandler(this.Controls);
             this.m_eEditType = eEditType;
             this.m_strID = strID;
             // Created last, so every view property is already backed by its control and ID is
             // already set.
             this.presenter = new WelteLor.Presenter.BaseInfo.CardTypeSetPresenter(this);
+            // The categories are filled first, so an edited card type's category can be selected.
+            this.presenter.GetCardLBs();
+            if (this.m_eEditType == EditTypeEnum.UPDATE)
+            {
+                this.presenter.GetCardInfo();
+            }
         }
         /// <summary>
         /// 退出
@@ -326,31 +331,29 @@ namespace QualeTra.Forms
             // An empty name returns before the mode change, the reset and the save.
             if (string.IsNullOrEmpty(CardTypeName))
             {
-                JYMessageBox.Show("请输入会员卡类型名称!");
+                MessageBox.Show(this, "请输入会员卡类型名称!", "提示");
                 tbName.Focus();
                 return;  
             }
-            //如果不是增加
-            if (m_eEditType != EditTypeEnum.Add)
+            // Saved first: a refused entry keeps the form and its values, with the reason shown.
+            Tuple<bool, string> result = m_eEditType == EditTypeEnum.ADD ? presenter.Add() : presenter.Update();
+            if (!result.Item1)
             {
-                // A form opened in Add mode reaches None after its first OK, so its second OK also
-                // becomes EDIT and AddOrUpdate closes the form.
-                m_eEditType = EditTypeEnum.EDIT;
+                MessageBox.Show(this, result.Item2, "提示");
+                return;
             }
+            this.DialogResult = DialogResult.OK;
             //更新窗口的值
             AddOrUpdate();
-            presenter.Save();
         }
         /// <summary>
         /// 增加并更新页面的值
         /// </summary>
         private void AddOrUpdate()
         {
-            // Trace: a form opened in Add mode, first OK clears the fields and sets None; second
-            // OK sets EDIT and closes.
-            if (m_eEditType == EditTypeEnum.Add)
+            // Add mode stays open for the next entry with the fields cleared; edit mode closes.
+            if (m_eEditType == EditTypeEnum.ADD)
             {
-                m_eEditType = EditTypeEnum.None;
                 tbName.Text = "";
                 tbMoney.Text = "";
                 // The point and fee boxes reset to "0" rather than empty; discounts, ratios,

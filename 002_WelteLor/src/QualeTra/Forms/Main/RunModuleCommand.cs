@@ -131,6 +131,7 @@ namespace QualeTra.Forms.Main
             Form("系统维护\\数据备份", () => new DBBackupToDiskForm());
             // 基础资料: 项目包 (服务项目与项目包 opens the service items)
             Form("基础资料\\项目包", () => new MembershipListForm());
+            Form("基础资料\\会员卡类维护", () => new CardTypeListForm());
             #endregion
 
             #region 报表
