@@ -123,7 +123,9 @@ namespace QualeTra.SqlServerStandIn
                     if (j < s.Length && "<>!".IndexOf(c) >= 0 && "=>".IndexOf(s[j]) >= 0) j++;
                     kind = K.Op;
                 }
-                list.Add(new Tok { Kind = kind, Text = s.Substring(i, j - i) });
+                // Comments go as plain space: MariaDB wants a blank after "--", T-SQL does not.
+                bool comment = kind == K.Space && !char.IsWhiteSpace(c);
+                list.Add(new Tok { Kind = kind, Text = comment ? " " : s.Substring(i, j - i) });
                 i = j;
             }
             return list;

@@ -204,7 +204,7 @@ INSERT INTO [dbo].[Base_Card]
            ,[CardTypeID]
            ,[CardType]
            ,[Name]
-           ,[CardIssueBank]-- 发卡银行
+           ,[CardIssueBank]--发卡银行
            ,[CardOutDate]
            ,[CardFinalDate]
            ,[CardCost]
@@ -624,11 +624,11 @@ WHERE CardID=@CardID
             // sblockcode as YBLocker and gpsoutdate as yGPSOutDate. The row handed to
             // CardTypeSetDTO.Creator carries those names instead.
             sql.Append(@"
-SELECT [CardID]-- 卡ID
-      ,[TruckCompany]-- 运输公司
-      ,[CardTypeID]-- 卡类型
-      ,[CardType]-- 卡类型
-      ,[Name] -- 卡名称
+SELECT [CardID]--卡ID
+      ,[TruckCompany]--运输公司
+      ,[CardTypeID]--卡类型
+      ,[CardType]--卡类型
+      ,[Name] --卡名称
       ,[CardIssueBank]
       ,[CardOutDate]
       ,[CardFinalDate]
