@@ -16,6 +16,7 @@ using System.Data;
 using System.Data.SqlClient;
 using WelteLor.Common;
 using WelteLor.DTO.Branch;
+using Dapper;
 
 #endregion;
 
@@ -41,6 +42,15 @@ namespace WelteLor.DAL
         }
         #endregion;
         #region Interface Methods
+
+        /// <summary>
+        /// 逻辑删除(ILogicDelEnable)：服务项目以 DOWNFLAG 标记删除，读取时都排除 DOWNFLAG = 1 的行
+        /// </summary>
+        public override bool IsDel(string id, bool isDel)
+        {
+            return conn.Execute("UPDATE Base_Fw SET DOWNFLAG=@DOWNFLAG, UPDATE_TIME=@UPDATE_TIME, UPDATE_BY=@UPDATE_BY WHERE ID=@ID",
+                new { DOWNFLAG = isDel ? 1 : 0, UPDATE_TIME = ModifyDate, UPDATE_BY = Operator, ID = id }) > 0;
+        }
 
         /// <summary>
         /// Inserts a new item and returns its generated ID, or an empty string when
@@ -678,6 +688,35 @@ ORDER BY b.TEPOrder,b.LBBM,a.BM";
 				return false;
 			}
 		}
+        /// <summary>
+        /// Writes the item's discount and point flags ('1' or '0') and its picture (PNG bytes, or
+        /// NULL when there is none).
+        /// </summary>
+        public bool UpdateSetExtra(SrvItemSetDTO dto)
+        {
+            byte[] pic = null;
+            if (dto.Picture != null)
+                using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+                {
+                    dto.Picture.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                    pic = ms.ToArray();
+                }
+            return conn.Execute("UPDATE Base_Fw SET DZ=@DZ, JF=@JF, PIC=@PIC WHERE ID=@ID",
+                new { DZ = dto.IsDiscount == "1" ? "1" : "0", JF = dto.IsPoint == "1" ? "1" : "0", PIC = pic, dto.ID }) > 0;
+        }
+
+        /// <summary>
+        /// Reads the flags and picture that UpdateSetExtra writes into the DTO.
+        /// </summary>
+        public void ReadSetExtra(SrvItemSetDTO dto)
+        {
+            dynamic row = conn.QueryFirstOrDefault("SELECT DZ, JF, PIC FROM Base_Fw WHERE ID=@ID", new { dto.ID });
+            if (row == null) return;
+            dto.IsDiscount = (string)row.DZ == "1" ? "1" : "0";
+            dto.IsPoint = (string)row.JF == "1" ? "1" : "0";
+            byte[] pic = row.PIC as byte[];
+            dto.Picture = pic != null && pic.Length > 0 ? System.Drawing.Image.FromStream(new System.IO.MemoryStream(pic)) : null;
+        }
         #endregion;
 
         #region Private Methods

@@ -15,6 +15,7 @@ using WelteLor.DAS.FrameWork;
 using WelteLor.DTO;
 using System.Linq;
 using WelteLor.DTO.BaseInfo;
+using Dapper;
 
 namespace WelteLor.DAL
 {
@@ -165,8 +166,71 @@ namespace WelteLor.DAL
 
         public bool IsCanDel(string id, int type)
         {
-            bool isCan = true;
+            bool isCan = GetItemCount(id, type) == 0;
             return isCan;
+        }
+
+        public int GetItemCount(string id, int type)
+        {
+            switch (type)
+            {
+                case 0:
+                    return conn.ExecuteScalar<int>("SELECT COUNT(*) FROM base_lb WHERE subject_id=@id", new { id });
+                case 1:
+                    return conn.ExecuteScalar<int>("SELECT COUNT(*) FROM Base_Fw WHERE (LBID=@id OR UpperClasCode=@id) AND DOWNFLAG=0", new { id });
+                default:
+                    return conn.ExecuteScalar<int>("SELECT COUNT(*) FROM Base_Cp WHERE LB=@id AND DeleteTag='0'", new { id });
+            }
+        }
+
+        public IList<ILookupDTO> GetLbTree(string typeCode)
+        {
+            List<ILookupDTO> mains = new List<ILookupDTO>();
+            foreach (dynamic m in conn.Query("SELECT id, lb, label FROM Base_MainType WHERE typeCode=@typeCode ORDER BY px, id", new { typeCode }))
+            {
+                ILookupDTO main = new LookupDTO();
+                main.ID = Convert.ToString(m.id);
+                main.Text = (string)m.label;
+                main.Data = new System.Collections.Hashtable();
+                main.Data["lb"] = (string)m.lb;
+                main.Childrens = new List<ILookupDTO>();
+                foreach (dynamic c in conn.Query("SELECT lbid, lb, lbmc FROM base_lb WHERE subject_id=@lb ORDER BY px, lb", new { lb = (string)m.lb }))
+                {
+                    ILookupDTO child = new LookupDTO();
+                    child.ID = (string)c.lbid;
+                    child.Text = (string)c.lbmc;
+                    child.Data = new System.Collections.Hashtable();
+                    child.Data["lb"] = (string)c.lb;
+                    child.Data["main"] = main.ID;
+                    main.Childrens.Add(child);
+                }
+                mains.Add(main);
+            }
+            return mains;
+        }
+
+        public string GetNextLbCode(string mainLb)
+        {
+            // 大类代码为两位数字；小类代码为大类代码后加两位序号
+            IEnumerable<string> codes = string.IsNullOrEmpty(mainLb)
+                ? conn.Query<string>("SELECT lb FROM Base_MainType")
+                : conn.Query<string>("SELECT lb FROM base_lb WHERE subject_id=@mainLb", new { mainLb });
+            int prefix = string.IsNullOrEmpty(mainLb) ? 0 : mainLb.Length;
+            int max = 0;
+            foreach (string code in codes)
+            {
+                int n;
+                if (code != null && code.Length > prefix && int.TryParse(code.Substring(prefix), out n) && n > max)
+                    max = n;
+            }
+            return (mainLb ?? "") + (max + 1).ToString("00");
+        }
+
+        public bool MainIsNotRepeat(string name, string lbCode, string typeCode, string id = "")
+        {
+            return conn.ExecuteScalar<int>(@"SELECT COUNT(*) FROM Base_MainType
+                WHERE ((label=@name AND typeCode=@typeCode) OR lb=@lbCode) AND CONVERT(VARCHAR(20), id)<>@id",
+                new { name, lbCode, typeCode, id = id ?? "" }) == 0;
         }
 
         public bool UpdateChild(TypeChildSetDTO dto)

@@ -24,5 +24,8 @@ namespace WelteLor.DAL
         int IsNameOrCodeNonRepeat(string code, string name, string id = "");
         string Add(SrvItemSetDTO dto);
         bool Update(SrvItemSetDTO dto);
+        //折扣、积分标记与图片(DZ, JF, PIC)
+        bool UpdateSetExtra(SrvItemSetDTO dto);
+        void ReadSetExtra(SrvItemSetDTO dto);
     }
 }

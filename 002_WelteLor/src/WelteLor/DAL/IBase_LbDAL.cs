@@ -36,5 +36,13 @@ namespace WelteLor.DAL
         bool UpdateMain(TypeMainSetDTO dto);
         TypeChildSetDTO GetChildInfo(string id, string typeCode);
         TypeMainSetDTO GetMainInfo(string id, string typeCode);
+        //类别树：typeCode 的大类(ID 为大类 id，Data["lb"] 为大类代码)，其下小类(ID 为 lbid)
+        IList<ILookupDTO> GetLbTree(string typeCode);
+        //下一个类别代码：mainLb 为空时取大类代码(两位)，否则取该大类下小类代码(大类代码加两位)
+        string GetNextLbCode(string mainLb);
+        //大类名称或代码在所有大类中不重复，id 为正在修改的大类
+        bool MainIsNotRepeat(string name, string lbCode, string typeCode, string id = "");
+        //类别下的记录数：type 0 大类的小类数，1 服务项目数，2 产品数
+        int GetItemCount(string id, int type);
     }
 }

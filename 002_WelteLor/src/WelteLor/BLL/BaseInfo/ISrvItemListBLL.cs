@@ -22,5 +22,6 @@ namespace WelteLor.BLL.BaseInfo
         void BatchDiscount(string srvID, string lbID);
         void DeleteLb(string id);
         bool IsDeleteableLb(string id);
+        int GetLbItemCount(string id);
     }
 }

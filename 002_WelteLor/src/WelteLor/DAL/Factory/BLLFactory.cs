@@ -32,6 +32,8 @@ namespace WelteLor.DAL.Factory
             { typeof(IPromotionSetBLL), () => new PromotionSetBLL(new Base_CxDAL(), new Base_RegDAL()) },
             { typeof(ISrvItemListBLL), () => new SrvItemListBLL(new Base_FwDAL(), new Base_LbDAL(), new Base_Card_ZkDAL()) },
             { typeof(ISrvItemSetBLL), () => new SrvItemSetBLL(new Base_FwDAL(), new Base_LbDAL(), new Base_Fw_UfdDAL()) },
+            { typeof(ITypeMainSetBLL), () => new TypeMainSetBLL(new Base_LbDAL()) },
+            { typeof(ITypeChildSetBLL), () => new TypeChildSetBLL(new Base_LbDAL()) },
             { typeof(ISupplierListBLL), () => new SupplierListBLL(new Base_CjDAL()) },
             { typeof(ISupplierSetBLL), () => new SupplierSetBLL(new Base_CjDAL()) },
             { typeof(IBranchCardBLL), () => new BranchCardBLL(new Base_RegDAL(), new Base_CardDAL(), new Base_Card_UfdDAL()) },
