@@ -5,7 +5,9 @@
  * type is chosen. Deletes, restores and category removal hand IDs directly to the BLL.
  */
 using System;
+using System.Collections.Generic;
 using System.Data;
+using WelteLor.DAL.Factory;
 
 using WelteLor.BLL.BaseInfo;
 using WelteLor.DTO.BaseInfo;
@@ -28,44 +30,105 @@ namespace WelteLor.Presenter.BaseInfo
             this.m_bll = new SrvItemListBLL();
         }
 
+        /// <summary>
+        /// For a form that hands itself over later through InitView_Type / InitView.
+        /// </summary>
+        public SrvItemListPresenter()
+        {
+            this.m_bll = BLLFactory<ISrvItemListBLL>.GetBLLInstance("SrvItemList");
+        }
+
+        /// <summary>
+        /// Fills the query types and the category tree.
+        /// </summary>
+        public void InitView_Type(ISrvItemListView view, string lastSelectedType = "")
+        {
+            this.m_view = view;
+            GetQryTypes();
+            GetLbTree();
+        }
+
+        /// <summary>
+        /// Shows the first page of the selected category.
+        /// </summary>
+        public void InitView(ISrvItemListView view)
+        {
+            this.m_view = view;
+            GetSrvs(1);
+        }
+
+        /// <summary>
+        /// Logically deletes each item once (a row may come once per selected cell).
+        /// </summary>
+        public void Del(IList<SrvItemListDTO> dtos, string qryValue)
+        {
+            foreach (string id in DistinctIDs(dtos))
+                DeleteSrv(id);
+            GetSrvs(1);
+        }
+
+        public void Restore(IList<SrvItemListDTO> dtos)
+        {
+            foreach (string id in DistinctIDs(dtos))
+                RestoreSrv(id);
+            GetSrvs(1);
+        }
+
+        /// <summary>
+        /// Items and sub-categories the category holds.
+        /// </summary>
+        public int CheckTypeDataQuantity(string lbID)
+        {
+            return this.m_bll.GetLbItemCount(lbID);
+        }
+
+        private static List<string> DistinctIDs(IList<SrvItemListDTO> dtos)
+        {
+            List<string> ids = new List<string>();
+            if (dtos != null)
+                foreach (SrvItemListDTO dto in dtos)
+                    if (dto != null && !ids.Contains(dto.ID)) ids.Add(dto.ID);
+            return ids;
+        }
+
+        private SrvItemListQryArg QryArg()
+        {
+            return new SrvItemListQryArg(m_view.SelectedLbID)
+            {
+                QryTypeCode = m_view.QryTypeCode,
+                QryValue = m_view.QryValue,
+                IsShowDel = m_view.IsShowDel
+            };
+        }
+
         public void GetLbTree()
         {
-            m_view.lb_LbTreeDataSource = this.m_bll.GetLbTree();
+            m_view.LbsTree = this.m_bll.GetLbTree();
         }
 
         public void GetQryTypes()
         {
-            m_view.QryTypeDataSource = this.m_bll.GetQryTypes();
+            m_view.QryType = this.m_bll.GetQryType();
         }
 
         public void GetSrvs(int pageNum)
         {
-            if (m_view.QryType != null && m_view.QryType.Trim().Length > 0)
+            // Nothing is listed until a category is chosen
+            if (m_view.SelectedLbID != null && m_view.SelectedLbID.Trim().Length > 0)
             {
-                // The page size is whatever the viewer currently holds; it is not computed from
-                // columns as it is for products.
-                int recordCount = int.Parse(m_view.ReportViewer.RecordsPerPage.ToString() );
-
-                // The viewer's CurrentPage is not set here. Only the BLL gets the 0-based page, so
-                // page 1 becomes 0.
-                pageNum--;//从0页开始
-                m_view.ReportViewer.DataSource = this.m_bll.GetSrvsPage(pageNum, recordCount, m_view.LbID, m_view.QryType, m_view.QryWord, m_view.SelectedGNGroupID);
+                if (pageNum < 1) pageNum = 1;
+                m_view.Srvs = this.m_bll.GetSrvList(QryArg(), pageNum, m_view.PageSize);
             }
         }
 
         public DataTable GetSrvsForExcel()
         {
-            if (m_view.QryType != null && m_view.QryType.Trim().Length > 0)
+            if (m_view.SelectedLbID != null && m_view.SelectedLbID.Trim().Length > 0)
             {
-                // Export asks for page 0 with the viewer's page size, so it returns at most one
-                // page of rows.
-                DataTable pagedTable = this.m_bll.GetSrvsPage(0, m_view.ReportViewer.RecordsPerPage, m_view.LbID, m_view.QryType, m_view.QryWord, m_view.SelectedGNGroupID);
+                DataTable pagedTable = this.m_bll.GetSrvForExcel(QryArg());
                 if (pagedTable != null && pagedTable.Rows.Count > 0) return pagedTable;
-                else return null;
             }
-            DataTable dt = m_view.ReportViewer.DataSource as DataTable;
-            if (dt != null) return dt;
-            else return null;
+            return null;
         }
 
         public bool DeleteSrv(string srvID)
@@ -77,19 +140,18 @@ namespace WelteLor.Presenter.BaseInfo
             return this.m_bll.RestoreSrv(srvID);
         }
 
-        public void BatchDiscount(string srvID)
+        public void BatchDiscount(string srvID, string zkID)
         {
-            object discountSet = new object();
-            this.m_bll.BatchDiscount(srvID, discountSet, 1);
+            this.m_bll.BatchDiscount(srvID, zkID);
         }
 
         public void DeleteLb()
         {
-            this.m_bll.DeleteLb(m_view.LbID);
+            this.m_bll.DeleteLb(m_view.SelectedLbID);
         }
         public bool CheckLbCanDel()
         {
-            return this.m_bll.CheckLbCanDel(m_view.LbID);
+            return this.m_bll.IsDeleteableLb(m_view.SelectedLbID);
         }
 
     }

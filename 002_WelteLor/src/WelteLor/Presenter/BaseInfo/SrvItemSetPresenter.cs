@@ -36,34 +36,36 @@ namespace WelteLor.Presenter.BaseInfo
         }
 
         public void GetInfo()
-        {           
-                m_view.Info = m_bll.GetModel(m_view.SrvItemId);
+        {
+            SrvItemSetDTO dto = m_bll.GetInfo(m_view.ID);
+            if (dto == null) return;
+            m_view.TypeID = dto.TypeID;
+            m_view.BM = dto.BM;
+            m_view.SrvName = dto.SrvName;
+            // PinYin after SrvName: the form refills the short code when the name changes
+            m_view.PinYin = dto.PinYin;
+            m_view.Price = dto.Price;
+            m_view.Des = dto.Des;
+            m_view.IsDiscount = dto.IsDiscount;
+            m_view.IsPoint = dto.IsPoint;
+            m_view.Picture = dto.Picture;
         }
 
-        /// <summary>
-        /// 助记码
-        /// </summary>
         public void GetBmAuto()
         {
-            // A new SrvItemSetBLL instance is used here rather than m_bll, so an injected business
-            // object is bypassed for this lookup.
-            m_view.Bm = new SrvItemSetBLL().GetBmAuto(m_view.Mc);
+            m_view.BM = m_bll.GetBmAuto();
         }
 
         public void GetLBs()
         {
-            m_view.GetLBsByLB(EMSTypeMain.LB);
-            m_view.GetLBsByW(EMSTypeMain.WX);
+            m_view.TypeTree = m_bll.GetLBs();
         }
 
         public Tuple<bool, string> Add()
         {
             try
             {
-                // If the insert fails without throwing, the result is false with empty text; only
-                // exceptions supply a message.
-                var ret = m_bll.Insert(DtoInit());
-                return Tuple.Create(ret.isSuccessful, "");
+                return m_bll.Add(DtoInit());
             }
             catch (Exception ex)
             {
@@ -76,8 +78,7 @@ namespace WelteLor.Presenter.BaseInfo
         {
             try
             {
-                var ret = m_bll.Update(DtoInit());
-                return Tuple.Create(ret.isSuccessful, "");
+                return m_bll.Update(DtoInit());
             }
             catch (Exception ex)
             {
@@ -87,34 +88,39 @@ namespace WelteLor.Presenter.BaseInfo
         }
 
         /// <summary>
-        /// A new DTO is built on every call, so saves always carry the view's current values. Xh
-        /// goes to the constructor, and the other fields map across, some under different names
-        /// such as Zyxm to Sfzyxm.
+        /// 新增：只填类别；编辑：再读出项目
         /// </summary>
+        public void InitDataComponent(string id = null)
+        {
+            GetLBs();
+            if (!string.IsNullOrEmpty(id))
+                GetInfo();
+        }
+
+        public string GetItemCode()
+        {
+            return m_bll.GetBmAuto();
+        }
+
+        public string GetItemPinYin()
+        {
+            return WelteLor.Common.ChineseSpell.FirstLetters(m_view.SrvName);
+        }
+
         private SrvItemSetDTO DtoInit()
         {
-            var dto = new SrvItemSetDTO(m_view.Xh)
+            var dto = new SrvItemSetDTO()
             {
-                Xmnbh = m_view.SrvItemId,
-                Sfxm = m_view.Sfxm,
-                Sfzyxm = m_view.Zyxm,
-                Qzfs=m_view.Qzfs,
-                Pici = m_view.Pici,
-                FfLb = m_view.FfLb,
-                FfW = m_view.FfW,
-                ZgfLb = m_view.ZgfLb,
-                ZgfW = m_view.ZgfW,
-                Tsrate = m_view.Tszg,
-                TsrateW = m_view.TszgW,
-                TcfLb = m_view.TcfLb,
-                TcfW = m_view.TcfW,
-                MzHljlfLb = m_view.MzHljtLb,
-                MzHljlfW = m_view.MzHljtW,
-                ZyHljlfLb = m_view.ZyhljlfLb,
-                ZyHljlfW = m_view.ZyhljlfW,
-                QitaLb = m_view.QtfLb,
-                QitaW = m_view.QtfW,
-                Ysze = m_view.IsYsze
+                ID = m_view.ID,
+                BM = m_view.BM,
+                SrvName = m_view.SrvName,
+                PinYin = m_view.PinYin,
+                Price = m_view.Price,
+                Des = m_view.Des,
+                TypeID = m_view.TypeID,
+                IsDiscount = m_view.IsDiscount,
+                IsPoint = m_view.IsPoint,
+                Picture = m_view.Picture
             };
             return dto;
         }

@@ -31,12 +31,26 @@ namespace WelteLor.Presenter.BaseInfo
             m_bll = new TypeChildSetBLL();
         }
 
+        public SrvTypeChildSetPresenter(ISrvTypeChildSetView view, string lbType)
+            : this(view)
+        {
+            m_lbType = lbType;
+            OnInitSrvTyleLbTypeCode(ref m_lbType);
+        }
+
+        // 类别家族："1" 服务项目，"2" 产品
+        private string m_lbType = "1";
+
+        /// <summary>
+        /// 最近一次保存不成功的原因
+        /// </summary>
+        public string LastError { get; private set; }
+
         public Tuple<bool, string> Add()
         {
             try
             {
-                var ret = m_bll.Insert(DtoInit());
-                return Tuple.Create(ret.isSuccessful, "");
+                return m_bll.Add(DtoInit());
             }
             catch (Exception ex)
             {
@@ -49,8 +63,7 @@ namespace WelteLor.Presenter.BaseInfo
         {
             try
             {
-                var ret = m_bll.Update(DtoInit());
-                return Tuple.Create(ret.isSuccessful, "");
+                return m_bll.Update(DtoInit());
             }
             catch (Exception ex)
             {
@@ -61,56 +74,74 @@ namespace WelteLor.Presenter.BaseInfo
 
         public void GetLbs()
         {
-            m_view.Load_TypeMain_ChargeList();
+            m_view.Lbs = m_bll.GetMainLbs(m_lbType);
         }
-        /// <summary>
-        /// 获取信息
-        /// </summary>
         public void GetInfo()
         {
-            // A fresh TypeChildSetBLL is used, not m_bll; when no record is found, the view is
-            // left unchanged.
-            var AddEntity = new TypeChildSetBLL().GetModelAddEntity(m_view.FatherID, m_view.ChildID);
+            // The view's MainLBID is the parent code the form was opened with; when no record is
+            // found, the view is left unchanged.
+            if (string.IsNullOrEmpty(m_view.LBID)) return;
+            var AddEntity = m_bll.GetInfo(m_view.LBID, m_view.MainLBID);
             if (AddEntity != null)
             {
-                m_view.ChargeMainID = AddEntity.FatherClassID;
-                // Each flag is set only when the stored value equals the YES member of YesNo.
-                m_view.SoftType = (int)WelteLor.Model.EnumType.EnumReg.YesNo.YES == AddEntity.SoftType.SoftBaseType;
-                m_view.NewProject = (int)WelteLor.Model.EnumType.EnumReg.YesNo.YES == AddEntity.SoftType.NewProject;
+                m_view.LBName = AddEntity.LBName;
+                m_view.LBClassCode = AddEntity.TypeID_Main;
             }
+        }
+
+        /// <summary>
+        /// An empty family code means service items.
+        /// </summary>
+        public void OnInitSrvTyleLbTypeCode(ref string lbType)
+        {
+            if (string.IsNullOrEmpty(lbType) || (lbType != "1" && lbType != "2"))
+                lbType = "1";
+            m_lbType = lbType;
+        }
+
+        /// <summary>
+        /// Fills the parent list, then the record being edited.
+        /// </summary>
+        public void OnUpdateSrvTyleModel()
+        {
+            GetLbs();
+            GetInfo();
+        }
+
+        /// <summary>
+        /// With a parent chosen a sub-category is added under it, without one a main category.
+        /// </summary>
+        public bool OnAddSrvTypeSet()
+        {
+            Tuple<bool, string> ret;
+            if (!string.IsNullOrEmpty(m_view.MainLBID))
+                ret = Add();
+            else
+                ret = new TypeMainSetBLL().Add(new TypeMainSetDTO { LBName = m_view.LBName, typeLabelName = m_view.LBName, typeFatherCode = m_lbType });
+            LastError = ret.Item1 ? "" : ret.Item2;
+            return ret.Item1;
+        }
+
+        public bool OnUpdateSrvTypeSet(string lbType, string lbName, int isSmallType, string mainLbID)
+        {
+            Tuple<bool, string> ret;
+            if (isSmallType == 1)
+                ret = m_bll.Update(new TypeChildSetDTO { ID = m_view.LBID, LBName = lbName, TypeID_Main = mainLbID });
+            else
+                ret = new TypeMainSetBLL().Update(new TypeMainSetDTO { ID = m_view.LBID, LBName = lbName, typeFatherCode = lbType });
+            LastError = ret.Item1 ? "" : ret.Item2;
+            return ret.Item1;
         }
 
         private TypeChildSetDTO DtoInit()
         {
-            // The flags are packed as bits, with SoftType adding 1 and NewProject adding 2.
-            // Neither checked gives 0, SoftType alone gives 1, NewProject alone gives 2, and both
-            // give 3.
-            var pty_Ret = Convert.ToInt32(m_view.SoftType) + Convert.ToInt32(m_view.NewProject) * 2;//1,2 
-            string fatherId = string.Empty;
-            // A new child takes the parent chosen on the form (ChargeMainID), while siblings and
-            // updates keep the FatherID the view was opened with. Any other OpenType leaves the
-            // parent id empty.
-            switch (m_view.OpenType)
-            {
-                case OpenTypes.INSERT_CHILD:
-                    fatherId = m_view.ChargeMainID;
-                    break;
-                case OpenTypes.INSERT_BROTHER:
-                    fatherId = m_view.FatherID;
-                    break;
-                case OpenTypes.UPDATE:
-                    fatherId = m_view.FatherID;
-                    break;
-                default:
-                    break;
-            }
             var dto = new TypeChildSetDTO()
             {
-                IsDisEnable = m_view.IsDisEnable,
-                FatherID = fatherId,
-                ChildID = m_view.ChildID,
-                ChildName = m_view.ChildName,
-                VariableFiled = pty_Ret
+                ID = m_view.LBID,
+                LBName = m_view.LBName,
+                TypeID_Main = m_view.MainLBID,
+                MainLBID = m_view.MainLBID,
+                ItemTypeCode = m_lbType
             };
             return dto;
         }

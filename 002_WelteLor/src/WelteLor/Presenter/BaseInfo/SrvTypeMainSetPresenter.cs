@@ -28,19 +28,26 @@ namespace WelteLor.Presenter.BaseInfo
         {
             m_view = view;
             m_bll = new TypeMainSetBLL();
-        }       
+        }
+
+        /// <summary>
+        /// 类别家族："1" 服务项目，"2" 产品
+        /// </summary>
+        public string LbType { get; set; } = "1";
+
+        /// <summary>
+        /// 最近一次保存不成功的原因
+        /// </summary>
+        public string LastError { get; private set; }       
 
         public void GetInfo()
         {
-            // A new TypeMainSetBLL is used instead of m_bll; a null result leaves the view as it
-            // was.
-            var AddEntity = new TypeMainSetBLL().GetModelAddEntity(m_view.Flah, m_view.LbID);
-            if (AddEntity!=null)
+            // Nothing to load for a new category
+            if (string.IsNullOrEmpty(m_view.ID)) return;
+            var AddEntity = m_bll.GetInfo(m_view.ID, LbType);
+            if (AddEntity != null)
             {
-                m_view.SoftType= 1 == AddEntity.SoftBaseType;
-                m_view.NewProject = 1 == AddEntity.NewProject;
-                // MRFK counts as set only when stored as 2, while the other two flags use 1.
-                m_view.MRFK = 2 == AddEntity.MRFK;
+                m_view.LbName = AddEntity.LBName;
             }
         }
 
@@ -48,8 +55,7 @@ namespace WelteLor.Presenter.BaseInfo
         {
             try
             {
-                var ret = m_bll.Insert(DtoInit());
-                return Tuple.Create(ret.isSuccessful, "");
+                return m_bll.Add(DtoInit());
             }
             catch (Exception ex)
             {
@@ -62,8 +68,7 @@ namespace WelteLor.Presenter.BaseInfo
         {
             try
             {
-                var ret = m_bll.Update(DtoInit());
-                return Tuple.Create(ret.isSuccessful, "");
+                return m_bll.Update(DtoInit());
             }
             catch (Exception ex)
             {
@@ -72,30 +77,27 @@ namespace WelteLor.Presenter.BaseInfo
 
         }
 
+        /// <summary>
+        /// 保存：1 成功，0 不成功(原因在 LastError)
+        /// </summary>
+        public int Save(bool isEdit, string lbType)
+        {
+            LbType = string.IsNullOrEmpty(lbType) ? "1" : lbType;
+            Tuple<bool, string> ret = isEdit ? Update() : Add();
+            LastError = ret.Item1 ? "" : ret.Item2;
+            return ret.Item1 ? 1 : 0;
+        }
+
         private TypeMainSetDTO DtoInit()
         {
-            // LbID goes to the DTO constructor; the view's Flah is copied into Flag.
-            var dto = new TypeMainSetDTO(m_view.LbID)
+            var dto = new TypeMainSetDTO()
             {
-                Flag=m_view.Flah,
-                SoftBaseType=m_view.SoftType?1:0,
-                NewProject = m_view.NewProject ? 1 : 0,
-                MRFK = m_view.MRFK ? 2 : 0,
-                Fjfp=m_view.Fjfp?1:0,
-                SignatureGl= (int)m_view.QmGl,
-                FixCaseRuleF = Convert.ToInt16(m_view.FixCaseRuleF),
-                FFScale=m_view.FFScale.ToString(),
-                FixCaseRuleH=Convert.ToInt16(m_view.FixCaseRuleH),
-                FHScale=m_view.FHScale.ToString(),
-                FixCaseRuleP= Convert.ToInt16(m_view.FixCaseRuleP),
-                PScale=m_view.PScale.ToString(),
-                FixCaseRuleB= Convert.ToInt16(m_view.FixCaseRuleB),
-                BScale=m_view.BScale.ToString(),
-                FixCaseRuleM= Convert.ToInt16(m_view.FixCaseRuleM),
-                MScale=m_view.MScale.ToString(),
-                FixCaseRuleZ=Convert.ToInt16(m_view.FixCaseRuleZ),
-                ZScale=m_view.ZScale.ToString(),
-                Prerogative= Convert.ToInt16(m_view.SjqxJh),
+                ID = m_view.ID,
+                LBName = m_view.LbName,
+                typeLabelName = m_view.LbName,
+                lbCode = (m_view.TypeCode ?? "").Trim(),
+                typeFatherCode = LbType,
+                ItemTypeCode = LbType,
             };
             return dto;
         }
