@@ -101,7 +101,7 @@ namespace QualeTra.Forms
 
         public string TypeID
         {
-            get { return cmbType.SelectedValue.ToString(); }
+            get { return cmbType.SelectedValue == null ? "" : cmbType.SelectedValue.ToString(); }
             set { cmbType.SelectedValue = value; }
         }
 
@@ -110,7 +110,7 @@ namespace QualeTra.Forms
             // A checked box yields "1", or the string form of GetDiscount() when Isa13 is set. An
             // unchecked box always yields "0". The setter ticks the box only for the exact value
             // "1".
-            get { return cbDiscount.Checked ? CommonCtrl.IIF<string>(PubOption.Instance.Isa13, CommonCtrl.IsNullToString(PubOption.Instance.GetDiscount()), "1") : "0"; }
+            get { return cbDiscount.Checked ? "1" : "0"; }
             set { cbDiscount.Checked = value.Equals("1"); }
         }
 
@@ -129,19 +129,20 @@ namespace QualeTra.Forms
                 {
                     // The image is resized to the box's height and width, in that argument order,
                     // before it is shown.
-                    pbImage.Image = CommonFunction.KiResizePicture(value, pbImage.Height, pbImage.Width);
+                    pbImage.Image = value;
 
                     // With a picture shown, the link moves directly below the box. Without one, it
                     // sits on the box's own location and shows the set-picture text that
                     // llSetImage_LinkClicked tests for.
                     llSetImage.Location = new Point(pbImage.Location.X, pbImage.Location.Y + pbImage.Height);
 
-                    SetImageLinkLableText();
+                    llSetImage.Text = "删除图片";
                     llSetImage.Visible = true;
                 }
                 else
                 {
-                    llSetImage.Location = pbImage.Location;
+                    pbImage.Image = null;
+                    llSetImage.Location = new Point(pbImage.Location.X, pbImage.Location.Y + pbImage.Height);
 
                     llSetImage.Text = "设置图片";
 
@@ -160,28 +161,12 @@ namespace QualeTra.Forms
                 // Builds an extra default entry. Its ID and display text depend on whether
                 // itemType equals the literal compared here. It goes at the end of the list, so
                 // index 0 stays the first item the caller supplied.
-                var ZHBItemType = new ILookupDTO()
-                                      {
-                                          ID = PubOption.Instance.itemType == "全部" ? BasicOption.DefaultID : "1",
-                                          BM = null,
-                                          MC = PubOption.Instance.itemType == "全部" ? "请选择" : "预约"
-                                      };
-                // ToList makes a new list, so the extra entries never reach the caller's
-                // collection.
+                // The category list as the presenter gives it: main categories with their
+                // sub-categories under them.
                 List<ILookupDTO> dto = value.ToList();
-                dto.Add(ZHBItemType);
-                if (PubMethod.shopNumber.Equals("10026"))
-                {
-                    dto.Add(new ILookupDTO()
-                                {
-                                    ID = "added to card",
-                                    BM = null,
-                                    MC = "加办会籍卡"
-                                });
-                }
-                // The extended list is bound only in edit mode. In add mode the combo shows
-                // exactly the supplied items.
-                cmbType.DataSource = m_eEditType == EditTypeEnum.EditNormal ? dto : value;
+                cmbType.DisplayMember = "Text";
+                cmbType.ValueMember = "ID";
+                cmbType.DataSource = dto;
                 cmbType.SetGeneral<ILookupDTO>();
                 cmbType.SelectedIndex = 0;
             }
@@ -199,18 +184,20 @@ namespace QualeTra.Forms
             InitializeComponent();
             DataInit();
 
-            Program.AddLogInWriter(String.Format("打开{0}进行{1}", this.Text, eEditType == EditTypeEnum.EditNormal ? "编辑" : eEditType == EditTypeEnum.AddNormal ? "添加" : "其他"), this.Text);
+            System.Diagnostics.Trace.WriteLine(String.Format("打开{0}进行{1}", this.Text, eEditType == EditTypeEnum.UPDATE ? "编辑" : eEditType == EditTypeEnum.ADD ? "添加" : "其他"), this.Text);
         }
 
         private void DataInit()
         {
             switch (m_eEditType)
             {
-                case EditTypeEnum.EditNormal:
+                case EditTypeEnum.UPDATE:
                     m_presenter.InitDataComponent(m_strID);
                     break;
-                case EditTypeEnum.AddNormal:
+                case EditTypeEnum.ADD:
                     m_presenter.InitDataComponent();
+                    IsDiscount = "1";
+                    IsPoint = "1";
                     // The default category is applied after InitDataComponent, so it wins over any
                     // selection that call leaves, such as index 0 from the TypeTree setter.
                     TypeID = m_strDefaultTypeID;
@@ -239,7 +226,7 @@ namespace QualeTra.Forms
         {
             // In edit mode the abbreviation stays as loaded or typed. Otherwise, leaving the name
             // box replaces whatever tbName_TextChanged produced with the presenter's result.
-            if (m_eEditType != EditTypeEnum.EditNormal)
+            if (m_eEditType != EditTypeEnum.UPDATE)
             {
                 tbJM.Text = m_presenter.GetItemPinYin();
             }          
@@ -250,57 +237,28 @@ namespace QualeTra.Forms
             // In edit mode the picture mode becomes EditNormal here whatever the link set earlier.
             // In add mode it becomes AddNormal only if a picture is shown, and otherwise keeps the
             // link's value.
-            if (m_eEditType == EditTypeEnum.EditNormal)
+            if (m_eEditType == EditTypeEnum.UPDATE)
             {
-                m_eImageEditType = EditTypeEnum.EditNormal;
+                m_eImageEditType = EditTypeEnum.UPDATE;
             }
             else if (Picture != null)
             {
-                m_eImageEditType = EditTypeEnum.AddNormal;
+                m_eImageEditType = EditTypeEnum.ADD;
             }
-            Program.AddLogInWriter(String.Format("保存网络服务项目管理：服务项目（{0}）", this.SrvName), "");
+            System.Diagnostics.Trace.WriteLine(String.Format("保存网络服务项目管理：服务项目（{0}）", this.SrvName), "");
             AddOrUpdate();
-            Close();
+            if (DialogResult == DialogResult.OK)
+                Close();
         }
 
         private void AddOrUpdate()
         {
-            string strResult = null;
-            ItemDTO itemDTO = new ItemDTO();
-            itemDTO.ID = ID;
-            itemDTO.Code = BM;
-            itemDTO.Name = SrvName;
-            itemDTO.PY = PinYin;
-            // Convert.ToDecimal depends on tbPrize_Validating having left a number in the box, for
-            // example "12.50".
-            itemDTO.Price = Convert.ToDecimal(Price);
-            itemDTO.Des = Des;
-            // The extra "added to card" choice is saved under type "0", not under its own ID.
-            itemDTO.Type = TypeID == "added to card" ? "0" : TypeID;
-            itemDTO.IsChange = IsDiscount;
-            itemDTO.IsJFChange = IsPoint;
-
-            if (m_eEditType == EditTypeEnum.EditNormal)
+            // The presenter reads every field, the picture included, from this form
+            Tuple<bool, string> ret = m_eEditType == EditTypeEnum.UPDATE ? m_presenter.Update() : m_presenter.Add();
+            if (!ret.Item1)
             {
-                m_presenter.UpdateItem(itemDTO, IsPoint);
-            }
-            else
-            {
-                // Only the add path returns strResult, which the DeleteNormal branch below passes
-                // as the item key.
-                m_presenter.AddItem(itemDTO, out strResult, IsPoint);
-            }
-            // Nothing is sent when the mode is None or the box holds no picture.
-            if (m_eImageEditType != EditTypeEnum.None && Picture != null)
-            {
-                if (m_eImageEditType == EditTypeEnum.AddNormal || m_eImageEditType == EditTypeEnum.EditNormal)
-                {
-                    m_presenter.AddOrUpdateItemPicture(itemDTO.ID, m_eImageEditType, CommonFunction.ImageToByteArray(Picture));
-                }
-                else if (m_eImageEditType == EditTypeEnum.DeleteNormal)
-                {
-                    m_presenter.AddOrUpdateItemPicture(strResult, m_eImageEditType, CommonFunction.ImageToByteArray(Picture));
-                }
+                JYMessageBox.Show(ret.Item2);
+                return;
             }
             DialogResult = DialogResult.OK;
         }
@@ -312,19 +270,25 @@ namespace QualeTra.Forms
             if (llSetImage.Text == "设置图片")
             {
                 System.Windows.Forms.DialogResult dialogResult;
-                Image image = CommonFunction.GetPictureFromFile(out dialogResult);
+                Image image = null;
+                using (OpenFileDialog ofd = new OpenFileDialog { Filter = "图片文件|*.jpg;*.jpeg;*.png;*.bmp;*.gif" })
+                {
+                    dialogResult = ofd.ShowDialog();
+                    if (dialogResult == DialogResult.OK)
+                        image = Image.FromFile(ofd.FileName);
+                }
                 // A null result from the file picker leaves both the picture and its mode
                 // unchanged.
                 if (null != image)
                 {
                     Picture = image;
-                    m_eImageEditType = EditTypeEnum.AddNormal;
+                    m_eImageEditType = EditTypeEnum.ADD;
                 }
             }
             else
             {
                 Picture = null;
-                m_eImageEditType = EditTypeEnum.DeleteNormal;
+                m_eImageEditType = EditTypeEnum.DEL;
             }
         }
 
@@ -334,21 +298,21 @@ namespace QualeTra.Forms
             // key.
             if (e.KeyChar != 8)
             {
-                e.Handled = CommonFunction.CheckKeyPress(e.KeyChar);
+                e.Handled = !char.IsLetterOrDigit(e.KeyChar);
             }
         }
 
         private void gbExit_Click(object sender, EventArgs e)
         {
-            Program.AddLogInWriter("关闭"+this.Text, "");
-            DialogResult = DialogResult.OK;
+            System.Diagnostics.Trace.WriteLine("关闭"+this.Text, "");
+            DialogResult = DialogResult.Cancel;
         }
 
         private void tbName_TextChanged(object sender, EventArgs e)
         {
             // This runs on every change, including when SrvName is set in code. A caller that sets
             // both SrvName and PinYin must set PinYin second, or it gets overwritten.
-            tbJM.Text = CommonCtrl.SplitSpell(tbName.Text);
+            tbJM.Text = ChineseSpell.FirstLetters(tbName.Text);
         }
 
         private void tbPrize_Enter(object sender, EventArgs e)
@@ -534,6 +498,7 @@ namespace QualeTra.Forms
             this.groupBox1.PerformLayout();
             ((ISupportInitialize)(this.pbImage)).EndInit();
             this.flowLayoutPanel1.ResumeLayout(false);
+            LayoutPlain();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

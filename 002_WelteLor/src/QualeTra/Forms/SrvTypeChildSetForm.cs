@@ -53,13 +53,13 @@ namespace QualeTra.Forms
             this.InitializeComponent();
             switch (eEditType)
             {
-                case EditTypeEnum.Add:
+                case EditTypeEnum.ADD:
                 {
                     string[] source = new string[] { "01", "02" };
                     // In Add mode the category level comes from the type code. "01" or "02" opens
                     // the dialog as a sub-category; any other code, including the empty default,
                     // opens it as a main category.
-                    if (!source.Contains<string>(strLBType))
+                    if (!source.Contains<string>(strLBType) && string.IsNullOrEmpty(strPID))
                     {
                         this.Text += "【大类别】";
                         this.rbSmallType.Checked = false;
@@ -71,7 +71,7 @@ namespace QualeTra.Forms
                     this.rbBigType.Checked = false;
                     break;
                 }
-                case EditTypeEnum.EDIT:
+                case EditTypeEnum.UPDATE:
                     // In Edit mode a non-empty parent ID marks a sub-category, since main
                     // categories have no parent.
                     if (!string.IsNullOrEmpty(this.m_strPID))
@@ -119,16 +119,24 @@ namespace QualeTra.Forms
         {
             if (this.CheckInput())
             {
-                if (this.m_eEditType == EditTypeEnum.EDIT)
+                if (this.m_eEditType == EditTypeEnum.UPDATE)
                 {
                     // The third argument is 1 when the sub-category button is checked and 0
                     // otherwise. MainLBID is "" when no parent is selected.
-                    this.m_presenter.OnUpdateSrvTypeSet(this.m_strLBType, this.LBName, this.rbSmallType.Checked ? 1 : 0, this.MainLBID);
+                    if (!this.m_presenter.OnUpdateSrvTypeSet(this.m_strLBType, this.LBName, this.rbSmallType.Checked ? 1 : 0, this.MainLBID))
+                    {
+                        JYMessageBox.Show(this.m_presenter.LastError);
+                        return;
+                    }
                     base.DialogResult = DialogResult.OK;
                 }
-                else if (this.m_eEditType == EditTypeEnum.Add)
+                else if (this.m_eEditType == EditTypeEnum.ADD)
                 {
-                    this.m_presenter.OnAddSrvTypeSet();
+                    if (!this.m_presenter.OnAddSrvTypeSet())
+                    {
+                        JYMessageBox.Show(this.m_presenter.LastError);
+                        return;
+                    }
                     base.DialogResult = DialogResult.OK;
                 }
                 // Close runs whenever CheckInput passes; an edit mode other than Add or EDIT
@@ -317,13 +325,13 @@ namespace QualeTra.Forms
             // ToolsHelper.GetComboBoxItem finds with a predicate depending only on
             // rbSmallType.Checked, with a null FKey turned into "".
             get => 
-                ((this.cmbMainType.SelectedItems != null) && (this.cmbMainType.SelectedItems.Count != 0)) ? (((JYComboBoxItem) ToolsHelper.GetComboBoxItem(this, this.cmbMainType, (old) => this.rbSmallType.Checked)).FKey ?? "") : "";
+                ((this.cmbMainType.SelectedItems != null) && (this.cmbMainType.SelectedItems.Count != 0)) ? (((JYComboBoxItem) this.cmbMainType.SelectedItem).FKey ?? "") : "";
             set
             {
                 // Selects the item whose FKey equals the value. If nothing matches, the resulting
                 // null selection leaves the radio buttons unchanged.
-                this.cmbMainType.SelectedItem = ToolsHelper.GetSelectedItem<JYComboBoxItem>(this.cmbMainType, (old) => (old.FKey == value));
-                if (((this.cmbMainType.SelectedItem != null) && !string.IsNullOrEmpty((this.cmbMainType.SelectedItem as JYComboBoxItem).FKey)) && (this.m_eEditType == EditTypeEnum.EDIT))
+                this.cmbMainType.SelectedItem = this.cmbMainType.Items.Cast<JYComboBoxItem>().FirstOrDefault((old) => (old.FKey == value));
+                if (((this.cmbMainType.SelectedItem != null) && !string.IsNullOrEmpty((this.cmbMainType.SelectedItem as JYComboBoxItem).FKey)) && (this.m_eEditType == EditTypeEnum.UPDATE))
                 {
                     this.rbSmallType.Checked = true;
                     this.rbBigType.Checked = false;
@@ -339,7 +347,7 @@ namespace QualeTra.Forms
             get => 
                 this.tbLBName.Text;
             set => 
-                (this.tbLBName.Text = value);
+                this.tbLBName.Text = value;
         }
 
         public string LBTypeCode =>
@@ -359,7 +367,7 @@ namespace QualeTra.Forms
                     foreach (ILookupDTO localdto in value)
                     {
                         // Each DTO becomes an item keyed by CodeID and shown as CodeText.
-                        this.cmbMainType.Items.Add(new JYComboBoxItem(localdto.CodeID, localdto.CodeText));
+                        this.cmbMainType.Items.Add(new JYComboBoxItem(localdto.ID, localdto.Text));
                     }
                 }
                 this.cmbMainType.EndUpdate();
@@ -368,7 +376,7 @@ namespace QualeTra.Forms
                 if (!string.IsNullOrEmpty(this.m_strPID))
                 {
                     this.LBClassCode = this.m_strPID;
-                    if (this.m_eEditType == EditTypeEnum.EDIT)
+                    if (this.m_eEditType == EditTypeEnum.UPDATE)
                     {
                         this.rbSmallType.Checked = true;
                     }

@@ -34,7 +34,7 @@ namespace QualeTra.Forms
             }
 
             // Any mode other than AddNew gets the edit caption.
-            if (m_eEditType == EditTypeEnum.AddNew)
+            if (m_eEditType == EditTypeEnum.ADD)
             {
                 this.Text = "新增";
             }
@@ -45,9 +45,16 @@ namespace QualeTra.Forms
             // The presenter is created last, after the mode, ID and type fields are already
             // assigned.
             m_presenter = new SrvTypeMainSetPresenter(this);
+            m_presenter.LbType = m_strLBType;
+            if (m_eEditType != EditTypeEnum.ADD)
+            {
+                m_presenter.GetInfo();
+                // 修改时代码不变
+                tbLBCode.ReadOnly = true;
+            }
         }
         #region "属性"
-        private WelteLor.Common.EditTypeEnum m_eEditType = WelteLor.Common.EditTypeEnum.AddNew;
+        private WelteLor.Common.EditTypeEnum m_eEditType = WelteLor.Common.EditTypeEnum.ADD;
         public string ID
         {
             get { return m_strID; }
@@ -85,10 +92,14 @@ namespace QualeTra.Forms
         {
             // The first argument is true only in Edit mode. Any result other than 1 leaves the
             // dialog open with its input kept.
-            if (m_presenter.Save(m_eEditType == EditTypeEnum.Edit, m_strLBType) == 1)
+            if (m_presenter.Save(m_eEditType == EditTypeEnum.UPDATE, m_strLBType) == 1)
             {
                 this.DialogResult = DialogResult.OK;
                 this.Close();
+            }
+            else
+            {
+                JYMessageBox.Show(m_presenter.LastError);
             }
         }
         #endregion
@@ -205,7 +216,6 @@ namespace QualeTra.Forms
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.ClientSize = new System.Drawing.Size(413, 91);
             this.Controls.Add(this.gbSet);
-            this.Icon = global::QualeTra.Resource.HIS;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "SrvTypeMainSetForm";
