@@ -22,13 +22,15 @@ using WelteLor.DTO;
 using WelteLor.DTO.BaseInfo;
 using System.Data.OleDb;
 using WelteLor.Presenter;
+using WelteLor.Controls;
+using System.Text;
 
 namespace QualeTra.Forms
 {
     /// <summary>
     /// 收费项目管理窗口实现类
     /// </summary>
-    public class SrvItemListForm : Form, ISrvItemListView
+    public partial class SrvItemListForm : Form, ISrvItemListView
     {
         /// <summary>
         /// Single presenter for the form's lifetime; every load and save handler calls through it.
@@ -40,6 +42,11 @@ namespace QualeTra.Forms
         /// does not reload the grid.
         /// </summary>
         string m_strLastSelectecNodeTag = "";
+
+        /// <summary>
+        /// Code (lb) of each main category by its tree ID; sub-categories hang under these codes.
+        /// </summary>
+        Dictionary<string, string> m_mainCodes = new Dictionary<string, string>();
 
         /// <summary>
         /// Only builds controls and the presenter; no data is loaded until SrvItemListForm_Shown
@@ -60,7 +67,23 @@ namespace QualeTra.Forms
         {
             set
             {
-                DataDictionaryHelper.SetBindingDataForTreeView(tvType, value);
+                // Main categories at the first level, their sub-categories under them; each node's
+                // Name and Tag are its ID so that Nodes.Find can reselect it.
+                tvType.BeginUpdate();
+                tvType.Nodes.Clear();
+                m_mainCodes.Clear();
+                m_strLastSelectecNodeTag = "";
+                foreach (ILookupDTO main in value)
+                {
+                    TreeNode mainNode = tvType.Nodes.Add(main.ID, main.Text);
+                    mainNode.Tag = main.ID;
+                    if (main.Data != null && main.Data["lb"] != null) m_mainCodes[main.ID] = main.Data["lb"].ToString();
+                    if (main.Childrens != null)
+                        foreach (ILookupDTO child in main.Childrens)
+                            mainNode.Nodes.Add(child.ID, child.Text).Tag = child.ID;
+                }
+                tvType.EndUpdate();
+                tvType.ExpandAll();
             }
         }
         /// <summary>
@@ -74,8 +97,8 @@ namespace QualeTra.Forms
             set
             {
                 cmbQryType.DataSource = value;
-                cmbQryType.DisplayMember = "Name";
-                cmbQryType.ValueMember = "Code";
+                cmbQryType.DisplayMember = "Text";
+                cmbQryType.ValueMember = "ID";
                 cmbQryType.SelectedIndex = 0;
             }
         }
@@ -89,13 +112,17 @@ namespace QualeTra.Forms
         {
             set
             {
-                this.dgDatas.DataSource = value.Results;
+                this.dgDatas.AutoGenerateColumns = false;
+                this.dgDatas.DataSource = value.Data;
+                // Delete, edit and restore read the item from the row's Tag
+                foreach (DataGridViewRow row in this.dgDatas.Rows)
+                    row.Tag = row.DataBoundItem;
 
                 if (ptPageInfo != null)
                 {
                     ptPageInfo.ShowCount(value.RowCount);
                     ptPageInfo.PageSize = value.PageSize;
-                    ptPageInfo.PageNo = value.PageIndex;
+                    ptPageInfo.PageNo = value.PageNum;
                 }
                 tsbDel.Enabled = true;
                 tsbEdit.Enabled = true;
@@ -191,16 +218,11 @@ namespace QualeTra.Forms
                 return;
             }
 
-            SrvItemEditForm seForm = new SrvItemEditForm();
-            seForm.SelectedLbCode = tnSelected.Tag.ToString();
-            seForm.LbsTree = this.tvType.Nodes;
-            seForm.QryType = this.cmbQryType.DataSource as IList<ILookupDTO>;
-            seForm.PreCondition = this.gbQryInfo.Text;
+            SrvItemSetForm seForm = new SrvItemSetForm(EditTypeEnum.ADD, tnSelected.Tag.ToString());
             if (seForm.ShowDialog() == DialogResult.OK)
             {
-                // Saving passes the current page number and the query toggle state so the
-                // presenter can decide how to refresh the list.
-                m_presenter.Save(seForm.Srv, ptPageInfo.PageNo, tsbQry.Checked);
+                // The dialog saved the item; the list shows the current page again.
+                m_presenter.GetSrvs(ptPageInfo.PageNo);
             }
         }
 
@@ -253,14 +275,12 @@ namespace QualeTra.Forms
             // The row Tag is cast with as, so an untagged row yields a null Srv for the dialog.
             SrvItemListDTO dto = this.dgDatas.Rows[rowIndex].Tag as SrvItemListDTO;
 
-            SrvItemEditForm seForm = new SrvItemEditForm();
-            seForm.LbsTree = this.tvType.Nodes;
-            seForm.QryType = this.cmbQryType.DataSource as IList<ILookupDTO>;
-            seForm.Srv = dto;
-            seForm.PreCondition = this.gbQryInfo.Text;
+            if (dto == null)
+                return;
+            SrvItemSetForm seForm = new SrvItemSetForm(EditTypeEnum.UPDATE, dto.LBID, dto.ID);
             if (seForm.ShowDialog() == DialogResult.OK)
             {
-                m_presenter.Save(seForm.Srv, this.ptPageInfo.PageNo, this.tsbQry.Checked);
+                m_presenter.GetSrvs(this.ptPageInfo.PageNo);
             }
         }
 
@@ -306,36 +326,18 @@ namespace QualeTra.Forms
         private void tsbDisCount_Click(object sender, EventArgs e)
         {
             SrvItemListDTO srvItem = null;
-            if (this.dgDatas.CurrentCell != null && this.dgDatas.CurrentCell.Tag != null)
+            if (this.dgDatas.CurrentCell != null && this.dgDatas.CurrentCell.OwningRow.Tag != null)
             {
-                srvItem = this.dgDatas.CurrentCell.Tag as SrvItemListDTO;
+                srvItem = this.dgDatas.CurrentCell.OwningRow.Tag as SrvItemListDTO;
             }
             if (srvItem == null)
                 return;
-            SrvItemEditForm dcf = new SrvItemEditForm();
-            dcf.SelectedLbCode = srvItem.ID;
-            dcf.LbName = srvItem.YDDLBMC;
-            dcf.IsForDiscount = true;
-            dcf.ticketType = srvItem.FPLX;
-            dcf.TaxCode = srvItem.FPLSBM;
-            dcf.SelectedCommission = srvItem.YJBZ;
-            dcf.QryType = this.cmbQryType.DataSource as IList<ILookupDTO>;
-
+            // The item's dialog holds its discount and point settings
+            SrvItemSetForm dcf = new SrvItemSetForm(EditTypeEnum.UPDATE, srvItem.LBID, srvItem.ID);
             if (DialogResult.OK == dcf.ShowDialog())
             {
-                // The dialog's numeric fields are turned into strings for FeeDiscountRelDTO, and
-                // the current cell's Tag goes to the presenter as the item the discount applies
-                // to.
                 if (m_presenter != null)
-                    m_presenter.SaveFeeDiscount(
-                        new FeeDiscountRelDTO() { Discount = dcf.SelectedDiscount,
-                        StrPrice=dcf.Price.ToString(),
-                        StrYjfyFrom=dcf.YjfyFrom.ToString(),
-                        StrYjfyTo=dcf.YjfyTo.ToString(),
-                        StrCjfyFrom=dcf.CjfyFrom.ToString(),
-                        StrCjfyTo=dcf.CjfyTo.ToString(),
-                        Specimen = dcf.SelectedSpecimen },
-                        this.dgDatas.CurrentCell.Tag);
+                    m_presenter.GetSrvs(this.ptPageInfo.PageNo);
             }
         }
         #endregion
@@ -347,38 +349,19 @@ namespace QualeTra.Forms
         /// </summary>
         private void tsbBatch_Click(object sender, EventArgs e)
         {
-            ExtendDataSetForm form = new ExtendDataSetForm("收费项目批量设置", (List<Object> dataFor) =>
+            List<SrvItemListDTO> dtoList = new List<SrvItemListDTO>();
+            foreach (DataGridViewRow row in this.dgDatas.SelectedRows)
             {
-                TreeNode tnSelected = this.tvType.SelectedNode;
-                // Commits any cell still being edited in the grid before the batch rows are read.
-                this.dgDatas.EndEdit();
-
-                // With no category selected the callback returns null instead of a list, and
-                // entries that are not DataRow objects are skipped.
-                if (tnSelected != null)
-                {
-                    IList<FeeDiscountRelDTO> feeDiscountRelList = new List<FeeDiscountRelDTO>();
-                    dataFor.ForEach((o) =>
-                    {
-                        var row = o as DataRow;
-                        if (row != null) feeDiscountRelList.Add(new FeeDiscountRelDTO()
-                        {
-                            Discount = DataDictionaryHelper.ObjectToDouble(row[ExtendDataSetForm.CellMarker + "允许打折幅度"]).ToString(),
-                            Specimen = DataDictionaryHelper.ObjectToString(row[ExtendDataSetForm.CellMarker + "标本类型"]),
-                            StrPrice = DataDictionaryHelper.ObjectToString(row[ExtendDataSetForm.CellMarker + "价格"]),
-                            StrYjfyFrom = DataDictionaryHelper.ObjectToString(row[ExtendDataSetForm.CellMarker + "预缴费用最小值"]),
-                            StrYjfyTo = DataDictionaryHelper.ObjectToString(row[ExtendDataSetForm.CellMarker + "预缴费用最大值"]),
-                            StrCjfyFrom = DataDictionaryHelper.ObjectToString(row[ExtendDataSetForm.CellMarker + "财政费用最小值"]),
-                            StrCjfyTo = DataDictionaryHelper.ObjectToString(row[ExtendDataSetForm.CellMarker + "财政费用最大值"])
-                        });
-                    });
-                    // The discount cell goes through ObjectToDouble and back to text, while the
-                    // price and range cells are copied as strings.
-                    return feeDiscountRelList;
-                }
-                return null;
-            }) { Topic = "收费项目" };
-            form.ShowDialog();
+                SrvItemListDTO dto = row.Tag as SrvItemListDTO;
+                if (dto != null && !dtoList.Contains(dto)) dtoList.Add(dto);
+            }
+            // Each selected item's dialog opens in turn; Cancel stops the run
+            foreach (SrvItemListDTO dto in dtoList)
+            {
+                if (new SrvItemSetForm(EditTypeEnum.UPDATE, dto.LBID, dto.ID).ShowDialog() != DialogResult.OK)
+                    break;
+            }
+            m_presenter.GetSrvs(this.ptPageInfo.PageNo);
         }
 
 
@@ -390,8 +373,23 @@ namespace QualeTra.Forms
         /// </summary>
         private void tsbExportExcel_Click(object sender, EventArgs e)
         {
-            WarehouseLibraryManagePresenter p = new WarehouseLibraryManagePresenter();
-            p.ExportExcelData(this.dgDatas);
+            // The listed category's items as a CSV file that Excel opens
+            DataTable dt = m_presenter.GetSrvsForExcel();
+            if (dt == null)
+            {
+                JYMessageBox.Show("没有可导出的服务项目！");
+                return;
+            }
+            using (SaveFileDialog sfd = new SaveFileDialog { Filter = "CSV文件(*.csv)|*.csv", FileName = "服务项目.csv" })
+            {
+                if (sfd.ShowDialog() != DialogResult.OK) return;
+                StringBuilder sb = new StringBuilder();
+                sb.AppendLine("编号,名称,拼音简码,价格,类别,说明");
+                foreach (DataRow row in dt.Rows)
+                    sb.AppendLine(string.Join(",", new[] { row["BM"], row["MC"], row["FIRSTLTR"], row["DJ"], row["LBMC"], row["FWSM"] }
+                        .Select(v => "\"" + Convert.ToString(v).Replace("\"", "\"\"") + "\"")));
+                File.WriteAllText(sfd.FileName, sb.ToString(), Encoding.UTF8);
+            }
         }
         private void tsbExit_Click(object sender, EventArgs e)
         {
@@ -406,11 +404,7 @@ namespace QualeTra.Forms
             TreeNode tnSelected = this.tvType.SelectedNode;
             if (tnSelected != null)
             {
-                m_presenter.LoadSrvResultByQryInfo(this.ptPageInfo.PageSize, 1,
-                    this.tvType.SelectedNode,
-                    this.cmbQryType.SelectedValue.ToString(),
-                    this.tbValue.Text.Trim(),
-                    this.cbShowDel.Checked);
+                m_presenter.GetSrvs(1);
             }
         }
 
@@ -423,11 +417,7 @@ namespace QualeTra.Forms
             TreeNode tnSelected = this.tvType.SelectedNode;
             if (tnSelected != null)
             {
-                m_presenter.LoadSrvResultByQryInfo(this.ptPageInfo.PageSize, 1,
-                    this.tvType.SelectedNode,
-                    this.cmbQryType.SelectedValue.ToString(),
-                    this.tbValue.Text.Trim(),
-                    this.cbShowDel.Checked);
+                m_presenter.GetSrvs(1);
             }
         }
 
@@ -493,7 +483,7 @@ namespace QualeTra.Forms
                 this.ptPageInfo.PageNo = 1;
                 TreeNode tnSelected = this.tvType.SelectedNode;
                 if (tnSelected != null)
-                    m_presenter.LoadSrvResultByQryInfo(this.ptPageInfo.PageSize, 1, this.tvType.SelectedNode, this.cmbQryType.SelectedValue.ToString(), this.tbValue.Text.Trim(), this.cbShowDel.Checked);
+                    m_presenter.GetSrvs(1);
             }
 
         }
@@ -508,7 +498,7 @@ namespace QualeTra.Forms
             TreeNode tnSelected = this.tvType.SelectedNode;
             this.tsbQry.Checked = true;
             if (tnSelected != null)
-                m_presenter.LoadSrvResultByQryInfo(this.ptPageInfo.PageSize, iPageNum, this.tvType.SelectedNode, this.cmbQryType.SelectedValue.ToString(), this.tbValue.Text.Trim(), this.cbShowDel.Checked);
+                m_presenter.GetSrvs(iPageNum);
 
         }
 
@@ -524,7 +514,7 @@ namespace QualeTra.Forms
         private void tsbImportExcel_Click(object sender, EventArgs e)
         {
             OpenFileDialog ofdFileSelect = new OpenFileDialog();
-            ofdFileSelect.Filter = "Excel文件(*.xls,*xlsx)|*.xls;*.xlsx";
+            ofdFileSelect.Filter = "CSV文件(*.csv)|*.csv";
             ofdFileSelect.Multiselect = true; // false只能选择一个文件|true可以选择多个
             if (ofdFileSelect.ShowDialog() == DialogResult.OK)
             {
@@ -533,43 +523,42 @@ namespace QualeTra.Forms
                 if (file != null && file != "")
                 {
 
-                    // The file's base name and full path are given to OleDbSheetContents; the
-                    // resulting table is used only for template validation.
-                    DataTable dataSet = ExcelHelper.OleDbSheetContents(Path.GetFileNameWithoutExtension(file), file);
+                    // The template's columns: 编号 (empty for a generated one), 名称, 价格, 说明
                     DataTable dt = new DataTable();
-
-                    中药饮片.SrvforExcel cdl = new 中药饮片.SrvforExcel();
-                    if (cdl.IsValidExcelTempale(dataSet) == true)
+                    foreach (string col in new[] { "编号", "名称", "价格", "说明" }) dt.Columns.Add(col);
+                    string[] lines = File.ReadAllLines(file, Encoding.UTF8);
+                    if (lines.Length == 0 || !lines[0].Contains("名称"))
                     {
-                        dt = cdl.DebuildSingleFormatForExcelData(file);
-                    }
-                    else
-                    {
-                        JYMessageBox.Show("导入的Excel模板不正确，不能导入！", "Excel导入", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        JYMessageBox.Show("导入的模板不正确，不能导入！", "导入", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
                     }
-                    if (dt == null) return;
+                    foreach (string line in lines.Skip(1))
+                    {
+                        if (line.Trim().Length == 0) continue;
+                        string[] cells = line.Split(',').Select(c => c.Trim().Trim('"')).ToArray();
+                        DataRow row = dt.NewRow();
+                        for (int i = 0; i < 4 && i < cells.Length; i++) row[i] = cells[i];
+                        dt.Rows.Add(row);
+                    }
 
-                    DialogResult dr = JYMessageBox.Show("确定立刻导入吗？", "Excel导入", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                    DialogResult dr = JYMessageBox.Show(string.Format("确定把{0}个项目导入到“{1}”吗？", dt.Rows.Count, this.tvType.SelectedNode == null ? "" : this.tvType.SelectedNode.Text), "导入", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                     if (dr == DialogResult.OK)
                     {
                         if (m_presenter != null)
-                            m_presenter.ImportExcelInfo(dt);
+                            JYMessageBox.Show(m_presenter.ImportExcelInfo(dt));
                     }
                 }
             }
         }
         /// <summary>
-        /// Has SrvforExcel create the template file and opens it with its associated program; an
-        /// empty path means no file is opened.
+        /// Saves the import template (a CSV file with the column captions).
         /// </summary>
         private void tsbTemplate_Click(object sender, EventArgs e)
         {
-            中药饮片.SrvforExcel cdl = new 中药饮片.SrvforExcel();
-            string filePath = cdl.CreateSingleFormatForExcelData();
-            if (!filePath.Equals(""))
+            using (SaveFileDialog sfd = new SaveFileDialog { Filter = "CSV文件(*.csv)|*.csv", FileName = "服务项目导入模板.csv" })
             {
-                System.Diagnostics.Process.Start(filePath);
+                if (sfd.ShowDialog() == DialogResult.OK)
+                    File.WriteAllText(sfd.FileName, "编号,名称,价格,说明\r\n", Encoding.UTF8);
             }
         }
         #endregion
@@ -601,27 +590,15 @@ namespace QualeTra.Forms
         {
             try
             {
-                string Name = "项目新大类";
-                SrvItemTypeForm sitfForm = new SrvItemTypeForm(Name, false, true);
-                sitfForm.TypeDesignLayer = 1;
-                sitfForm.SelectedSuperiorNodeTag = null;
+                SrvTypeMainSetForm sitfForm = new SrvTypeMainSetForm(EditTypeEnum.ADD, SrvItemListBLLTypeCode);
                 if (sitfForm.ShowDialog() == DialogResult.OK)
                 {
-                    this.LbsTree = sitfForm.TreeType;
-                    tvType.ExpandAll();
-                    tvType.SelectedNode = tvType.Nodes.Find(sitfForm.GetMaxTypeID(), true)[0];
-
-                    TreeNode node = new TreeNode();
-                    node.Text = Name;
-
-                    // The presenter receives the fixed default name "项目新大类" from the new TreeNode,
-                    // not a name read back from the dialog.
-                    m_presenter.SaveTypeInfo(node.Text, EnmOperationTyep.Add);
+                    DataInit_Type();
                 }
             }
             catch (Exception ex)
             {
-                MessageHandler.ShowDialog("数据加载过程中出现错误> " + ex.Message);
+                JYMessageBox.Show("数据加载过程中出现错误> " + ex.Message);
             }
         }
 
@@ -640,27 +617,20 @@ namespace QualeTra.Forms
 
             try
             {
-                string Name = "";
-                SrvItemTypeForm sitfForm = new SrvItemTypeForm(Name, false, true);
-                sitfForm.TypeDesignLayer = tnSelected.Level + 2;
-                sitfForm.SelectedSuperiorNodeTag = tnSelected.Tag.ToString();
+                // A sub-category hangs under the selected main category, or under the parent of
+                // the selected sub-category
+                TreeNode mainNode = tnSelected.Parent ?? tnSelected;
+                string mainCode;
+                m_mainCodes.TryGetValue(mainNode.Tag.ToString(), out mainCode);
+                SrvTypeChildSetForm sitfForm = new SrvTypeChildSetForm(EditTypeEnum.ADD, SrvItemListBLLTypeCode, "", mainCode);
                 if (sitfForm.ShowDialog() == DialogResult.OK)
                 {
-                    LbsTree = sitfForm.TreeType;
-                    tvType.ExpandAll();
-                    tvType.SelectedNode = tvType.Nodes.Find(sitfForm.GetMaxTypeID(), true)[0];
-
-                    TreeNode node = new TreeNode();
-                    node.Text = Name;
-
-                    // Name is empty here, so SaveTypeInfo receives an empty string along with the
-                    // Add operation.
-                    m_presenter.SaveTypeInfo(node.Text, EnmOperationTyep.Add);
+                    DataInit_Type();
                 }
             }
             catch (Exception ex)
             {
-                MessageHandler.ShowDialog("类型信息保存过程中出现错误> " + ex.Message);
+                JYMessageBox.Show("类型信息保存过程中出现错误> " + ex.Message);
             }
         }
 
@@ -679,21 +649,26 @@ namespace QualeTra.Forms
 
             try
             {
-                SrvItemTypeForm sitfForm = new SrvItemTypeForm(tnSelected.Text, true, true);
-                sitfForm.TypeDesignLayer = 1;
-                sitfForm.SelectedSuperiorNodeTag = null;
+                Form sitfForm;
+                if (tnSelected.Parent == null)
+                    sitfForm = new SrvTypeMainSetForm(EditTypeEnum.UPDATE, SrvItemListBLLTypeCode, tnSelected.Tag.ToString());
+                else
+                {
+                    string mainCode;
+                    m_mainCodes.TryGetValue(tnSelected.Parent.Tag.ToString(), out mainCode);
+                    sitfForm = new SrvTypeChildSetForm(EditTypeEnum.UPDATE, SrvItemListBLLTypeCode, tnSelected.Tag.ToString(), mainCode);
+                }
+                string tag = tnSelected.Tag.ToString();
                 if (sitfForm.ShowDialog() == DialogResult.OK)
                 {
-                    LbsTree = sitfForm.TreeType;
-
-                    tvType.SelectedNode = tvType.Nodes.Find(tnSelected.Tag.ToString(), true)[0];
-
-                    m_presenter.SaveTypeInfo(tnSelected.Text, EnmOperationTyep.Modify);
+                    DataInit_Type();
+                    TreeNode[] found = tvType.Nodes.Find(tag, true);
+                    if (found.Length > 0) tvType.SelectedNode = found[0];
                 }
             }
             catch (Exception ex)
             {
-                MessageHandler.ShowDialog(ex.Message);
+                JYMessageBox.Show(ex.Message);
             }
         }
 
@@ -725,7 +700,6 @@ namespace QualeTra.Forms
                 if (DialogResult.OK == JYMessageBox.Show("确定要删除吗？", "删除操作", MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
                 {
                     this.DelType(tnSelected.Tag.ToString());
-                    m_presenter.SaveTypeInfo(tnSelected.Text, EnmOperationTyep.Del);
                 }
             }
         }
@@ -762,34 +736,29 @@ namespace QualeTra.Forms
         {
             try
             {
-                DataTable dt = QualeTra.Forms.Program.ReportData.YwsjLbMap;
-                // Single quotes are doubled for the DataTable filter syntax: an ID of a'b becomes
-                // ID='a''b'; a null ID is treated as empty.
-                DataRow[] dR = dt.Select("ID='" + (strID ?? "").Replace("'", "''") + "'");
-                if (dR.Length > 0)
+                // The presenter deletes the selected category, then the tree is built again
+                m_presenter.DeleteLb();
+                DataInit_Type();
+                tvType.ExpandAll();
+                if (tvType.Nodes.Count > 0)
                 {
-                    dt.Rows.Remove(dR[0]);
-                    DataInit_Type();
-                    tvType.ExpandAll();
-                    if (tvType.Nodes.Count > 0)
-                    {
-                        this.tvType.SelectedNode = tvType.Nodes[0];
-                    }
-                    else
-                    {
-                        DataDictionaryHelper.ClearDataToTreeView(tvType);
-                    }
+                    this.tvType.SelectedNode = tvType.Nodes[0];
                 }
             }
             catch (Exception ex)
             {
-                MessageHandler.ShowDialog("信息加载过程中出现错误> " + ex.Message);
+                JYMessageBox.Show("信息加载过程中出现错误> " + ex.Message);
             }
         }
         #endregion
 
 
         #region private method
+
+        /// <summary>
+        /// 服务项目的类别家族
+        /// </summary>
+        private const string SrvItemListBLLTypeCode = "1";
 
         /// <summary>
         /// Standard Windows Forms disposal of the designer's component container before base
@@ -901,7 +870,7 @@ namespace QualeTra.Forms
             this.pBottom.ShowTitle = true;
             this.pBottom.Size = new System.Drawing.Size(868, 508);
             this.pBottom.TabIndex = 0;
-            this.pBottom.Title = "收费项目管理";
+            this.pBottom.Title = "服务项目管理";
             // 
             // ptPageInfo
             // 
@@ -919,8 +888,8 @@ namespace QualeTra.Forms
             this.ptPageInfo.Size = new System.Drawing.Size(854, 25);
             this.ptPageInfo.SumCount = 1;
             this.ptPageInfo.TabIndex = 0;
-            this.ptPageInfo.Theme = ((System.Windows.Forms.UserControl)(resources.GetObject("ptPageInfo.Theme")));
-            this.ptPageInfo.PageTurnEvent += new WelteLor.Controls.JYPageTurn.PageTurnButton_LinkClicked(this.ptPageInfo_PageTurnButton_LinkClicked);
+            this.ptPageInfo.Theme = null;
+            this.ptPageInfo.PageTurnEvent += new WelteLor.Controls.JYPageTurn.PageTurnButtonEventHandler(this.ptPageInfo_PageTurnButton_LinkClicked);
             // 
             // dgDatas
             // 
@@ -994,33 +963,33 @@ namespace QualeTra.Forms
             // 
             // cLB
             // 
-            this.cLB.DataPropertyName = "FPLXMC";
-            this.cLB.HeaderText = "发票类型";
+            this.cLB.DataPropertyName = "FWSM";
+            this.cLB.HeaderText = "项目说明";
             this.cLB.Name = "cLB";
             this.cLB.ReadOnly = true;
             this.cLB.Width = 80;
             // 
             // cFJG
             // 
-            this.cFJG.DataPropertyName = "YDDLBMC";
-            this.cFJG.HeaderText = "计费方式";
+            this.cFJG.DataPropertyName = "SRVLBMC";
+            this.cFJG.HeaderText = "项目类别";
             this.cFJG.Name = "cFJG";
             this.cFJG.ReadOnly = true;
             this.cFJG.Width = 80;
             // 
             // cDZ
             // 
-            this.cDZ.DataPropertyName = "FPLSBM";
+            this.cDZ.DataPropertyName = "DJ";
             this.cDZ.FillWeight = 1F;
-            this.cDZ.HeaderText = "发票流水码";
+            this.cDZ.HeaderText = "价格";
             this.cDZ.Name = "cDZ";
             this.cDZ.ReadOnly = true;
             this.cDZ.Width = 80;
             // 
             // cJF
             // 
-            this.cJF.DataPropertyName = "BJQFJ";
-            this.cJF.HeaderText = "是否允许目录外增加";
+            this.cJF.DataPropertyName = "CREATE_TIME";
+            this.cJF.HeaderText = "创建时间";
             this.cJF.Name = "cJF";
             this.cJF.ReadOnly = true;
             this.cJF.ToolTipText = "价格";
@@ -1028,7 +997,7 @@ namespace QualeTra.Forms
             // 
             // cDSM
             // 
-            this.cDSM.DataPropertyName = "NOTE";
+            this.cDSM.DataPropertyName = "DSM";
             this.cDSM.HeaderText = "备注";
             this.cDSM.Name = "cDSM";
             this.cDSM.ReadOnly = true;
@@ -1061,7 +1030,7 @@ namespace QualeTra.Forms
             // 
             // cName
             // 
-            this.cName.DataPropertyName = "NAME";
+            this.cName.DataPropertyName = "MC";
             this.cName.HeaderText = "项目名称";
             this.cName.Name = "cName";
             this.cName.ReadOnly = true;
@@ -1142,7 +1111,7 @@ namespace QualeTra.Forms
             // 
             this.tsbMianTypeAdd.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.tsbMianTypeAdd.Font = new System.Drawing.Font("微软雅黑", 9.5F);
-            this.tsbMianTypeAdd.Image = ((System.Drawing.Image)(resources.GetObject("tsbMianTypeAdd.Image")));
+            this.tsbMianTypeAdd.Image = new System.Drawing.Bitmap(16, 16);
             this.tsbMianTypeAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbMianTypeAdd.Name = "tsbMianTypeAdd";
             this.tsbMianTypeAdd.Size = new System.Drawing.Size(95, 69);
@@ -1154,7 +1123,7 @@ namespace QualeTra.Forms
             // 
             this.tsbSubTypeAdd.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.tsbSubTypeAdd.Font = new System.Drawing.Font("微软雅黑", 9.5F);
-            this.tsbSubTypeAdd.Image = ((System.Drawing.Image)(resources.GetObject("tsbSubTypeAdd.Image")));
+            this.tsbSubTypeAdd.Image = new System.Drawing.Bitmap(16, 16);
             this.tsbSubTypeAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbSubTypeAdd.Name = "tsbSubTypeAdd";
             this.tsbSubTypeAdd.Size = new System.Drawing.Size(81, 69);
@@ -1166,7 +1135,7 @@ namespace QualeTra.Forms
             // 
             this.tsbTypeEdit.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.tsbTypeEdit.Font = new System.Drawing.Font("微软雅黑", 9.5F);
-            this.tsbTypeEdit.Image = ((System.Drawing.Image)(resources.GetObject("tsbTypeEdit.Image")));
+            this.tsbTypeEdit.Image = new System.Drawing.Bitmap(16, 16);
             this.tsbTypeEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbTypeEdit.Name = "tsbTypeEdit";
             this.tsbTypeEdit.Size = new System.Drawing.Size(82, 69);
@@ -1178,7 +1147,7 @@ namespace QualeTra.Forms
             // 
             this.tsbTypeDel.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.tsbTypeDel.Font = new System.Drawing.Font("微软雅黑", 9.5F);
-            this.tsbTypeDel.Image = ((System.Drawing.Image)(resources.GetObject("tsbTypeDel.Image")));
+            this.tsbTypeDel.Image = new System.Drawing.Bitmap(16, 16);
             this.tsbTypeDel.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbTypeDel.Name = "tsbTypeDel";
             this.tsbTypeDel.Size = new System.Drawing.Size(82, 69);
@@ -1190,7 +1159,7 @@ namespace QualeTra.Forms
             // 
             this.tsbAdd.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.tsbAdd.Font = new System.Drawing.Font("微软雅黑", 9.5F);
-            this.tsbAdd.Image = ((System.Drawing.Image)(resources.GetObject("tsbAdd.Image")));
+            this.tsbAdd.Image = new System.Drawing.Bitmap(16, 16);
             this.tsbAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbAdd.Name = "tsbAdd";
             this.tsbAdd.Size = new System.Drawing.Size(81, 69);
@@ -1201,7 +1170,7 @@ namespace QualeTra.Forms
             // 
             this.tsbDel.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.tsbDel.Font = new System.Drawing.Font("微软雅黑", 9.5F);
-            this.tsbDel.Image = ((System.Drawing.Image)(resources.GetObject("tsbDel.Image")));
+            this.tsbDel.Image = new System.Drawing.Bitmap(16, 16);
             this.tsbDel.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbDel.Name = "tsbDel";
             this.tsbDel.Size = new System.Drawing.Size(82, 69);
@@ -1212,7 +1181,7 @@ namespace QualeTra.Forms
             // 
             this.tsbEdit.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.tsbEdit.Font = new System.Drawing.Font("微软雅黑", 9.5F);
-            this.tsbEdit.Image = ((System.Drawing.Image)(resources.GetObject("tsbEdit.Image")));
+            this.tsbEdit.Image = new System.Drawing.Bitmap(16, 16);
             this.tsbEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbEdit.Name = "tsbEdit";
             this.tsbEdit.Size = new System.Drawing.Size(82, 69);
@@ -1223,7 +1192,7 @@ namespace QualeTra.Forms
             // 
             this.tsbRestore.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.tsbRestore.Font = new System.Drawing.Font("微软雅黑", 9.5F);
-            this.tsbRestore.Image = ((System.Drawing.Image)(resources.GetObject("tsbRestore.Image")));
+            this.tsbRestore.Image = new System.Drawing.Bitmap(16, 16);
             this.tsbRestore.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbRestore.Name = "tsbRestore";
             this.tsbRestore.Size = new System.Drawing.Size(83, 69);
@@ -1234,7 +1203,7 @@ namespace QualeTra.Forms
             // 
             this.tsbQry.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.tsbQry.Font = new System.Drawing.Font("微软雅黑", 9.5F);
-            this.tsbQry.Image = ((System.Drawing.Image)(resources.GetObject("tsbQry.Image")));
+            this.tsbQry.Image = new System.Drawing.Bitmap(16, 16);
             this.tsbQry.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbQry.Name = "tsbQry";
             this.tsbQry.Size = new System.Drawing.Size(83, 69);
@@ -1246,7 +1215,7 @@ namespace QualeTra.Forms
             // 
             this.tsbDisCount.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.tsbDisCount.Font = new System.Drawing.Font("微软雅黑", 9.5F);
-            this.tsbDisCount.Image = ((System.Drawing.Image)(resources.GetObject("tsbDisCount.Image")));
+            this.tsbDisCount.Image = new System.Drawing.Bitmap(16, 16);
             this.tsbDisCount.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbDisCount.Name = "tsbDisCount";
             this.tsbDisCount.Size = new System.Drawing.Size(82, 69);
@@ -1258,7 +1227,7 @@ namespace QualeTra.Forms
             // 
             this.tsbBatch.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.tsbBatch.Font = new System.Drawing.Font("微软雅黑", 9.5F);
-            this.tsbBatch.Image = ((System.Drawing.Image)(resources.GetObject("tsbBatch.Image")));
+            this.tsbBatch.Image = new System.Drawing.Bitmap(16, 16);
             this.tsbBatch.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbBatch.Name = "tsbBatch";
             this.tsbBatch.Size = new System.Drawing.Size(81, 69);
@@ -1268,7 +1237,7 @@ namespace QualeTra.Forms
             // 
             // tsbImportExcel
             // 
-            this.tsbImportExcel.Image = ((System.Drawing.Image)(resources.GetObject("tsbImportExcel.Image")));
+            this.tsbImportExcel.Image = new System.Drawing.Bitmap(16, 16);
             this.tsbImportExcel.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbImportExcel.Name = "tsbImportExcel";
             this.tsbImportExcel.Size = new System.Drawing.Size(91, 69);
@@ -1279,7 +1248,7 @@ namespace QualeTra.Forms
             // 
             this.tsbExportExcel.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.tsbExportExcel.Font = new System.Drawing.Font("微软雅黑", 9.5F);
-            this.tsbExportExcel.Image = ((System.Drawing.Image)(resources.GetObject("tsbExportExcel.Image")));
+            this.tsbExportExcel.Image = new System.Drawing.Bitmap(16, 16);
             this.tsbExportExcel.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbExportExcel.Name = "tsbExportExcel";
             this.tsbExportExcel.Size = new System.Drawing.Size(94, 69);
@@ -1291,7 +1260,7 @@ namespace QualeTra.Forms
             // 
             this.tsbTemplate.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.tsbTemplate.Font = new System.Drawing.Font("微软雅黑", 9.5F);
-            this.tsbTemplate.Image = ((System.Drawing.Image)(resources.GetObject("tsbTemplate.Image")));
+            this.tsbTemplate.Image = new System.Drawing.Bitmap(16, 16);
             this.tsbTemplate.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbTemplate.Name = "tsbTemplate";
             this.tsbTemplate.Size = new System.Drawing.Size(80, 69);
@@ -1302,7 +1271,7 @@ namespace QualeTra.Forms
             // 
             this.tsbExit.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.tsbExit.Font = new System.Drawing.Font("微软雅黑", 9.5F);
-            this.tsbExit.Image = ((System.Drawing.Image)(resources.GetObject("tsbExit.Image")));
+            this.tsbExit.Image = new System.Drawing.Bitmap(16, 16);
             this.tsbExit.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbExit.Name = "tsbExit";
             this.tsbExit.Size = new System.Drawing.Size(68, 69);
@@ -1580,8 +1549,9 @@ namespace QualeTra.Forms
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "收费项目";
+            this.Text = "服务项目";
             this.Shown += new System.EventHandler(this.SrvItemListForm_Shown);
+            LayoutPlain();
             this.pBottom.ResumeLayout(false);
             this.pBottom.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgDatas)).EndInit();

@@ -314,6 +314,20 @@ namespace QualeTra.Forms
             base.ShowInTaskbar = false;
             base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "服务类别设置";
+            // Plain layout: name, then parent, then the level, one row each
+            this.AutoScaleMode = AutoScaleMode.None;
+            this.label2.Visible = this.label3.Visible = this.label5.Visible = this.label6.Visible = false;
+            this.label1.Location = new Point(20, 24);
+            this.tbLBName.Location = new Point(110, 21);
+            this.label4.Location = new Point(20, 56);
+            this.label4.Text = "所属大类：";
+            this.cmbMainType.Location = new Point(110, 53);
+            this.rbBigType.Location = new Point(110, 84);
+            this.rbSmallType.Location = new Point(200, 84);
+            this.rbBigType.Enabled = this.rbSmallType.Enabled = false;
+            this.gbtnOK.Location = new Point(250, 130);
+            this.gbtnClose.Location = new Point(340, 130);
+            this.ClientSize = new Size(440, 170);
             this.gbSet.ResumeLayout(false);
             this.gbSet.PerformLayout();
             base.ResumeLayout(false);

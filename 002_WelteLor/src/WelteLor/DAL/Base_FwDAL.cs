@@ -277,6 +277,7 @@ namespace WelteLor.DAL
                         , ID = dr["ID"] + ""
                         , LBID = dr["LBID"] + ""
                         , MC = dr["MC"] + ""
+                        , FPY = dr["FIRSTLTR"] + ""
                         , SRVLBMC = dr["LBMC"] + ""
                         , DWMC = dr["DW"] + ""
                         , HLJL = DbHelperSQL.ToInt(dr["HLJL"])

@@ -82,6 +82,39 @@ namespace WelteLor.Presenter.BaseInfo
             return this.m_bll.GetLbItemCount(lbID);
         }
 
+        /// <summary>
+        /// Adds each row (编号, 名称, 价格, 说明) as an item of the selected category through the
+        /// item rules; answers how many were added and why the others were refused.
+        /// </summary>
+        public string ImportExcelInfo(DataTable dt)
+        {
+            if (string.IsNullOrEmpty(m_view.SelectedLbID))
+                return "请选择一个类型再导入！";
+            ISrvItemSetBLL setBll = BLLFactory<ISrvItemSetBLL>.GetBLLInstance("SrvItemSet");
+            int added = 0;
+            List<string> refused = new List<string>();
+            foreach (DataRow row in dt.Rows)
+            {
+                string name = Convert.ToString(row["名称"]);
+                SrvItemSetDTO dto = new SrvItemSetDTO
+                {
+                    BM = Convert.ToString(row["编号"]),
+                    SrvName = name,
+                    PinYin = WelteLor.Common.ChineseSpell.FirstLetters(name),
+                    Price = Convert.ToString(row["价格"]),
+                    Des = Convert.ToString(row["说明"]),
+                    TypeID = m_view.SelectedLbID,
+                    IsDiscount = "1",
+                    IsPoint = "1"
+                };
+                Tuple<bool, string> ret = setBll.Add(dto);
+                if (ret.Item1) added++;
+                else refused.Add(name + "：" + ret.Item2);
+            }
+            GetSrvs(1);
+            return string.Format("导入{0}个项目。", added) + (refused.Count > 0 ? "\r\n未导入：\r\n" + string.Join("\r\n", refused) : "");
+        }
+
         private static List<string> DistinctIDs(IList<SrvItemListDTO> dtos)
         {
             List<string> ids = new List<string>();

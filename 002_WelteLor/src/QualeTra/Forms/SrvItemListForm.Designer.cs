@@ -1,0 +1,69 @@
+/*
+ * Plain docked layout of the service item list: the toolbar across the top, the category tree on
+ * the left, and on the right the search box over the grid with the pager under it. The
+ * designer code in QualeTra.Forms.SrvItemListForm.cs creates and wires the controls; this only
+ * places them.
+ */
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace QualeTra.Forms
+{
+    public partial class SrvItemListForm
+    {
+        private void LayoutPlain()
+        {
+            this.SuspendLayout();
+            this.Controls.Clear();
+            pBottom.Controls.Remove(tsTool);
+            foreach (ToolStripItem item in tsTool.Items)
+                item.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            tsTool.Dock = DockStyle.Top;
+            tsTool.GripStyle = ToolStripGripStyle.Hidden;
+
+            pLeft.Dock = DockStyle.Left;
+            pLeft.Width = 220;
+            toolStrip1.Visible = false;
+            tvType.Dock = DockStyle.Fill;
+            tvType.HideSelection = false;
+            // nothing draws the nodes' text for OwnerDrawText
+            tvType.DrawMode = TreeViewDrawMode.Normal;
+
+            gbQryInfo.Dock = DockStyle.Top;
+            gbQryInfo.Height = 64;
+            gbQryInfo.Visible = true;
+            cmbQryType.Location = new Point(12, 26);
+            label2.Location = new Point(180, 29);
+            tbValue.Location = new Point(260, 26);
+            tbValue.Width = 200;
+            gbtnQry.Location = new Point(480, 22);
+            gbtnQry.Size = new Size(80, 30);
+            gbtnQry.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+            gbtnQryExit.Visible = false;
+
+            pBottom.Dock = DockStyle.Fill;
+            pBottom.Padding = new Padding(4);
+            label1.Visible = false;
+            cbShowDel.Visible = false;
+            ptPageInfo.Dock = DockStyle.Bottom;
+            dgDatas.Dock = DockStyle.Fill;
+            dgDatas.BringToFront();
+            cDZ.Visible = true;
+            cDSM.Visible = false;
+
+            pdgData.Dock = DockStyle.Fill;
+            pdgData.Controls.Clear();
+            pdgData.Controls.Add(pBottom);
+            pdgData.Controls.Add(gbQryInfo);
+            pRight.Dock = DockStyle.Fill;
+
+            this.Controls.Add(pRight);
+            this.Controls.Add(pLeft);
+            this.Controls.Add(tsTool);
+            this.FormBorderStyle = FormBorderStyle.Sizable;
+            this.MinimizeBox = false;
+            this.ClientSize = new Size(1180, 640);
+            this.ResumeLayout(true);
+        }
+    }
+}
