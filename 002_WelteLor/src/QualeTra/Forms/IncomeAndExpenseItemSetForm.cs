@@ -93,11 +93,23 @@ namespace QualeTra.Forms
 			}
 		}
 
+		public string UnitName
+		{
+			get
+			{
+				return "支出收入项目";
+			}
+		}
 		public IncomeAndExpenseItemSetForm(EditTypeEnum eEditType, string strID)
 		{
 			m_eEditType = eEditType;
 			m_strID = strID;
 			InitializeComponent();
+			presenter = new IncomeAndExpenseItemSetPresenter(this);
+			if (m_eEditType != EditTypeEnum.ADD)
+			{
+				presenter.GetInfo();
+			}
 		}
 
 		private void gbExit_Click(object sender, EventArgs e)
@@ -114,19 +126,28 @@ namespace QualeTra.Forms
 		{
 			// If the required-field check fails, the method returns here, the dialog stays open
 			// and the presenter is not called.
-			if (!bd_parameter.SaveCheck(base.Controls))
+			if (ItemName.Length == 0)
 			{
+				tbName.Focus();
+				MessageBox.Show("请填写名称");
 				return;
 			}
 			try
 			{
-				if (m_eEditType == EditTypeEnum.Add)
+				Tuple<bool, string> result;
+				if (m_eEditType == EditTypeEnum.ADD)
 				{
-					presenter.Add();
+					result = presenter.Add();
 				}
 				else
 				{
-					presenter.Update();
+					result = presenter.Update();
+				}
+				// A refused save (a repeated name) keeps the dialog open with the reason.
+				if (!result.Item1)
+				{
+					MessageBox.Show(result.Item2);
+					return;
 				}
 				base.DialogResult = DialogResult.OK;
 				Close();

@@ -129,6 +129,8 @@ namespace QualeTra.Forms.Main
             Form("服务管理\\划卡消费提取密码", () => new PwdResetForm());
             // 系统维护
             Form("系统维护\\数据备份", () => new DBBackupToDiskForm());
+            // 基础资料
+            Form("基础资料\\支出收入项目", () => new IncomeAndExpenseItemListForm());
             #endregion
 
             #region 报表

@@ -28,6 +28,8 @@ namespace WelteLor.BLL.BaseInfo
         public Tuple<bool, string> Add(IncomeAndExpenseItemSetDTO dto)
         {
 
+            Tuple<bool, string> check = this.Check(dto);
+            if (!check.Item1) return check;
             bool ok = this.m_dalBaseSz.Add(dto);
             return Tuple.Create(ok, ok ? "" : "保存失败");
 
@@ -47,6 +49,8 @@ namespace WelteLor.BLL.BaseInfo
         public Tuple<bool, string> Update(IncomeAndExpenseItemSetDTO dto)
         {
 
+            Tuple<bool, string> check = this.Check(dto);
+            if (!check.Item1) return check;
             bool ok = this.m_dalBaseSz.Update(dto);
             return Tuple.Create(ok, ok ? "" : "保存失败");
 
@@ -55,5 +59,19 @@ namespace WelteLor.BLL.BaseInfo
         #endregion
 
 
+
+        /// <summary>
+        /// 名称必填且不与其他项目(含已停用的)重复，类型为加或减
+        /// </summary>
+        private Tuple<bool, string> Check(IncomeAndExpenseItemSetDTO dto)
+        {
+            if (string.IsNullOrEmpty(dto.NAME))
+                return Tuple.Create(false, "请填写名称");
+            if (dto.TYPE != "加" && dto.TYPE != "减")
+                return Tuple.Create(false, "类型只能是加项或减项");
+            if (!this.m_dalBaseSz.NameIsNotRepeat(dto.NAME, dto.ID ?? ""))
+                return Tuple.Create(false, "名称“" + dto.NAME + "”已存在");
+            return Tuple.Create(true, "");
+        }
     }
 }

@@ -3,6 +3,7 @@
  * rows to display.
  */
 using System.Collections.Generic;
+using WelteLor.Common;
 using WelteLor.DTO;
 using WelteLor.DTO.BaseInfo;
 
@@ -17,6 +18,23 @@ namespace WelteLor.Presenter.BaseInfo
 
         bool IsShowDel { get; }
         List<IncomeAndExpenseItemListDTO> Items { set; }
+        /// <summary>
+        /// 当前页(行与页数)
+        /// </summary>
+        IDataForPage<IncomeAndExpenseItemListDTO> DataSource { set; }
+        #endregion
+
+        #region 输入
+        /// <summary>
+        /// 业务单元名(取业务对象用)
+        /// </summary>
+        string UnitName { get; }
+        /// <summary>
+        /// 查询关键字(名称或类型)
+        /// </summary>
+        string KeyWord { get; }
+        int PageNum { get; }
+        int PageSize { get; }
 
         #endregion
     }

@@ -14,6 +14,10 @@ namespace WelteLor.Presenter.BaseInfo
         string ID { get; }
         string ItemName { get; set; }
         string ItemType { get; set; }
+        /// <summary>
+        /// 业务单元名(取业务对象用)
+        /// </summary>
+        string UnitName { get; }
 
         #endregion
     }

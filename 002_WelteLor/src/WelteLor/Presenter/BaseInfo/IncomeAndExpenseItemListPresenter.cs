@@ -4,6 +4,8 @@
  * resolved from BLLFactory by the view's UnitName, so UnitName must be set before construction.
  */
 using System.Collections.Generic;
+using WelteLor.Common;
+using WelteLor.DAL.Factory;
 using WelteLor.DTO.BaseInfo;
 
 namespace WelteLor.Presenter.BaseInfo
@@ -31,7 +33,7 @@ namespace WelteLor.Presenter.BaseInfo
         /// </summary>
         public bool IsDel(List<string> ids,bool isDel)
         {
-            return true;
+            return m_bll.IsDel(ids, isDel);
         }
         #region 获取列表
         /// <summary>
@@ -39,7 +41,10 @@ namespace WelteLor.Presenter.BaseInfo
         /// </summary>
         public void GetList()
         {
-            m_view.DataSource = m_bll.GetList(m_view.KeyWord, m_view.Udf);
+            // The keyword matches the name or the type (加/减); deleted items come only when the
+            // view shows them.
+            m_view.DataSource = ListPage.Of(m_bll.GetList(m_view.IsShowDel), m_view.KeyWord,
+                i => new[] { i.NAME, i.LB }, m_view.PageNum, m_view.PageSize);
         }
         #endregion
     }

@@ -1,10 +1,11 @@
 /*
- * Edits the lists of income and expense item names for a unit. GetInfo asks the business layer for
- * the record matching the view's UnitId and shows its item lists. Add and Update read the view's
- * Id and both lists into a DTO and return the business layer's success flag and message.
+ * Edits one income or expense item. GetInfo asks the business layer for the item with the view's
+ * ID and shows its name and type (加 or 减). Add and Update read the view's ID, name and type into
+ * a DTO and return the business layer's success flag and message.
  */
 using System;
 using System.Collections.Generic;
+using WelteLor.DAL.Factory;
 using WelteLor.DTO.BaseInfo;
 
 namespace WelteLor.Presenter.BaseInfo
@@ -32,12 +33,11 @@ namespace WelteLor.Presenter.BaseInfo
         /// </summary>
         public void GetInfo()
         {
-            IncomeAndExpenseItemSetDTO dto = m_bll.GetInfo(m_view.UnitId);
-            // UnitId is overwritten with the loaded record's Id, while Add and Update read the
-            // view's Id property instead.
-            m_view.UnitId = dto.Id;
-            m_view.IncomeItems = dto.IncomeItems;
-            m_view.ExpenseItems = dto.ExpenseItems;
+            IncomeAndExpenseItemSetDTO dto = m_bll.GetInfo(m_view.ID);
+            // An unknown id leaves the view as it is.
+            if (dto == null) return;
+            m_view.ItemName = dto.NAME;
+            m_view.ItemType = dto.TYPE;
         }
         #endregion
 
@@ -49,11 +49,9 @@ namespace WelteLor.Presenter.BaseInfo
         {
             IncomeAndExpenseItemSetDTO dto = new IncomeAndExpenseItemSetDTO();
 
-            dto.Id = m_view.Id;
-            // These are explicit casts: null lists pass through as null, but a view list of any
-            // type other than List<string> throws InvalidCastException.
-            dto.ExpenseItems = (List<string>)m_view.ExpenseItems;
-            dto.IncomeItems = (List<string>)m_view.IncomeItems;
+            dto.ID = m_view.ID;
+            dto.NAME = m_view.ItemName;
+            dto.TYPE = m_view.ItemType;
 
             return m_bll.Add(dto);
         }
@@ -68,13 +66,13 @@ namespace WelteLor.Presenter.BaseInfo
         {
             IncomeAndExpenseItemSetDTO dto = new IncomeAndExpenseItemSetDTO();
 
-            dto.Id = m_view.Id;
+            dto.ID = m_view.ID;
             // Builds the same DTO shape as Add, from the same view fields.
-            dto.ExpenseItems = (List<string>)m_view.ExpenseItems;
-            dto.IncomeItems = (List<string>)m_view.IncomeItems;
+            dto.NAME = m_view.ItemName;
+            dto.TYPE = m_view.ItemType;
 
 
-            return m_bll.Add(dto);
+            return m_bll.Update(dto);
         }
         #endregion
     }
