@@ -164,11 +164,15 @@ CREATE TABLE IF NOT EXISTS StkFin (
   DeleteTag INT NOT NULL DEFAULT 0, KEY (ProID, STKID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
+-- Suppliers: Base_CjDAL writes Code, Name, Tel, Address and Remark, and the contact, fax, e-mail
+-- and bank account as LXMAN, FAXNO, EMAIL and BANKNO; the list (SupplierListDTO) and the edit form
+-- (SupplierSetDTO) read SELECT * under their own names, given here as virtual columns.
 CREATE TABLE IF NOT EXISTS Base_Cj (
   ID VARCHAR(50) NOT NULL, Code VARCHAR(50), Name VARCHAR(100), Tel VARCHAR(50), Address VARCHAR(200), Remark VARCHAR(500),
   DeleteTag INT NOT NULL DEFAULT 0, ModifyDate DATETIME, Operator VARCHAR(50),
-  LXMAN VARCHAR(50), FAXNO VARCHAR(50), EMAIL VARCHAR(100), ADDR VARCHAR(200), BANKNO VARCHAR(50), CSM VARCHAR(500),
-  MDATE DATETIME, SupplierName VARCHAR(100), Phone VARCHAR(50), UserName VARCHAR(50), Des VARCHAR(500),
+  LXMAN VARCHAR(50), FAXNO VARCHAR(50), EMAIL VARCHAR(100), BANKNO VARCHAR(50), CSM VARCHAR(500),
+  ADDR VARCHAR(200) AS (Address) VIRTUAL, MDATE DATETIME AS (ModifyDate) VIRTUAL, SupplierName VARCHAR(100) AS (Name) VIRTUAL,
+  Phone VARCHAR(50) AS (Tel) VIRTUAL, UserName VARCHAR(50) AS (LXMAN) VIRTUAL, Des VARCHAR(500) AS (Remark) VIRTUAL,
   PRIMARY KEY (ID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 

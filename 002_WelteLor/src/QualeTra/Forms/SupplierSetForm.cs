@@ -124,6 +124,10 @@ namespace QualeTra.Forms
             m_strID = strID;
             m_EditType = emEditType;
             m_presenter = new SupplierSetPresenter(this);
+            if (m_EditType != EditTypeEnum.ADD)
+            {
+                m_presenter.GetInfo();
+            }
         }
         #endregion
 

@@ -89,5 +89,25 @@ namespace WelteLor.DAL
             // throws if the ID matches several rows.
             return conn.Query<SupplierSetDTO>(@"select * from Base_Cj where ID=@ID", new { ID = id }).SingleOrDefault();
         }
+
+        /// <summary>
+        /// 联系人、传真、邮箱和开户帐号(Add 与 Upate 不写这几列)
+        /// </summary>
+        public bool SaveContact(SupplierSetDTO dto)
+        {
+            return conn.Execute(@"update Base_Cj set LXMAN=@UserName, FAXNO=@FaxNo, EMAIL=@Email, BANKNO=@BankNo where ID=@ID",
+                new { dto.UserName, dto.FaxNo, dto.Email, dto.BankNo, dto.ID }) > 0;
+        }
+
+        /// <summary>
+        /// 供应商编码为四位数字：现有最大数字编码加一，如 0007 之后为 0008
+        /// </summary>
+        public string GetNextCode()
+        {
+            int max = conn.Query<string>(@"select Code from Base_Cj")
+                .Select(c => { int n; return int.TryParse((c ?? "").Trim(), out n) ? n : 0; })
+                .DefaultIfEmpty(0).Max();
+            return (max + 1).ToString().PadLeft(4, '0');
+        }
     }
 }

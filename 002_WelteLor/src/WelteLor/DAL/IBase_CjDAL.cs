@@ -8,7 +8,7 @@ using System.Collections.Generic;
 
 namespace WelteLor.DAL
 {
-    public interface IBase_CjDAL : IDeleteEnable
+    public interface IBase_CjDAL : IDeleteEnable, INameRepeatCheckEnable
     {
         List<SupplierListDTO> GetDtos();
 
@@ -17,5 +17,15 @@ namespace WelteLor.DAL
         bool Upate(SupplierSetDTO dto);
 
         SupplierSetDTO GetInfo(string id);
+
+        /// <summary>
+        /// 保存联系人、传真、邮箱和开户帐号
+        /// </summary>
+        bool SaveContact(SupplierSetDTO dto);
+
+        /// <summary>
+        /// 下一个供应商编码
+        /// </summary>
+        string GetNextCode();
     }
 }

@@ -131,6 +131,7 @@ namespace QualeTra.Forms.Main
             Form("系统维护\\数据备份", () => new DBBackupToDiskForm());
             // 基础资料
             Form("基础资料\\支出收入项目", () => new IncomeAndExpenseItemListForm());
+            Form("基础资料\\供应商信息", () => new SupplierListForm());
             #endregion
 
             #region 报表

@@ -1,6 +1,6 @@
 /*
- * Lists and deletes suppliers behind ISupplierListBLL. GetDtos returns null rather than an empty
- * List, and Delete returns true for any id, so neither result reflects stored data.
+ * Lists and deletes suppliers behind ISupplierListBLL, through the supplier data-access object:
+ * GetDtos gives the suppliers in use by code, Delete removes one by id.
  */
 using System.Collections.Generic;
 using System.Transactions;
@@ -17,19 +17,26 @@ namespace WelteLor.BLL.BaseInfo
         IBase_CjDAL m_dalBaseCj;
         public SupplierListBLL(IBase_CjDAL dalBaseCj)
         {
+            m_dalBaseCj = dalBaseCj;
         }
 
         public SupplierListBLL() { }
         #region ISupplierListBLL Members
 
+        /// <summary>
+        /// Suppliers in use, by code.
+        /// </summary>
         public List<SupplierListDTO> GetDtos()
         {
-            return null;
+            return m_dalBaseCj.GetDtos();
         }
 
+        /// <summary>
+        /// Removes the supplier's row; false when no row had the id.
+        /// </summary>
         public bool Delete(string id)
         {
-            return true;
+            return m_dalBaseCj.Delete(id);
         }
 
         #endregion

@@ -1,5 +1,6 @@
 /*
- * Adds, fetches and updates suppliers behind ISupplierSetBLL, and keeps no state between calls.
+ * Adds, fetches and updates suppliers behind ISupplierSetBLL, and keeps no state between calls. A
+ * supplier's name is required and not repeated; a new one gets the next four-digit code.
  */
 using WelteLor.Common;
 using WelteLor.DTO;
@@ -15,29 +16,53 @@ namespace WelteLor.BLL.BaseInfo
         IBase_CjDAL m_dalBaseCj;
         public SupplierSetBLL(IBase_CjDAL dalBaseCj)
         {
+            m_dalBaseCj = dalBaseCj;
         }
         public SupplierSetBLL() { }
         #region ISupplierSetBLL Members
 
         /// <summary>
-        /// Add and Update return true for any dto, null included. GetInfo returns null for every
-        /// id, so callers cannot tell a found supplier from a missing one.
+        /// A new supplier gets a fresh ID and the next four-digit code; an empty or repeated name
+        /// is refused (false). The contact, fax, e-mail and bank account are saved after the row.
         /// </summary>
         public bool Add(SupplierSetDTO dto)
         {
-            return true;
+            if (string.IsNullOrEmpty(dto.SupplierName) || !NameIsNotRepeat(dto.SupplierName, ""))
+                return false;
+            dto.ID = System.Guid.NewGuid().ToString();
+            dto.Code = m_dalBaseCj.GetNextCode();
+            dto.ModifyDate = System.DateTime.Now;
+            dto.Operator = LoginUserInfo.UserID;
+            return m_dalBaseCj.Add(dto) && m_dalBaseCj.SaveContact(dto);
         }
 
+        /// <summary>
+        /// null for an unknown id.
+        /// </summary>
         public SupplierSetDTO GetInfo(string id)
         {
-            return null;
+            return m_dalBaseCj.GetInfo(id);
+        }
+
+        public bool NameIsNotRepeat(string name, string id)
+        {
+            return m_dalBaseCj.NameIsNotRepeat(name, id ?? "");
         }
 
        
 
+        /// <summary>
+        /// Keeps the stored code; an empty or repeated name is refused (false).
+        /// </summary>
         public bool Update(SupplierSetDTO dto)
         {
-            return true;
+            SupplierSetDTO old = m_dalBaseCj.GetInfo(dto.ID);
+            if (old == null || string.IsNullOrEmpty(dto.SupplierName) || !NameIsNotRepeat(dto.SupplierName, dto.ID))
+                return false;
+            dto.Code = old.Code;
+            dto.ModifyDate = System.DateTime.Now;
+            dto.Operator = LoginUserInfo.UserID;
+            return m_dalBaseCj.Upate(dto) && m_dalBaseCj.SaveContact(dto);
         }
 
         #endregion

@@ -102,5 +102,14 @@ namespace WelteLor.DTO.BaseInfo
             get;
             set;
         }
+
+        /// <summary>
+        /// 编码
+        /// </summary>
+        public string CODE
+        {
+            get;
+            set;
+        }
     }
 }

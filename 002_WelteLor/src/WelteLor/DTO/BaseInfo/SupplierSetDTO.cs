@@ -99,6 +99,51 @@ namespace WelteLor.DTO.BaseInfo
             get { return des; }
             set { des = value; }
         }
+
+        /// <summary>
+        /// 供应商编码(新增时生成)
+        /// </summary>
+        public string Code { get; set; }
+        /// <summary>
+        /// 供应商名称(Base_Cj.Name，同 SupplierName)
+        /// </summary>
+        public string Name
+        {
+            get { return supplierName; }
+            set { supplierName = value; }
+        }
+        /// <summary>
+        /// 电话(Base_Cj.Tel，同 Phone)
+        /// </summary>
+        public string Tel
+        {
+            get { return phone; }
+            set { phone = value; }
+        }
+        /// <summary>
+        /// 地址(Base_Cj.Address，同 Addr)
+        /// </summary>
+        public string Address
+        {
+            get { return addr; }
+            set { addr = value; }
+        }
+        /// <summary>
+        /// 备注(Base_Cj.Remark，同 Des)
+        /// </summary>
+        public string Remark
+        {
+            get { return des; }
+            set { des = value; }
+        }
+        /// <summary>
+        /// 维护时间
+        /// </summary>
+        public System.DateTime ModifyDate { get; set; }
+        /// <summary>
+        /// 维护人
+        /// </summary>
+        public string Operator { get; set; }
     }
 
 

@@ -1,14 +1,15 @@
 /*
  * Presenter for editing a supplier: it copies the supplier fields from the view into a
- * SupplierSetDTO and passes it to a supplier business object to add or update. Add runs its save
- * inside the view's ExecuteCallback. Update calls the business object directly. Both create their
- * own SupplierSetBLL for the call.
+ * SupplierSetDTO and passes it to the supplier business object to add or update, and GetInfo fills
+ * the view from the stored supplier. AddOrUpdate checks the name (required, not repeated) first.
  */
 using System;
 using System.Windows.Forms;
 using WelteLor.DTO.BaseInfo;
 using WelteLor.BLL.BaseInfo;
 using WelteLor.Controls;
+using WelteLor.Common;
+using WelteLor.DAL.Factory;
 
 namespace WelteLor.Presenter.BaseInfo
 {
@@ -23,8 +24,7 @@ namespace WelteLor.Presenter.BaseInfo
         /// </summary>
         private ISupplierSetView m_view;
         /// <summary>
-        /// Only the two-argument constructor sets this, and Add overwrites it with its own new
-        /// instance.
+        /// Given to the two-argument constructor, or created by BLLCreator.
         /// </summary>
         private ISupplierSetBLL m_bll;
 
@@ -45,6 +45,7 @@ namespace WelteLor.Presenter.BaseInfo
         public SupplierSetPresenter(ISupplierSetView view)
         {
             m_view = view;
+            m_bll = BLLCreator.Create<ISupplierSetBLL>();
         }
 
 
@@ -54,19 +55,9 @@ namespace WelteLor.Presenter.BaseInfo
         /// </summary>
         public bool Add()
         {
-            // Stays false unless the callback runs and the add succeeds before ExecuteCallback
-            // returns.
+            // Stays false unless the add succeeds.
             bool delegateresult = false;
-            this.m_view.ExecuteCallback(new DelegateHandle((r) =>
-                {
-                    using (this.m_bll = new SupplierSetBLL())
-                    {
-                        delegateresult = this.m_bll.Add(this.DtoInit());
-                    }
-                    // The lambda returns its argument unchanged; the save result reaches Add only
-                    // through delegateresult.
-                    return r;
-                }, m_view));
+            delegateresult = this.m_bll.Add(this.DtoInit());
             return delegateresult;
         }
 
@@ -78,17 +69,15 @@ namespace WelteLor.Presenter.BaseInfo
         {
             // Built fresh on each call, so a save always sends what the view holds at that moment.
             SupplierSetDTO dto = new SupplierSetDTO();
-            dto.Code = this.m_view.Code;
-            dto.Name = this.m_view.Name;
-            dto.Type = this.m_view.Type;
-            dto.Bank = this.m_view.Bank;
-            dto.BankAccount = this.m_view.BankAccount;
+            dto.ID = this.m_view.ID;
+            dto.SupplierName = this.m_view.SupplierName.Trim();
             dto.Phone = this.m_view.Phone;
-            dto.Contact = this.m_view.Contact;
-            dto.City = this.m_view.City;
-            dto.Address = this.m_view.Address;
+            dto.BankNo = this.m_view.BankNo;
+            dto.UserName = this.m_view.UserName;
+            dto.FaxNo = this.m_view.FaxNo;
             dto.Email = this.m_view.Email;
-            dto.Remark = this.m_view.Remark;
+            dto.Addr = this.m_view.Addr;
+            dto.Des = this.m_view.Des;
             return dto;
         }
 
@@ -98,10 +87,7 @@ namespace WelteLor.Presenter.BaseInfo
         public bool Update()
         {
             // Disposed when the update returns, whether it succeeds or throws.
-            using (ISupplierSetBLL bll = new SupplierSetBLL())
-            {
-                return bll.Update(this.DtoInit());
-            }
+            return this.m_bll.Update(this.DtoInit());
         }
 
         /// <summary>
@@ -109,6 +95,39 @@ namespace WelteLor.Presenter.BaseInfo
         /// </summary>
         public void GetInfo()
         {
+            SupplierSetDTO dto = this.m_bll.GetInfo(this.m_view.ID);
+            // An unknown id leaves the view empty.
+            if (dto == null) return;
+            this.m_view.SupplierName = dto.SupplierName;
+            this.m_view.Phone = dto.Phone;
+            this.m_view.BankNo = dto.BankNo;
+            this.m_view.UserName = dto.UserName;
+            this.m_view.FaxNo = dto.FaxNo;
+            this.m_view.Email = dto.Email;
+            this.m_view.Addr = dto.Addr;
+            this.m_view.Des = dto.Des;
+        }
+
+        /// <summary>
+        /// 按编辑方式新增或修改；strError 为空表示成功，否则为原因
+        /// </summary>
+        public bool AddOrUpdate(EditTypeEnum emEditType, out string strError)
+        {
+            string strName = this.m_view.SupplierName.Trim();
+            string strID = emEditType == EditTypeEnum.ADD ? "" : this.m_view.ID;
+            if (strName.Length == 0)
+            {
+                strError = "请填写供应商名称";
+                return false;
+            }
+            if (!this.m_bll.NameIsNotRepeat(strName, strID))
+            {
+                strError = "供应商名称“" + strName + "”已存在";
+                return false;
+            }
+            bool ok = emEditType == EditTypeEnum.ADD ? this.Add() : this.Update();
+            strError = ok ? "" : "保存失败";
+            return ok;
         }
     }
 }
