@@ -450,3 +450,10 @@ INSERT IGNORE INTO Base_Branch (ufd, DepName) VALUES ('001', '总店');
 INSERT IGNORE INTO Reg (ufd, RecordStatus) VALUES ('001', 'Normal');
 INSERT IGNORE INTO BASE_USER (UGUID, USER_ID, USER_NAME, UPWD, UFD, EMP_TAG, BINDING_TYPE)
   VALUES ('6f1c2a5e-0d3b-4c7a-9e21-5b8d4f0a7c13', 'admin', '管理员', 'admin', '001', 0, 0);
+
+-- Dictionary types (其他信息维护) that the code reads: 09 count types (计次类型) and 15 timed types
+-- (计时类型) in the top-up and package jobs, 14 payment ways (支付方式), the service items'
+-- settlement ways (Service_JieSuanWay), and the log types that DictionarySetForm names. The service
+-- units (单位, Base_Fw_DW) are shown beside them as the type DW.
+INSERT IGNORE INTO DictType (BM, Name) VALUES ('09', '计次类型'), ('14', '支付方式'), ('15', '计时类型'),
+  ('Service_JieSuanWay', '服务结算方式'), ('LogType', '日志类型');

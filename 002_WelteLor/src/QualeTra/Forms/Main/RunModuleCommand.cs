@@ -132,6 +132,7 @@ namespace QualeTra.Forms.Main
             // 基础资料
             Form("基础资料\\支出收入项目", () => new IncomeAndExpenseItemListForm());
             Form("基础资料\\供应商信息", () => new SupplierListForm());
+            Form("基础资料\\其他信息维护", () => new DictionaryListForm());
             #endregion
 
             #region 报表

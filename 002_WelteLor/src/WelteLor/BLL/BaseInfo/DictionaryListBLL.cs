@@ -1,8 +1,8 @@
 /*
  * Lists the dictionary entries of a chosen type, optionally with deleted ones, and supplies the
- * dictionary-type lookup. It also deletes or restores an entry identified by both a type id and an
- * entry id. GetDicts and GetDictTypes return null, while Delete and UnDelete return true for any
- * pair of ids.
+ * dictionary-type lookup: the types of DictType and the service units (单位, Base_Fw_DW), which
+ * the dictionary screens show as one more type. Delete and UnDelete set or clear an entry's
+ * deleted mark in the table of its type.
  */
 using System.Collections.Generic;
 using WelteLor.DTO;
@@ -22,6 +22,8 @@ namespace WelteLor.BLL.BaseInfo
 
         public DictionaryListBLL(IBase_DwDAL dalBaseDw, IBase_DictDAL dalBaseDict)
         {
+            m_dalBaseDw = dalBaseDw;
+            m_dalBaseDict = dalBaseDict;
         }
         public DictionaryListBLL()
         {
@@ -31,28 +33,41 @@ namespace WelteLor.BLL.BaseInfo
         /// </summary>
         public List<DictionaryListDTO> GetDicts(string typeID, bool showDel)
         {
-            return null;
+            if (typeID == Base_DwDAL.TypeID)
+                return m_dalBaseDw.GetDicItems(showDel);
+            return m_dalBaseDict.GetDicItems(typeID, showDel);
         }
         /// <summary>
         /// 删除
         /// </summary>
         public bool Delete(string typeid, string id)
         {
-            return true;
+            return LogicDel(typeid).IsDel(id, true);
         }
         /// <summary>
         /// 撤销删除
         /// </summary>
         public bool UnDelete(string typeid, string id)
         {
-            return true;
+            return LogicDel(typeid).IsDel(id, false);
         }
         /// <summary>
         /// 获取字典类型
         /// </summary>
         public IList<ILookupDTO> GetDictTypes()
         {
-            return null;
+            IList<ILookupDTO> types = new List<ILookupDTO>(m_dalBaseDict.GetDicTypes());
+            types.Add(new LookupDTO(Base_DwDAL.TypeID, Base_DwDAL.TypeName));
+            return types;
+        }
+
+        /// <summary>
+        /// 字典类型所在的表
+        /// </summary>
+        private ILogicDelEnable LogicDel(string typeid)
+        {
+            if (typeid == Base_DwDAL.TypeID) return m_dalBaseDw;
+            return m_dalBaseDict;
         }
     }
 }

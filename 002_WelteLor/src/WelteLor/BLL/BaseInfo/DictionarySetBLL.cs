@@ -1,7 +1,7 @@
 /*
- * Drives the dictionary edit form: the type lookup, loading one entry by type id and entry id,
- * add, update, and a private name-duplication check. Add and Update are declared to return a Tuple
- * of a bool and a string, yet both return null. GetInfo and GetDicTypes return null as well.
+ * Drives the dictionary edit form: the type lookup (DictType's types and the service units, 单位),
+ * loading one entry by type id and entry id, add and update. A name must be given and must not be
+ * used by another entry of the same type that is not deleted.
  */
 using System;
 using System.Collections.Generic;
@@ -22,6 +22,8 @@ namespace WelteLor.BLL.BaseInfo
 
         public DictionarySetBLL(IBase_DwDAL dalDw, IBase_DictDAL dalDict)
         {
+            m_dalDw = dalDw;
+            m_dalDict = dalDict;
         }
         public DictionarySetBLL()
         {
@@ -31,35 +33,61 @@ namespace WelteLor.BLL.BaseInfo
         /// </summary>
         public IList<ILookupDTO> GetDicTypes()
         {
-            return null;
+            IList<ILookupDTO> types = new List<ILookupDTO>(m_dalDict.GetDicTypes());
+            types.Add(new LookupDTO(Base_DwDAL.TypeID, Base_DwDAL.TypeName));
+            return types;
         }
         /// <summary>
         /// 根据id获取字典类型信息
         /// </summary>
         public DictionarySetDTO GetInfo(string dicTypeID, string id)
         {
-            return null;
+            if (dicTypeID == Base_DwDAL.TypeID)
+                return m_dalDw.GetInfo(id);
+            return m_dalDict.GetInfo(id);
         }
         /// <summary>
         /// 添加
         /// </summary>
         public Tuple<bool, string> Add(DictionarySetDTO dto)
         {
-            return null;
+            Tuple<bool, string> check = Check(dto);
+            if (!check.Item1) return check;
+            bool ok = dto.DicTypeID == Base_DwDAL.TypeID ? m_dalDw.Add(dto) : m_dalDict.Add(dto);
+            return Tuple.Create(ok, ok ? "" : "数据库操作失败");
         }
         /// <summary>
         /// 更新
         /// </summary>
         public Tuple<bool, string> Update(DictionarySetDTO dto)
         {
-            return null;
+            Tuple<bool, string> check = Check(dto);
+            if (!check.Item1) return check;
+            bool ok = dto.DicTypeID == Base_DwDAL.TypeID ? m_dalDw.Update(dto) : m_dalDict.Update(dto);
+            return Tuple.Create(ok, ok ? "" : "数据库操作失败");
         }
         /// <summary>
         /// 名称是否重复
         /// </summary>
         private bool NameIsNotRepeat(DictionarySetDTO dto)
         {
-            return true;
+            if (dto.DicTypeID == Base_DwDAL.TypeID)
+                return m_dalDw.NameIsNotRepeat(dto.DicName, dto.ID ?? "");
+            return m_dalDict.NameIsNotRepeat(dto.DicTypeID, dto.DicName, dto.ID ?? "");
+        }
+
+        /// <summary>
+        /// 类型与名称必填，名称在类型中不重复
+        /// </summary>
+        private Tuple<bool, string> Check(DictionarySetDTO dto)
+        {
+            if (string.IsNullOrEmpty(dto.DicTypeID))
+                return Tuple.Create(false, "请选择字典类型");
+            if (string.IsNullOrEmpty(dto.DicName))
+                return Tuple.Create(false, "请填写字典名称");
+            if (!NameIsNotRepeat(dto))
+                return Tuple.Create(false, "名称“" + dto.DicName + "”已存在");
+            return Tuple.Create(true, "");
         }
     }
 }

@@ -5,6 +5,8 @@
  */
 using System.Windows.Forms;
 using WelteLor.BLL.BaseInfo;
+using WelteLor.Common;
+using WelteLor.DAL.Factory;
 
 namespace WelteLor.Presenter.BaseInfo
 {
@@ -20,13 +22,13 @@ namespace WelteLor.Presenter.BaseInfo
         public DictionaryListPresenter(IDictionaryListView view)
         {
             m_view = view;
-            m_bll = new WelteLor.Hcsas.BLL.BaseInfo.DictionaryListBLL();
+            m_bll = BLLCreator.Create<IDictionaryListBLL>();
         }
 
         public void GetDictTypes()
         {
             var dtType = m_bll.GetDictTypes();
-            m_view.ShowDictsType(dtType);
+            m_view.DictTypes = dtType;
         }
 
         /// <summary>
@@ -35,8 +37,9 @@ namespace WelteLor.Presenter.BaseInfo
         /// </summary>
         public void GetDicts(string typeID, bool showDel)
         {
-            var dtDict = m_bll.GetDictInfos(typeID, showDel);
-            m_view.ShowDictList(dtDict);
+            var dtDict = m_bll.GetDicts(typeID, showDel);
+            // One page of the entries whose name holds the view's keyword.
+            m_view.DataSource = ListPage.Of(dtDict, m_view.KeyWord, d => new[] { d.NAME }, m_view.PageNum, m_view.PageSize);
         }
 
         public bool Delete(string typeid, string id)

@@ -7,6 +7,9 @@
 using System;
 using WelteLor.BLL.BaseInfo;
 using WelteLor.DTO.BaseInfo;
+using System.Collections.Generic;
+using WelteLor.Common;
+using WelteLor.DAL.Factory;
 
 namespace WelteLor.Presenter.BaseInfo
 {
@@ -14,37 +17,49 @@ namespace WelteLor.Presenter.BaseInfo
     {
         IDictionarySetView m_view;
         IDictionarySetBLL m_bll;
+        /// <summary>
+        /// 取同类型已有项(新增前确认用)
+        /// </summary>
+        IDictionaryListBLL m_listBll;
 
         public DictionarySetPresenter(IDictionarySetView view, IDictionarySetBLL bll)
         {
             m_view = view;
             m_bll = bll;
+            m_listBll = BLLCreator.Create<IDictionaryListBLL>();
         }
         public DictionarySetPresenter(IDictionarySetView view)
         {
             m_view = view;
-            m_bll = new WelteLor.Hcsas.BLL.BaseInfo.DictionarySetBLL();
+            m_bll = BLLCreator.Create<IDictionarySetBLL>();
+            m_listBll = BLLCreator.Create<IDictionaryListBLL>();
         }
         public void GetDicTypes()
         {
-            var dt=m_bll.GetDictTypes();
-            m_view.ShowDictType(dt);
+            var dt=m_bll.GetDicTypes();
+            m_view.DictTypes = dt;
         }
 
         public void GetInfo()
         {
-            m_view.ShowInfo(m_bll.GetDictionary(m_view.TypeID, m_view.ID));
+            DictionarySetDTO dto = m_bll.GetInfo(m_view.DictTypeID, m_view.ID);
+            // An unknown entry leaves the name as it is.
+            if (dto != null)
+            {
+                m_view.DictName = dto.DicName;
+            }
         }
         public Tuple<bool , string> Add()
         {
             var dto = GetDTO();
-            if (m_bll.Add(dto))
+            Tuple<bool, string> ret = m_bll.Add(dto);
+            if (ret.Item1)
             {
                 return new Tuple<bool, string>(true, string.Empty);
             }
             else
             {
-                return new Tuple<bool, string>(false, "添加失败，原因：数据库操作失败");
+                return new Tuple<bool, string>(false, "添加失败，原因：" + ret.Item2);
             }
         }
 
@@ -53,14 +68,53 @@ namespace WelteLor.Presenter.BaseInfo
             var dto = GetDTO();
             // Update keys on the ID held by the view, whatever GetDTO put in the DTO.
             dto.ID = m_view.ID;
-            if (m_bll.Update(dto))
+            Tuple<bool, string> ret = m_bll.Update(dto);
+            if (ret.Item1)
             {
                 return new Tuple<bool, string>(true, string.Empty);
             }
             else
             {
-                return new Tuple<bool, string>(false, "修改失败，原因：数据库操作失败");
+                return new Tuple<bool, string>(false, "修改失败，原因：" + ret.Item2);
             }
+        }
+
+        /// <summary>
+        /// 最近一次保存失败的原因
+        /// </summary>
+        public string Message { get; private set; }
+
+        /// <summary>
+        /// 按编辑方式新增或修改，失败原因放在 Message
+        /// </summary>
+        public bool AddOrUpdate(EditTypeEnum eEditType)
+        {
+            Tuple<bool, string> ret = eEditType == EditTypeEnum.ADD ? Add() : Update();
+            Message = ret.Item2;
+            return ret.Item1;
+        }
+
+        /// <summary>
+        /// 该类型已有的未删除项(编码为键，名称为值)，新增前给用户确认；没有时为 null
+        /// </summary>
+        public Dictionary<string, string> LoadDictionaryRetValue(string typeID)
+        {
+            Dictionary<string, string> items = new Dictionary<string, string>();
+            foreach (DictionaryListDTO d in m_listBll.GetDicts(typeID, false))
+            {
+                items[d.ID] = d.NAME;
+            }
+            return items.Count == 0 ? null : items;
+        }
+
+        private DictionarySetDTO GetDTO()
+        {
+            return new DictionarySetDTO
+            {
+                ID = m_view.ID,
+                DicTypeID = m_view.DictTypeID,
+                DicName = m_view.DictName
+            };
         }
     }
 }

@@ -3,6 +3,7 @@
  * dictionary rows to show.
  */
 using System.Collections.Generic;
+using WelteLor.Common;
 using WelteLor.DTO;
 using WelteLor.DTO.BaseInfo;
 
@@ -17,6 +18,29 @@ namespace WelteLor.Presenter.BaseInfo
 
         IList<ILookupDTO> DictTypes { set; }
         List<DictionaryListDTO> Dicts { set; }
+        /// <summary>
+        /// 当前页(行与页数)
+        /// </summary>
+        IDataForPage<DictionaryListDTO> DataSource { set; }
+
+        /// <summary>
+        /// 删除成功
+        /// </summary>
+        void DeleteSuccess();
+        /// <summary>
+        /// 还原成功
+        /// </summary>
+        void UnDeleteSuccess();
+
+        #endregion
+
+        #region 输入
+        /// <summary>
+        /// 查询关键字(名称)
+        /// </summary>
+        string KeyWord { get; }
+        int PageNum { get; }
+        int PageSize { get; }
 
         #endregion
     }
