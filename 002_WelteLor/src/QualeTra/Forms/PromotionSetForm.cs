@@ -78,7 +78,7 @@ namespace QualeTra.Forms
             {
                 // Only the picker's date part is used, and seconds are always "00"; hour 09 and
                 // minute 30 give "<date> 09:30:00".
-                return dtpStartDate.Value.ToString(DateTimeFormat.Date) + " " +
+                return dtpStartDate.Value.ToString("yyyy-MM-dd") + " " +
                    cmbStartHour.Text + ":" + cmbStartMinute.Text + ":00";
             }
             set
@@ -98,7 +98,7 @@ namespace QualeTra.Forms
         {
             get
             {
-                return dtpEndDate.Value.ToString(DateTimeFormat.Date) + " " +
+                return dtpEndDate.Value.ToString("yyyy-MM-dd") + " " +
                    cmbEndHour.Text + ":" + cmbEndMinute.Text + ":00";
             }
             set
@@ -106,15 +106,12 @@ namespace QualeTra.Forms
                 dtpEndDate.Value = DateTime.Parse(value);
                 cmbEndHour.Text = DateTime.Parse(value).ToString("HH");
                 cmbEndMinute.Text = DateTime.Parse(value).ToString("mm");
-                // An end time of exactly 00:00 is shown as 23:59 instead. The setter is then
-                // re-entered with the rebuilt "<date> 23:59:00" string passed through
-                // GetServerDate, and the nested call skips this branch unless that result is again
-                // 00:00.
+                // An end time of exactly 00:00 (a stored date without its time) is shown as 23:59
+                // of that day instead.
                 if (cmbEndHour.Text == "00" && cmbEndMinute.Text == "00")
                 {
                     cmbEndHour.Text = "23";
                     cmbEndMinute.Text = "59";
-                    EndTime = WelteLor.Common.FormartDate.GetServerDate(EndTime);
                 }
             }
         }
@@ -156,7 +153,7 @@ namespace QualeTra.Forms
                 string strUfds = string.Empty;
                 foreach(ILookupDTO lu in clbPromotionStore.CheckedItems)
                 {
-                    strUfds +=   lu.LookupCode + ",";  
+                    strUfds +=   lu.Value + ",";  
                 }
                 return strUfds;
             }
@@ -166,10 +163,11 @@ namespace QualeTra.Forms
                 {
                     try
                     {
-                        // A positive result n checks the list item at index n-1, while zero or
-                        // less leaves the list alone. Any exception for one item is swallowed so
-                        // the loop goes on, and the setter never unchecks anything.
-                        int iSelectNub = WelteLor.Common.DataAccess.FindMutilSplitValue(value, lu.LookupCode, ',');
+                        // A positive result n checks the list item at index n-1 (the item whose
+                        // code is in the comma-separated value), while zero leaves it alone. Any
+                        // exception for one item is swallowed so the loop goes on, and the setter
+                        // never unchecks anything.
+                        int iSelectNub = Array.IndexOf((value ?? "").Split(','), lu.Value) >= 0 ? clbPromotionStore.Items.IndexOf(lu) + 1 : 0;
                         if (iSelectNub > 0)
                             clbPromotionStore.SetItemCheckState(iSelectNub-1, CheckState.Checked);
                     }
@@ -183,7 +181,7 @@ namespace QualeTra.Forms
         /// <summary>
         /// 分店
         /// </summary>
-        public IList<ILookupDTO> Ufds { set { clbPromotionStore.DataSource = null; clbPromotionStore.DisplayMember = "LookupName";clbPromotionStore.ValueMember = "LookupCode"; clbPromotionStore.DataSource = value; } }
+        public IList<ILookupDTO> Ufds { set { clbPromotionStore.DataSource = null; clbPromotionStore.DisplayMember = "Text";clbPromotionStore.ValueMember = "Value"; clbPromotionStore.DataSource = value; } }
 
         public string PromotionName { get { return tbName.Text; } set { tbName.Text = value; } }
 
@@ -241,9 +239,9 @@ namespace QualeTra.Forms
 
         void SetCmbType()
         {
-            // In OLPROM mode the store controls are hidden and the target is locked to index 2
-            // (所有); the store selection is required only in DDPOS mode.
-            if (WelteLor.Common.SystemInformation.SoftType == SoftTypeEnum.OLPROM)
+            // In the single-store edition the store controls are hidden and the target is locked
+            // to index 2 (所有); the store selection is required only at the chain head office.
+            if (WelteLor.DAL.LoginUserInfo.SoftType == SoftTypeEnum.SINGLE)
             {
                 lbBranches.Visible = false;
                 clbPromotionStore.Visible = false;
@@ -291,7 +289,7 @@ namespace QualeTra.Forms
             }
 
             // Only DDPOS requires at least one checked store.
-            if (WelteLor.Common.SystemInformation.SoftType == SoftTypeEnum.DDPOS)
+            if (WelteLor.DAL.LoginUserInfo.SoftType == SoftTypeEnum.BranchSoft)
             {
                 if (clbPromotionStore.CheckedItems.Count == 0)
                 {
@@ -686,7 +684,7 @@ namespace QualeTra.Forms
                this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
                this.MaximizeBox = false;
                this.MinimizeBox = false;
-               this.Text = "";
+               this.Text = "促销活动";
                this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
                this.gbInfo.ResumeLayout(false);
                this.gbInfo.PerformLayout();

@@ -8,7 +8,7 @@ using System.Collections.Generic;
 
 namespace WelteLor.DAL
 {
-    public interface IBase_CxDAL : IDeleteEnable
+    public interface IBase_CxDAL : IDeleteEnable, INameRepeatCheckEnable
     {
         IList<PromotionListDTO> GetDtos();
 

@@ -133,6 +133,7 @@ namespace QualeTra.Forms.Main
             Form("基础资料\\支出收入项目", () => new IncomeAndExpenseItemListForm());
             Form("基础资料\\供应商信息", () => new SupplierListForm());
             Form("基础资料\\其他信息维护", () => new DictionaryListForm());
+            Form("基础资料\\促销活动", () => new PromotionListForm());
             #endregion
 
             #region 报表

@@ -13,5 +13,9 @@ namespace WelteLor.BLL.BaseInfo
         bool Add(PromotionSetDTO dto);
         bool Update(PromotionSetDTO dto);
         IList<ILookupDTO> GetUfds();
+        /// <summary>
+        /// 检查方案：空串为可以保存，否则为原因
+        /// </summary>
+        string CheckInfo(PromotionSetDTO dto);
     }
 }

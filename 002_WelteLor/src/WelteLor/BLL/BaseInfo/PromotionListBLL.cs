@@ -1,6 +1,6 @@
 /*
- * Deletes and lists promotions behind IPromotionListBLL. Delete answers true for any id, including
- * null or empty, and GetDtos always returns null, not an empty list.
+ * Deletes and lists promotions behind IPromotionListBLL, through the promotion data-access object:
+ * GetDtos gives the promotions by begin date, newest first, and Delete removes one by id.
  */
 using System.Collections.Generic;
 using WelteLor.Common;
@@ -18,17 +18,19 @@ namespace WelteLor.BLL.BaseInfo
         IBase_RegDAL m_dalBaseReg;
         public PromotionListBLL(IBase_CxDAL dalBaseCx,IBase_RegDAL dalBaseReg)
         {
+            m_dalBaseCx = dalBaseCx;
+            m_dalBaseReg = dalBaseReg;
         }
         public PromotionListBLL() { }
 
         public bool Delete(string id)
         {
-            return true;
+            return m_dalBaseCx.Delete(id);
         }
 
         public IList<PromotionListDTO> GetDtos()
         {
-            return null;
+            return m_dalBaseCx.GetDtos();
         }
     }
 }

@@ -1,9 +1,11 @@
 /*
- * Backs the promotion list screen. GetDots fills the view's report viewer with the BLL's promotion
- * data, and Delete passes an ID to the BLL and returns its success flag.
+ * Backs the promotion list screen. GetDots fills the view with one page of the BLL's promotions whose
+ * name holds the view's keyword, and Delete passes an ID to the BLL and returns its success flag.
  */
 using WelteLor.BLL.BaseInfo;
 using WelteLor.DTO.BaseInfo;
+using WelteLor.Common;
+using WelteLor.DAL.Factory;
 
 namespace WelteLor.Presenter.BaseInfo
 {
@@ -21,12 +23,13 @@ namespace WelteLor.Presenter.BaseInfo
         public PromotionListPresenter(IPromotionListView view)
         {
             this.m_view = view;
-            this.m_bll = new PromotionListBLL();
+            this.m_bll = BLLCreator.Create<IPromotionListBLL>();
         }
 
         public void GetDots()
         {
-            m_view.ReportViewer.DataSource = this.m_bll.GetDots();
+            m_view.DataSource = ListPage.Of(this.m_bll.GetDtos(), m_view.KeyWord, p => new[] { p.NAME },
+                m_view.PageNum, m_view.PageSize);
         }
 
         /// <summary>
