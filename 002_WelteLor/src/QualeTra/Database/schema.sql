@@ -457,3 +457,9 @@ INSERT IGNORE INTO BASE_USER (UGUID, USER_ID, USER_NAME, UPWD, UFD, EMP_TAG, BIN
 -- units (单位, Base_Fw_DW) are shown beside them as the type DW.
 INSERT IGNORE INTO DictType (BM, Name) VALUES ('09', '计次类型'), ('14', '支付方式'), ('15', '计时类型'),
   ('Service_JieSuanWay', '服务结算方式'), ('LogType', '日志类型');
+
+-- Store information (门店信息): the store's contact, phone and whether cards of other stores may
+-- be consumed (tdxf) or topped up (tdcz) here, beside Reg's address and bank columns; the store's
+-- name is Base_Branch.DepName.
+ALTER TABLE Reg ADD COLUMN IF NOT EXISTS lxr VARCHAR(50), ADD COLUMN IF NOT EXISTS dh VARCHAR(50),
+  ADD COLUMN IF NOT EXISTS tdxf VARCHAR(10) NOT NULL DEFAULT '0', ADD COLUMN IF NOT EXISTS tdcz VARCHAR(10) NOT NULL DEFAULT '0';

@@ -16,6 +16,7 @@ using WelteLor.DTO;
 using WelteLor.DTO.Branch;
 using System.Collections;
 using WelteLor.DTO.Main;
+using Dapper;
 
 namespace WelteLor.DAL
 {
@@ -50,8 +51,11 @@ namespace WelteLor.DAL
 
         public WelteLor.DTO.Branch.BranchSetDTO GetBranchInfo(string id)
         {
-            string columnName = "UFD,Reg.RecordStatus,DZ,YB,KM,KHH,XXBMJD,CPJD";
-            string where = "ufd =@UFD and RecordStatus <> 'Deleted'";
+            // UFD is named by its table: VIEWUFD and Reg both have it.
+            string columnName = "VIEWUFD.UFD,Reg.RecordStatus,DZ,YB,KM,KHH,XXBMJD,CPJD";
+            // A store without a live Reg row still gives its VIEWUFD row (the join already leaves
+            // deleted Reg rows out), so such a store reads as a new record.
+            string where = "VIEWUFD.ufd =@UFD";
             // Deleted Reg rows are excluded in the join condition itself, so a branch's VIEWUFD
             // row is paired only with a live registration row.
             string tables = "VIEWUFD left join Reg on reg.recordStatus <> 'Deleted' and VIEWUFD.UFD = Reg.ufd ";
@@ -68,12 +72,12 @@ namespace WelteLor.DAL
 
             // An empty RecordStatus sets IsAddNewRecord, and ReadOnlyRecord is derived from the
             // same status string.
-            if (string.IsNullOrEmpty(((string)row["RecordStatus"])))
+            if (string.IsNullOrEmpty(row["RecordStatus"] as string))
                 info.IsAddNewRecord = true;
             else
                 info.IsAddNewRecord = false;
 
-            info.ReadOnlyRecord = LR.IsReadonly(((string)row["RecordStatus"]));
+            info.ReadOnlyRecord = LR.IsReadonly(row["RecordStatus"] as string ?? "");
 
             // Each Reg column that is DBNull falls back to an empty string or 0, so the DTO never
             // holds DBNull.
@@ -91,6 +95,50 @@ namespace WelteLor.DAL
             else info.SetMonthTask = (int)row["CPJD"];
 
             return info;
+        }
+
+        /// <summary>
+        /// 门店名称(Base_Branch.DepName)、联系人、电话与通店消费/储值，读入 dto
+        /// </summary>
+        public void GetBranchDetail(BranchSetDTO dto)
+        {
+            DataTable dt = DB.Select(@"select b.DepName, r.lxr, r.dh, r.tdxf, r.tdcz from Base_Branch b
+                left join Reg r on r.ufd = b.ufd where b.ufd = @ufd", "@ufd", dto.UFD);
+            if (dt.Rows.Count == 0) return;
+            DataRow row = dt.Rows[0];
+            dto.NAME = row["DepName"] as string ?? "";
+            dto.DLXR = row["lxr"] as string ?? "";
+            dto.DTEL = row["dh"] as string ?? "";
+            dto.UseBranchsConsume = row["tdxf"] as string ?? "0";
+            dto.UseBranchsSave = row["tdcz"] as string ?? "0";
+        }
+
+        /// <summary>
+        /// 保存门店名称、联系人、电话与通店消费/储值；门店或其登记行不存在时先建立
+        /// </summary>
+        public bool SaveBranchDetail(BranchSetDTO dto)
+        {
+            IDbConnection db = conn;
+            if (db.Execute("update Base_Branch set DepName=@name where ufd=@ufd", new { name = dto.NAME, ufd = dto.UFD }) == 0
+                && db.ExecuteScalar<int>("select count(*) from Base_Branch where ufd=@ufd", new { ufd = dto.UFD }) == 0)
+            {
+                db.Execute("insert into Base_Branch (ufd, DepName) values (@ufd, @name)", new { ufd = dto.UFD, name = dto.NAME });
+            }
+            if (db.ExecuteScalar<int>("select count(*) from Reg where ufd=@ufd", new { ufd = dto.UFD }) == 0)
+            {
+                db.Execute("insert into Reg (ufd, RecordStatus) values (@ufd, 'Normal')", new { ufd = dto.UFD });
+            }
+            return db.Execute("update Reg set lxr=@lxr, dh=@dh, tdxf=@tdxf, tdcz=@tdcz where ufd=@ufd",
+                new { lxr = dto.DLXR, dh = dto.DTEL, tdxf = dto.UseBranchsConsume, tdcz = dto.UseBranchsSave, ufd = dto.UFD }) > 0;
+        }
+
+        /// <summary>
+        /// 没有别的门店用这个名称
+        /// </summary>
+        public bool BranchNameIsNotRepeat(string name, string ufd)
+        {
+            return conn.ExecuteScalar<int>("select count(*) from Base_Branch where DepName=@name and ufd<>@ufd",
+                new { name, ufd = ufd ?? "" }) == 0;
         }
 
         public List<WelteLor.DTO.Branch.BranchListDTO> GetBranchList(bool showDel)

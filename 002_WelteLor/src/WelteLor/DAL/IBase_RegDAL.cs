@@ -23,6 +23,15 @@ namespace WelteLor.DAL
         //门店信息
         BranchSetDTO GetBranchInfo(string id);
 
+        //门店名称、联系人、电话与通店设置
+        void GetBranchDetail(BranchSetDTO dto);
+
+        //保存门店名称、联系人、电话与通店设置(门店不存在时建立)
+        bool SaveBranchDetail(BranchSetDTO dto);
+
+        //门店名称不重复
+        bool BranchNameIsNotRepeat(string name, string ufd);
+
         //增加
         bool Add(BranchSetDTO dto);
 

@@ -130,6 +130,7 @@ namespace QualeTra.Forms.Main
             // 系统维护
             Form("系统维护\\数据备份", () => new DBBackupToDiskForm());
             // 基础资料
+            Form("基础资料\\门店信息", () => new BranchSetForm());
             Form("基础资料\\支出收入项目", () => new IncomeAndExpenseItemListForm());
             Form("基础资料\\供应商信息", () => new SupplierListForm());
             Form("基础资料\\其他信息维护", () => new DictionaryListForm());

@@ -117,5 +117,13 @@ namespace WelteLor.DTO.Branch
         /// 记录只读(已删除)
         /// </summary>
         public bool ReadOnlyRecord { get; set; }
+        /// <summary>
+        /// 通店消费(Reg.tdxf，"1" 允许)
+        /// </summary>
+        public string UseBranchsConsume { get; set; }
+        /// <summary>
+        /// 通店储值(Reg.tdcz，"1" 允许)
+        /// </summary>
+        public string UseBranchsSave { get; set; }
     }
 }

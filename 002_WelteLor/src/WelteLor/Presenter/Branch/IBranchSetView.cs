@@ -1,6 +1,7 @@
 /*
  * Add/edit form for a branch: name, user, phone, address and the two cross-branch consume and save
- * settings are read-write strings, and ID identifies the branch.
+ * settings are read-write strings, and ID identifies the branch. The registration's post code,
+ * account name, bank and monthly sale and task targets are read-write too.
  */
 namespace WelteLor.Presenter.Branch
 {
@@ -22,6 +23,11 @@ namespace WelteLor.Presenter.Branch
         string Address { get; set; }
         string UseBranchsConsume { get; set; }
         string UseBranchsSave { get; set; }
+        string PostNumber { get; set; }
+        string AccountName { get; set; }
+        string OpenBank { get; set; }
+        int SetMonthSale { get; set; }
+        int SetMonthTask { get; set; }
         #endregion
     }
 }
