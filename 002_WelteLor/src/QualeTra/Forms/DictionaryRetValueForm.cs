@@ -87,7 +87,7 @@ namespace QualeTra.Forms
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "DictionaryRetValueForm";
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "确认";
             this.ResumeLayout(false);
         }

@@ -442,15 +442,15 @@ namespace QualeTra.Forms
                // cmbStartHour
                // 
                this.cmbStartHour.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-               this.cmbStartHour.Location = new System.Drawing.Point(85, 38);
+               this.cmbStartHour.Location = new System.Drawing.Point(185, 35);
                this.cmbStartHour.Size = new System.Drawing.Size(50, 20);
                this.cmbStartHour.TabIndex = 1;
                // 
                // label7
                // 
                this.label7.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-               this.label7.Location = new System.Drawing.Point(0, 12);
-               this.label7.Size = new System.Drawing.Size(81, 12);
+               this.label7.Location = new System.Drawing.Point(0, 9);
+               this.label7.Size = new System.Drawing.Size(81, 20);
                this.label7.TabIndex = 45;
                this.label7.Text = "方案名称:";
                this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -458,8 +458,8 @@ namespace QualeTra.Forms
                // label3
                // 
                this.label3.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-               this.label3.Location = new System.Drawing.Point(1, 41);
-               this.label3.Size = new System.Drawing.Size(81, 12);
+               this.label3.Location = new System.Drawing.Point(0, 38);
+               this.label3.Size = new System.Drawing.Size(81, 20);
                this.label3.TabIndex = 45;
                this.label3.Text = "开始时间:";
                this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -467,8 +467,8 @@ namespace QualeTra.Forms
                // label1
                // 
                this.label1.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-               this.label1.Location = new System.Drawing.Point(1, 67);
-               this.label1.Size = new System.Drawing.Size(81, 12);
+               this.label1.Location = new System.Drawing.Point(0, 65);
+               this.label1.Size = new System.Drawing.Size(81, 20);
                this.label1.TabIndex = 45;
                this.label1.Text = "结束时间:";
                this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -483,7 +483,7 @@ namespace QualeTra.Forms
                // cmbStartMinute
                // 
                this.cmbStartMinute.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-               this.cmbStartMinute.Location = new System.Drawing.Point(174, 38);
+               this.cmbStartMinute.Location = new System.Drawing.Point(240, 35);
                this.cmbStartMinute.Size = new System.Drawing.Size(50, 20);
                this.cmbStartMinute.TabIndex = 2;
                // 
@@ -497,22 +497,22 @@ namespace QualeTra.Forms
                // cmbEndMinute
                // 
                this.cmbEndMinute.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-               this.cmbEndMinute.Location = new System.Drawing.Point(174, 65);
+               this.cmbEndMinute.Location = new System.Drawing.Point(240, 62);
                this.cmbEndMinute.Size = new System.Drawing.Size(50, 20);
                this.cmbEndMinute.TabIndex = 7;
                // 
                // cmbEndHour
                // 
                this.cmbEndHour.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-               this.cmbEndHour.Location = new System.Drawing.Point(85, 65);
+               this.cmbEndHour.Location = new System.Drawing.Point(185, 62);
                this.cmbEndHour.Size = new System.Drawing.Size(50, 20);
                this.cmbEndHour.TabIndex = 6;
                // 
                // label2
                // 
                this.label2.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-               this.label2.Location = new System.Drawing.Point(16, 94);
-               this.label2.Size = new System.Drawing.Size(66, 12);
+               this.label2.Location = new System.Drawing.Point(0, 92);
+               this.label2.Size = new System.Drawing.Size(81, 20);
                this.label2.TabIndex = 45;
                this.label2.Text = "服务优惠:";
                this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -534,13 +534,14 @@ namespace QualeTra.Forms
                this.label12.Size = new System.Drawing.Size(82, 17);
                this.label12.TabIndex = 177;
                this.label12.Text = "存值类型:";
+               this.label12.Visible = false;
                this.label12.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                // 
                // label11
                // 
                this.label11.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-               this.label11.Location = new System.Drawing.Point(208, 89);
-               this.label11.Size = new System.Drawing.Size(82, 17);
+               this.label11.Location = new System.Drawing.Point(167, 92);
+               this.label11.Size = new System.Drawing.Size(20, 20);
                this.label11.TabIndex = 179;
                this.label11.Text = "%";
                this.label11.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -553,6 +554,7 @@ namespace QualeTra.Forms
                this.label10.TabIndex = 178;
                this.label10.Text = "（按区域存储账户）";
                this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+               this.label10.Visible = false;
                // 
                // label9
                // 
@@ -562,6 +564,7 @@ namespace QualeTra.Forms
                this.label9.TabIndex = 178;
                this.label9.Text = "（按会员存储账户）";
                this.label9.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+               this.label9.Visible = false;
                // 
                // label6
                // 
@@ -571,6 +574,7 @@ namespace QualeTra.Forms
                this.label6.TabIndex = 173;
                this.label6.Text = "2";
                this.label6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+               this.label6.Visible = false;
                // 
                // label8
                // 
@@ -580,6 +584,7 @@ namespace QualeTra.Forms
                this.label8.TabIndex = 175;
                this.label8.Text = "1";
                this.label8.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+               this.label8.Visible = false;
                // 
                // label5
                // 
@@ -589,6 +594,7 @@ namespace QualeTra.Forms
                this.label5.TabIndex = 172;
                this.label5.Text = "区域";
                this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+               this.label5.Visible = false;
                // 
                // label4
                // 
@@ -598,6 +604,7 @@ namespace QualeTra.Forms
                this.label4.TabIndex = 174;
                this.label4.Text = "会员";
                this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+               this.label4.Visible = false;
                // 
                // cmbPromotionItem
                // 
@@ -614,15 +621,15 @@ namespace QualeTra.Forms
                // label15
                // 
                this.label15.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-               this.label15.Location = new System.Drawing.Point(16, 119);
-               this.label15.Size = new System.Drawing.Size(66, 12);
+               this.label15.Location = new System.Drawing.Point(0, 119);
+               this.label15.Size = new System.Drawing.Size(81, 20);
                this.label15.TabIndex = 45;
                this.label15.Text = "优惠对象:";
                this.label15.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                // 
                // tbProDiscount
                // 
-               this.tbProDiscount.Location = new System.Drawing.Point(239, 89);
+               this.tbProDiscount.Location = new System.Drawing.Point(258, 90);
                this.tbProDiscount.Size = new System.Drawing.Size(84, 21);
                this.tbProDiscount.TabIndex = 171;
                this.tbProDiscount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
@@ -631,8 +638,8 @@ namespace QualeTra.Forms
                // label13
                // 
                this.label13.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-               this.label13.Location = new System.Drawing.Point(172, 94);
-               this.label13.Size = new System.Drawing.Size(66, 12);
+               this.label13.Location = new System.Drawing.Point(190, 92);
+               this.label13.Size = new System.Drawing.Size(66, 20);
                this.label13.TabIndex = 45;
                this.label13.Text = "商品优惠:";
                this.label13.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -640,8 +647,8 @@ namespace QualeTra.Forms
                // label14
                // 
                this.label14.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-               this.label14.Location = new System.Drawing.Point(228, 120);
-               this.label14.Size = new System.Drawing.Size(82, 17);
+               this.label14.Location = new System.Drawing.Point(345, 92);
+               this.label14.Size = new System.Drawing.Size(20, 20);
                this.label14.TabIndex = 180;
                this.label14.Text = "%";
                this.label14.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -649,8 +656,8 @@ namespace QualeTra.Forms
                // lbBranches
                // 
                this.lbBranches.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-               this.lbBranches.Location = new System.Drawing.Point(1, 171);
-               this.lbBranches.Size = new System.Drawing.Size(81, 12);
+               this.lbBranches.Location = new System.Drawing.Point(0, 146);
+               this.lbBranches.Size = new System.Drawing.Size(81, 20);
                this.lbBranches.TabIndex = 45;
                this.lbBranches.Text = "分店:";
                this.lbBranches.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -660,15 +667,15 @@ namespace QualeTra.Forms
                this.clbPromotionStore.CheckOnClick = true;
                this.clbPromotionStore.ColumnWidth = 70;
                this.clbPromotionStore.FormattingEnabled = true;
-               this.clbPromotionStore.Location = new System.Drawing.Point(83, 171);
-               this.clbPromotionStore.Size = new System.Drawing.Size(301, 25);
+               this.clbPromotionStore.Location = new System.Drawing.Point(83, 146);
+               this.clbPromotionStore.Size = new System.Drawing.Size(301, 48);
                this.clbPromotionStore.TabIndex = 181;
                // 
                // label16
                // 
                this.label16.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-               this.label16.Location = new System.Drawing.Point(0, 153);
-               this.label16.Size = new System.Drawing.Size(82, 17);
+               this.label16.Location = new System.Drawing.Point(0, 146);
+               this.label16.Size = new System.Drawing.Size(81, 20);
                this.label16.TabIndex = 173;
                this.label16.Text = "门店:";
                this.label16.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
