@@ -10,7 +10,7 @@ using Xunit;
 namespace QualeTra.Tests
 {
     [Collection("Database")]
-    public class CardTypeTests
+    public class CardTypeTests : IClassFixture<DatabaseFixture>
     {
         private class SetView : ICardTypeSetView
         {

@@ -7,7 +7,7 @@ using Xunit;
 namespace QualeTra.Tests
 {
     [Collection("Database")]
-    public class CashierTests
+    public class CashierTests : IClassFixture<DatabaseFixture>
     {
         // The cashier numbers a hand-in document yyMMdd plus a four-digit serial: once a document
         // with today's number exists, the next number is one higher.

@@ -13,7 +13,7 @@ namespace QualeTra.Tests
     /// CONVERT(DATE, ...), GETDATE() and DELETE alias FROM ... JOIN return what SQL Server would.
     /// </summary>
     [Collection("Database")]
-    public class DataAccessTests
+    public class DataAccessTests : IClassFixture<DatabaseFixture>
     {
         private static void Execute(string sql)
         {

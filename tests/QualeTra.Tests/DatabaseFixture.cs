@@ -45,6 +45,9 @@ namespace QualeTra.Tests
         }
     }
 
+    /// <summary>
+    /// The database tests run one class at a time (Setting is shared), each class on a database of its own.
+    /// </summary>
     [CollectionDefinition("Database")]
-    public class DatabaseCollection : ICollectionFixture<DatabaseFixture> { }
+    public class DatabaseCollection { }
 }

@@ -4,7 +4,7 @@ using Xunit;
 namespace QualeTra.Tests
 {
     [Collection("Database")]
-    public class LoginTests
+    public class LoginTests : IClassFixture<DatabaseFixture>
     {
         // The login window checks user, password and store code with CWLoginUserDA against the
         // user table: the seeded user gets in, a wrong password or an empty name does not.

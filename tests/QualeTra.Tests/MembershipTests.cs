@@ -8,7 +8,7 @@ using Xunit;
 namespace QualeTra.Tests
 {
     [Collection("Database")]
-    public class MembershipTests
+    public class MembershipTests : IClassFixture<DatabaseFixture>
     {
         private class SetView : IMembershipSetView
         {

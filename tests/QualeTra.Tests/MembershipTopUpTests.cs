@@ -9,7 +9,7 @@ using Xunit;
 namespace QualeTra.Tests
 {
     [Collection("Database")]
-    public class MembershipTopUpTests
+    public class MembershipTopUpTests : IClassFixture<DatabaseFixture>
     {
         private static void Execute(string sql)
         {

@@ -8,7 +8,7 @@ using Xunit;
 namespace QualeTra.Tests
 {
     [Collection("Database")]
-    public class ProductListTests
+    public class ProductListTests : IClassFixture<DatabaseFixture>
     {
         // The product list as its form uses it: the product family's own category tree, a page
         // of a category's products with the name filter, logical delete and restore, and a

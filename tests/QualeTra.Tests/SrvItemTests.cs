@@ -7,7 +7,7 @@ using Xunit;
 namespace QualeTra.Tests
 {
     [Collection("Database")]
-    public class SrvItemTests
+    public class SrvItemTests : IClassFixture<DatabaseFixture>
     {
         // Categories: main codes are generated two-digit numbers, sub-category codes extend the
         // main code; a name may not repeat within its family or under its main category; the

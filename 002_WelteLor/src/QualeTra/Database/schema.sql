@@ -36,7 +36,8 @@ CREATE OR REPLACE VIEW VIEWUFD AS SELECT ufd AS UFD, DepName FROM Base_Branch;
 
 CREATE TABLE IF NOT EXISTS Reg (
   ufd VARCHAR(20) NOT NULL DEFAULT '', dz VARCHAR(200), yb VARCHAR(20), km VARCHAR(100), khh VARCHAR(100),
-  xxbmjd INT, cpjd INT, RecordStatus VARCHAR(20) NOT NULL DEFAULT 'Normal', PRIMARY KEY (ufd)
+  xxbmjd INT, cpjd INT, RecordStatus VARCHAR(20) NOT NULL DEFAULT 'Normal',
+  lxr VARCHAR(50), dh VARCHAR(50), tdxf VARCHAR(10) NOT NULL DEFAULT '0', tdcz VARCHAR(10) NOT NULL DEFAULT '0', PRIMARY KEY (ufd)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
 CREATE TABLE IF NOT EXISTS sys_reg (
@@ -165,11 +166,15 @@ CREATE TABLE IF NOT EXISTS StkFin (
   DeleteTag INT NOT NULL DEFAULT 0, KEY (ProID, STKID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
+-- Suppliers: Base_CjDAL writes Code, Name, Tel, Address and Remark, and the contact, fax, e-mail
+-- and bank account as LXMAN, FAXNO, EMAIL and BANKNO; the list (SupplierListDTO) and the edit form
+-- (SupplierSetDTO) read SELECT * under their own names, given here as virtual columns.
 CREATE TABLE IF NOT EXISTS Base_Cj (
   ID VARCHAR(50) NOT NULL, Code VARCHAR(50), Name VARCHAR(100), Tel VARCHAR(50), Address VARCHAR(200), Remark VARCHAR(500),
   DeleteTag INT NOT NULL DEFAULT 0, ModifyDate DATETIME, Operator VARCHAR(50),
-  LXMAN VARCHAR(50), FAXNO VARCHAR(50), EMAIL VARCHAR(100), ADDR VARCHAR(200), BANKNO VARCHAR(50), CSM VARCHAR(500),
-  MDATE DATETIME, SupplierName VARCHAR(100), Phone VARCHAR(50), UserName VARCHAR(50), Des VARCHAR(500),
+  LXMAN VARCHAR(50), FAXNO VARCHAR(50), EMAIL VARCHAR(100), BANKNO VARCHAR(50), CSM VARCHAR(500),
+  ADDR VARCHAR(200) AS (Address) VIRTUAL, MDATE DATETIME AS (ModifyDate) VIRTUAL, SupplierName VARCHAR(100) AS (Name) VIRTUAL,
+  Phone VARCHAR(50) AS (Tel) VIRTUAL, UserName VARCHAR(50) AS (LXMAN) VIRTUAL, Des VARCHAR(500) AS (Remark) VIRTUAL,
   PRIMARY KEY (ID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
@@ -456,3 +461,10 @@ CREATE TABLE IF NOT EXISTS Base_Jc_Fw_Str (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 -- Card categories for the card-type job (会员卡类维护); 00000001 is the timed card the form locks to one period
 INSERT IGNORE INTO Base_CardType (CardTypeID, CardType) VALUES ('00000001', '计时卡'), ('00000002', '储值卡'), ('00000003', '折扣卡');
+-- Dictionary types (其他信息维护) that the code reads: 09 count types (计次类型) and 15 timed types
+-- (计时类型) in the top-up and package jobs, 14 payment ways (支付方式), the service items'
+-- settlement ways (Service_JieSuanWay), and the log types that DictionarySetForm names. The service
+-- units (单位, Base_Fw_DW) are shown beside them as the type DW.
+INSERT IGNORE INTO DictType (BM, Name) VALUES ('09', '计次类型'), ('14', '支付方式'), ('15', '计时类型'),
+  ('Service_JieSuanWay', '服务结算方式'), ('LogType', '日志类型');
+

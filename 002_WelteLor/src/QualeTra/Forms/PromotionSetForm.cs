@@ -78,7 +78,7 @@ namespace QualeTra.Forms
             {
                 // Only the picker's date part is used, and seconds are always "00"; hour 09 and
                 // minute 30 give "<date> 09:30:00".
-                return dtpStartDate.Value.ToString(DateTimeFormat.Date) + " " +
+                return dtpStartDate.Value.ToString("yyyy-MM-dd") + " " +
                    cmbStartHour.Text + ":" + cmbStartMinute.Text + ":00";
             }
             set
@@ -98,7 +98,7 @@ namespace QualeTra.Forms
         {
             get
             {
-                return dtpEndDate.Value.ToString(DateTimeFormat.Date) + " " +
+                return dtpEndDate.Value.ToString("yyyy-MM-dd") + " " +
                    cmbEndHour.Text + ":" + cmbEndMinute.Text + ":00";
             }
             set
@@ -106,15 +106,12 @@ namespace QualeTra.Forms
                 dtpEndDate.Value = DateTime.Parse(value);
                 cmbEndHour.Text = DateTime.Parse(value).ToString("HH");
                 cmbEndMinute.Text = DateTime.Parse(value).ToString("mm");
-                // An end time of exactly 00:00 is shown as 23:59 instead. The setter is then
-                // re-entered with the rebuilt "<date> 23:59:00" string passed through
-                // GetServerDate, and the nested call skips this branch unless that result is again
-                // 00:00.
+                // An end time of exactly 00:00 (a stored date without its time) is shown as 23:59
+                // of that day instead.
                 if (cmbEndHour.Text == "00" && cmbEndMinute.Text == "00")
                 {
                     cmbEndHour.Text = "23";
                     cmbEndMinute.Text = "59";
-                    EndTime = WelteLor.Common.FormartDate.GetServerDate(EndTime);
                 }
             }
         }
@@ -156,7 +153,7 @@ namespace QualeTra.Forms
                 string strUfds = string.Empty;
                 foreach(ILookupDTO lu in clbPromotionStore.CheckedItems)
                 {
-                    strUfds +=   lu.LookupCode + ",";  
+                    strUfds +=   lu.Value + ",";  
                 }
                 return strUfds;
             }
@@ -166,10 +163,11 @@ namespace QualeTra.Forms
                 {
                     try
                     {
-                        // A positive result n checks the list item at index n-1, while zero or
-                        // less leaves the list alone. Any exception for one item is swallowed so
-                        // the loop goes on, and the setter never unchecks anything.
-                        int iSelectNub = WelteLor.Common.DataAccess.FindMutilSplitValue(value, lu.LookupCode, ',');
+                        // A positive result n checks the list item at index n-1 (the item whose
+                        // code is in the comma-separated value), while zero leaves it alone. Any
+                        // exception for one item is swallowed so the loop goes on, and the setter
+                        // never unchecks anything.
+                        int iSelectNub = Array.IndexOf((value ?? "").Split(','), lu.Value) >= 0 ? clbPromotionStore.Items.IndexOf(lu) + 1 : 0;
                         if (iSelectNub > 0)
                             clbPromotionStore.SetItemCheckState(iSelectNub-1, CheckState.Checked);
                     }
@@ -183,7 +181,7 @@ namespace QualeTra.Forms
         /// <summary>
         /// 分店
         /// </summary>
-        public IList<ILookupDTO> Ufds { set { clbPromotionStore.DataSource = null; clbPromotionStore.DisplayMember = "LookupName";clbPromotionStore.ValueMember = "LookupCode"; clbPromotionStore.DataSource = value; } }
+        public IList<ILookupDTO> Ufds { set { clbPromotionStore.DataSource = null; clbPromotionStore.DisplayMember = "Text";clbPromotionStore.ValueMember = "Value"; clbPromotionStore.DataSource = value; } }
 
         public string PromotionName { get { return tbName.Text; } set { tbName.Text = value; } }
 
@@ -241,9 +239,9 @@ namespace QualeTra.Forms
 
         void SetCmbType()
         {
-            // In OLPROM mode the store controls are hidden and the target is locked to index 2
-            // (所有); the store selection is required only in DDPOS mode.
-            if (WelteLor.Common.SystemInformation.SoftType == SoftTypeEnum.OLPROM)
+            // In the single-store edition the store controls are hidden and the target is locked
+            // to index 2 (所有); the store selection is required only at the chain head office.
+            if (WelteLor.DAL.LoginUserInfo.SoftType == SoftTypeEnum.SINGLE)
             {
                 lbBranches.Visible = false;
                 clbPromotionStore.Visible = false;
@@ -291,7 +289,7 @@ namespace QualeTra.Forms
             }
 
             // Only DDPOS requires at least one checked store.
-            if (WelteLor.Common.SystemInformation.SoftType == SoftTypeEnum.DDPOS)
+            if (WelteLor.DAL.LoginUserInfo.SoftType == SoftTypeEnum.BranchSoft)
             {
                 if (clbPromotionStore.CheckedItems.Count == 0)
                 {
@@ -444,15 +442,15 @@ namespace QualeTra.Forms
                // cmbStartHour
                // 
                this.cmbStartHour.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-               this.cmbStartHour.Location = new System.Drawing.Point(85, 38);
+               this.cmbStartHour.Location = new System.Drawing.Point(185, 35);
                this.cmbStartHour.Size = new System.Drawing.Size(50, 20);
                this.cmbStartHour.TabIndex = 1;
                // 
                // label7
                // 
                this.label7.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-               this.label7.Location = new System.Drawing.Point(0, 12);
-               this.label7.Size = new System.Drawing.Size(81, 12);
+               this.label7.Location = new System.Drawing.Point(0, 9);
+               this.label7.Size = new System.Drawing.Size(81, 20);
                this.label7.TabIndex = 45;
                this.label7.Text = "方案名称:";
                this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -460,8 +458,8 @@ namespace QualeTra.Forms
                // label3
                // 
                this.label3.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-               this.label3.Location = new System.Drawing.Point(1, 41);
-               this.label3.Size = new System.Drawing.Size(81, 12);
+               this.label3.Location = new System.Drawing.Point(0, 38);
+               this.label3.Size = new System.Drawing.Size(81, 20);
                this.label3.TabIndex = 45;
                this.label3.Text = "开始时间:";
                this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -469,8 +467,8 @@ namespace QualeTra.Forms
                // label1
                // 
                this.label1.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-               this.label1.Location = new System.Drawing.Point(1, 67);
-               this.label1.Size = new System.Drawing.Size(81, 12);
+               this.label1.Location = new System.Drawing.Point(0, 65);
+               this.label1.Size = new System.Drawing.Size(81, 20);
                this.label1.TabIndex = 45;
                this.label1.Text = "结束时间:";
                this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -485,7 +483,7 @@ namespace QualeTra.Forms
                // cmbStartMinute
                // 
                this.cmbStartMinute.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-               this.cmbStartMinute.Location = new System.Drawing.Point(174, 38);
+               this.cmbStartMinute.Location = new System.Drawing.Point(240, 35);
                this.cmbStartMinute.Size = new System.Drawing.Size(50, 20);
                this.cmbStartMinute.TabIndex = 2;
                // 
@@ -499,22 +497,22 @@ namespace QualeTra.Forms
                // cmbEndMinute
                // 
                this.cmbEndMinute.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-               this.cmbEndMinute.Location = new System.Drawing.Point(174, 65);
+               this.cmbEndMinute.Location = new System.Drawing.Point(240, 62);
                this.cmbEndMinute.Size = new System.Drawing.Size(50, 20);
                this.cmbEndMinute.TabIndex = 7;
                // 
                // cmbEndHour
                // 
                this.cmbEndHour.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-               this.cmbEndHour.Location = new System.Drawing.Point(85, 65);
+               this.cmbEndHour.Location = new System.Drawing.Point(185, 62);
                this.cmbEndHour.Size = new System.Drawing.Size(50, 20);
                this.cmbEndHour.TabIndex = 6;
                // 
                // label2
                // 
                this.label2.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-               this.label2.Location = new System.Drawing.Point(16, 94);
-               this.label2.Size = new System.Drawing.Size(66, 12);
+               this.label2.Location = new System.Drawing.Point(0, 92);
+               this.label2.Size = new System.Drawing.Size(81, 20);
                this.label2.TabIndex = 45;
                this.label2.Text = "服务优惠:";
                this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -536,13 +534,14 @@ namespace QualeTra.Forms
                this.label12.Size = new System.Drawing.Size(82, 17);
                this.label12.TabIndex = 177;
                this.label12.Text = "存值类型:";
+               this.label12.Visible = false;
                this.label12.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                // 
                // label11
                // 
                this.label11.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-               this.label11.Location = new System.Drawing.Point(208, 89);
-               this.label11.Size = new System.Drawing.Size(82, 17);
+               this.label11.Location = new System.Drawing.Point(167, 92);
+               this.label11.Size = new System.Drawing.Size(20, 20);
                this.label11.TabIndex = 179;
                this.label11.Text = "%";
                this.label11.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -555,6 +554,7 @@ namespace QualeTra.Forms
                this.label10.TabIndex = 178;
                this.label10.Text = "（按区域存储账户）";
                this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+               this.label10.Visible = false;
                // 
                // label9
                // 
@@ -564,6 +564,7 @@ namespace QualeTra.Forms
                this.label9.TabIndex = 178;
                this.label9.Text = "（按会员存储账户）";
                this.label9.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+               this.label9.Visible = false;
                // 
                // label6
                // 
@@ -573,6 +574,7 @@ namespace QualeTra.Forms
                this.label6.TabIndex = 173;
                this.label6.Text = "2";
                this.label6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+               this.label6.Visible = false;
                // 
                // label8
                // 
@@ -582,6 +584,7 @@ namespace QualeTra.Forms
                this.label8.TabIndex = 175;
                this.label8.Text = "1";
                this.label8.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+               this.label8.Visible = false;
                // 
                // label5
                // 
@@ -591,6 +594,7 @@ namespace QualeTra.Forms
                this.label5.TabIndex = 172;
                this.label5.Text = "区域";
                this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+               this.label5.Visible = false;
                // 
                // label4
                // 
@@ -600,6 +604,7 @@ namespace QualeTra.Forms
                this.label4.TabIndex = 174;
                this.label4.Text = "会员";
                this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+               this.label4.Visible = false;
                // 
                // cmbPromotionItem
                // 
@@ -616,15 +621,15 @@ namespace QualeTra.Forms
                // label15
                // 
                this.label15.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-               this.label15.Location = new System.Drawing.Point(16, 119);
-               this.label15.Size = new System.Drawing.Size(66, 12);
+               this.label15.Location = new System.Drawing.Point(0, 119);
+               this.label15.Size = new System.Drawing.Size(81, 20);
                this.label15.TabIndex = 45;
                this.label15.Text = "优惠对象:";
                this.label15.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                // 
                // tbProDiscount
                // 
-               this.tbProDiscount.Location = new System.Drawing.Point(239, 89);
+               this.tbProDiscount.Location = new System.Drawing.Point(258, 90);
                this.tbProDiscount.Size = new System.Drawing.Size(84, 21);
                this.tbProDiscount.TabIndex = 171;
                this.tbProDiscount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
@@ -633,8 +638,8 @@ namespace QualeTra.Forms
                // label13
                // 
                this.label13.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-               this.label13.Location = new System.Drawing.Point(172, 94);
-               this.label13.Size = new System.Drawing.Size(66, 12);
+               this.label13.Location = new System.Drawing.Point(190, 92);
+               this.label13.Size = new System.Drawing.Size(66, 20);
                this.label13.TabIndex = 45;
                this.label13.Text = "商品优惠:";
                this.label13.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -642,8 +647,8 @@ namespace QualeTra.Forms
                // label14
                // 
                this.label14.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-               this.label14.Location = new System.Drawing.Point(228, 120);
-               this.label14.Size = new System.Drawing.Size(82, 17);
+               this.label14.Location = new System.Drawing.Point(345, 92);
+               this.label14.Size = new System.Drawing.Size(20, 20);
                this.label14.TabIndex = 180;
                this.label14.Text = "%";
                this.label14.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -651,8 +656,8 @@ namespace QualeTra.Forms
                // lbBranches
                // 
                this.lbBranches.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-               this.lbBranches.Location = new System.Drawing.Point(1, 171);
-               this.lbBranches.Size = new System.Drawing.Size(81, 12);
+               this.lbBranches.Location = new System.Drawing.Point(0, 146);
+               this.lbBranches.Size = new System.Drawing.Size(81, 20);
                this.lbBranches.TabIndex = 45;
                this.lbBranches.Text = "分店:";
                this.lbBranches.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -662,15 +667,15 @@ namespace QualeTra.Forms
                this.clbPromotionStore.CheckOnClick = true;
                this.clbPromotionStore.ColumnWidth = 70;
                this.clbPromotionStore.FormattingEnabled = true;
-               this.clbPromotionStore.Location = new System.Drawing.Point(83, 171);
-               this.clbPromotionStore.Size = new System.Drawing.Size(301, 25);
+               this.clbPromotionStore.Location = new System.Drawing.Point(83, 146);
+               this.clbPromotionStore.Size = new System.Drawing.Size(301, 48);
                this.clbPromotionStore.TabIndex = 181;
                // 
                // label16
                // 
                this.label16.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-               this.label16.Location = new System.Drawing.Point(0, 153);
-               this.label16.Size = new System.Drawing.Size(82, 17);
+               this.label16.Location = new System.Drawing.Point(0, 146);
+               this.label16.Size = new System.Drawing.Size(81, 20);
                this.label16.TabIndex = 173;
                this.label16.Text = "门店:";
                this.label16.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -686,7 +691,7 @@ namespace QualeTra.Forms
                this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
                this.MaximizeBox = false;
                this.MinimizeBox = false;
-               this.Text = "";
+               this.Text = "促销活动";
                this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
                this.gbInfo.ResumeLayout(false);
                this.gbInfo.PerformLayout();

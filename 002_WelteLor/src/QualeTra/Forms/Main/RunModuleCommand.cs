@@ -133,6 +133,11 @@ namespace QualeTra.Forms.Main
             Form("基础资料\\服务项目与项目包", () => new SrvItemListForm());
             Form("基础资料\\项目包", () => new MembershipListForm());
             Form("基础资料\\会员卡类维护", () => new CardTypeListForm());
+            Form("基础资料\\门店信息", () => new BranchSetForm());
+            Form("基础资料\\支出收入项目", () => new IncomeAndExpenseItemListForm());
+            Form("基础资料\\供应商信息", () => new SupplierListForm());
+            Form("基础资料\\其他信息维护", () => new DictionaryListForm());
+            Form("基础资料\\促销活动", () => new PromotionListForm());
             #endregion
 
             #region 报表

@@ -1,7 +1,7 @@
 /*
  * The one place that creates the business objects: each business interface is mapped to its
- * WelteLor.BLL class, built with its real data-access classes. BLLFactory<T> hands out one
- * instance per interface and unit name (the view's UnitName), created on first use.
+ * WelteLor.BLL class, built with its real data-access classes. BLLFactory<T> hands out a new one
+ * for a view's unit name (UnitName); every unit uses the same classes.
  */
 using System;
 using System.Collections.Generic;
@@ -67,23 +67,12 @@ namespace WelteLor.DAL.Factory
 
     public static class BLLFactory<T> where T : class
     {
-        private static readonly Dictionary<string, T> m_instances = new Dictionary<string, T>();
-
         /// <summary>
-        /// 取单元的业务对象，第一次使用时创建
+        /// 取单元的业务对象：每个单元用同一个业务类，每次取得新的对象
         /// </summary>
         public static T GetBLLInstance(string unitName)
         {
-            lock (m_instances)
-            {
-                T bll;
-                if (!m_instances.TryGetValue(unitName ?? "", out bll))
-                {
-                    bll = BLLCreator.Create<T>();
-                    m_instances.Add(unitName ?? "", bll);
-                }
-                return bll;
-            }
+            return BLLCreator.Create<T>();
         }
     }
 }
