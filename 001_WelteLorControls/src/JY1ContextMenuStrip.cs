@@ -4,6 +4,8 @@
  * pressed colours are only kept in their backing fields. Both constructors run
  * InitializeComponent; the container overload first registers the menu with that container.
  */
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
@@ -76,6 +78,50 @@ namespace WelteLor.Controls
             {
                 _foreColorMousePressed = value;
             }
+        }
+
+        /// <summary>
+        /// 权限判断:(角色, 菜单名, 菜单项键) -> 是否授予。菜单项键为 菜单名.菜单项名。
+        /// The program sets it once at start; while it is unset every item is shown.
+        /// </summary>
+        public static Func<string, string, string, bool> RoleRightCheck;
+
+        private List<ToolStripItem> m_allItems;
+
+        /// <summary>
+        /// 显示的菜单项。第一次使用时记下设计时加入的全部菜单项,按权限重建时从中选取
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public ToolStripItemCollection MenuItems
+        {
+            get
+            {
+                RememberAllItems();
+                return this.Items;
+            }
+        }
+
+        /// <summary>
+        /// 按角色权限重建菜单:只加入角色授予的菜单项
+        /// </summary>
+        /// <param name="roles">角色,逗号分隔</param>
+        /// <param name="gridName">菜单名</param>
+        public void SetGridRolesRight(string roles, string gridName)
+        {
+            RememberAllItems();
+            this.Items.Clear();
+            foreach (ToolStripItem item in m_allItems)
+            {
+                if (RoleRightCheck == null || RoleRightCheck(roles, gridName, gridName + "." + item.Name))
+                    this.Items.Add(item);
+            }
+        }
+
+        private void RememberAllItems()
+        {
+            if (m_allItems != null) return;
+            m_allItems = new List<ToolStripItem>();
+            foreach (ToolStripItem item in this.Items) m_allItems.Add(item);
         }
 
         #region 背景色、前景色

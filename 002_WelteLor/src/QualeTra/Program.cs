@@ -20,6 +20,8 @@ namespace QualeTra
             Application.ThreadException += StaticMethod.Application_ThreadException;
             AppDomain.CurrentDomain.UnhandledException += StaticMethod.CurrentDomain_UnhandledException;
             Setting.Load();
+            // The context menus rebuild their items from the logged-in user's roles.
+            WelteLor.Controls.JY1ContextMenuStrip.RoleRightCheck = WelteLor.Common.Instance.GridRoleRight;
             using (_LoginForm login = new _LoginForm())
             {
                 if (login.ShowDialog() != DialogResult.OK)

@@ -25,6 +25,7 @@ SET NAMES utf8mb4;
 CREATE TABLE IF NOT EXISTS BASE_USER (
   UGUID VARCHAR(36) NOT NULL, USER_ID VARCHAR(50) NOT NULL, USER_NAME VARCHAR(50), UPWD VARCHAR(50),
   UFD VARCHAR(20) NOT NULL DEFAULT '', EMP_TAG INT NOT NULL DEFAULT 0, BINDING_TYPE INT NOT NULL DEFAULT 0,
+  USER_ROLES VARCHAR(200) NOT NULL DEFAULT '',
   PRIMARY KEY (UGUID), UNIQUE KEY (UFD, USER_ID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
@@ -47,6 +48,7 @@ CREATE TABLE IF NOT EXISTS base_yg (
   ID VARCHAR(50) NOT NULL, NAME VARCHAR(50), BMID VARCHAR(50), ufd VARCHAR(20), RecordStatus VARCHAR(20) NOT NULL DEFAULT 'Normal',
   state INT NOT NULL DEFAULT 1, CanPutDno BIT NOT NULL DEFAULT 0, CanClearDno BIT NOT NULL DEFAULT 0,
   CanRegister BIT NOT NULL DEFAULT 0, CanAddMoney BIT NOT NULL DEFAULT 0, CanEditPrice BIT NOT NULL DEFAULT 0,
+  TEL VARCHAR(30),
   PRIMARY KEY (ID), KEY (ufd)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
@@ -424,11 +426,49 @@ CREATE TABLE IF NOT EXISTS Base_Cx (
 
 CREATE TABLE IF NOT EXISTS Base_kh (
   ID VARCHAR(50) NOT NULL, Birthday DATETIME, CarCheckDate DATETIME, Debt DECIMAL(18,2) NOT NULL DEFAULT 0,
-  DeleteTag INT NOT NULL DEFAULT 0, PRIMARY KEY (ID)
+  DeleteTag INT NOT NULL DEFAULT 0, KH_NO INT NOT NULL AUTO_INCREMENT, NAME VARCHAR(50), MOB VARCHAR(30),
+  PRIMARY KEY (ID), UNIQUE KEY (KH_NO)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
 CREATE TABLE IF NOT EXISTS Jxc_Tag (
   tag VARCHAR(50) NOT NULL, code VARCHAR(50) NOT NULL, tag_value VARCHAR(200), begin_date DATETIME, KEY (tag, code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+-- Roles and rights (Instance.UIResourceState, Instance.Admin.user_roles, the context menus'
+-- SetGridRolesRight): BASE_USER.USER_ROLES holds the user's role IDs, comma-separated; a role
+-- grants the UI resources listed for it. GRID_NAME is the menu a resource is an item of ('' for
+-- toolbar buttons and other single resources).
+CREATE TABLE IF NOT EXISTS SYS_ROLE (
+  ROLE_ID VARCHAR(50) NOT NULL, ROLE_NAME VARCHAR(50), PRIMARY KEY (ROLE_ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS SYS_UI_RESOURCE (
+  RESOURCE_KEY VARCHAR(100) NOT NULL, GRID_NAME VARCHAR(50) NOT NULL DEFAULT '', CAPTION VARCHAR(100),
+  PRIMARY KEY (RESOURCE_KEY)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS SYS_ROLE_RIGHT (
+  ROLE_ID VARCHAR(50) NOT NULL, RESOURCE_KEY VARCHAR(100) NOT NULL, PRIMARY KEY (ROLE_ID, RESOURCE_KEY)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+-- Store settings by section (Instance.StoreConfig): section SMS holds the message templates and
+-- the sending switches of the main windows' reminders.
+CREATE TABLE IF NOT EXISTS SYS_STORE_CONFIG (
+  UFD VARCHAR(20) NOT NULL, SECTION VARCHAR(50) NOT NULL, ITEM VARCHAR(50) NOT NULL, ITEM_VALUE VARCHAR(500),
+  PRIMARY KEY (UFD, SECTION, ITEM)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+-- Customer appointments (sewOrderRb) and the log of reminder messages (Sms_LogDAL). SEND_STATE is
+-- 1 when the gateway took the message and 2 when it did not.
+CREATE TABLE IF NOT EXISTS KH_ORDER (
+  ID INT NOT NULL AUTO_INCREMENT, UFD VARCHAR(20), KH_ID VARCHAR(50), KH_NAME VARCHAR(50), KH_NAME1 VARCHAR(50),
+  ORDER_TEL VARCHAR(30), ORDER_TIME DATETIME, ORDER_ITEM VARCHAR(100), STATE INT NOT NULL DEFAULT 0, PRIMARY KEY (ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS SMS_SEND_LOG (
+  ID INT NOT NULL AUTO_INCREMENT, UFD VARCHAR(20), REF_ID INT, KH_NAME VARCHAR(50), TEL VARCHAR(30),
+  MSG_TYPE VARCHAR(20), ITEM VARCHAR(100), CONTENT VARCHAR(500), SEND_DATE DATETIME, SEND_STATE INT NOT NULL DEFAULT 0,
+  SEND_RESULT VARCHAR(200), PRIMARY KEY (ID), KEY (REF_ID, MSG_TYPE, SEND_DATE)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
 -- Functions and stored procedures -----------------------------------------------------------------
@@ -441,8 +481,44 @@ CREATE OR REPLACE PROCEDURE sp_dic_clear(IN type VARCHAR(10), IN ufd VARCHAR(20)
   IN czry VARCHAR(50), IN czyxm VARCHAR(50))
   SQL SECURITY INVOKER BEGIN END;
 
+-- The foreground window's reminder messages: today's appointments between the two times that
+-- are still open (i is the appointment's number), and the customers whose birthday is today.
+CREATE OR REPLACE PROCEDURE sewOrderRb(IN btime DATETIME, IN etime DATETIME)
+  SQL SECURITY INVOKER
+  SELECT o.ID AS i, IFNULL(o.KH_NAME, '') AS KH_NAME, o.KH_NAME1, o.ORDER_TEL, IFNULL(k.MOB, '') AS KH_MOB,
+         IFNULL(o.KH_ID, '') AS KH_ID, IFNULL(o.ORDER_ITEM, '') AS ORDER_ITEM
+  FROM KH_ORDER o LEFT JOIN Base_kh k ON k.ID = o.KH_ID
+  WHERE o.ORDER_TIME BETWEEN btime AND etime AND o.STATE = 0
+  ORDER BY o.ORDER_TIME;
+
+CREATE OR REPLACE PROCEDURE SendMessageKH_OutBirthday()
+  SQL SECURITY INVOKER
+  SELECT k.KH_NO AS KH_ID, IFNULL(k.NAME, '') AS KH_NAME, IFNULL(k.MOB, '') AS KH_MOB
+  FROM Base_kh k
+  WHERE k.DeleteTag = 0 AND MONTH(k.Birthday) = MONTH(CURDATE()) AND DAY(k.Birthday) = DAY(CURDATE());
+
 -- Seed rows: the store and its login user ----------------------------------------------------------
 INSERT IGNORE INTO Base_Branch (ufd, DepName) VALUES ('001', '总店');
 INSERT IGNORE INTO Reg (ufd, RecordStatus) VALUES ('001', 'Normal');
-INSERT IGNORE INTO BASE_USER (UGUID, USER_ID, USER_NAME, UPWD, UFD, EMP_TAG, BINDING_TYPE)
-  VALUES ('6f1c2a5e-0d3b-4c7a-9e21-5b8d4f0a7c13', 'admin', '管理员', 'admin', '001', 0, 0);
+INSERT IGNORE INTO BASE_USER (UGUID, USER_ID, USER_NAME, UPWD, UFD, EMP_TAG, BINDING_TYPE, USER_ROLES)
+  VALUES ('6f1c2a5e-0d3b-4c7a-9e21-5b8d4f0a7c13', 'admin', '管理员', 'admin', '001', 0, 0, 'admin');
+
+-- The UI resources the main windows ask for, and the administrator's role, which grants them all.
+INSERT IGNORE INTO SYS_UI_RESOURCE (RESOURCE_KEY, GRID_NAME, CAPTION) VALUES
+  ('Form_Main_ToolItem_Cashier', '', '收银'), ('Form_Main_ToolItem_Brith', '', '生日提醒'),
+  ('AttendanceCheck', '', '考勤'), ('AttendanceLog', '', '考勤记录'), ('EmployeeInfo', '', '员工资料'),
+  ('EmployeeDuty', '', '员工排班'), ('Form_Main_ToolItem_Boss', '', '老板查账'), ('Form_Main_ToolItem_Lock', '', '锁屏'),
+  ('Form_Main_ToolItem_OtherWork', '', '其他业务'), ('Form_Main_ToolItem_Charging', '', '充值'),
+  ('Form_Main_ToolItem_SetRegister', '', '开卡'), ('CardActive', '', '卡激活'),
+  ('cmSet.tsmiPwdSet', 'cmSet', '划卡消费提取密码'), ('cmSet.tsmiAbout', 'cmSet', '关于');
+INSERT IGNORE INTO SYS_ROLE (ROLE_ID, ROLE_NAME) VALUES ('admin', '系统管理员');
+INSERT IGNORE INTO SYS_ROLE_RIGHT (ROLE_ID, RESOURCE_KEY) SELECT 'admin', RESOURCE_KEY FROM SYS_UI_RESOURCE;
+
+-- The store's message templates; [客户名] and [项目] are filled in per message.
+INSERT IGNORE INTO SYS_STORE_CONFIG (UFD, SECTION, ITEM, ITEM_VALUE) VALUES
+  ('001', 'SMS', 'OrderRemindType', '1'), ('001', 'SMS', 'IsSendBirthday', '1'),
+  ('001', 'SMS', 'ContentOrderRemind80', '[客户名]您好，您今天预约了[项目]，我们八点开门恭候光临。'),
+  ('001', 'SMS', 'ContentOrderRemind30', '[客户名]您好，您预约的[项目]还有半小时开始，请准时到店。'),
+  ('001', 'SMS', 'ContentOrderRemindHour', '[客户名]您好，您预约的[项目]还有一小时开始，请准时到店。'),
+  ('001', 'SMS', 'ContentOrderRemind5', '[客户名]您好，您预约的[项目]五分钟后开始。'),
+  ('001', 'SMS', 'ContentBirthday', '[客户名]，祝您生日快乐！');

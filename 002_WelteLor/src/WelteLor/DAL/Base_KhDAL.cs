@@ -53,6 +53,18 @@ namespace WelteLor.DAL
         }
 
         /// <summary>
+        /// 提醒信息:今天生日的客户姓名,没有时为空
+        /// </summary>
+        public string GetUrlMsg()
+        {
+            DateTime today = MyPubDAL.GetSystemDate().Date;
+            string[] names = conn.Query("SELECT NAME, Birthday FROM Base_kh WHERE DeleteTag = '0' AND Birthday IS NOT NULL ORDER BY NAME")
+                .Where(r => DaysToBirthday((DateTime)r.Birthday, today) == 0)
+                .Select(r => (string)Convert.ToString(r.NAME)).ToArray();
+            return names.Length == 0 ? "" : "今天生日:" + string.Join("、", names);
+        }
+
+        /// <summary>
         /// 距下一个生日的天数(今天为 0)
         /// </summary>
         private static int DaysToBirthday(DateTime birthday, DateTime today)

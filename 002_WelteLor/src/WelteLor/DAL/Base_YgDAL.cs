@@ -1,7 +1,7 @@
 /*
  * Employees in base_yg (ID, NAME, ufd, BMID = base_department.id, RecordStatus 'Deleted' for a
  * removed employee, state 1 = working, and the flags CanPutDno, CanClearDno, CanRegister,
- * CanAddMoney, CanEditPrice) and the services an employee is bound to in Base_Yg_Fw (YgID, SrvID =
+ * CanAddMoney, CanEditPrice, TEL the phone number) and the services an employee is bound to in Base_Yg_Fw (YgID, SrvID =
  * Base_Fw.ID). A method given a connection runs on it, else on the DAL's own.
  */
 using System.Collections;
@@ -67,6 +67,18 @@ namespace WelteLor.DAL
                     t.Connection.Execute("INSERT INTO Base_Yg_Fw (YgID, SrvID) VALUES (@id, @srvID)", new { id, srvID }, t);
                 return rows > 0;
             });
+        }
+
+        /// <summary>
+        /// 分店在职员工的编号、姓名和电话，按编号排列
+        /// </summary>
+        public DataTable GetPhoneList(string ufd)
+        {
+            DataTable dt = new DataTable("PhoneList");
+            using (IDataReader reader = conn.ExecuteReader(@"SELECT ID AS EMPLOYEE_NO, NAME AS EMPLOYEE_NAME, ISNULL(TEL,'') AS TEL FROM base_yg
+                WHERE ufd=@ufd AND state=1 AND RecordStatus<>'Deleted' ORDER BY ID", new { ufd }))
+                dt.Load(reader);
+            return dt;
         }
     }
 }

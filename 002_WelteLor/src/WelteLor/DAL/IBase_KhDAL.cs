@@ -1,5 +1,6 @@
 /*
- * Counts debt, birthday and car reminders, each returned as an int.
+ * Counts debt, birthday and car reminders, each returned as an int; GetUrlMsg gives the
+ * reminder line of the customers whose birthday is today.
  */
 namespace WelteLor.DAL
 {
@@ -10,5 +11,7 @@ namespace WelteLor.DAL
         int GetRemindCountBrithday();
 
         int GetRemindCountCar();
+
+        string GetUrlMsg();
     }
 }

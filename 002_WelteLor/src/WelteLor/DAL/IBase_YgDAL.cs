@@ -32,5 +32,11 @@ namespace WelteLor.DAL
         /// <param name="dto">服务员对象</param>
         /// <returns>成功为ture 失败为false</returns>
         bool UpdataClientSet(string id, EmployeeSrvItemListDTO dto);
+        /// <summary>
+        /// 员工通讯录
+        /// </summary>
+        /// <param name="ufd">分店号</param>
+        /// <returns>EMPLOYEE_NO、EMPLOYEE_NAME、TEL</returns>
+        DataTable GetPhoneList(string ufd);
     }
 }

@@ -1,10 +1,10 @@
 /*
- * The one place where the main windows get their presenters, and with them the main-form BLL.
- * MainSingleBLL and MianForegroudBLL are not in the build yet (their DALs are missing), so the
- * presenters get no BLL and answer every reminder count with 0; once the BLLs compile, these two
- * methods create them with their DALs.
+ * The one place where the main windows get their presenters, each with its main-form BLL (the
+ * reminder counts) and the messages BLL (reminder messages and the staff phone list), created
+ * through BLLCreator with their real DALs.
  */
 using WelteLor.BLL.MainForm;
+using WelteLor.DAL.Factory;
 using WelteLor.Presenter.Main;
 
 namespace QualeTra.Forms.Main
@@ -16,14 +16,12 @@ namespace QualeTra.Forms.Main
     {
         public static SinglePresenter CreateSingle(IMainSingleView view)
         {
-            IMainSingleBLL bll = null;
-            return new SinglePresenter(view, bll);
+            return new SinglePresenter(view, BLLCreator.Create<IMainSingleBLL>(), BLLCreator.Create<IMainMessageBLL>());
         }
 
         public static ForegroundPresenter CreateForeground(IMainForegroundView view)
         {
-            IMainForegroudBLL bll = null;
-            return new ForegroundPresenter(view, bll);
+            return new ForegroundPresenter(view, BLLCreator.Create<IMainForegroudBLL>(), BLLCreator.Create<IMainMessageBLL>());
         }
     }
 }

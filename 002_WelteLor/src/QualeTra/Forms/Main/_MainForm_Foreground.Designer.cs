@@ -191,6 +191,7 @@ namespace QualeTra.Forms.Main
             this.dataGridViewTextBoxColumn2 = new DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn3 = new DataGridViewTextBoxColumn();
             this.tssBottom = new ToolStripStatusLabel();
+            this.tsslMsgListCount = new ToolStripStatusLabel();
             this.lbRemindUnClear = new Label();
             this.cmTabpage = new JY1ContextMenuStrip(this.components);
             this.tsmiCloseTab = new ToolStripMenuItem();
@@ -689,8 +690,10 @@ namespace QualeTra.Forms.Main
             this.cmSet.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 this.tsmiPwdSet,
                 this.tsmiAbout});
+            this.tsmiPwdSet.Name = "tsmiPwdSet";
             this.tsmiPwdSet.Text = "划卡消费提取密码";
             this.tsmiPwdSet.Click += new System.EventHandler(this.btnPwd_Clicked);
+            this.tsmiAbout.Name = "tsmiAbout";
             this.tsmiAbout.Text = "关于";
             this.tsmiAbout.Click += new System.EventHandler(this.tsbAbout_Click);
             // 
@@ -934,9 +937,11 @@ namespace QualeTra.Forms.Main
             this.tsslLoginInfo.Text = "当前用户:";
             this.tssBottom.Spring = true;
             this.tssBottom.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.tsslMsgListCount.Name = "tsslMsgListCount";
             this.statusStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 this.tsslLoginInfo,
                 this.tssBottom,
+                this.tsslMsgListCount,
                 this.tsslCloudLimitDate});
             this.statusStrip2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -980,5 +985,10 @@ namespace QualeTra.Forms.Main
         }
 
         #endregion
+
+        /// <summary>
+        /// 收到的消息数与时间
+        /// </summary>
+        private ToolStripStatusLabel tsslMsgListCount;
     }
 }

@@ -294,6 +294,9 @@ namespace QualeTra.Forms.Main
         {
             // Clearing first stops repeated clicks from stacking duplicate items. Rebuilding on
             // each click also means a change of roles applies the next time the menu opens.
+            cmSet.MenuItems.Clear();
+            string sRoles = Instance.Admin.user_roles;
+            cmSet.SetGridRolesRight(sRoles, "cmSet");
             // e.X and e.Y are measured relative to btnSet, so the menu pops up at the point
             // clicked on the button.
             cmSet.Show(this.btnSet, e.X, e.Y);
@@ -326,8 +329,17 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void SetMenu()
         {
-            // The per-user rights of the toolbar buttons come from the rights store
-            // (UIResourceState), which the first commit lacks; every button stays shown.
+            tCarsh.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_Cashier"));
+            bDno.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_Brith"));
+            bKQ.HideOrShow(Instance.UIResourceState("AttendanceCheck") || Instance.UIResourceState("AttendanceLog"));
+            bYG.HideOrShow(Instance.UIResourceState("EmployeeInfo") || Instance.UIResourceState("EmployeeDuty"));
+            tBoss.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_Boss"));
+            bWStore.HideOrShow(Instance.UIResourceState("AttendanceCheck") || Instance.UIResourceState("AttendanceLog"));
+            bLock.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_Lock"));
+            bJB.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_OtherWork"));
+            bAddMoney.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_Charging"));
+            bRegister.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_SetRegister"));
+            bCards.HideOrShow(Instance.UIResourceState("CardActive"));
         }
         #endregion
         #region 提醒方法
@@ -354,7 +366,116 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void UpdateSEND_LOG(int strI6)
         {
-            m_presenter.SendMessage();
+            string strName1 = "";
+            string strName2 = "";
+            string strTel1 = "";
+            string strTel2 = "";
+            string strOrderItem = "";
+            string strI9 = "";
+
+
+
+            int i = 0;
+            // The query window is built from the local clock as today 08:00:00 through today
+            // 23:59:59, passed as formatted strings. Bookings before 08:00 fall outside it,
+            // whatever the time of the call.
+            DataSet dsrList = WelteLor.DB.Login.LoginHelper.GetDataSet("sewOrderRb", DateTime.Now.ToString("yyyy-MM-dd 08:00:00"), DateTime.Now.ToString("yyyy-MM-dd 23:59:59"));
+
+
+            // A missing table or zero rows skips all sending. Tables is checked before Tables[0]
+            // is indexed.
+            if (dsrList.Tables != null && dsrList.Tables.Count > 0 && dsrList.Tables[0].Rows.Count > 0)
+            {
+                for (int l = 0; l < dsrList.Tables[0].Rows.Count; l++)
+                {
+                    // The direct casts need non-null values of the exact types: an int in "i" and
+                    // strings in KH_NAME, KH_MOB, KH_ID and ORDER_ITEM. A DBNull in any of them
+                    // throws InvalidCastException. KH_NAME1 and ORDER_TEL go through ToString
+                    // instead, so a DBNull there becomes an empty string.
+                    i = (int)dsrList.Tables[0].Rows[l]["i"];
+                    strName1 = (string)dsrList.Tables[0].Rows[l]["KH_NAME"];
+                    strName2 = dsrList.Tables[0].Rows[l]["KH_NAME1"].ToString();
+                    strTel1 = dsrList.Tables[0].Rows[l]["ORDER_TEL"].ToString();
+                    strTel2 = (string)dsrList.Tables[0].Rows[l]["KH_MOB"];
+                    strI9 = (string)dsrList.Tables[0].Rows[l]["KH_ID"];
+                    strOrderItem = (string)dsrList.Tables[0].Rows[l]["ORDER_ITEM"];
+                    // Reset for every row, so a text chosen for one row never carries over to the
+                    // next.
+                    string message = "";
+                    if (strI6 == 1)
+                    {
+                        message = Instance.StoreConfig.SMS.ContentOrderRemind80;
+                    }
+                    else if (strI6 == 2)
+                    {
+                        message = Instance.StoreConfig.SMS.ContentOrderRemind30;
+                    }
+                    else if (strI6 == 3)
+                    {
+                        message = Instance.StoreConfig.SMS.ContentOrderRemindHour;
+                    }
+                    else if (strI6 == 4)
+                    {
+                        message = Instance.StoreConfig.SMS.ContentOrderRemind5;
+                    }
+                    // The first message always goes to KH_NAME at ORDER_TEL. The row's "i" value
+                    // travels with it, and "预约项目" is passed as the message type together with the
+                    // appointment item.
+                    if (message != "")
+                        this.SendMessage(i, strName1, strTel1, message, strOrderItem, "预约项目", Instance.StoreConfig.SMS.ContentOrderRemind80);
+                    // Turns a null second name into an empty string so the Length test below
+                    // cannot throw.
+                    if (strName2 == null)
+                    {
+                        strName2 = "";
+                    }
+                    // When KH_NAME1 is not empty, a second message is sent under that name to the
+                    // same ORDER_TEL number. The text is chosen again from strI6 with the same
+                    // mapping.
+                    if (strName2.Length > 0)
+                    {
+                        if (strI6 == 1)
+                        {
+                            message = Instance.StoreConfig.SMS.ContentOrderRemind80;
+                        }
+                        else if (strI6 == 2)
+                        {
+                            message = Instance.StoreConfig.SMS.ContentOrderRemind30;
+                        }
+                        else if (strI6 == 3)
+                        {
+                            message = Instance.StoreConfig.SMS.ContentOrderRemindHour;
+                        }
+                        else if (strI6 == 4)
+                        {
+                            message = Instance.StoreConfig.SMS.ContentOrderRemind5;
+                        }
+                        if (message != "")
+                            this.SendMessage(i, strName2, strTel1, message, strOrderItem, "预约项目", Instance.StoreConfig.SMS.ContentOrderRemind80);
+                    }
+                    else
+                    {
+                        if (strI6 == 1)
+                        {
+                            message = Instance.StoreConfig.SMS.ContentOrderRemind80;
+                        }
+                        else if (strI6 == 2)
+                        {
+                            message = Instance.StoreConfig.SMS.ContentOrderRemind30;
+                        }
+                        else if (strI6 == 3)
+                        {
+                            message = Instance.StoreConfig.SMS.ContentOrderRemindHour;
+                        }
+                        else if (strI6 == 4)
+                        {
+                            message = Instance.StoreConfig.SMS.ContentOrderRemind5;
+                        }
+                        if (message != "")
+                            this.SendMessage(i, strName2, strTel2, message, strOrderItem, "预约项目", Instance.StoreConfig.SMS.ContentOrderRemind80);
+                    }
+                }
+            }
         }
 
         /// <summary>
@@ -364,9 +485,70 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void UpdateSENDBirthday_LOG()
         {
-            m_presenter.SendMessage();
+            string strName = "";
+            string strTel = "";
+            int i = 0;
+
+            DataSet dsrList = WelteLor.DB.Login.LoginHelper.GetDataSet("SendMessageKH_OutBirthday");
+
+
+            if (dsrList.Tables != null && dsrList.Tables.Count > 0 && dsrList.Tables[0].Rows.Count > 0)
+            {
+                for (int l = 0; l < dsrList.Tables[0].Rows.Count; l++)
+                {
+                    // KH_ID must hold an int, and KH_NAME and KH_MOB must hold strings. A DBNull
+                    // in any of them makes the cast throw before the null test below is reached.
+                    i = (int)dsrList.Tables[0].Rows[l]["KH_ID"];
+                    strName = (string)dsrList.Tables[0].Rows[l]["KH_NAME"];
+                    strTel = (string)dsrList.Tables[0].Rows[l]["KH_MOB"];
+                    // A null phone is replaced by an empty string before the call, so SendMessage
+                    // never receives a null phone number.
+                    if (strTel == null)
+                    {
+                        strTel = "";
+                    }
+                    string message = Instance.StoreConfig.SMS.ContentBirthday;
+                    // String.Replace swaps every occurrence of the "[客户名]" placeholder for the
+                    // row's name. A template without the placeholder is sent unchanged.
+                    message = message.Replace("[客户名]", strName);
+                    // "生日" is passed as both the item and the type, and the raw ContentBirthday
+                    // template follows the filled message as the last argument.
+                    this.SendMessage(i, strName, strTel, message, "生日", "生日", Instance.StoreConfig.SMS.ContentBirthday);
+                }
+            }
+
         }
         #endregion
+        /// <summary>
+        /// 发一条提醒短信:交给控制器发送并记录。template 是未填入姓名前的模板,
+        /// 只在记录里与填好的内容一同说明来源,不另发送
+        /// </summary>
+        private void SendMessage(int i, string strName, string strTel, string message, string strItem, string strType, string template)
+        {
+            try
+            {
+                m_presenter.SendSms(i, strName, strTel, message, strItem, strType);
+            }
+            catch (System.Exception ex)
+            {
+                ExceptionLoger.Log4NetErrorLog(GetType().FullName + ".SendMessage", ex);
+            }
+        }
+
+        DataTable IMainForegroundView.PhoneList
+        {
+            set { this.dgPhoneDatas.DataSource = value == null ? null : value.DefaultView; }
+        }
+
+        void IMainForegroundView.SendOrderRemind(int remindType)
+        {
+            UpdateSEND_LOG(remindType);
+        }
+
+        void IMainForegroundView.SendBirthdayRemind()
+        {
+            UpdateSENDBirthday_LOG();
+        }
         #region From 菜单事件
         private void Web_DocumentTitleChanged(object sender, EventArgs e)
         {
@@ -982,7 +1164,10 @@ namespace QualeTra.Forms.Main
         //其他设置       
         private void tsbHome_Click(object sender, EventArgs e)
         {
-            ShowWelcome();
+            // NewMenuForm attaches the handlers and sets the title, and SetMenu then applies
+            // role-based button visibility.
+            NewMenuForm();
+            SetMenu();            
         }
         private void tsbLock_Click(object sender, EventArgs e)
         {
@@ -1039,7 +1224,7 @@ namespace QualeTra.Forms.Main
             }
             // Shows the UDP message count in brackets followed by the time, for example
             // "[3]14:05:09".
-            tssBottom.Text = DateTime.Now.ToString("HH:mm:ss");
+            tsslMsgListCount.Text = "[" + Instance.UDPMsgCount + "]" + DateTime.Now.ToString("HH:mm:ss");
         }
         private void dwSendMsg_DoWork(object sender, DoWorkEventArgs e)
         {

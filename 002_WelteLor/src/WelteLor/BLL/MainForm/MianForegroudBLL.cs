@@ -45,7 +45,7 @@ namespace WelteLor.BLL.MainForm
         /// <returns>string</returns>
         public string GetRemindCountDebt()
         {
-            return this.m_dalBaseKh.GetRemindCountDebt();
+            return this.m_dalBaseKh.GetRemindCountDebt().ToString();
         }
         /// <summary>
         /// 获得客户生日提醒数据
@@ -53,7 +53,7 @@ namespace WelteLor.BLL.MainForm
         /// <returns>string</returns>
         public string GetRemindCountKhBirthday()
         {
-            return this.m_dalBaseKh.GetRemindCountKhBirthday();
+            return this.m_dalBaseKh.GetRemindCountBrithday().ToString();
         }
         /// <summary>
         /// 获得客户下单提醒数据
@@ -61,7 +61,7 @@ namespace WelteLor.BLL.MainForm
         /// <returns>string</returns>
         public string GetRemindCountOrder()
         {
-            return this.m_dalXsDan.GetRemindCountOrder();
+            return this.m_dalKhYy.GetRemindCount().ToString();
         }
         /// <summary>
         /// 获得客户待清单数据提醒数据
@@ -69,7 +69,7 @@ namespace WelteLor.BLL.MainForm
         /// <returns>string</returns>
         public string GetRemindCountUnClear()
         {
-            return this.m_dalXsDan.GetRemindCountUnClear();
+            return this.m_dalXsDan.GetRemindCountUnClear().ToString();
         }
 
 
@@ -127,17 +127,17 @@ namespace WelteLor.BLL.MainForm
 
         public string GetRemindCountInventory()
         {
-            return this.m_dalXsDan.GetRemindCountInventory();
+            return this.m_dalBaseCp.GetRemindCountInventory().ToString();
         }
 
 
         public string GetRemindCountRevisit()
         {
-            return this.m_dalBaseKh.GetRemindCountRevisit();
+            return this.m_dalBaseHf.GetRemindCountRevisit().ToString();
         }
         public string GetRemindCar()
         {
-            return this.m_dalBaseCp.GetRemindCar();
+            return this.m_dalBaseKh.GetRemindCountCar().ToString();
         }
 
 

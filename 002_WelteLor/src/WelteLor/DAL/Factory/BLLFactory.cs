@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using WelteLor.BLL.BaseInfo;
 using WelteLor.BLL.Branch;
 using WelteLor.BLL.GetPwd;
+using WelteLor.BLL.MainForm;
 
 namespace WelteLor.DAL.Factory
 {
@@ -45,6 +46,9 @@ namespace WelteLor.DAL.Factory
             { typeof(IBranchSrvSetBLL), () => new BranchSrvSetBLL(new Base_Fw_UfdDAL()) },
             { typeof(IBranchStockClearBLL), () => new BranchStockClearBLL(new Base_Cp_UfdDAL()) },
             { typeof(IGetPwdBLL), () => new GetPwdBLL(new Base_UserDAL()) },
+            { typeof(IMainSingleBLL), () => new MainSingleBLL(new Base_KhDAL(), new Xs_DanDAL(), new Kh_YyDAL(), new Base_RegDAL(), new Base_CpDAL(), new Base_HfDAL()) },
+            { typeof(IMainForegroudBLL), () => new MianForegroudBLL(new Base_KhDAL(), new Xs_DanDAL(), new Kh_YyDAL(), new Base_RegDAL(), new Base_CpDAL(), new Base_HfDAL()) },
+            { typeof(IMainMessageBLL), () => new MainMessageBLL(new Sms_LogDAL(), new Base_YgDAL()) },
         };
 
         /// <summary>

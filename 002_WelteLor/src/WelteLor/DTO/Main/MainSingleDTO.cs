@@ -54,5 +54,22 @@ namespace WelteLor.DTO.Main
         public string LogonUser { get; set; }
         public string LogonUserKH { get; set; }
         public string LogonUserName { get; set; }
+
+        #region 提醒数目与内容(MainSingleBLL.GetInfo)
+        public double 显示欠款提示数目 { get; set; }
+        public string 欠款提示内容 { get; set; }
+        public double 显示客户生日提示数目 { get; set; }
+        public string 客户生日提示内容 { get; set; }
+        public double 显示客户下单提示数目 { get; set; }
+        public string 客户下单提示内容 { get; set; }
+        public double 显示清单数目 { get; set; }
+        public string 到单提示内容 { get; set; }
+        public double 显示库存数目 { get; set; }
+        public string 库存提示内容 { get; set; }
+        public double 显示回访提示数目 { get; set; }
+        public string 回访提示内容 { get; set; }
+        public string 提醒信息 { get; set; }
+        public string 提醒车牌数目 { get; set; }
+        #endregion
     }
 }

@@ -1,12 +1,13 @@
 /*
  * Presenter of the foreground (chain front desk) main window. UpdateRemindCount pushes the seven
  * reminder counts from IMainForegroudBLL into the view; InitializeFromShown loads the reminder
- * switches from the app settings ("1" or "true" turns a badge on) and takes the first counts. The
- * BLL comes in through the constructor; while it is null (the main-form BLL is not built yet) every
- * count is "0".
+ * switches from the app settings ("1" or "true" turns a badge on) and takes the first counts.
+ * SendMessage has the view send the reminder messages that the store's SMS settings switch on; the
+ * view's rows go out one by one through SendSms. The staff phone list comes from IMainMessageBLL.
  */
 using System.Configuration;
 using WelteLor.BLL.MainForm;
+using WelteLor.Common;
 
 namespace WelteLor.Presenter.Main
 {
@@ -17,16 +18,19 @@ namespace WelteLor.Presenter.Main
     {
         private IMainForegroundView m_view;
         private IMainForegroudBLL m_bll;
+        private IMainMessageBLL m_bllMessage;
 
         /// <summary>
         /// 初始化前台主界面控制器
         /// </summary>
         /// <param name="view">前台主界面视图</param>
         /// <param name="bll">主界面提醒业务</param>
-        public ForegroundPresenter(IMainForegroundView view, IMainForegroudBLL bll)
+        /// <param name="bllMessage">短信与通讯录业务</param>
+        public ForegroundPresenter(IMainForegroundView view, IMainForegroudBLL bll, IMainMessageBLL bllMessage)
         {
             m_view = view;
             m_bll = bll;
+            m_bllMessage = bllMessage;
         }
 
         /// <summary>
@@ -50,17 +54,6 @@ namespace WelteLor.Presenter.Main
         /// </summary>
         public void UpdateRemindCount()
         {
-            if (m_bll == null)
-            {
-                m_view.RemindCountUnClear = "0";
-                m_view.RemindCountOrder = "0";
-                m_view.RemindCountDebt = "0";
-                m_view.RemindCountKhBirthday = "0";
-                m_view.RemindCountInInventroy = "0";
-                m_view.RemindCountRevisit = "0";
-                m_view.RemindCountCar = "0";
-                return;
-            }
             m_view.RemindCountUnClear = m_bll.GetRemindCountUnClear();
             m_view.RemindCountOrder = m_bll.GetRemindCountOrder();
             m_view.RemindCountDebt = m_bll.GetRemindCountDebt();
@@ -71,19 +64,31 @@ namespace WelteLor.Presenter.Main
         }
 
         /// <summary>
-        /// 更新员工电话列表。The employees' phone list is read through the employee DAL
-        /// (Base_YgDAL), which the first commit lacks; the list stays empty until it is built.
+        /// 更新员工电话列表
         /// </summary>
         public void UpdatePhoneList()
         {
+            m_view.PhoneList = m_bllMessage.GetPhoneList();
         }
 
         /// <summary>
-        /// 后台发送预约与生日短信。The SMS sending has no BLL, DAL or gateway client in the first
-        /// commit; nothing is sent.
+        /// 后台发送预约与生日短信:门店设置开启的提醒交给界面逐条发送
         /// </summary>
         public void SendMessage()
         {
+            SmsConfig sms = Instance.StoreConfig.SMS;
+            if (sms.OrderRemindType > 0)
+                m_view.SendOrderRemind(sms.OrderRemindType);
+            if (sms.IsSendBirthday)
+                m_view.SendBirthdayRemind();
+        }
+
+        /// <summary>
+        /// 发一条提醒短信,返回是否已发送
+        /// </summary>
+        public bool SendSms(int refId, string name, string tel, string message, string item, string msgType)
+        {
+            return m_bllMessage.SendMessage(refId, name, tel, message, item, msgType);
         }
 
         /// <summary>

@@ -1,11 +1,12 @@
 /*
  * Presenter of the single-store main window. It answers the reminder counts that the window's
  * per-second refresh asks for, each from the matching IMainSingleBLL reminder, parsed to an int
- * (an empty or non-numeric answer counts as 0). The BLL comes in through the constructor; while it
- * is null (the main-form BLL is not built yet) every count is 0.
+ * (an empty or non-numeric answer counts as 0); it sends the reminder messages that the store's
+ * SMS settings switch on, and gives the staff phone list, through IMainMessageBLL.
  */
 using System.Data;
 using WelteLor.BLL.MainForm;
+using WelteLor.Common;
 
 namespace WelteLor.Presenter.Main
 {
@@ -16,16 +17,19 @@ namespace WelteLor.Presenter.Main
     {
         private IMainSingleView m_view;
         private IMainSingleBLL m_bll;
+        private IMainMessageBLL m_bllMessage;
 
         /// <summary>
         /// 初始化单店主界面控制器
         /// </summary>
         /// <param name="view">单店主界面视图</param>
         /// <param name="bll">主界面提醒业务</param>
-        public SinglePresenter(IMainSingleView view, IMainSingleBLL bll)
+        /// <param name="bllMessage">短信与通讯录业务</param>
+        public SinglePresenter(IMainSingleView view, IMainSingleBLL bll, IMainMessageBLL bllMessage)
         {
             m_view = view;
             m_bll = bll;
+            m_bllMessage = bllMessage;
         }
 
         /// <summary>
@@ -33,7 +37,7 @@ namespace WelteLor.Presenter.Main
         /// </summary>
         public int GetDDDZDW_UNCLEAR()
         {
-            return m_bll == null ? 0 : ToCount(m_bll.GetRemindCountUnClear());
+            return ToCount(m_bll.GetRemindCountUnClear());
         }
 
         /// <summary>
@@ -41,7 +45,7 @@ namespace WelteLor.Presenter.Main
         /// </summary>
         public int GetInInventroy()
         {
-            return m_bll == null ? 0 : ToCount(m_bll.GetRemindCountInventory());
+            return ToCount(m_bll.GetRemindCountInventory());
         }
 
         /// <summary>
@@ -49,7 +53,7 @@ namespace WelteLor.Presenter.Main
         /// </summary>
         public int GetRevisitTime()
         {
-            return m_bll == null ? 0 : ToCount(m_bll.GetRemindCountRevisit());
+            return ToCount(m_bll.GetRemindCountRevisit());
         }
 
         /// <summary>
@@ -57,7 +61,7 @@ namespace WelteLor.Presenter.Main
         /// </summary>
         public int GetKHBirthday()
         {
-            return m_bll == null ? 0 : ToCount(m_bll.GetRemindCountKhBirthday());
+            return ToCount(m_bll.GetRemindCountKhBirthday());
         }
 
         /// <summary>
@@ -65,7 +69,7 @@ namespace WelteLor.Presenter.Main
         /// </summary>
         public int GetCarRemind()
         {
-            return m_bll == null ? 0 : ToCount(m_bll.GetRemindCar());
+            return ToCount(m_bll.GetRemindCar());
         }
 
         /// <summary>
@@ -73,7 +77,7 @@ namespace WelteLor.Presenter.Main
         /// </summary>
         public int GetIousBase()
         {
-            return m_bll == null ? 0 : ToCount(m_bll.GetRemindCountDebt());
+            return ToCount(m_bll.GetRemindCountDebt());
         }
 
         /// <summary>
@@ -81,35 +85,33 @@ namespace WelteLor.Presenter.Main
         /// </summary>
         public int PromptMessages()
         {
-            return m_bll == null ? 0 : ToCount(m_bll.GetRemindCountOrder());
+            return ToCount(m_bll.GetRemindCountOrder());
         }
 
         /// <summary>
-        /// 预约短信发送记录。The appointment SMS log has no BLL or DAL in the first commit, so
-        /// there is nothing to record yet.
+        /// 预约短信:按门店设置的提醒类型给今天的预约发提醒,返回已发送条数
         /// </summary>
-        public void UpdateSendLog()
+        public int UpdateSendLog()
         {
+            SmsConfig sms = Instance.StoreConfig.SMS;
+            return sms.OrderRemindType > 0 ? m_bllMessage.SendOrderRemind(sms.OrderTemplate(sms.OrderRemindType)) : 0;
         }
 
         /// <summary>
-        /// 生日短信发送记录。As UpdateSendLog: no BLL or DAL for the birthday SMS log yet.
+        /// 生日短信:门店开启时给今天生日的客户发祝福,返回已发送条数
         /// </summary>
-        public void UpdateSENDBirthday_LOG()
+        public int UpdateSENDBirthday_LOG()
         {
+            SmsConfig sms = Instance.StoreConfig.SMS;
+            return sms.IsSendBirthday ? m_bllMessage.SendBirthdayRemind(sms.ContentBirthday) : 0;
         }
 
         /// <summary>
-        /// 员工电话列表(编号、姓名、电话)。The employees' phone list is read through the employee
-        /// DAL (Base_YgDAL), which the first commit lacks, so the list is empty until it is built.
+        /// 员工电话列表(编号、姓名、电话)
         /// </summary>
         public DataTable GetPhoneList()
         {
-            DataTable dt = new DataTable("PhoneList");
-            dt.Columns.Add("EMPLOYEE_NO", typeof(string));
-            dt.Columns.Add("EMPLOYEE_NAME", typeof(string));
-            dt.Columns.Add("TEL", typeof(string));
-            return dt;
+            return m_bllMessage.GetPhoneList();
         }
 
         private static int ToCount(string strCount)
