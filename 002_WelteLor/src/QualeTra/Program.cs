@@ -39,6 +39,8 @@ namespace QualeTra
                     Application.Run(single);
                     break;
                 case SoftTypeEnum.FOREGROUND:
+                    // The front desk counts the messages of the store's other clients.
+                    WelteLor.Api.ServiceHost.GetServiceHost().Open();
                     Application.Run(new QualeTra.Forms.Main._MainForm_Foreground());
                     break;
                 default:

@@ -625,6 +625,10 @@ namespace QualeTra
 
         private void llGetPwd_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            using (QualeTra.Forms.GetPwdForm frmGetPwd = new QualeTra.Forms.GetPwdForm())
+            {
+                frmGetPwd.ShowDialog(this);
+            }
         }
 
         /// <summary>

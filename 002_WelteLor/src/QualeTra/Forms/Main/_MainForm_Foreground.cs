@@ -1255,7 +1255,7 @@ namespace QualeTra.Forms.Main
         {
             // Closes the host returned by WelteLor.Api.ServiceHost.GetServiceHost while the form
             // closes.
-
+            WelteLor.Api.ServiceHost.GetServiceHost().Close();
         }
 
         private void MenuForm_Shown(object sender, EventArgs e)

@@ -1,5 +1,6 @@
 /*
- * Password recovery business class whose GetInfo always returns null and never reads user data.
+ * Password recovery: GetInfo gives the login name and password of the session's user (the one
+ * whose screen is locked), or null when nobody is logged in.
  */
 using WelteLor.DAL;
 using System;
@@ -13,17 +14,17 @@ namespace WelteLor.BLL.GetPwd
     {
         private IBase_UserDAL m_dalBaseUser;
 
-        /// <summary>
-        /// The argument is not stored, so the field stays null.
-        /// </summary>
         public GetPwdBLL(IBase_UserDAL dalBaseUser)
         {
+            m_dalBaseUser = dalBaseUser;
         }
 
         public GetPwdBLL()
         { }
 
        public Tuple<String,String> GetInfo()
-       { return null;}
+       {
+           return m_dalBaseUser.GetPwd();
+       }
     }
 }

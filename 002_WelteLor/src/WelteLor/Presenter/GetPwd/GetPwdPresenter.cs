@@ -1,7 +1,8 @@
 /*
- * Holds the password retrieval view and its business object without wiring any view member. The
- * only public method, GetInfo, gives back no data. The one-argument constructor builds the
- * business object through the password retrieval factory from GlobalSettings.Item.
+ * Password retrieval: GetInfo asks the business object for the session user's login name and
+ * password and shows them in the view, or tells the view that there is no logged-in user. The
+ * one-argument constructor builds the business object through the password retrieval factory
+ * from GlobalSettings.Item.
  */
 using System;
 using WelteLor.BLL.GetPwd;
@@ -38,18 +39,29 @@ namespace WelteLor.Presenter.GetPwd
         {
             GetPwdFactory factory = new GetPwdFactory();
             m_view = view;
-            // The returned object is stored but never used by this class.
             m_bll = factory.CreateGetPwdBLL(GlobalSettings.Item);
 
         }
 
         /// <summary>
-        /// Returns null on every call, so a caller must test for null before reading Item1 or
-        /// Item2.
+        /// 取回登录名和密码并显示;无登录用户时返回 null
         /// </summary>
         public Tuple<string, string> GetInfo()
         {
-            return null;
+            Tuple<string, string> info = m_bll.GetInfo();
+            if (info == null)
+            {
+                m_view.UserName = "";
+                m_view.Password = "";
+                m_view.Message = "没有已登录的用户，请联系管理员重设密码。";
+            }
+            else
+            {
+                m_view.UserName = info.Item1;
+                m_view.Password = info.Item2;
+                m_view.Message = "";
+            }
+            return info;
         }
     }
 }
