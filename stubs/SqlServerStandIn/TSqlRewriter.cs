@@ -84,7 +84,10 @@ namespace QualeTra.SqlServerStandIn
                 else if (c == '-' && j < s.Length && s[j] == '-')
                 {
                     while (j < s.Length && s[j] != '\n') j++;
-                    kind = K.Space;
+                    // T-SQL takes "--text"; MariaDB reads "--" as a comment only before a space.
+                    list.Add(new Tok { Kind = K.Space, Text = "-- " + s.Substring(i + 2, j - i - 2) });
+                    i = j;
+                    continue;
                 }
                 else if (c == '/' && j < s.Length && s[j] == '*')
                 {

@@ -4,6 +4,7 @@ using WelteLor.BLL.MainForm;
 using WelteLor.Common;
 using WelteLor.DAL;
 using WelteLor.DAL.Factory;
+using WelteLor.DTO.Main;
 using Xunit;
 
 namespace QualeTra.Tests
@@ -60,6 +61,10 @@ namespace QualeTra.Tests
             int before = int.Parse(bll.GetRemindCountDebt());
             Execute("INSERT INTO Base_kh (ID, NAME, Debt) VALUES ('K-debt', '欠款客户', 50)");
             Assert.Equal(before + 1, int.Parse(bll.GetRemindCountDebt()));
+
+            foreach (System.Func<string> count in new System.Func<string>[] { bll.GetRemindCountOrder, bll.GetRemindCountKhBirthday,
+                bll.GetRemindCountInventory, bll.GetRemindCar })
+                Assert.True(int.Parse(count()) >= 0);
         }
 
         // Today's appointment gets its reminder tried once a day: the gateway sends nothing, the

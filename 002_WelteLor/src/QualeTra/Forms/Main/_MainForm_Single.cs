@@ -703,7 +703,8 @@ namespace QualeTra.Forms.Main
             int strI6;
 
             // Counts are refreshed in a fixed order, and each is queried only while its menu item
-            // is visible. A hidden item writes "0" without calling the presenter. The first count
+            // is available (Available, not Visible: a menu item in a closed drop-down is never
+            // Visible). A hidden item writes "0" without calling the presenter. The first count
             // has its own try block, so its failure cannot block the rest. The next five share one
             // try block, so if the birthday query fails, the car, debt and order badges keep their
             // previous text until the next call.
@@ -712,7 +713,7 @@ namespace QualeTra.Forms.Main
                 #region 到店回款待确认
                 try
                 {
-                    if (this.tsmiOrderRemind.Visible == true)
+                    if (this.tsmiOrderRemind.Available == true)
                     {
                         strI6 = this.m_presenter.GetDDDZDW_UNCLEAR();
                         RemindCountUnClear = strI6.ToString();
@@ -734,7 +735,7 @@ namespace QualeTra.Forms.Main
                 try
                 {
                     #region 在途库存提醒
-                    if (this.tsmiBranchStockClear.Visible == true)
+                    if (this.tsmiBranchStockClear.Available == true)
                     {
                         strI6 = this.m_presenter.GetInInventroy();
                         RemindCountInInventroy = strI6.ToString();
@@ -746,7 +747,7 @@ namespace QualeTra.Forms.Main
                     #endregion
 
                     #region 预约回访提醒
-                    if (this.tsmiReVisit.Visible == true)
+                    if (this.tsmiReVisit.Available == true)
                     {
                         strI6 = this.m_presenter.GetRevisitTime();
                         RemindCountRevisit = strI6.ToString();
@@ -758,7 +759,7 @@ namespace QualeTra.Forms.Main
                     #endregion
 
                     #region 宝贝长大提醒
-                    if (this.tsmiMembershipBirthdayRemind.Visible == true)
+                    if (this.tsmiMembershipBirthdayRemind.Available == true)
                     {
                         strI6 = this.m_presenter.GetKHBirthday();
                         RemindCountKhBirthday = strI6.ToString();
@@ -770,7 +771,7 @@ namespace QualeTra.Forms.Main
                     #endregion
 
                     #region 进出车辆提醒
-                    if (this.tsmiMembershipMaintainRemind.Visible == true)
+                    if (this.tsmiMembershipMaintainRemind.Available == true)
                     {
                         strI6 = this.m_presenter.GetCarRemind();
                         RemindCountCar = strI6.ToString();
@@ -782,7 +783,7 @@ namespace QualeTra.Forms.Main
                     #endregion
 
                     #region 欠款欠条提醒
-                    if (this.tsmiCardDebtReport.Visible == true)
+                    if (this.tsmiCardDebtReport.Available == true)
                     {
                         strI6 = this.m_presenter.GetIousBase();
                         RemindCountDebt = strI6.ToString();
@@ -794,7 +795,7 @@ namespace QualeTra.Forms.Main
                     #endregion
 
                     #region 预约提醒
-                    if (this.tsmiOrderRemind.Visible == true)
+                    if (this.tsmiOrderRemind.Available == true)
                     {
                         // The order count is the Count of the object that PromptMessages returns,
                         // not a plain integer like the other queries. It is turned into badge text
