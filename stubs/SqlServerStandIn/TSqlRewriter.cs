@@ -517,6 +517,15 @@ namespace QualeTra.SqlServerStandIn
                     if (arg(0).Trim('\'').Equals("Collation", StringComparison.OrdinalIgnoreCase))
                         return "@@collation_server";
                     break;
+                case "SPLITSTRING":
+                    // dbo.SplitString(list, separator, n), a table of the list's items in a column
+                    // Value: MariaDB reads the list as a JSON array. A table needs an alias there.
+                    string items = "JSON_TABLE(CONCAT('[\"', REPLACE(REPLACE(" + arg(0) + ", '\"', '\\\\\"'), " + arg(1)
+                        + ", '\",\"'), '\"]'), '$[*]' COLUMNS (Value VARCHAR(4000) PATH '$'))";
+                    int next = Skip(close + 1, t.Count);
+                    bool aliased = next < t.Count && (t[next].Kind == K.Name || (t[next].Kind == K.Word
+                        && !IsWord(next, "WHERE", "JOIN", "LEFT", "RIGHT", "INNER", "CROSS", "ON", "GROUP", "ORDER", "UNION", "HAVING")));
+                    return aliased ? items : items + " AS SplitString";
                 case "SUBSTRING":
                     // T-SQL counts a start below 1 against the length: SUBSTRING(x, 0, n) gives n-1 chars
                     int start;

@@ -63,7 +63,7 @@ namespace QualeTra.Tests
             Assert.Equal(before + 1, int.Parse(bll.GetRemindCountDebt()));
 
             foreach (System.Func<string> count in new System.Func<string>[] { bll.GetRemindCountOrder, bll.GetRemindCountKhBirthday,
-                bll.GetRemindCountInventory, bll.GetRemindCar })
+                bll.GetRemindCountInventory, bll.GetRemindCountRevisit, bll.GetRemindCountUnClear, bll.GetRemindCar })
                 Assert.True(int.Parse(count()) >= 0);
         }
 

@@ -24,7 +24,8 @@ namespace WelteLor.DAL
             using (var conn = helper.OpenConnection())
             {
                 // The result is y2's count alone. y1 and y2 are single-row aggregates joined on
-                // 1=1, so exactly one row comes back. y2 counts TLT documents with flag V dated no
+                // 1=1, so exactly one row comes back. (flag is read as a.flag: jxc_dm, joined here,
+                // has a FLAG column too, which makes a bare flag ambiguous on any server.) y2 counts TLT documents with flag V dated no
                 // later than now, across windows of 3, 60, 90 and 360 days with extra month, day
                 // and year tests. UNION ALL keeps duplicates, so a document meeting several
                 // windows, such as one dated today, is counted once per window.
@@ -39,7 +40,7 @@ namespace WelteLor.DAL
 						    select a.type,dno,date,a.code,user_id,memo as memo1,gys_code as unit,qty as qty,'0' qty_pack 
                         from jxc_dan a left join (select top 1 iso_code from sysiso)b on 1=1 
 						    left join jxc_dm on a.code=jxc_dm.code
-						    where (flag='V' and (a.type in('TLT') and isnull(a.sign_date,'')=''))
+						    where (a.flag='V' and (a.type in('TLT') and isnull(a.sign_date,'')=''))
                     ) x
                     ) y1 left join (select count(x.dno) no_gys from (
 
@@ -47,7 +48,7 @@ namespace WelteLor.DAL
                             qty, qty_pack 
                             from Jxc_Dan a left join (select top 1 iso_code from sysiso)b on 1=1 
                             left join jxc_dm on a.code=jxc_dm.code
-				            where (flag='V' and (a.type in('TLT')))
+				            where (a.flag='V' and (a.type in('TLT')))
 						    and convert(datetime,a.date)<=convert(datetime,getdate())
 						    and DATEDIFF(DAY,a.date,GETDATE())<=3
 						    and DATEDIFF(DAY,GETDATE(),a.date)<=0
@@ -57,7 +58,7 @@ namespace WelteLor.DAL
                             qty, qty_pack 
                             from Jxc_Dan a left join (select top 1 iso_code from sysiso)b on 1=1 
                             left join jxc_dm on a.code=jxc_dm.code
-				            where (flag='V' and (a.type in('TLT')))
+				            where (a.flag='V' and (a.type in('TLT')))
 						    and convert(datetime,a.date)<=convert(datetime,getdate())
 						    and DATEDIFF(DAY,a.date,GETDATE())<=60
 						    and DATEDIFF(DAY,GETDATE(),a.date)<=60
@@ -70,7 +71,7 @@ namespace WelteLor.DAL
                             qty, qty_pack 
                             from Jxc_Dan a left join (select top 1 iso_code from sysiso)b on 1=1 
                             left join jxc_dm on a.code=jxc_dm.code
-				            where (flag='V' and (a.type in('TLT')))
+				            where (a.flag='V' and (a.type in('TLT')))
 						    and convert(datetime,a.date)<=convert(datetime,getdate())
 						    and DATEDIFF(DAY,a.date,GETDATE())<=90
 						    and DATEDIFF(DAY,GETDATE(),a.date)<=90
@@ -85,7 +86,7 @@ namespace WelteLor.DAL
                             qty, qty_pack 
                             from Jxc_Dan a left join (select top 1 iso_code from sysiso)b on 1=1 
                             left join jxc_dm on a.code=jxc_dm.code
-				            where (flag='V' and (a.type in('TLT')))
+				            where (a.flag='V' and (a.type in('TLT')))
 						    and convert(datetime,a.date)<=convert(datetime,getdate())
 						    and DATEDIFF(DAY,a.date,GETDATE())<=360
 						    and DATEDIFF(DAY,GETDATE(),a.date)<=360
