@@ -56,5 +56,11 @@ namespace WelteLor.DAL
         /// 以这些编号的服务项目替换员工的绑定，返回绑定数
         /// </summary>
         int UpdateServiceItemsInfoBySrvIdsById(string id, List<int> srvIds);
+        /// <summary>
+        /// 员工通讯录
+        /// </summary>
+        /// <param name="ufd">分店号</param>
+        /// <returns>EMPLOYEE_NO、EMPLOYEE_NAME、TEL</returns>
+        DataTable GetPhoneList(string ufd);
     }
 }
