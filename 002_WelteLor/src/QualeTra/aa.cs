@@ -145,6 +145,7 @@ namespace WelteLor.BLL.BaseInfo
 		System.Tuple<bool, string> Add(WelteLor.DTO.BaseInfo.DiscountSetDTO dto);
 		System.Tuple<bool, string> Update(WelteLor.DTO.BaseInfo.DiscountSetDTO dto);
 		WelteLor.DTO.BaseInfo.DiscountSetDTO GetDiscountInfo(string discountID);
+		System.Collections.Generic.IList<WelteLor.DTO.ILookupDTO> GetItems();
 	}
 }
 namespace WelteLor.BLL.BaseInfo
@@ -200,6 +201,7 @@ namespace WelteLor.BLL.BaseInfo
 		System.Tuple<bool, string> Add(WelteLor.DTO.BaseInfo.CountSetDTO dto);
 		bool Update(WelteLor.DTO.BaseInfo.CountSetDTO dto);
 		bool IsNotRepeat(string srvID, string cardTypeID);
+		System.Collections.Generic.IList<WelteLor.DTO.ILookupDTO> GetSrvItems();
 	}
 }
 namespace WelteLor.BLL.BaseInfo

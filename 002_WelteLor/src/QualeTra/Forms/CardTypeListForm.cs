@@ -46,6 +46,7 @@ namespace QualeTra.Forms
         private ToolStripButton tsbDel;
         private ToolStripButton tsbEdit;
         private ToolStripButton tsbDonate;
+        private ToolStripButton tsbDiscount;
         private ToolStripButton tsbAdd;
         private ToolStripButton tsbExit;
         private ToolStripButton tsbTimes;
@@ -290,6 +291,7 @@ namespace QualeTra.Forms
             this.tsbEdit = new ToolStripButton();
             this.tsbDel = new ToolStripButton();
             this.tsbDonate = new ToolStripButton();
+            this.tsbDiscount = new ToolStripButton();
             this.tsbTimes = new ToolStripButton();
             this.tsbQry = new ToolStripButton();
             this.tsbExit = new ToolStripButton();
@@ -502,7 +504,7 @@ namespace QualeTra.Forms
             style4.NullValue = null;
             this.tsTool.BackColor = SystemColors.Control;
             this.tsTool.GripStyle = ToolStripGripStyle.Hidden;
-            ToolStripItem[] items = new ToolStripItem[] { this.tsbAdd, this.tsbEdit, this.tsbDel, this.tsbDonate, this.tsbTimes, this.tsbQry, this.tsbExit, this.tsbRestore, this.tsbExportExcel, this.tsbImportExcel, this.tsbTemplate };
+            ToolStripItem[] items = new ToolStripItem[] { this.tsbAdd, this.tsbEdit, this.tsbDel, this.tsbDiscount, this.tsbDonate, this.tsbTimes, this.tsbQry, this.tsbExit, this.tsbRestore, this.tsbExportExcel, this.tsbImportExcel, this.tsbTemplate };
             this.tsTool.Items.AddRange(items);
             this.tsTool.Location = new Point(0, 0);
             this.tsTool.Name = "tsTool";
@@ -538,8 +540,14 @@ namespace QualeTra.Forms
             this.tsbDonate.Name = "tsbDonate";
             this.tsbDonate.Size = new Size(0x55, 0x18);
             this.tsbDonate.Tag = "fCardDonate()";
-            this.tsbDonate.Text = "赠服务/积分";
+            this.tsbDonate.Text = "充值赠送";
             this.tsbDonate.Click += new EventHandler(this.tsbDonate_Click);
+            this.tsbDiscount.Image = QualeTra.Properties.Resources.modify;
+            this.tsbDiscount.ImageScaling = ToolStripItemImageScaling.None;
+            this.tsbDiscount.ImageTransparentColor = Color.Magenta;
+            this.tsbDiscount.Name = "tsbDiscount";
+            this.tsbDiscount.Text = "折扣";
+            this.tsbDiscount.Click += new EventHandler(this.tsbDiscount_Click);
             this.tsbTimes.Image = QualeTra.Properties.Resources.open;
             this.tsbTimes.ImageScaling = ToolStripItemImageScaling.None;
             this.tsbTimes.ImageTransparentColor = Color.Magenta;
@@ -698,9 +706,32 @@ namespace QualeTra.Forms
                 this.tsbQry_Click(null, null);
         }
 
+        /// <summary>
+        /// 次数卡: the counted service items of the selected card type.
+        /// </summary>
         private void tsbBatch_Click(object sender, EventArgs e)
         {
-            
+            if (this.dgDatas.SelectedRows.Count == 1)
+            {
+                using (CountListForm form = new CountListForm(this.dgDatas.SelectedRows[0].Cells["cID"].Value.ToString(), this.dgDatas.SelectedRows[0].Cells["cName"].Value.ToString()))
+                {
+                    form.ShowDialog(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 折扣: the per-item discounts of the selected card type, every item type.
+        /// </summary>
+        private void tsbDiscount_Click(object sender, EventArgs e)
+        {
+            if (this.dgDatas.SelectedRows.Count == 1)
+            {
+                using (DiscountListForm form = new DiscountListForm(this.dgDatas.SelectedRows[0].Cells["cID"].Value.ToString(), this.dgDatas.SelectedRows[0].Cells["cName"].Value.ToString(), ""))
+                {
+                    form.ShowDialog(this);
+                }
+            }
         }
 
         /// <summary>
@@ -728,8 +759,12 @@ namespace QualeTra.Forms
         {
             if (this.dgDatas.SelectedRows.Count == 1)
             {
-                // The top-up gift list of the card type is not in the program yet.
-                MessageBox.Show(this, "赠送设置尚未开放", "提示");
+                // The top-up gifts of the card type (the list stands for the first commit's missing
+                // FormDonate1).
+                using (DonateListForm form = new DonateListForm(this.dgDatas.SelectedRows[0].Cells["cID"].Value.ToString(), this.dgDatas.SelectedRows[0].Cells["cName"].Value.ToString()))
+                {
+                    form.ShowDialog(this);
+                }
             }
         }
 

@@ -67,6 +67,7 @@ namespace QualeTra.Forms
             InitializeComponent();
 
             presenter = new DiscountListPresenter(this);
+            this.Text = "会员卡折扣 - " + m_strItemName;
             DataInit();
         }
 
@@ -109,7 +110,7 @@ namespace QualeTra.Forms
         //初始化界面处理   
         private void DataInit()
         {
-            presenter.OnInitDataList();
+            presenter.GetList();
         }
 
         /// <summary>
@@ -118,10 +119,12 @@ namespace QualeTra.Forms
         /// </summary>
         private void tsbAdd_Click(object sender, EventArgs e)
         {
-            DiscountEditForm frmDetail = new DiscountEditForm(this.ItemID, this.ItemTypeCode, "", "", "","","","","","0");
+            // Adds a discount of this card type: the card is preselected and the item is chosen.
+            DiscountSetForm frmDetail = new DiscountSetForm(EditTypeEnum.ADD, this.ItemTypeCode, "", m_strItemName, "");
+            frmDetail.DefaultCardTypeID = this.ItemID;
             if (frmDetail.ShowDialog() == DialogResult.OK)
             {
-                presenter.OnInitDataList();
+                presenter.GetList();
             }
         }
 
@@ -131,7 +134,7 @@ namespace QualeTra.Forms
             // rule.
             if (dgDatas.SelectedRows.Count <= 0)
             {
-                MessageBoxExt.Show("请选择需要修改的记录！", JYBaseMessages.ShowMessages.btn, JYBaseMessages.ShowMessages.icon);
+                MessageBox.Show("请选择需要修改的记录！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -140,10 +143,11 @@ namespace QualeTra.Forms
 
             // Cells are passed as ID, KM, ZK, FWZK, JF, FWJF, KID, which is not the grid's column
             // order. Hidden columns cID and cKID still carry their bound values.
-            DiscountEditForm frmDetail = new DiscountEditForm(this.ItemID, this.ItemTypeCode, dgr.Cells[cID.Index].Value.ToString(), dgr.Cells[cKM.Index].Value.ToString(), dgr.Cells[cZK.Index].Value.ToString(), dgr.Cells[cFWZK.Index].Value.ToString(),dgr.Cells[cJF.Index].Value.ToString(),dgr.Cells[cFWJF.Index].Value.ToString(),dgr.Cells[cKID.Index].Value.ToString());
+            // The set form reads the stored values itself by the row's ID; the item is the row's.
+            DiscountSetForm frmDetail = new DiscountSetForm(EditTypeEnum.UPDATE, this.ItemTypeCode, Convert.ToString(dgr.Cells[cKID.Index].Value), m_strItemName, dgr.Cells[cID.Index].Value.ToString());
             if (frmDetail.ShowDialog() == DialogResult.OK)
             {
-                presenter.OnInitDataList();
+                presenter.GetList();
             }
         }
 
@@ -165,18 +169,18 @@ namespace QualeTra.Forms
         {
             if (dgDatas.SelectedRows.Count <= 0)
             {
-                MessageBoxExt.Show("请选择需要删除的记录！", JYBaseMessages.ShowMessages.btn, JYBaseMessages.ShowMessages.icon);
+                MessageBox.Show("请选择需要删除的记录！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
             // Only the first selected row's ID is sent. The list reloads only if OnDelete returns
             // true.
-            if (MessageBoxExt.Show(this,"删除此记录吗？","提示",MessageBoxButtons.OKCancel,MessageBoxIcon.Question) == DialogResult.OK)
+            if (MessageBox.Show(this,"删除此记录吗？","提示",MessageBoxButtons.OKCancel,MessageBoxIcon.Question) == DialogResult.OK)
             {
                 string strID = dgDatas.SelectedRows[0].Cells[cID.Index].Value.ToString();
-                if (presenter.OnDelete(strID))
+                if (presenter.Delete(new List<string> { strID }))
                 {
-                    presenter.OnInitDataList();
+                    presenter.GetList();
                 }
             }
         }
@@ -332,35 +336,35 @@ namespace QualeTra.Forms
             // 
             this.cKM.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             this.cKM.DataPropertyName = "KM";
-            this.cKM.HeaderText = "卡名称";
+            this.cKM.HeaderText = "折扣项目";
             this.cKM.Name = "cKM";
             this.cKM.ReadOnly = true;
             // 
             // cZK
             // 
             this.cZK.DataPropertyName = "ZK";
-            this.cZK.HeaderText = "商品折扣";
+            this.cZK.HeaderText = "折扣值";
             this.cZK.Name = "cZK";
             this.cZK.ReadOnly = true;
             // 
             // cFWZK
             // 
             this.cFWZK.DataPropertyName = "FWZK";
-            this.cFWZK.HeaderText = "服务折扣";
+            this.cFWZK.HeaderText = "折扣方式";
             this.cFWZK.Name = "cFWZK";
             this.cFWZK.ReadOnly = true;
             // 
             // cJF
             // 
             this.cJF.DataPropertyName = "JF";
-            this.cJF.HeaderText = "商品积分";
+            this.cJF.HeaderText = "积分值";
             this.cJF.Name = "cJF";
             this.cJF.ReadOnly = true;
             // 
             // cFWJF
             // 
             this.cFWJF.DataPropertyName = "FWJF";
-            this.cFWJF.HeaderText = "服务积分";
+            this.cFWJF.HeaderText = "积分方式";
             this.cFWJF.Name = "cFWJF";
             this.cFWJF.ReadOnly = true;
             // 

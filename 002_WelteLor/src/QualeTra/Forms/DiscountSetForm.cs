@@ -55,6 +55,12 @@ namespace QualeTra.Forms
         private JYLable label1;
         private JYPanel panel2;
         private JYPanel panel1;
+        private JYLable label8;
+        private JYComboBox cmbItem;
+        /// <summary>
+        /// 新增时预选的会员卡类型(从卡类型的折扣列表打开时为该卡类型)
+        /// </summary>
+        private string m_strDefaultCardTypeID = "";
 
         /// <summary>
         /// 折扣ID
@@ -72,7 +78,7 @@ namespace QualeTra.Forms
             // With no selection, the cast yields null and the Data access throws, so callers must
             // check for a selection first, as AddOrUpdate does. The setter selects by Data, which
             // relies on the ValueMember set in Cards.
-            get { return ((ILookupDTO)this.cmbType.SelectedItem).Data.ToString(); }
+            get { return ((ILookupDTO)this.cmbType.SelectedItem).Value; }
             set { this.cmbType.SelectedValue = value; }
         }
 
@@ -160,19 +166,48 @@ namespace QualeTra.Forms
         }
 
         /// <summary>
-        /// 项目ID
+        /// 项目ID: the item chosen in cmbItem (empty for 全部门店); before the items are loaded,
+        /// the one given to the constructor.
         /// </summary>
         public string ItemID
         {
-            get { return this.m_strItemID; }
+            get { return this.cmbItem.SelectedValue != null ? this.cmbItem.SelectedValue.ToString() : this.m_strItemID; }
+            set
+            {
+                this.m_strItemID = value ?? "";
+                this.cmbItem.SelectedValue = this.m_strItemID;
+            }
         }
 
         /// <summary>
-        /// 项目类型
+        /// 项目类型: 1 全部门店 (no item), 2 服务类别; the constructor's type when no item list is
+        /// loaded.
         /// </summary>
         public string ItemType
         {
-            get { return this.m_strType; }
+            get { return this.cmbItem.DataSource == null ? this.m_strType : (string.IsNullOrEmpty(this.ItemID) ? "1" : "2"); }
+        }
+
+        /// <summary>
+        /// 可设折扣的项目
+        /// </summary>
+        public IList<ILookupDTO> Items
+        {
+            set
+            {
+                this.cmbItem.DataSource = value;
+                this.cmbItem.DisplayMember = "Text";
+                this.cmbItem.ValueMember = "Value";
+            }
+        }
+
+        /// <summary>
+        /// 新增时预选的会员卡类型
+        /// </summary>
+        public string DefaultCardTypeID
+        {
+            get { return this.m_strDefaultCardTypeID; }
+            set { this.m_strDefaultCardTypeID = value ?? ""; }
         }
 
         public IList<ILookupDTO> Cards
@@ -182,8 +217,8 @@ namespace QualeTra.Forms
                 // Data becomes the selection value, so CardTypeID's setter can select a card by
                 // its ID and its getter returns that same Data as text.
                 this.cmbType.DataSource = value;
-                this.cmbType.DisplayMember = "Value";
-                this.cmbType.ValueMember = "Data";
+                this.cmbType.DisplayMember = "Text";
+                this.cmbType.ValueMember = "Value";
             }
         }
 
@@ -191,6 +226,7 @@ namespace QualeTra.Forms
         public DiscountSetForm(WelteLor.Common.EditTypeEnum eEditType, string strType, string strItmeID,string strItemName, string strID)
         {
             InitializeComponent();
+            this.InitializeItemChoice();
             this.m_eEditType = eEditType;
             // Replaces each @1 placeholder in the designer caption with the item name.
             this.Text = this.Text.Replace("@1", strItemName);
@@ -201,6 +237,82 @@ namespace QualeTra.Forms
             // their values by the time the presenter has this view.
             this.presenter = new DiscountSetPresenter(this);
             this.tbDiscount.Validating += new CancelEventHandler(tbDiscount_Validating);
+            this.Load += new EventHandler(DiscountSetForm_Load);
+        }
+
+        /// <summary>
+        /// Fills the card types and the items, then shows the stored discount when editing, or
+        /// the given card with 折扣率 and 比例 when adding.
+        /// </summary>
+        private void DiscountSetForm_Load(object sender, EventArgs e)
+        {
+            string strItemID = this.m_strItemID;
+            this.presenter.GetCards();
+            this.presenter.GetItems();
+            this.ItemID = strItemID;
+            if (this.m_eEditType.Equals(EditTypeEnum.UPDATE))
+            {
+                this.presenter.GetDiscountInfo();
+            }
+            else
+            {
+                if (this.m_strDefaultCardTypeID != "")
+                {
+                    this.CardTypeID = this.m_strDefaultCardTypeID;
+                }
+                this.DiscountType = "D";
+                this.PointType = "P";
+                this.DiscountValue = "100";
+                this.PointValue = "100";
+            }
+            this.SetUnit();
+        }
+
+        /// <summary>
+        /// Captions, and the item row (label8, cmbItem) put above the discount rows, which move
+        /// down one row to make room.
+        /// </summary>
+        private void InitializeItemChoice()
+        {
+            this.label8 = new JYLable();
+            this.cmbItem = new JYComboBox();
+            foreach (Control control in this.gbInfo.Controls)
+            {
+                if (control.Top > 40)
+                {
+                    control.Top += 35;
+                }
+            }
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(15, 63);
+            this.label8.Name = "label8";
+            this.label8.Text = "折扣项目:";
+            this.cmbItem.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cmbItem.Location = new System.Drawing.Point(100, 60);
+            this.cmbItem.Name = "cmbItem";
+            this.cmbItem.Size = new System.Drawing.Size(200, 20);
+            this.cmbItem.TabIndex = 0;
+            this.gbInfo.Controls.Add(this.label8);
+            this.gbInfo.Controls.Add(this.cmbItem);
+            this.gbInfo.Height += 35;
+            this.gbtnOK.Top += 35;
+            this.gbExit.Top += 35;
+            this.ClientSize = new System.Drawing.Size(this.ClientSize.Width, this.ClientSize.Height + 35);
+            this.gbInfo.Text = "折扣与积分";
+            this.label1.Text = "会员卡类型:";
+            this.label2.Text = "折扣方式:";
+            this.label3.Text = "折扣值:";
+            this.label4.Text = "积分方式:";
+            this.label5.Text = "积分值:";
+            this.label6.Text = "(必填)";
+            this.label7.Text = "(必填)";
+            this.rbDiscountDis.Text = "折扣率";
+            this.rbDiscountPrice.Text = "价格";
+            this.rbPointRatio.Text = "比例";
+            this.rbPointPoint.Text = "每项";
+            this.gbtnOK.Text = "保存";
+            this.gbExit.Text = "退出";
+            this.Text = "会员卡折扣设置(@1)";
         }
 
         void tbDiscount_Validating(object sender, CancelEventArgs e)
@@ -209,7 +321,7 @@ namespace QualeTra.Forms
             if (string.IsNullOrEmpty(textbox.Text))
             {
                 e.Cancel = true;
-                WelteLor.Common.Forms.JYMsgBox.Show(Resources.pleaseInput,
+                MessageBox.Show(Resources.pleaseInput,
                     Resources.Tip,
                     System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Information);
@@ -217,7 +329,7 @@ namespace QualeTra.Forms
             }
             if (this.PointValue.IndexOf(".") > -1)
             {
-                WelteLor.Common.Forms.JYMsgBox.Show(Resources.pleaseNumber,
+                MessageBox.Show(Resources.pleaseNumber,
                     Resources.Tip,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Information);
@@ -234,7 +346,7 @@ namespace QualeTra.Forms
             catch
             {
                 e.Cancel = true;
-                WelteLor.Common.Forms.JYMsgBox.Show(Resources.pleaseNumber,
+                MessageBox.Show(Resources.pleaseNumber,
                     Resources.Tip,
                     System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Information);
@@ -313,7 +425,7 @@ namespace QualeTra.Forms
         {
             if (null == this.cmbType.SelectedItem)
             {
-                WelteLor.Common.Forms.JYMsgBox.Show(Resources.pleaseSelectCard,
+                MessageBox.Show(Resources.pleaseSelectCard,
                     Resources.Tip,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Information);
@@ -324,7 +436,7 @@ namespace QualeTra.Forms
             // made only of spaces passes.
             if (null != this.tbDiscount.Text && string.IsNullOrEmpty(this.tbDiscount.Text))
             {
-                WelteLor.Common.Forms.JYMsgBox.Show(Resources.pleaseInputDiscountValue,
+                MessageBox.Show(Resources.pleaseInputDiscountValue,
                     Resources.Tip,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Information);
@@ -334,7 +446,7 @@ namespace QualeTra.Forms
             }
             if (null != this.tbPoint.Text && string.IsNullOrEmpty(this.tbPoint.Text))
             {
-                WelteLor.Common.Forms.JYMsgBox.Show(Resources.pleaseInputPointValue,
+                MessageBox.Show(Resources.pleaseInputPointValue,
                     Resources.Tip,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Information);
@@ -344,18 +456,24 @@ namespace QualeTra.Forms
             }
 
             // Every mode other than Modfiy, not only an add mode, goes to presenter.Add.
-            if (!this.m_eEditType.Equals(EditTypeEnum.Modfiy))
+            if (!this.m_eEditType.Equals(EditTypeEnum.UPDATE))
             {
                 try
                 {
-                    this.presenter.Add();
+                    // A refused entry keeps the dialog open with the reason shown.
+                    Tuple<bool, string> result = this.presenter.Add();
+                    if (!result.Item1)
+                    {
+                        MessageBox.Show(this, result.Item2, Resources.Tip);
+                        return;
+                    }
                     // Setting DialogResult on a modally shown form closes it, so success and
                     // failure both end the dialog; the caller tells them apart by OK or Cancel.
                     this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 }
                 catch(Exception ex)
                 {
-                    WelteLor.Common.Forms.JYMsgBox.Show(ex.Message,
+                    MessageBox.Show(ex.Message,
                         Resources.Tip,
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Warning);
@@ -366,12 +484,17 @@ namespace QualeTra.Forms
             {
                 try
                 {
-                    this.presenter.Modify();
+                    Tuple<bool, string> result = this.presenter.Update();
+                    if (!result.Item1)
+                    {
+                        MessageBox.Show(this, result.Item2, Resources.Tip);
+                        return;
+                    }
                     this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 }
                 catch(Exception ex)
                 {
-                    WelteLor.Common.Forms.JYMsgBox.Show(ex.Message,
+                    MessageBox.Show(ex.Message,
                         Resources.Tip,
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Warning);

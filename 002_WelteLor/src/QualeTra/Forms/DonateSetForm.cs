@@ -127,16 +127,83 @@ namespace QualeTra.Forms
 			{
 				base.Text = "套餐业务费设置";
 			}
-			if (eEditType == EditTypeEnum.添加)
+			if (eEditType == EditTypeEnum.ADD)
 			{
-				gbInfo.Header = "添加（" + m_strCardName + "）业务费";
+				gbInfo.Header = "添加（" + m_strCardName + "）充值赠送";
 			}
 			else
 			{
-				gbInfo.Header = "编辑（" + m_strCardName + "）业务费";
+				gbInfo.Header = "编辑（" + m_strCardName + "）充值赠送";
 			}
+			gbInfo.Text = gbInfo.Header;
+			base.Text = "充值赠送设置";
+			LayoutPlain();
+			base.Load += DonateSetForm_Load;
 			AcceptButton = gbtnOK;
 			CancelButton = gbExit;
+		}
+
+		/// <summary>
+		/// Editing shows the stored gift; its type checks the matching button (which resets the
+		/// gift box), so the amounts are put back after it.
+		/// </summary>
+		private void DonateSetForm_Load(object sender, EventArgs e)
+		{
+			if (m_eEditType != EditTypeEnum.UPDATE)
+			{
+				SetUnit();
+				return;
+			}
+			presenter.GetDonateInfo();
+			string strDonate = DonateMoney;
+			if (DonateType == Ratio)
+			{
+				rbPointRatio.Checked = true;
+			}
+			else
+			{
+				rbPointPoint.Checked = true;
+			}
+			SetUnit();
+			DonateMoney = strDonate;
+		}
+
+		/// <summary>
+		/// 赠送方式：比例为充值金额的百分比，金额为固定赠送额
+		/// </summary>
+		private const string Ratio = "比例";
+		private const string Amount = "金额";
+
+		/// <summary>
+		/// Plain rows: top-up amount, gift type, gift amount; the spare required-mark label is
+		/// hidden.
+		/// </summary>
+		private void LayoutPlain()
+		{
+			label3.Text = "充值金额:";
+			label3.Location = new Point(26, 32);
+			tbMoney.Location = new Point(110, 29);
+			tbMoney.Size = new Size(90, 21);
+			lbUnit.Location = new Point(206, 32);
+			label4.Location = new Point(240, 32);
+			label2.Text = "赠送方式:";
+			label2.Location = new Point(26, 62);
+			rbPointPoint.Text = Amount;
+			rbPointPoint.Location = new Point(110, 60);
+			rbPointRatio.Text = Ratio;
+			rbPointRatio.Location = new Point(180, 60);
+			label7.Text = "赠送数额:";
+			label7.Location = new Point(26, 92);
+			tbDonate.Location = new Point(110, 89);
+			tbDonate.Size = new Size(90, 21);
+			lbUnit_1.Location = new Point(206, 92);
+			label5.Location = new Point(240, 92);
+			label1.Visible = false;
+			gbInfo.Size = new Size(344, 125);
+			gbtnOK.Location = new Point(112, 142);
+			gbExit.Location = new Point(241, 142);
+			gbtnOK.Text = "保存(&E)";
+			ClientSize = new Size(365, 192);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -187,16 +254,16 @@ namespace QualeTra.Forms
 		{
 			if (rbPointRatio.Checked)
 			{
-				lbUnit.Text = "倍";
-				lbUnit_1.Text = "元";
+				lbUnit.Text = "元";
+				lbUnit_1.Text = "%";
 				// Overwrites whatever the user typed in tbDonate, so switching type discards the
 				// entered fee value.
 				tbDonate.Text = m_strCardID == "888" ? "1.00" : "0";
 				return;
 			}
 			lbUnit.Text = "元";
-			lbUnit_1.Text = "倍";
-			tbDonate.Text = "1.00";
+			lbUnit_1.Text = "元";
+			tbDonate.Text = "0";
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -215,11 +282,11 @@ namespace QualeTra.Forms
 			}
 			if (rbPointRatio.Checked)
 			{
-				DonateType = DonateTypeEnum.业务费比率.ToString();
+				DonateType = Ratio;
 			}
 			else
 			{
-				DonateType = DonateTypeEnum.折扣金额.ToString();
+				DonateType = Amount;
 			}
 			AddOrUpdate();
 		}
@@ -229,7 +296,14 @@ namespace QualeTra.Forms
 		{
 			// Any presenter result other than success gives Abort; setting DialogResult closes the
 			// modal form either way.
-			base.DialogResult = (presenter.AddOrUpdate(m_eEditType) == EditResultEnum.成功 ? DialogResult.OK : DialogResult.Abort);
+			// A refused entry keeps the dialog open with the reason shown.
+			Tuple<bool, string> result = m_eEditType == EditTypeEnum.ADD ? presenter.Add() : presenter.Update();
+			if (!result.Item1)
+			{
+				MessageBox.Show(this, result.Item2, "提示");
+				return;
+			}
+			base.DialogResult = DialogResult.OK;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -495,7 +569,7 @@ namespace QualeTra.Forms
 			Controls.Add(gbInfo);
 			Font = new Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
 			FormBorderStyle = FormBorderStyle.FixedDialog;
-			Icon = Resources.icon;
+			Icon = QualeTra.Properties.Resources.icon;
 			Margin = new Padding(2, 3, 2, 3);
 			MaximizeBox = false;
 			MinimizeBox = false;

@@ -97,6 +97,14 @@ namespace WelteLor.DAL
                 Price = @Price, Unlimited = @Unlimited WHERE ID = @ID", Params(dto)) > 0;
         }
 
+        /// <summary>
+        /// 可设计次的服务项目，按编码排列
+        /// </summary>
+        public IList<ILookupDTO> GetSrvItemsForLookup()
+        {
+            return DB.SelectForLookup("SELECT ID, MC FROM Base_Fw ORDER BY BM, MC");
+        }
+
         private static object Params(CountSetDTO dto)
         {
             int times;
@@ -106,7 +114,8 @@ namespace WelteLor.DAL
                 dto.ID, dto.CardTypeID, dto.SrvID, dto.SrvName,
                 Times = int.TryParse(dto.Times, out times) ? times : 0,
                 Price = decimal.TryParse(dto.Price, out price) ? price : 0m,
-                Unlimited = dto.Unlimited == "1" || string.Equals(dto.Unlimited, "true", StringComparison.OrdinalIgnoreCase) ? "1" : "0"
+                // A number, not the text "0": the BIT column would take the character's code.
+                Unlimited = dto.Unlimited == "1" || string.Equals(dto.Unlimited, "true", StringComparison.OrdinalIgnoreCase) ? 1 : 0
             };
         }
 

@@ -238,5 +238,34 @@ namespace WelteLor.DAL
             // DeleteTag=1 in a single statement.
             conn.Execute(@"update Base_Card_Zk_SrvType set DeleteTag=1,ModifyDate=@ModifyDate where CardZkID=@LBID", new { LBID = lbID, ModifyDate = ModifyDate }, trans);
         }
+
+        /// <summary>
+        /// 保存折扣值、折扣方式(D 折扣率 / M 价格)、积分值、积分方式(P 比例 / I 每项)
+        /// </summary>
+        public bool SaveValues(DiscountSetDTO dto)
+        {
+            decimal discount, point;
+            return conn.Execute(@"update Base_Card_Zk set DiscountValue=@DiscountValue, DiscountType=@DiscountType,
+                     PointValue=@PointValue, PointType=@PointType, ModifyDate=@ModifyDate, Operator=@Operator where ID=@ID",
+                new
+                {
+                    DiscountValue = decimal.TryParse(dto.DiscountValue, out discount) ? (decimal?)discount : null,
+                    DiscountType = dto.DiscountType,
+                    PointValue = decimal.TryParse(dto.PointValue, out point) ? (decimal?)point : null,
+                    PointType = dto.PointType,
+                    ModifyDate = ModifyDate,
+                    Operator = Operator,
+                    ID = dto.ID
+                }) > 0;
+        }
+
+        /// <summary>
+        /// 可设折扣的项目，与 GetDiscounts 的项目名称同源：全部门店(值为空)及服务类别(ClassType 9)
+        /// </summary>
+        public IList<WelteLor.DTO.ILookupDTO> GetItemsForLookup()
+        {
+            return DB.SelectForLookup(@"SELECT '' AS ID, '全部门店' AS Name
+                   UNION ALL SELECT Code, Name FROM (SELECT Code, Name FROM Base_SrvType WHERE ClassType='9' AND deletetag='0' ORDER BY Code) T");
+        }
     }
 }

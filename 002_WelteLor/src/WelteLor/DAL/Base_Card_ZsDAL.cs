@@ -178,12 +178,25 @@ namespace WelteLor.DAL
             // The multi-map lambda keeps only the DonateSetDTO part of each row. FirstOrDefault
             // takes the header from the first joined row, and the per-row line data of this query
             // is discarded.
-            var result = conn.Query<DonateListDTO, DonateSetDTO, DonateSetDTO>(
+            // The row is split where the line's columns begin (ProID): the header (A.*) comes
+            // first, so it is the first type, and the map keeps it. Without a split column Dapper
+            // refuses the query before reading any row.
+            var result = conn.Query<DonateSetDTO, DonateListDTO, DonateSetDTO>(
                 sql,
-                (DonateListDTO1, DonateSetDTO1) =>
+                (DonateSetDTO1, DonateListDTO1) =>
                 {
                     return DonateSetDTO1;
-                }, new { ID = id }).FirstOrDefault();
+                }, new { ID = id }, splitOn: "ProID").FirstOrDefault();
+            // A gift of money alone has no gift lines, so the joined read above finds no row:
+            // the header is then read by itself.
+            if (result == null)
+            {
+                result = conn.Query<DonateSetDTO>(@"SELECT * FROM Base_Card_Zs WHERE DeleteTag = '0' AND ID=@ID", new { ID = id }).FirstOrDefault();
+                if (result == null)
+                {
+                    return null;
+                }
+            }
             // The lines are loaded by a second query, ordered by A1.ID and numbered through
             // ROWNUM. ZSPRO_ID exposes the line's own key. Here ITEMTYPE also maps '2' to '卡'.
             result.List = conn.Query<DonateListDTO>(@"
@@ -226,6 +239,18 @@ namespace WelteLor.DAL
                 conn.ExecuteScalar(
                     sql,
                     new { SaveMoney = dSaveMoney, CardTypeID = cardID, id = id }) == null;
+        }
+
+        /// <summary>
+        /// 保存充值金额、赠送数额与赠送方式
+        /// </summary>
+        public bool SaveValues(DonateSetDTO dto)
+        {
+            decimal donate;
+            decimal? donateMoney = decimal.TryParse(dto.DonateMoney, out donate) ? (decimal?)donate : null;
+            return conn.Execute(@"update Base_Card_Zs set AddMoney=@SaveMoney, CZMZ=@SaveMoney, DonateMoney=@DonateMoney, ZSM=@DonateMoney,
+                     DonateType=@DonateType, ZSTYPE=@DonateType, ModifyDate=@ModifyDate where ID=@ID",
+                new { SaveMoney = dto.SaveMoney, DonateMoney = donateMoney, DonateType = dto.DonateType, ModifyDate = ModifyDate, ID = dto.ID }) > 0;
         }
 
         /// <summary>

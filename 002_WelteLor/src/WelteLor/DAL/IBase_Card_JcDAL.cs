@@ -23,5 +23,10 @@ namespace WelteLor.DAL
         bool Update(CountSetDTO dto);
 
         DataTable GetAllForRegister(IDbConnection conn = null);
+
+        /// <summary>
+        /// 可设计次的服务项目(Base_Fw：ID、名称)
+        /// </summary>
+        IList<WelteLor.DTO.ILookupDTO> GetSrvItemsForLookup();
     }
 }

@@ -38,5 +38,15 @@ namespace WelteLor.DAL
         /// category-level updates and inserts above.
         /// </summary>
         void DeleteIsDel(IDbTransaction trans = null);
+
+        /// <summary>
+        /// 保存折扣值、折扣方式、积分值、积分方式
+        /// </summary>
+        bool SaveValues(DiscountSetDTO dto);
+
+        /// <summary>
+        /// 可设折扣的项目：全部门店及服务类别
+        /// </summary>
+        IList<WelteLor.DTO.ILookupDTO> GetItemsForLookup();
     }
 }

@@ -24,5 +24,10 @@ namespace WelteLor.DAL
         bool Update(DonateSetDTO dto);
         
         DataTable GetAllForRegister(IDbConnection conn = null);
+
+        /// <summary>
+        /// 保存充值金额、赠送数额与赠送方式(列表列 CZMZ/ZSM/ZSTYPE 随之)
+        /// </summary>
+        bool SaveValues(DonateSetDTO dto);
     }
 }

@@ -19,6 +19,7 @@ namespace WelteLor.BLL.BaseInfo
         private IBase_Card_JcDAL m_dalBaseCardYc;
         public CountListBLL(IBase_Card_JcDAL dalBaseCardYc)
         {
+            m_dalBaseCardYc = dalBaseCardYc;
         }
         public CountListBLL()
         {
@@ -28,14 +29,15 @@ namespace WelteLor.BLL.BaseInfo
         /// </summary>
         public bool Delete(List<string> ids)
         {
-            return true;
+            // 计次项目整行删除；空列表不删
+            return m_dalBaseCardYc.Delete(ids);
         }
         /// <summary>
         /// 获取次数列表
         /// </summary>
         public List<CountListDTO> GetCountList(string cardTypeID)
         {
-            return null;
+            return m_dalBaseCardYc.GetCountList(cardTypeID);
         }
     }
 }

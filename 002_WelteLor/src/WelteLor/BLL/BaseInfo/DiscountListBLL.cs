@@ -19,6 +19,7 @@ namespace WelteLor.BLL.BaseInfo
         private IBase_Card_ZkDAL m_dalBaseCardZk;
         public DiscountListBLL(IBase_Card_ZkDAL dalBaseCardZk)
         {
+            m_dalBaseCardZk = dalBaseCardZk;
         }
         public DiscountListBLL()
         {
@@ -28,14 +29,45 @@ namespace WelteLor.BLL.BaseInfo
         /// </summary>
         public bool Delete(List<string> IDs)
         {
-            return true;
+            if (IDs == null || IDs.Count == 0)
+            {
+                return false;
+            }
+            // 折扣逻辑删除：DeleteTag 置 1
+            bool bResult = true;
+            foreach (string id in IDs)
+            {
+                bResult = m_dalBaseCardZk.IsDel(id, true) && bResult;
+            }
+            return bResult;
         }
         /// <summary>
         /// 获取折扣列表
         /// </summary>
         public List<DiscountListDTO> GetDiscounts(string itemID, string itemType)
         {
-            return null;
+            // itemID 为卡类型ID；项目类型为空时取全部门店(1)及服务类别(2)两类
+            List<DiscountListDTO> list = new List<DiscountListDTO>();
+            string[] types = string.IsNullOrEmpty(itemType) ? new string[] { "1", "2" } : new string[] { itemType };
+            foreach (string type in types)
+            {
+                list.AddRange(m_dalBaseCardZk.GetDiscounts(itemID, type));
+            }
+            foreach (DiscountListDTO dto in list)
+            {
+                // 项目名称：全部门店的名称列为空，取其代码
+                dto.KID = dto.ItemID;
+                dto.KM = string.IsNullOrEmpty(dto.Name) ? dto.Code : dto.Name;
+                DiscountSetDTO info = m_dalBaseCardZk.GetDiscountInfo(dto.ID);
+                if (info != null)
+                {
+                    dto.ZK = info.DiscountValue;
+                    dto.FWZK = info.DiscountType == "M" ? "价格" : "折扣率(%)";
+                    dto.JF = info.PointValue;
+                    dto.FWJF = info.PointType == "P" ? "比例(%)" : "每项(分)";
+                }
+            }
+            return list;
         }
     }
 }

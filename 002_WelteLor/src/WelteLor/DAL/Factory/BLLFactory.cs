@@ -49,6 +49,8 @@ namespace WelteLor.DAL.Factory
             { typeof(WelteLor.BLL.MembershipManagement.IMembershipAddMoneyBLL), () => new WelteLor.BLL.MembershipManagement.MembershipAddMoneyBLL(new Base_YgDAL(), new Base_DictDAL(), new Base_RegDAL()) },
             { typeof(WelteLor.BLL.MembershipManagement.IMembershipAddPackageBLL), () => new WelteLor.BLL.MembershipManagement.MembershipAddPackageBLL(new Base_YgDAL(), new Base_DictDAL(), new Base_RegDAL()) },
             { typeof(WelteLor.BLL.EmployeeAttendance.IEmployeeSrvItemListBLL), () => new WelteLor.BLL.EmployeeAttendance.EmployeeSrvItemListBLL(new Base_YgDAL(), new Base_Fw_UfdDAL()) },
+            { typeof(IDiscountSetBLL), () => new DiscountSetBLL(new Base_Card_ZkDAL(), new Base_CardDAL()) },
+            { typeof(IDonateSetBLL), () => new DonateSetBLL(new Base_Card_ZsDAL()) },
         };
 
         /// <summary>

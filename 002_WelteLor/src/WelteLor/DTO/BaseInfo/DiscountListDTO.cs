@@ -33,5 +33,15 @@ namespace WelteLor.DTO.BaseInfo
         /// 积分变化倍率    
         /// </summary>
         public string JF { get; set; }
+        /// <summary>
+        /// 折扣项目(Base_Card_Zk.ItemID)，全部门店时为空
+        /// </summary>
+        public string ItemID { get; set; }
+        /// <summary>
+        /// 项目类型：1 全部门店，2 服务类别
+        /// </summary>
+        public string ItemType { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
     }
 }

@@ -49,5 +49,9 @@ namespace WelteLor.DTO.BaseInfo
         public string Remark { get; set; }
         public DateTime? ModifyDate { get; set; }
         public string Operator { get; set; }
+        /// <summary>
+        /// 充值金额(Base_Card_Zs.SaveMoney)
+        /// </summary>
+        public decimal SaveMoney { get; set; }
     }
 }

@@ -4,6 +4,7 @@
 using System.Collections.Generic;
 using WelteLor.BLL.BaseInfo;
 using System.Windows.Forms;
+using WelteLor.DAL.Factory;
 
 namespace WelteLor.Presenter.BaseInfo
 {
@@ -19,7 +20,7 @@ namespace WelteLor.Presenter.BaseInfo
         public CountListPresenter(ICountListView view)
         {
             m_view = view;
-            m_bll = new WelteLor.Hcsas.BLL.BaseInfo.CountListBLL();
+            m_bll = BLLCreator.Create<ICountListBLL>();
         }
 
         /// <summary>
@@ -32,7 +33,7 @@ namespace WelteLor.Presenter.BaseInfo
             var successIds = new List<string>();
             foreach (var id in ids)
             {
-                if (m_bll.Delete(id))
+                if (m_bll.Delete(new List<string> { id }))
                 {
                     successIds.Add(id);
                 }
@@ -44,14 +45,15 @@ namespace WelteLor.Presenter.BaseInfo
             }
             else
             {
-                m_view.DeleteSuccess(successIds);
+                // The view shows the list again without the deleted rows.
+                GetCountList();
             }
             return true;
         }
         public void GetCountList()
         {
-            var dtCount = m_bll.GetCountInfos();
-            m_view.ShowCountList(dtCount);
+            var dtCount = m_bll.GetCountList(m_view.CardTypeID);
+            m_view.Counts = dtCount;
         }
     }
 }

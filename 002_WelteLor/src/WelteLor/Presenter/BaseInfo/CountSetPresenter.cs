@@ -6,6 +6,7 @@
 using System;
 using WelteLor.BLL.BaseInfo;
 using WelteLor.DTO;
+using WelteLor.DAL.Factory;
 
 namespace WelteLor.Presenter.BaseInfo
 {
@@ -23,23 +24,38 @@ namespace WelteLor.Presenter.BaseInfo
         public CountSetPresenter(ICountSetView view)
         {
             m_view = view;
-            m_bll = new WelteLor.Hcsas.BLL.BaseInfo.CountSetBLL();
+            m_bll = BLLCreator.Create<ICountSetBLL>();
         }
 
         public void GetCountInfo()
         {
-            m_view.SetCountInfo(m_bll.GetCountSetInfo(m_view.ID));
+            var dto = m_bll.GetCountInfo(m_view.CountID);
+            if (dto == null)
+            {
+                return;
+            }
+            m_view.SrvID = dto.SrvID;
+            m_view.SrvName = dto.SrvName;
+            m_view.Times = dto.Times;
+            m_view.Price = dto.Price;
+            m_view.Unlimited = dto.Unlimited;
+        }
+        public void GetSrvItems()
+        {
+            m_view.SrvItems = m_bll.GetSrvItems();
         }
         public Tuple<bool, string> Add()
         {
             var dto = GetDTO();
-            if (m_bll.Add(dto))
+            // The business layer says why an entry is refused (repeated service, bad times).
+            var result = m_bll.Add(dto);
+            if (result.Item1)
             {
                 return new Tuple<bool, string>(true, string.Empty);
             }
             else
             {
-                return new Tuple<bool, string>(false, "添加失败，原因：数据库操作失败");
+                return new Tuple<bool, string>(false, "添加失败，原因：" + result.Item2);
             }
         }
         /// <summary>
@@ -52,22 +68,12 @@ namespace WelteLor.Presenter.BaseInfo
             // Every call gets a fresh GUID, which becomes the key for a new record; Update
             // replaces it.
             dto.ID = Guid.NewGuid().ToString();
-            dto.CountCode = m_view.CountCode.Trim();
-            dto.CountDetail = m_view.CountDetail.Trim();
-            dto.CountName = m_view.CountName.Trim();
-            dto.CountNote = m_view.CountNote.Trim();
-            dto.HandlerMode = m_view.HandlerMode;
-            dto.InhospitalConditionNFW = m_view.InhospitalConditionNFW;
-            dto.InhospitalConditionSZ = m_view.InhospitalConditionSZ;
-            dto.WelteLorRemarks = m_view.WelteLorRemarks.Trim();
-            dto.IsDefault = m_view.IsDefault;
-            dto.RegisterType = m_view.RegisterType;
-            dto.Remark = m_view.Remark.Trim();
-            dto.SiteIDYL = m_view.SiteIDYL;
-            dto.SiteIDYS = m_view.SiteIDYS;
-            dto.ZjgzNew = m_view.ZjgzNew;
-            dto.MzTotalPrice = m_view.MzTotalPrice;
-            dto.Namespace = m_view.Namespace;
+            dto.CardTypeID = m_view.CardTypeID;
+            dto.SrvID = m_view.SrvID;
+            dto.SrvName = m_view.SrvName.Trim();
+            dto.Times = m_view.Times.Trim();
+            dto.Price = m_view.Price.Trim();
+            dto.Unlimited = m_view.Unlimited;
             return dto;
         }
 
@@ -76,7 +82,7 @@ namespace WelteLor.Presenter.BaseInfo
              var dto = GetDTO();
             // Overwrites the new GUID with the view's ID so the update targets the existing record
             // rather than a new one.
-            dto.ID = m_view.ID;
+            dto.ID = m_view.CountID;
             if (m_bll.Update(dto))
             {
                 return new Tuple<bool, string>(true, string.Empty);

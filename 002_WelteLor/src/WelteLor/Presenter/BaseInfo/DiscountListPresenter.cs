@@ -4,6 +4,7 @@
  * passed in or resolved from BLLFactory by the view's UnitName.
  */
 using System.Collections.Generic;
+using WelteLor.DAL.Factory;
 using WelteLor.DTO.BaseInfo;
 
 namespace WelteLor.Presenter.BaseInfo
@@ -22,9 +23,8 @@ namespace WelteLor.Presenter.BaseInfo
         public DiscountListPresenter(IDiscountListView view)
         {
             m_view = view;
-            // UnitName is read here, so the view must already have it set when this presenter is
-            // built.
-            m_bll = BLLFactory<WelteLor.BLL.BaseInfo.IDiscountListBLL>.GetBLLInstance(m_view.UnitName);
+            // The view has no unit name: the business object is made for this presenter.
+            m_bll = BLLCreator.Create<WelteLor.BLL.BaseInfo.IDiscountListBLL>();
         }
 
         /// <summary>
@@ -32,7 +32,8 @@ namespace WelteLor.Presenter.BaseInfo
         /// </summary>
         public void GetList()
         {
-            m_view.DataSource = m_bll.GetList(m_view.KeyWord);
+            // The view's item (the card type) and item type; an empty type lists every type.
+            m_view.Discounts = m_bll.GetDiscounts(m_view.ItemID, m_view.ItemTypeCode);
         }
         /// <summary>
         /// 删除
@@ -40,7 +41,7 @@ namespace WelteLor.Presenter.BaseInfo
 
         public bool Delete(List<string> ids)
         {
-            return true;
+            return m_bll.Delete(ids);
         }
     }
 }

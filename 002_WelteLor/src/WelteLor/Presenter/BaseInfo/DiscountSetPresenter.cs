@@ -6,6 +6,7 @@
  */
 using System;
 using System.Collections.Generic;
+using WelteLor.DAL.Factory;
 using WelteLor.DTO.BaseInfo;
 
 namespace WelteLor.Presenter.BaseInfo
@@ -24,7 +25,7 @@ namespace WelteLor.Presenter.BaseInfo
         public DiscountSetPresenter(IDiscountSetView view)
         {
             m_view = view;
-            m_bll = BLLFactory<WelteLor.BLL.BaseInfo.IDiscountSetBLL>.GetBLLInstance(m_view.UnitName);
+            m_bll = BLLCreator.Create<WelteLor.BLL.BaseInfo.IDiscountSetBLL>();
         }
 
         #region 操作
@@ -45,23 +46,15 @@ namespace WelteLor.Presenter.BaseInfo
         private DiscountSetDTO DTOInit()
         {
             DiscountSetDTO dto = new DiscountSetDTO();
-            // With no logged-in user, the editor account and name are stored as empty strings
-            // rather than null.
-            dto.EditId = m_view.CurrentUser == null ? "" : m_view.CurrentUser.Account;
-            dto.EditMan = m_view.CurrentUser == null ? "" : m_view.CurrentUser.Name;
-            dto.Id = m_view.Id;
-            // This is an explicit cast: a null MemberCards passes through as null, but any other
-            // collection type throws InvalidCastException.
-            dto.MemberCards = (List<string>)m_view.MemberCards;
-            dto.Name = m_view.Title;
-            dto.Remark = m_view.Remark;
-            dto.FmhRq = m_view.FmhRq;
-            dto.HysQtOsRq = m_view.HysQtOsRq;
-            dto.HysQtTsRq = m_view.HysQtTsRq;
-            // The parse of the enum name ignores case and also accepts a numeric string; an
-            // unmatched name throws ArgumentException and a null Status throws
-            // ArgumentNullException.
-            dto.Status = (WelteLor.DTO.Enumeration.DataStatus)Enum.Parse(typeof(WelteLor.DTO.Enumeration.DataStatus), m_view.Status, true);
+            // The view's fields as they are; the business layer checks and stores them.
+            dto.DiscountID = m_view.DiscountID;
+            dto.CardTypeID = m_view.CardTypeID;
+            dto.ItemID = m_view.ItemID;
+            dto.ItemType = m_view.ItemType;
+            dto.DiscountValue = m_view.DiscountValue == null ? "" : m_view.DiscountValue.Trim();
+            dto.DiscountType = m_view.DiscountType;
+            dto.PointValue = m_view.PointValue == null ? "" : m_view.PointValue.Trim();
+            dto.PointType = m_view.PointType;
             return dto;
         }
         #endregion
@@ -85,7 +78,15 @@ namespace WelteLor.Presenter.BaseInfo
         /// </summary>
         public void GetCards()
         {
-            m_view.CardSource = m_bll.GetCards();
+            m_view.Cards = m_bll.GetCards();
+        }
+
+        /// <summary>
+        /// 加载可设折扣的项目
+        /// </summary>
+        public void GetItems()
+        {
+            m_view.Items = m_bll.GetItems();
         }
         #endregion
 
@@ -97,14 +98,17 @@ namespace WelteLor.Presenter.BaseInfo
         {
             // Expects a non-null DTO. The stored card list goes to SourceCards, not to
             // MemberCards, which DTOInit reads, and Status is not copied back to the view.
-            DiscountSetDTO dto = m_bll.GetDiscountInfo();
-            m_view.Id = dto.Id;
-            m_view.SourceCards = dto.MemberCards;
-            m_view.Title = dto.Name;
-            m_view.Remark = dto.Remark;
-            m_view.FmhRq = dto.FmhRq;
-            m_view.HysQtOsRq = dto.HysQtOsRq;
-            m_view.HysQtTsRq = dto.HysQtTsRq;
+            DiscountSetDTO dto = m_bll.GetDiscountInfo(m_view.DiscountID);
+            if (dto == null)
+            {
+                return;
+            }
+            m_view.CardTypeID = dto.CardTypeID;
+            m_view.ItemID = dto.ItemID;
+            m_view.DiscountValue = dto.DiscountValue;
+            m_view.DiscountType = dto.DiscountType;
+            m_view.PointValue = dto.PointValue;
+            m_view.PointType = dto.PointType;
         }
         #endregion
     }

@@ -4,6 +4,7 @@
  * caller or from BLLFactory keyed by the view's UnitName.
  */
 using System.Collections.Generic;
+using WelteLor.DAL.Factory;
 using WelteLor.DTO.BaseInfo;
 
 namespace WelteLor.Presenter.BaseInfo
@@ -22,8 +23,8 @@ namespace WelteLor.Presenter.BaseInfo
         public DonateListPresenter(IDonateListView view)
         {
             m_view = view;
-            // Needs the view's UnitName to be set already when this constructor runs.
-            m_bll = BLLFactory<WelteLor.BLL.BaseInfo.IDonateListBLL>.GetBLLInstance(m_view.UnitName);
+            // The view has no unit name: the business object is made for this presenter.
+            m_bll = BLLCreator.Create<WelteLor.BLL.BaseInfo.IDonateListBLL>();
         }
 
         #region 获取赠送列表
@@ -32,7 +33,8 @@ namespace WelteLor.Presenter.BaseInfo
         /// </summary>
         public void GetDonates()
         {
-            m_view.DataSource = m_bll.GetDonates(m_view.Keyword, m_view.Udf);
+            // The gifts of the view's card type, smallest top-up first.
+            m_view.Donates = m_bll.GetDonates(m_view.CardID);
         }
         #endregion
 
@@ -42,7 +44,7 @@ namespace WelteLor.Presenter.BaseInfo
         /// </summary>
         public bool Delete(List<string> ids)
         {
-            return true;
+            return m_bll.Delete(ids);
         }
         #endregion
     }

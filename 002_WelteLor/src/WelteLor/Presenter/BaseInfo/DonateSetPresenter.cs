@@ -5,6 +5,7 @@
  * message.
  */
 using System;
+using WelteLor.DAL.Factory;
 using WelteLor.DTO.BaseInfo;
 
 namespace WelteLor.Presenter.BaseInfo
@@ -23,7 +24,7 @@ namespace WelteLor.Presenter.BaseInfo
         public DonateSetPresenter(IDonateSetView view)
         {
             m_view = view;
-            m_bll = BLLFactory<WelteLor.BLL.BaseInfo.IDonateSetBLL>.GetBLLInstance(m_view.UnitName);
+            m_bll = BLLCreator.Create<WelteLor.BLL.BaseInfo.IDonateSetBLL>();
         }
 
         #region 获取赠送设置信息
@@ -32,12 +33,15 @@ namespace WelteLor.Presenter.BaseInfo
         /// </summary>
         public void GetDonateInfo()
         {
-            // Both rules are fetched before either is assigned, so an exception from the second
-            // call leaves both of the view's rules unchanged.
-            DonateSetDTO dtoa = m_bll.GetDtoA();
-            DonateSetDTO dtob = m_bll.GetDtoB();
-            m_view.DonateA = dtoa;
-            m_view.DonateB = dtob;
+            // The stored gift of the view's DonateID; nothing changes when it is gone.
+            DonateSetDTO dto = m_bll.GetDonateInfo(m_view.DonateID);
+            if (dto == null)
+            {
+                return;
+            }
+            m_view.AddMoney = dto.AddMoney;
+            m_view.DonateMoney = dto.DonateMoney;
+            m_view.DonateType = dto.DonateType;
         }
         #endregion
 
@@ -71,21 +75,12 @@ namespace WelteLor.Presenter.BaseInfo
         {
             DonateSetDTO dto = new DonateSetDTO();
 
-            // A missing current user yields empty editor fields instead of null.
-            dto.EditId = m_view.CurrentUser != null ? m_view.CurrentUser.Account : "";
-            dto.EditMan = m_view.CurrentUser != null ? m_view.CurrentUser.Name : "";
-            dto.AmountA = m_view.AmountA;
-            dto.AmountB = m_view.AmountB;
-            // Null begin and end time strings become empty strings; amounts, times and types are
-            // copied unchanged.
-            dto.BeginTimeA = m_view.BeginTimeA != null ? m_view.BeginTimeA : "";
-            dto.BeginTimeB = m_view.BeginTimeB != null ? m_view.BeginTimeB : "";
-            dto.EndTimeA = m_view.EndTimeA != null ? m_view.EndTimeA : "";
-            dto.EndTimeB = m_view.EndTimeB != null ? m_view.EndTimeB : "";
-            dto.TimeA = m_view.TimeA;
-            dto.TimeB = m_view.TimeB;
-            dto.TypeA = m_view.TypeA;
-            dto.TypeB = m_view.TypeB;
+            // Null amounts become empty strings; the business layer checks them.
+            dto.ID = m_view.DonateID;
+            dto.CardID = m_view.CardID;
+            dto.AddMoney = m_view.AddMoney != null ? m_view.AddMoney.Trim() : "";
+            dto.DonateMoney = m_view.DonateMoney != null ? m_view.DonateMoney.Trim() : "";
+            dto.DonateType = m_view.DonateType;
 
             return dto;
         }

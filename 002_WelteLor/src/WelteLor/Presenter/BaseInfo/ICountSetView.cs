@@ -25,6 +25,10 @@ namespace WelteLor.Presenter.BaseInfo
 
         string CountID { get; }
         string CardTypeID { get; }
+        /// <summary>
+        /// 服务项目选择
+        /// </summary>
+        System.Collections.Generic.IList<ILookupDTO> SrvItems { set; }
 
         #endregion
     }

@@ -17,14 +17,18 @@ namespace WelteLor.Presenter.BaseInfo
         string DiscountType { get; set; }
         string PointType { get; set; }
         string PointValue { get; set; }
+        /// <summary>
+        /// 折扣项目(空为全部门店)
+        /// </summary>
+        string ItemID { get; set; }
 
         #endregion
 
         #region 输出
 
         IList<ILookupDTO> Cards { set; }
+        IList<ILookupDTO> Items { set; }
         string DiscountID { get; }
-        string ItemID { get; }
         string ItemType { get; }
 
         #endregion

@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using QualeTra.Base;
+using WelteLor.DTO;
+using WelteLor.DTO.BaseInfo;
+using WelteLor.Presenter.BaseInfo;
+using Xunit;
+
+namespace QualeTra.Tests
+{
+    /// <summary>
+    /// A card type's per-item discounts, counted service items and top-up gifts, through the
+    /// presenters that the discount, count and gift forms of the card-type list use.
+    /// </summary>
+    [Collection("Database")]
+    public class CardTypeItemsTests
+    {
+        private static void Execute(string sql)
+        {
+            using (var service = new SqlConnectionService())
+            {
+                service.CreateCommand(sql, service.OpenSqlDbConnection()).ExecuteNonQuery();
+            }
+        }
+
+        private class DiscountList : IDiscountListView
+        {
+            public string ItemID { get; set; }
+            public string ItemTypeCode { get; set; }
+            public List<DiscountListDTO> Discounts { get; set; }
+        }
+
+        private class DiscountSet : IDiscountSetView
+        {
+            public string CardTypeID { get; set; }
+            public string DiscountValue { get; set; }
+            public string DiscountType { get; set; }
+            public string PointType { get; set; }
+            public string PointValue { get; set; }
+            public string ItemID { get; set; }
+            public IList<ILookupDTO> Cards { get; set; }
+            public IList<ILookupDTO> Items { get; set; }
+            public string DiscountID { get; set; }
+            public string ItemType { get; set; }
+        }
+
+        private class CountList : ICountListView
+        {
+            public string CardTypeID { get; set; }
+            public List<CountListDTO> Counts { get; set; }
+        }
+
+        private class CountSet : ICountSetView
+        {
+            public string Unlimited { get; set; }
+            public string Times { get; set; }
+            public string Price { get; set; }
+            public string SrvName { get; set; }
+            public string SrvID { get; set; }
+            public string CountID { get; set; }
+            public string CardTypeID { get; set; }
+            public IList<ILookupDTO> SrvItems { get; set; }
+        }
+
+        private class DonateList : IDonateListView
+        {
+            public string CardID { get; set; }
+            public IList<DonateListDTO> Donates { get; set; }
+        }
+
+        private class DonateSet : IDonateSetView
+        {
+            public string AddMoney { get; set; }
+            public string DonateMoney { get; set; }
+            public string DonateType { get; set; }
+            public string DonateID { get; set; }
+            public string CardID { get; set; }
+        }
+
+        // A discount is added for a service category of a card type and listed with the item's
+        // name; the same item again is refused, and a deleted discount leaves the list.
+        [Fact]
+        public void DiscountAddedForAnItemListedAndRepeatRefused()
+        {
+            string card = "ZK-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Execute("INSERT INTO Base_SrvType (Code, Name, ClassType, deletetag) VALUES ('" + card + "', '美发类', '9', 0)");
+
+            DiscountSet set = new DiscountSet { CardTypeID = card, ItemID = card, DiscountType = "D", DiscountValue = "85", PointType = "P", PointValue = "100" };
+            DiscountSetPresenter sp = new DiscountSetPresenter(set);
+            sp.GetItems();
+            Assert.Contains(set.Items, o => o.Value == "" && o.Text == "全部门店");
+            Assert.Contains(set.Items, o => o.Value == card && o.Text == "美发类");
+            Assert.True(sp.Add().Item1);
+            Assert.False(sp.Add().Item1);
+            set.DiscountValue = "120";
+            set.ItemID = "";
+            Assert.False(sp.Add().Item1);
+
+            DiscountList list = new DiscountList { ItemID = card, ItemTypeCode = "" };
+            DiscountListPresenter lp = new DiscountListPresenter(list);
+            lp.GetList();
+            DiscountListDTO row = list.Discounts.Single();
+            Assert.Equal("美发类", row.KM);
+            Assert.Equal(85m, decimal.Parse(row.ZK));
+
+            DiscountSet edit = new DiscountSet { DiscountID = row.ID };
+            DiscountSetPresenter ep = new DiscountSetPresenter(edit);
+            ep.GetDiscountInfo();
+            Assert.Equal(card, edit.CardTypeID);
+            Assert.Equal(card, edit.ItemID);
+            edit.DiscountValue = "80";
+            Assert.True(ep.Update().Item1);
+            lp.GetList();
+            Assert.Equal(80m, decimal.Parse(list.Discounts.Single().ZK));
+
+            Assert.True(lp.Delete(new List<string> { row.ID }));
+            lp.GetList();
+            Assert.Empty(list.Discounts);
+        }
+
+        // A counted service item is added to a card type, refused when the service is repeated,
+        // listed with its times, and deleted.
+        [Fact]
+        public void CountItemAddedRefusedWhenRepeatedAndListed()
+        {
+            string card = "JC-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Execute("INSERT INTO Base_Fw (ID, BM, MC) VALUES ('" + card + "', '" + card + "', '洗剪吹')");
+
+            CountSet set = new CountSet { CardTypeID = card, Times = "10", Price = "300", Unlimited = "0", SrvName = "" };
+            CountSetPresenter sp = new CountSetPresenter(set);
+            sp.GetSrvItems();
+            set.SrvID = set.SrvItems.Single(o => o.Value == card).Value;
+            Assert.True(sp.Add().Item1);
+            Assert.False(sp.Add().Item1);
+            set.SrvID = "";
+            Assert.False(sp.Add().Item1);
+
+            CountList list = new CountList { CardTypeID = card };
+            CountListPresenter lp = new CountListPresenter(list);
+            lp.GetCountList();
+            CountListDTO row = list.Counts.Single();
+            Assert.Equal("洗剪吹", row.XM);
+            Assert.Equal("10", row.YC);
+
+            CountSet edit = new CountSet { CountID = row.ID, CardTypeID = card };
+            CountSetPresenter ep = new CountSetPresenter(edit);
+            ep.GetCountInfo();
+            Assert.Equal(card, edit.SrvID);
+            edit.Unlimited = "1";
+            Assert.True(ep.Update().Item1);
+            lp.GetCountList();
+            Assert.Equal("不限", list.Counts.Single().YC);
+
+            Assert.True(lp.Delete(new List<string> { row.ID }));
+            Assert.Empty(list.Counts);
+        }
+
+        // A top-up gift is added for a card type and listed; the same top-up amount again is
+        // refused, and a ratio over 100 is refused.
+        [Fact]
+        public void GiftAddedListedAndRepeatedAmountRefused()
+        {
+            string card = "ZS-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            DonateSet set = new DonateSet { CardID = card, AddMoney = "1000", DonateMoney = "200", DonateType = "金额" };
+            DonateSetPresenter sp = new DonateSetPresenter(set);
+            Assert.True(sp.Add().Item1);
+            Assert.False(sp.Add().Item1);
+            set.AddMoney = "500";
+            set.DonateType = "比例";
+            set.DonateMoney = "150";
+            Assert.False(sp.Add().Item1);
+            set.DonateMoney = "10";
+            Assert.True(sp.Add().Item1);
+
+            DonateList list = new DonateList { CardID = card };
+            DonateListPresenter lp = new DonateListPresenter(list);
+            lp.GetDonates();
+            Assert.Equal(new[] { 500m, 1000m }, list.Donates.Select(o => o.SaveMoney).ToArray());
+            DonateListDTO gift = list.Donates[1];
+            Assert.Equal(200m, decimal.Parse(gift.ZSM));
+            Assert.Equal("金额", gift.ZSTYPE);
+
+            DonateSet edit = new DonateSet { DonateID = gift.ID, CardID = card };
+            DonateSetPresenter ep = new DonateSetPresenter(edit);
+            ep.GetDonateInfo();
+            Assert.Equal(1000m, decimal.Parse(edit.AddMoney));
+            edit.DonateMoney = "300";
+            Assert.True(ep.Update().Item1);
+            edit.AddMoney = "500";
+            Assert.False(ep.Update().Item1);
+
+            Assert.True(lp.Delete(new List<string> { gift.ID }));
+            lp.GetDonates();
+            Assert.Single(list.Donates);
+        }
+    }
+}
