@@ -21,7 +21,7 @@ namespace QualeTra.Forms
     /// <summary>
     /// 卡类型管理窗口
     /// </summary>
-    public class CardTypeSetForm : Form, WelteLor.Presenter.BaseInfo.ICardTypeSetView
+    public partial class CardTypeSetForm : Form, WelteLor.Presenter.BaseInfo.ICardTypeSetView
     {
 
         #region 私有成员
@@ -263,6 +263,7 @@ namespace QualeTra.Forms
             // Must come first: the focus helper, the field handlers and the presenter all need the
             // controls it creates.
             InitializeComponent();
+            LayoutPlain();
             this.m_eEditType = eEditType;
             this.m_strID = strID;
             // Created last, so every view property is already backed by its control and ID is

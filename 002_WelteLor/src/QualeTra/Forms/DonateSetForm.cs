@@ -199,6 +199,8 @@ namespace QualeTra.Forms
 			lbUnit_1.Location = new Point(206, 92);
 			label5.Location = new Point(240, 92);
 			label1.Visible = false;
+			// Anchored to the top left only, so the form's new size does not stretch the box.
+			gbInfo.Anchor = AnchorStyles.Top | AnchorStyles.Left;
 			gbInfo.Size = new Size(344, 125);
 			gbtnOK.Location = new Point(112, 142);
 			gbExit.Location = new Point(241, 142);
