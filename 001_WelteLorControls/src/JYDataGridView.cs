@@ -22,6 +22,21 @@ namespace WelteLor.Controls
             Fill
         }
 
+        /// <summary>
+        /// A default cell style given without font or colours takes the grid's, as the designer
+        /// code expects (Mono's grid would otherwise draw with no font and fail, or with no colour).
+        /// </summary>
+        protected override void OnDefaultCellStyleChanged(System.EventArgs e)
+        {
+            DataGridViewCellStyle style = DefaultCellStyle;
+            if (style.Font == null) style.Font = Font;
+            if (style.ForeColor.IsEmpty) style.ForeColor = ForeColor;
+            if (style.BackColor.IsEmpty) style.BackColor = SystemColors.Window;
+            if (style.SelectionForeColor.IsEmpty) style.SelectionForeColor = SystemColors.HighlightText;
+            if (style.SelectionBackColor.IsEmpty) style.SelectionBackColor = SystemColors.Highlight;
+            base.OnDefaultCellStyleChanged(e);
+        }
+
         public JYControlSytle.StyleMode DockMode { get; set; }
         public bool ApplySunShineSytle { get; set; }
         public FillWeightMode ExtendLastCol { get; set; }
