@@ -51,6 +51,7 @@ namespace WelteLor.DAL.Factory
             { typeof(WelteLor.BLL.MembershipManagement.IMembershipAddMoneyBLL), () => new WelteLor.BLL.MembershipManagement.MembershipAddMoneyBLL(new Base_YgDAL(), new Base_DictDAL(), new Base_RegDAL()) },
             { typeof(WelteLor.BLL.MembershipManagement.IMembershipAddPackageBLL), () => new WelteLor.BLL.MembershipManagement.MembershipAddPackageBLL(new Base_YgDAL(), new Base_DictDAL(), new Base_RegDAL()) },
             { typeof(WelteLor.BLL.EmployeeAttendance.IEmployeeSrvItemListBLL), () => new WelteLor.BLL.EmployeeAttendance.EmployeeSrvItemListBLL(new Base_YgDAL(), new Base_Fw_UfdDAL()) },
+            { typeof(IProductItemSetBLL), () => new ProductItemSetBLL(new Base_CpDAL(), new Base_Cp_UfdDAL(), new Base_DwDAL(), new Base_LbDAL()) },
         };
 
         /// <summary>

@@ -1,13 +1,15 @@
 /*
  * Drives the product list screen. It fills the category tree and the query-type choices, loads one
- * page of products into the view's report viewer, and supplies a table for export. All data comes
- * from an IProductListBLL, either passed in or created by default. The filters (category ID, query
- * type and word, group ID, server-quantity flag) are read from the view on each call. Paging and
- * export query only when a query type is set, while deletes, restores and category removal pass
- * IDs straight to the BLL.
+ * page of products into the view, and supplies a table for export. All data comes from an
+ * IProductListBLL, either passed in or created by default. The filters (category, query type and
+ * value, show-deleted flag) are read from the view on each call. Paging and export query only when
+ * a category is selected, while deletes, restores and category removal pass IDs straight to the
+ * BLL. Imported rows are added through the product rules of IProductItemSetBLL.
  */
 using System;
+using System.Collections.Generic;
 using System.Data;
+using WelteLor.DAL.Factory;
 
 using WelteLor.BLL.BaseInfo;
 using WelteLor.DTO.BaseInfo;
@@ -32,71 +34,82 @@ namespace WelteLor.Presenter.BaseInfo
 
         public void GetLbTree()
         {
-            m_view.lb_LbTreeDataSource = this.m_bll.GetLbTree();
+            m_view.LbsTree = this.m_bll.GetLbTree();
         }
 
         public void GetQryTypes()
         {
-            m_view.QryTypeDataSource = this.m_bll.GetQryTypes();
+            m_view.QryType = this.m_bll.GetQryType();
+        }
+
+        private ProductListQryArg QryArg()
+        {
+            return new ProductListQryArg(m_view.SelectedLbID)
+            {
+                QryTypeCode = m_view.QryTypeCode,
+                QryValue = m_view.QryValue,
+                IsShowDel = m_view.IsShowDel
+            };
         }
 
         /// <summary>
-        /// Loads page pageNum, counted from 1, into the viewer. The viewer keeps the 1-based number
-        /// and the BLL receives it minus one, so page 3 is requested as 2.
+        /// Loads page pageNum, counted from 1, of the selected category's products into the view.
         /// </summary>
         public void GetPros(int pageNum)
         {
-            m_view.ReportViewer.CurrentPage = pageNum;
-            // A null or blank query type loads nothing and leaves the viewer's data source as it
-            // was.
-            if (m_view.QryType != null && m_view.QryType.Trim().Length > 0)
+            // Nothing is listed until a category is chosen
+            if (m_view.SelectedLbID != null && m_view.SelectedLbID.Trim().Length > 0)
             {
-                int recordCount = 25;
-                // The base page size is 25 rows when quantities come from the server, otherwise
-                // 30.
-                if (m_view.IsIncQtyFromServer)
-                {
-                    recordCount = 25;
-                }
-                else
-                {
-                    recordCount = 30;
-                }
-
-                int intColsCount = this.m_bll.GetProColumnsCount();
-                // Each product column beyond five costs one row. With 30 base rows and 7 columns
-                // the page holds 30 - (7 - 5) = 28 rows, and fewer than five columns adds rows.
-                recordCount -= intColsCount - 5;
-                m_view.ReportViewer.RecordsPerPage = recordCount;
-                m_view.ReportViewer.ProColumnsCount = intColsCount;
-
-                pageNum--;//从0页开始
-                // Only the server-quantity case passes the flag to the BLL.
-                if (m_view.IsIncQtyFromServer)
-                    m_view.ReportViewer.DataSource = this.m_bll.GetProsPage(pageNum, recordCount, m_view.LbID, m_view.QryType, m_view.QryWord, m_view.SelectedGNGroupID,m_view.IsIncQtyFromServer);
-                else
-                    m_view.ReportViewer.DataSource = this.m_bll.GetProsPage(pageNum, recordCount, m_view.LbID, m_view.QryType, m_view.QryWord, m_view.SelectedGNGroupID);
-
+                if (pageNum < 1) pageNum = 1;
+                m_view.Pros = this.m_bll.GetProList(QryArg(), pageNum, m_view.PageSize);
             }
         }
 
         /// <summary>
-        /// Returns null rather than an empty table when the query finds no rows or the viewer holds
-        /// no DataTable.
+        /// Returns null rather than an empty table when the query finds no rows.
         /// </summary>
         public DataTable GetProsForExcel()
         {
-            if (m_view.QryType != null && m_view.QryType.Trim().Length > 0)
+            if (m_view.SelectedLbID != null && m_view.SelectedLbID.Trim().Length > 0)
             {
-                // 550 这里要注意, 有时数据太多, 所有内存会不够溢出
-                DataTable pagedTable = this.m_bll.GetProsPage(0, 550, m_view.LbID, m_view.QryType, m_view.QryWord, m_view.SelectedGNGroupID);
+                DataTable pagedTable = this.m_bll.GetProForExcel(QryArg());
                 if (pagedTable != null && pagedTable.Rows.Count > 0) return pagedTable;
-                else return null;
             }
-            // Without a query type, export falls back to the table the viewer is already showing.
-            DataTable dt = m_view.ReportViewer.DataSource as DataTable;
-            if (dt != null) return dt;
-            else return null;
+            return null;
+        }
+
+        /// <summary>
+        /// Adds each row (编号, 名称, 单位, 进价, 售价, 说明) as a product of the selected category
+        /// through the product rules; answers how many were added and why the others were refused.
+        /// </summary>
+        public string ImportPros(DataTable dt)
+        {
+            if (string.IsNullOrEmpty(m_view.SelectedLbID))
+                return "请选择一个类别再导入！";
+            IProductItemSetBLL setBll = BLLFactory<IProductItemSetBLL>.GetBLLInstance("ProductItemSet");
+            int added = 0;
+            List<string> refused = new List<string>();
+            foreach (DataRow row in dt.Rows)
+            {
+                string name = Convert.ToString(row["名称"]);
+                ProductItemDTO dto = new ProductItemDTO
+                {
+                    BM = Convert.ToString(row["编号"]),
+                    ProName = name,
+                    UnitID = Convert.ToString(row["单位"]),
+                    FirstCost = Convert.ToString(row["进价"]),
+                    Price = Convert.ToString(row["售价"]),
+                    Des = Convert.ToString(row["说明"]),
+                    ProTypeID = m_view.SelectedLbID,
+                    IsDiscountCode = "1",
+                    IsPointCode = "1"
+                };
+                Tuple<bool, string> ret = setBll.Add(dto);
+                if (ret.Item1) added++;
+                else refused.Add(name + "：" + ret.Item2);
+            }
+            GetPros(1);
+            return string.Format("导入{0}个产品。", added) + (refused.Count > 0 ? "\r\n未导入：\r\n" + string.Join("\r\n", refused) : "");
         }
 
         public bool DeletePro(string proID)
@@ -108,15 +121,14 @@ namespace WelteLor.Presenter.BaseInfo
             return this.m_bll.RestorePro(proID);
         }
 
-        public void BatchDiscount(string proID)
+        public void BatchDiscount(string proID, string zkID)
         {
-            object discountSet = new object();
-            this.m_bll.BatchDiscount(proID, discountSet, 1);
+            this.m_bll.BatchDiscount(proID, zkID);
         }
 
         public void DeleteLb()
         {
-            this.m_bll.DeleteLb(m_view.LbID);
+            this.m_bll.DeleteLb(m_view.SelectedLbID);
         }
         /// <summary>
         /// Asks the BLL whether the selected category may be deleted. DeleteLb does not call this
@@ -124,7 +136,7 @@ namespace WelteLor.Presenter.BaseInfo
         /// </summary>
         public bool CheckLbCanDel()
         {
-            return this.m_bll.CheckLbCanDel(m_view.LbID);
+            return this.m_bll.IsDeleteableLb(m_view.SelectedLbID);
         }
 
     }
