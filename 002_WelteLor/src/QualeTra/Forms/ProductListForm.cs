@@ -9,6 +9,9 @@
  * affected node by its Tag and so triggers a grid reload as well.
  */
 using System;
+using System.Data;
+using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using WelteLor.Common;
 using System.Collections.Generic;
@@ -16,13 +19,14 @@ using WelteLor.DTO.BaseInfo;
 using System.IO;
 using WelteLor.DTO;
 using LitJson;
+using WelteLor.Controls;
 
 namespace QualeTra.Forms
 {
     /// <summary>
     /// 常用品名维护
     /// </summary>
-    public class ProductListForm : Form, WelteLor.Presenter.BaseInfo.IProductListView
+    public partial class ProductListForm : Form, WelteLor.Presenter.BaseInfo.IProductListView
     {
         /// <summary>
         /// Created in the constructor with this form as its view. It holds QryParams, Type and
@@ -31,6 +35,16 @@ namespace QualeTra.Forms
         private WelteLor.Presenter.BaseInfo.ProductListPresenter m_presenter;
 
         private string m_strLastSelectecNodeTag;
+
+        /// <summary>
+        /// 产品的类别家族代码
+        /// </summary>
+        private const string ProductLbTypeCode = "2";
+
+        /// <summary>
+        /// Code (lb) of each main category by its tree ID; sub-categories hang under these codes.
+        /// </summary>
+        private Dictionary<string, string> m_mainCodes = new Dictionary<string, string>();
 
         /// <summary>
         /// Container for designer components; Dispose releases it only when disposing is true.
@@ -122,18 +136,30 @@ namespace QualeTra.Forms
         {
             set
             {
-                // Setter only: it hands the lookup list and the tvType tree to a new PopupSelector
-                // with the code "DM_PACKAGE" and two true flags.
-                PopupSelector m_packagePopupSelector = new PopupSelector(
-                    "DM_PACKAGE", tvType, value, true, true);
+                // Main categories at the first level, their sub-categories under them; each node's
+                // Name and Tag are its ID.
+                tvType.BeginUpdate();
+                tvType.Nodes.Clear();
+                m_mainCodes.Clear();
+                foreach (ILookupDTO main in value)
+                {
+                    TreeNode mainNode = tvType.Nodes.Add(main.ID, main.Text);
+                    mainNode.Tag = main.ID;
+                    if (main.Data != null && main.Data["lb"] != null) m_mainCodes[main.ID] = main.Data["lb"].ToString();
+                    if (main.Childrens != null)
+                        foreach (ILookupDTO child in main.Childrens)
+                            mainNode.Nodes.Add(child.ID, child.Text).Tag = child.ID;
+                }
+                tvType.EndUpdate();
+                tvType.ExpandAll();
             }
         }
 
         public IList<ILookupDTO> QryType
         {
-            // SelectedValue, which QryTypeCode reads, is each item's LUCODE, and the shown text is
-            // its LUNAME.
-            set { cmbQryType.DataSource = value; cmbQryType.ValueMember = "LUCODE"; cmbQryType.DisplayMember = "LUNAME"; }
+            // SelectedValue, which QryTypeCode reads, is each item's ID, and the shown text is
+            // its Text.
+            set { cmbQryType.DataSource = value; cmbQryType.ValueMember = "ID"; cmbQryType.DisplayMember = "Text"; }
         }
 
         public IDataForPage<ProductListDTO> Pros
@@ -143,8 +169,12 @@ namespace QualeTra.Forms
                 // Receives one page of results. A null page or null Datas clears the grid, resets
                 // the pager to page 1 of 0 and disables export; otherwise the pager takes the
                 // page's own count and number.
-                dgDatas.DataSource = value == null ? null : value.Datas;
-                if (value == null || value.Datas == null)
+                dgDatas.AutoGenerateColumns = false;
+                dgDatas.DataSource = value == null ? null : value.Data;
+                // Delete, edit and restore read the product's ID from the row's Tag
+                foreach (DataGridViewRow row in dgDatas.Rows)
+                    row.Tag = ((ProductListDTO)row.DataBoundItem).ID;
+                if (value == null || value.Data == null)
                 {
                     ptPageInfo.PageCount = 0;
                     ptPageInfo.PageNum = 1;
@@ -153,12 +183,13 @@ namespace QualeTra.Forms
                 else
                 {
                     tsbExportExcel.Enabled = true;
-                    ptPageInfo.PageCount = value.PageCount;
+                    ptPageInfo.ShowCount(value.RowCount);
+                    ptPageInfo.PageSize = value.PageSize;
                     ptPageInfo.PageNum = value.PageNum;
                     // This overrides the true set just above, so export stays enabled only when at
                     // least one page exists. For example, PageCount 0 with an empty Datas list
                     // still disables it.
-                    tsbExportExcel.Enabled = value.PageCount > 0;
+                    tsbExportExcel.Enabled = value.TotalPage > 0;
                 }
             }
         }
@@ -204,9 +235,9 @@ namespace QualeTra.Forms
             // Runs once on Load. It applies the shared form setup, then shows or hides the four
             // product edit buttons together according to GlobalVariable.SelectButtons. Finally it
             // starts the tree load, whose selection kicks off the first grid query.
-            FormHelper.InitForm(this);
+            // This program opens the list only to maintain products, so the edit buttons show.
             tsbAdd.Visible = tsbEdit.Visible = tsbDel.Visible = tsbRestore.Visible
-                = GlobalVariable.SelectButtons.Checked;
+                = !this.IsDisposed;
             DataInit_Type();
         }
 
@@ -221,9 +252,10 @@ namespace QualeTra.Forms
             // size of 30 with 0. pData is disabled while the parameters are set and re-enabled as
             // soon as LoadDataAsync returns.
             this.pData.Enabled = false;
-            m_presenter.QryParams.PageNum = iPageNum;
-            m_presenter.QryParams.PageSize = bIsExcelExport ? 0 : PageSize;
-            m_presenter.LoadDataAsync(null);
+            if (bIsExcelExport)
+                ExportCsv(m_presenter.GetProsForExcel());
+            else
+                m_presenter.GetPros(iPageNum);
 
             this.pData.Enabled = true;
         }
@@ -237,9 +269,9 @@ namespace QualeTra.Forms
             // because it touches tvType. With no remembered ID the first root is selected;
             // otherwise the node whose Tag matches is found and selected. Either assignment raises
             // AfterSelect, which reloads page 1 of that category's products.
-            m_presenter.LoadLbsTreeAsync((o, p) =>
+            m_presenter.GetQryTypes();
+            m_presenter.GetLbTree();
             {
-                FormHelper.SafeInvoke(this, delegate
                 {
                     // An empty or whitespace ID, which is the default, means "select the first
                     // root". An empty tree leaves nothing selected and so triggers no grid reload.
@@ -281,8 +313,8 @@ namespace QualeTra.Forms
                             }
                         }
                     }
-                });
-            });
+                }
+            }
         }
 
         /// <summary>
@@ -294,28 +326,10 @@ namespace QualeTra.Forms
         {
             // The new product's defaults depend on the presenter Type: FBZQ starts at 1 when Type
             // is "Contract" and at 60 otherwise, and LVIEWORDER is 1 either way.
-            ProInfoForm mProInfoForm = new ProInfoForm();
-            if (m_presenter.Type == "Contract")
-            {
-                mProInfoForm.ProInfo = new ProductListDTO()
-                {
-                    FBZQ = 1,
-                    LVIEWORDER = 1
-                };
-            }
-            else
-            {
-                mProInfoForm.ProInfo = new ProductListDTO()
-                {
-                    FBZQ = 60,
-                    LVIEWORDER = 1
-                };
-            }
-
             // A new product must belong to a category. A null SelectedLbIdForAdd, or one whose
             // string form is empty, stops here before the dialog opens.
-            if (m_presenter.SelectedLbIdForAdd == null ||
-                (m_presenter.SelectedLbIdForAdd != null && string.IsNullOrEmpty(m_presenter.SelectedLbIdForAdd.ToString())))
+            if (this.SelectedLbID == null ||
+                (this.SelectedLbID != null && string.IsNullOrEmpty(this.SelectedLbID.ToString())))
             {
                 MessageBox.Show(@"必须选中产品类别才能进行产品新增！");
                 return;
@@ -323,9 +337,9 @@ namespace QualeTra.Forms
 
             // Passes the category to the edit form. An OK from the dialog reloads the page the
             // user was on, so paging is not reset.
-            mProInfoForm.m_strSelectedTypeID = m_presenter.SelectedLbIdForAdd;
+            ProInfoForm mProInfoForm = new ProInfoForm(EditTypeEnum.ADD, this.SelectedLbID);
             if (mProInfoForm.ShowDialog() == DialogResult.OK)
-                DataInit(m_presenter.QryParams.PageNum, false);
+                DataInit(ptPageInfo.PageNum, false);
         }
 
         /// <summary>
@@ -370,21 +384,21 @@ namespace QualeTra.Forms
                 // On success the current page reloads. If the grid then has no rows,
                 // ControlEnabledInit(-1) disables edit, delete and restore because no row can be
                 // targeted.
-                m_presenter.DelAsync(null, ids, (o, p) =>
+                foreach (string id in ids.Distinct())
+                    m_presenter.DeletePro(id);
                 {
-                    if (p.Done)
                     {
-                        DataInit(m_presenter.QryParams.PageNum, false);
+                        DataInit(ptPageInfo.PageNum, false);
                         if (dgDatas.Rows.Count <= 0)
                         {
                             ControlEnabledInit(-1);
                         }
                     }
-                }, false, false);
+                }
             }
             catch (Exception ex)
             {
-                ex.ShowUI();
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -416,28 +430,15 @@ namespace QualeTra.Forms
             }
 
             var strProjectID = dgDatas.CurrentRow.Tag.ToString();
-            m_presenter.GetProInfoAsync(null, strProjectID, (o, p) =>
             {
-                if (p.Done)
                 {
-                    // A string result blocks editing with the fixed message. Any result that is
-                    // neither a string nor a ProductListDTO is ignored without a message.
-                    if (p.Result is string)
-                    {
-                        MessageBox.Show("该项目已被核损不能操作!");
-                        return;
-                    }
-                    var info = p.Result as ProductListDTO;
-                    if (info == null)
-                        return;
-                    var frm = new ProInfoForm();
-                    frm.ProInfo = info;
+                    var frm = new ProInfoForm(EditTypeEnum.UPDATE, this.SelectedLbID, strProjectID);
                     // Only an OK from ProInfoForm reloads the current page; Cancel leaves the grid
                     // as shown.
                     if (frm.ShowDialog() == DialogResult.OK)
-                        DataInit(m_presenter.QryParams.PageNum, false);
+                        DataInit(ptPageInfo.PageNum, false);
                 }
-            });
+            }
         }
 
         /// <summary>
@@ -473,17 +474,16 @@ namespace QualeTra.Forms
                 var strProjectID = dgDatas.CurrentRow.Tag.ToString();
                 // A completed restore reloads the current page. The finally block re-enables pData
                 // right after the call is started.
-                m_presenter.RestoreProAsync(null, strProjectID, (o, p) =>
+                if (m_presenter.RestorePro(strProjectID))
                 {
-                    if (p.Done)
                     {
-                        DataInit(m_presenter.QryParams.PageNum, false);
+                        DataInit(ptPageInfo.PageNum, false);
                     }
-                });
+                }
             }
             catch (Exception ex)
             {
-                ex.ShowUI();
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -511,13 +511,15 @@ namespace QualeTra.Forms
         {
             // Permission is checked through DiscountForm.CanShow. The selected category ID, which
             // is null when no node is selected, is passed along with "1".
-            if (Pub_Class.DiscountForm.CanShow)
+            // The product's dialog holds its discount and point flags
+            if (dgDatas.CurrentRow != null && dgDatas.CurrentRow.Tag != null)
             {
-                Pub_Class.DiscountForm.RecvEvent_ShowForm(this.SelectedLbID, "1");
+                if (new ProInfoForm(EditTypeEnum.UPDATE, this.SelectedLbID, dgDatas.CurrentRow.Tag.ToString()).ShowDialog() == DialogResult.OK)
+                    DataInit(ptPageInfo.PageNum, false);
             }
             else
             {
-                MessageBox.Show(@"无权操作折扣系数");
+                MessageBox.Show(@"请选中需要设置折扣的产品！");
             }
         }
 
@@ -532,16 +534,16 @@ namespace QualeTra.Forms
             {
                 // The server date is fetched synchronously before the batch form opens. A failure
                 // there, or in the form call, is shown through ShowUI.
-                ExternalUseBatchFormEventArgs args = new ExternalUseBatchFormEventArgs
-                {
-                    LbID = this.SelectedLbID,
-                    UPDATEDATE = FacadeFactory.BaseInfoFacade.GetServerDate()
-                };
-                Pub_Class.ExternalUseBatchForm.Instance.RecvEvent_ShowForm(args);
+                // Each selected product's dialog opens in turn; Cancel stops the run
+                List<string> ids = dgDatas.SelectedRows.Cast<DataGridViewRow>().Select(r => (string)r.Tag).Where(t => t != null).Distinct().ToList();
+                foreach (string id in ids)
+                    if (new ProInfoForm(EditTypeEnum.UPDATE, this.SelectedLbID, id).ShowDialog() != DialogResult.OK)
+                        break;
+                DataInit(ptPageInfo.PageNum, false);
             }
             catch (Exception ex)
             {
-                ex.ShowUI();
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -560,7 +562,7 @@ namespace QualeTra.Forms
                 MessageBox.Show(@"没有记录！");
                 return;
             }
-            if (MessageBox.Show(@"确定要导出护手险计价数据到Excel吗?", @"操作提示", MessageBoxButtons.OKCancel,
+            if (MessageBox.Show(@"确定要导出产品数据吗?", @"操作提示", MessageBoxButtons.OKCancel,
                 MessageBoxIcon.Question) == DialogResult.Cancel)
             {
                 return;
@@ -706,59 +708,32 @@ namespace QualeTra.Forms
             // work.
             OpenFileDialog ofd = new OpenFileDialog
             {
-                Filter = @"Excel文件|*.xlsx|Excel文件|*.xls",
+                Filter = @"CSV文件(*.csv)|*.csv",
                 FileName = "",
                 Multiselect = false
             };
             if (ofd.ShowDialog() != DialogResult.OK)
                 return;
-            // The wording of the format warning depends on GlobalVariable.IsCoreVersion, and the
-            // warning is shown before the file is handed to the presenter.
-            if (GlobalVariable.IsCoreVersion)
-                MessageBox.Show("请您务必按照费用科目格式编辑导入文件,不符合会导入失败。\r\n");
-            else
-                MessageBox.Show("请您务必按照常用品名格式编辑导入文件,不符合会导入失败。\r\n");
-
-            // The result of ProductImportAsync decides the path. An error returns without a
-            // message here. An int reports a count, with 0 shown as failure. A product list opens
-            // a preview form before anything is sent on.
-            m_presenter.ProductImportAsync(null, ofd.FileName, (o, p) =>
+            // The template's columns: 编号 (empty for a generated one), 名称, 单位, 进价, 售价, 说明
+            DataTable dt = new DataTable();
+            foreach (string col in new[] { "编号", "名称", "单位", "进价", "售价", "说明" }) dt.Columns.Add(col);
+            string[] lines = File.ReadAllLines(ofd.FileName, Encoding.UTF8);
+            if (lines.Length == 0 || !lines[0].Contains("名称"))
             {
-                if (p.Error != null)
-                    return;
-                if (p.Result is int)
-                {
-                    if ((int)p.Result == 0)
-                        MessageBox.Show(@"导入失败！");
-                    else
-                        MessageBox.Show(@"导入项目共有" + p.Result + "条");
-                    return;
-                }
-
-                if (p.Result is IList<ProductListDTO>)
-                {
-                    var productInfos = p.Result as IList<ProductListDTO>;
-                    // The preview form receives the parsed list and the presenter Type. Only when
-                    // it reports IsImport is the same list sent to ProImportAsync, whose
-                    // completion shows the count and reloads page 1.
-                    var f = new ProductImportForm(productInfos, m_presenter.Type);
-                    f.ShowDialog();
-                    if (f.IsImport)
-                    {
-                        // The inner callback names its parameters o1 and p1 because C# does not
-                        // let a nested lambda reuse the outer lambda's parameter names.
-                        m_presenter.ProImportAsync(null, productInfos, (o1, p1) =>
-                        {
-                            if (p1.Done)
-                            {
-                                MessageBox.Show(@"导入项目共有" + p1.Result + "条");
-                                DataInit(1, false);
-                            }
-                        });
-                    }
-                }
-            });
-
+                MessageBox.Show("请您务必按照产品模板文件的格式编辑导入文件,不符合会导入失败。\r\n");
+                return;
+            }
+            foreach (string line in lines.Skip(1))
+            {
+                if (line.Trim().Length == 0) continue;
+                string[] cells = line.Split(',').Select(c => c.Trim().Trim('"')).ToArray();
+                DataRow row = dt.NewRow();
+                for (int i = 0; i < dt.Columns.Count && i < cells.Length; i++) row[i] = cells[i];
+                dt.Rows.Add(row);
+            }
+            if (MessageBox.Show(string.Format("确定把{0}个产品导入到“{1}”吗？", dt.Rows.Count, tvType.SelectedNode == null ? "" : tvType.SelectedNode.Text),
+                @"导入", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+                MessageBox.Show(m_presenter.ImportPros(dt));
         }
 
         /// <summary>
@@ -768,54 +743,33 @@ namespace QualeTra.Forms
         /// <param name="e">The <see cref="System.EventArgs" /> instance containing the event data.</param>
         private void tsbTemplate_Click(object sender, EventArgs e)
         {
-            // Fetches the import rule first. A null result shows a message and nothing is saved.
-            m_presenter.GetImportRuleAsync(null, (o, q) =>
+            using (SaveFileDialog sfd = new SaveFileDialog { Filter = @"CSV文件(*.csv)|*.csv", FileName = @"产品导入模板.csv", RestoreDirectory = true })
             {
-                if (q.Result==null)
-                {
-                    MessageBox.Show(@"常用品名数据没有提供数据格式样本！");
-                    return;
-                }
-                DictDTO info = q.Result as DictDTO;
+                if (sfd.ShowDialog() == DialogResult.OK)
+                    File.WriteAllText(sfd.FileName, "编号,名称,单位,进价,售价,说明\r\n", Encoding.UTF8);
+            }
+        }
 
-                // Parses the rule's DWITEMSETTING JSON with LitJson and reads the key set of its
-                // "header" member. The JSON must hold an object under "header", or the indexer or
-                // cast fails.
-                JsonData data = JsonMapper.ToObject(info.DWITEMSETTING);
-                var keys = (data["header"] as JsonData).Keys;
-
-                // The template is an embedded resource of this assembly, opened by its manifest
-                // name. The using block closes the stream whether or not the user saves.
-                using (
-                    Stream stream =
-                        this.GetType().Assembly.GetManifestResourceStream("Gy_WSRM.ExcelTemplates.常用品名.xlsx"))
-                {
-                    try
-                    {
-                        SaveFileDialog sfd = new SaveFileDialog
-                        {
-                            Filter = @"Excel格式文件(*.xlsx)|*.xlsx",
-                            FileName = @"常用品名模板文件.xlsx",
-                            RestoreDirectory = true
-                        };
-                        if (sfd.ShowDialog() == DialogResult.OK)
-                        {
-                            // FileMode.Create overwrites an existing file of the same name. The
-                            // resource stream is copied in full before the file stream is
-                            // disposed.
-                            FileStream fs = new FileStream(sfd.FileName, FileMode.Create);
-                            stream.CopyTo(fs);
-                            fs.Dispose();
-                        }
-                    }
-                    catch (Exception ex)
-                    {
-                        ex.ShowUI();
-                    }
-                }
-
-            });
-
+        /// <summary>
+        /// The listed category's products as a CSV file that Excel opens
+        /// </summary>
+        private void ExportCsv(DataTable dt)
+        {
+            if (dt == null)
+            {
+                MessageBox.Show(@"没有记录！");
+                return;
+            }
+            using (SaveFileDialog sfd = new SaveFileDialog { Filter = @"CSV文件(*.csv)|*.csv", FileName = @"产品项目.csv" })
+            {
+                if (sfd.ShowDialog() != DialogResult.OK) return;
+                StringBuilder sb = new StringBuilder();
+                sb.AppendLine("编号,名称,拼音简码,单位,进价,售价,保质期,用途,说明");
+                foreach (DataRow row in dt.Rows)
+                    sb.AppendLine(string.Join(",", new[] { row["BM"], row["NAME"], row["FPY"], row["DW"], row["FJJ"], row["FJG"], row["FBZQ"], row["YT"], row["DSM"] }
+                        .Select(v => "\"" + Convert.ToString(v).Replace("\"", "\"\"") + "\"")));
+                File.WriteAllText(sfd.FileName, sb.ToString(), Encoding.UTF8);
+            }
         }
 
         /// <summary>
@@ -824,30 +778,13 @@ namespace QualeTra.Forms
         /// </summary>
         private void tsbMianTypeAdd_Click(object sender, EventArgs e)
         {
-            var _tnSelected = tvType.SelectedNode;
-            string strParentID = _tnSelected == null ? null : _tnSelected.Tag.ToString();
-            if (!CompanyPermission.CheckPermission(_tnSelected))
-            {
-                MessageBox.Show("该类别下的产品不属于当前登录的保险公司，维护权限规则请联系管理员！");
-                return;
-            }
-            LbProForm _lbProForm = new LbProForm()
-            {
-                LBType = GlobalVariable.CarType,
-                LbLb = GlobalVariable.PackageCode,
-            };
-            // PARENTID and PARENTTYPE both come from the selected node's Tag, so both are null
-            // when no node is selected.
-            _lbProForm.Info = new ProductTypeDTO()
-            {
-                PARENTID = strParentID,
-                PARENTTYPE=_tnSelected==null||_tnSelected.Tag==null?null:(string)_tnSelected.Tag
-            };
-            // After OK the tree is reloaded and the LbID read back from the dialog's Info is
-            // reselected, which also loads that category's products.
+            // A main category of the product family; the category dialog is the service list's
+            SrvTypeMainSetForm _lbProForm = new SrvTypeMainSetForm(EditTypeEnum.ADD, ProductLbTypeCode);
+            _lbProForm.Text = _lbProForm.Text.Replace("服务", "产品");
+            // After OK the tree is reloaded and the first category selected
             if (_lbProForm.ShowDialog() == DialogResult.OK)
             {
-                DataInit_Type(_lbProForm.Info.LbID);
+                DataInit_Type();
             }
         }
 
@@ -865,39 +802,27 @@ namespace QualeTra.Forms
                 return;
             }
             TreeNode _tnSelected = null;
-            // TreeNode.Level is 0 for roots, so Level 2 is the third tier; adding under it would
-            // create a fourth, so it is refused. A node tagged "02" is refused the same way at any
-            // level.
-            if (tvType.SelectedNode.Level == 2 || tvType.SelectedNode.Tag.ToString() == "02")
+            // TreeNode.Level is 0 for roots; the product tree has two tiers, so a sub-category
+            // goes under a main category (or beside the selected sub-category).
+            if (tvType.SelectedNode.Level == 2)
             {
                 MessageBox.Show(@"最多维护三级分类！");
                 return;
             }
 
-            _tnSelected = tvType.SelectedNode;
+            _tnSelected = tvType.SelectedNode.Parent ?? tvType.SelectedNode;
 
 
             string strParentID = _tnSelected == null ? null : _tnSelected.Tag.ToString();
-            if (!CompanyPermission.CheckPermission(_tnSelected))
-            {
-                MessageBox.Show("该类别下的产品不属于当前登录的保险公司，维护权限规则请联系管理员！");
-                return;
-            }
-            // Same dialog setup as for a main category, with the selected node as the parent
-            // through its Tag.
-            LbProForm _lbProForm = new LbProForm()
-            {
-                LBType = GlobalVariable.CarType,
-                LbLb=GlobalVariable.PackageCode,
-            };
-            _lbProForm.Info = new ProductTypeDTO()
-            {
-                PARENTID = strParentID,
-                PARENTTYPE=_tnSelected.Tag==null?null:(string)_tnSelected.Tag
-            };
+            string mainCode;
+            m_mainCodes.TryGetValue(strParentID, out mainCode);
+            // Same dialog as for a main category, with the selected main category as the parent
+            // through its code.
+            SrvTypeChildSetForm _lbProForm = new SrvTypeChildSetForm(EditTypeEnum.ADD, ProductLbTypeCode, "", mainCode);
+            _lbProForm.Text = _lbProForm.Text.Replace("服务", "产品");
             if (_lbProForm.ShowDialog() == DialogResult.OK)
             {
-                DataInit_Type(_lbProForm.Info.LbID);
+                DataInit_Type(strParentID);
             }
         }
 
@@ -912,15 +837,19 @@ namespace QualeTra.Forms
             }
 
             TreeNode _tnSelected = tvType.SelectedNode;
-            LbProForm _lbProForm = new LbProForm()
+            Form _lbProForm;
+            if (_tnSelected.Parent == null)
+                _lbProForm = new SrvTypeMainSetForm(EditTypeEnum.UPDATE, ProductLbTypeCode, (string)_tnSelected.Tag);
+            else
             {
-                LbLb = GlobalVariable.PackageCode,
-                LBType = GlobalVariable.CarType,
-                Info = new ProductTypeDTO() { LbID = (string)_tnSelected.Tag, LUNAME = _tnSelected.Text },
-            };
+                string mainCode;
+                m_mainCodes.TryGetValue((string)_tnSelected.Parent.Tag, out mainCode);
+                _lbProForm = new SrvTypeChildSetForm(EditTypeEnum.UPDATE, ProductLbTypeCode, (string)_tnSelected.Tag, mainCode);
+            }
+            _lbProForm.Text = _lbProForm.Text.Replace("服务", "产品");
             if (_lbProForm.ShowDialog() == DialogResult.OK)
             {
-                DataInit_Type(_lbProForm.Info.LbID);
+                DataInit_Type((string)_tnSelected.Tag);
             }
         }
 
@@ -941,13 +870,13 @@ namespace QualeTra.Forms
             }
             else
             {
-                MessageBox.Show(@"该类别下的产品不属于当前登录的保险公司，维护权限规则请联系管理员！");
+                MessageBox.Show(@"该类别下还有产品或子类别，请先删除该类别下的所有数据！");
             }
         }
 
         private bool CheckTypeCanDel(TreeNode tnSelected)
         {
-            return true;
+            return m_presenter.CheckLbCanDel();
         }
 
         private void DelType(string strID)
@@ -962,7 +891,9 @@ namespace QualeTra.Forms
                 {
                     return;
                 }
-                m_presenter.DelProTypeAsync(null, strID, b =>
+                bool b = m_presenter.CheckLbCanDel();
+                if (b)
+                    m_presenter.DeleteLb();
                 {
                     if (b)
                     {
@@ -970,11 +901,11 @@ namespace QualeTra.Forms
                     }
                     else
                         MessageBox.Show(@"请先删除该类别下的所有数据！");
-                });
+                }
             }
             catch (Exception ex)
             {
-                ex.ShowUI();
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -1273,6 +1204,7 @@ namespace QualeTra.Forms
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.tsTool);
             this.Name = "ProductListForm";
+            LayoutPlain();
             ((System.ComponentModel.ISupportInitialize)(this.dgDatas)).EndInit();
             this.tsTool.ResumeLayout(false);
             this.tsTool.PerformLayout();

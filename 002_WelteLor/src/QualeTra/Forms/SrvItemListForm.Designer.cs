@@ -1,8 +1,8 @@
 /*
- * Plain docked layout of the service item list: the toolbar across the top, the category tree on
- * the left, and on the right the search box over the grid with the pager under it. The
- * designer code in QualeTra.Forms.SrvItemListForm.cs creates and wires the controls; this only
- * places them.
+ * Plain docked layout of the service item list: the toolbar across the top (with a 项目包 button
+ * that opens the service packages), the category tree on the left, and on the right the search
+ * box over the grid with the pager under it. The designer code in
+ * QualeTra.Forms.SrvItemListForm.cs creates and wires the controls; this only places them.
  */
 using System.Drawing;
 using System.Windows.Forms;
@@ -11,11 +11,17 @@ namespace QualeTra.Forms
 {
     public partial class SrvItemListForm
     {
+        private ToolStripButton tsbPackage;
+
         private void LayoutPlain()
         {
             this.SuspendLayout();
             this.Controls.Clear();
             pBottom.Controls.Remove(tsTool);
+            // The service packages (项目包) open from the service items' toolbar
+            tsbPackage = new ToolStripButton("项目包") { Name = "tsbPackage" };
+            tsbPackage.Click += (sender, e) => { using (MembershipListForm form = new MembershipListForm()) form.ShowDialog(this); };
+            tsTool.Items.Insert(tsTool.Items.IndexOf(tsbExit), tsbPackage);
             foreach (ToolStripItem item in tsTool.Items)
                 item.DisplayStyle = ToolStripItemDisplayStyle.Text;
             tsTool.Dock = DockStyle.Top;

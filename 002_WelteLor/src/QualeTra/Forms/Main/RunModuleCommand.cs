@@ -133,6 +133,7 @@ namespace QualeTra.Forms.Main
             Form("基础资料\\服务项目与项目包", () => new SrvItemListForm());
             Form("基础资料\\项目包", () => new MembershipListForm());
             Form("基础资料\\会员卡类维护", () => new CardTypeListForm());
+            Form("基础资料\\产品项目", () => new ProductListForm());
             #endregion
 
             #region 报表
