@@ -19,9 +19,10 @@ namespace QualeTra.Forms
             this.Controls.Clear();
             pBottom.Controls.Remove(tsTool);
             // The service packages (项目包) open from the service items' toolbar
-            tsbPackage = new ToolStripButton("项目包") { Name = "tsbPackage" };
+            // (first, so that it never goes into the toolbar's overflow)
+            tsbPackage = new ToolStripButton("项目包") { Name = "tsbPackage", Font = tsbExit.Font };
             tsbPackage.Click += (sender, e) => { using (MembershipListForm form = new MembershipListForm()) form.ShowDialog(this); };
-            tsTool.Items.Insert(tsTool.Items.IndexOf(tsbExit), tsbPackage);
+            tsTool.Items.Insert(0, tsbPackage);
             foreach (ToolStripItem item in tsTool.Items)
                 item.DisplayStyle = ToolStripItemDisplayStyle.Text;
             tsTool.Dock = DockStyle.Top;
