@@ -57,6 +57,7 @@ namespace WelteLor.DAL.Factory
             { typeof(IMainMessageBLL), () => new MainMessageBLL(new Sms_LogDAL(), new Base_YgDAL()) },
             { typeof(IDiscountSetBLL), () => new DiscountSetBLL(new Base_Card_ZkDAL(), new Base_CardDAL()) },
             { typeof(IDonateSetBLL), () => new DonateSetBLL(new Base_Card_ZsDAL()) },
+            { typeof(IProductItemSetBLL), () => new ProductItemSetBLL(new Base_CpDAL(), new Base_Cp_UfdDAL(), new Base_DwDAL(), new Base_LbDAL()) },
         };
 
         /// <summary>
