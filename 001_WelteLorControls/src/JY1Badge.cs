@@ -1,8 +1,8 @@
 /*
  * Draws a red notification badge on a Label. The constructor sets a red background, white text and
- * centred alignment, and background erasing is turned off. newPrint runs from OnPrint: it fills
+ * centred alignment, and background erasing is turned off. newPrint runs from OnPaint: it fills
  * the client area red, fills an elliptical path in the same red, and draws the text at a fixed
- * offset. Ordinary painting of the text is left to the Label base class.
+ * offset, so each paint clears the old number before drawing the new one.
  */
 using System.Drawing;
 using System.ComponentModel;
@@ -29,7 +29,7 @@ namespace WelteLor.Controls
             container.Add(this);
         }
 
-        protected override void OnPrint(PaintEventArgs e)
+        protected override void OnPaint(PaintEventArgs e)
         {
             newPrint(e);
         }

@@ -391,6 +391,15 @@ namespace WelteLor.Controls
         {
             this.OnClick(e);
         }
+
+        /// <summary>
+        /// The label fills the control from (0,0), so its mouse clicks are raised as this
+        /// control's MouseClick with the same coordinates.
+        /// </summary>
+        private void lb_MouseClick(object sender, MouseEventArgs e)
+        {
+            this.OnMouseClick(e);
+        }
         #endregion
 
         protected override void Dispose(bool disposing)
@@ -421,6 +430,7 @@ namespace WelteLor.Controls
 			this.lb.TabIndex = 0;
 			this.lb.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.lb.Click += new System.EventHandler(this.lb_Click);
+			this.lb.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lb_MouseClick);
 			this.lb.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lb_MouseDown);
 			this.lb.MouseEnter += new System.EventHandler(this.lb_MouseEnter);
 			this.lb.MouseLeave += new System.EventHandler(this.lb_MouseLeave);
