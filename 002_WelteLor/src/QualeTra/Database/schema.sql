@@ -544,3 +544,13 @@ INSERT IGNORE INTO SYS_STORE_CONFIG (UFD, SECTION, ITEM, ITEM_VALUE) VALUES
   ('001', 'SMS', 'ContentOrderRemindHour', '[客户名]您好，您预约的[项目]还有一小时开始，请准时到店。'),
   ('001', 'SMS', 'ContentOrderRemind5', '[客户名]您好，您预约的[项目]五分钟后开始。'),
   ('001', 'SMS', 'ContentBirthday', '[客户名]，祝您生日快乐！');
+
+-- The single window's staff phone list (UseProcName.DXC_YG_GET_TELEPHONE_LIST, run by
+-- MainBaseForm.MasterDB with LocalDxcContainer.ItemIDList): the store's working employees, the
+-- same rows as Base_YgDAL.GetPhoneList, ordered by the first listed item (EMPLOYEE_NO or
+-- EMPLOYEE_NAME).
+CREATE OR REPLACE PROCEDURE DXC_YG_GET_TELEPHONE_LIST(IN UFD_ID VARCHAR(20), IN ITEM_ID_LIST VARCHAR(200))
+  SQL SECURITY INVOKER
+  SELECT y.ID AS EMPLOYEE_NO, y.NAME AS EMPLOYEE_NAME, IFNULL(y.TEL, '') AS TEL FROM base_yg y
+  WHERE y.ufd = UFD_ID AND y.state = 1 AND y.RecordStatus <> 'Deleted'
+  ORDER BY CASE WHEN SUBSTRING_INDEX(ITEM_ID_LIST, ',', 1) = 'EMPLOYEE_NAME' THEN y.NAME END, y.ID;

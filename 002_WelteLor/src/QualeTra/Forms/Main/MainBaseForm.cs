@@ -4,6 +4,7 @@
  * ReportFormFactory), goes back to the welcome page, and drags the borderless window by its
  * header with managed mouse handling (the Win32 caption-drag message does not exist under Mono).
  * The window that was created last is the one that module commands open their forms over.
+ * MasterDB runs the stored procedures that the windows call by name.
  */
 using System;
 using System.Drawing;
@@ -20,6 +21,7 @@ namespace QualeTra.Forms.Main
     public class MainBaseForm : Form
     {
         private static MainBaseForm s_current;
+        private MasterDB m_masterDB;
 
         private bool m_bDragging;
         private Point m_ptDragCursor;
@@ -44,6 +46,14 @@ namespace QualeTra.Forms.Main
         public virtual JY1TabControl MainTabControl
         {
             get { return null; }
+        }
+
+        /// <summary>
+        /// 主数据库:按名执行存储过程
+        /// </summary>
+        public MasterDB MasterDB
+        {
+            get { return m_masterDB ?? (m_masterDB = new MasterDB()); }
         }
 
         /// <summary>

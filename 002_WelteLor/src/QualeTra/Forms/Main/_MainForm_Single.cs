@@ -18,6 +18,7 @@ using System.IO.Ports;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using QualeTra.Base;
 using WelteLor.Common;
 using WelteLor.Controls;
 using WelteLor.Presenter;
@@ -833,7 +834,10 @@ namespace QualeTra.Forms.Main
                 // builds for the single item EMPLOYEE_NO. The grid is bound to the table's
                 // DefaultView, so sorting in the grid reorders the view and not the table. On
                 // failure the grid keeps its previous source.
-                DataTable dt = m_presenter.GetPhoneList();
+                DataTable dt = base.MasterDB.EXEC_Table(UseProcName.DXC_YG_GET_TELEPHONE_LIST, LocalDxcContainer.Current.ItemIDList(new string[]
+				{
+					"EMPLOYEE_NO"
+				}));
                 this.dgPhoneDatas.DataSource = dt.DefaultView;
             }
             catch (Exception ex)
