@@ -37,5 +37,21 @@ namespace QualeTra.Tests
             Assert.Equal(fromDal.Rows.Count, dt.Rows.Count);
             Assert.Equal(fromDal.Rows[1]["EMPLOYEE_NO"], dt.Rows[1]["EMPLOYEE_NO"]);
         }
+
+        // The appointment reminder lists the store's open appointments of today: not another
+        // store's, not tomorrow's, not one the customer has come to.
+        [Fact]
+        public void AppointmentReminderCountsTodaysOpenAppointmentsOfTheStore()
+        {
+            LoginUserInfo.Ufd = "001";
+            Execute(@"INSERT INTO KH_ORDER (UFD, KH_NAME, ORDER_TEL, ORDER_TIME, ORDER_ITEM, STATE) VALUES
+                ('001', '赵敏', '13700000001', DATE_ADD(CURDATE(), INTERVAL 23 HOUR), '剪发', 0),
+                ('002', '分店', '13700000002', DATE_ADD(CURDATE(), INTERVAL 23 HOUR), '剪发', 0),
+                ('001', '明天', '13700000003', DATE_ADD(CURDATE(), INTERVAL 33 HOUR), '剪发', 0),
+                ('001', '已到', '13700000004', DATE_ADD(CURDATE(), INTERVAL 23 HOUR), '剪发', 1)");
+
+            using (var form = new QualeTra.Forms.HyProcess.SMSRemind("001", "admin", null))
+                Assert.Equal(1, form.DataCount);
+        }
     }
 }

@@ -2,7 +2,8 @@
  * The reminder-message log SMS_SEND_LOG (one row per message tried: the appointment or customer
  * number it was for, the type and item, the text, and whether the gateway took it) and the lists
  * the reminders are sent from: today's appointments (sewOrderRb) and today's birthdays
- * (SendMessageKH_OutBirthday).
+ * (SendMessageKH_OutBirthday); and a store's open appointments of one day, which the
+ * appointment reminder lists.
  */
 using System;
 using System.Data;
@@ -30,6 +31,22 @@ namespace WelteLor.DAL
         public DataTable GetOrderList(DateTime begin, DateTime end)
         {
             return FirstTable(LoginHelper.GetDataSet("sewOrderRb", begin.ToString("yyyy-MM-dd HH:mm:ss"), end.ToString("yyyy-MM-dd HH:mm:ss")));
+        }
+
+        /// <summary>
+        /// 门店某天未到店的预约:单号、时间、客户、电话(预约电话,没有时为客户手机)、项目,按时间排列
+        /// </summary>
+        public DataTable GetDayOrderList(string ufd, DateTime day)
+        {
+            DataTable dt = new DataTable("KH_ORDER");
+            using (var c = helper.OpenConnection())
+            using (IDataReader reader = c.ExecuteReader(@"SELECT o.ID, o.ORDER_TIME, ISNULL(o.KH_NAME,'') AS KH_NAME,
+                CASE WHEN ISNULL(o.ORDER_TEL,'')='' THEN ISNULL(k.MOB,'') ELSE o.ORDER_TEL END AS TEL, ISNULL(o.ORDER_ITEM,'') AS ORDER_ITEM
+                FROM KH_ORDER o LEFT JOIN Base_kh k ON k.ID=o.KH_ID
+                WHERE o.UFD=@ufd AND o.STATE=0 AND o.ORDER_TIME>=@from AND o.ORDER_TIME<@to ORDER BY o.ORDER_TIME",
+                new { ufd, from = day.Date, to = day.Date.AddDays(1) }))
+                dt.Load(reader);
+            return dt;
         }
 
         /// <summary>

@@ -86,16 +86,17 @@ namespace QualeTra.Forms.Main
             this.tsmiMenbershipPointClear = new ToolStripMenuItem();
             this.tsmCustomerSrv = new ToolStripMenuItem();
             this.tsmiOrderManagement = new ToolStripMenuItem();
-            this.tsmiOrderRemind = new ToolStripMenuItem();
-            this.tsmiMembershipBirthdayRemind = new ToolStripMenuItem();
+            this.tsmiOrderRemind = new RemindMenuItem();
+            this.tsmiMembershipBirthdayRemind = new RemindMenuItem();
             this.tsmiCardExpireReport = new ToolStripMenuItem();
             this.tsmiCardNoMoneyReport = new ToolStripMenuItem();
-            this.tsmiCardDebtReport = new ToolStripMenuItem();
-            this.tsmiReVisit = new ToolStripMenuItem();
+            this.tsmiCardDebtRemind = new RemindMenuItem();
+            this.tsmiReVisit = new RemindMenuItem();
             this.tsmiReVisitLog = new ToolStripMenuItem();
             this.tsmiHairstyle = new ToolStripMenuItem();
             this.tsmiCosmetology = new ToolStripMenuItem();
             this.tsmiRegimen = new ToolStripMenuItem();
+            this.tsmiTreatmentSchedule = new ToolStripMenuItem();
             this.tsmiReferrerReport = new ToolStripMenuItem();
             this.tsmEmployeeAttendance = new ToolStripMenuItem();
             this.tsmiEmployeePost = new ToolStripMenuItem();
@@ -121,7 +122,7 @@ namespace QualeTra.Forms.Main
             this.tsmiProductOutDetail = new ToolStripMenuItem();
             this.tsmiProductOutSumReport = new ToolStripMenuItem();
             this.tsmiProductStockRemind = new ToolStripMenuItem();
-            this.tsmiBranchStockClear = new ToolStripMenuItem();
+            this.tsmiBranchStockClear = new RemindMenuItem();
             this.tsmiSupplierInSumReport = new ToolStripMenuItem();
             this.tsmIncomeAndExpense = new ToolStripMenuItem();
             this.tsmiIncomeAndExpenseItem = new ToolStripMenuItem();
@@ -204,6 +205,7 @@ namespace QualeTra.Forms.Main
             this.tsmiRepayPerformanceDetail = new ToolStripMenuItem();
             this.tsmiGroupsPerformanceSum = new ToolStripMenuItem();
             this.tsmiPercentageReSet = new ToolStripMenuItem();
+            this.tsmiWagesDefaultSet = new ToolStripMenuItem();
             this.tsmiRegisterPerformanceSum = new ToolStripMenuItem();
             this.webBrowser2 = new JY1WebBrowser();
             this.tPerSecond = new System.Windows.Forms.Timer(this.components);
@@ -222,6 +224,7 @@ namespace QualeTra.Forms.Main
             this.tsslDBCloud = new ToolStripStatusLabel();
             this.tsslDBEmail = new ToolStripStatusLabel();
             this.tsslLoginInfo = new ToolStripStatusLabel();
+            this.userloginname = new ToolStripStatusLabel();
             this.dataGridViewTextBoxColumn1 = new DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn2 = new DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn3 = new DataGridViewTextBoxColumn();
@@ -238,7 +241,7 @@ namespace QualeTra.Forms.Main
             this.bInventory = new JY1Badge();
             this.lbRemindInventory = new Label();
             this.tsmiCardNoCountReport = new ToolStripMenuItem();
-            this.tsmiMembershipMaintainRemind = new ToolStripMenuItem();
+            this.tsmiMembershipMaintainRemind = new RemindMenuItem();
             this.bCards = new JY1Button();
             this.flowLayoutPanel1 = new FlowLayoutPanel();
             this.tsslCloudLimitDate = new ToolStripStatusLabel();
@@ -385,11 +388,12 @@ namespace QualeTra.Forms.Main
                 this.tsmiCardExpireReport,
                 this.tsmiCardNoMoneyReport,
                 this.tsmiCardNoCountReport,
-                this.tsmiCardDebtReport,
+                this.tsmiCardDebtRemind,
                 this.tsmiMembershipMaintainRemind,
                 this.tsmiHairstyle,
                 this.tsmiCosmetology,
                 this.tsmiRegimen,
+                this.tsmiTreatmentSchedule,
                 this.tsmiReferrerReport,
                 this.tsmiReferrerDetail,
                 this.tsmiReVisitLog});
@@ -414,9 +418,9 @@ namespace QualeTra.Forms.Main
             this.tsmiCardNoCountReport.Name = "tsmiCardNoCountReport";
             this.tsmiCardNoCountReport.Text = "会员余次提醒";
             this.tsmiCardNoCountReport.Click += new System.EventHandler(this.tsmiCardNoCountReport_Click);
-            this.tsmiCardDebtReport.Name = "tsmiCardDebtReport";
-            this.tsmiCardDebtReport.Text = "会员欠款提醒";
-            this.tsmiCardDebtReport.Click += new System.EventHandler(this.tsmiCardDebtRemind_Click);
+            this.tsmiCardDebtRemind.Name = "tsmiCardDebtRemind";
+            this.tsmiCardDebtRemind.Text = "会员欠款提醒";
+            this.tsmiCardDebtRemind.Click += new System.EventHandler(this.tsmiCardDebtRemind_Click);
             this.tsmiMembershipMaintainRemind.Name = "tsmiMembershipMaintainRemind";
             this.tsmiMembershipMaintainRemind.Text = "会员车辆保养提醒";
             this.tsmiMembershipMaintainRemind.Click += new System.EventHandler(this.lbRemindCar_Click);
@@ -429,6 +433,9 @@ namespace QualeTra.Forms.Main
             this.tsmiRegimen.Name = "tsmiRegimen";
             this.tsmiRegimen.Text = "疗程档案";
             this.tsmiRegimen.Click += new System.EventHandler(this.tsmiRegimen_Click);
+            this.tsmiTreatmentSchedule.Name = "tsmiTreatmentSchedule";
+            this.tsmiTreatmentSchedule.Text = "疗程安排";
+            this.tsmiTreatmentSchedule.Click += new System.EventHandler(this.tsmiTreatmentSchedule_Click);
             this.tsmiReferrerReport.Name = "tsmiReferrerReport";
             this.tsmiReferrerReport.Text = "介绍人统计报表";
             this.tsmiReferrerReport.Click += new System.EventHandler(this.tsmiReferrerReport_Click);
@@ -482,6 +489,7 @@ namespace QualeTra.Forms.Main
             this.tsmWagesManagement.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 this.tsmiRewardAndPunishment,
                 this.tsmiPercentageReSet,
+                this.tsmiWagesDefaultSet,
                 this.tsmiEmployeeWagesReport,
                 this.tsmiEmployeePerformanceStatistics,
                 this.tsmiPercentageDetail,
@@ -500,6 +508,9 @@ namespace QualeTra.Forms.Main
             this.tsmiRewardAndPunishment.Click += new System.EventHandler(this.tsmiRewardAndPunishment_Click);
             this.tsmiPercentageReSet.Name = "tsmiPercentageReSet";
             this.tsmiPercentageReSet.Text = "提成重算";
+            this.tsmiWagesDefaultSet.Name = "tsmiWagesDefaultSet";
+            this.tsmiWagesDefaultSet.Text = "工资默认设置";
+            this.tsmiWagesDefaultSet.Click += new System.EventHandler(this.tsmiWagesDefaultSet_Click);
             this.tsmiPercentageReSet.Click += new System.EventHandler(this.tsmiPercentageReSet_Click);
             this.tsmiEmployeeWagesReport.Name = "tsmiEmployeeWagesReport";
             this.tsmiEmployeeWagesReport.Text = "员工工资报表";
@@ -1113,6 +1124,7 @@ namespace QualeTra.Forms.Main
             // pBottom: the status bar
             // 
             this.tsslLoginInfo.Text = "当前用户:";
+            this.userloginname.Text = WelteLor.DAL.LoginUserInfo.UserName;
             this.tssBottom.Spring = true;
             this.tssBottom.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.statusStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -1121,6 +1133,7 @@ namespace QualeTra.Forms.Main
                 this.tsslDBCloud,
                 this.tsslDBEmail,
                 this.tsslLoginInfo,
+                this.userloginname,
                 this.tssBottom,
                 this.tsslCloudLimitDate});
             this.statusStrip2.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -146,16 +146,18 @@ namespace QualeTra.Forms.Main
         private ToolStripMenuItem tsmiMenbershipPointClear;
         private ToolStripMenuItem tsmCustomerSrv;
         private ToolStripMenuItem tsmiOrderManagement;
-        private ToolStripMenuItem tsmiOrderRemind;
-        private ToolStripMenuItem tsmiMembershipBirthdayRemind;
+        private RemindMenuItem tsmiOrderRemind;
+        private RemindMenuItem tsmiMembershipBirthdayRemind;
         private ToolStripMenuItem tsmiCardExpireReport;
         private ToolStripMenuItem tsmiCardNoMoneyReport;
         private ToolStripMenuItem tsmiCardDebtReport;
-        private ToolStripMenuItem tsmiReVisit;
+        private RemindMenuItem tsmiCardDebtRemind;
+        private RemindMenuItem tsmiReVisit;
         private ToolStripMenuItem tsmiReVisitLog;
         private ToolStripMenuItem tsmiHairstyle;
         private ToolStripMenuItem tsmiCosmetology;
         private ToolStripMenuItem tsmiRegimen;
+        private ToolStripMenuItem tsmiTreatmentSchedule;
         private ToolStripMenuItem tsmiReferrerReport;
         private ToolStripMenuItem tsmEmployeeAttendance;
         private ToolStripMenuItem tsmiEmployeePost;
@@ -181,7 +183,7 @@ namespace QualeTra.Forms.Main
         private ToolStripMenuItem tsmiProductOutDetail;
         private ToolStripMenuItem tsmiProductOutSumReport;
         private ToolStripMenuItem tsmiProductStockRemind;
-        private ToolStripMenuItem tsmiBranchStockClear;
+        private RemindMenuItem tsmiBranchStockClear;
         private ToolStripMenuItem tsmiSupplierInSumReport;
         private ToolStripMenuItem tsmIncomeAndExpense;
         private ToolStripMenuItem tsmiIncomeAndExpenseItem;
@@ -264,6 +266,7 @@ namespace QualeTra.Forms.Main
         private ToolStripMenuItem tsmiRepayPerformanceDetail;
         private ToolStripMenuItem tsmiGroupsPerformanceSum;
         private ToolStripMenuItem tsmiPercentageReSet;
+        private ToolStripMenuItem tsmiWagesDefaultSet;
         private ToolStripMenuItem tsmiRegisterPerformanceSum;
         private JY1WebBrowser webBrowser2;
         /// <summary>
@@ -298,6 +301,7 @@ namespace QualeTra.Forms.Main
         private ToolStripStatusLabel tsslDBCloud;
         private ToolStripStatusLabel tsslDBEmail;
         private ToolStripStatusLabel tsslLoginInfo;
+        private ToolStripStatusLabel userloginname;
         private DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
         private DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
         private DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
@@ -314,7 +318,7 @@ namespace QualeTra.Forms.Main
         private JY1Badge bInventory;
         private Label lbRemindInventory;
         private ToolStripMenuItem tsmiCardNoCountReport;
-        private ToolStripMenuItem tsmiMembershipMaintainRemind;
+        private RemindMenuItem tsmiMembershipMaintainRemind;
         private JY1Button bCards;
         private FlowLayoutPanel flowLayoutPanel1;
         private ToolStripStatusLabel tsslCloudLimitDate;
@@ -422,6 +426,14 @@ namespace QualeTra.Forms.Main
         public bool IsShift
         {
             get { return this.m_bIsShift; }
+        }
+
+        /// <summary>
+        /// 当前门店编码
+        /// </summary>
+        private string ucao
+        {
+            get { return WelteLor.DAL.LoginUserInfo.Ufd; }
         }
 
         public _MainForm_Single()
@@ -704,8 +716,8 @@ namespace QualeTra.Forms.Main
             int strI6;
 
             // Counts are refreshed in a fixed order, and each is queried only while its menu item
-            // is available (Available, not Visible: a menu item in a closed drop-down is never
-            // Visible). A hidden item writes "0" without calling the presenter. The first count
+            // is visible (RemindMenuItem: shown in its menu, as the rights set it). A hidden item
+            // writes "0" without calling the presenter. The first count
             // has its own try block, so its failure cannot block the rest. The next five share one
             // try block, so if the birthday query fails, the car, debt and order badges keep their
             // previous text until the next call.
@@ -714,7 +726,7 @@ namespace QualeTra.Forms.Main
                 #region 到店回款待确认
                 try
                 {
-                    if (this.tsmiOrderRemind.Available == true)
+                    if (this.tsmiOrderRemind.Visible == true)
                     {
                         strI6 = this.m_presenter.GetDDDZDW_UNCLEAR();
                         RemindCountUnClear = strI6.ToString();
@@ -736,7 +748,7 @@ namespace QualeTra.Forms.Main
                 try
                 {
                     #region 在途库存提醒
-                    if (this.tsmiBranchStockClear.Available == true)
+                    if (this.tsmiBranchStockClear.Visible == true)
                     {
                         strI6 = this.m_presenter.GetInInventroy();
                         RemindCountInInventroy = strI6.ToString();
@@ -748,7 +760,7 @@ namespace QualeTra.Forms.Main
                     #endregion
 
                     #region 预约回访提醒
-                    if (this.tsmiReVisit.Available == true)
+                    if (this.tsmiReVisit.Visible == true)
                     {
                         strI6 = this.m_presenter.GetRevisitTime();
                         RemindCountRevisit = strI6.ToString();
@@ -760,7 +772,7 @@ namespace QualeTra.Forms.Main
                     #endregion
 
                     #region 宝贝长大提醒
-                    if (this.tsmiMembershipBirthdayRemind.Available == true)
+                    if (this.tsmiMembershipBirthdayRemind.Visible == true)
                     {
                         strI6 = this.m_presenter.GetKHBirthday();
                         RemindCountKhBirthday = strI6.ToString();
@@ -772,7 +784,7 @@ namespace QualeTra.Forms.Main
                     #endregion
 
                     #region 进出车辆提醒
-                    if (this.tsmiMembershipMaintainRemind.Available == true)
+                    if (this.tsmiMembershipMaintainRemind.Visible == true)
                     {
                         strI6 = this.m_presenter.GetCarRemind();
                         RemindCountCar = strI6.ToString();
@@ -784,7 +796,7 @@ namespace QualeTra.Forms.Main
                     #endregion
 
                     #region 欠款欠条提醒
-                    if (this.tsmiCardDebtReport.Available == true)
+                    if (this.tsmiCardDebtRemind.Visible == true)
                     {
                         strI6 = this.m_presenter.GetIousBase();
                         RemindCountDebt = strI6.ToString();
@@ -796,12 +808,13 @@ namespace QualeTra.Forms.Main
                     #endregion
 
                     #region 预约提醒
-                    if (this.tsmiOrderRemind.Available == true)
+                    if (this.tsmiOrderRemind.Visible == true)
                     {
                         // The order count is the Count of the object that PromptMessages returns,
                         // not a plain integer like the other queries. It is turned into badge text
                         // the same way.
-                        this.RemindCountOrder = m_presenter.PromptMessages().ToString();
+                        frmMessageSendSql smsSql = m_presenter.PromptMessages();
+                        this.RemindCountOrder = smsSql.Count.ToString();
                     }
                     else
                     {
@@ -1117,14 +1130,40 @@ namespace QualeTra.Forms.Main
             cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
+        private void tsmiTreatmentSchedule_Click(object sender, EventArgs e)
+        {
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\疗程安排");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
+        }
+
+        private void tsmiWagesDefaultSet_Click(object sender, EventArgs e)
+        {
+            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\工资管理\\工资默认设置");
+            cmd.Execute(new DefaultMenuInitManager().CommandContext);
+        }
+
         /// <summary>
         /// In UpdateRemind, this item's visibility gates two counts: the countdown badge and the
         /// order badge.
         /// </summary>
         private void tsmiOrderRemind_Click(object sender, EventArgs e)
         {
-            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\预约提醒");
-            cmd.Execute(new DefaultMenuInitManager().CommandContext);
+            // The reminder form is built first so its record count can be read. With no data it is
+            // closed at once and the order-reminder module opens instead. Otherwise the loaded
+            // form is shown modelessly with CenterParent as its start position, and the click
+            // handler returns at once.
+            Forms.HyProcess.SMSRemind s = new QualeTra.Forms.HyProcess.SMSRemind(ucao, userloginname.Text, this);
+            if (s.DataCount == 0)
+            {
+                s.Close();
+                RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\预约提醒");
+                cmd.Execute(new DefaultMenuInitManager().CommandContext);
+            }
+            else
+            {
+                s.StartPosition = FormStartPosition.CenterParent;
+                s.Show();
+            }
         }
 
         private void tsmiMembershipBirthdayRemind_Click(object sender, EventArgs e)
@@ -1826,22 +1865,26 @@ namespace QualeTra.Forms.Main
             {
                 tssmiWXSet.Enabled = false;
                 tsmiICCardSet.Enabled = false;
+                tsmiTreatmentSchedule.Enabled = false;
                 tsmiStoreRlues.Enabled = false;
                 tsmiHelp.Enabled = false;
                 tsmiIncomeAndExpenseItem.Enabled = false;
                 tsmiPointSet.Enabled = false;
                 tsmiPromotion.Enabled = false;
+                tsmiWagesDefaultSet.Enabled = false;
                 tsmiOptLogReport.Enabled = false;
             }
             else
             {
                 tssmiWXSet.Enabled = true;
                 tsmiICCardSet.Enabled = true;
+                tsmiTreatmentSchedule.Enabled = true;
                 tsmiStoreRlues.Enabled = true;
                 tsmiHelp.Enabled = true;
                 tsmiIncomeAndExpenseItem.Enabled = true;
                 tsmiPointSet.Enabled = true;
                 tsmiPromotion.Enabled = true;
+                tsmiWagesDefaultSet.Enabled = true;
                 tsmiOptLogReport.Enabled = true;
             }
             this.m_bIsShift = !this.m_bIsShift;

@@ -18,6 +18,7 @@ namespace WelteLor.BLL.MainForm
         int SendOrderRemind(string template);
         int SendBirthdayRemind(string template);
         DataTable GetPhoneList();
+        DataTable GetTodayOrderList(string ufd);
     }
 
     /// <summary>
@@ -82,6 +83,14 @@ namespace WelteLor.BLL.MainForm
                     sent++;
             }
             return sent;
+        }
+
+        /// <summary>
+        /// 门店今天未到店的预约
+        /// </summary>
+        public DataTable GetTodayOrderList(string ufd)
+        {
+            return m_dalSmsLog.GetDayOrderList(ufd, MyPubDAL.GetSystemDate());
         }
 
         /// <summary>

@@ -83,9 +83,9 @@ namespace WelteLor.Presenter.Main
         /// <summary>
         /// 预约到店提醒数目
         /// </summary>
-        public int PromptMessages()
+        public frmMessageSendSql PromptMessages()
         {
-            return ToCount(m_bll.GetRemindCountOrder());
+            return new frmMessageSendSql(ToCount(m_bll.GetRemindCountOrder()));
         }
 
         /// <summary>
