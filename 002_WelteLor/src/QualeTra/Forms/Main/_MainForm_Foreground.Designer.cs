@@ -182,6 +182,8 @@ namespace QualeTra.Forms.Main
             this.dwSendMsg = new BackgroundWorker();
             this.bwNetTimeCheck = new BackgroundWorker();
             this.dgPhoneDatas = new DataGridView();
+            this.pCommonPhone = new Panel();
+            this.toolStripStatusLabel2 = new ToolStripStatusLabel();
             this.cID = new DataGridViewTextBoxColumn();
             this.cName = new DataGridViewTextBoxColumn();
             this.cTEL = new DataGridViewTextBoxColumn();
@@ -926,11 +928,13 @@ namespace QualeTra.Forms.Main
             this.dgPhoneDatas.ReadOnly = true;
             this.dgPhoneDatas.AutoGenerateColumns = false;
             this.dgPhoneDatas.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.cID, this.cName, this.cTEL });
-            this.dgPhoneDatas.Dock = System.Windows.Forms.DockStyle.Right;
-            this.dgPhoneDatas.Width = 320;
-            this.dgPhoneDatas.Visible = false;
+            this.dgPhoneDatas.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pCommonPhone.Controls.Add(this.dgPhoneDatas);
+            this.pCommonPhone.Dock = System.Windows.Forms.DockStyle.Right;
+            this.pCommonPhone.Width = 320;
+            this.pCommonPhone.Visible = false;
             this.pCenter.Controls.Add(this.tcMainForm);
-            this.pCenter.Controls.Add(this.dgPhoneDatas);
+            this.pCenter.Controls.Add(this.pCommonPhone);
             // 
             // pBottom: the status bar
             // 
@@ -941,6 +945,7 @@ namespace QualeTra.Forms.Main
             this.statusStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 this.tsslLoginInfo,
                 this.tssBottom,
+                this.toolStripStatusLabel2,
                 this.tsslMsgListCount,
                 this.tsslCloudLimitDate});
             this.statusStrip2.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -537,7 +537,15 @@ namespace QualeTra.Forms.Main
 
         DataTable IMainForegroundView.PhoneList
         {
-            set { this.dgPhoneDatas.DataSource = value == null ? null : value.DefaultView; }
+            set
+            {
+                // Filled row by row, so the rows go into whichever columns the grid has: the
+                // designer's or those that tsmiCommonPhone adds (number, name, phone).
+                this.dgPhoneDatas.Rows.Clear();
+                if (value == null) return;
+                foreach (DataRow row in value.Rows)
+                    this.dgPhoneDatas.Rows.Add(row["EMPLOYEE_NO"], row["EMPLOYEE_NAME"], row["TEL"]);
+            }
         }
 
         void IMainForegroundView.SendOrderRemind(int remindType)
@@ -1135,28 +1143,58 @@ namespace QualeTra.Forms.Main
         //系统设置
         private void tsmiCommonPhone_Click(object sender, EventArgs e)
         {
-            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\系统维护\\单店通用短信号码");
-            cmd.Execute(new DefaultMenuInitManager().CommandContext);
+            // Clears the phone grid's columns and adds the ID, name and phone columns again on
+            // every click. It then shows the pCommonPhone panel, which the other system-menu items
+            // hide.
+            dgPhoneDatas.Columns.Clear();
+            this.dgPhoneDatas.SelectRowWhenClick(false,false,false);
+            // A new CellDoubleClick handler is subscribed each time this item is clicked.
+            this.dgPhoneDatas.CellDoubleClick += (sender1,e1)=> 
+            {
+                // A negative RowIndex means the column header was double-clicked, so copying
+                // happens only for data rows.
+                if (e1.RowIndex >= 0)
+                {
+                    // Index 2 is the third column added below, "cTEL", so the phone number of the
+                    // current row is copied to the clipboard and echoed in the status bar.
+                    var text = this.dgPhoneDatas.CurrentRow.Cells[2].Value.ToString();
+                    Clipboard.SetText(text);
+
+                    this.toolStripStatusLabel2.Text = string.Format("电话号码：{0} 已复制！",text);
+                }
+            };
+            this.dgPhoneDatas.AddColumn("cID", "ID", 40);
+            this.dgPhoneDatas.AddColumn("cName", "姓名", 80);
+            this.dgPhoneDatas.AddColumn("cTEL", "电话", 120);
+            UpdatePhoneList();
+            
+            // Setting CurrentCell to null leaves no cell selected when the panel opens.
+            this.dgPhoneDatas.CurrentCell = null;
+            this.pCommonPhone.Show();
         }
 
         private void tsmiSystemParameter_Click(object sender, EventArgs e)
         {
+            pCommonPhone.Hide();
             RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\系统维护\\系统参数设置");
             cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
 
         private void tsmiICCardSet_Click(object sender, EventArgs e)
         {
+            pCommonPhone.Hide();
             RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\系统维护\\IC卡设置");
             cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
         private void tsmiRooms_Click(object sender, EventArgs e)
         {
+            pCommonPhone.Hide();
             RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\系统维护\\门店包厢维护");
             cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
         private void tsmiSendMsg_Click(object sender, EventArgs e)
         {
+            pCommonPhone.Hide();
             RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\系统维护\\短信模块");
             cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
@@ -1208,8 +1246,8 @@ namespace QualeTra.Forms.Main
         private void btn_telphonelist_Click(object sender, EventArgs e)
         {
             UpdatePhoneList();
-            this.dgPhoneDatas.Visible = !this.dgPhoneDatas.Visible;
-            this.dgPhoneDatas.BringToFront();
+            this.pCommonPhone.Visible = !this.pCommonPhone.Visible;
+            this.pCommonPhone.BringToFront();
         }
         /// <summary>
         /// Handles every tick of tPerSecond. Counts refresh only on a tick whose local time is at
@@ -1595,6 +1633,8 @@ namespace QualeTra.Forms.Main
         /// double click copies the phone cell.
         /// </summary>
         private DataGridView dgPhoneDatas;
+        private Panel pCommonPhone;
+        private ToolStripStatusLabel toolStripStatusLabel2;
         private DataGridViewTextBoxColumn cID;
         private DataGridViewTextBoxColumn cName;
         private DataGridViewTextBoxColumn cTEL;
