@@ -21,6 +21,7 @@ namespace QualeTra.Forms
             this.tbNo = new WelteLor.Controls.JYTextBox();
             this.llCopy = new WelteLor.Controls.JYLinkLable();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.btnOK = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // 标题与内容,每行一项
@@ -66,10 +67,17 @@ namespace QualeTra.Forms
             this.llCopy.Size = new System.Drawing.Size(50, 20);
             this.llCopy.Text = "复制";
             this.llCopy.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llCopy_LinkClicked);
+            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnOK.Location = new System.Drawing.Point(295, 232);
+            this.btnOK.Size = new System.Drawing.Size(75, 26);
+            this.btnOK.Text = "确定";
             // 
             // AboutForm
             // 
-            this.ClientSize = new System.Drawing.Size(400, 240);
+            this.ClientSize = new System.Drawing.Size(400, 272);
+            this.AcceptButton = this.btnOK;
+            this.CancelButton = this.btnOK;
+            this.Controls.Add(this.btnOK);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.lbSoftVer);
             this.Controls.Add(this.label4);

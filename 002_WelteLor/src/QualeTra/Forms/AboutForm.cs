@@ -31,6 +31,7 @@ namespace QualeTra.Forms
         /// A single ToolTip component can hold tip text for any number of controls on the form.
         /// </summary>
         private ToolTip toolTip1;
+        private Button btnOK;
 
         public AboutForm()
         {

@@ -661,7 +661,7 @@ namespace QualeTra.Forms.Main
             this.tsmiSendMsg.Text = "短信模块";
             this.tsmiSendMsg.Click += new System.EventHandler(this.tsmiSendMsg_Click);
             this.tsmiCommonPhone.Name = "tsmiCommonPhone";
-            this.tsmiCommonPhone.Text = "单店通用短信号码";
+            this.tsmiCommonPhone.Text = "常用电话";
             this.tsmiCommonPhone.Click += new System.EventHandler(this.tsmiCommonPhone_Click);
             this.tsmiSystemParameter.Name = "tsmiSystemParameter";
             this.tsmiSystemParameter.Text = "系统参数设置";
