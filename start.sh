@@ -27,5 +27,5 @@ dotnet build QualeTra.csproj
 ini=bin/Debug/net48/Setting.ini
 [ -f "$ini" ] || printf '[DB]\nProvider=QualeTra.SqlServerStandIn\nServer=127.0.0.1\nPort=3306\nDatabase=qualetra\nUser=qualetra\nPassword=qualetra\n' > "$ini"
 cmd=(mono bin/Debug/net48/QualeTra.exe "$@")
-[ -z "${DISPLAY:-}" ] && cmd=(xvfb-run -a "${cmd[@]}")
+[ -z "${DISPLAY:-}" ] && cmd=(xvfb-run -a -s "-screen 0 1400x900x24" "${cmd[@]}")
 MONO_IOMAP=all exec "${cmd[@]}"
