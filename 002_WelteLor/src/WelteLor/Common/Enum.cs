@@ -51,10 +51,11 @@ namespace WelteLor.Common
     {
         /// <summary>
         /// NONE follows REGIMEN (HAIR 0 through REGIMEN 7, NONE 8, then the skin industries), so the zero default is HAIR,
-        /// not NONE.
+        /// not NONE. WelteLor (15) is the industry LoginBLL assumes when Base_Ver has no row.
         /// </summary>
         HAIR, COSMETOLOGY, NAIL, CAR, HAIRANDCOSMETOLOGY, COMMON, PET, REGIMEN, NONE,
-        ZaltevikChain, ZaltevikChainBanner, Hotel, ManageschoolWelteLor, School, ZalradorSchool
+        ZaltevikChain, ZaltevikChainBanner, Hotel, ManageschoolWelteLor, School, ZalradorSchool,
+        WelteLor
     }
 
     //功能类型
@@ -71,9 +72,11 @@ namespace WelteLor.Common
     {
         /// <summary>
         /// SINGLE is 0 and is the default; NONE is 3; TH, which the login sets, is 4; BranchSoft
-        /// (the branch client, whose service items have LBID 'FWCL…') is 5.
+        /// (the branch client, whose service items have LBID 'FWCL…') is 5;
+        /// qualetra, the edition whose name logins LoginBLL holds to its cut-off date, is 6.
         /// </summary>
-        SINGLE, FOREGROUND, BACKGROUND, NONE, TH, BranchSoft
+        SINGLE, FOREGROUND, BACKGROUND, NONE, TH, BranchSoft,
+        qualetra
     }
 
     /// <summary>
