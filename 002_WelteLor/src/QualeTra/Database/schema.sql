@@ -544,3 +544,9 @@ INSERT IGNORE INTO SYS_STORE_CONFIG (UFD, SECTION, ITEM, ITEM_VALUE) VALUES
   ('001', 'SMS', 'ContentOrderRemindHour', '[客户名]您好，您预约的[项目]还有一小时开始，请准时到店。'),
   ('001', 'SMS', 'ContentOrderRemind5', '[客户名]您好，您预约的[项目]五分钟后开始。'),
   ('001', 'SMS', 'ContentBirthday', '[客户名]，祝您生日快乐！');
+
+-- The login (LoginBLL) reads the edition from Base_Ver.BZ1, stored encrypted by the vendor (no row
+-- is seeded), and its settings from the SYS_STORE_CONFIG rows whose UFD is empty (no store is known
+-- yet at login): section LOGIN (DbType Local/Lan, LoginFormType, SoftIndustryType and the saved
+-- login choices) and sections PRINT, DISPATCH, ACCOUNT and WORKSHOP. Unset items have plain defaults.
+ALTER TABLE Base_Ver ADD COLUMN IF NOT EXISTS BZ1 VARCHAR(200);

@@ -68,5 +68,84 @@ namespace WelteLor.DAL
             var row = conn.Query(UserSql + "UGUID=@id", new { id = LoginUserInfo.UserID }).FirstOrDefault();
             return row == null ? null : Tuple.Create((string)Convert.ToString(row.USER_ID), (string)Convert.ToString(row.UPWD));
         }
+
+        /// <summary>
+        /// 登录设置所在的节：设置表(SYS_STORE_CONFIG)中门店编码为空的行，登录时门店未定即用
+        /// </summary>
+        internal const string LoginSection = "LOGIN";
+
+        /// <summary>
+        /// 登录时的一节设置(门店编码为空)
+        /// </summary>
+        internal static System.Collections.Generic.IDictionary<string, string> LoginConfig(string section)
+        {
+            return new Sys_RightDAL().GetStoreConfig("", section);
+        }
+
+        public LoginDTOForView LoginByName(string name)
+        {
+            return ToLoginView(conn.Query(UserSql + "USER_ID=@name", new { name }).FirstOrDefault());
+        }
+
+        public LoginDTOForView LoginById(string id)
+        {
+            return ToLoginView(conn.Query(UserSql + "UGUID=@id", new { id }).FirstOrDefault());
+        }
+
+        private static LoginDTOForView ToLoginView(dynamic row)
+        {
+            if (row == null)
+                return new LoginDTOForView();
+            return new LoginDTOForView
+            {
+                UserName = Convert.ToString(row.USER_ID),
+                BranchNo = Convert.ToString(row.UFD),
+                UPwd = Convert.ToString(row.UPWD),
+                EmpTag = Convert.ToInt32(row.EMP_TAG),
+                BindingType = Convert.ToInt32(row.BINDING_TYPE)
+            };
+        }
+
+        public string GetDbType()
+        {
+            string value;
+            return LoginConfig(LoginSection).TryGetValue("DbType", out value) && !string.IsNullOrEmpty(value)
+                ? value : WelteLor.Common.StaticValue.INI_VALUE_DBTYPE_LOCAL;
+        }
+
+        public int GetLoginFormType()
+        {
+            string value;
+            int type;
+            return LoginConfig(LoginSection).TryGetValue("LoginFormType", out value) && int.TryParse(value, out type) ? type : 0;
+        }
+
+        public AccountSet GetAccountSet()
+        {
+            return new AccountSet(LoginConfig("ACCOUNT"));
+        }
+
+        public void SaveLoginInfo(LoginDTOForView dto)
+        {
+            var items = new[]
+            {
+                Tuple.Create("IsSaveUserName", dto.IsSaveUserName),
+                Tuple.Create("UserName", dto.UserName),
+                Tuple.Create("BranchNo", dto.BranchNo),
+                Tuple.Create("DbType", dto.DbType),
+                Tuple.Create("LoginFormType", dto.LoginFormType.ToString())
+            };
+            using (IDbConnection c = helper.OpenConnection())
+            using (IDbTransaction tran = c.BeginTransaction())
+            {
+                foreach (var item in items.Where(i => i.Item2 != null))
+                {
+                    var p = new { section = LoginSection, item = item.Item1, value = item.Item2 };
+                    if (c.Execute("UPDATE SYS_STORE_CONFIG SET ITEM_VALUE=@value WHERE UFD='' AND SECTION=@section AND ITEM=@item", p, tran) == 0)
+                        c.Execute("INSERT INTO SYS_STORE_CONFIG (UFD, SECTION, ITEM, ITEM_VALUE) VALUES ('', @section, @item, @value)", p, tran);
+                }
+                tran.Commit();
+            }
+        }
     }
 }
