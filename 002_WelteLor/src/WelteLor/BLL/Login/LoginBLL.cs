@@ -128,7 +128,7 @@ namespace WelteLor.BLL.Login
 
         public Tuple<bool, string, DataTable> GetFingers()
         {
-            Tuple<bool, DataTable> tuple = this.m_dalBaseUser.GetCardMsg();
+            Tuple<bool, DataTable> tuple = new Tuple<bool, DataTable>(true, this.m_dalBaseUser.GetFingers());
 
 
             if (tuple.Item1 == false)

@@ -58,6 +58,7 @@ namespace WelteLor.DAL.Factory
             { typeof(IDiscountSetBLL), () => new DiscountSetBLL(new Base_Card_ZkDAL(), new Base_CardDAL()) },
             { typeof(IDonateSetBLL), () => new DonateSetBLL(new Base_Card_ZsDAL()) },
             { typeof(IProductItemSetBLL), () => new ProductItemSetBLL(new Base_CpDAL(), new Base_Cp_UfdDAL(), new Base_DwDAL(), new Base_LbDAL()) },
+            { typeof(WelteLor.BLL.Login.ILoginBLL), () => new WelteLor.BLL.Login.LoginBLL(new Base_UserDAL(), new Base_VerDAL()) },
         };
 
         /// <summary>
