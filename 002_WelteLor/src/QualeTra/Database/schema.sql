@@ -58,7 +58,7 @@ CREATE TABLE IF NOT EXISTS BASE_USER_FINGER (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
 CREATE TABLE IF NOT EXISTS Base_Ver (
-  verNum VARCHAR(20) NOT NULL, noUse INT NOT NULL DEFAULT 1, PRIMARY KEY (verNum)
+  verNum VARCHAR(20) NOT NULL, noUse INT NOT NULL DEFAULT 1, BZ1 VARCHAR(200), PRIMARY KEY (verNum)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
 CREATE TABLE IF NOT EXISTS Base_Yg_Fw (
@@ -554,3 +554,8 @@ CREATE OR REPLACE PROCEDURE DXC_YG_GET_TELEPHONE_LIST(IN UFD_ID VARCHAR(20), IN 
   SELECT y.ID AS EMPLOYEE_NO, y.NAME AS EMPLOYEE_NAME, IFNULL(y.TEL, '') AS TEL FROM base_yg y
   WHERE y.ufd = UFD_ID AND y.state = 1 AND y.RecordStatus <> 'Deleted'
   ORDER BY CASE WHEN SUBSTRING_INDEX(ITEM_ID_LIST, ',', 1) = 'EMPLOYEE_NAME' THEN y.NAME END, y.ID;
+
+-- The login (LoginBLL) reads the edition from Base_Ver.BZ1, stored encrypted by the vendor (no row
+-- is seeded), and its settings from the SYS_STORE_CONFIG rows whose UFD is empty (no store is known
+-- yet at login): section LOGIN (DbType Local/Lan, LoginFormType, SoftIndustryType and the saved
+-- login choices) and sections PRINT, DISPATCH, ACCOUNT and WORKSHOP. Unset items have plain defaults.
