@@ -16,5 +16,9 @@ namespace WelteLor.DAL
         /// <param name="conn">连接</param>
         /// <returns>手单号，空字符为没有超过设定时间</returns>
         string GetHandDnoNoNearest(System.Data.IDbConnection conn = null);
+        /// <summary>
+        /// 提醒未结单列表:GetRemindCountUnClear 所数的单据,每单一行
+        /// </summary>
+        System.Data.DataTable GetRemindListUnClear();
     }
 }

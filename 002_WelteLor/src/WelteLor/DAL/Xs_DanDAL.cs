@@ -136,5 +136,28 @@ namespace WelteLor.DAL
             return result;
         }
         #endregion
+
+        /// <summary>
+        /// The documents that GetRemindCountUnClear counts, one row each: TLT documents with flag
+        /// V dated no later than now, either within the last 3 days or within 360 days on a day
+        /// of the month not before today's (its 60- and 90-day windows lie inside the 360-day
+        /// one), newest first.
+        /// </summary>
+        public DataTable GetRemindListUnClear()
+        {
+            string strSql = @"select a.dno, a.date, a.shipping_no as code, a.user_id, a.order_no as memo1,
+                    a.cus_code as unit, a.qty, a.qty_pack
+                from jxc_dan a
+                where a.flag = @flag and a.type = @type and a.date <= getdate()
+                and (DATEDIFF(DAY, a.date, GETDATE()) <= 3
+                     or (DATEDIFF(DAY, a.date, GETDATE()) <= 360 and day(a.date) >= day(GETDATE())))
+                order by a.date desc";
+            DataTable dt = new DataTable("UnClear");
+            using (var conn = helper.OpenConnection())
+            {
+                dt.Load(conn.ExecuteReader(strSql, new { flag = "V", type = "TLT" }));
+            }
+            return dt;
+        }
     }
 }

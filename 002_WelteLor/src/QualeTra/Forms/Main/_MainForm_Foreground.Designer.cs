@@ -176,6 +176,10 @@ namespace QualeTra.Forms.Main
             this.tsmiPercentageReSet = new ToolStripMenuItem();
             this.tsmiRegisterPerformanceSum = new ToolStripMenuItem();
             this.webBrowser2 = new JY1WebBrowser();
+            this.webBrowser1 = new JY1WebBrowser();
+            this.pEtmHouse = new JY1Panel();
+            this.btnEtmHouseClose = new Button();
+            this.tabPageUnClear = new TabPage();
             this.tPerSecond = new System.Windows.Forms.Timer(this.components);
             this.serialPort1 = new System.IO.Ports.SerialPort(this.components);
             this.tLock = new System.Windows.Forms.Timer(this.components);
@@ -933,6 +937,19 @@ namespace QualeTra.Forms.Main
             this.pCommonPhone.Dock = System.Windows.Forms.DockStyle.Right;
             this.pCommonPhone.Width = 320;
             this.pCommonPhone.Visible = false;
+            // pEtmHouse: the shift button's browser page over the tabs, hidden until tsbShift
+            // shows it; its 返回 button hides it again.
+            this.tabPageUnClear.Text = "未结账单";
+            this.webBrowser1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnEtmHouseClose.Text = "返回";
+            this.btnEtmHouseClose.Dock = System.Windows.Forms.DockStyle.Top;
+            this.btnEtmHouseClose.Click += new System.EventHandler(this.btnEtmHouseClose_Click);
+            this.pEtmHouse.Controls.Add(this.webBrowser1);
+            this.pEtmHouse.Controls.Add(this.btnEtmHouseClose);
+            this.pEtmHouse.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pEtmHouse.BackColor = System.Drawing.Color.White;
+            this.pEtmHouse.Visible = false;
+            this.pCenter.Controls.Add(this.pEtmHouse);
             this.pCenter.Controls.Add(this.tcMainForm);
             this.pCenter.Controls.Add(this.pCommonPhone);
             // 
@@ -995,5 +1012,11 @@ namespace QualeTra.Forms.Main
         /// 收到的消息数与时间
         /// </summary>
         private ToolStripStatusLabel tsslMsgListCount;
+        private Button btnEtmHouseClose;
+
+        private void btnEtmHouseClose_Click(object sender, System.EventArgs e)
+        {
+            this.pEtmHouse.Hide();
+        }
     }
 }

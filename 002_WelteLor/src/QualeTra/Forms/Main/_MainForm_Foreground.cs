@@ -253,16 +253,34 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void btnClose_Click(object sender, EventArgs e)
         {
-            // Yes logs out: the login window comes up over this one and the next user carries on
-            // here. No exits the program. Cancel leaves everything as it was.
-            DialogResult dr = MessageBox.Show(this, "是:注销并重新登录\r\n否:退出系统", "退出", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-            if (dr == DialogResult.Yes)
+            QuickLogoutDg qLogout = new QuickLogoutDg();
+            DialogResult dr = qLogout.ShowDialog();
+            if (dr == DialogResult.OK)
             {
-                LockScreen();
-            }
-            else if (dr == DialogResult.No)
-            {
-                this.Close();
+                // The restart branch asks for a second confirmation. If the user cancels it,
+                // nothing happens in this branch.
+                if (qLogout.rbStopClientOrder.Checked == true)
+                {
+                    DialogResult dialogResult = WelteLor.Classes.MessageBoxEx.Show("您是否要重新启动客户端？", "确认", MessageBoxButtons.OKCancel);
+                    if (dialogResult == DialogResult.OK)
+                    {
+                        // Frm_Start.Initialize runs first. Application.Restart then closes the
+                        // forms and launches a new instance, and Kill ends the current process at
+                        // once so this instance does not continue running next to the new one.
+                        Frm_Start.Initialize();
+                        // Where Application.Restart cannot relaunch (Mono), the same executable is
+                        // started through mono.
+                        try { Application.Restart(); }
+                        catch (System.Exception) { Process.Start("mono", "\"" + Application.ExecutablePath + "\""); }
+                        Process.GetCurrentProcess().Kill();
+                    }
+                }
+                // This test is separate from the restart branch, so it is checked even after a
+                // cancelled restart. Logout only closes this form and starts no new instance.
+                if (qLogout.rbLogout.Checked == true)
+                {
+                    this.Close();
+                }
             }
         }
 
@@ -1213,20 +1231,17 @@ namespace QualeTra.Forms.Main
         }
         private void tsbShift_Click(object sender, EventArgs e)
         {
-            // Shift hand-over mode: the settings that a shift may not change are disabled, and the
-            // next click enables them again.
-            tssmiWXSet.Enabled = !m_bIsShift;
-            tsmiICCardSet.Enabled = !m_bIsShift;
-            tsmiPointSet.Enabled = !m_bIsShift;
-            tsmiOptLogReport.Enabled = !m_bIsShift;
-            m_bIsShift = !m_bIsShift;
+            // Navigates webBrowser1, not webBrowser2, and shows the pEtmHouse panel; m_bIsShift is
+            // changed only by webBrowser2's Navigated handler.
+            webBrowser1.Url = new Uri("http://www.baidu.com");
+            this.pEtmHouse.Show();
+            
         }
         private void tsbAbout_Click(object sender, EventArgs e)
-        {
-            using (AboutForm frmAbout = new AboutForm())
-            {
-                frmAbout.ShowDialog(this);
-            }
+        {          
+            // The About dialog reads "About.ini" from the application's startup folder.
+            AboutSoft frmabout = new AboutSoft(Application.StartupPath + "/About.ini");
+            frmabout.ShowDialog();
         }
 
         private void tsbWXStore_Click(object sender, EventArgs e)
@@ -1277,8 +1292,25 @@ namespace QualeTra.Forms.Main
         /// </summary>
         private void llUnClear_Click(object sender, EventArgs e)
         {
-            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\服务管理\\计时服务中提醒");
-            cmd.Execute(new DefaultMenuInitManager().CommandContext);
+            WelteLor.Forms.Member.MembershipUnClearAccount querys;
+            if (tcMainForm.IsContains(tabPageUnClear.Text))
+            {
+                // The page is looked up by tabPageUnClear's title and cast with "as", so the form
+                // must be a MembershipUnClearAccount.
+                querys = MainTabControl.GetTabPage(tabPageUnClear.Text) as WelteLor.Forms.Member.MembershipUnClearAccount;
+                // Convert.ToInt32 parses the label text written by RemindCountUnClear, for example
+                // "5" becomes 5. Non-numeric text throws FormatException.
+                querys.RefreshData(Convert.ToInt32(lbRemindUnClear.Text));
+                MainTabControl.RemoveTabPage(tabPageUnClear.Text);
+                // Hiding the badge here is the only place in this class where a reminder badge is
+                // hidden.
+                bUnClear.Hide();
+            }
+            else
+            {
+                querys = new WelteLor.Forms.Member.MembershipUnClearAccount();
+                MainTabControl.AddTabPage(tabPageUnClear.Text, querys);
+            }
         }
         
         private void lbRemindCar_Click(object sender, EventArgs e)
@@ -1617,6 +1649,15 @@ namespace QualeTra.Forms.Main
         /// what navigates it here.
         /// </summary>
         private JY1WebBrowser webBrowser2;
+        /// <summary>
+        /// The shift button's page: tsbShift_Click points it at its address and shows pEtmHouse.
+        /// </summary>
+        private JY1WebBrowser webBrowser1;
+        private JY1Panel pEtmHouse;
+        /// <summary>
+        /// Its Text is the title of the unsettled-bills tab that llUnClear_Click opens and closes.
+        /// </summary>
+        private TabPage tabPageUnClear;
         /// <summary>
         /// Drives the status-bar clock on each tick and the reminder refresh at second zero.
         /// </summary>

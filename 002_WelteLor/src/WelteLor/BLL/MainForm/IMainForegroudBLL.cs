@@ -19,5 +19,9 @@ namespace WelteLor.BLL.MainForm
 
         MainForegroudDTO GetInfo();
         string GetUrlMsg();
+        /// <summary>
+        /// 未结账单列表
+        /// </summary>
+        System.Data.DataTable GetRemindListUnClear();
     }
 }

@@ -146,5 +146,13 @@ namespace WelteLor.BLL.MainForm
         {
             return this.m_dalBaseKh.GetUrlMsg();
         }
+
+        /// <summary>
+        /// 未结账单列表(与未结单提醒数同一批单据)
+        /// </summary>
+        public System.Data.DataTable GetRemindListUnClear()
+        {
+            return this.m_dalXsDan.GetRemindListUnClear();
+        }
     }
 }
