@@ -949,7 +949,9 @@ namespace QualeTra.Forms.Main
 
         private void tsbCrashReport_Click(object sender, EventArgs e)
         {
-            AddTabPage(ReportTypeEnum.Income_Income);
+            // PosRecordReport runs whatever procedure UseProcName.DXC_PosReportNormal names.
+            PosRecordReport _form = new PosRecordReport(this, UseProcName.DXC_PosReportNormal);
+            _form.ShowForm(this);
         }
 
         private void tsmiSrvItemSumReport_Click(object sender, EventArgs e)
@@ -1566,34 +1568,57 @@ namespace QualeTra.Forms.Main
         #region ==★★★★★★报表中心通用★★★★★★==
         private void tsmiOptLogReport_Click(object sender, EventArgs e)
         {
-            AddTabPage(ReportTypeEnum.ManagerDecision_OptLogReport);
+            // The operation-time analysis opens as a tab form. tsbShift_Click disables the menu
+            // item that leads here.
+            OPTimeAnalysis form = new OPTimeAnalysis(this);
+            form.ShowTabForm(this);
         }
         #endregion
 
         #region ==★★★★★★报表中心通用柱状图★★★★★★==
         private void tsmiMembershipRegisterChart_Click(object sender, EventArgs e)
         {
-            AddTabPage(ReportTypeEnum.ManagerDecision_MembershipRegisterChart);
+            // CommonChart takes a flag, the chart procedure, the title, two caption strings and
+            // two result column names, with DATE_TIME first. The flag is false for the two count
+            // charts, which read INFO_NUM, and true for the three money charts, which read MONEY.
+            CommonChart form = new CommonChart(this, false,
+            UseProcName.DXC_CHARTCARDJYTIME, "卡的新增趋势",
+            "注册人数", "拨出时间", "DATE_TIME", "INFO_NUM");
+            form.ShowTabForm(this);
         }
 
         private void tsmiCustomerFlowChart_Click(object sender, EventArgs e)
         {
-            AddTabPage(ReportTypeEnum.ManagerDecision_CustomerFlowChart);
+            // The customer-flow chart reuses the 注册人数 caption of the card chart, paired with 日期.
+            // Only the procedure, the title and the second caption differ.
+            CommonChart form = new CommonChart(this, false,
+            UseProcName.DXC_CHARTCUSTOMERFLOW, "客流量统计（趋势）",
+            "注册人数", "日期", "DATE_TIME", "INFO_NUM");
+            form.ShowTabForm(this);
         }
 
         private void tsmiRevenueChart_Click(object sender, EventArgs e)
         {
-            AddTabPage(ReportTypeEnum.ManagerDecision_RevenueChart);
+            CommonChart form = new CommonChart(this, true,
+            UseProcName.DXC_CHART_YE_TIME, "营业额统计趋势",
+            "金额", "日期", "DATE_TIME", "MONEY");
+            form.ShowTabForm(this);
         }
 
         private void tsmiExpenditureChart_Click(object sender, EventArgs e)
         {
-            AddTabPage(ReportTypeEnum.ManagerDecision_ExpenditureChart);
+            CommonChart form = new CommonChart(this, true,
+                UseProcName.DXC_CHART_XF_TIME, "消费总额统计趋势",
+                "金额", "日期", "DATE_TIME", "MONEY");
+            form.ShowTabForm(this);
         }
 
         private void tsmiProfitChart_Click(object sender, EventArgs e)
         {
-            AddTabPage(ReportTypeEnum.ManagerDecision_ProfitChart);
+            CommonChart form = new CommonChart(this, true,
+                UseProcName.DXC_CHART_LR_TIME, "利润统计趋势",
+                "金额", "日期", "DATE_TIME", "MONEY");
+            form.ShowTabForm(this);
         }
         #endregion
 
@@ -1770,8 +1795,9 @@ namespace QualeTra.Forms.Main
 
         private void tsmiDBBackup_Click(object sender, EventArgs e)
         {
-            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\系统维护\\数据备份");
-            cmd.Execute(new DefaultMenuInitManager().CommandContext);
+            // Backup is left entirely to ComFunction.DBBackup. Restore, below, goes through the
+            // module system instead.
+            ComFunction.DBBackup();
         }
 
         /// <summary>
@@ -1786,8 +1812,34 @@ namespace QualeTra.Forms.Main
 
         private void tsmiDBInitialize_Click(object sender, EventArgs e)
         {
-            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\系统维护\\数据库初始化");
-            cmd.Execute(new DefaultMenuInitManager().CommandContext);
+            DBService.DBRebuild rebuild = new DBService.DBRebuild();
+            // Elevation is requested only on Vista or later, and only when the process is not
+            // already running as administrator. In every other case the handler creates the
+            // rebuild object and returns without launching anything.
+            if (UAC.VistaSecurity.IsVistaOrGreater())
+            {
+                if (UAC.VistaSecurity.IsAdmin() == false)
+                {
+                    try
+                    {
+                        System.Diagnostics.ProcessStartInfo sin = new System.Diagnostics.ProcessStartInfo();
+                        sin.Verb = "runas";      //以管理员权限启动一个进程
+                        sin.FileName = rebuild.rebuilFileName;
+                        System.Diagnostics.Process.Start(sin);
+
+                        // Environment.Exit(0) ends this process as soon as the elevated rebuild
+                        // program has been launched. If the launch fails, including when the user
+                        // cancels the UAC prompt, Process.Start throws, the error is shown and
+                        // this window stays open.
+                        Environment.Exit(0);
+
+                    }
+                    catch (System.Exception ex)
+                    {
+                        MessageDxcHelper.ShowError(ex.Message);
+                    }
+                }
+            }
         }
 
         private void tsmiRooms_Click(object sender, EventArgs e)
@@ -1818,14 +1870,19 @@ namespace QualeTra.Forms.Main
 
         private void DataTransfer()
         {
-            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\系统维护\\数据上传");
-            cmd.Execute(new DefaultMenuInitManager().CommandContext);
+            // The transfer window is modal. SetSrc receives the industry type from DXCClientCommon
+            // before the window is shown, and this handler blocks until it closes.
+            WelteLor.UploadClient._MainForm _form = new WelteLor.UploadClient._MainForm();
+            _form.StartPosition = FormStartPosition.CenterParent;
+            _form.SetSrc(DXCClientCommon.IndustryType);
+            _form.ShowDialog();
         }
 
         private void DataEmailUpload()   //执行数据上传到服务器或执行下载（自检窗体）
         {
-            RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\系统维护\\邮件上传");
-            cmd.Execute(new DefaultMenuInitManager().CommandContext);
+            // The upload window is shown modally, so this window stays blocked until it closes.
+            WelteLor.UploadClient.USBUpload uf = new WelteLor.UploadClient.USBUpload();
+            uf.ShowDialog();
         }
 
         #region 按钮事件
@@ -1948,6 +2005,14 @@ namespace QualeTra.Forms.Main
 
         private void btn_telphonelist_Click(object sender, EventArgs e)
         {
+            ToTelphoneList();
+        }
+
+        /// <summary>
+        /// 员工电话列表:刷新后显示或收起
+        /// </summary>
+        private void ToTelphoneList()
+        {
             UpdatePhoneList();
             this.dgPhoneDatas.Visible = !this.dgPhoneDatas.Visible;
             this.dgPhoneDatas.BringToFront();
@@ -1961,7 +2026,11 @@ namespace QualeTra.Forms.Main
                 // only sets CancellationPending, so a cancellation requested during the sleep is
                 // noticed only in the finally block, up to a minute later.
                 Thread.Sleep(60000);
-                this.m_presenter.UpdateSendLog();
+                WelteLor.Forms.SMSSendCommon.SMSSendDemo demo = new WelteLor.Forms.SMSSendCommon.SMSSendDemo();
+                demo.StartPosition = FormStartPosition.CenterScreen;
+                demo.ShowInTaskbar = false;
+                demo.Hide();
+                demo.Close();
             }
             catch (System.Exception ex)
             {
@@ -2174,17 +2243,14 @@ namespace QualeTra.Forms.Main
             // The folder is everything before the last backslash in the entry assembly's path, so
             // C:\Shop\main.exe gives C:\Shop. The help document is then looked for in its help
             // subfolder.
-            string filePath = System.IO.Path.GetDirectoryName(_assembly.Location);
-            string helpFile = System.IO.Path.Combine(filePath, "help", "商用力王帮助.doc");
-            if (!System.IO.File.Exists(helpFile))
-            {
-                MessageDxcHelper.ShowError("帮助文件不存在:" + helpFile);
-                return;
-            }
+            string filePath = _assembly.Location.Substring(0, _assembly.Location.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 
-            // Process.Start on a document path opens it with the program the system associates
-            // with .doc files.
-            System.Diagnostics.Process.Start(helpFile);
+            // Process.Start on a document path opens it with the program Windows associates with
+            // .doc files.
+            // The backslashes become the system's separator where it is another (Mono); a missing file
+            // or no program for .doc files is reported, not thrown.
+            try { System.Diagnostics.Process.Start((filePath + @"\help\商用力王帮助.doc").Replace('\\', System.IO.Path.DirectorySeparatorChar)); }
+            catch (System.Exception ex) { MessageDxcHelper.ShowError(ex.Message); }
         }
 
         private void webBrowser2_Navigated(object sender, WebBrowserNavigatedEventArgs e)
