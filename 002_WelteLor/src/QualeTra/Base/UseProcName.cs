@@ -39,7 +39,7 @@ namespace QualeTra.Base
         public const string DXC_CHART_LR_TIME = "DXC_CHART_LR_TIME";
 
         /// <summary>
-        /// 营业时段分析:每个小时的客户单据数与金额(HOUR_TIME, INFO_NUM, MONEY)
+        /// 操作时间分析:每个小时的客户单据数与金额(HOUR_TIME, INFO_NUM, MONEY)
         /// </summary>
         public const string DXC_CHART_OPTIME = "DXC_CHART_OPTIME";
 

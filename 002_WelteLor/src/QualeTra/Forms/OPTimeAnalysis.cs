@@ -1,6 +1,6 @@
 /*
- * Business by hour of the day (营业时段分析): for each hour, the number of customer documents and
- * their amount in the chosen dates, from UseProcName.DXC_CHART_OPTIME.
+ * The operation-time analysis (操作时间分析): for each hour of the day, the number of customer
+ * documents and their amount in the chosen dates, from UseProcName.DXC_CHART_OPTIME.
  */
 using QualeTra.Base;
 using QualeTra.Forms.Main;
@@ -8,12 +8,12 @@ using QualeTra.Forms.Main;
 namespace QualeTra.Forms
 {
     /// <summary>
-    /// 营业时段分析
+    /// 操作时间分析
     /// </summary>
     public class OPTimeAnalysis : ProcGridForm
     {
         public OPTimeAnalysis(MainBaseForm main)
-            : base(main, UseProcName.DXC_CHART_OPTIME, "营业时段分析")
+            : base(main, UseProcName.DXC_CHART_OPTIME, "操作时间分析")
         {
             SetCaption("HOUR_TIME", "时段", false);
             SetCaption("INFO_NUM", "单数", false);

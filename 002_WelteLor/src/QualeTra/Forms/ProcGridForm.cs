@@ -52,6 +52,9 @@ namespace QualeTra.Forms
             Controls.Add(dgvRows);
             Controls.Add(pTop);
             ClientSize = new Size(900, 560);
+            // Esc closes it, which a window shown without a title bar needs.
+            KeyPreview = true;
+            KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Escape) Close(); };
             Load += delegate { Query(); };
         }
 
