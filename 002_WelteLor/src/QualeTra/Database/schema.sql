@@ -559,3 +559,54 @@ CREATE OR REPLACE PROCEDURE DXC_YG_GET_TELEPHONE_LIST(IN UFD_ID VARCHAR(20), IN 
 -- is seeded), and its settings from the SYS_STORE_CONFIG rows whose UFD is empty (no store is known
 -- yet at login): section LOGIN (DbType Local/Lan, LoginFormType, SoftIndustryType and the saved
 -- login choices) and sections PRINT, DISPATCH, ACCOUNT and WORKSHOP. Unset items have plain defaults.
+
+-- The 报表中心 trend reports (CommonChart, OPTimeAnalysis) and the cashier's record report
+-- (PosRecordReport), run by MainBaseForm.MasterDB with the chosen dates (whole days from BEGIN_DATE
+-- to END_DATE). Cards are Base_Card rows by CreateDate; a customer document is a jxc_dan row with a
+-- customer (cus_code), its lines in Jxc_Cps: turnover is the lines' AMOUNT, consumption QTY * PRICE,
+-- profit AMOUNT less QTY times the product's purchase price (Base_Cp.FJJ).
+CREATE OR REPLACE PROCEDURE DXC_CHARTCARDJYTIME(IN BEGIN_DATE DATETIME, IN END_DATE DATETIME)
+  SQL SECURITY INVOKER
+  SELECT DATE(c.CreateDate) AS DATE_TIME, COUNT(*) AS INFO_NUM FROM Base_Card c
+  WHERE c.DeleteTag = 0 AND c.CreateDate >= DATE(BEGIN_DATE) AND c.CreateDate < DATE(END_DATE) + INTERVAL 1 DAY
+  GROUP BY DATE(c.CreateDate) ORDER BY DATE_TIME;
+
+CREATE OR REPLACE PROCEDURE DXC_CHARTCUSTOMERFLOW(IN BEGIN_DATE DATETIME, IN END_DATE DATETIME)
+  SQL SECURITY INVOKER
+  SELECT DATE(d.date) AS DATE_TIME, COUNT(DISTINCT d.cus_code) AS INFO_NUM FROM jxc_dan d
+  WHERE IFNULL(d.cus_code, '') <> '' AND d.date >= DATE(BEGIN_DATE) AND d.date < DATE(END_DATE) + INTERVAL 1 DAY
+  GROUP BY DATE(d.date) ORDER BY DATE_TIME;
+
+CREATE OR REPLACE PROCEDURE DXC_CHART_YE_TIME(IN BEGIN_DATE DATETIME, IN END_DATE DATETIME)
+  SQL SECURITY INVOKER
+  SELECT DATE(d.date) AS DATE_TIME, SUM(IFNULL(c.AMOUNT, 0)) AS MONEY FROM jxc_dan d JOIN Jxc_Cps c ON c.DNO = d.dno
+  WHERE IFNULL(d.cus_code, '') <> '' AND d.date >= DATE(BEGIN_DATE) AND d.date < DATE(END_DATE) + INTERVAL 1 DAY
+  GROUP BY DATE(d.date) ORDER BY DATE_TIME;
+
+CREATE OR REPLACE PROCEDURE DXC_CHART_XF_TIME(IN BEGIN_DATE DATETIME, IN END_DATE DATETIME)
+  SQL SECURITY INVOKER
+  SELECT DATE(d.date) AS DATE_TIME, SUM(IFNULL(c.QTY, 0) * IFNULL(c.PRICE, 0)) AS MONEY FROM jxc_dan d JOIN Jxc_Cps c ON c.DNO = d.dno
+  WHERE IFNULL(d.cus_code, '') <> '' AND d.date >= DATE(BEGIN_DATE) AND d.date < DATE(END_DATE) + INTERVAL 1 DAY
+  GROUP BY DATE(d.date) ORDER BY DATE_TIME;
+
+CREATE OR REPLACE PROCEDURE DXC_CHART_LR_TIME(IN BEGIN_DATE DATETIME, IN END_DATE DATETIME)
+  SQL SECURITY INVOKER
+  SELECT DATE(d.date) AS DATE_TIME, SUM(IFNULL(c.AMOUNT, 0) - IFNULL(c.QTY, 0) * IFNULL(p.FJJ, 0)) AS MONEY
+  FROM jxc_dan d JOIN Jxc_Cps c ON c.DNO = d.dno LEFT JOIN Base_Cp p ON p.ID = c.ProID
+  WHERE IFNULL(d.cus_code, '') <> '' AND d.date >= DATE(BEGIN_DATE) AND d.date < DATE(END_DATE) + INTERVAL 1 DAY
+  GROUP BY DATE(d.date) ORDER BY DATE_TIME;
+
+CREATE OR REPLACE PROCEDURE DXC_CHART_OPTIME(IN BEGIN_DATE DATETIME, IN END_DATE DATETIME)
+  SQL SECURITY INVOKER
+  SELECT HOUR(d.date) AS HOUR_TIME, COUNT(DISTINCT d.dno) AS INFO_NUM, SUM(IFNULL(c.AMOUNT, 0)) AS MONEY
+  FROM jxc_dan d LEFT JOIN Jxc_Cps c ON c.DNO = d.dno
+  WHERE IFNULL(d.cus_code, '') <> '' AND d.date >= DATE(BEGIN_DATE) AND d.date < DATE(END_DATE) + INTERVAL 1 DAY
+  GROUP BY HOUR(d.date) ORDER BY HOUR_TIME;
+
+CREATE OR REPLACE PROCEDURE DXC_PosReportNormal(IN BEGIN_DATE DATETIME, IN END_DATE DATETIME)
+  SQL SECURITY INVOKER
+  SELECT d.dno AS DNO, d.date AS DATE_TIME, d.cus_code AS CUSTOMER, d.user_id AS USER_ID,
+    COUNT(c.PX) AS ITEM_NUM, SUM(IFNULL(c.AMOUNT, 0)) AS MONEY
+  FROM jxc_dan d LEFT JOIN Jxc_Cps c ON c.DNO = d.dno
+  WHERE IFNULL(d.cus_code, '') <> '' AND d.date >= DATE(BEGIN_DATE) AND d.date < DATE(END_DATE) + INTERVAL 1 DAY
+  GROUP BY d.dno, d.date, d.cus_code, d.user_id ORDER BY d.date;
