@@ -6,7 +6,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Diagnostics;
 using System.Linq;
+using System.Text.RegularExpressions;
 using MySqlConnector;
 
 namespace QualeTra.SqlServerStandIn
@@ -98,8 +100,30 @@ namespace QualeTra.SqlServerStandIn
             }
         }
 
+        // BACKUP DATABASE [db] TO DISK = 'file': MariaDB has no such statement; its dump tool writes the file.
+        static readonly Regex BackupDatabase = new Regex(@"^\s*backup\s+database\s+\[?([^\]\s]+)\]?\s+to\s+disk\s*=\s*'((?:[^']|'')*)'\s*;?\s*$", RegexOptions.IgnoreCase);
+
+        static int Dump(string connectionString, string database, string file)
+        {
+            var b = new MySqlConnectionStringBuilder(connectionString);
+            string where = b.Server.StartsWith("/") ? "--socket=\"" + b.Server + "\"" : "--host=\"" + b.Server + "\" --port=" + b.Port;
+            var psi = new ProcessStartInfo("mysqldump", "--single-transaction --routines " + where + " --user=\"" + b.UserID
+                + "\" --result-file=\"" + file + "\" \"" + database + "\"") { UseShellExecute = false, RedirectStandardError = true };
+            psi.EnvironmentVariables["MYSQL_PWD"] = b.Password;
+            using (Process p = Process.Start(psi))
+            {
+                string err = p.StandardError.ReadToEnd();
+                p.WaitForExit();
+                if (p.ExitCode != 0) throw new InvalidOperationException("backup database " + database + ": " + err.Trim());
+            }
+            return -1;
+        }
+
         public override int ExecuteNonQuery()
         {
+            Match backup = BackupDatabase.Match(CommandText ?? "");
+            if (backup.Success)
+                return Dump(StandInConnection.MapConnectionString(m_connection.ConnectionString), backup.Groups[1].Value, backup.Groups[2].Value.Replace("''", "'"));
             using (MySqlCommand cmd = Build())
             {
                 int rows = cmd.ExecuteNonQuery();
