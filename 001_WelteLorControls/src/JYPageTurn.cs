@@ -380,7 +380,7 @@ namespace WelteLor.Controls
 
 		private void lbFirstPage_Clicked(object sender, EventArgs e)
 		{
-            // Always targets page 1, whatever the current page.
+                // Always targets page 1, whatever the current page.
             this.RaisePageTurn(PageTurnButtonEventArgs.PageTurnButtonEventType.FistPage, 1);
 		}
 		private void lbUpPage_Clicked(object sender, EventArgs e)
@@ -395,11 +395,11 @@ namespace WelteLor.Controls
 		}
 		private void lbLastPage_Clicked(object sender, EventArgs e)
 		{
-			// The target is whatever TotalPage's label currently holds.
+				// The target is whatever TotalPage's label currently holds.
 			this.RaisePageTurn(PageTurnButtonEventArgs.PageTurnButtonEventType.LastPage, this.TotalPage);
-		}
+			}
 		private void lbGoPage_Clicked(object sender, EventArgs e)
-		{
+			{
 			this.RaisePageTurn(PageTurnButtonEventArgs.PageTurnButtonEventType.Redirect, (int)this.NumericUpDown_PageNum.Value);
 		}
 		

@@ -68,9 +68,9 @@ namespace QualeTra.Forms
         private void llWebSite_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             if (llWebSite.Text.Length > 0)
-            {
+        {
                 System.Diagnostics.Process.Start(llWebSite.Text);
-            }
+        }
         }
 
         /// <summary>

@@ -763,7 +763,7 @@ namespace QualeTra.Forms
                 // FormDonate1).
                 using (DonateListForm form = new DonateListForm(this.dgDatas.SelectedRows[0].Cells["cID"].Value.ToString(), this.dgDatas.SelectedRows[0].Cells["cName"].Value.ToString()))
                 {
-                    form.ShowDialog(this);
+                form.ShowDialog(this);
                 }
             }
         }
@@ -778,7 +778,7 @@ namespace QualeTra.Forms
             {
                 using (CardTypeSetForm form = new CardTypeSetForm(EditTypeEnum.UPDATE, this.dgDatas.SelectedRows[0].Cells["cID"].Value.ToString()))
                 {
-                    form.ShowDialog(this);
+                form.ShowDialog(this);
                 }
                 this.tsbQry_Click(sender, e);
             }

@@ -219,9 +219,9 @@ namespace QualeTra.Forms
                 Tuple<bool, string> result = this.m_eEditType == EditTypeEnum.ADD ? m_presenter.Add() : m_presenter.Update();
                 if ( result.Item1 )
                 {
-                    this.gbtnOK.Visible = true;
-                    this.DialogResult = DialogResult.OK;
-                    this.Close();
+                        this.gbtnOK.Visible = true;
+                        this.DialogResult = DialogResult.OK;
+                        this.Close();
                 }
                 else
                 {

@@ -237,7 +237,7 @@ namespace QualeTra.Forms
             // starts the tree load, whose selection kicks off the first grid query.
             // This program opens the list only to maintain products, so the edit buttons show.
             tsbAdd.Visible = tsbEdit.Visible = tsbDel.Visible = tsbRestore.Visible
-                = !this.IsDisposed;
+                = true;
             DataInit_Type();
         }
 
@@ -721,16 +721,16 @@ namespace QualeTra.Forms
             if (lines.Length == 0 || !lines[0].Contains("名称"))
             {
                 MessageBox.Show("请您务必按照产品模板文件的格式编辑导入文件,不符合会导入失败。\r\n");
-                return;
-            }
+                    return;
+                }
             foreach (string line in lines.Skip(1))
-            {
+                {
                 if (line.Trim().Length == 0) continue;
                 string[] cells = line.Split(',').Select(c => c.Trim().Trim('"')).ToArray();
                 DataRow row = dt.NewRow();
                 for (int i = 0; i < dt.Columns.Count && i < cells.Length; i++) row[i] = cells[i];
                 dt.Rows.Add(row);
-            }
+                            }
             if (MessageBox.Show(string.Format("确定把{0}个产品导入到“{1}”吗？", dt.Rows.Count, tvType.SelectedNode == null ? "" : tvType.SelectedNode.Text),
                 @"导入", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 MessageBox.Show(m_presenter.ImportPros(dt));
@@ -747,21 +747,21 @@ namespace QualeTra.Forms
             {
                 if (sfd.ShowDialog() == DialogResult.OK)
                     File.WriteAllText(sfd.FileName, "编号,名称,单位,进价,售价,说明\r\n", Encoding.UTF8);
-            }
+                }
         }
 
         /// <summary>
         /// The listed category's products as a CSV file that Excel opens
         /// </summary>
         private void ExportCsv(DataTable dt)
-        {
+                {
             if (dt == null)
-            {
+                    {
                 MessageBox.Show(@"没有记录！");
                 return;
-            }
+                        }
             using (SaveFileDialog sfd = new SaveFileDialog { Filter = @"CSV文件(*.csv)|*.csv", FileName = @"产品项目.csv" })
-            {
+                        {
                 if (sfd.ShowDialog() != DialogResult.OK) return;
                 StringBuilder sb = new StringBuilder();
                 sb.AppendLine("编号,名称,拼音简码,单位,进价,售价,保质期,用途,说明");
@@ -769,7 +769,7 @@ namespace QualeTra.Forms
                     sb.AppendLine(string.Join(",", new[] { row["BM"], row["NAME"], row["FPY"], row["DW"], row["FJJ"], row["FJG"], row["FBZQ"], row["YT"], row["DSM"] }
                         .Select(v => "\"" + Convert.ToString(v).Replace("\"", "\"\"") + "\"")));
                 File.WriteAllText(sfd.FileName, sb.ToString(), Encoding.UTF8);
-            }
+                    }
         }
 
         /// <summary>

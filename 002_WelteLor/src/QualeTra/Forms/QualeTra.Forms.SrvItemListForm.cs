@@ -354,10 +354,10 @@ namespace QualeTra.Forms
             {
                 SrvItemListDTO dto = row.Tag as SrvItemListDTO;
                 if (dto != null && !dtoList.Contains(dto)) dtoList.Add(dto);
-            }
+                }
             // Each selected item's dialog opens in turn; Cancel stops the run
             foreach (SrvItemListDTO dto in dtoList)
-            {
+                {
                 if (new SrvItemSetForm(EditTypeEnum.UPDATE, dto.LBID, dto.ID).ShowDialog() != DialogResult.OK)
                     break;
             }
@@ -742,7 +742,7 @@ namespace QualeTra.Forms
                 tvType.ExpandAll();
                 if (tvType.Nodes.Count > 0)
                 {
-                    this.tvType.SelectedNode = tvType.Nodes[0];
+                        this.tvType.SelectedNode = tvType.Nodes[0];
                 }
             }
             catch (Exception ex)

@@ -248,7 +248,7 @@ namespace QualeTra.Forms
             System.Diagnostics.Trace.WriteLine(String.Format("保存网络服务项目管理：服务项目（{0}）", this.SrvName), "");
             AddOrUpdate();
             if (DialogResult == DialogResult.OK)
-                Close();
+            Close();
         }
 
         private void AddOrUpdate()

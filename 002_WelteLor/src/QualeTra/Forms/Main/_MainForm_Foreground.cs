@@ -593,7 +593,7 @@ namespace QualeTra.Forms.Main
             AddTabPage(ReportTypeEnum.Income_BossViewReport);
         }       
         private void tsmiReceiptManagement_Click(object sender, EventArgs e)
-        {
+        {          
             RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\收银管理\\单据管理");
             cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }
@@ -750,7 +750,7 @@ namespace QualeTra.Forms.Main
         }
 
         private void tsmiOrderManagement_Click(object sender, EventArgs e)
-        {
+        {            
             RunModuleCommand cmd = new RunModuleCommand(this.ModuleName, "系统基础\\回访管理\\预约管理");
             cmd.Execute(new DefaultMenuInitManager().CommandContext);
         }

@@ -72,7 +72,7 @@ namespace WelteLor.Presenter.BaseInfo
             dto.ID = Guid.NewGuid().ToString();
             try
             {
-                return m_bll.Add(dto);
+            return m_bll.Add(dto);
             }
             catch (Exception ex)
             {
@@ -89,7 +89,7 @@ namespace WelteLor.Presenter.BaseInfo
             dto.ID = m_view.ID;
             try
             {
-                return m_bll.Update(dto);
+            return m_bll.Update(dto);
             }
             catch (Exception ex)
             {

@@ -36,7 +36,7 @@ namespace WelteLor.Presenter.BaseInfo
         }
 
         public void GetInfo()
-        {
+        {           
             SrvItemSetDTO dto = m_bll.GetInfo(m_view.ID);
             if (dto == null) return;
             m_view.TypeID = dto.TypeID;

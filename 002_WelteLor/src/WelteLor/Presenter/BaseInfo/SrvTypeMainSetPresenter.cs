@@ -28,7 +28,7 @@ namespace WelteLor.Presenter.BaseInfo
         {
             m_view = view;
             m_bll = new TypeMainSetBLL();
-        }
+        }       
 
         /// <summary>
         /// 类别家族："1" 服务项目，"2" 产品
