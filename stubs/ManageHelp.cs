@@ -1,6 +1,6 @@
 // Stand-in for the vendor's machine-identity and registration helper library (WelteLor.HelpCom),
-// which is not part of this program. Not the real library: the registration side always refuses
-// (FailException), and the vendor's web addresses are not known here, so they are empty.
+// which is not part of this program. Not the real library: every call refuses with FailException,
+// the registration as a licence server would, and the vendor's addresses, which are not known here.
 using System;
 namespace WelteLor.HelpCom
 {
@@ -23,14 +23,14 @@ namespace WelteLor.HelpCom
 
         public static string GetMacAddress(string strIp)
         {
-            return DNMySql.MySqlHelp.GetMacAddress();
+            throw new FailException("没有注册服务");
         }
 
-        public static string GetUrlStoreUrl() { return string.Empty; }
-        public static string GetUrlHelp() { return string.Empty; }
-        public static string Cjofnelocm() { return string.Empty; }
-        public static string Cfellocj() { return string.Empty; }
-        public static string Alefalanm() { return string.Empty; }
-        public static string Adfoelanj() { return string.Empty; }
+        public static string GetUrlStoreUrl() { throw new FailException("没有注册服务"); }
+        public static string GetUrlHelp() { throw new FailException("没有注册服务"); }
+        public static string Cjofnelocm() { throw new FailException("没有注册服务"); }
+        public static string Cfellocj() { throw new FailException("没有注册服务"); }
+        public static string Alefalanm() { throw new FailException("没有注册服务"); }
+        public static string Adfoelanj() { throw new FailException("没有注册服务"); }
     }
 }

@@ -23,7 +23,7 @@ namespace WelteLor.Controls.CwComponentRelated
         /// </summary>
         public static void ShowMessage(string strMessage)
         {
-            MessageBox.Show(strMessage, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            JYMessageBox.Show(strMessage);
         }
     }
 }

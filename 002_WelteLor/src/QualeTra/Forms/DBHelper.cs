@@ -4,7 +4,6 @@
  */
 using System;
 using System.IO;
-using System.Windows.Forms;
 using QualeTra.Base;
 
 namespace QualeTra.Forms
@@ -43,7 +42,7 @@ namespace QualeTra.Forms
     {
         public static void ShowInfo(string strMessage)
         {
-            MessageBox.Show(strMessage, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            WelteLor.Controls.JYMessageBox.Show(strMessage);
         }
     }
 }
