@@ -37,8 +37,13 @@ namespace QualeTra.Base
         /// </summary>
         public List<ReportParameter> GetParametersList()
         {
-            // Returns a new empty list; the text fields above are not turned into parameters here.
+            // The text fields and the footer line count, as they stand at call time.
             List<ReportParameter> paramList = new List<ReportParameter>();
+            paramList.Add(new ReportParameter("StrTitle", StrTitle));
+            paramList.Add(new ReportParameter("StrQryInfo", StrQryInfo));
+            paramList.Add(new ReportParameter("StrDateTime", StrDateTime));
+            paramList.Add(new ReportParameter("StrOpt", StrOpt));
+            paramList.Add(new ReportParameter("IFootLines", IFootLines.ToString()));
             return paramList;
         }
         #endregion
@@ -56,6 +61,14 @@ namespace QualeTra.Base
             // The name "ReportDataCommon" must match the dataset name in the report definition,
             // because ReportViewer binds data sources by name.
             return new ReportDataSource("ReportDataCommon", DtData);
+        }
+
+        /// <summary>
+        /// 报表窗口(ReportViewForm)显示的数据源
+        /// </summary>
+        protected override IList<ReportDataSource> DataSources()
+        {
+            return new List<ReportDataSource> { GetDataSource() };
         }
     }
 

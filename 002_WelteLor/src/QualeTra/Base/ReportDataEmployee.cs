@@ -75,13 +75,22 @@ namespace QualeTra.Base
         /// <returns></returns>
         public ReportDataSource GetDataSource_CountItemfo()
         {
-            // Always returns null, so a caller gets no data source from this method.
-            return null;
+            // The employee's detail rows; the table is null when the query found none.
+            return new ReportDataSource("ReportDataSet_DataEmployee_DtEmployee", this.DtEmployee);
         }
         public List<ReportParameter> GetParametersList()
         {
-            // Builds a new empty list on each call; no report parameters are produced.
+            // Builds a new list on each call from the fields as they stand.
             List<ReportParameter> paramList = new List<ReportParameter>();
+            paramList.Add(new ReportParameter("StrDateTime", StrDateTime));
+            paramList.Add(new ReportParameter("StrSaleNo", StrSaleNo));
+            paramList.Add(new ReportParameter("StrMembershipName", StrMembershipName));
+            paramList.Add(new ReportParameter("StrCardNo", StrCardNo));
+            paramList.Add(new ReportParameter("StrOpt", StrOpt));
+            paramList.Add(new ReportParameter("StrPercentage", StrPercentage));
+            paramList.Add(new ReportParameter("IFootLines", IFootLines.ToString()));
+            paramList.Add(new ReportParameter("StrIsShwoDetail", StrIsShwoDetail));
+            paramList.Add(new ReportParameter("StrCardType", StrCardType));
             return paramList;
         }
 

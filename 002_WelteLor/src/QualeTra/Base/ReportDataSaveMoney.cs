@@ -1,9 +1,11 @@
 /*
  * Holds one top-up receipt as plain string fields plus an item table, and turns them into what the
- * receipt template consumes. GetParametersList copies the string fields into named report
- * parameters. GetDataSource_SaleInfo wraps the item table as the CountItemInfo data source after
- * padding it with blank rows. Callers fill the public fields first, then call both methods once
- * while binding the viewer.
+ * receipt template consumes. Built from a log ID, Init fills them from the top-up's uncancelled
+ * log row and its document (the same log-then-sale lookup as the package slip), and the item
+ * table from the document's count items; built without one, callers fill the public fields.
+ * GetParametersList copies the string fields into named report parameters. GetDataSource_SaleInfo
+ * wraps the item table as the CountItemInfo data source after padding it with blank rows. Both
+ * methods are called once while binding the viewer.
  */
 using Microsoft.Reporting.WinForms;
 using System.Collections.Generic;
@@ -48,12 +50,46 @@ namespace QualeTra.Base
 
         public ReportDataSaveMoney(string strLogID)
         {
+            base.ConsumeLogID = strLogID;
             Init();
         }
 
         private void Init()
         {
+            base.InitByLogID("TemSaleLog");
 
+            // As in the package slip: the uncancelled log row, then the document its SaleNo names;
+            // when either is missing the Rows[0] reads throw.
+            DataTable dtLog = base.GetConsumeLogData("LogID='" + (base.ConsumeLogID ?? "").Replace("'", "''") + "' and IsCancel='0'");
+            DataTable dtSale = base.GetConsumeSaleData("SaleNo in ('" + dtLog.Rows[0]["SaleNo"].ToString().Replace("'", "''") + "') ");
+
+            StrDataTime = ClientFuns.GetDataBaseTime();
+            StrSaleNo = JYChangeHelper.strDBNull(dtLog.Rows[0]["SaleNo"]);
+            StrMembershipName = JYChangeHelper.strDBNull(dtLog.Rows[0]["MembershipName"]);
+            StrCardNo = JYChangeHelper.strDBNull(dtLog.Rows[0]["VIPCardNo"]);
+            StrStoreName = JYChangeHelper.strDBNull(dtLog.Rows[0]["StoreName"]);
+            StrBalance = JYChangeHelper.strFormat(dtLog.Rows[0]["Balance"]);
+            StrDebt = JYChangeHelper.strDBNull(dtLog.Rows[0]["Debt"]);
+            StrPoint = JYChangeHelper.strDBNull(dtLog.Rows[0]["Point"]);
+            StrOpt = JYChangeHelper.strDBNull(dtLog.Rows[0]["OperatorErpName"]);
+            StrCashPay = JYChangeHelper.strDBNull(dtLog.Rows[0]["CashPrice"]);
+            StrBankPay = JYChangeHelper.strDBNull(dtLog.Rows[0]["BankPrice"]);
+            StrWXPay = JYChangeHelper.strDBNull(dtLog.Rows[0]["WXPrice"]);
+            StrZFBPay = JYChangeHelper.strDBNull(dtLog.Rows[0]["ZFBPrice"]);
+            StrQTPay = JYChangeHelper.strDBNull(dtLog.Rows[0]["OtherPrice"]);
+            StrDnoDes = JYChangeHelper.strDBNull(dtLog.Rows[0]["DnoDes"]);
+            StrHyDes = JYChangeHelper.strDBNull(dtLog.Rows[0]["HyDes"]);
+
+            StrDebtPay = JYChangeHelper.strDBNull(dtSale.Rows[0]["MenDian"]);
+            StrCardSave = JYChangeHelper.strDBNull(dtSale.Rows[0]["Z456"]);
+            StrDonateSave = JYChangeHelper.strDBNull(dtSale.Rows[0]["Z341"]);
+            StrPhone = JYChangeHelper.strDBNull(dtSale.Rows[0]["Daddy"]);
+            StrAddress = JYChangeHelper.strDBNull(dtSale.Rows[0]["Z442"]);
+            StrSomeWorlds = JYChangeHelper.strDBNull(dtSale.Rows[0]["Z458"]);
+            StrIsSimplify = JYChangeHelper.strDBNull(dtSale.Rows[0]["Z406"]);
+            IFootLines = JYChangeHelper.FormatIntFoot(dtSale.Rows[0]["Z443"]);
+
+            DtCountItemInfo = base.GetReportData_IndividualItemInfo();
         }
 
         #region 参数集合

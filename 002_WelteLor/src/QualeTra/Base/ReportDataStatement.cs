@@ -1,10 +1,15 @@
 /*
  * Holds a cash settlement statement: store name, period, income, discount and expense figures, and
  * profit, all as preformatted strings, plus a table of amounts per payment method.
- * GetDataSource_SaleInfo hands that table to the report viewer. GetParametersList calls Init first
- * and then returns an empty list.
+ * GetDataSource_SaleInfo hands that table to the report viewer. GetParametersList calls Init first,
+ * which computes the figures of the period StrBeginDate..StrEndDate (whole days; StrOptMan, when
+ * set, limits them to that operator) from the member log (TemSaleLog: the paid amounts by kind of
+ * entry and by payment method) and the documents (TemSale: the gifts), and then returns them as
+ * parameters. The stock and expense figures come from jobs that write no table yet and stay unset.
  */
+using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using Microsoft.Reporting.WinForms;
 using System.Data;
 
@@ -44,12 +49,12 @@ namespace QualeTra.Base
         public string StrDestoryOut;//报损成本总和
         public string StrOtherOut;//其它支出
         /// <summary>
-        /// Set independently of the four expense fields above; nothing here adds them up.
+        /// Init adds up the four expense fields above.
         /// </summary>
         public string StrOutSum;//总支出
 
         /// <summary>
-        /// Stored as text; no calculation from the income and expense fields happens in this class.
+        /// Stored as text; Init computes it as the income figures less the expense total.
         /// </summary>
         public string StrProfit;//盈亏
         public string StrOptMan;//操作人
@@ -73,6 +78,10 @@ namespace QualeTra.Base
         /// </summary>
         public ReportDataStatement(string begin,string  end,string user)
         {
+            StrBeginDate = begin;
+            StrEndDate = end;
+            StrOptMan = user;
+            Init();
         }
 
         /// <summary>
@@ -85,8 +94,10 @@ namespace QualeTra.Base
         /// <returns></returns>
         private string ConvetSQL(string strSQL, string begin, string end, string user)
         {
-            // Returns strSQL unchanged; begin, end and user do not alter it.
-            return strSQL;
+            // Limits the member log (alias l) to the period's whole days and, when a user is
+            // given, to that operator; the values go in as @begin, @end and @user.
+            return strSQL + " AND l.IsCancel = '0' AND l.LogDate >= @begin AND l.LogDate < @end"
+                + (string.IsNullOrEmpty(user) ? "" : " AND l.OperatorErpName = @user");
         }
 
         private decimal GetDecimal(object o)
@@ -108,15 +119,103 @@ namespace QualeTra.Base
 
         private void Init()
         {
+            if (string.IsNullOrEmpty(StrBeginDate) || string.IsNullOrEmpty(StrEndDate))
+            {
+                return;
+            }
+            SqlParameter[] paras = new SqlParameter[] {
+                new SqlParameter("@begin", DateTime.Parse(StrBeginDate).Date),
+                new SqlParameter("@end", DateTime.Parse(StrEndDate).Date.AddDays(1)),
+                new SqlParameter("@user", StrOptMan ?? ""),
+                new SqlParameter("@ufd", WelteLor.DAL.LoginUserInfo.Ufd) };
+            const string PAID = "ISNULL(l.CashPrice,0)+ISNULL(l.BankPrice,0)+ISNULL(l.WXPrice,0)+ISNULL(l.ZFBPrice,0)+ISNULL(l.OtherPrice,0)";
+
+            // Income by kind of log entry (TemSaleLog.LogType)
+            Dictionary<string, decimal> dIn = new Dictionary<string, decimal>(StringComparer.OrdinalIgnoreCase);
+            foreach (DataRow row in Query(ConvetSQL("SELECT l.LogType, SUM(" + PAID + ") AS Paid FROM TemSaleLog l WHERE 1=1", StrBeginDate, StrEndDate, StrOptMan) + " GROUP BY l.LogType", paras).Rows)
+            {
+                dIn[Convert.ToString(row["LogType"])] = GetDecimal(row["Paid"]);
+            }
+            decimal dInSum = 0m;
+            StrConsumeIn = In(dIn, "Cashier", ref dInSum);
+            StrDebtIn = In(dIn, "Repayment", ref dInSum);
+            StrRegisterIn = In(dIn, "Register", ref dInSum);
+            StrAddMoneyIn = In(dIn, "SaveMoney", ref dInSum);
+            StrSeriesIn = In(dIn, "Renewal", ref dInSum);
+            StrCardPyaIn = In(dIn, "CardPay", ref dInSum);
+            StrJcIn = In(dIn, "Package", ref dInSum);
+            StrCardSaveIn = In(dIn, "CardSave", ref dInSum);
+            StrOtherIn = In(dIn, "Other", ref dInSum);
+
+            // Gifts of the period's documents
+            StrFree = GetDecimal(Query(ConvetSQL("SELECT SUM(s.DonateSave) FROM TemSale s JOIN TemSaleLog l ON l.SaleNo = s.SaleNo WHERE 1=1", StrBeginDate, StrEndDate, StrOptMan), paras).Rows[0][0]).ToString("0.00");
+
+            decimal dOut = GetDecimal(StrInventoryOut) + GetDecimal(StrProBackOut) + GetDecimal(StrDestoryOut) + GetDecimal(StrOtherOut);
+            StrOutSum = dOut.ToString("0.00");
+            StrProfit = (dInSum - dOut).ToString("0.00");
+            DataTable dtStore = Query("SELECT DepName FROM Base_Branch WHERE ufd = @ufd", paras);
+            StrStoreName = dtStore.Rows.Count > 0 ? Convert.ToString(dtStore.Rows[0][0]) : "";
+
+            // Amounts per payment method
+            DataRow drPaid = Query(ConvetSQL("SELECT SUM(l.CashPrice) AS Cash, SUM(l.BankPrice) AS Bank, SUM(l.WXPrice) AS WX, SUM(l.ZFBPrice) AS ZFB, SUM(l.OtherPrice) AS Other FROM TemSaleLog l WHERE 1=1", StrBeginDate, StrEndDate, StrOptMan), paras).Rows[0];
+            DtPayList = new DataTable("PayList");
+            DtPayList.Columns.Add("PayName");
+            DtPayList.Columns.Add("PayMoney", typeof(decimal));
+            DtPayList.Rows.Add("现金", GetDecimal(drPaid["Cash"]));
+            DtPayList.Rows.Add("银行卡", GetDecimal(drPaid["Bank"]));
+            DtPayList.Rows.Add("微信", GetDecimal(drPaid["WX"]));
+            DtPayList.Rows.Add("支付宝", GetDecimal(drPaid["ZFB"]));
+            DtPayList.Rows.Add("其它", GetDecimal(drPaid["Other"]));
+        }
+
+        private static string In(Dictionary<string, decimal> dIn, string strLogType, ref decimal dSum)
+        {
+            decimal d;
+            dIn.TryGetValue(strLogType, out d);
+            dSum += d;
+            return d.ToString("0.00");
+        }
+
+        private static DataTable Query(string strSql, SqlParameter[] paras)
+        {
+            wdb db = new wdb();
+            DataSet ds = db.GetDataSet(strSql, 0, paras);
+            if (db.StrLastWdbMessage != string.Empty)
+            {
+                throw new InvalidOperationException(db.StrLastWdbMessage);
+            }
+            return ds.Tables[0];
         }
 
 
         #region 获取参数值对
         public List<ReportParameter> GetParametersList()
         {
-            // Init is empty, so this call changes no state before the list is built.
+            // Init recomputes the figures of the period as it stands before the list is built.
             Init();
             List<ReportParameter> paramList = new List<ReportParameter>();
+            paramList.Add(new ReportParameter("StrStoreName", StrStoreName));
+            paramList.Add(new ReportParameter("StrBeginDate", StrBeginDate));
+            paramList.Add(new ReportParameter("StrEndDate", StrEndDate));
+            paramList.Add(new ReportParameter("StrConsumeIn", StrConsumeIn));
+            paramList.Add(new ReportParameter("StrDebtIn", StrDebtIn));
+            paramList.Add(new ReportParameter("StrRegisterIn", StrRegisterIn));
+            paramList.Add(new ReportParameter("StrAddMoneyIn", StrAddMoneyIn));
+            paramList.Add(new ReportParameter("StrSeriesIn", StrSeriesIn));
+            paramList.Add(new ReportParameter("StrCardPyaIn", StrCardPyaIn));
+            paramList.Add(new ReportParameter("StrJcIn", StrJcIn));
+            paramList.Add(new ReportParameter("StrCardSaveIn", StrCardSaveIn));
+            paramList.Add(new ReportParameter("StrOtherIn", StrOtherIn));
+            paramList.Add(new ReportParameter("StrFree", StrFree));
+            paramList.Add(new ReportParameter("StrVoucherPay", StrVoucherPay));
+            paramList.Add(new ReportParameter("StrInventoryOut", StrInventoryOut));
+            paramList.Add(new ReportParameter("StrProBackOut", StrProBackOut));
+            paramList.Add(new ReportParameter("StrDestoryOut", StrDestoryOut));
+            paramList.Add(new ReportParameter("StrOtherOut", StrOtherOut));
+            paramList.Add(new ReportParameter("StrOutSum", StrOutSum));
+            paramList.Add(new ReportParameter("StrProfit", StrProfit));
+            paramList.Add(new ReportParameter("StrOptMan", StrOptMan));
+            paramList.Add(new ReportParameter("IFootLines", IFootLines.ToString()));
             return paramList;
         }
         #endregion

@@ -1,9 +1,12 @@
 /*
  * Pairs a report name with the Windows Forms window that shows it, and offers a factory that maps
- * a report type to such a pair. The switch in Create holds only a default branch, so every report
- * type yields null, and callers must check for null before using the result.
+ * a report type to such a pair: a report with a window of its own gets its case; a report whose
+ * own window the first commit names but does not hold gets the shared plain report window when
+ * that has a query for it (ReportForm_Query.Queries). Any other type yields null, so callers must
+ * check for null before using the result.
  */
 using System.Windows.Forms;
+using QualeTra.Forms.Reports;
 using WelteLor.Common;
 
 namespace QualeTra.Base
@@ -15,7 +18,14 @@ namespace QualeTra.Base
             ReportFormInfo rfTemp = null;
             switch (reportType)
             {
+                case ReportTypeEnum.Membership_MembershipsInfoReport:
+                    rfTemp = new ReportFormInfo("会员信息报表", new ReportForm_MembershipInfoReport(reportType, "会员信息报表"));
+                    break;
                 default:
+                    if (ReportForm_Query.Queries.ContainsKey(reportType))
+                    {
+                        rfTemp = new ReportFormInfo(ReportForm_Query.Queries[reportType].Title, new ReportForm_Query(reportType));
+                    }
                     break;
             }
             return rfTemp;

@@ -54,17 +54,18 @@ namespace QualeTra.Base
             report.ReportPath = Application.StartupPath + "\\Report\\ReportSaveMoney.rdlc";
             
 
-            WindowsFormsReportView perForm = new WindowsFormsReportView(report, m_bIsReview);
+            QualeTra.Forms.ReportViewForm perForm = new QualeTra.Forms.ReportViewForm(report, m_bIsReview);
 
-            // Data is bound only when no employee data was supplied; otherwise the method returns
-            // without showing the viewer. The casts assume the receipt data is a
-            // ReportDataSaveMoney and throw InvalidCastException for any other ReportDataBase.
-            if (m_rdsEmployee == null)
+            // The receipt data is bound by the print type; the employee slip, when one is given,
+            // follows it in the same viewer.
             {
-                
-                perForm.reportViewer1.LocalReport.DataSources.Add(((ReportDataSaveMoney)m_rdsData).GetDataSource_SaleInfo());
+                BindReportData(perForm.reportViewer1.LocalReport);
 
-                perForm.reportViewer1.LocalReport.SetParameters(((ReportDataSaveMoney)m_rdsData).GetParametersList());
+                if (m_rdsEmployee != null)
+                {
+                    perForm.reportViewer1.LocalReport.DataSources.Add(m_rdsEmployee.GetDataSource_CountItemfo());
+                    perForm.reportViewer1.LocalReport.SetParameters(m_rdsEmployee.GetParametersList());
+                }
 
                 if (MdiHelper.StrReportTemplateLandscape == "0")
                 {
@@ -78,6 +79,42 @@ namespace QualeTra.Base
                 perForm.Show();
             }
   
+        }
+
+        /// <summary>
+        /// 按打印类型放入单据的数据源和参数
+        /// </summary>
+        private void BindReportData(LocalReport report)
+        {
+            switch (m_emReportType)
+            {
+                case PrintersTypeEnum.SaveMoney:
+                    report.DataSources.Add(((ReportDataSaveMoney)m_rdsData).GetDataSource_SaleInfo());
+
+                    report.SetParameters(((ReportDataSaveMoney)m_rdsData).GetParametersList());
+                    break;
+                case PrintersTypeEnum.Cashier:
+                    report.DataSources.Add(((ReportDataCasher)m_rdsData).GetDataSource_CountItemfo());
+                    report.DataSources.Add(((ReportDataCasher)m_rdsData).GetDataSource_ConsumeItemInfo());
+                    report.SetParameters(((ReportDataCasher)m_rdsData).GetParametersList());
+                    break;
+                case PrintersTypeEnum.Repayment:
+                    report.SetParameters(((ReportDataRepaymentMoney)m_rdsData).GetParametersList());
+                    break;
+                case PrintersTypeEnum.Package:
+                    report.DataSources.Add(((ReportDataPackage)m_rdsData).GetDataSource_SaleInfo());
+                    report.SetParameters(((ReportDataPackage)m_rdsData).GetParametersList());
+                    break;
+                case PrintersTypeEnum.Common:
+                    report.DataSources.Add(((ReportDataCommon)m_rdsData).GetDataSource());
+                    report.SetParameters(((ReportDataCommon)m_rdsData).GetParametersList());
+                    break;
+                case PrintersTypeEnum.Statement:
+                    // The parameters first: GetParametersList computes the statement, pay list included.
+                    report.SetParameters(((ReportDataStatement)m_rdsData).GetParametersList());
+                    report.DataSources.Add(((ReportDataStatement)m_rdsData).GetDataSource_SaleInfo());
+                    break;
+            }
         }
 
         //导出为图像流

@@ -610,3 +610,41 @@ CREATE OR REPLACE PROCEDURE DXC_PosReportNormal(IN BEGIN_DATE DATETIME, IN END_D
   FROM jxc_dan d LEFT JOIN Jxc_Cps c ON c.DNO = d.dno
   WHERE IFNULL(d.cus_code, '') <> '' AND d.date >= DATE(BEGIN_DATE) AND d.date < DATE(END_DATE) + INTERVAL 1 DAY
   GROUP BY d.dno, d.date, d.cus_code, d.user_id ORDER BY d.date;
+
+-- Reports and printing -----------------------------------------------------------------------------
+-- The print slips (QualeTra.Base.ReportData*) and the statement read a member document through
+-- three tables. TemSale is a document by its number SaleNo: a sale, a top-up, a package purchase,
+-- a repayment (SaleType), its store (UFD) and the amounts the slips print (DebtPay the part left
+-- owing, CardSave the amount put on the card, DonateSave the amount given free). TemSaleLog is the
+-- member's log entry of it by LogID (IsCancel '1' when cancelled): LogType is the kind of entry the
+-- statement sums by (Cashier a sale, SaveMoney a top-up, Package a package purchase, Repayment a
+-- repayment, Register a new card, Renewal, CardPay, CardSave, Other), with the member, card, its
+-- card type (CardTypeID, a Base_Card row), store name, balance, debt and points after it, what was paid by cash, bank card, WeChat, Alipay and
+-- other ways, the operator's name and the document's and the member's remarks. TemSaleItem holds
+-- the document's lines; ItemType CONSUME is an item consumed (the sale slip), COUNT visits bought
+-- or used on a count card (Times, LeftTimes after it), PACKAGE an item of a package bought. The
+-- slips' print settings are the store's PRINT items in SYS_STORE_CONFIG: Phone, Address,
+-- SomeWorlds, IsSimplify, IsHiddenConsumeDetail, IsShowPackageItem, FootLines (blank lines at the
+-- foot), IsShowDetail and ReportTemplateLandscape.
+CREATE TABLE IF NOT EXISTS TemSale (
+  SaleNo VARCHAR(50) NOT NULL, SaleType VARCHAR(20), SaleDate DATETIME, UFD VARCHAR(20), VIPCardNo VARCHAR(50),
+  MembershipName VARCHAR(50), SumMoney DECIMAL(18,2) NOT NULL DEFAULT 0, DebtPay DECIMAL(18,2) NOT NULL DEFAULT 0,
+  CardSave DECIMAL(18,2) NOT NULL DEFAULT 0, DonateSave DECIMAL(18,2) NOT NULL DEFAULT 0, Operator VARCHAR(50),
+  PRIMARY KEY (SaleNo)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS TemSaleLog (
+  LogID VARCHAR(50) NOT NULL, SaleNo VARCHAR(50), LogType VARCHAR(20), LogDate DATETIME, UFD VARCHAR(20),
+  IsCancel CHAR(1) NOT NULL DEFAULT '0', VIPCardNo VARCHAR(50), CardTypeID VARCHAR(50), MembershipName VARCHAR(50), StoreName VARCHAR(100),
+  Balance DECIMAL(18,2) NOT NULL DEFAULT 0, Debt DECIMAL(18,2) NOT NULL DEFAULT 0, Point INT NOT NULL DEFAULT 0,
+  CashPrice DECIMAL(18,2) NOT NULL DEFAULT 0, BankPrice DECIMAL(18,2) NOT NULL DEFAULT 0,
+  WXPrice DECIMAL(18,2) NOT NULL DEFAULT 0, ZFBPrice DECIMAL(18,2) NOT NULL DEFAULT 0,
+  OtherPrice DECIMAL(18,2) NOT NULL DEFAULT 0, OperatorErpName VARCHAR(50), DnoDes VARCHAR(500), HyDes VARCHAR(500),
+  PRIMARY KEY (LogID), KEY (SaleNo), KEY (LogDate)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS TemSaleItem (
+  ID INT NOT NULL AUTO_INCREMENT, SaleNo VARCHAR(50) NOT NULL, ItemType VARCHAR(20) NOT NULL, ItemName VARCHAR(100),
+  Price DECIMAL(18,2) NOT NULL DEFAULT 0, Qty DECIMAL(18,2) NOT NULL DEFAULT 0, Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Times INT NOT NULL DEFAULT 0, LeftTimes INT NOT NULL DEFAULT 0, Employee VARCHAR(50), PRIMARY KEY (ID), KEY (SaleNo)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;

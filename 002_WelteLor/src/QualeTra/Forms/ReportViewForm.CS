@@ -23,8 +23,58 @@ namespace QualeTra.Forms
             this.m_tnHeaderTree = headerTree;
         }
 
-        QualeTra.Base.ReportDataCommon m_rdsData = null;  //자료집합
+        QualeTra.Base.ReportDataBase m_rdsData = null;  //자료집합
         TreeNodeCollection m_tnHeaderTree = null;   //쿼리트리(머리)
+
+        /// <summary>
+        /// 打印单据(ReportOpt):单据的参数和数据源由调用方放入 reportViewer1;bIsReview 为预览，
+        /// 否则显示后即打印
+        /// </summary>
+        public ReportViewForm(LocalReport report, bool bIsReview)
+        {
+            InitializeComponent();
+            this.Load -= new EventHandler(this.ReportViewForm_Load);
+            this.FormClosing -= new FormClosingEventHandler(this.ReportViewForm_FormClosing);
+            this.rvView.LocalReport.ReportPath = report.ReportPath;
+            this.Text = "打印预览";
+            if (!bIsReview)
+            {
+                this.Shown += delegate { this.PrintView(); };
+            }
+        }
+
+        /// <summary>
+        /// 报表控件
+        /// </summary>
+        public ReportViewer reportViewer1
+        {
+            get { return this.rvView; }
+        }
+
+        /// <summary>
+        /// 打印报表控件显示的内容
+        /// </summary>
+        private void PrintView()
+        {
+            using (System.Drawing.Printing.PrintDocument doc = new System.Drawing.Printing.PrintDocument())
+            {
+                if (!doc.PrinterSettings.IsValid)
+                {
+                    MessageBox.Show(this, "没有可用的打印机。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                doc.PrintPage += delegate(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+                {
+                    using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(this.rvView.Width, this.rvView.Height))
+                    {
+                        this.rvView.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, bmp.Width, bmp.Height));
+                        e.Graphics.DrawImage(bmp, e.MarginBounds.Location);
+                    }
+                };
+                doc.Print();
+            }
+            this.Close();
+        }
 
         private System.ComponentModel.IContainer components = null;
         private ReportViewer rvView;

@@ -1,7 +1,7 @@
 /*
  * Pairs a stock document print view with an IProductPrintsBLL object and offers getters for the
- * In, Out, Allocate and Check print DTOs. Both constructors end in the two-argument one, which
- * stores the references.
+ * In, Out, Allocate and Check print DTOs of the view's document (Dno). Both constructors end in
+ * the two-argument one, which stores the references.
  */
 using WelteLor.BLL.ProductManagement;
 using WelteLor.DTO.ProductManagement;
@@ -30,19 +30,19 @@ namespace WelteLor.Presenter.ProductManagement
 
         public ProductPrintsInDTO GetProIn()
         {
-            return null;
+            return this.m_bll.GetProIn(this.m_view.Dno);
         }
         public ProductPrintsOutDTO GetProOut()
         {
-            return null;
+            return this.m_bll.GetProOut(this.m_view.Dno);
         }
         public ProductPrintsAllocateDTO GetProAllocate()
         {
-            return null;
+            return this.m_bll.GetProAllocate(this.m_view.Dno);
         }
         public ProductPrintsCheckDTO GetProCheck()
         {
-            return null;
+            return this.m_bll.GetProCheck(this.m_view.Dno);
         }
     }
 }
