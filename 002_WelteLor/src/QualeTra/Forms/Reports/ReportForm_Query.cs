@@ -24,7 +24,7 @@ namespace QualeTra.Forms.Reports
     public class ReportForm_Query : Form
     {
         /// <summary>
-        /// 报表:标题、查询语句、筛选项标题(无筛选为 null)、列标题(列名,标题,...)
+        /// 报表:标题、查询语句、筛选项标题(无筛选为 null)、列标题(列名,标题,...)、合计的列(null 为全部数值列)
         /// </summary>
         public class ReportQuery
         {
@@ -32,6 +32,7 @@ namespace QualeTra.Forms.Reports
             public string Sql;
             public string KeyCaption;
             public string[] Captions = new string[0];
+            public string[] Totals;
         }
 
         public static readonly Dictionary<ReportTypeEnum, ReportQuery> Queries = new Dictionary<ReportTypeEnum, ReportQuery>
@@ -39,7 +40,8 @@ namespace QualeTra.Forms.Reports
             // 支付明细: the member log's entries of the period with what was paid each way
             { ReportTypeEnum.Income_Income, new ReportQuery {
                 Title = "支付明细", KeyCaption = "卡号/姓名",
-                Sql = "SELECT l.LogDate, l.SaleNo, l.LogType, l.VIPCardNo, l.MembershipName, l.CashPrice, l.BankPrice, l.WXPrice, l.ZFBPrice, l.OtherPrice,"
+                Sql = "SELECT l.LogDate, l.SaleNo, CASE l.LogType WHEN 'Cashier' THEN '消费' WHEN 'SaveMoney' THEN '充值' WHEN 'Package' THEN '套餐'"
+                    + " WHEN 'Repayment' THEN '还款' WHEN 'Register' THEN '开卡' WHEN 'Renewal' THEN '续费' ELSE l.LogType END AS LogType, l.VIPCardNo, l.MembershipName, l.CashPrice, l.BankPrice, l.WXPrice, l.ZFBPrice, l.OtherPrice,"
                     + " ISNULL(l.CashPrice,0)+ISNULL(l.BankPrice,0)+ISNULL(l.WXPrice,0)+ISNULL(l.ZFBPrice,0)+ISNULL(l.OtherPrice,0) AS Paid, l.OperatorErpName"
                     + " FROM TemSaleLog l WHERE l.IsCancel = '0' AND l.LogDate >= @begin AND l.LogDate < @end"
                     + " AND (@key = '' OR l.VIPCardNo LIKE CONCAT('%', @key, '%') OR l.MembershipName LIKE CONCAT('%', @key, '%')) ORDER BY l.LogDate",
@@ -52,7 +54,8 @@ namespace QualeTra.Forms.Reports
                     + " ISNULL((SELECT SUM(s.Stkin - s.Stkout) FROM StkFin s WHERE s.ProID = c.ID AND ISNULL(s.DeleteTag, 0) = 0), 0) AS Stock"
                     + " FROM Base_Cp c WHERE c.DeleteTag = 0 AND c.JXC = '1' AND (@key = '' OR c.BM LIKE CONCAT('%', @key, '%') OR c.NAME LIKE CONCAT('%', @key, '%'))) x"
                     + " WHERE x.Stock < ISNULL(x.FKCXX, 0) OR (ISNULL(x.FKCSX, 0) > 0 AND x.Stock > x.FKCSX) ORDER BY x.BM",
-                Captions = new[] { "BM", "编号", "NAME", "名称", "DW", "单位", "Stock", "库存", "FKCXX", "库存下限", "FKCSX", "库存上限" } } },
+                Captions = new[] { "BM", "编号", "NAME", "名称", "DW", "单位", "Stock", "库存", "FKCXX", "库存下限", "FKCSX", "库存上限" },
+                Totals = new[] { "Stock" } } },
         };
 
         private readonly ReportQuery m_query;
@@ -135,8 +138,8 @@ namespace QualeTra.Forms.Reports
         private string Totals(DataTable dt)
         {
             string strTotals = "";
-            foreach (DataColumn column in dt.Columns.Cast<DataColumn>().Where(c => c.DataType == typeof(decimal) || c.DataType == typeof(double)
-                || c.DataType == typeof(int) || c.DataType == typeof(long)))
+            foreach (DataColumn column in dt.Columns.Cast<DataColumn>().Where(c => (c.DataType == typeof(decimal) || c.DataType == typeof(double)
+                || c.DataType == typeof(int) || c.DataType == typeof(long)) && (m_query.Totals == null || m_query.Totals.Contains(c.ColumnName))))
             {
                 decimal dSum = dt.Rows.Cast<DataRow>().Where(r => r[column] != DBNull.Value).Sum(r => Convert.ToDecimal(r[column]));
                 strTotals += "  " + Caption(column.ColumnName) + ": " + dSum.ToString(column.DataType == typeof(decimal) ? "N2" : "N0");
