@@ -42,6 +42,7 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void gbExit_Click(object sender, EventArgs e)
         {
+            this.DialogResult = DialogResult.Cancel;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -144,6 +145,7 @@ namespace QualeTra.Forms
             base.Controls.Add(this.gbExit);
             base.Controls.Add(this.gbtnOK);
             base.Controls.Add(this.gbInfo);
+            base.CancelButton = this.gbExit;
             base.FormBorderStyle = FormBorderStyle.FixedSingle;
             base.Margin = new Padding(4);
             base.MaximizeBox = false;

@@ -4,7 +4,7 @@
  */
 namespace QualeTra.Forms
 {
-    public class PwdResetForm : System.Windows.Forms.Form
+    public partial class PwdResetForm : System.Windows.Forms.Form
     {
         private System.ComponentModel.IContainer components;
         private WelteLor.Controls.JY1Button gbExit;
@@ -22,6 +22,7 @@ namespace QualeTra.Forms
 
         public PwdResetForm()
         {
+            InitializeComponent();
         }
 
         /// <summary>
@@ -30,6 +31,7 @@ namespace QualeTra.Forms
         /// </summary>
         private void gbExit_Click(object sender, System.EventArgs e)
         {
+            this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
         }
 
         private void gbtnOK_Click(object sender, System.EventArgs e)
@@ -45,10 +47,6 @@ namespace QualeTra.Forms
         /// called through Dispose() and false when called from a finalizer.
         /// </summary>
         protected override void Dispose(bool disposing)
-        {
-        }
-
-        private void InitializeComponent()
         {
         }
     }
