@@ -1,5 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using QualeTra.Base;
+using QualeTra.Forms;
 using WelteLor.Common;
 using WelteLor.DTO.BaseInfo;
 using WelteLor.Presenter.BaseInfo;
@@ -40,7 +43,8 @@ namespace QualeTra.Tests
         }
 
         // A package is added with its items through the set presenter, found by the list's
-        // filter a page at a time, edited, refused under a name another package has, and deleted.
+        // filter a page at a time (numbered on through the pages), edited, refused under a name
+        // another package has, and deleted.
         [Fact]
         public void PackageAddedListedEditedAndDeleted()
         {
@@ -56,6 +60,7 @@ namespace QualeTra.Tests
             Assert.Equal(2, list.Memberships.RowCount);
             Assert.Equal(2, list.Memberships.TotalPage);
             Assert.Equal("T03", list.Memberships.Data.Single().TBM);
+            Assert.Equal("2", list.Memberships.Data.Single().RowNumber);
 
             string id = list.Memberships.Data.Single().ID;
             SetView edit = new SetView { ID = id };
@@ -77,6 +82,26 @@ namespace QualeTra.Tests
             Assert.True(lp.Delete(id));
             lp.GetMemberships(1);
             Assert.Empty(list.Memberships.Data);
+        }
+
+        // The package form's service picker lists each service with its name and price, which
+        // the package's rows and saved prices take from it.
+        [Fact]
+        public void ServicePickerShowsNameAndPrice()
+        {
+            using (var service = new SqlConnectionService())
+            {
+                service.CreateCommand("INSERT INTO Base_Fw (ID, LBID, BM, MC, DJ) VALUES ('F-pick', 'LB-pick', 'X01', '男士剪发', 38)",
+                    service.OpenSqlDbConnection()).ExecuteNonQuery();
+            }
+            using (ServiceItemWizardForm form = new ServiceItemWizardForm())
+            {
+                ((IButtonControl)form.Controls.Find("gbtnQry", true)[0]).PerformClick();
+                DataGridView grid = (DataGridView)form.Controls.Find("dgItems", true)[0];
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => "X01".Equals(r.Cells["cBM"].Value));
+                Assert.Equal("男士剪发", row.Cells["cMC"].Value);
+                Assert.Equal(38m, row.Cells["cDJ"].Value);
+            }
         }
     }
 }

@@ -160,7 +160,7 @@ namespace QualeTra.Forms
 
         protected override string[][] ItemColumns
         {
-            get { return new[] { new[] { "BM", "编码" }, new[] { "NAME", "服务项目" }, new[] { "FJG", "价格" } }; }
+            get { return new[] { new[] { "BM", "编码" }, new[] { "MC", "服务项目" }, new[] { "DJ", "价格" } }; }
         }
 
         protected override List<SrvItemListDTO> GetItems(string strKey, int nMaxRows)
@@ -168,7 +168,7 @@ namespace QualeTra.Forms
             SrvItemListQryArg arg = new SrvItemListQryArg("");
             arg.IsShowDel = false;
             List<SrvItemListDTO> items = new Base_FwDAL().GetSrvsForList(arg, 1, nMaxRows).Data ?? new List<SrvItemListDTO>();
-            return items.Where(o => strKey.Length == 0 || (o.BM + "").Contains(strKey) || (o.NAME + "").Contains(strKey)).ToList();
+            return items.Where(o => strKey.Length == 0 || (o.BM + "").Contains(strKey) || (o.MC + "").Contains(strKey)).ToList();
         }
     }
 

@@ -302,8 +302,8 @@ namespace QualeTra.Forms
                     int nIndex = this.dgSrv.Rows.Add();
                     this.dgSrv.Rows[nIndex].Cells[this.cSrvItemID.Name].Value = "";
                     this.dgSrv.Rows[nIndex].Cells[this.cSrvID.Name].Value = info.ID;
-                    this.dgSrv.Rows[nIndex].Cells[this.cSrvName.Name].Value = info.NAME;
-                    this.dgSrv.Rows[nIndex].Cells[this.cSrvPrice.Name].Value = Convert.ToDecimal(info.FJG).ToString("0.00");
+                    this.dgSrv.Rows[nIndex].Cells[this.cSrvName.Name].Value = info.MC;
+                    this.dgSrv.Rows[nIndex].Cells[this.cSrvPrice.Name].Value = info.DJ.ToString("0.00");
                     this.dgSrv.Rows[nIndex].Cells[this.cSrvCounts.Name].Value = 1;
                     this.dgSrv.Rows[nIndex].Cells[this.cSrvUnLimit.Name].Value = false;
                 }

@@ -48,7 +48,7 @@ namespace WelteLor.DAL
             string col = string.Equals(qryType, "TBM", StringComparison.OrdinalIgnoreCase) ? "TBM"
                 : string.Equals(qryType, "NAME", StringComparison.OrdinalIgnoreCase) ? "NAME" : null;
             string where = string.IsNullOrEmpty(qryValue) ? "" : col != null ? " AND " + col + " LIKE @v" : " AND (TBM LIKE @v OR NAME LIKE @v)";
-            return DALQuery.Page<MembershipListDTO>(conn, "SELECT ID, TBM, NAME, TJG, DeleteTag AS ISDEL FROM Base_Th WHERE (DeleteTag='0' OR @all=1)"
+            return DALQuery.Page<MembershipListDTO>(conn, "SELECT ROW_NUMBER() OVER (ORDER BY TBM) AS RowNumber, ID, TBM, NAME, TJG, DeleteTag AS ISDEL FROM Base_Th WHERE (DeleteTag='0' OR @all=1)"
                 + where + " ORDER BY TBM", new { all = isShowDel ? 1 : 0, v = "%" + qryValue + "%" }, pageNum, pageSize);
         }
 

@@ -1,6 +1,6 @@
 /*
- * Holds one list row for a membership package as five strings, stored exactly as set with no
- * parsing or checks.
+ * Holds one list row for a membership package as strings (its 序号 in the list among them), stored
+ * exactly as set with no parsing or checks.
  */
 namespace WelteLor.DTO.BaseInfo
 {
@@ -44,5 +44,10 @@ namespace WelteLor.DTO.BaseInfo
             get { return isDel; }
             set { isDel = value; }
         }
+
+        /// <summary>
+        /// 序号
+        /// </summary>
+        public string RowNumber { get; set; }
     }
 }
