@@ -53,7 +53,10 @@ namespace QualeTra.Forms
             label1.Visible = false;
             cbShowDel.Visible = false;
             ptPageInfo.Dock = DockStyle.Bottom;
+            // no items are listed until a category is chosen
+            ptPageInfo.SumCount = 0;
             dgDatas.Dock = DockStyle.Fill;
+            dgDatas.AllowUserToAddRows = false;
             dgDatas.BringToFront();
             cDZ.Visible = true;
             cDSM.Visible = false;
