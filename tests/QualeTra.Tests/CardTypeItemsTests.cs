@@ -156,11 +156,12 @@ namespace QualeTra.Tests
             Assert.Empty(list.Counts);
         }
 
-        // A top-up gift is added for a card type and listed; the same top-up amount again is
-        // refused, and a ratio over 100 is refused.
+        // A top-up gift is added for a card type and listed with the user who saved it; the same
+        // top-up amount again is refused, and a ratio over 100 is refused.
         [Fact]
         public void GiftAddedListedAndRepeatedAmountRefused()
         {
+            WelteLor.DAL.LoginUserInfo.UserID = "u-gift";
             string card = "ZS-" + Guid.NewGuid().ToString("N").Substring(0, 8);
             DonateSet set = new DonateSet { CardID = card, AddMoney = "1000", DonateMoney = "200", DonateType = "金额" };
             DonateSetPresenter sp = new DonateSetPresenter(set);
@@ -180,6 +181,7 @@ namespace QualeTra.Tests
             DonateListDTO gift = list.Donates[1];
             Assert.Equal(200m, decimal.Parse(gift.ZSM));
             Assert.Equal("金额", gift.ZSTYPE);
+            Assert.Equal("u-gift", gift.Operator);
 
             DonateSet edit = new DonateSet { DonateID = gift.ID, CardID = card };
             DonateSetPresenter ep = new DonateSetPresenter(edit);

@@ -49,7 +49,8 @@ namespace QualeTra.Tests
         }
 
         // Card types are added through the set presenter (name required and not repeated, amounts
-        // fixed to two decimals), listed by name a page at a time, edited, deleted and restored.
+        // fixed to two decimals), listed by name a page at a time with their category's name,
+        // edited, deleted and restored.
         [Fact]
         public void CardTypeAddedListedEditedDeletedAndRestored()
         {
@@ -73,6 +74,7 @@ namespace QualeTra.Tests
             lp.GetCards(1);
             CardTypeListDTO gold = list.Cards.Data.Single();
             Assert.Equal(1000m, decimal.Parse(gold.MZ));
+            Assert.Equal("储值卡", gold.CardType);
 
             SetView edit = new SetView { ID = gold.ID };
             CardTypeSetPresenter ep = new CardTypeSetPresenter(edit);

@@ -326,7 +326,7 @@ namespace QualeTra.Forms
             this.cNOFKNF.HeaderText = "有效期";
             this.cNOFKNF.Name = "cNOFKNF";
             this.cNOFKNF.ReadOnly = true;
-            this.cLB.DataPropertyName = "LB";
+            this.cLB.DataPropertyName = "CardType";
             this.cLB.HeaderText = "卡类别";
             this.cLB.Name = "cLB";
             this.cLB.Width = 80;
@@ -429,7 +429,7 @@ namespace QualeTra.Forms
             this.cmbType.FormattingEnabled = true;
             this.cmbType.Location = new Point(0x35, 6);
             this.cmbType.Name = "cmbType";
-            this.cmbType.Size = new Size(0x11d, 20);
+            this.cmbType.Size = new Size(0x90, 20);
             this.cmbType.TabIndex = 5;
             this.label1.AutoSize = true;
             this.label1.Location = new Point(14, 10);

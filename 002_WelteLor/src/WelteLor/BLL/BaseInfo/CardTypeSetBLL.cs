@@ -95,6 +95,8 @@ namespace WelteLor.BLL.BaseInfo
             dto.NAME = (dto.NAME ?? "").Trim();
             dto.CardID = dto.ID;
             dto.CardTypeID = dto.CardLB;
+            foreach (ILookupDTO lb in this.m_dalBaseCard.GetCardLBs())
+                if (lb.ID == dto.CardLB) dto.CardType = lb.Text;
             if (string.IsNullOrEmpty(dto.CardCost))
             {
                 dto.CardCost = "0";

@@ -75,6 +75,7 @@ namespace WelteLor.BLL.BaseInfo
             dto.SaveMoney = dAdd;
             dto.CardTypeID = dto.CardID;
             dto.ModifyDate = DateTime.Now;
+            dto.Operator = LoginUserInfo.UserID;
             dto.DeleteTag = "0";
             dto.Remark = dto.Remark ?? "";
             return new Tuple<bool, string>(true, string.Empty);

@@ -165,6 +165,11 @@ namespace WelteLor.DTO.BaseInfo
             set { sjbz = value; }
         }
 
+        /// <summary>
+        /// 卡类别名称
+        /// </summary>
+        public string CardType { get; set; }
+
         public CardTypeListDTO()
         {
         }
