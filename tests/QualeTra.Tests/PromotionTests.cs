@@ -46,12 +46,16 @@ namespace QualeTra.Tests
             return v;
         }
 
-        // A new promotion starts with 10% on services and products and offers the store's units;
-        // the name must be new and the period in order; the list pages newest first and searches
-        // by name; edit keeps the id; delete removes it.
+        // A new promotion starts with 10% on services and products in the user's own store and
+        // offers the store's units; the name must be new and the period in order; the list pages
+        // newest first and searches by name; edit keeps the id; delete removes it.
         [Fact]
         public void AddCheckEditSearchPageAndDelete()
         {
+            WelteLor.DAL.LoginUserInfo.Ufd = "001";
+            SetView fresh = new SetView();
+            new PromotionSetPresenter(fresh).SetDataGrid();
+            Assert.Equal("001", fresh.PromotionalUfds);
             SetView a = New("春季护肤节", "2025-03-01 00:00:00", "2025-03-31 23:59:00");
             Assert.Equal("10", a.SrvDiscount);
             Assert.Contains(a.Ufds, u => u.Value == "001");

@@ -1,9 +1,9 @@
 /*
  * Loads, creates and saves one promotion for the edit screen. SetDataGrid fills the branch choices
- * and then runs GetInfo, which shows defaults for a new promotion (the view's ID is empty) or the
- * stored one. AddOrUpdate reads the view into a PromotionSetDTO, lets the BLL check it (a name not
- * used by another promotion, the period, discounts of 0 to 100) and adds or updates it; a refused
- * or failed save throws with the reason, which the form shows.
+ * and then runs GetInfo, which shows defaults for a new promotion (the view's ID is empty; its
+ * store is the user's own) or the stored one. AddOrUpdate reads the view into a PromotionSetDTO,
+ * lets the BLL check it (a name not used by another promotion, the period, discounts of 0 to 100)
+ * and adds or updates it; a refused or failed save throws with the reason, which the form shows.
  */
 using WelteLor.BLL.BaseInfo;
 using WelteLor.DTO.BaseInfo;
@@ -47,9 +47,9 @@ namespace WelteLor.Presenter.BaseInfo
                 m_view.BeginTime = data.BeginTime;
                 m_view.EndTime = data.EndTime;
                 m_view.PromotionalObject = data.PromotionalObject;
-                // The branches are checked among the choices that GetUfds loaded.
-                m_view.PromotionalUfds = data.Ufds;
             }
+            // The branches are checked among the choices that GetUfds loaded.
+            m_view.PromotionalUfds = data.Ufds;
             m_view.SrvDiscount = data.SrvDiscount;
             m_view.ProDiscount = data.ProDiscount;
         }
@@ -120,6 +120,8 @@ namespace WelteLor.Presenter.BaseInfo
             PromotionSetDTO data = new PromotionSetDTO();
             data.ProDiscount = "10";
             data.SrvDiscount = "10";
+            // the user's own store (the only one where the store list is hidden)
+            data.Ufds = WelteLor.DAL.LoginUserInfo.Ufd;
 
             return data;
         }
