@@ -55,6 +55,7 @@ namespace QualeTra.Forms
             pData.BringToFront();
 
             panel2.Height = 36;
+            ptPageInfo.PageSize = 30;
             label3.Visible = false;
 
             dgDatas.AllowUserToAddRows = false;

@@ -221,8 +221,9 @@ namespace QualeTra.Forms
 
         public int PageSize
         {
-            // Fixed page size of 30 rows; DataInit copies it into QryParams for every normal load.
-            get { return 30; }
+            // The size chosen in the pager (30 rows at first); DataInit copies it into QryParams
+            // for every normal load.
+            get { return ptPageInfo.PageSize; }
         }
 
         /// <summary>
