@@ -322,8 +322,8 @@ namespace WelteLor.Controls
 
         #region 鼠标进出及单击事件
         /// <summary>
-        /// Hover and leave use fixed greys (166,166,166) and (211,211,211) rather than the Btn
-        /// colour properties.
+        /// Hover uses a fixed grey (166,166,166); leaving gives the button its own colour back,
+        /// as a mouse-up off the button does.
         /// </summary>
         private void Btn_MouseEnter(object sender, EventArgs e)
         {
@@ -331,7 +331,7 @@ namespace WelteLor.Controls
         }
         private void Btn_MouseLeave(object sender, EventArgs e)
         {
-            this.lb.BackColor = Color.FromArgb(211, 211, 211);
+            this.lb.BackColor = m_backColor;
         }
         private void Btn_MouseDown(object sender, EventArgs e)
         {
