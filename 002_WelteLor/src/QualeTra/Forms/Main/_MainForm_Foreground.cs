@@ -602,12 +602,13 @@ namespace QualeTra.Forms.Main
             AddTabPage(ReportTypeEnum.Income_ConsumeItemReport);
         }
         /// <summary>
-        /// Unlike most handlers, this uses Show rather than ShowDialog. The call returns at once,
-        /// and each click opens a further CashierList window.
+        /// The cashier list (CashierList) is the cashier's record report that the single window's
+        /// item opens: PosRecordReport over the procedure UseProcName.DXC_PosReportNormal names.
         /// </summary>
         private void tsbCrashReport_Click(object sender, EventArgs e)
         {
-            AddTabPage(ReportTypeEnum.Income_Income);
+            PosRecordReport _form = new PosRecordReport(this, QualeTra.Base.UseProcName.DXC_PosReportNormal);
+            _form.ShowForm(this);
         }
         private void tsmiSrvItemSumReport_Click(object sender, EventArgs e)
         {
