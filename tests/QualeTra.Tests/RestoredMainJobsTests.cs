@@ -22,7 +22,8 @@ namespace QualeTra.Tests
         }
 
         // Two customer documents today (one with a product bought at 30 and sold at 100), one
-        // without a customer, a card made today and one deleted.
+        // without a customer, a card type made today, two members' cards entered today and one
+        // deleted.
         private static void AddSales()
         {
             Execute(@"INSERT INTO Base_Cp (ID, NAME, FJJ) VALUES ('P1', '洗发水', 30)");
@@ -32,7 +33,8 @@ namespace QualeTra.Tests
                 ('D3', DATE_ADD(CURDATE(), INTERVAL 15 HOUR), 'RK', '', 'admin')");
             Execute(@"INSERT INTO Jxc_Cps (DNO, PX, ProID, QTY, PRICE, AMOUNT) VALUES
                 ('D1', 1, 'P1', 2, 60, 100), ('D2', 1, 'P1', 1, 50, 50), ('D3', 1, 'P1', 9, 30, 270)");
-            Execute(@"INSERT INTO Base_Card (CardID, Name, CreateDate, DeleteTag) VALUES ('C1', '金卡', NOW(), 0), ('C2', '旧卡', NOW(), 1)");
+            Execute(@"INSERT INTO Base_Card (CardID, Name, CreateDate, DeleteTag) VALUES ('C0', '金卡', NOW(), 0)");
+            Execute(@"INSERT INTO T_VIP (ID, CARDNO, RQ, ISDEL) VALUES ('V1', '0001', NOW(), 0), ('V2', '0002', NOW(), 0), ('V3', '0003', NOW(), 1)");
         }
 
         private static DataTable Run(ProcGridForm form)
@@ -41,8 +43,8 @@ namespace QualeTra.Tests
             return form.Query();
         }
 
-        // The trend charts: one row for today, counting the live card, the two customers, and
-        // the customer documents' turnover, consumption and profit.
+        // The trend charts: one row for today, counting the members' two live cards (not the card
+        // type), the two customers, and the customer documents' turnover, consumption and profit.
         [Fact]
         public void ChartProceduresAnswerTodaysCardsCustomersAndMoney()
         {
@@ -50,8 +52,8 @@ namespace QualeTra.Tests
             using (MainBaseForm main = new MainBaseForm())
             {
                 DataTable cards = Run(new CommonChart(main, false, UseProcName.DXC_CHARTCARDJYTIME, "卡", "注册人数", "日期", "DATE_TIME", "INFO_NUM"));
-                Assert.Equal(1, Convert.ToInt32(cards.Rows[0]["INFO_NUM"]));
-                DataTable flow = Run(new CommonChart(main, false, UseProcName.DXC_CHARTCUSTOMERFLOW, "客流", "注册人数", "日期", "DATE_TIME", "INFO_NUM"));
+                Assert.Equal(2, Convert.ToInt32(cards.Rows[0]["INFO_NUM"]));
+                DataTable flow = Run(new CommonChart(main, false, UseProcName.DXC_CHARTCUSTOMERFLOW, "客流", "客流量", "日期", "DATE_TIME", "INFO_NUM"));
                 Assert.Equal(2, Convert.ToInt32(flow.Rows[0]["INFO_NUM"]));
                 DataTable turnover = Run(new CommonChart(main, true, UseProcName.DXC_CHART_YE_TIME, "营业额", "金额", "日期", "DATE_TIME", "MONEY"));
                 Assert.Equal(150m, Convert.ToDecimal(turnover.Rows[0]["MONEY"]));

@@ -562,14 +562,21 @@ CREATE OR REPLACE PROCEDURE DXC_YG_GET_TELEPHONE_LIST(IN UFD_ID VARCHAR(20), IN 
 
 -- The 报表中心 trend reports (CommonChart, OPTimeAnalysis) and the cashier's record report
 -- (PosRecordReport), run by MainBaseForm.MasterDB with the chosen dates (whole days from BEGIN_DATE
--- to END_DATE). Cards are Base_Card rows by CreateDate; a customer document is a jxc_dan row with a
--- customer (cus_code), its lines in Jxc_Cps: turnover is the lines' AMOUNT, consumption QTY * PRICE,
--- profit AMOUNT less QTY times the product's purchase price (Base_Cp.FJJ).
+-- to END_DATE). New cards are the members' cards (T_VIP, the member list's table, counted as the
+-- list counts them: ISDEL = 0) by the day they are entered (RQ); the customer flow is the customers
+-- with a document a day. A customer document is a jxc_dan row with a customer (cus_code), its
+-- lines in Jxc_Cps: turnover is the lines' AMOUNT, consumption QTY * PRICE, profit AMOUNT less
+-- QTY times the product's purchase price (Base_Cp.FJJ).
+-- T_VIP here holds only the columns the card chart reads; the members' jobs complete it.
+CREATE TABLE IF NOT EXISTS T_VIP (
+  ID VARCHAR(50) NOT NULL, CARDNO VARCHAR(50), RQ DATETIME, ISDEL INT NOT NULL DEFAULT 0, PRIMARY KEY (ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
 CREATE OR REPLACE PROCEDURE DXC_CHARTCARDJYTIME(IN BEGIN_DATE DATETIME, IN END_DATE DATETIME)
   SQL SECURITY INVOKER
-  SELECT DATE(c.CreateDate) AS DATE_TIME, COUNT(*) AS INFO_NUM FROM Base_Card c
-  WHERE c.DeleteTag = 0 AND c.CreateDate >= DATE(BEGIN_DATE) AND c.CreateDate < DATE(END_DATE) + INTERVAL 1 DAY
-  GROUP BY DATE(c.CreateDate) ORDER BY DATE_TIME;
+  SELECT DATE(v.RQ) AS DATE_TIME, COUNT(*) AS INFO_NUM FROM T_VIP v
+  WHERE v.ISDEL = 0 AND v.RQ >= DATE(BEGIN_DATE) AND v.RQ < DATE(END_DATE) + INTERVAL 1 DAY
+  GROUP BY DATE(v.RQ) ORDER BY DATE_TIME;
 
 CREATE OR REPLACE PROCEDURE DXC_CHARTCUSTOMERFLOW(IN BEGIN_DATE DATETIME, IN END_DATE DATETIME)
   SQL SECURITY INVOKER

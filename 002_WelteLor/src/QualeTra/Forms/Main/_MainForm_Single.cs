@@ -1589,11 +1589,10 @@ namespace QualeTra.Forms.Main
 
         private void tsmiCustomerFlowChart_Click(object sender, EventArgs e)
         {
-            // The customer-flow chart reuses the 注册人数 caption of the card chart, paired with 日期.
-            // Only the procedure, the title and the second caption differ.
+            // The customer-flow chart counts the customers who came each day, paired with 日期.
             CommonChart form = new CommonChart(this, false,
             UseProcName.DXC_CHARTCUSTOMERFLOW, "客流量统计（趋势）",
-            "注册人数", "日期", "DATE_TIME", "INFO_NUM");
+            "客流量", "日期", "DATE_TIME", "INFO_NUM");
             form.ShowTabForm(this);
         }
 
