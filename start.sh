@@ -19,8 +19,9 @@ if ! mysql -e "USE qualetra" 2>/dev/null; then
   mysql -e "CREATE DATABASE qualetra CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci"
   mysql qualetra < 002_WelteLor/src/QualeTra/Database/schema.sql
 fi
+# SELECT on mysql.proc lets the backup (mysqldump --routines) read routines another user created.
 mysql -e "CREATE USER IF NOT EXISTS 'qualetra'@'localhost' IDENTIFIED BY 'qualetra';
-  GRANT ALL ON qualetra.* TO 'qualetra'@'localhost';"
+  GRANT ALL ON qualetra.* TO 'qualetra'@'localhost'; GRANT SELECT ON mysql.proc TO 'qualetra'@'localhost';"
 
 dotnet build QualeTra.csproj
 # The program's settings file: the SQL Server stand-in over MariaDB.

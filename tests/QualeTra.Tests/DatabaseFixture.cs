@@ -31,7 +31,7 @@ namespace QualeTra.Tests
             Mysql("-e \"DROP DATABASE " + Name + "\"", null);
         }
 
-        private static void Mysql(string args, string input)
+        internal static void Mysql(string args, string input)
         {
             var psi = new ProcessStartInfo("mysql", args) { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardError = true };
             using (Process p = Process.Start(psi))
