@@ -31,8 +31,8 @@ namespace QualeTra.Tests
                 Assert.IsType<DBBackupToDiskForm>(form);
 
             ReportTypeEnum report;
-            Assert.False(DefaultMenuInitManager.TryGetForm("系统基础\\系统维护\\角色管理", out create));
-            Assert.False(DefaultMenuInitManager.TryGetReport("系统基础\\系统维护\\角色管理", out report));
+            Assert.False(DefaultMenuInitManager.TryGetForm("系统基础\\系统维护\\微信设置", out create));
+            Assert.False(DefaultMenuInitManager.TryGetReport("系统基础\\系统维护\\微信设置", out report));
         }
 
         // Password recovery shows the session user's name and password, and with nobody logged in

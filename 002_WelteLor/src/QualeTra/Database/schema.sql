@@ -610,3 +610,7 @@ CREATE OR REPLACE PROCEDURE DXC_PosReportNormal(IN BEGIN_DATE DATETIME, IN END_D
   FROM jxc_dan d LEFT JOIN Jxc_Cps c ON c.DNO = d.dno
   WHERE IFNULL(d.cus_code, '') <> '' AND d.date >= DATE(BEGIN_DATE) AND d.date < DATE(END_DATE) + INTERVAL 1 DAY
   GROUP BY d.dno, d.date, d.cus_code, d.user_id ORDER BY d.date;
+
+-- System ------------------------------------------------------------------------------------------
+-- 系统维护: a role's description (角色管理).
+ALTER TABLE SYS_ROLE ADD COLUMN IF NOT EXISTS DESCRIPTION VARCHAR(200);

@@ -43,7 +43,9 @@ namespace WelteLor.Common
         DEL = 1,
         UPDATE = 2,
         NONE = 3,
-        SELETE = 4
+        SELETE = 4,
+        // The names the system-maintenance forms use for the same modes (roles, rooms and beds).
+        Add = ADD, Edit = UPDATE, View = SELETE, eAdd = ADD, eUpdate = UPDATE, eView = SELETE
     }
 
     //行业类型

@@ -1,0 +1,57 @@
+using System.Linq;
+using System.Windows.Forms;
+using QualeTra.Base;
+using WelteLor.Common;
+using WelteLor.Controls;
+using WelteLor.DAL;
+using Xunit;
+
+namespace QualeTra.Tests
+{
+    [Collection("Database")]
+    public class SystemTests : IClassFixture<DatabaseFixture>
+    {
+        // 角色管理 and 登录用户: a new role granted only 划卡消费提取密码, given to a new login user;
+        // the user logs in, and the front desk's settings menu, built from the user's roles, keeps
+        // that item and hides 关于 and the cashier button the role does not grant.
+        [Fact]
+        public void RoleWithoutARightHidesItsMenuItemForItsUsers()
+        {
+            var role = new RoleInfo { RoleID = "r1", RoleName = "前台", Description = "收银员" };
+            Singleton<RoleBL>.Instance.Add(role);
+            Singleton<RoleBL>.Instance.SetRights("r1", new[] { "cmSet.tsmiPwdSet" });
+            var user = new LoginUserItem { UserID = "anna", UserName = "安娜", Password = "1234", Ufd = "001" };
+            user.Roles.Add("r1");
+            Assert.Equal("", Singleton<LoginUserBL>.Instance.Save(user));
+
+            string id, err;
+            Assert.True(CWLoginUserDA.LoginUserCheck("anna", "1234", "001", null, out id, out err), err);
+            LoginUserInfo.UserID = id;
+            LoginUserInfo.Ufd = "001";
+            JY1ContextMenuStrip.RoleRightCheck = Instance.GridRoleRight;
+            var menu = new JY1ContextMenuStrip();
+            menu.Items.Add(new ToolStripMenuItem("划卡消费提取密码") { Name = "tsmiPwdSet" });
+            menu.Items.Add(new ToolStripMenuItem("关于") { Name = "tsmiAbout" });
+            menu.SetGridRolesRight(Instance.Admin.user_roles, "cmSet");
+
+            Assert.Equal(new[] { "tsmiPwdSet" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Name));
+            Assert.False(Instance.UIResourceState("Form_Main_ToolItem_Cashier"));
+            Assert.Contains("anna", Singleton<RoleBL>.Instance.GetList().Rows[1]["USERS"].ToString());
+        }
+
+        // 登录用户's 禁止登录: the barred user is refused at the login window, and let in again.
+        [Fact]
+        public void BarredLoginUserIsRefusedAtTheLogin()
+        {
+            var user = new LoginUserItem { UserID = "ben", Password = "pw", Ufd = "001" };
+            Assert.Equal("", Singleton<LoginUserBL>.Instance.Save(user));
+            Singleton<LoginUserBL>.Instance.SetBarred(user.UGUID, true);
+
+            string id, err;
+            Assert.False(CWLoginUserDA.LoginUserCheck("ben", "pw", "001", null, out id, out err));
+            Assert.Equal("该用户禁止访问！", err);
+            Singleton<LoginUserBL>.Instance.SetBarred(user.UGUID, false);
+            Assert.True(CWLoginUserDA.LoginUserCheck("ben", "pw", "001", null, out id, out err));
+        }
+    }
+}
