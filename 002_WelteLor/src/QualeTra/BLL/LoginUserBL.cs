@@ -39,11 +39,21 @@ namespace QualeTra
         private readonly Sys_UserDAL m_dal = new Sys_UserDAL();
 
         /// <summary>
-        /// 用户列表(UGUID, USER_ID, USER_NAME, UFD, DEP_NAME, BINDING_TYPE, USER_ROLES)
+        /// 用户列表(UGUID, USER_ID, USER_NAME, UFD, DEP_NAME, BINDING_TYPE, USER_ROLES, ROLE_NAMES 角色名)
         /// </summary>
         public DataTable GetList()
         {
-            return m_dal.GetUsers();
+            DataTable dt = m_dal.GetUsers();
+            dt.Columns.Add("ROLE_NAMES");
+            Dictionary<string, string> names = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            foreach (DataRow role in new Sys_RoleDAL().GetRoles().Rows)
+                names[role["ROLE_ID"].ToString()] = role["ROLE_NAME"].ToString();
+            foreach (DataRow row in dt.Rows)
+            {
+                row["ROLE_NAMES"] = string.Join(",", row["USER_ROLES"].ToString().Split(',').Select(r => r.Trim()).Where(r => r.Length > 0)
+                    .Select(r => names.ContainsKey(r) ? names[r] : r));
+            }
+            return dt;
         }
 
         public DataTable GetStores()

@@ -124,7 +124,7 @@ namespace QualeTra.Forms
             // 
             // cRoles
             // 
-            this.cRoles.DataPropertyName = "USER_ROLES";
+            this.cRoles.DataPropertyName = "ROLE_NAMES";
             this.cRoles.HeaderText = "角色";
             this.cRoles.Name = "cRoles";
             this.cRoles.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;

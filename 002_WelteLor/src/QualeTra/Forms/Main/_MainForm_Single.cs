@@ -707,8 +707,23 @@ namespace QualeTra.Forms.Main
             return true;
         }
 
+        /// <summary>
+        /// The toolbar buttons follow the logged-in user's roles, as the front desk's SetMenu sets
+        /// them: each is shown only when a role grants its UI resource.
+        /// </summary>
         private void SetMenu()
         {
+            tCarsh.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_Cashier"));
+            bDno.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_Brith"));
+            bKQ.HideOrShow(Instance.UIResourceState("AttendanceCheck") || Instance.UIResourceState("AttendanceLog"));
+            bYG.HideOrShow(Instance.UIResourceState("EmployeeInfo") || Instance.UIResourceState("EmployeeDuty"));
+            tBoss.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_Boss"));
+            bWStore.HideOrShow(Instance.UIResourceState("AttendanceCheck") || Instance.UIResourceState("AttendanceLog"));
+            bLock.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_Lock"));
+            bJB.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_OtherWork"));
+            bAddMoney.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_Charging"));
+            bRegister.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_SetRegister"));
+            bCards.HideOrShow(Instance.UIResourceState("CardActive"));
         }
 
         private void UpdateRemind()
