@@ -1,6 +1,9 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using QualeTra.Base;
+using QualeTra.Forms;
 using WelteLor.Common;
 using WelteLor.Controls;
 using WelteLor.DAL;
@@ -52,6 +55,33 @@ namespace QualeTra.Tests
             Assert.Equal("该用户禁止访问！", err);
             Singleton<LoginUserBL>.Instance.SetBarred(user.UGUID, false);
             Assert.True(CWLoginUserDA.LoginUserCheck("ben", "pw", "001", null, out id, out err));
+        }
+
+        // 门店包厢维护: a room added through RoomSetForm and two beds through RoomBedSetForm are
+        // saved; read again, the room has its two beds.
+        [Fact]
+        public void RoomWithTwoBedsAdded()
+        {
+            LoginUserInfo.Ufd = "001";
+            SessionService.Reload();
+            Save(new RoomSetForm(EditTypeEnum.eAdd, ""), "一号包厢");
+            string roomId = SessionService.Session.ZY_Room.Single().ROOMID;
+            Save(new RoomBedSetForm(EditTypeEnum.eAdd, "", roomId), "1床");
+            Save(new RoomBedSetForm(EditTypeEnum.eAdd, "", roomId), "2床");
+
+            SessionService.Reload();
+            Assert.Equal("一号包厢", SessionService.Session.ZY_Room.Single().NAME);
+            Assert.Equal(new[] { "1床", "2床" }, SessionService.Session.ZY_RoomBed.Where(b => b.ROOM_ID == roomId).Select(b => b.NAME).OrderBy(n => n));
+        }
+
+        // Types the name into the dialog and presses its OK button.
+        private static void Save(Form form, string name)
+        {
+            using (form)
+            {
+                ((TextBox)form.GetType().GetField("tbName", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = name;
+                form.GetType().GetMethod("gbtnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
         }
     }
 }
