@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -119,11 +120,39 @@ namespace QualeTra.SqlServerStandIn
             return -1;
         }
 
+        // The restore batch: [USE master] [if exists(select * from sysdatabases where name='db')] EXEC sp_detach_db 'db';
+        // EXEC sp_attach_db @dbname = 'db', @filename1 = 'file'. MariaDB cannot detach or attach a database; the file is
+        // one BACKUP DATABASE wrote (a dump), so the database is loaded from it, which puts back the backed-up rows.
+        static readonly Regex AttachDatabase = new Regex(@"^\s*(use\s+master\s*;?\s*)?(if\s+exists\s*\(\s*select\s+\*\s+from\s+sysdatabases\s+where\s+name\s*=\s*'[^']*'\s*\)\s*)?"
+            + @"(exec\s+sp_detach_db\s+'[^']*'\s*;?\s*)?exec\s+sp_attach_db\s+@dbname\s*=\s*'([^']*)'\s*,\s*@filename1\s*=\s*'((?:[^']|'')*)'\s*;?\s*$", RegexOptions.IgnoreCase);
+
+        static int Load(string connectionString, string database, string file)
+        {
+            var b = new MySqlConnectionStringBuilder(connectionString);
+            string where = b.Server.StartsWith("/") ? "--socket=\"" + b.Server + "\"" : "--host=\"" + b.Server + "\" --port=" + b.Port;
+            var psi = new ProcessStartInfo("mysql", where + " --user=\"" + b.UserID + "\" \"" + database + "\"")
+                { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardError = true };
+            psi.EnvironmentVariables["MYSQL_PWD"] = b.Password;
+            using (Stream dump = File.OpenRead(file))
+            using (Process p = Process.Start(psi))
+            {
+                dump.CopyTo(p.StandardInput.BaseStream);
+                p.StandardInput.Close();
+                string err = p.StandardError.ReadToEnd();
+                p.WaitForExit();
+                if (p.ExitCode != 0) throw new InvalidOperationException("attach database " + database + ": " + err.Trim());
+            }
+            return -1;
+        }
+
         public override int ExecuteNonQuery()
         {
             Match backup = BackupDatabase.Match(CommandText ?? "");
             if (backup.Success)
                 return Dump(StandInConnection.MapConnectionString(m_connection.ConnectionString), backup.Groups[1].Value, backup.Groups[2].Value.Replace("''", "'"));
+            Match attach = AttachDatabase.Match(Regex.Replace(CommandText ?? "", @"--[^\r\n]*", ""));
+            if (attach.Success)
+                return Load(StandInConnection.MapConnectionString(m_connection.ConnectionString), attach.Groups[4].Value, attach.Groups[5].Value.Replace("''", "'"));
             using (MySqlCommand cmd = Build())
             {
                 int rows = cmd.ExecuteNonQuery();

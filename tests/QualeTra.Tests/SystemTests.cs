@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -72,6 +73,49 @@ namespace QualeTra.Tests
             SessionService.Reload();
             Assert.Equal("一号包厢", SessionService.Session.ZY_Room.Single().NAME);
             Assert.Equal(new[] { "1床", "2床" }, SessionService.Session.ZY_RoomBed.Where(b => b.ROOM_ID == roomId).Select(b => b.NAME).OrderBy(n => n));
+        }
+
+        // 数据备份 then 数据接收备份还原: rows deleted after the backup come back when
+        // ConstManager.DBRestore_JY's batch (detach the database, attach it from the copied
+        // backup file) runs on the program's connection.
+        [Fact]
+        public void RestoreBringsBackRowsDeletedAfterTheBackup()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            try
+            {
+                Assert.True(DBHelper.Default.BackupDatabase(folder));
+                string file = Directory.GetFiles(folder, "*.bak").Single();
+                Execute("DELETE FROM SYS_UI_RESOURCE");
+                Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM SYS_UI_RESOURCE")));
+
+                string db = Setting.m_strDatabase;
+                Execute(@" USE master  " +
+                        @" if exists(select * from sysdatabases where name='" + db + @"')
+                                       EXEC sp_detach_db '" + db + @"';
+                                  --EXEC sp_detach sql08 '" + db + @",' 'true' " + Environment.NewLine +
+                        @" EXEC sp_attach_db @dbname = '" + db + @"',
+                                    @filename1 = '" + file + "'");
+
+                Assert.Equal(14L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM SYS_UI_RESOURCE")));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        private static void Execute(string sql)
+        {
+            using (SqlConnectionService service = new SqlConnectionService())
+                service.CreateCommand(sql, service.OpenSqlDbConnection()).ExecuteNonQuery();
+        }
+
+        private static object Scalar(string sql)
+        {
+            using (SqlConnectionService service = new SqlConnectionService())
+                return service.CreateCommand(sql, service.OpenSqlDbConnection()).ExecuteScalar();
         }
 
         // Types the name into the dialog and presses its OK button.

@@ -827,12 +827,15 @@ namespace QualeTra
                 // Stopping the service and starting it again drops every open connection before
                 // the database is detached.
                 ServiceController sc = new ServiceController("MSSQLSERVER");
+                // The service and the file rights are Windows's; elsewhere (the stand-in over
+                // MariaDB) there is no SQL Server service to stop and no ACL to grant.
+                bool bIsWindows = Environment.OSVersion.Platform == PlatformID.Win32NT;
                 try
                 {
                     QualeTra.Base.WaitingForm waitingForm = new QualeTra.Base.WaitingForm(
                                           "正在恢复数据库......", true);
                     //停止数据库服务
-                    if (sc.Status == ServiceControllerStatus.Running)
+                    if (bIsWindows && sc.Status == ServiceControllerStatus.Running)
                     {
                         // WaitForStatus blocks until the service reports Stopped, so Start is
                         // never called on a service that is still stopping.
@@ -840,6 +843,8 @@ namespace QualeTra
                         sc.WaitForStatus(ServiceControllerStatus.Stopped);
 
                     }
+                    if (bIsWindows)
+                    {
                     //设为手动访问数据库
                     sc.Start();
                     //部分系统的必须服务停止了改为手动，就再也开不了服务了
@@ -852,6 +857,7 @@ namespace QualeTra
                     fsecurity.AddAccessRule(new FileSystemAccessRule(securityIdentifier,
                         FileSystemRights.FullControl, AccessControlType.Allow));
                     File.SetAccessControl(dialog.FileName, fsecurity);
+                    }
                     // The chosen file is always copied to Program_Info\database\cc.bak,
                     // overwriting any earlier copy, and the attach statement below points at that
                     // fixed name.
@@ -861,13 +867,14 @@ namespace QualeTra
                     string strSql = @" USE master  " +
                                     @" if exists(select * from sysdatabases where name='" + jyxt_CommandData.DATABASE + @"')
                                        EXEC sp_detach_db '" + jyxt_CommandData.DATABASE + @"';
-                                  --EXEC sp_detach sql08 '" + jyxt_CommandData.DATABASE + @",' 'true' " +
+                                  --EXEC sp_detach sql08 '" + jyxt_CommandData.DATABASE + @",' 'true' " + Environment.NewLine +
                                     @" EXEC sp_attach_db @dbname = '" + jyxt_CommandData.DATABASE + @"',
                                     @filename1 = '" + jyxt_CommandData.Program_Info + @"\database\cc.bak'";
 
                     // The script switches to master, detaches jyxt_CommandData.DATABASE if it
                     // exists and attaches it again from cc.bak. The double-dash line is an SQL
-                    // comment inside the string and does not run.
+                    // comment inside the string and does not run; the attach starts a line of its
+                    // own, or the comment would take it in.
                     new wdb(jyxt_CommandData.SVRNAME).ExecuteNonQuery(strSql);
                     waitingForm.Close();
                 }
@@ -884,7 +891,7 @@ namespace QualeTra
                 finally
                 {
                     //恢复服务停止状态
-                    if (sc.Status == ServiceControllerStatus.Running)
+                    if (bIsWindows && sc.Status == ServiceControllerStatus.Running)
                     {
                         // This block runs after both success and failure: the service is stopped
                         // again if it is running, and its start mode is set back to Automatic.
@@ -892,7 +899,7 @@ namespace QualeTra
                         sc.WaitForStatus(ServiceControllerStatus.Stopped);
                     }
                     //恢复服务自动状态
-                    ServiceHelper.Change(jyxt_CommandData.SVRNAME, ServiceStartMode.Automatic);
+                    if (bIsWindows) ServiceHelper.Change(jyxt_CommandData.SVRNAME, ServiceStartMode.Automatic);
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     MessageBox.Show(@"覆盖恢复数据库成功,请稍等服务重新启动再试！", @"操作提示", buttons);
                     // Kill ends the process at once on either path, so no code after DBRestore_JY
