@@ -2,12 +2,16 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Data;
 using System.Windows.Forms;
 using QualeTra.Base;
 using QualeTra.Forms;
 using WelteLor.Common;
 using WelteLor.Controls;
+using WelteLor.BLL.SystemSet;
 using WelteLor.DAL;
+using WelteLor.DAL.Factory;
+using WelteLor.Presenter.SystemSet;
 using Xunit;
 
 namespace QualeTra.Tests
@@ -104,6 +108,38 @@ namespace QualeTra.Tests
             {
                 Directory.Delete(folder, true);
             }
+        }
+
+        class PhoneListView : ICommonPhoneListView
+        {
+            public DataTable List;
+            public DataTable PhoneList { set { List = value; } }
+        }
+
+        class PhoneSetView : ICommonPhoneSetView
+        {
+            public string Tel { get; set; }
+            public string EmployeeID { get; set; }
+            public string EmployeeName { get; set; }
+        }
+
+        // 单店通用短信号码: the store's employees' phones are listed, and a number changed through
+        // the set presenter is listed afterwards.
+        [Fact]
+        public void CommonPhoneListedAndChanged()
+        {
+            LoginUserInfo.Ufd = "001";
+            Execute("INSERT INTO base_yg (ID, NAME, ufd, TEL) VALUES ('0007', 'Lily', '001', '1380000')");
+            var set = new PhoneSetView { EmployeeID = "0007" };
+            var setPresenter = new CommonPhoneSetPresenter(set, BLLCreator.Create<ICommonPhoneSetBLL>());
+            Assert.True(setPresenter.Init());
+            Assert.Equal("Lily", set.EmployeeName);
+            set.Tel = "13912345678";
+            Assert.True(setPresenter.Save());
+
+            var list = new PhoneListView();
+            new CommonPhoneListPresenter(list, BLLCreator.Create<ICommonPhoneListBLL>()).GetPhoneList();
+            Assert.Equal("13912345678", list.List.Rows.Cast<DataRow>().Single(r => r["EMPLOYEE_NO"].ToString() == "0007")["TEL"]);
         }
 
         private static void Execute(string sql)

@@ -147,5 +147,13 @@ namespace WelteLor.DAL
                 dt.Load(reader);
             return dt;
         }
+
+        /// <summary>
+        /// 修改员工电话
+        /// </summary>
+        public int SetTel(string id, string tel)
+        {
+            return conn.Execute("UPDATE base_yg SET TEL=@tel WHERE ID=@id", new { id, tel });
+        }
     }
 }

@@ -1,6 +1,6 @@
 /*
- * Keeps the common phone list view and its business object together for the screen; it has no
- * methods, only the references set by its constructors.
+ * Keeps the common phone list view and its business object together for the screen and fills the
+ * view's list from the business object.
  */
 using WelteLor.BLL.SystemSet;
 
@@ -24,6 +24,14 @@ namespace WelteLor.Presenter.SystemSet
         public CommonPhoneListPresenter(ICommonPhoneListView view)
         {
             this.m_view = view;
+        }
+
+        /// <summary>
+        /// 取通用短信号码
+        /// </summary>
+        public void GetPhoneList()
+        {
+            m_view.PhoneList = m_bll.GetPhoneList();
         }
     }
 }

@@ -1,6 +1,6 @@
 /*
- * Holds the phone settings view and its business object for that screen; it has no behaviour
- * beyond storing the two references.
+ * Holds the phone settings view and its business object for that screen: loads the employee's
+ * name and number into the view and saves the number typed there.
  */
 using WelteLor.BLL.SystemSet;
 
@@ -23,6 +23,26 @@ namespace WelteLor.Presenter.SystemSet
         public CommonPhoneSetPresenter(ICommonPhoneSetView view)
         {
             this.m_view = view;
+        }
+
+        /// <summary>
+        /// 读取员工的姓名与电话;无此员工时返回 false
+        /// </summary>
+        public bool Init()
+        {
+            System.Data.DataRow row = m_bll.GetPhone(m_view.EmployeeID);
+            if (row == null) return false;
+            m_view.EmployeeName = row["EMPLOYEE_NAME"].ToString();
+            m_view.Tel = row["TEL"].ToString();
+            return true;
+        }
+
+        /// <summary>
+        /// 保存电话
+        /// </summary>
+        public bool Save()
+        {
+            return m_bll.SavePhone(m_view.EmployeeID, m_view.Tel);
         }
     }
 }
