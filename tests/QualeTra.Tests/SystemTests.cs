@@ -142,6 +142,36 @@ namespace QualeTra.Tests
             Assert.Equal("13912345678", list.List.Rows.Cast<DataRow>().Single(r => r["EMPLOYEE_NO"].ToString() == "0007")["TEL"]);
         }
 
+        // 系统参数设置: the reminder switches and templates saved go to the store's settings, which
+        // the main windows' reminders read; the edition goes to the settings file.
+        [Fact]
+        public void SystemParametersSavedToTheStoreAndTheSettingsFile()
+        {
+            LoginUserInfo.Ufd = "001";
+            LoginUserInfo.UserID = "6f1c2a5e-0d3b-4c7a-9e21-5b8d4f0a7c13";
+            string ini = Path.GetTempFileName(), iniBefore = IniReader.FilePath;
+            IniReader.FilePath = ini;
+            try
+            {
+                SystemParameters p = Singleton<SystemParameterBL>.Instance.Get();
+                Assert.Equal("1", p.Sms["OrderRemindType"]);
+                p.Sms["OrderRemindType"] = "3";
+                p.Sms["ContentBirthday"] = "[客户名]生日快乐！";
+                p.SoftType = SoftTypeEnum.FOREGROUND;
+                Singleton<SystemParameterBL>.Instance.Save(p);
+
+                Assert.Equal(3, Instance.StoreConfig.SMS.OrderRemindType);
+                Assert.Equal("[客户名]生日快乐！", Instance.StoreConfig.SMS.ContentBirthday);
+                Assert.Equal("FOREGROUND", IniReader.Read("SYSTEM", "SoftType", ""));
+            }
+            finally
+            {
+                Setting.m_eSoftType = SoftTypeEnum.SINGLE;
+                IniReader.FilePath = iniBefore;
+                File.Delete(ini);
+            }
+        }
+
         private static void Execute(string sql)
         {
             using (SqlConnectionService service = new SqlConnectionService())

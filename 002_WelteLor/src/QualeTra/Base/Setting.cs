@@ -1,7 +1,8 @@
 /*
  * The login's settings, read from and saved to the program's settings file through IniReader:
  * the database connection (provider, server, port, database, user, password), the edition, the
- * island, the screen mode and the encoded options the login writes back.
+ * island, the screen mode, the encoded options the login writes back and the IC-card reader's
+ * serial port.
  */
 using System;
 using WelteLor.Common;
@@ -41,6 +42,11 @@ namespace QualeTra.Base
         public static string m_strEnCodeUseSerialNoStk = "";
         public static string m_strEnCodeBalance = "";
         public static string m_strEnCodeUseERP = "";
+        /// <summary>
+        /// IC卡读卡器的串口与波特率
+        /// </summary>
+        public static string m_strCardPort = "COM1";
+        public static int m_iCardBaudRate = 9600;
 
         /// <summary>
         /// 从配置文件读取
@@ -65,6 +71,8 @@ namespace QualeTra.Base
             m_strEnCodeUseSerialNoStk = IniReader.Read("ENCODE", "USESERIALNOSTK", m_strEnCodeUseSerialNoStk);
             m_strEnCodeBalance = IniReader.Read("ENCODE", "BALSQL", m_strEnCodeBalance);
             m_strEnCodeUseERP = IniReader.Read("ENCODE", "USEERP", m_strEnCodeUseERP);
+            m_strCardPort = IniReader.Read("ICCARD", "Port", m_strCardPort);
+            m_iCardBaudRate = int.Parse(IniReader.Read("ICCARD", "BaudRate", m_iCardBaudRate.ToString()));
         }
 
         /// <summary>
@@ -84,6 +92,8 @@ namespace QualeTra.Base
             IniReader.Modify("SYSTEM", "ShowScreenType", m_eShowScreenType.ToString());
             IniReader.Modify("SYSTEM", "LimitItemsNum", m_iLimitItemsNum.ToString());
             IniReader.Modify("SYSTEM", "LastUpdateTime", m_dLastUpdateTime.ToString("yyyy-MM-dd HH:mm:ss"));
+            IniReader.Modify("ICCARD", "Port", m_strCardPort);
+            IniReader.Modify("ICCARD", "BaudRate", m_iCardBaudRate.ToString());
         }
     }
 }

@@ -133,6 +133,8 @@ namespace QualeTra.Forms.Main
             Form("系统维护\\登录用户", () => new LoginUserListForm());
             Form("系统维护\\门店包厢维护", () => new RoomListForm());
             Form("系统维护\\单店通用短信号码", () => new CommonPhoneListForm());
+            Form("系统维护\\系统参数设置", () => new SystemParameterForm());
+            Form("系统维护\\IC卡设置", () => new ICCardSetForm());
             // 基础资料
             Form("基础资料\\服务项目与项目包", () => new SrvItemListForm());
             Form("基础资料\\项目包", () => new MembershipListForm());
