@@ -133,10 +133,13 @@ namespace QualeTra.SqlServerStandIn
             var psi = new ProcessStartInfo("mysql", where + " --user=\"" + b.UserID + "\" \"" + database + "\"")
                 { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardError = true };
             psi.EnvironmentVariables["MYSQL_PWD"] = b.Password;
-            using (Stream dump = File.OpenRead(file))
+            // The dump names the user who made each routine and view; without that user's rights
+            // the load would be refused, so they are made by the user who restores.
+            string dump = Regex.Replace(File.ReadAllText(file, System.Text.Encoding.UTF8), @"DEFINER=`[^`]*`@`[^`]*`\s*", "");
             using (Process p = Process.Start(psi))
             {
-                dump.CopyTo(p.StandardInput.BaseStream);
+                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(dump);
+                p.StandardInput.BaseStream.Write(bytes, 0, bytes.Length);
                 p.StandardInput.Close();
                 string err = p.StandardError.ReadToEnd();
                 p.WaitForExit();
