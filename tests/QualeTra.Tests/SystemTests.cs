@@ -172,6 +172,25 @@ namespace QualeTra.Tests
             }
         }
 
+        class UrlView : WelteLor.Presenter.BaseInfo.IWebViewView
+        {
+            public string Url { get; set; }
+        }
+
+        // 微信商城: the shop address typed in the window is kept for the store and shown next time.
+        [Fact]
+        public void WeChatShopAddressKeptForTheStore()
+        {
+            LoginUserInfo.Ufd = "001";
+            var bll = BLLCreator.Create<WelteLor.BLL.BaseInfo.IWebViewBLL>();
+            var view = new UrlView { Url = "http://shop.example/store001" };
+            new WelteLor.Presenter.BaseInfo.WebViewPresenter(view, bll).Save();
+
+            var again = new UrlView();
+            new WelteLor.Presenter.BaseInfo.WebViewPresenter(again, bll).Init();
+            Assert.Equal("http://shop.example/store001", again.Url);
+        }
+
         private static void Execute(string sql)
         {
             using (SqlConnectionService service = new SqlConnectionService())

@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using WelteLor.Common;
+using WelteLor.DAL.Factory;
 
 namespace QualeTra.Forms.Main
 {
@@ -96,6 +97,14 @@ namespace QualeTra.Forms.Main
             {
                 using (Form form = createForm())
                 {
+                    // A form that checks whether it may be used (IPowerCheck) opens only when it may.
+                    QualeTra.Base.IPowerCheck check = form as QualeTra.Base.IPowerCheck;
+                    if (check != null && !check.PowerCheck())
+                    {
+                        MessageBox.Show(mainForm, "该功能未授权:" + DefaultMenuInitManager.Caption(strPath), "提示",
+                            MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return;
+                    }
                     form.StartPosition = FormStartPosition.CenterParent;
                     form.ShowDialog(mainForm);
                 }
@@ -125,6 +134,7 @@ namespace QualeTra.Forms.Main
             #region 窗体
             // 会员管理
             Form("会员管理\\会员积分清零", () => new HyPointClearSetForm());
+            Form("会员管理\\微信商城", () => new WebViewForm(BLLCreator.Create<WelteLor.BLL.BaseInfo.IWebViewBLL>().GetStoreUrl()));
             // 服务管理
             Form("服务管理\\划卡消费提取密码", () => new PwdResetForm());
             // 系统维护

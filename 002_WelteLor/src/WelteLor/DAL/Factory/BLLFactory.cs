@@ -61,6 +61,7 @@ namespace WelteLor.DAL.Factory
             { typeof(WelteLor.BLL.Login.ILoginBLL), () => new WelteLor.BLL.Login.LoginBLL(new Base_UserDAL(), new Base_VerDAL()) },
             { typeof(WelteLor.BLL.SystemSet.ICommonPhoneListBLL), () => new WelteLor.BLL.SystemSet.CommonPhoneListBLL(new Base_YgDAL()) },
             { typeof(WelteLor.BLL.SystemSet.ICommonPhoneSetBLL), () => new WelteLor.BLL.SystemSet.CommonPhoneSetBLL(new Base_YgDAL()) },
+            { typeof(IWebViewBLL), () => new WebViewBLL(new Sys_StoreConfigDAL()) },
         };
 
         /// <summary>

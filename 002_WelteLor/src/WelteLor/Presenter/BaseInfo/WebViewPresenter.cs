@@ -1,6 +1,6 @@
 /*
- * Stores a server address view and its business object; the class defines no operations of its
- * own.
+ * Stores a server address view and its business object: shows the stored address in the view and
+ * saves the one typed there.
  */
 using WelteLor.BLL.BaseInfo;
 
@@ -36,6 +36,22 @@ namespace WelteLor.Presenter.BaseInfo
         public WebViewPresenter(IWebViewView view)
         {
             m_view = view;
+        }
+
+        /// <summary>
+        /// 显示保存的地址
+        /// </summary>
+        public void Init()
+        {
+            m_view.Url = m_bll.GetStoreUrl();
+        }
+
+        /// <summary>
+        /// 保存界面上的地址
+        /// </summary>
+        public void Save()
+        {
+            m_bll.SaveStoreUrl(m_view.Url);
         }
     }
 }
