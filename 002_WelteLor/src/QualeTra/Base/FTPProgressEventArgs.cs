@@ -1,6 +1,7 @@
 /*
  * Carries a current and a maximum progress value for transfer progress events; both are fixed at
- * construction and read-only, with the maximum defaulting to 100.
+ * construction and read-only, with the maximum defaulting to 100. Progress is the share done, in
+ * percent.
  */
 using System;
 
@@ -25,6 +26,13 @@ namespace QualeTra.Base
         public int ICurValue
         {
             get { return iCurValue; }
+        }
+        /// <summary>
+        /// 进度百分比(0-100)
+        /// </summary>
+        public int Progress
+        {
+            get { return iMaxValue == 0 ? 0 : iCurValue * 100 / iMaxValue; }
         }
     }
 }

@@ -67,6 +67,20 @@ namespace QualeTra.Forms
 
         }
 
+        /// <summary>
+        /// 检查数据是否已移交:把数据交给云端上传客户端,显示其回答(m_bShowSuccess 时)
+        /// </summary>
+        bool CheckIsSuccess()
+        {
+            string strAnswer;
+            bool bSuccess = new WelteLor.UploadClient.CloudUploadClient().Upload(DXCClientCommon.IndustryType.ToString(), Setting.m_strDatabase, 0, out strAnswer);
+            if (m_bShowSuccess)
+            {
+                MessageBox.Show(bSuccess ? "数据备份移交成功" : "数据备份移交未完成：" + strAnswer, "提示");
+            }
+            return bSuccess;
+        }
+
         void ExcsProgress(FTPProgressEventArgs eArgs)
         {
             // Only a progress value of exactly 100 changes the label; any other value does
