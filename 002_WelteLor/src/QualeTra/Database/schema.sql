@@ -618,6 +618,17 @@ CREATE OR REPLACE PROCEDURE DXC_PosReportNormal(IN BEGIN_DATE DATETIME, IN END_D
   WHERE IFNULL(d.cus_code, '') <> '' AND d.date >= DATE(BEGIN_DATE) AND d.date < DATE(END_DATE) + INTERVAL 1 DAY
   GROUP BY d.dno, d.date, d.cus_code, d.user_id ORDER BY d.date;
 
+-- System ------------------------------------------------------------------------------------------
+-- 系统维护: a role's description (角色管理).
+ALTER TABLE SYS_ROLE ADD COLUMN IF NOT EXISTS DESCRIPTION VARCHAR(200);
+-- Rooms and beds of the store (门店包厢维护: RoomSetForm, RoomBedSetForm).
+CREATE TABLE IF NOT EXISTS ZY_ROOM (
+  ROOMID VARCHAR(36) NOT NULL, NAME VARCHAR(50) NOT NULL, UFD VARCHAR(20) NOT NULL DEFAULT '', PRIMARY KEY (ROOMID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE TABLE IF NOT EXISTS ZY_ROOMBED (
+  ROOMBEDID VARCHAR(36) NOT NULL, NAME VARCHAR(50) NOT NULL, ROOM_ID VARCHAR(36) NOT NULL, PRIMARY KEY (ROOMBEDID), KEY (ROOM_ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
 -- Reports and printing -----------------------------------------------------------------------------
 -- The print slips (QualeTra.Base.ReportData*) and the statement read a member document through
 -- three tables. TemSale is a document by its number SaleNo: a sale, a top-up, a package purchase,
