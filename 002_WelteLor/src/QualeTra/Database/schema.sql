@@ -610,3 +610,17 @@ CREATE OR REPLACE PROCEDURE DXC_PosReportNormal(IN BEGIN_DATE DATETIME, IN END_D
   FROM jxc_dan d LEFT JOIN Jxc_Cps c ON c.DNO = d.dno
   WHERE IFNULL(d.cus_code, '') <> '' AND d.date >= DATE(BEGIN_DATE) AND d.date < DATE(END_DATE) + INTERVAL 1 DAY
   GROUP BY d.dno, d.date, d.cus_code, d.user_id ORDER BY d.date;
+
+-- Staff (员工管理, 考勤, 工资管理) --------------------------------------------------------------------
+-- Employees (base_yg): the employee number is ID; state 1 is working, 0 left (离职), and every list
+-- of working employees filters on it; RecordStatus 'Deleted' removes an employee. BMID is the
+-- performance group (员工业绩组, base_department), PostID the position (员工职位, Base_Post). PWD
+-- is the password the clock-in takes with the number, DX the base salary, WORK_STATUS the status
+-- shown in 员工排班和状态 (0 空闲, 1 服务中, 2 休息).
+ALTER TABLE base_yg ADD COLUMN IF NOT EXISTS SEX VARCHAR(4), ADD COLUMN IF NOT EXISTS PostID VARCHAR(50),
+  ADD COLUMN IF NOT EXISTS PWD VARCHAR(50), ADD COLUMN IF NOT EXISTS INDATE DATETIME, ADD COLUMN IF NOT EXISTS OUTDATE DATETIME,
+  ADD COLUMN IF NOT EXISTS IDCARD VARCHAR(30), ADD COLUMN IF NOT EXISTS ADDR VARCHAR(200), ADD COLUMN IF NOT EXISTS BZ VARCHAR(500),
+  ADD COLUMN IF NOT EXISTS DX DECIMAL(18,2) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS WORK_STATUS INT NOT NULL DEFAULT 0;
+CREATE TABLE IF NOT EXISTS Base_Post (
+  id VARCHAR(50) NOT NULL, mc VARCHAR(100), PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;

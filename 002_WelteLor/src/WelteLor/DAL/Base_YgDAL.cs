@@ -147,5 +147,56 @@ namespace WelteLor.DAL
                 dt.Load(reader);
             return dt;
         }
+
+        private const string EmployeeSelect = @"SELECT y.ID, y.NAME, y.SEX, y.TEL, y.BMID, ISNULL(d.mc,'') AS BMMC, y.PostID, ISNULL(p.mc,'') AS PostName,
+                y.state, y.INDATE, y.OUTDATE, y.IDCARD, y.ADDR, y.BZ, y.DX, y.PWD
+                FROM base_yg y LEFT JOIN base_department d ON d.id=y.BMID LEFT JOIN Base_Post p ON p.id=y.PostID ";
+
+        /// <summary>
+        /// 门店未删除的员工，showLeft 为 false 时只含在职(state=1)的，按工号排列
+        /// </summary>
+        public List<EmployeeInfoDTO> GetEmployees(string ufd, bool showLeft)
+        {
+            return conn.Query<EmployeeInfoDTO>(EmployeeSelect + @"WHERE y.ufd=@ufd AND ISNULL(y.RecordStatus,'')<>'Deleted'
+                AND (@showLeft=1 OR y.state=1) ORDER BY y.ID", new { ufd, showLeft = showLeft ? 1 : 0 }).ToList();
+        }
+
+        public EmployeeInfoDTO GetEmployee(string id)
+        {
+            return conn.Query<EmployeeInfoDTO>(EmployeeSelect + "WHERE y.ID=@id AND ISNULL(y.RecordStatus,'')<>'Deleted'", new { id }).FirstOrDefault();
+        }
+
+        public bool IdExists(string id)
+        {
+            return conn.ExecuteScalar<int>("SELECT COUNT(*) FROM base_yg WHERE ID=@id", new { id }) > 0;
+        }
+
+        /// <summary>
+        /// 新增员工：门店为当前门店，权限为默认值
+        /// </summary>
+        public bool AddEmployee(EmployeeInfoDTO dto)
+        {
+            return conn.Execute(@"INSERT INTO base_yg (ID, NAME, SEX, TEL, BMID, PostID, ufd, RecordStatus, state, INDATE, OUTDATE, IDCARD, ADDR, BZ, DX, PWD)
+                VALUES (@ID, @NAME, @SEX, @TEL, @BMID, @PostID, @ufd, 'Normal', @state, @INDATE, @OUTDATE, @IDCARD, @ADDR, @BZ, @DX, @PWD)",
+                new { dto.ID, dto.NAME, dto.SEX, dto.TEL, dto.BMID, dto.PostID, ufd = Ufd, dto.state, dto.INDATE, dto.OUTDATE, dto.IDCARD, dto.ADDR, dto.BZ, dto.DX, dto.PWD }) > 0;
+        }
+
+        public bool UpdateEmployee(EmployeeInfoDTO dto)
+        {
+            return conn.Execute(@"UPDATE base_yg SET NAME=@NAME, SEX=@SEX, TEL=@TEL, BMID=@BMID, PostID=@PostID, state=@state, INDATE=@INDATE,
+                OUTDATE=@OUTDATE, IDCARD=@IDCARD, ADDR=@ADDR, BZ=@BZ, DX=@DX, PWD=@PWD WHERE ID=@ID AND ISNULL(RecordStatus,'')<>'Deleted'",
+                new { dto.ID, dto.NAME, dto.SEX, dto.TEL, dto.BMID, dto.PostID, dto.state, dto.INDATE, dto.OUTDATE, dto.IDCARD, dto.ADDR, dto.BZ, dto.DX, dto.PWD }) > 0;
+        }
+
+        public bool DeleteEmployee(string id)
+        {
+            return conn.Execute("UPDATE base_yg SET RecordStatus='Deleted' WHERE ID=@id", new { id }) > 0;
+        }
+
+        public IList<ILookupDTO> GetSrvItemLookups()
+        {
+            return conn.Query(@"SELECT BM, MC FROM Base_Fw WHERE DOWNFLAG = 0 ORDER BY CONVERT(INT, BM)")
+                .Select(r => (ILookupDTO)new LookupDTO(System.Convert.ToString(r.BM), System.Convert.ToString(r.BM) + " " + System.Convert.ToString(r.MC))).ToList();
+        }
     }
 }

@@ -62,5 +62,33 @@ namespace WelteLor.DAL
         /// <param name="ufd">分店号</param>
         /// <returns>EMPLOYEE_NO、EMPLOYEE_NAME、TEL</returns>
         DataTable GetPhoneList(string ufd);
+        /// <summary>
+        /// 门店的员工(未删除)，showLeft 为 false 时只含在职员工，按工号排列
+        /// </summary>
+        List<EmployeeInfoDTO> GetEmployees(string ufd, bool showLeft);
+        /// <summary>
+        /// 一个未删除员工，无则为 null
+        /// </summary>
+        EmployeeInfoDTO GetEmployee(string id);
+        /// <summary>
+        /// 工号已被用过(含已删除的员工)
+        /// </summary>
+        bool IdExists(string id);
+        /// <summary>
+        /// 新增员工(本门店)
+        /// </summary>
+        bool AddEmployee(EmployeeInfoDTO dto);
+        /// <summary>
+        /// 修改员工资料
+        /// </summary>
+        bool UpdateEmployee(EmployeeInfoDTO dto);
+        /// <summary>
+        /// 删除员工(RecordStatus 为 Deleted)
+        /// </summary>
+        bool DeleteEmployee(string id);
+        /// <summary>
+        /// 可绑定的服务项目(未删除)：值为编号，文本为编号和名称
+        /// </summary>
+        IList<ILookupDTO> GetSrvItemLookups();
     }
 }

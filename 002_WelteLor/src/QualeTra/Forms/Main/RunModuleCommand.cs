@@ -139,6 +139,10 @@ namespace QualeTra.Forms.Main
             Form("基础资料\\其他信息维护", () => new DictionaryListForm());
             Form("基础资料\\促销活动", () => new PromotionListForm());
             Form("基础资料\\产品项目", () => new ProductListForm());
+            // 员工管理
+            Form("基础资料\\员工基本资料", () => new EmployeeInfoListForm());
+            Form("基础资料\\员工职位维护", () => new EmployeeGroupListForm(WelteLor.DTO.EmployeeAttendance.EmployeeGroupKind.Post));
+            Form("员工管理\\员工业绩组维护", () => new EmployeeGroupListForm(WelteLor.DTO.EmployeeAttendance.EmployeeGroupKind.Group));
             #endregion
 
             #region 报表

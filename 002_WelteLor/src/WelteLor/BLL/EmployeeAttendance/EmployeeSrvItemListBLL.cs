@@ -69,6 +69,16 @@ namespace WelteLor.BLL.EmployeeAttendance
         {
             //实例化员工服务项目列表数据传输对象
             EmployeeSrvItemListDTO employeeSrvItemListDto = new EmployeeSrvItemListDTO();
+            // 上钟权限
+            EmployeeSrvItemListDTO clientSet = m_dalBaseYg.GetClientSetInfo(employeeID);
+            if (clientSet != null)
+            {
+                employeeSrvItemListDto.CanPutDno = clientSet.CanPutDno;
+                employeeSrvItemListDto.CanClearDno = clientSet.CanClearDno;
+                employeeSrvItemListDto.CanRegister = clientSet.CanRegister;
+                employeeSrvItemListDto.CanAddMoney = clientSet.CanAddMoney;
+                employeeSrvItemListDto.CanEditPrice = clientSet.CanEditPrice;
+            }
 
             //实例化员工基础服务项目
             List<Base_Ygs_Fw_Jcxm> ygFwItems = m_dalBaseYg.GetServiceItemsInfoById(employeeID).ToList();
@@ -150,10 +160,9 @@ namespace WelteLor.BLL.EmployeeAttendance
                     //构建业绩金额
                     if (baseSrvItem.F_liuchengxiangmu == baseSrvItem.F_jichuxiangmu)
                     {
-                        // When the two item fields match, commission is 15% of F_y truncated: 199
-                        // gives 199 * 0.15 = 29.85, shown as 29; Int32.Parse throws if F_y prints
-                        // with a fraction.
-                        srvDto.SrvTechPrice = ((int)(Int32.Parse(baseSrvItem.F_y.ToString()) * 0.15)).ToString();
+                        // When the two item fields match, commission is 15% of the whole price,
+                        // truncated: 199 gives 199 * 0.15 = 29.85, shown as 29.
+                        srvDto.SrvTechPrice = ((int)((int)baseSrvItem.F_y * 0.15)).ToString();
                     }
                     else
                     {
@@ -201,12 +210,21 @@ namespace WelteLor.BLL.EmployeeAttendance
         /// <returns>true:保存成功 false:保存失败</returns>
         public bool Update(string employeeID,EmployeeSrvItemListDTO dto)
         {
-            //数据库操作
+            //数据库操作：上钟权限(dto.FwIDs 为空，先清掉绑定)，再按编号绑定服务项目
+            m_dalBaseYg.UpdataClientSet(employeeID, dto);
             m_dalBaseYg.UpdateServiceItemsInfoBySrvIdsById(employeeID, dto.SrvIds_To);
 
             // Always returns true; only an exception from the DAL call stops it.
             return true;
         }
         #endregion
+
+        /// <summary>
+        /// 可绑定的服务项目：值为编号
+        /// </summary>
+        public IList<WelteLor.DTO.ILookupDTO> GetAllSrvItems()
+        {
+            return m_dalBaseYg.GetSrvItemLookups();
+        }
     }
 }

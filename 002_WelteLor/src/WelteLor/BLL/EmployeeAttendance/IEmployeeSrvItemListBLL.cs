@@ -12,5 +12,6 @@ namespace WelteLor.BLL.EmployeeAttendance
         List<EmployeeSrvItemListDgDTO> GetSrvList(List<string> srvIds);
         EmployeeSrvItemListDTO DataInit(string employeeID);
         bool Update(string employeeID, EmployeeSrvItemListDTO dto);
+        System.Collections.Generic.IList<WelteLor.DTO.ILookupDTO> GetAllSrvItems();
     }
 }

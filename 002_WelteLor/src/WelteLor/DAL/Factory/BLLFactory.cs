@@ -52,6 +52,8 @@ namespace WelteLor.DAL.Factory
             { typeof(WelteLor.BLL.MembershipManagement.IMembershipAddMoneyBLL), () => new WelteLor.BLL.MembershipManagement.MembershipAddMoneyBLL(new Base_YgDAL(), new Base_DictDAL(), new Base_RegDAL()) },
             { typeof(WelteLor.BLL.MembershipManagement.IMembershipAddPackageBLL), () => new WelteLor.BLL.MembershipManagement.MembershipAddPackageBLL(new Base_YgDAL(), new Base_DictDAL(), new Base_RegDAL()) },
             { typeof(WelteLor.BLL.EmployeeAttendance.IEmployeeSrvItemListBLL), () => new WelteLor.BLL.EmployeeAttendance.EmployeeSrvItemListBLL(new Base_YgDAL(), new Base_Fw_UfdDAL()) },
+            { typeof(WelteLor.BLL.EmployeeAttendance.IEmployeeInfoBLL), () => new WelteLor.BLL.EmployeeAttendance.EmployeeInfoBLL(new Base_YgDAL(), new Base_DepartmentDAL()) },
+            { typeof(WelteLor.BLL.EmployeeAttendance.IEmployeeGroupListBLL), () => new WelteLor.BLL.EmployeeAttendance.EmployeeGroupListBLL(new Base_DepartmentDAL()) },
             { typeof(IMainSingleBLL), () => new MainSingleBLL(new Base_KhDAL(), new Xs_DanDAL(), new Kh_YyDAL(), new Base_RegDAL(), new Base_CpDAL(), new Base_HfDAL()) },
             { typeof(IMainForegroudBLL), () => new MianForegroudBLL(new Base_KhDAL(), new Xs_DanDAL(), new Kh_YyDAL(), new Base_RegDAL(), new Base_CpDAL(), new Base_HfDAL()) },
             { typeof(IMainMessageBLL), () => new MainMessageBLL(new Sms_LogDAL(), new Base_YgDAL()) },

@@ -1,9 +1,14 @@
 /*
  * Links an employee service-item list view to its business logic; both are stored by the
- * constructors and kept for the presenter's lifetime.
+ * constructors and kept for the presenter's lifetime. DataInit shows the employee's five rights and
+ * the rows of the items bound to the employee, GetSrvList shows the rows of chosen item numbers, and
+ * Update saves the rights and binds the items the view has selected.
  */
 using System.Collections.Generic;
+using System.Linq;
 using WelteLor.BLL.EmployeeAttendance;
+using WelteLor.DAL.Factory;
+using WelteLor.DTO.EmployeeAttendance;
 
 namespace WelteLor.Presenter.EmployeeAttendance
 {
@@ -23,7 +28,7 @@ namespace WelteLor.Presenter.EmployeeAttendance
         /// presenter built here gets its own instance.
         /// </summary>
         public EmployeeSrvItemListPresenter(IEmployeeSrvItemListView view)
-            : this(view, new EmployeeSrvItemListBLL())
+            : this(view, BLLCreator.Create<IEmployeeSrvItemListBLL>())
         {
         }
         /// <summary>
@@ -31,15 +36,31 @@ namespace WelteLor.Presenter.EmployeeAttendance
         /// </summary>
         public void DataInit()
         {
+            EmployeeSrvItemListDTO dto = m_bll.DataInit(m_view.EmployeeID);
+            m_view.CanPutDno = dto.CanPutDno;
+            m_view.CanClearDno = dto.CanClearDno;
+            m_view.CanRegister = dto.CanRegister;
+            m_view.CanAddMoney = dto.CanAddMoney;
+            m_view.CanEditPrice = dto.CanEditPrice;
+            m_view.AllSrvItems = m_bll.GetAllSrvItems();
+            GetSrvList(dto.SrvIds_From.Select(i => i.ToString()).ToList());
         }
 
         public void GetSrvList(List<string> fwIDs)
         {
+            m_view.Datas = m_bll.GetSrvList(fwIDs);
         }
 
         public bool Update()
         {
-            return true;
+            EmployeeSrvItemListDTO dto = new EmployeeSrvItemListDTO();
+            dto.CanPutDno = m_view.CanPutDno;
+            dto.CanClearDno = m_view.CanClearDno;
+            dto.CanRegister = m_view.CanRegister;
+            dto.CanAddMoney = m_view.CanAddMoney;
+            dto.CanEditPrice = m_view.CanEditPrice;
+            dto.SrvIds_To = m_view.SelectedFwIDs.Select(int.Parse).ToList();
+            return m_bll.Update(m_view.EmployeeID, dto);
         }
     }
 }

@@ -18,5 +18,9 @@ namespace WelteLor.Presenter.EmployeeAttendance
         bool CanEditPrice { set; get; }
         List<string> SelectedFwIDs { get; }
         List<EmployeeSrvItemListDgDTO> Datas { set; }
+        /// <summary>
+        /// 可选的服务项目(值为编号)
+        /// </summary>
+        IList<ILookupDTO> AllSrvItems { set; }
     }
 }
