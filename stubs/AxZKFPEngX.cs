@@ -54,6 +54,12 @@ namespace AxZKFPEngXControl
             return 0;
         }
 
+        /// <summary>No finger was captured: the template is empty.</summary>
+        public string GetTemplateAsString()
+        {
+            return "";
+        }
+
         public string GetBase64BitmapFromImageData(object imageData)
         {
             return Convert.ToBase64String((byte[])imageData ?? new byte[0]);

@@ -3,8 +3,10 @@
  * handles its capture events. It shows each received image in the PictureBox, writes status text
  * to the Label and, when a capture matches a template, records and announces the matching user ID.
  * The constructor fills the engine and m_strUserIDList in step, one ID per template added. The
- * capture handler relies on that order to turn the engine's match number into an ID. Capture
- * starts in the constructor and ends with CaptureClose.
+ * capture handler relies on that order to turn the engine's match number into an ID; a capture
+ * that matches no stored template is handed on as a signature with its template. Capture starts in
+ * the constructor, stops and starts again with StopCapture and StartCapture, and ends with
+ * CaptureClose (Dispose). CreateInstance opens the reader for a form that only shows the image.
  */
 using System;
 using System.Collections.Generic;
@@ -21,7 +23,12 @@ namespace QualeTra.Base
     /// </summary>
     public delegate void FingerSignEventHandler(object sender, FingerSignEventArgs e);
 
-    class FingerSign
+    /// <summary>
+    /// The form FingerSigned's handlers take (the callers' handlers have the one argument).
+    /// </summary>
+    public delegate void DFingerSigned(FingerSignEventArgs e);
+
+    class FingerSign : IDisposable
     {
         private AxZKFPEngX m_zwFinger;
         private PictureBox m_pbImage;
@@ -35,7 +42,7 @@ namespace QualeTra.Base
         private string m_strColName_ZW1;
         private string m_strColName_ZW2;
 
-        public event FingerSignEventHandler FingerSigned;
+        public event DFingerSigned FingerSigned;
 
         /// <summary>
         /// One entry per template added to the engine, in the same order, so a user with two
@@ -140,6 +147,36 @@ namespace QualeTra.Base
             m_dtInputData = null; m_zwFinger.CancelCapture();
             m_zwFinger.Dispose();
         }
+        /// <summary>
+        /// 打开本机的指纹仪，显示到 pbImage；没有指纹仪时为 null
+        /// </summary>
+        public static FingerSign CreateInstance(PictureBox pbImage)
+        {
+            FingerSign sign = new FingerSign(pbImage, new Label(), null, "", "", "");
+            return sign.m_zwFinger == null ? null : sign;
+        }
+        /// <summary>
+        /// 重新开始取指纹
+        /// </summary>
+        public void StartCapture()
+        {
+            m_zwFinger.BeginCapture();
+        }
+        /// <summary>
+        /// 停止取指纹
+        /// </summary>
+        public void StopCapture()
+        {
+            m_zwFinger.CancelCapture();
+        }
+        /// <summary>
+        /// 关闭指纹仪
+        /// </summary>
+        public void Dispose()
+        {
+            if (m_zwFinger != null)
+                this.CaptureClose();
+        }
         private void m_zwFinger_OnFingerTouching(object sender, EventArgs e)
         {
             // Touching and leaving only reset colour and text, clearing any earlier red result.
@@ -173,7 +210,7 @@ namespace QualeTra.Base
                     m_strSignUserID = m_strUserIDList[index - 1];
 
                     if (FingerSigned != null)
-                        FingerSigned(this, new FingerSignEventArgs(m_strUserIDList[index - 1]));
+                        FingerSigned(new FingerSignEventArgs(m_strUserIDList[index - 1]));
                     m_lbResult.ForeColor = System.Drawing.SystemColors.ControlText;
                     m_lbResult.Text = "Ö¸ÎÆÍ¨¹ý";
                 }
@@ -181,6 +218,10 @@ namespace QualeTra.Base
                 {
                     m_lbResult.ForeColor = System.Drawing.Color.Red;
                     m_lbResult.Text = "Ö¸ÎÆ¼ì²éÊ§°Ü";
+                    // No stored template matched: the capture goes to the handlers as a signature
+                    // with its template, for them to look up.
+                    if (FingerSigned != null)
+                        FingerSigned(new FingerSignEventArgs(null, FingerSignType.Signature, m_zwFinger.GetTemplateAsString()));
                 }
             }
             FlagClass.m_bFPFlag = m_zwFinger.TemplateLen == 0;

@@ -1,6 +1,7 @@
 /*
  * Carries the user ID matched by a fingerprint capture from FingerSign to its FingerSigned
- * subscribers, read-only after construction.
+ * subscribers, read-only after construction; a capture that matched nobody comes as a signature
+ * with the captured template.
  */
 using System;
 
@@ -29,6 +30,33 @@ namespace QualeTra.Base
         public FingerSignEventArgs(string strUserID)
         {
             m_strUserID = strUserID;
+            SignType = FingerSignType.Identify;
         }
+
+        public FingerSignEventArgs(string strUserID, FingerSignType emSignType, string strTemplate)
+        {
+            m_strUserID = strUserID;
+            SignType = emSignType;
+            Template = strTemplate;
+        }
+
+        /// <summary>
+        /// 认出了登记过的指纹(Identify)，还是未认出的一次签名(Signature)
+        /// </summary>
+        public FingerSignType SignType { get; private set; }
+
+        /// <summary>
+        /// 这次取到的指纹模板
+        /// </summary>
+        public string Template { get; private set; }
+    }
+
+    /// <summary>
+    /// 指纹事件的种类
+    /// </summary>
+    public enum FingerSignType
+    {
+        Identify,
+        Signature
     }
 }

@@ -624,3 +624,42 @@ ALTER TABLE base_yg ADD COLUMN IF NOT EXISTS SEX VARCHAR(4), ADD COLUMN IF NOT E
 CREATE TABLE IF NOT EXISTS Base_Post (
   id VARCHAR(50) NOT NULL, mc VARCHAR(100), PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- Attendance (员工考勤, 签到管理): a KQ_DAY row is one employee's working day (USER_ID the
+-- employee number, RQ the day): DAY_OPEN 1 once clocked in at OPEN_TIME, DAY_CLOSE 1 once clocked
+-- out at CLOSE_TIME; TYPE_CODE how it was recorded (AttendanceType). The store's clock-in and
+-- clock-out times are SYS_STORE_CONFIG items ClockInTime and ClockOutTime (HH:mm) of section KQ.
+-- A day is late when clocked in after the clock-in time, early when clocked out before the
+-- clock-out time, and absent when it lies before today and is not both clocked in and out (the
+-- rows Kq_LogDAL counts as invalid).
+ALTER TABLE KQ_DAY ADD COLUMN IF NOT EXISTS OPEN_TIME DATETIME, ADD COLUMN IF NOT EXISTS CLOSE_TIME DATETIME,
+  ADD COLUMN IF NOT EXISTS TYPE_CODE VARCHAR(50), ADD COLUMN IF NOT EXISTS BZ VARCHAR(200);
+-- Absences (缺勤管理) and appraisals (员工评分); TYPE_CODE is the code of a dictionary item of
+-- AbsenceType or AppraiseType.
+CREATE TABLE IF NOT EXISTS YG_ABSENCE (
+  ID INT NOT NULL AUTO_INCREMENT, EMPLOYEE_ID VARCHAR(50) NOT NULL, TYPE_CODE VARCHAR(50), BEGIN_DATE DATETIME NOT NULL,
+  END_DATE DATETIME NOT NULL, DAYS DECIMAL(6,1) NOT NULL DEFAULT 0, REASON VARCHAR(500), UFD VARCHAR(20), OPERATOR VARCHAR(50),
+  MODIFY_DATE DATETIME, PRIMARY KEY (ID), KEY (EMPLOYEE_ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE TABLE IF NOT EXISTS YG_APPRAISE (
+  ID INT NOT NULL AUTO_INCREMENT, EMPLOYEE_ID VARCHAR(50) NOT NULL, RQ DATETIME NOT NULL, TYPE_CODE VARCHAR(50),
+  SCORE DECIMAL(6,1) NOT NULL DEFAULT 0, CONTENT VARCHAR(500), UFD VARCHAR(20), OPERATOR VARCHAR(50), MODIFY_DATE DATETIME,
+  PRIMARY KEY (ID), KEY (EMPLOYEE_ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+INSERT IGNORE INTO DictType (BM, Name) VALUES ('AbsenceType', '缺勤类型'), ('AppraiseType', '评分项目'),
+  ('AttendanceType', '考勤类型'), ('ShiftType', '班次');
+INSERT IGNORE INTO Base_SystemDictionary (ID, FieldCode, FieldContentCode, FieldContentName, DeleteTag) VALUES
+  ('AbsenceType-1', 'AbsenceType', '1', '事假', 0), ('AbsenceType-2', 'AbsenceType', '2', '病假', 0),
+  ('AbsenceType-3', 'AbsenceType', '3', '调休', 0), ('AbsenceType-4', 'AbsenceType', '4', '旷工', 0),
+  ('AppraiseType-1', 'AppraiseType', '1', '服务态度', 0), ('AppraiseType-2', 'AppraiseType', '2', '技术水平', 0),
+  ('AppraiseType-3', 'AppraiseType', '3', '店面卫生', 0),
+  ('AttendanceType-1', 'AttendanceType', '1', '工号签到', 0), ('AttendanceType-2', 'AttendanceType', '2', '指纹签到', 0),
+  ('AttendanceType-3', 'AttendanceType', '3', '补签', 0),
+  ('ShiftType-1', 'ShiftType', '1', '早班', 0), ('ShiftType-2', 'ShiftType', '2', '中班', 0),
+  ('ShiftType-3', 'ShiftType', '3', '晚班', 0), ('ShiftType-4', 'ShiftType', '4', '全天', 0), ('ShiftType-5', 'ShiftType', '5', '休息', 0);
+INSERT IGNORE INTO SYS_STORE_CONFIG (UFD, SECTION, ITEM, ITEM_VALUE) VALUES ('001', 'KQ', 'ClockInTime', '09:00'), ('001', 'KQ', 'ClockOutTime', '18:00');
+-- Fingerprint signatures (ZWSignForm, FZTools): the signer (an employee number for the clock-in),
+-- the sign type (SignTypeEnum) and the template the reader gave.
+CREATE TABLE IF NOT EXISTS FINGER_SIGN (
+  ID INT NOT NULL AUTO_INCREMENT, SIGN_ID VARCHAR(50) NOT NULL, SIGN_TYPE INT NOT NULL DEFAULT 0, TEMPLATE TEXT,
+  MODIFY_DATE DATETIME, PRIMARY KEY (ID), KEY (SIGN_ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;

@@ -143,6 +143,10 @@ namespace QualeTra.Forms.Main
             Form("基础资料\\员工基本资料", () => new EmployeeInfoListForm());
             Form("基础资料\\员工职位维护", () => new EmployeeGroupListForm(WelteLor.DTO.EmployeeAttendance.EmployeeGroupKind.Post));
             Form("员工管理\\员工业绩组维护", () => new EmployeeGroupListForm(WelteLor.DTO.EmployeeAttendance.EmployeeGroupKind.Group));
+            Form("基础资料\\员工评分", () => new EmployeeAppraiseListForm());
+            Form("员工管理\\员工考勤", () => new AttendanceListForm());
+            Form("员工管理\\签到管理", () => new ClockInSetForm());
+            Form("员工管理\\缺勤管理", () => new AbsenceListForm());
             #endregion
 
             #region 报表

@@ -1,10 +1,27 @@
 /*
- * Business interfaces of the classes beside this file. The classes have no members yet, and
- * neither do their interfaces: the jobs that use them add both.
+ * Business interfaces of the classes beside this file. Each carries the members its presenter
+ * binds to the view.
  */
+using System.Collections.Generic;
+using WelteLor.DTO;
+using WelteLor.DTO.EmployeeAttendance;
+
 namespace WelteLor.BLL.EmployeeAttendance
 {
     public interface IAbsenceListBLL
+    {
+        List<AbsenceDTO> GetAbsenceList(AttendanceQry qry);
+        AbsenceDTO GetAbsenceInfo(int id);
+        bool SetAbsenceInfo(AbsenceDTO dto, out string strError);
+        bool DeleteAbsenceInfo(int id);
+        IList<ILookupDTO> GetAllEmployee();
+        IList<ILookupDTO> GetEmployeeTypeCode();
+    }
+
+    /// <summary>
+    /// 缺勤登记：与缺勤列表相同的操作
+    /// </summary>
+    public interface IAbsenceSetBLL : IAbsenceListBLL
     {
     }
 

@@ -19,5 +19,13 @@ namespace WelteLor.Presenter.CommonForms
             m_view = view;
             m_bll = new WelteLor.DAL.CommonForms.ZWSetDAL();
         }
+
+        /// <summary>
+        /// 登记视图的模板：1 成功，-2 已登记过，-1 保存失败
+        /// </summary>
+        public int RegFinger()
+        {
+            return m_bll.RegFinger(m_view.SignID, m_view.SignType, m_view.Template);
+        }
     }
 }

@@ -19,5 +19,13 @@ namespace WelteLor.Presenter.CommonForms
             m_view = view;
             m_bll = new WelteLor.DAL.CommonForms.ZWSignDAL();
         }
+
+        /// <summary>
+        /// 视图模板的签名编号
+        /// </summary>
+        public void QuerySignOut()
+        {
+            m_view.SignID = m_bll.QuerySignOut(m_view.Template);
+        }
     }
 }

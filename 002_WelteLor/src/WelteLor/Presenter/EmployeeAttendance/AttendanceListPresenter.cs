@@ -1,6 +1,7 @@
 /*
  * Attaches the attendance list view's requests to its business object: loading the list, reading
- * and changing one attendance record, and the employee and type code lookups. Each binding uses
+ * and changing one attendance record, the employee and type code lookups, and the totals of a
+ * period. Each binding uses
  * +=, so the view keeps a handler that calls the business object directly. There is no delete
  * request here, unlike the absence and appraisal presenters.
  */
@@ -42,6 +43,7 @@ namespace WelteLor.Presenter.EmployeeAttendance
             // from a separate employee component.
             m_view.vevent_GetAllEmployee += new delegateGetAllEmployee(m_bll.GetAllEmployee);
             m_view.vevent_GetEmployeeTypeCode += new delegateGetEmployeeTypeCode(m_bll.GetEmployeeTypeCode);
+            m_view.vevent_GetAttendanceStatistics += new delegateAttendanceStatistics(m_bll.GetAttendanceStatistics);
         }
 
         /// <summary>
@@ -61,9 +63,10 @@ namespace WelteLor.Presenter.EmployeeAttendance
             m_view.vevent_GetAttendanceInfo += new delegateAttendanceInfo(m_bll.GetAttendanceInfo);
             m_view.vevent_SetAttendanceInfo += new delegateAlterAttendance(m_bll.SetAttendanceInfo);
             m_view.vevent_GetAllEmployee += new delegateGetAllEmployee(m_bll.GetAllEmployee);
-            // This has the same five bindings as the other constructor; keep the two lists in
+            // This has the same bindings as the other constructor; keep the two lists in
             // step.
             m_view.vevent_GetEmployeeTypeCode += new delegateGetEmployeeTypeCode(m_bll.GetEmployeeTypeCode);
+            m_view.vevent_GetAttendanceStatistics += new delegateAttendanceStatistics(m_bll.GetAttendanceStatistics);
         }
 
 

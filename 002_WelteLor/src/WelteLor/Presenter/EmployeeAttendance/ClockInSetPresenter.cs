@@ -1,8 +1,10 @@
 /*
  * Connects the clock-in settings view to its business object through two delegate members: one
  * loads the clock-in time and one saves it. The view calls these members itself. Both constructors
- * assign the same pair.
+ * assign the same pair. SignIn and SignOut clock the employee of the view's number and password in
+ * or out now, and GetTodayList shows today's attendance.
  */
+using System;
 using WelteLor.BLL.EmployeeAttendance;
 
 namespace WelteLor.Presenter.EmployeeAttendance
@@ -50,6 +52,41 @@ namespace WelteLor.Presenter.EmployeeAttendance
 
             m_view.vevent_ClockInSetForm_Load = m_bll.GetClockInTime;
             m_view.vevent_ClockIntimeSet = m_bll.SetClockInTime;
+        }
+
+        /// <summary>
+        /// 以视图的工号和密码签到；strMessage 为结果
+        /// </summary>
+        public bool SignIn(out string strMessage)
+        {
+            bool blResult = m_bll.SignIn(m_view.EmployeeID, m_view.Password, DateTime.Now, out strMessage);
+            GetTodayList();
+            return blResult;
+        }
+
+        /// <summary>
+        /// 指纹认出的员工签到；strMessage 为结果
+        /// </summary>
+        public bool SignInByFinger(string employeeID, out string strMessage)
+        {
+            bool blResult = m_bll.SignInByFinger(employeeID, DateTime.Now, out strMessage);
+            GetTodayList();
+            return blResult;
+        }
+
+        /// <summary>
+        /// 以视图的工号和密码签退；strMessage 为结果
+        /// </summary>
+        public bool SignOut(out string strMessage)
+        {
+            bool blResult = m_bll.SignOut(m_view.EmployeeID, m_view.Password, DateTime.Now, out strMessage);
+            GetTodayList();
+            return blResult;
+        }
+
+        public void GetTodayList()
+        {
+            m_view.TodayList = m_bll.GetDayList(DateTime.Today);
         }
     }
 }
