@@ -130,7 +130,7 @@ namespace QualeTra.Forms
             string strError = "";
             switch (this.m_eEditType)
             {
-                case EditTypeEnum.Add:
+                case EditTypeEnum.ADD:
                     {
                         // In Add mode the Tags are the type codes 0, 1 and 2, and AddOrUpdate
                         // reads them only in Edit mode.
@@ -142,7 +142,7 @@ namespace QualeTra.Forms
                         // midnight of that day.
                         this.dtpDate.Value = System.DateTime.Now.Date;
                     } break;
-                case EditTypeEnum.Edit:
+                case EditTypeEnum.UPDATE:
                     {
                         WelteLor.Service.HumanResources.RewardAndPunishmentClientService client = new WelteLor.Service.HumanResources.RewardAndPunishmentClientService();
                         DataTable dtInfo = client.GetInfoById(this.m_strID, ref strError);
@@ -242,7 +242,7 @@ namespace QualeTra.Forms
             string strError = "";
             switch (this.m_eEditType)
             {
-                case EditTypeEnum.Add:
+                case EditTypeEnum.ADD:
                     {
                         WelteLor.Service.HumanResources.RewardAndPunishmentClientService client = new WelteLor.Service.HumanResources.RewardAndPunishmentClientService();
                         WelteLor.Api.JYNameValueCollection inObj = new WelteLor.Api.JYNameValueCollection();
@@ -270,7 +270,7 @@ namespace QualeTra.Forms
                         }
                         MessageBox.Show(ConstObject.Message.InsertSuccess, this.GetType().FullName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     } break;
-                case EditTypeEnum.Edit:
+                case EditTypeEnum.UPDATE:
                     {
                         WelteLor.Service.HumanResources.RewardAndPunishmentClientService client = new WelteLor.Service.HumanResources.RewardAndPunishmentClientService();
                         WelteLor.Api.JYNameValueCollection inObj = new WelteLor.Api.JYNameValueCollection();

@@ -147,6 +147,8 @@ namespace QualeTra.Forms.Main
             Form("员工管理\\员工考勤", () => new AttendanceListForm());
             Form("员工管理\\签到管理", () => new ClockInSetForm());
             Form("员工管理\\缺勤管理", () => new AbsenceListForm());
+            Form("基础资料\\员工奖惩", () => new RewardAndPunishmentListForm());
+            Form("基础资料\\门店规制", () => new StoreRluesListForm());
             #endregion
 
             #region 报表

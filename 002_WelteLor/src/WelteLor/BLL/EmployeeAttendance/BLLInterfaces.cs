@@ -39,9 +39,13 @@ namespace WelteLor.BLL.EmployeeAttendance
 
     public interface IStoreRluesListBLL
     {
+        List<StoreRuleDTO> GetRules();
+        bool Delete(int id);
     }
 
     public interface IStoreRluesSetBLL
     {
+        StoreRuleDTO GetInfo(int id);
+        bool Save(StoreRuleDTO dto, out string strError);
     }
 }

@@ -61,6 +61,8 @@ namespace WelteLor.DAL.Factory
             { typeof(WelteLor.BLL.EmployeeAttendance.IEmployeeAppraiseListBLL), () => new WelteLor.BLL.EmployeeAttendance.EmployeeAppraiseListBLL(new Yg_AppraiseDAL(), new Base_YgDAL(), new Base_DictDAL()) },
             { typeof(WelteLor.BLL.EmployeeAttendance.IEmployeeAppraiseSetBLL), () => new WelteLor.BLL.EmployeeAttendance.EmployeeAppraiseSetBLL(new Yg_AppraiseDAL(), new Base_YgDAL(), new Base_DictDAL()) },
             { typeof(WelteLor.BLL.EmployeeAttendance.IClockInSetBLL), () => new WelteLor.BLL.EmployeeAttendance.ClockInSetBLL(new Kq_LogDAL(), new Base_YgDAL()) },
+            { typeof(WelteLor.BLL.EmployeeAttendance.IStoreRluesListBLL), () => new WelteLor.BLL.EmployeeAttendance.StoreRluesListBLL(new Yg_RewardDAL()) },
+            { typeof(WelteLor.BLL.EmployeeAttendance.IStoreRluesSetBLL), () => new WelteLor.BLL.EmployeeAttendance.StoreRluesSetBLL(new Yg_RewardDAL()) },
             { typeof(IMainSingleBLL), () => new MainSingleBLL(new Base_KhDAL(), new Xs_DanDAL(), new Kh_YyDAL(), new Base_RegDAL(), new Base_CpDAL(), new Base_HfDAL()) },
             { typeof(IMainForegroudBLL), () => new MianForegroudBLL(new Base_KhDAL(), new Xs_DanDAL(), new Kh_YyDAL(), new Base_RegDAL(), new Base_CpDAL(), new Base_HfDAL()) },
             { typeof(IMainMessageBLL), () => new MainMessageBLL(new Sms_LogDAL(), new Base_YgDAL()) },

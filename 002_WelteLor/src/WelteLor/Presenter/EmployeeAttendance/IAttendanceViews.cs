@@ -94,3 +94,26 @@ namespace WelteLor.Presenter.EmployeeAttendance
         System.Collections.Generic.List<WelteLor.DTO.EmployeeAttendance.AttendanceDTO> TodayList { set; }
     }
 }
+
+namespace WelteLor.Presenter.EmployeeAttendance
+{
+    /// <summary>
+    /// 门店规制列表
+    /// </summary>
+    public interface IStoreRluesListView
+    {
+        System.Collections.Generic.List<WelteLor.DTO.EmployeeAttendance.StoreRuleDTO> Rules { set; }
+    }
+
+    /// <summary>
+    /// 门店规制编辑
+    /// </summary>
+    public interface IStoreRluesSetView
+    {
+        int RuleID { get; }
+        string RuleName { get; set; }
+        bool IsPunishment { get; set; }
+        decimal Money { get; set; }
+        string Des { get; set; }
+    }
+}

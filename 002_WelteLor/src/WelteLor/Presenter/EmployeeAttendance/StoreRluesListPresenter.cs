@@ -1,8 +1,10 @@
 /*
  * Binds an IStoreRluesListView to its business logic, keeping both references exactly as passed,
- * without null checks.
+ * without null checks. GetRules shows the store rules; Delete removes one.
  */
 using WelteLor.BLL.EmployeeAttendance;
+using WelteLor.DAL.Factory;
+using WelteLor.DTO.EmployeeAttendance;
 
 namespace WelteLor.Presenter.EmployeeAttendance
 {
@@ -18,12 +20,21 @@ namespace WelteLor.Presenter.EmployeeAttendance
         }
 
         /// <summary>
-        /// Supplies a freshly created StoreRluesListBLL to the injecting constructor.
+        /// Supplies the StoreRluesListBLL that BLLCreator makes to the injecting constructor.
         /// </summary>
         public StoreRluesListPresenter(IStoreRluesListView view)
-            : this(view, new StoreRluesListBLL())
+            : this(view, BLLCreator.Create<IStoreRluesListBLL>())
         {
         }
 
+        public void GetRules()
+        {
+            m_view.Rules = m_bll.GetRules();
+        }
+
+        public bool Delete(int id)
+        {
+            return m_bll.Delete(id);
+        }
     }
 }
