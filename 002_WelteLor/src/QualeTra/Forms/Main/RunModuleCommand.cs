@@ -149,6 +149,8 @@ namespace QualeTra.Forms.Main
             Form("员工管理\\缺勤管理", () => new AbsenceListForm());
             Form("基础资料\\员工奖惩", () => new RewardAndPunishmentListForm());
             Form("基础资料\\门店规制", () => new StoreRluesListForm());
+            Form("员工管理\\员工排班和状态", () => new EmployeeStatusForm());
+            Form("员工管理\\操作日志", () => new LogListForm());
             #endregion
 
             #region 报表

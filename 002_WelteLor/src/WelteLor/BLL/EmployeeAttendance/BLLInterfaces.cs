@@ -27,14 +27,24 @@ namespace WelteLor.BLL.EmployeeAttendance
 
     public interface IEmployeeStatusBLL
     {
+        IList<ILookupDTO> GetShifts();
+        List<EmployeeScheduleDTO> GetSchedule(System.DateTime day);
+        bool SaveSchedule(System.DateTime day, List<EmployeeScheduleDTO> rows);
     }
 
     public interface ILogListBLL
     {
+        List<OptLogDTO> GetLogs(System.DateTime begin, System.DateTime end, string typeCode);
+        IList<ILookupDTO> GetLogTypes();
+        bool Delete(int id);
     }
 
     public interface ILogSetBLL
     {
+        OptLogDTO GetInfo(int id);
+        bool Save(OptLogDTO dto, out string strError);
+        IList<ILookupDTO> GetLogTypes();
+        IList<ILookupDTO> GetAllEmployee();
     }
 
     public interface IStoreRluesListBLL

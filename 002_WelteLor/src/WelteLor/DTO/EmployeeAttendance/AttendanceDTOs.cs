@@ -139,3 +139,44 @@ namespace WelteLor.DTO.EmployeeAttendance
         public decimal LeaveDays { get; set; }
     }
 }
+
+namespace WelteLor.DTO.EmployeeAttendance
+{
+    /// <summary>
+    /// 员工某天的班次和当前状态
+    /// </summary>
+    public class EmployeeScheduleDTO
+    {
+        public string EMPLOYEE_ID { get; set; }
+        public string EMPLOYEE_NAME { get; set; }
+        public string BMMC { get; set; }
+        /// <summary>
+        /// 班次(字典 ShiftType 的编码)，空为未排
+        /// </summary>
+        public string SHIFT_CODE { get; set; }
+        public string SHIFT_NAME { get; set; }
+        /// <summary>
+        /// 0 空闲, 1 服务中, 2 休息
+        /// </summary>
+        public int WORK_STATUS { get; set; }
+        public string StatusName
+        {
+            get { return WORK_STATUS == 1 ? "服务中" : WORK_STATUS == 2 ? "休息" : "空闲"; }
+        }
+    }
+
+    /// <summary>
+    /// 操作日志
+    /// </summary>
+    public class OptLogDTO
+    {
+        public int ID { get; set; }
+        public DateTime LOG_DATE { get; set; }
+        public string TYPE_CODE { get; set; }
+        public string TYPE_NAME { get; set; }
+        public string CONTENT { get; set; }
+        public string EMPLOYEE_ID { get; set; }
+        public string EMPLOYEE_NAME { get; set; }
+        public string USER_NAME { get; set; }
+    }
+}

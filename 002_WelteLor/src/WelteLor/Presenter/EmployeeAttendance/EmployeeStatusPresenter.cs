@@ -1,8 +1,11 @@
 /*
  * Pairs an employee status view with its business logic, storing both as given, with no null
- * checks.
+ * checks. DataInit fills the shifts to choose from and the view's day; Save stores the view's
+ * shifts and statuses for that day.
  */
 using WelteLor.BLL.EmployeeAttendance;
+using WelteLor.DAL.Factory;
+using WelteLor.DTO.EmployeeAttendance;
 
 namespace WelteLor.Presenter.EmployeeAttendance
 {
@@ -21,8 +24,24 @@ namespace WelteLor.Presenter.EmployeeAttendance
         /// Falls back to a new EmployeeStatusBLL when no logic object is supplied.
         /// </summary>
         public EmployeeStatusPresenter(IEmployeeStatusView view)
-            : this(view, new EmployeeStatusBLL())
+            : this(view, BLLCreator.Create<IEmployeeStatusBLL>())
         {
+        }
+
+        public void DataInit()
+        {
+            m_view.Shifts = m_bll.GetShifts();
+            GetSchedule();
+        }
+
+        public void GetSchedule()
+        {
+            m_view.Schedule = m_bll.GetSchedule(m_view.Day);
+        }
+
+        public bool Save()
+        {
+            return m_bll.SaveSchedule(m_view.Day, m_view.Schedule);
         }
     }
 }

@@ -117,3 +117,45 @@ namespace WelteLor.Presenter.EmployeeAttendance
         string Des { get; set; }
     }
 }
+
+namespace WelteLor.Presenter.EmployeeAttendance
+{
+    /// <summary>
+    /// 员工排班和状态
+    /// </summary>
+    public interface IEmployeeStatusView
+    {
+        System.DateTime Day { get; }
+        System.Collections.Generic.IList<WelteLor.DTO.ILookupDTO> Shifts { set; }
+        System.Collections.Generic.List<WelteLor.DTO.EmployeeAttendance.EmployeeScheduleDTO> Schedule { get; set; }
+    }
+
+    /// <summary>
+    /// 操作日志列表
+    /// </summary>
+    public interface ILogListView
+    {
+        System.DateTime BeginDate { get; }
+        System.DateTime EndDate { get; }
+        /// <summary>
+        /// 日志类型，空为全部
+        /// </summary>
+        string TypeCode { get; }
+        System.Collections.Generic.IList<WelteLor.DTO.ILookupDTO> LogTypes { set; }
+        System.Collections.Generic.List<WelteLor.DTO.EmployeeAttendance.OptLogDTO> Logs { set; }
+    }
+
+    /// <summary>
+    /// 操作日志登记
+    /// </summary>
+    public interface ILogSetView
+    {
+        int LogID { get; }
+        System.DateTime LogDate { get; set; }
+        string TypeCode { get; set; }
+        string EmployeeID { get; set; }
+        string Content { get; set; }
+        System.Collections.Generic.IList<WelteLor.DTO.ILookupDTO> LogTypes { set; }
+        System.Collections.Generic.IList<WelteLor.DTO.ILookupDTO> Employees { set; }
+    }
+}
