@@ -618,6 +618,87 @@ CREATE OR REPLACE PROCEDURE DXC_PosReportNormal(IN BEGIN_DATE DATETIME, IN END_D
   WHERE IFNULL(d.cus_code, '') <> '' AND d.date >= DATE(BEGIN_DATE) AND d.date < DATE(END_DATE) + INTERVAL 1 DAY
   GROUP BY d.dno, d.date, d.cus_code, d.user_id ORDER BY d.date;
 
+-- Staff (员工管理, 考勤, 工资管理) --------------------------------------------------------------------
+-- Employees (base_yg): the employee number is ID; state 1 is working, 0 left (离职), and every list
+-- of working employees filters on it; RecordStatus 'Deleted' removes an employee. BMID is the
+-- performance group (员工业绩组, base_department), PostID the position (员工职位, Base_Post). PWD
+-- is the password the clock-in takes with the number, DX the base salary, WORK_STATUS the status
+-- shown in 员工排班和状态 (0 空闲, 1 服务中, 2 休息).
+ALTER TABLE base_yg ADD COLUMN IF NOT EXISTS SEX VARCHAR(4), ADD COLUMN IF NOT EXISTS PostID VARCHAR(50),
+  ADD COLUMN IF NOT EXISTS PWD VARCHAR(50), ADD COLUMN IF NOT EXISTS INDATE DATETIME, ADD COLUMN IF NOT EXISTS OUTDATE DATETIME,
+  ADD COLUMN IF NOT EXISTS IDCARD VARCHAR(30), ADD COLUMN IF NOT EXISTS ADDR VARCHAR(200), ADD COLUMN IF NOT EXISTS BZ VARCHAR(500),
+  ADD COLUMN IF NOT EXISTS DX DECIMAL(18,2) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS WORK_STATUS INT NOT NULL DEFAULT 0;
+CREATE TABLE IF NOT EXISTS Base_Post (
+  id VARCHAR(50) NOT NULL, mc VARCHAR(100), PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- Attendance (员工考勤, 签到管理): a KQ_DAY row is one employee's working day (USER_ID the
+-- employee number, RQ the day): DAY_OPEN 1 once clocked in at OPEN_TIME, DAY_CLOSE 1 once clocked
+-- out at CLOSE_TIME; TYPE_CODE how it was recorded (AttendanceType). The store's clock-in and
+-- clock-out times are SYS_STORE_CONFIG items ClockInTime and ClockOutTime (HH:mm) of section KQ.
+-- A day is late when clocked in after the clock-in time, early when clocked out before the
+-- clock-out time, and absent when it lies before today and is not both clocked in and out (the
+-- rows Kq_LogDAL counts as invalid).
+ALTER TABLE KQ_DAY ADD COLUMN IF NOT EXISTS OPEN_TIME DATETIME, ADD COLUMN IF NOT EXISTS CLOSE_TIME DATETIME,
+  ADD COLUMN IF NOT EXISTS TYPE_CODE VARCHAR(50), ADD COLUMN IF NOT EXISTS BZ VARCHAR(200);
+-- Absences (缺勤管理) and appraisals (员工评分); TYPE_CODE is the code of a dictionary item of
+-- AbsenceType or AppraiseType.
+CREATE TABLE IF NOT EXISTS YG_ABSENCE (
+  ID INT NOT NULL AUTO_INCREMENT, EMPLOYEE_ID VARCHAR(50) NOT NULL, TYPE_CODE VARCHAR(50), BEGIN_DATE DATETIME NOT NULL,
+  END_DATE DATETIME NOT NULL, DAYS DECIMAL(6,1) NOT NULL DEFAULT 0, REASON VARCHAR(500), UFD VARCHAR(20), OPERATOR VARCHAR(50),
+  MODIFY_DATE DATETIME, PRIMARY KEY (ID), KEY (EMPLOYEE_ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE TABLE IF NOT EXISTS YG_APPRAISE (
+  ID INT NOT NULL AUTO_INCREMENT, EMPLOYEE_ID VARCHAR(50) NOT NULL, RQ DATETIME NOT NULL, TYPE_CODE VARCHAR(50),
+  SCORE DECIMAL(6,1) NOT NULL DEFAULT 0, CONTENT VARCHAR(500), UFD VARCHAR(20), OPERATOR VARCHAR(50), MODIFY_DATE DATETIME,
+  PRIMARY KEY (ID), KEY (EMPLOYEE_ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+INSERT IGNORE INTO DictType (BM, Name) VALUES ('AbsenceType', '缺勤类型'), ('AppraiseType', '评分项目'),
+  ('AttendanceType', '考勤类型'), ('ShiftType', '班次');
+INSERT IGNORE INTO Base_SystemDictionary (ID, FieldCode, FieldContentCode, FieldContentName, DeleteTag) VALUES
+  ('AbsenceType-1', 'AbsenceType', '1', '事假', 0), ('AbsenceType-2', 'AbsenceType', '2', '病假', 0),
+  ('AbsenceType-3', 'AbsenceType', '3', '调休', 0), ('AbsenceType-4', 'AbsenceType', '4', '旷工', 0),
+  ('AppraiseType-1', 'AppraiseType', '1', '服务态度', 0), ('AppraiseType-2', 'AppraiseType', '2', '技术水平', 0),
+  ('AppraiseType-3', 'AppraiseType', '3', '店面卫生', 0),
+  ('AttendanceType-1', 'AttendanceType', '1', '工号签到', 0), ('AttendanceType-2', 'AttendanceType', '2', '指纹签到', 0),
+  ('AttendanceType-3', 'AttendanceType', '3', '补签', 0),
+  ('ShiftType-1', 'ShiftType', '1', '早班', 0), ('ShiftType-2', 'ShiftType', '2', '中班', 0),
+  ('ShiftType-3', 'ShiftType', '3', '晚班', 0), ('ShiftType-4', 'ShiftType', '4', '全天', 0), ('ShiftType-5', 'ShiftType', '5', '休息', 0);
+INSERT IGNORE INTO SYS_STORE_CONFIG (UFD, SECTION, ITEM, ITEM_VALUE) VALUES ('001', 'KQ', 'ClockInTime', '09:00'), ('001', 'KQ', 'ClockOutTime', '18:00');
+-- Fingerprint signatures (ZWSignForm, FZTools): the signer (an employee number for the clock-in),
+-- the sign type (SignTypeEnum) and the template the reader gave.
+CREATE TABLE IF NOT EXISTS FINGER_SIGN (
+  ID INT NOT NULL AUTO_INCREMENT, SIGN_ID VARCHAR(50) NOT NULL, SIGN_TYPE INT NOT NULL DEFAULT 0, TEMPLATE TEXT,
+  MODIFY_DATE DATETIME, PRIMARY KEY (ID), KEY (SIGN_ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- Store rules (门店规制) and the rewards and penalties registered by them (员工奖惩): a rule is a
+-- reward (TYPE 0) or a penalty (1) with its amount; a registration (EMPLOYEE_REWARD_PUNISH) names
+-- the employee (EMPLOYEE_ID), the rule, the kind (0 reward, 1 penalty, 2 advance on wages, 借支),
+-- the day, the amount and a note. ACTIVED_FLAG 0 is a deleted row.
+CREATE TABLE IF NOT EXISTS SYS_REWARD_AND_PUNISHMENT_ITEM (
+  SYS_REWARD_AND_PUNISHMENT_ITEM_ID INT NOT NULL AUTO_INCREMENT, SYS_REWARD_AND_PUNISHMENT_ITEM_NAME VARCHAR(100) NOT NULL,
+  SYS_REWARD_AND_PUNISHMENT_ITEM_TYPE INT NOT NULL DEFAULT 0, SYS_REWARD_AND_PUNISHMENT_ITEM_MONEY DECIMAL(18,2) NOT NULL DEFAULT 0,
+  SYS_REWARD_AND_PUNISHMENT_ITEM_DESC VARCHAR(500), UFD VARCHAR(20), ACTIVED_FLAG INT NOT NULL DEFAULT 1,
+  PRIMARY KEY (SYS_REWARD_AND_PUNISHMENT_ITEM_ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE TABLE IF NOT EXISTS EMPLOYEE_REWARD_PUNISH (
+  EMPLOYEE_REWARD_PUNISH_ID INT NOT NULL AUTO_INCREMENT, EMPLOYEE_ID VARCHAR(50) NOT NULL, SYS_REWARD_AND_PUNISHMENT_ITEM_ID INT,
+  EMPLOYEE_REWARD_PUNISH_TYPE INT NOT NULL DEFAULT 0, EMPLOYEE_REWARD_PUNISH_DATE DATETIME NOT NULL,
+  EMPLOYEE_REWARD_PUNISH_MONEY DECIMAL(18,2) NOT NULL DEFAULT 0, EMPLOYEE_REWARD_PUNISH_DESC VARCHAR(500), UFD VARCHAR(20),
+  ACTIVED_FLAG INT NOT NULL DEFAULT 1, OPERATOR VARCHAR(50), MODIFY_DATE DATETIME, PRIMARY KEY (EMPLOYEE_REWARD_PUNISH_ID), KEY (EMPLOYEE_ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- Shifts (员工排班和状态): an employee's shift on a day (SHIFT_CODE, an item of the dictionary
+-- ShiftType); the current status is base_yg.WORK_STATUS. The operation log (操作日志, Opt_LogDAL):
+-- what was done, when, of which kind (LogType), for which employee, written by whom.
+CREATE TABLE IF NOT EXISTS YG_SCHEDULE (
+  EMPLOYEE_ID VARCHAR(50) NOT NULL, RQ DATETIME NOT NULL, SHIFT_CODE VARCHAR(50) NOT NULL, PRIMARY KEY (EMPLOYEE_ID, RQ)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE TABLE IF NOT EXISTS OPT_LOG (
+  ID INT NOT NULL AUTO_INCREMENT, LOG_DATE DATETIME NOT NULL, TYPE_CODE VARCHAR(50), CONTENT VARCHAR(1000) NOT NULL,
+  EMPLOYEE_ID VARCHAR(50), USER_NAME VARCHAR(50), UFD VARCHAR(20), PRIMARY KEY (ID), KEY (LOG_DATE)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+INSERT IGNORE INTO Base_SystemDictionary (ID, FieldCode, FieldContentCode, FieldContentName, DeleteTag) VALUES
+  ('LogType-1', 'LogType', '1', '日常', 0), ('LogType-2', 'LogType', '2', '交接', 0), ('LogType-3', 'LogType', '3', '设备', 0);
+
 -- System ------------------------------------------------------------------------------------------
 -- 系统维护: a role's description (角色管理).
 ALTER TABLE SYS_ROLE ADD COLUMN IF NOT EXISTS DESCRIPTION VARCHAR(200);

@@ -155,6 +155,18 @@ namespace QualeTra.Forms.Main
             Form("基础资料\\其他信息维护", () => new DictionaryListForm());
             Form("基础资料\\促销活动", () => new PromotionListForm());
             Form("基础资料\\产品项目", () => new ProductListForm());
+            // 员工管理
+            Form("基础资料\\员工基本资料", () => new EmployeeInfoListForm());
+            Form("基础资料\\员工职位维护", () => new EmployeeGroupListForm(WelteLor.DTO.EmployeeAttendance.EmployeeGroupKind.Post));
+            Form("员工管理\\员工业绩组维护", () => new EmployeeGroupListForm(WelteLor.DTO.EmployeeAttendance.EmployeeGroupKind.Group));
+            Form("基础资料\\员工评分", () => new EmployeeAppraiseListForm());
+            Form("员工管理\\员工考勤", () => new AttendanceListForm());
+            Form("员工管理\\签到管理", () => new ClockInSetForm());
+            Form("员工管理\\缺勤管理", () => new AbsenceListForm());
+            Form("基础资料\\员工奖惩", () => new RewardAndPunishmentListForm());
+            Form("基础资料\\门店规制", () => new StoreRluesListForm());
+            Form("员工管理\\员工排班和状态", () => new EmployeeStatusForm());
+            Form("员工管理\\操作日志", () => new LogListForm());
             #endregion
 
             #region 报表
