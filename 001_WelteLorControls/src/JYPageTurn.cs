@@ -220,6 +220,14 @@ namespace WelteLor.Controls
 		}
 
 		/// <summary>
+		/// 按总记录数重画页码(同 ShowCount)
+		/// </summary>
+		public void DrawControl(int iTotal)
+		{
+			this.ShowCount(iTotal);
+		}
+
+		/// <summary>
 		/// 显示 DataForPage 的第 iPageIndex 页(小于1时为第1页)
 		/// </summary>
 		public void PageTurn(int iPageIndex)

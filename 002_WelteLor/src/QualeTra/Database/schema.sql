@@ -610,3 +610,37 @@ CREATE OR REPLACE PROCEDURE DXC_PosReportNormal(IN BEGIN_DATE DATETIME, IN END_D
   FROM jxc_dan d LEFT JOIN Jxc_Cps c ON c.DNO = d.dno
   WHERE IFNULL(d.cus_code, '') <> '' AND d.date >= DATE(BEGIN_DATE) AND d.date < DATE(END_DATE) + INTERVAL 1 DAY
   GROUP BY d.dno, d.date, d.cus_code, d.user_id ORDER BY d.date;
+
+-- Income and points ---------------------------------------------------------------------------------
+-- Other income and expenses (收支管理\收支登记: OtherRegisterListForm, OtherRegisterForm): one row an
+-- entry on an item of 基础资料\支出收入项目 (SZ_ID = Base_Sz.ID, NAME its name, LB 收入 for an 加 item
+-- and 支出 for a 减 item), SZ_MONEY the amount, OPT_TIME the day, OPT_MAN_ID/OPT_MAN the employee,
+-- SM the note, UFD/MD the store's code and name, createtime when it was written. The list shows
+-- the entries of STATUS 3 (registered); the form writes them so.
+CREATE TABLE IF NOT EXISTS QHCZ_EFORM_REGISTER (
+  ID VARCHAR(50) NOT NULL, SZ_ID VARCHAR(50), NAME VARCHAR(100), LB VARCHAR(20), SZ_MONEY DECIMAL(18,2) NOT NULL DEFAULT 0,
+  UFD VARCHAR(20), MD VARCHAR(100), OPT_MAN_ID VARCHAR(50), OPT_MAN VARCHAR(50), SM VARCHAR(500), STATUS INT NOT NULL DEFAULT 3,
+  OPT_TIME DATETIME, createtime DATETIME, Operator VARCHAR(50), PRIMARY KEY (ID), KEY (OPT_TIME)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+-- A member's points are Base_kh.POINT (the members' section adds the same column with the card).
+ALTER TABLE Base_kh ADD COLUMN IF NOT EXISTS CARDNO VARCHAR(50), ADD COLUMN IF NOT EXISTS POINT DECIMAL(18,2) NOT NULL DEFAULT 0;
+
+-- Gifts bought with points (积分管理\积分礼品): POINT the points one costs; DeleteTag 1 when stopped.
+CREATE TABLE IF NOT EXISTS JF_GIFT (
+  ID VARCHAR(50) NOT NULL, BM VARCHAR(50), NAME VARCHAR(100), POINT DECIMAL(18,2) NOT NULL DEFAULT 0, NOTE VARCHAR(500),
+  DeleteTag INT NOT NULL DEFAULT 0, ModifyDate DATETIME, Operator VARCHAR(50), PRIMARY KEY (ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+-- Redemptions (积分管理\积分兑换): the member (ClientID = Base_kh.ID, his card number and name), the
+-- gift, how many, the points of one and of all, the member's points left after it.
+CREATE TABLE IF NOT EXISTS JF_GIFT_EXCHANGE (
+  ID VARCHAR(50) NOT NULL, ClientID VARCHAR(50), CardNo VARCHAR(50), MemberName VARCHAR(50), GiftID VARCHAR(50),
+  GiftName VARCHAR(100), Qty INT NOT NULL DEFAULT 1, Point DECIMAL(18,2) NOT NULL DEFAULT 0,
+  TotalPoint DECIMAL(18,2) NOT NULL DEFAULT 0, PointAfter DECIMAL(18,2) NOT NULL DEFAULT 0, NOTE VARCHAR(500),
+  UFD VARCHAR(20), Operator VARCHAR(50), OptTime DATETIME, PRIMARY KEY (ID), KEY (ClientID), KEY (OptTime)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+-- The points rules (积分管理\积分设置) are the store's SYS_STORE_CONFIG rows of section POINT:
+-- SaleMoney (a sale earns 1 point for each so many yuan) and AddMoney (a top-up likewise), times
+-- the card type's rates; 0 earns none. Unset, each is 1.

@@ -11,15 +11,20 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using LitJson;
+using WelteLor.Common;
 using WelteLor.Controls;
+using WelteLor.Presenter.IncomeAndExpense;
 
 namespace QualeTra.Forms
 {
-    public partial class OtherRegisterListForm : Form
+    public partial class OtherRegisterListForm : Form, IOtherRegisterListView
     {
+        private OtherRegisterListPresenter m_presenter;
+
         public OtherRegisterListForm()
         {
             InitializeComponent();
+            m_presenter = new OtherRegisterListPresenter(this);
         }
 
         //窗体Show事件
@@ -47,10 +52,10 @@ namespace QualeTra.Forms
 
             try
             {
-                // Asks for page iPageNum of size clsConfig.Config.PageSize, newest createtime
+                // Asks for page iPageNum of size ptPageInfo.PageSize, newest createtime
                 // first. Table 0 holds the page rows, and table 1 holds a single row whose count
                 // column is the total number of matches.
-                DataSet ds = clsORMapping.dbClass.QHCZ_DB.PageQuery("QHCZ_EFORM_REGISTER", new string[] { "ID", "NAME", "LB", "SZ_MONEY", "MD", "OPT_MAN", "SM" }, "STATUS = 3 and OPT_TIME Between '" + sStartDate + "' and '" + sEndDate + "' ORDER BY createtime Desc", null, "", clsConfig.Config.PageSize, iPageNum, true);
+                DataSet ds = m_presenter.PageQuery("QHCZ_EFORM_REGISTER", new string[] { "ID", "NAME", "LB", "SZ_MONEY", "MD", "OPT_MAN", "SM" }, "STATUS = 3 and OPT_TIME Between '" + sStartDate + "' and '" + sEndDate + "' ORDER BY createtime Desc", null, "", ptPageInfo.PageSize, iPageNum, true);
                 // The pager draws its page links from the total count, not from the number of rows
                 // on this page.
                 ptPageInfo.DrawControl(Convert.ToInt32(ds.Tables[1].Rows[0]["count"].ToString()));
@@ -91,7 +96,7 @@ namespace QualeTra.Forms
             {
                 // The full exception text, including the stack trace, goes both to the log and to
                 // the message box.
-                clsConfig.Config.SaveLogData("日常登记-加载数据", ex.ToString());
+                LogHelper.SaveErrorLog("日常登记-加载数据", ex.ToString());
                 MessageBox.Show("数据查询失败！" + ex.ToString(), "提示");
             }
             finally
@@ -134,7 +139,7 @@ namespace QualeTra.Forms
                         // literal in the statement.
                         string sID = dgDatas.Rows[i].Cells["cID"].Value.ToString().Replace("'", "''");
                         sql = "delete from QHCZ_EFORM_REGISTER where id='"+sID+"'";
-                        clsORMapping.dbClass.QHCZ_DB.Executes(sql);
+                        m_presenter.Executes(sql);
                     }
                     // The message shows once, after all checked rows are processed.
                     MessageBox.Show("删除成功！", "提示");
@@ -144,7 +149,7 @@ namespace QualeTra.Forms
             {
                 // Only the exception message is logged here, unlike the loaders, which log the
                 // full exception text.
-                clsConfig.Config.SaveLogData("登记消耗-删除数据", ex.Message);
+                LogHelper.SaveErrorLog("登记消耗-删除数据", ex.Message);
                 MessageBox.Show("删除失败！" + ex.Message, "提示");
             }
             finally
@@ -203,6 +208,15 @@ namespace QualeTra.Forms
         }
 
         /// <summary>
+        /// A row's check box counts at once (the toolbar buttons read its value without taking
+        /// the focus from the grid).
+        /// </summary>
+        private void dgDatas_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            if (dgDatas.IsCurrentCellDirty) dgDatas.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+        /// <summary>
         /// Copies the header check box state to every row of the current page only.
         /// </summary>
         private void cbCheckAll_CheckedChanged(object sender, EventArgs e)
@@ -226,7 +240,7 @@ namespace QualeTra.Forms
                 string sEndDate = dtpEnd.Value.ToString("yyyy-MM-dd 23:59:59");
                 // Same query as DataInit, except the page is fixed at 1 and "ID" is passed where
                 // DataInit passes an empty string.
-                DataSet ds = clsORMapping.dbClass.QHCZ_DB.PageQuery("QHCZ_EFORM_REGISTER", new string[] { "ID", "NAME", "LB", "SZ_MONEY", "MD", "OPT_MAN", "SM" }, "STATUS = 3 and OPT_TIME Between '" + sStartDate + "' and '" + sEndDate + "' ORDER BY createtime Desc", null, "ID", clsConfig.Config.PageSize, 1, true);
+                DataSet ds = m_presenter.PageQuery("QHCZ_EFORM_REGISTER", new string[] { "ID", "NAME", "LB", "SZ_MONEY", "MD", "OPT_MAN", "SM" }, "STATUS = 3 and OPT_TIME Between '" + sStartDate + "' and '" + sEndDate + "' ORDER BY createtime Desc", null, "ID", ptPageInfo.PageSize, 1, true);
                 ptPageInfo.DrawControl(Convert.ToInt32(ds.Tables[1].Rows[0]["count"].ToString()));
 
                 // Clearing the rows first means an empty result leaves the grid empty.
@@ -258,7 +272,7 @@ namespace QualeTra.Forms
             }
             catch (Exception ex)
             {
-                clsConfig.Config.SaveLogData("外间登记-加载数据", ex.ToString());
+                LogHelper.SaveErrorLog("外间登记-加载数据", ex.ToString());
                 MessageBox.Show("数据查询失败！" + ex.ToString(), "提示");
             }
             finally
@@ -280,7 +294,7 @@ namespace QualeTra.Forms
             string sEndDate = dtpEnd.Value.ToString("yyyy-MM-dd 23:59:59");
             // Loads the page the pager reports in e.PageIndex, using the same filter and order as
             // the other loaders.
-            DataSet ds = clsORMapping.dbClass.QHCZ_DB.PageQuery("QHCZ_EFORM_REGISTER", new string[] { "ID", "NAME", "LB", "SZ_MONEY", "MD", "OPT_MAN", "SM" }, "STATUS = 3 and OPT_TIME Between '" + sStartDate + "' and '" + sEndDate + "' ORDER BY createtime Desc", null, "", clsConfig.Config.PageSize, e.PageIndex, true);
+            DataSet ds = m_presenter.PageQuery("QHCZ_EFORM_REGISTER", new string[] { "ID", "NAME", "LB", "SZ_MONEY", "MD", "OPT_MAN", "SM" }, "STATUS = 3 and OPT_TIME Between '" + sStartDate + "' and '" + sEndDate + "' ORDER BY createtime Desc", null, "", ptPageInfo.PageSize, e.PageIndex, true);
             // Redraws the pager from the total count returned with this page.
             ptPageInfo.DrawControl(Convert.ToInt32(ds.Tables[1].Rows[0]["count"].ToString()));
 

@@ -127,6 +127,12 @@ namespace QualeTra.Forms.Main
             Form("会员管理\\会员积分清零", () => new HyPointClearSetForm());
             // 服务管理
             Form("服务管理\\划卡消费提取密码", () => new PwdResetForm());
+            // 收支管理
+            Form("收支管理\\收支登记", () => new OtherRegisterListForm());
+            // 积分管理
+            Form("积分管理\\积分礼品", () => new GiftListForm());
+            Form("积分管理\\积分兑换", () => new GiftExchangeForm());
+            Form("积分管理\\积分设置", () => new PointSetForm());
             // 系统维护
             Form("系统维护\\数据备份", () => new DBBackupToDiskForm());
             // 基础资料

@@ -26,6 +26,8 @@ namespace WelteLor.DAL.Factory
             { typeof(IDonateListBLL), () => new DonateListBLL(new Base_Card_ZsDAL()) },
             { typeof(IIncomeAndExpenseItemListBLL), () => new IncomeAndExpenseItemListBLL(new Base_SzDAL()) },
             { typeof(IIncomeAndExpenseItemSetBLL), () => new IncomeAndExpenseItemSetBLL(new Base_SzDAL()) },
+            { typeof(WelteLor.BLL.IncomeAndExpense.IOtherRegisterListBLL), () => new WelteLor.BLL.IncomeAndExpense.OtherRegisterListBLL(new Qhcz_RegisterDAL()) },
+            { typeof(WelteLor.BLL.IncomeAndExpense.IOtherRegisterSetBLL), () => new WelteLor.BLL.IncomeAndExpense.OtherRegisterSetBLL(new Qhcz_RegisterDAL(), new Base_SzDAL(), new Base_YgDAL()) },
             { typeof(IMembershipListBLL), () => new MembershipListBLL(new Base_ThDAL()) },
             { typeof(IMembershipSetBLL), () => new MembershipSetBLL(new Base_ThDAL(), new Yg_Tc_ThDAL(), new Base_Th_UfdDAL(), new Base_ThxmDAL()) },
             { typeof(IProductListBLL), () => new ProductListBLL(new Base_CpDAL(), new Base_LbDAL(), new Base_Card_ZkDAL()) },

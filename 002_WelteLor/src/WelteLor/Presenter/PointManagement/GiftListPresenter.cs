@@ -1,6 +1,9 @@
 /*
- * Pairs a gift list view with an IGiftListBLL object and keeps both references.
+ * Fills the gift list view: GetList pages the gifts (stopped ones when the view shows them) that
+ * match the view's keyword; IsDel stops or restores gifts.
  */
+using System.Collections.Generic;
+using WelteLor.Common;
 
 namespace WelteLor.Presenter.PointManagement
 {
@@ -23,6 +26,23 @@ namespace WelteLor.Presenter.PointManagement
         public GiftListPresenter(IGiftListView view)
             : this(view, new Model.PointManagement.GiftListModel())
         {
+        }
+
+        /// <summary>
+        /// 停用/恢复
+        /// </summary>
+        public bool IsDel(List<string> ids, bool isDel)
+        {
+            return m_bll.IsDel(ids, isDel);
+        }
+
+        /// <summary>
+        /// 获取列表
+        /// </summary>
+        public void GetList()
+        {
+            m_view.DataSource = ListPage.Of(m_bll.GetList(m_view.IsShowDel), m_view.KeyWord,
+                g => new[] { g.BM, g.NAME }, m_view.PageNum, m_view.PageSize);
         }
     }
 }

@@ -1,0 +1,241 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using WelteLor.BLL.IncomeAndExpense;
+using WelteLor.BLL.PointManagement;
+using WelteLor.Common;
+using WelteLor.DAL;
+using WelteLor.DAL.Factory;
+using WelteLor.DTO;
+using WelteLor.DTO.PointManagement;
+using WelteLor.Presenter.IncomeAndExpense;
+using WelteLor.Presenter.PointManagement;
+using Xunit;
+
+namespace QualeTra.Tests
+{
+    [Collection("Database")]
+    public class IncomeAndPointsTests : IClassFixture<DatabaseFixture>
+    {
+        private static int Execute(string sql)
+        {
+            using (IDbConnection conn = new DALHelper().OpenConnection())
+            using (IDbCommand cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                return cmd.ExecuteNonQuery();
+            }
+        }
+
+        class RegisterView : IOtherRegisterSetView
+        {
+            public IList<ILookupDTO> ItemList;
+            public IList<ILookupDTO> Items { set { ItemList = value; } }
+            public IList<ILookupDTO> EmployeeList;
+            public IList<ILookupDTO> Employees { set { EmployeeList = value; } }
+            public string ID { get; set; } = "";
+            public string ItemID { get; set; }
+            public string Money { get; set; }
+            public DateTime OptTime { get; set; } = DateTime.Today;
+            public string EmployeeID { get; set; }
+            public string Note { get; set; }
+        }
+
+        class RegisterListView : IOtherRegisterListView { }
+
+        private static string Item(RegisterView view, string name)
+        {
+            return view.ItemList.Single(i => i.Text.StartsWith(name)).Value;
+        }
+
+        private static void Register(string item, string money, DateTime day)
+        {
+            var view = new RegisterView { Money = money, OptTime = day };
+            var p = new OtherRegisterSetPresenter(view);
+            p.DataInit();
+            view.ItemID = Item(view, item);
+            Assert.True(p.Save().Item1);
+        }
+
+        // The entry form offers the items of 支出收入项目 (not stopped ones) and the store's
+        // employees, refuses an entry with no amount, saves one with the item's name and kind, the
+        // employee and the store; the list form's page query shows it and its delete removes it.
+        [Fact]
+        public void EntryIsSavedListedAndDeletedThroughTheForms()
+        {
+            LoginUserInfo.Ufd = "001";
+            Execute("INSERT INTO Base_Sz (ID, NAME, LB, DeleteTag) VALUES ('sz1', '房租', '减', 0), ('sz2', '旧项目', '减', 1)");
+            Execute("INSERT INTO base_yg (ID, NAME, ufd, state) VALUES ('y1', '张伟', '001', 1)");
+
+            var view = new RegisterView { Note = "一月房租" };
+            var p = new OtherRegisterSetPresenter(view);
+            p.DataInit();
+            Assert.Contains("房租(支出)", view.ItemList.Select(i => i.Text));
+            Assert.DoesNotContain(view.ItemList, i => i.Text.StartsWith("旧项目"));
+            view.ItemID = "sz1";
+            view.EmployeeID = view.EmployeeList.Single(e => e.Text == "张伟").Value;
+            view.Money = "";
+            Tuple<bool, string> refused = p.Save();
+            Assert.False(refused.Item1);
+            Assert.Equal("请输入金额", refused.Item2);
+            view.Money = "3000";
+            Assert.True(p.Save().Item1);
+
+            var list = new OtherRegisterListPresenter(new RegisterListView());
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            DataSet ds = list.PageQuery("QHCZ_EFORM_REGISTER", new string[] { "ID", "NAME", "LB", "SZ_MONEY", "MD", "OPT_MAN", "SM" },
+                "STATUS = 3 and OPT_TIME Between '" + today + " 00:00:00' and '" + today + " 23:59:59' ORDER BY createtime Desc", null, "", 30, 1, true);
+            Assert.Equal(1, Convert.ToInt32(ds.Tables[1].Rows[0]["count"]));
+            DataRow row = ds.Tables[0].Rows[0];
+            Assert.Equal(new object[] { "房租", "支出", 3000m, "总店", "张伟", "一月房租" },
+                new[] { row["NAME"], row["LB"], row["SZ_MONEY"], row["MD"], row["OPT_MAN"], row["SM"] });
+
+            list.Executes("delete from QHCZ_EFORM_REGISTER where id='" + row["ID"] + "'");
+            ds = list.PageQuery("QHCZ_EFORM_REGISTER", new string[] { "ID" }, "ID = '" + row["ID"] + "' ORDER BY createtime Desc", null, "", 30, 1, true);
+            Assert.Equal(0, ds.Tables[0].Rows.Count);
+        }
+
+        // The totals of a period: the entries of its days, by item, expenses and income apart.
+        [Fact]
+        public void IncomeAndExpenseTotalsOfAPeriod()
+        {
+            LoginUserInfo.Ufd = "001";
+            Execute("INSERT INTO Base_Sz (ID, NAME, LB, DeleteTag) VALUES ('p1', '水电', '减', 0), ('p2', '杂费', '减', 0), ('p3', '租金收入', '加', 0)");
+            DateTime begin = new DateTime(2026, 3, 1), end = new DateTime(2026, 3, 31);
+            Register("水电", "200", begin);
+            Register("水电", "150.5", end);
+            Register("杂费", "30", new DateTime(2026, 3, 15));
+            Register("杂费", "999", new DateTime(2026, 4, 1));
+            Register("租金收入", "800", new DateTime(2026, 3, 10));
+
+            IOtherRegisterListBLL bll = BLLCreator.Create<IOtherRegisterListBLL>();
+            var expense = bll.GetSum(begin, end, "支出");
+            Assert.Equal(new[] { "杂费", "水电" }, expense.Select(s => s.NAME).OrderBy(n => n == "水电"));
+            Assert.Equal(350.5m, expense.Single(s => s.NAME == "水电").SZ_MONEY);
+            Assert.Equal(2, expense.Single(s => s.NAME == "水电").COUNT);
+            Assert.Equal(30m, expense.Single(s => s.NAME == "杂费").SZ_MONEY);
+            Assert.Equal(800m, bll.GetSum(begin, end, "收入").Single().SZ_MONEY);
+            Assert.Equal(3, bll.GetDetail(begin, end, "支出").Count);
+        }
+
+        class GiftSetView : IGiftSetView
+        {
+            public string ID { get; set; } = "";
+            public string GiftCode { get; set; }
+            public string GiftName { get; set; }
+            public string GiftPoint { get; set; }
+            public string Note { get; set; }
+        }
+
+        class GiftListView : IGiftListView
+        {
+            public bool IsShowDel { get; set; }
+            public string KeyWord { get; set; } = "";
+            public int PageNum { get; set; } = 1;
+            public int PageSize { get; set; } = 10;
+            public List<GiftDTO> Items;
+            public IDataForPage<GiftDTO> DataSource { set { Items = value.Data; } }
+        }
+
+        // A gift needs its points; added and edited through the set form's presenter, it is listed
+        // with them, and a stopped gift leaves the list.
+        [Fact]
+        public void GiftCatalogue()
+        {
+            var set = new GiftSetView { GiftCode = "G1", GiftName = "护手霜", GiftPoint = "" };
+            Assert.Equal("请输入积分值", new GiftSetPresenter(set).Add().Item2);
+            set.GiftPoint = "100";
+            Assert.True(new GiftSetPresenter(set).Add().Item1);
+
+            var list = new GiftListView();
+            var lp = new GiftListPresenter(list);
+            lp.GetList();
+            GiftDTO gift = list.Items.Single(g => g.NAME == "护手霜");
+            Assert.Equal(100m, gift.POINT);
+
+            var edit = new GiftSetView { ID = gift.ID };
+            var ep = new GiftSetPresenter(edit);
+            ep.GetInfo();
+            Assert.Equal("100", edit.GiftPoint);
+            edit.GiftPoint = "120";
+            Assert.True(ep.Update().Item1);
+            lp.GetList();
+            Assert.Equal(120m, list.Items.Single(g => g.ID == gift.ID).POINT);
+
+            Assert.True(lp.IsDel(new List<string> { gift.ID }, true));
+            lp.GetList();
+            Assert.DoesNotContain(list.Items, g => g.ID == gift.ID);
+        }
+
+        class ExchangeView : IGiftExchangeView
+        {
+            public string CardNo { get; set; }
+            public string MemberName { get; set; }
+            public decimal MemberPoint { get; set; }
+            public List<GiftDTO> GiftList;
+            public List<GiftDTO> Gifts { set { GiftList = value; } }
+            public string GiftID { get; set; }
+            public int Qty { get; set; } = 1;
+            public string Note { get; set; }
+        }
+
+        // A redemption takes the gift's points times the count off the member's points and is
+        // recorded; one beyond the member's points is refused and changes nothing.
+        [Fact]
+        public void RedemptionBeyondTheMembersPointsIsRefused()
+        {
+            LoginUserInfo.Ufd = "001";
+            Execute("INSERT INTO Base_kh (ID, NAME, CARDNO, POINT) VALUES ('m1', '王芳', '8001', 250)");
+            Execute("INSERT INTO JF_GIFT (ID, NAME, POINT) VALUES ('g1', '面膜', 100)");
+
+            var view = new ExchangeView { CardNo = "8001" };
+            var p = new GiftExchangePresenter(view);
+            p.DataInit();
+            Assert.True(p.FindMember());
+            Assert.Equal("王芳", view.MemberName);
+            Assert.Equal(250m, view.MemberPoint);
+
+            view.GiftID = view.GiftList.Single(g => g.NAME == "面膜").ID;
+            view.Qty = 2;
+            Assert.True(p.Exchange().Item1);
+            Assert.Equal(50m, view.MemberPoint);
+
+            view.Qty = 1;
+            Tuple<bool, string> refused = p.Exchange();
+            Assert.False(refused.Item1);
+            Assert.Contains("积分不足", refused.Item2);
+            Assert.True(p.FindMember());
+            Assert.Equal(50m, view.MemberPoint);
+            var records = new Jf_GiftDAL().GetExchanges(DateTime.Today, DateTime.Today);
+            Assert.Equal(200m, Assert.Single(records).TotalPoint);
+        }
+
+        class PointView : IPointSetView
+        {
+            public string SaleMoney { get; set; }
+            public string AddMoney { get; set; }
+        }
+
+        // The rules form shows 1 yuan a point until set; what it saves is what a sale earns:
+        // 1 point for each so many yuan times the card type's rate, whole points, none for 0.
+        [Fact]
+        public void PointsRulesGiveTheEarnedPoints()
+        {
+            LoginUserInfo.Ufd = "001";
+            var view = new PointView();
+            var p = new PointSetPresenter(view);
+            p.DataInit();
+            Assert.Equal("1", view.SaleMoney);
+            view.SaleMoney = "10";
+            view.AddMoney = "0";
+            Assert.True(p.Save().Item1);
+
+            var again = new PointView();
+            new PointSetPresenter(again).DataInit();
+            Assert.Equal(new[] { "10", "0" }, new[] { again.SaleMoney, again.AddMoney });
+            Assert.Equal(16m, PointSetBLL.Earn(109m, 10m, 1.5m));
+            Assert.Equal(0m, PointSetBLL.Earn(500m, 0m, 1m));
+        }
+    }
+}
