@@ -131,7 +131,7 @@ namespace QualeTra.Forms
             this.dgDatas.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgDatas.Name = "dgDatas";
             this.dgDatas.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgDatas_CellDoubleClick);
-            this.dgDatas.CurrentCellDirtyStateChanged += new System.EventHandler(this.dgDatas_CurrentCellDirtyStateChanged);
+            this.dgDatas.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgDatas_CellContentClick);
             this.cID.HeaderText = "ID";
             this.cID.Name = "cID";
             this.cID.Visible = false;

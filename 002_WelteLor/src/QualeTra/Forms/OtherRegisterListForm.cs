@@ -211,9 +211,9 @@ namespace QualeTra.Forms
         /// A row's check box counts at once (the toolbar buttons read its value without taking
         /// the focus from the grid).
         /// </summary>
-        private void dgDatas_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        private void dgDatas_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgDatas.IsCurrentCellDirty) dgDatas.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            if (e.RowIndex >= 0 && e.ColumnIndex == cChecked.Index) dgDatas.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
         /// <summary>
