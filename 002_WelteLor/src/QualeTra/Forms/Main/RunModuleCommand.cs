@@ -137,6 +137,12 @@ namespace QualeTra.Forms.Main
             Form("会员管理\\微信商城", () => new WebViewForm(BLLCreator.Create<WelteLor.BLL.BaseInfo.IWebViewBLL>().GetStoreUrl()));
             // 服务管理
             Form("服务管理\\划卡消费提取密码", () => new PwdResetForm());
+            // 收支管理
+            Form("收支管理\\收支登记", () => new OtherRegisterListForm());
+            // 积分管理
+            Form("积分管理\\积分礼品", () => new GiftListForm());
+            Form("积分管理\\积分兑换", () => new GiftExchangeForm());
+            Form("积分管理\\积分设置", () => new PointSetForm());
             // 系统维护
             Form("系统维护\\数据备份", () => new DBBackupToDiskForm());
             Form("系统维护\\角色管理", () => new RoleListForm());
