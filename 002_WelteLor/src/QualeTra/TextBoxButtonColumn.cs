@@ -78,15 +78,18 @@ namespace QualeTra
             object initialFormattedValue,
             DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(
-                rowIndex,
-                initialFormattedValue,
-                dataGridViewCellStyle);
-
+            // The text-box cell's own InitializeEditingControl is not called: Mono's puts its text
+            // box in place of the control that EditType names. The control is given the grid, the
+            // row, the text and the style here.
             TextBoxButtonEditingControl control =
                 DataGridView.EditingControl as TextBoxButtonEditingControl;
             if (control != null)
             {
+                control.EditingControlDataGridView = DataGridView;
+                control.EditingControlRowIndex = rowIndex;
+                control.EditingControlFormattedValue = initialFormattedValue as string;
+                control.ApplyCellStyleToEditingControl(dataGridViewCellStyle);
+                control.EditingControlValueChanged = false;
                 // The grid reuses one editing control, so it is pointed at this cell's column on
                 // every edit; its button then raises that column's ButtonClick.
                 control.OwningColumn = this.OwningColumn as TextBoxButtonColumn;

@@ -610,3 +610,99 @@ CREATE OR REPLACE PROCEDURE DXC_PosReportNormal(IN BEGIN_DATE DATETIME, IN END_D
   FROM jxc_dan d LEFT JOIN Jxc_Cps c ON c.DNO = d.dno
   WHERE IFNULL(d.cus_code, '') <> '' AND d.date >= DATE(BEGIN_DATE) AND d.date < DATE(END_DATE) + INTERVAL 1 DAY
   GROUP BY d.dno, d.date, d.cus_code, d.user_id ORDER BY d.date;
+
+-- Stock ---------------------------------------------------------------------------------------------
+-- Warehouses. The goods-in form reads them as Repository, the stock-take as tblRepository (cID,
+-- cName, cDepartmentID) and the goods-out form as BaseStore (ID, Name). StkID is the warehouse's
+-- code in the stock ledger StkFin; Stk001 is the store's own warehouse, as Base_Card_ZsDAL reads it.
+CREATE TABLE IF NOT EXISTS Repository (
+  RepositoryID INT NOT NULL AUTO_INCREMENT, RepositoryName VARCHAR(100), DepartmentID VARCHAR(20), StkID VARCHAR(50) NOT NULL,
+  DeleteTag INT NOT NULL DEFAULT 0, PRIMARY KEY (RepositoryID), UNIQUE KEY (StkID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+INSERT IGNORE INTO Repository (RepositoryID, RepositoryName, DepartmentID, StkID) VALUES (1, '总仓', '001', 'Stk001');
+CREATE OR REPLACE VIEW tblRepository AS
+  SELECT RepositoryID AS cID, RepositoryName AS cName, DepartmentID AS cDepartmentID FROM Repository WHERE DeleteTag = 0;
+CREATE OR REPLACE VIEW BaseStore AS SELECT RepositoryID AS ID, RepositoryName AS Name, DeleteTag AS IsDelete FROM Repository;
+
+-- The goods-out form writes products and users by number: CP_NO and USER_NO are those numbers.
+ALTER TABLE Base_Cp ADD COLUMN IF NOT EXISTS CP_NO INT NOT NULL AUTO_INCREMENT UNIQUE;
+ALTER TABLE BASE_USER ADD COLUMN IF NOT EXISTS USER_NO INT NOT NULL AUTO_INCREMENT UNIQUE;
+CREATE OR REPLACE VIEW BaseUser AS SELECT USER_NO AS su_ID, IFNULL(USER_NAME, USER_ID) AS su_Name, EMP_TAG AS IsDelete FROM BASE_USER;
+-- The products as the stock-take's finder lists them; cBeStop is 1 for a product in use.
+CREATE OR REPLACE VIEW VW_ReportProductInfo AS
+  SELECT ID AS cID, BM AS cBarCode, NAME AS cName, DW AS cUnit, FJJ AS cCostPrice, FJG AS cPrice,
+         CASE WHEN DeleteTag = '0' THEN 1 ELSE 0 END AS cBeStop FROM Base_Cp;
+
+-- The stock ledger: StkFin holds one row per product a document moves in or out of a warehouse
+-- (Stkin / Stkout), with the document (DNO), its kind (BillType: RK goods in, CK goods out, PD
+-- stock-take) and date. A product's stock is SUM(Stkin - Stkout) of its rows not deleted.
+ALTER TABLE StkFin ADD COLUMN IF NOT EXISTS DNO VARCHAR(50), ADD COLUMN IF NOT EXISTS BillType VARCHAR(10),
+  ADD COLUMN IF NOT EXISTS BillDate DATETIME;
+
+-- Goods in (产品入库, ProductInSetForm): the document and its lines; each line puts its quantity
+-- into the document's warehouse.
+CREATE TABLE IF NOT EXISTS ProductInDoc (
+  DocumentID VARCHAR(50) NOT NULL, Type VARCHAR(10), Date DATETIME, User VARCHAR(50), RepositoryID INT,
+  CustomerID VARCHAR(50), DepartmentID VARCHAR(20), IsCheck INT NOT NULL DEFAULT 0, Total DECIMAL(18,2),
+  OtherID VARCHAR(50), Remark VARCHAR(500), PRIMARY KEY (DocumentID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE TABLE IF NOT EXISTS ProductIn (
+  ID INT NOT NULL AUTO_INCREMENT, DocumentID VARCHAR(50), ProductID VARCHAR(50), Quantity DECIMAL(18,2), Price DECIMAL(18,2),
+  CostPrice DECIMAL(18,2), Amount DECIMAL(18,2), SupplierID VARCHAR(50), PRIMARY KEY (ID), KEY (DocumentID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE OR REPLACE TRIGGER ProductIn_Stock AFTER INSERT ON ProductIn FOR EACH ROW
+  INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag, DNO, BillType, BillDate)
+  SELECT NEW.ProductID, r.StkID, NEW.Quantity, 0, 0, d.DocumentID, 'RK', d.Date
+  FROM ProductInDoc d JOIN Repository r ON r.RepositoryID = d.RepositoryID WHERE d.DocumentID = NEW.DocumentID;
+
+-- Goods out (产品出库, ProductOutSetForm): the form writes the lines first and the document last;
+-- the document takes its lines out of its department's first warehouse.
+CREATE TABLE IF NOT EXISTS StoreProductOut (
+  dp_DetailID INT NOT NULL, dp_ddID INT, dp_Product_ID INT, dp_Money DECIMAL(18,2), dp_Count DECIMAL(18,2),
+  dp_Moneys DECIMAL(18,2), dp_Memo VARCHAR(500), PRIMARY KEY (dp_DetailID), KEY (dp_ddID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE TABLE IF NOT EXISTS StoreOutDoc (
+  dd_DocumentID INT NOT NULL, dd_Date DATETIME, dd_DepID INT, dd_SuID INT, dd_Status INT, dd_TypeItemID INT,
+  dd_EmployeeID INT, PRIMARY KEY (dd_DocumentID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE OR REPLACE TRIGGER StoreOutDoc_Stock AFTER INSERT ON StoreOutDoc FOR EACH ROW
+  INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag, DNO, BillType, BillDate)
+  SELECT c.ID, (SELECT r.StkID FROM Repository r WHERE r.DeleteTag = 0 AND r.DepartmentID + 0 = NEW.dd_DepID
+                ORDER BY r.RepositoryID LIMIT 1), 0, p.dp_Count, 0, NEW.dd_DocumentID, 'CK', NEW.dd_Date
+  FROM StoreProductOut p JOIN Base_Cp c ON c.CP_NO = p.dp_Product_ID WHERE p.dp_ddID = NEW.dd_DocumentID;
+-- Goods-out types (出库类型), kept in the dictionary (其他信息维护).
+INSERT IGNORE INTO DictType (BM, Name) VALUES ('ProductOutDoc', '出库类型');
+INSERT IGNORE INTO Base_SystemDictionary (ID, FieldCode, FieldContentCode, FieldContentName, DeleteTag) VALUES
+  ('ProductOutDoc-1', 'ProductOutDoc', '1', '领用出库', 0), ('ProductOutDoc-2', 'ProductOutDoc', '2', '报损出库', 0),
+  ('ProductOutDoc-3', 'ProductOutDoc', '3', '退货出库', 0);
+-- The rights on the goods-out document: adding and deleting lines, saving.
+INSERT IGNORE INTO SYS_UI_RESOURCE (RESOURCE_KEY, GRID_NAME, CAPTION) VALUES
+  ('ProductOutDoc.Add', '', '产品出库:添加'), ('ProductOutDoc.Delete', '', '产品出库:删除'), ('ProductOutDoc.Edit', '', '产品出库:保存');
+INSERT IGNORE INTO SYS_ROLE_RIGHT (ROLE_ID, RESOURCE_KEY) VALUES
+  ('admin', 'ProductOutDoc.Add'), ('admin', 'ProductOutDoc.Delete'), ('admin', 'ProductOutDoc.Edit');
+
+-- Stock-take (库存盘点, ProductCheckSetForm): each counted line makes the counted quantity the
+-- warehouse's stock, the difference going into the ledger as a gain or a loss.
+CREATE TABLE IF NOT EXISTS tblProductCheckSet (
+  cID VARCHAR(50) NOT NULL, dDate DATETIME, cRepositoryID VARCHAR(50), cResponsiblePersonID VARCHAR(50), cMemo VARCHAR(500),
+  cTag VARCHAR(10), PRIMARY KEY (cID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE TABLE IF NOT EXISTS tblProductCheckSetBody (
+  cProductCheckSetID VARCHAR(50) NOT NULL, iSortID INT NOT NULL, cProductsID VARCHAR(50), cUnit VARCHAR(50),
+  fStockCount DECIMAL(18,2), fCheckCount DECIMAL(18,2), cRemark VARCHAR(500), fDiffer DECIMAL(18,2),
+  PRIMARY KEY (cProductCheckSetID, iSortID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE OR REPLACE TRIGGER tblProductCheckSetBody_Stock AFTER INSERT ON tblProductCheckSetBody FOR EACH ROW
+  INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag, DNO, BillType, BillDate)
+  SELECT NEW.cProductsID, k.StkID, GREATEST(NEW.fCheckCount - k.QTY, 0), GREATEST(k.QTY - NEW.fCheckCount, 0), 0,
+         k.cID, 'PD', k.dDate
+  FROM (SELECT h.cID, h.dDate, r.StkID,
+          (SELECT IFNULL(SUM(s.Stkin - s.Stkout), 0) FROM StkFin s
+           WHERE s.ProID = NEW.cProductsID AND s.STKID = r.StkID AND IFNULL(s.DeleteTag, '0') = '0') AS QTY
+        FROM tblProductCheckSet h JOIN Repository r ON r.RepositoryID = h.cRepositoryID
+        WHERE h.cID = NEW.cProductCheckSetID) k;
+
+-- Goods-receipt notices (InStoreNoticeListForm); cFlag 0 is a notice not yet taken in.
+CREATE TABLE IF NOT EXISTS tt_WMS_InNotice (
+  iid INT NOT NULL AUTO_INCREMENT, cName VARCHAR(100), mDATE DATETIME, cFlag INT NOT NULL DEFAULT 0, PRIMARY KEY (iid)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;

@@ -18,6 +18,7 @@ using System.Linq;
 using System.Windows.Forms;
 using WelteLor.Controls;
 using WelteLor.Common;
+using WelteLor.Api;
 
 
 namespace QualeTra.Forms
@@ -87,6 +88,11 @@ namespace QualeTra.Forms
             // Every row of the Repository table becomes an option, and binding selects the first
             // one.
             this.cmbRepository.DataSource = DataBaseHelper.FillData("SELECT * FROM Repository").Tables[0];
+            // The supplier of each line: the suppliers not deleted, each carrying its ID in info3.
+            foreach (DataRow row in DataBaseHelper.FillData("SELECT ID, Name FROM Base_Cj WHERE DeleteTag = 0 ORDER BY Code").Tables[0].Rows)
+            {
+                this.cSupplier.Items.Add(new WelteLor.Common.ProComBoxItem(row["Name"].ToString(), row["ID"].ToString()));
+            }
         }
 
 
@@ -95,10 +101,10 @@ namespace QualeTra.Forms
         {
             this.Text = "商品调拨";
             SetCmb();
-            this.lbUser.Text = SuperManager.SuperManager.OnlineUserInfo.UserName;
+            this.lbUser.Text = DwModule.SuperManager.OnlineUserInfo.UserName;
             // Moves the picker one day back from its initial value, which is the current date and
             // time.
-            this.dtpDate.Text = this.dtpDate.Value.AddDays(-1).ToString();
+            this.dtpDate.Value = this.dtpDate.Value.AddDays(-1);
 
             // This is wired only after SetCmb, so the initial binding does not reach the handler
             // or the m_strOldRepository logic.
@@ -106,6 +112,7 @@ namespace QualeTra.Forms
             dgDatas.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(dgDatas_EditingControlShowing);
             dgDatas.CellValueChanged += new DataGridViewCellEventHandler(dgDatas_CellValueChanged);
             dgDatas.CellValidating += new DataGridViewCellValidatingEventHandler(dgDatas_CellValidating);
+            cBM.ButtonClick += new EventHandler(CellButtonOnClick);
         }
         
         private void gbExit_Click(object sender, EventArgs e)
@@ -124,27 +131,28 @@ namespace QualeTra.Forms
         }
 
         /// <summary>
-        /// Builds one INSERT per committed row and appends them into a single returned string.
-        /// Quantity and price are converted to integers before the amount is formed; for example,
-        /// quantity 3 and price 12 give amount 36.
+        /// Builds one INSERT per committed row, each with the row's product ID (the cID cell's Tag)
+        /// for its @ProductID. Quantity and price are converted to integers before the amount is
+        /// formed; for example, quantity 3 and price 12 give amount 36.
         /// </summary>
-        private string GetProductsSQLs(string strDocumentID)
+        private List<KeyValuePair<string, object>> GetProductsSQLs(string strDocumentID)
         {
-            string strReSQL = "";
+            List<KeyValuePair<string, object>> strReSQL = new List<KeyValuePair<string, object>>();
             foreach (DataGridViewRow item in this.dgDatas.Rows)
             {
                 if (item.IsNewRow == false)
                 {
-                    byte[] b = (byte[])(item.Cells["cID"].Tag);
+                    object b = item.Cells["cID"].Tag;
 
               string strSQL = "INSERT INTO ProductIn(DocumentID,ProductID,Quantity,Price,CostPrice,Amount,SupplierID)";
                     strSQL += "values ('" + strDocumentID + "',@ProductID,'" + Convert.ToInt32(item.Cells["cCount"].Value);
+                    strSQL += "','" + Convert.ToInt32(item.Cells["cMoney"].Value);
                     strSQL += "','" + Convert.ToInt32(item.Cells["cMoney"].Value);
                     strSQL += "','" + Convert.ToInt32(item.Cells["cCount"].Value) * Convert.ToInt32(item.Cells["cMoney"].Value);
                     // The supplier is taken from info3 of the ProComBoxItem in the cSupplier cell,
                     // with single quotes doubled so the value stays inside its quoted literal.
                     strSQL += "','" + Convert.ToString(((WelteLor.Common.ProComBoxItem)item.Cells["cSupplier"].Value).info3).Replace("'", "''") + "')";
-                    strReSQL += strSQL;
+                    strReSQL.Add(new KeyValuePair<string, object>(strSQL, b));
                 }
             }
             return strReSQL;
@@ -165,11 +173,11 @@ namespace QualeTra.Forms
 
 
             string strSQL = "INSERT INTO ProductInDoc(DocumentID,[Type],[Date],[User],RepositoryID,CustomerID,DepartmentID,IsCheck,Total,OtherID,Remark)";
-            strSQL += "values ('" + strDocumentID + "','" + "ADJ" + "','" + this.dtpDate.Text.Replace("'", "''") + "','";
+            strSQL += "values ('" + strDocumentID + "','" + "ADJ" + "','" + this.dtpDate.Value.ToString("yyyy-MM-dd") + "','";
                                                                     // A null user name is written as an empty string.
                                                                     strSQL += (DwModule.SuperManager.OnlineUserInfo.UserName ?? "").Replace("'", "''");
             strSQL +=  "','" + this.cmbRepository.SelectedValue.ToString().Replace("'", "''") + "','";
-             strSQL += "',0,'" + dtotal + "','0','" ;
+             strSQL += "','',0,'" + dtotal + "','0','" ;
              strSQL += this.tbDes.Text.Replace("'", "''") + "')";
 
             return strSQL;
@@ -185,7 +193,10 @@ namespace QualeTra.Forms
             // call.
             DwModule.SuperManager.DataProvider.excuteSql(GetDocumentSQL(strDocumentID));
 
-            DwModule.SuperManager.DataProvider.excuteSql(GetProductsSQLs(strDocumentID));
+            foreach (KeyValuePair<string, object> item in GetProductsSQLs(strDocumentID))
+            {
+                DwModule.SuperManager.DataProvider.excuteSql(item.Key, "@ProductID", item.Value);
+            }
             this.DialogResult = DialogResult.OK;
         }
 
@@ -202,8 +213,8 @@ namespace QualeTra.Forms
             // keeps exactly one CheckKey subscription however often editing starts.
             if (this.dgDatas.CurrentCell.ColumnIndex == 1)
             {
-                ((TextBox)e.Control).KeyPress -= new KeyPressEventHandler(this.CheckKey);
-                ((TextBox)e.Control).KeyPress += new KeyPressEventHandler(this.CheckKey);
+                e.Control.KeyPress -= new KeyPressEventHandler(this.CheckKey);
+                e.Control.KeyPress += new KeyPressEventHandler(this.CheckKey);
             }
         }
 
@@ -243,18 +254,22 @@ namespace QualeTra.Forms
                         DataRow[] rowArray = GetSet.GetInventByConditionProduct(int.Parse(this.cmbRepository.SelectedValue.ToString()), num2).Select();
                         if (rowArray.Length == 1)
                         {
-                            // Values fill grid columns in order from column 0. The last value is
-                            // Price plus CostPrice rounded to two places; for example, 3.456 + 1.2
-                            // = 4.656 gives 4.66.
-                            this.dgDatas.Rows.Add(new object[] { 
-                                Convert.ToInt32(rowArray[0]["idGoods"]), 
+                            // Values fill the grid columns in their order: code, number, name,
+                            // unit, a quantity of 1, the purchase price rounded to two places, the
+                            // first supplier and the amount. The product's ID goes into cID's Tag.
+                            double dPrice = Math.Round(Convert.ToDouble(rowArray[0]["Price"]), 2);
+                            int index = this.dgDatas.Rows.Add(new object[] { 
+                                false,
                                 rowArray[0]["productcode"].ToString(), 
+                                Convert.ToInt32(rowArray[0]["idGoods"]), 
                                 rowArray[0]["Name"].ToString(), 
                                 rowArray[0]["Unit"].ToString(),
-                                rowArray[0]["Price"].ToString(),
-                                rowArray[0]["CostPrice"].ToString(), 
-                                Math.Round(Convert.ToDouble(rowArray[0]["Price"]) + Convert.ToDouble(rowArray[0]["CostPrice"]), 2)
+                                1,
+                                dPrice,
+                                this.cSupplier.Items.Count > 0 ? this.cSupplier.Items[0] : null,
+                                dPrice
                             });
+                            this.dgDatas.Rows[index].Cells["cID"].Tag = rowArray[0]["ID"].ToString();
                         }
                     }
                 }

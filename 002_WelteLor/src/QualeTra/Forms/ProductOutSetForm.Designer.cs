@@ -282,6 +282,7 @@ namespace QualeTra.Forms
             // 
             this.cBM.HeaderText = "货号";
             this.cBM.Name = TableNames.StoreProductOut + "Code";
+            this.cBM.ButtonClick += new System.EventHandler(this.CellButtonOnClick);
             this.cBM.Width = 110;
             // 
             // cID

@@ -16,6 +16,7 @@ using System.Linq;
 using System.Windows.Forms;
 using myMultiColHeaderDgv;
 using WelteLor.Common;
+using WelteLor.Classes;
 namespace QualeTra.Forms
 {
     public partial class ProductOutSetForm : Form
@@ -170,7 +171,7 @@ namespace QualeTra.Forms
                 lstSQL.Add(string.Format(CultureInfo.InvariantCulture, @"insert into  {0}(dp_ddID,dp_DetailID,dp_Product_ID,
                                         dp_Money,dp_Count,dp_Moneys,dp_Memo)
                                         values({1},{2} ,{3},{4},{5},{6},'{7}')",
-                                                 TableNames.StoreOutDoc,
+                                                 TableNames.StoreProductOut,
                                                 strDocumentID,
                                                 strDetailID,
                                                 lProducts,

@@ -11,6 +11,11 @@ namespace WelteLor.Classes
     /// </summary>
     public static class MessageBoxEx
     {
+        public static DialogResult Show(string text)
+        {
+            return MessageBox.Show(Form.ActiveForm, text, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
         {
             return MessageBox.Show(Form.ActiveForm, text, caption, buttons, MessageBoxIcon.Question);

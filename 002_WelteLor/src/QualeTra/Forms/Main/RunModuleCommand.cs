@@ -139,6 +139,9 @@ namespace QualeTra.Forms.Main
             Form("基础资料\\其他信息维护", () => new DictionaryListForm());
             Form("基础资料\\促销活动", () => new PromotionListForm());
             Form("基础资料\\产品项目", () => new ProductListForm());
+            // 进销存
+            Form("进销存\\产品入库", () => new ProductInSetForm());
+            Form("进销存\\产品出库", () => new ProductOutSetForm());
             #endregion
 
             #region 报表
