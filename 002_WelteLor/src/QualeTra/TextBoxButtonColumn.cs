@@ -234,7 +234,30 @@ namespace QualeTra
             }
             set
             {
+                if (dataGridView != null)
+                {
+                    dataGridView.CellValueChanged -= this.dataGridView_CellValueChanged;
+                }
                 dataGridView = value;
+                if (dataGridView != null)
+                {
+                    dataGridView.CellValueChanged += this.dataGridView_CellValueChanged;
+                }
+            }
+        }
+
+        /// <summary>
+        /// A value set in code on the cell being edited (a product picked through the button) is
+        /// shown in the control, as the .NET grid does itself and Mono's does not; otherwise the
+        /// control's old text would be committed over it.
+        /// </summary>
+        private void dataGridView_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            DataGridViewCell cell = dataGridView.CurrentCell;
+            if (dataGridView.EditingControl == this && cell != null && cell.RowIndex == e.RowIndex
+                && cell.ColumnIndex == e.ColumnIndex && this.Text != Convert.ToString(cell.Value))
+            {
+                this.Text = Convert.ToString(cell.Value);
             }
         }
 
