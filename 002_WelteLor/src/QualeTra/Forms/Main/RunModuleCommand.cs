@@ -139,6 +139,9 @@ namespace QualeTra.Forms.Main
             Form("服务管理\\划卡消费提取密码", () => new PwdResetForm());
             // 收支管理
             Form("收支管理\\收支登记", () => new OtherRegisterListForm());
+            // 进销存
+            Form("进销存\\产品入库", () => new ProductInSetForm());
+            Form("进销存\\产品出库", () => new ProductOutSetForm());
             // 积分管理
             Form("积分管理\\积分礼品", () => new GiftListForm());
             Form("积分管理\\积分兑换", () => new GiftExchangeForm());
