@@ -55,7 +55,12 @@ namespace WelteLor.Common
         /// </summary>
         HAIR, COSMETOLOGY, NAIL, CAR, HAIRANDCOSMETOLOGY, COMMON, PET, REGIMEN, NONE,
         ZaltevikChain, ZaltevikChainBanner, Hotel, ManageschoolWelteLor, School, ZalradorSchool,
-        WelteLor
+        WelteLor,
+        /// <summary>
+        /// The member registration's names: the comprehensive edition is COMMON, the hotel one Hotel;
+        /// dyeing (印染) has no other name.
+        /// </summary>
+        ComprehensiveSoft = COMMON, HotelSoft = Hotel, DyeingIndustrySoft = WelteLor + 1
     }
 
     //功能类型
@@ -193,6 +198,10 @@ namespace WelteLor.Common
     /// </summary>
     public enum SeleteCountEnum
     {
-        NONE, SINGLE, MULTIPLE
+        NONE, SINGLE, MULTIPLE,
+        /// <summary>
+        /// The pickers' names for one row and for ticked rows.
+        /// </summary>
+        Single = SINGLE, Muilty = MULTIPLE
     }
 }

@@ -18,6 +18,7 @@ namespace WelteLor.BLL.MembershipManagement
         WelteLor.DAL.IBase_YgDAL m_dalBaseYg ;
         WelteLor.DAL.IBase_DictDAL m_dalBaseDict;
         WelteLor.DAL.IBase_RegDAL m_dalBaseReg;
+        WelteLor.DAL.IHy_CardDAL m_dalHyCard;
         #endregion
 
         #region 构造函数
@@ -32,6 +33,18 @@ namespace WelteLor.BLL.MembershipManagement
             this.m_dalBaseYg = dalBaseYg;
             this.m_dalBaseDict = dalBaseDict;
             this.m_dalBaseReg = dalBaseReg;
+        }
+
+        /// <summary>
+        /// With the member card data access, which the card lookups and the top-up go through.
+        /// </summary>
+        public MembershipAddMoneyBLL(WelteLor.DAL.IBase_YgDAL dalBaseYg,
+                              WelteLor.DAL.IBase_DictDAL dalBaseDict,
+                              WelteLor.DAL.IBase_RegDAL dalBaseReg,
+                              WelteLor.DAL.IHy_CardDAL dalHyCard)
+            : this(dalBaseYg, dalBaseDict, dalBaseReg)
+        {
+            this.m_dalHyCard = dalHyCard;
         }
 
         /// <summary>
@@ -103,8 +116,58 @@ namespace WelteLor.BLL.MembershipManagement
             result.CountTypes = this.GetCountType();
             result.SrvBuyTypes = this.GetItemBuyType();
             result.ProSaveTypes = this.GetProSaveType();
+            result.YGs = result.ProSaveTypes;
 
             return result;
+        }
+        #endregion
+
+        #region 会员卡与充值
+        public HyCardDTO GetCard(string cardNo)
+        {
+            return this.m_dalHyCard.GetCard(cardNo);
+        }
+
+        public HyCardDTO GetCardByID(string id)
+        {
+            return this.m_dalHyCard.GetCardByID(id);
+        }
+
+        public decimal GetDonate(string cardTypeID, decimal saveMoney)
+        {
+            return DonateRule.Compute(this.m_dalHyCard.GetDonateRules(cardTypeID), cardTypeID, saveMoney, System.DateTime.Now.Date);
+        }
+
+        /// <summary>
+        /// 充值:卡上加充值金额及卡类型的赠送、充值积分,按所填时长延长有效期,写充值记录及业绩员工
+        /// </summary>
+        public System.Tuple<bool, string> AddMoney(HyCardOptDTO dto)
+        {
+            HyCardDTO card = string.IsNullOrEmpty(dto.ClientID) ? null : this.m_dalHyCard.GetCardByID(dto.ClientID);
+            if (card == null)
+            {
+                return new System.Tuple<bool, string>(false, "请先查询会员卡");
+            }
+            if (dto.SaveMoney <= 0)
+            {
+                return new System.Tuple<bool, string>(false, "请输入充值金额");
+            }
+            System.DateTime today = System.DateTime.Now.Date;
+            System.DateTime? endDate = null;
+            if (dto.AddTime > 0)
+            {
+                System.DateTime from = card.EndDate.HasValue && card.EndDate.Value > today ? card.EndDate.Value : today;
+                endDate = dto.AddTimeUnit == "天" ? from.AddDays(dto.AddTime) : from.AddMonths(dto.AddTime);
+            }
+            dto.CardTypeID = card.CardTypeID;
+            decimal donate = this.GetDonate(card.CardTypeID, dto.SaveMoney);
+            return new System.Tuple<bool, string>(true,
+                this.m_dalHyCard.AddMoney(dto, donate, dto.SaveMoney * card.AddMoneyPointRate, endDate));
+        }
+
+        public HyCardLogDTO GetLog(string logID)
+        {
+            return this.m_dalHyCard.GetLog(logID);
         }
         #endregion
     }

@@ -18,6 +18,8 @@ namespace WelteLor.BLL.MembershipManagement
         WelteLor.DAL.IBase_YgDAL m_dalBaseYg;
         WelteLor.DAL.IBase_DictDAL m_dalBaseDict;
         WelteLor.DAL.IBase_RegDAL m_dalBaseReg;
+        WelteLor.DAL.IHy_CardDAL m_dalHyCard;
+        WelteLor.DAL.IBase_ThxmDAL m_dalBaseThxm;
         #endregion
 
         #region 构造函数
@@ -32,6 +34,21 @@ namespace WelteLor.BLL.MembershipManagement
             this.m_dalBaseYg = dalBaseYg;
             this.m_dalBaseDict = dalBaseDict;
             this.m_dalBaseReg = dalBaseReg;
+        }
+
+        /// <summary>
+        /// With the member card and package item data access, which the card lookups, the
+        /// package's counts and the sale go through.
+        /// </summary>
+        public MembershipAddPackageBLL(WelteLor.DAL.IBase_YgDAL dalBaseYg,
+                                       WelteLor.DAL.IBase_DictDAL dalBaseDict,
+                                       WelteLor.DAL.IBase_RegDAL dalBaseReg,
+                                       WelteLor.DAL.IHy_CardDAL dalHyCard,
+                                       WelteLor.DAL.IBase_ThxmDAL dalBaseThxm)
+            : this(dalBaseYg, dalBaseDict, dalBaseReg)
+        {
+            this.m_dalHyCard = dalHyCard;
+            this.m_dalBaseThxm = dalBaseThxm;
         }
 
         /// <summary>
@@ -101,8 +118,66 @@ namespace WelteLor.BLL.MembershipManagement
             result.CountTypes = this.GetCountType();
             result.ProSaveTypes = this.GetProSaveType();
             result.PayTypes = this.GetPayType();
+            result.YGs = result.ProSaveTypes;
 
             return result;
+        }
+        #endregion
+
+        #region 会员卡与充次
+        public HyCardDTO GetCard(string cardNo)
+        {
+            return this.m_dalHyCard.GetCard(cardNo);
+        }
+
+        public HyCardDTO GetCardByID(string id)
+        {
+            return this.m_dalHyCard.GetCardByID(id);
+        }
+
+        public List<HyCountDTO> GetPackageCounts(string packageID)
+        {
+            List<HyCountDTO> result = new List<HyCountDTO>();
+            foreach (WelteLor.DTO.BaseInfo.MembershipSrvItemSetDTO srv in this.m_dalBaseThxm.GetSrvs(packageID))
+            {
+                result.Add(new HyCountDTO()
+                {
+                    SrvID = srv.SrvItemID, SrvName = srv.SrvItemName, Price = WelteLor.DAL.DALQuery.Dec(srv.Price),
+                    Times = (int)WelteLor.DAL.DALQuery.Dec(srv.Count), Unlimited = srv.IsUnlimited
+                });
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 充次:套餐的计次项目记入卡上(未给出时取套餐的全部服务项目),卡余额支付的部分从储值余额扣除
+        /// </summary>
+        public System.Tuple<bool, string> AddPackage(HyCardOptDTO dto)
+        {
+            HyCardDTO card = string.IsNullOrEmpty(dto.ClientID) ? null : this.m_dalHyCard.GetCardByID(dto.ClientID);
+            if (card == null)
+            {
+                return new System.Tuple<bool, string>(false, "请先查询会员卡");
+            }
+            if (string.IsNullOrEmpty(dto.PackageID))
+            {
+                return new System.Tuple<bool, string>(false, "请选择套餐");
+            }
+            if (dto.CardPay > card.Balance)
+            {
+                return new System.Tuple<bool, string>(false, "卡余额不足");
+            }
+            if (dto.Counts.Count == 0)
+            {
+                dto.Counts = this.GetPackageCounts(dto.PackageID);
+            }
+            dto.CardTypeID = card.CardTypeID;
+            return new System.Tuple<bool, string>(true, this.m_dalHyCard.AddPackage(dto));
+        }
+
+        public HyCardLogDTO GetLog(string logID)
+        {
+            return this.m_dalHyCard.GetLog(logID);
         }
         #endregion
     }
