@@ -320,6 +320,7 @@ namespace WelteLor.Controls
 			public int ToPage { get { return pageNumber; } }
 			public int Value { get { return pageNumber; } }
 			public int PageIndex { get { return pageNumber; } }
+			public int PageNum { get { return pageNumber; } }
 			/// <summary>
 			/// 被点击的按钮项
 			/// </summary>

@@ -28,6 +28,7 @@ namespace QualeTra.Forms
 		AddMoney,
 		BuyPackage,
 		None,
+		Donate,
 	}
 }
 namespace QualeTra.Forms

@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
+using DShowNET;
 
 namespace QualeTra.Base
 {

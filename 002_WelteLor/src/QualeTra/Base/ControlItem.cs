@@ -8,6 +8,16 @@ namespace QualeTra.Base
 {
     public class ControlItem
     {
+        public ControlItem()
+        {
+        }
+
+        public ControlItem(string strID, string strText)
+        {
+            this.strID = strID;
+            this.strText = strText;
+        }
+
         private string strText;
         /// <summary>
         /// 文本

@@ -710,3 +710,7 @@ CREATE TABLE IF NOT EXISTS KH_CAR (
 -- sources and the car lists.
 INSERT IGNORE INTO DictType (BM, Name) VALUES ('KhFrom', '客户来源'), ('CarType', '车型'), ('CarColor', '车辆颜色'),
   ('CarBrand', '车辆品牌'), ('CarInsurer', '保险公司');
+
+-- The member list's right to edit members (客户资料's 修改 and 详情 links), granted to the administrator.
+INSERT IGNORE INTO SYS_UI_RESOURCE (RESOURCE_KEY, GRID_NAME, CAPTION) VALUES ('会员资料经理', '', '会员资料修改');
+INSERT IGNORE INTO SYS_ROLE_RIGHT (ROLE_ID, RESOURCE_KEY) VALUES ('admin', '会员资料经理');

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
-using System.Data.SqlClient;
 using System.Linq;
 
 using LitJson;
@@ -38,6 +37,10 @@ namespace QualeTra.Forms
             this.dgDatas.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;//禁用用户调整行高列宽
             this.dgDatas.AllowUserToResizeColumns = false;
             this.dgDatas.AllowUserToResizeRows = false;
+            // Esc closes the list, which has no close button of its own (the title bar's is
+            // missing where no window manager draws one).
+            this.KeyPreview = true;
+            this.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Escape) Close(); };
         }
         #region 数据绑定
         private void InventoryListForm_Shown(object sender, EventArgs e)
@@ -48,6 +51,7 @@ namespace QualeTra.Forms
                 this.dtpEnd.Text = DateTime.Now.ToShortDateString();
                 SetCmb();
                 DataQry(1);
+                ControlManager();
             }
             catch (Exception ex)
             {
@@ -201,6 +205,9 @@ namespace QualeTra.Forms
                 }
             }
 
+            // The pager learns the filter's row count and the page shown.
+            this.ptPageInfo.TotalRowCount = LocalData.GetDataCount("select count(*) from (" + strSQL + ") c").ToString();
+            this.ptPageInfo.CurrentPage = iPageNum;
             string strQrySQL = @"select rownumber,cardno,h.cardtype,t1.cardtypename,h.begindate,h.enddate,
                               h.realname,t2.name,h.name,h.sex,h.tel,h.ckcs,h.cksum,h.xfcs,h.xfsum,h.sysr,h.cardsum,h.xdzhzkl,h.ldcs,h.ldsum,
                               isnull((select count(id) from T_CZMXDP where sfzk=0 and hykh=H.cardno AND dr = 0),0) as kjf,
@@ -216,11 +223,13 @@ namespace QualeTra.Forms
             if (dtRes.Rows.Count <= 0) return;
             foreach (DataRow dr in dtRes.Rows)
             {
-                this.dgDatas.Rows.Add(false, dr["CARDNO"].ToString(), dr["NAME"].ToString(), dr["SEX"].ToString(), dr["TEL"].ToString(),
+                // Values in the grid's column order: NAME is the authorising employee (t2.name, read
+                // first) and NAME1 the member's own name.
+                this.dgDatas.Rows.Add("修改", "详情", dr["CARDNO"].ToString(), dr["NAME"].ToString(), dr["NAME1"].ToString(), dr["SEX"].ToString(), dr["TEL"].ToString(),
                                       dr["CARDTYPENAME"].ToString(), Convert.ToDateTime(dr["BEGINDATE"]).Date,
                                       Convert.ToDateTime(dr["ENDDATE"]).Date, dr["CKCS"].ToString(), dr["CKSUM"].ToString(), dr["XFCS"].ToString(),
-                                      dr["XFSUM"].ToString(), dr["CARDSUM"].ToString(), dr["SYSR"].ToString(), dr["XDZHZKL"].ToString(), dr["LDCS"].ToString(),
-                                      dr["LDSUM"].ToString(), dr["KJF"].ToString(), dr["ROWNUMBER"].ToString(),dr["IDCARD"].ToString(), dr["ISDEL"].ToString(), dr["ID"].ToString());
+                                      dr["XFSUM"].ToString(), dr["LDCS"].ToString(), dr["CARDSUM"].ToString(), dr["SYSR"].ToString(),
+                                      dr["LDSUM"].ToString(), dr["JS_MBM"].ToString(), dr["JS_LY"].ToString(), dr["IDCARD"].ToString(), dr["MDZKE"].ToString(), dr["LDZKE"].ToString(), dr["ROWNUMBER"].ToString(), dr["ISDEL"].ToString(), dr["ID"].ToString());
             }
 
             decimal dCKSUM = 0;
@@ -304,6 +313,20 @@ namespace QualeTra.Forms
         #region 修改
         private void dgDatas_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            // 修改 opens the member's details for editing, 详情 shows them read-only; the page is
+            // read again after a save.
+            if (e.RowIndex < 0 || (e.ColumnIndex != this.cEDIT.Index && e.ColumnIndex != this.cDetail.Index))
+            {
+                return;
+            }
+            string strID = this.dgDatas.Rows[e.RowIndex].Cells[this.cID.Index].Value.ToString();
+            using (MembershipInfoSetForm form = new MembershipInfoSetForm(strID, e.ColumnIndex == this.cDetail.Index))
+            {
+                if (form.ShowDialog(this) == DialogResult.OK)
+                {
+                    DataQry(this.ptPageInfo.CurrentPage);
+                }
+            }
         }
 
         private void dgDatas_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -361,7 +384,7 @@ namespace QualeTra.Forms
             {
                 Directory.CreateDirectory(Environment.CurrentDirectory + @"\Temp");
             }
-            WelteLor.Net.Client.TfClient.DownloadFile("数据库服务器电脑名", "Temp\\Membership.xls",
+            TfClient.DownloadFile("数据库服务器电脑名", "Temp\\Membership.xls",
                                                     Environment.CurrentDirectory + @"\Temp\Membership.xls");
 
             string strFilePath = Environment.CurrentDirectory + @"\Temp\Membership.xls";
@@ -1285,7 +1308,7 @@ namespace QualeTra.Forms
             // cEDIT
             // 
             this.cEDIT.ActiveLinkColor = System.Drawing.Color.MediumVioletRed;
-            this.cEDIT.Frozen = true;
+            this.cEDIT.Frozen = false; // Mono refuses the grid's Fill mode (set in the constructor) while a column is frozen
             this.cEDIT.HeaderText = "修改";
             this.cEDIT.LinkColor = System.Drawing.Color.Navy;
             this.cEDIT.Name = "cEDIT";
@@ -1498,7 +1521,7 @@ namespace QualeTra.Forms
             this.ptPageInfo.TabIndex = 29;
             this.ptPageInfo.TotalPage = 1;
             this.ptPageInfo.TotalRowCount = "0";
-            this.ptPageInfo.PageTurnButton_LinkClicked += new PageTurn.PageTurnButtonClickEventHandler(this.ptPageInfo_PageTurnButton_LinkClicked);
+            this.ptPageInfo.PageTurnButton_LinkClicked += new PageTurn.PageTurnButtonEventHandler(this.ptPageInfo_PageTurnButton_LinkClicked);
             // 
             // btnExport
             // 

@@ -18,7 +18,7 @@ using WelteLor.Controls;
 
 namespace QualeTra.Forms
 {
-    public class HyItemSelectList : Form
+    public class HyItemSelectList : Form, WelteLor.Presenter.CommonForms.IMemberShipItemSelectListView
     {
         /// <summary>
         /// Set only by the first constructor; the second leaves it at the enum's default value,
@@ -106,6 +106,25 @@ namespace QualeTra.Forms
         /// <summary>
         /// Single returns the highlighted row, Muilty returns every ticked row of the page shown.
         /// </summary>
+        private WelteLor.Presenter.CommonForms.MemberShipItemSelectListPresenter m_presenter;
+
+        /// <summary>
+        /// The query helper the picker pages through: its presenter.
+        /// </summary>
+        private WelteLor.Presenter.CommonForms.MemberShipItemSelectListPresenter Command
+        {
+            get
+            {
+                if (m_presenter == null) m_presenter = new WelteLor.Presenter.CommonForms.MemberShipItemSelectListPresenter(this);
+                return m_presenter;
+            }
+        }
+
+        public int PageSize
+        {
+            get { return 20; }
+        }
+
         public HyItemSelectList(WelteLor.Common.SeleteCountEnum eSeleteCount)
         {
             InitializeComponent();
@@ -234,6 +253,9 @@ namespace QualeTra.Forms
                         if (dgDatas.Rows.Count > 0 && dgDatas.CurrentRow != null)
                         {
                             m_ciSeleteItems.Add(new ControlItem(dgDatas.CurrentRow.Cells["cID"].Value.ToString(), dgDatas.CurrentRow.Cells["cNAME"].Value.ToString()));
+                            m_strCardNo = Convert.ToString(dgDatas.CurrentRow.Cells["cCARDNODES"].Value);
+                            m_strSex = Convert.ToString(dgDatas.CurrentRow.Cells["cSEX"].Value);
+                            m_strPhoneNumber = Convert.ToString(dgDatas.CurrentRow.Cells["cTEL"].Value);
                         }
                     }
                     break;
@@ -260,7 +282,7 @@ namespace QualeTra.Forms
             // dialog stays open so the user can choose again.
             if (m_ciSeleteItems == null || m_ciSeleteItems.Count == 0)
             {
-                Controller.ShowMessage_Info("请选择人员");
+                WelteLor.Models.Controller.ShowMessage_Info("请选择人员");
                 return;
             }
 

@@ -81,7 +81,12 @@ namespace WelteLor.Common
         /// qualetra, the edition whose name logins LoginBLL holds to its cut-off date, is 6.
         /// </summary>
         SINGLE, FOREGROUND, BACKGROUND, NONE, TH, BranchSoft,
-        qualetra
+        qualetra,
+        /// <summary>
+        /// The edition the member list's batch import is open to; no login sets it, so the import
+        /// stays closed.
+        /// </summary>
+        IJYSOFT
     }
 
     /// <summary>

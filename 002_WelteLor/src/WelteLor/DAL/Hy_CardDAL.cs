@@ -47,9 +47,36 @@ namespace WelteLor.DAL
             return conn.Query<HyCardDTO>(CardSql + "k.ID = @id", new { id }).FirstOrDefault();
         }
 
+        public HyCardOptDTO GetMember(string id)
+        {
+            return conn.Query<HyCardOptDTO>(@"SELECT k.ID AS ClientID, k.CARDNO AS CardNo, k.NBBH AS CardInNo, k.CARDTYPE AS CardTypeID,
+                    k.NAME AS Name, k.JS_MBM AS NameCode, k.SEX AS Sex, k.Birthday, k.MOB AS Phone, k.QQ, k.WX, k.IDCARD AS IDCard,
+                    k.INVITER_CARDNO AS Referrer, k.HYFROM AS [From], k.NOTE AS Remark, k.ENDDATE AS EndDate, k.CARDSUM AS SaveMoney
+                FROM Base_kh k WHERE k.ID = @id AND k.DeleteTag = 0", new { id }).FirstOrDefault();
+        }
+
+        public bool UpdateMember(HyCardOptDTO dto)
+        {
+            return conn.Execute(@"UPDATE Base_kh SET NAME = @Name, JS_MBM = @NameCode, SEX = @Sex, Birthday = @Birthday, MOB = @Phone,
+                    QQ = @QQ, WX = @WX, IDCARD = @IDCard, INVITER_CARDNO = @Referrer, HYFROM = @From, NOTE = @Remark,
+                    EDITTIME = @Now, UPID = @Operator
+                WHERE ID = @ClientID",
+                new
+                {
+                    dto.Name, dto.NameCode, dto.Sex, dto.Birthday, dto.Phone, dto.QQ, dto.WX, dto.IDCard, dto.Referrer, dto.From,
+                    dto.Remark, Now = ModifyDate, Operator, dto.ClientID
+                }) > 0;
+        }
+
+        public bool UpdateCountPrice(string countID, decimal price)
+        {
+            return conn.Execute("UPDATE Base_ClientSrvCard SET Price = @price WHERE ID = @countID", new { price, countID }) > 0;
+        }
+
         public DataTable GetCounts(string clientID)
         {
-            return Table(@"SELECT s.SrvCardID AS SrvID, s.SrvName, s.Price, s.Times, s.CurrentTimes, s.Unlimited, s.SourceType
+            return Table(@"SELECT s.ID, s.SrvCardID AS SrvID, s.SrvName, s.Price, s.Times, s.CurrentTimes,
+                    CASE WHEN s.Unlimited = 1 THEN '是' ELSE '否' END AS Unlimited, s.SourceType
                 FROM Base_ClientSrvCard s WHERE s.ClientID = @clientID AND s.DeleteTag = 0 ORDER BY s.ID", new { clientID });
         }
 
@@ -113,10 +140,10 @@ namespace WelteLor.DAL
                 decimal debt = Math.Max(0m, dto.SaveMoney + dto.CardCost - dto.Paid);
                 trans.Connection.Execute(@"INSERT INTO Base_kh (ID, GUID, UFD, CARDNO, NBBH, PWD, CARDTYPE, REALNAME, NAME, JS_MBM, SEX, Birthday,
                         MOB, QQ, WX, IDCARD, INVITER_CARDNO, HYFROM, NOTE, BEGINDATE, ENDDATE, CARDSUM, LDSUM, SYSR, CKCS, CKSUM, POINT,
-                        Debt, PHOTO, UPID, UPTIME, DeleteTag)
+                        Debt, PHOTO, UPID, UPTIME, RQ, DeleteTag)
                     VALUES (@ID, @ID, @UFD, @CardNo, @CardInNo, @Pwd, @CardTypeID, @RealName, @Name, @NameCode, @Sex, @Birthday,
                         @Phone, @QQ, @WX, @IDCard, @Referrer, @From, @Remark, @BeginDate, @EndDate, @SaveMoney, @Donate, @Donate,
-                        @Times, @SaveMoney, @Point, @Debt, @Photo, @Operator, @Now, 0)",
+                        @Times, @SaveMoney, @Point, @Debt, @Photo, @Operator, @Now, @Now, 0)",
                     new
                     {
                         ID = id, UFD = Ufd, dto.CardNo, dto.CardInNo, dto.Pwd, dto.CardTypeID,

@@ -21,7 +21,22 @@ namespace WelteLor.DAL
         HyCardDTO GetCardByID(string id);
 
         /// <summary>
-        /// 会员的计次项目:SrvID, SrvName, Price, Times, CurrentTimes, Unlimited, SourceType
+        /// 会员资料(ClientID 为会员 ID),无此会员时为 null
+        /// </summary>
+        HyCardOptDTO GetMember(string id);
+
+        /// <summary>
+        /// 修改会员资料(姓名、性别、生日、电话、QQ、微信、证件、介绍人、来源、备注)
+        /// </summary>
+        bool UpdateMember(HyCardOptDTO dto);
+
+        /// <summary>
+        /// 修改会员计次项目的单价
+        /// </summary>
+        bool UpdateCountPrice(string countID, decimal price);
+
+        /// <summary>
+        /// 会员的计次项目:ID, SrvID, SrvName, Price, Times, CurrentTimes, Unlimited, SourceType
         /// </summary>
         DataTable GetCounts(string clientID);
 

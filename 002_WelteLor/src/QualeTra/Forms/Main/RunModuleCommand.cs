@@ -125,6 +125,9 @@ namespace QualeTra.Forms.Main
             #region 窗体
             // 会员管理
             Form("会员管理\\会员积分清零", () => new HyPointClearSetForm());
+            Form("会员管理\\客户资料", () => new HyInfoListForm());
+            Form("会员管理\\客户开卡", () => new HyRegisterForm());
+            Form("会员管理\\会员开卡", () => new HyRegisterForm());
             // 服务管理
             Form("服务管理\\划卡消费提取密码", () => new PwdResetForm());
             // 系统维护

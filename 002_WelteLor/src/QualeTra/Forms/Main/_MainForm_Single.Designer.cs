@@ -7,6 +7,11 @@ namespace QualeTra.Forms.Main
 {
     partial class _MainForm_Single
     {
+        /// <summary>
+        /// 工具栏的客户资料按钮(tsbMembershipInfo_Click)
+        /// </summary>
+        private JY1Button tsbMembershipInfo;
+
         #region Windows 窗体设计器生成的代码
 
         private void InitializeComponent()
@@ -43,6 +48,7 @@ namespace QualeTra.Forms.Main
             this.jyLable3 = new JY1Lable();
             this.jyPanel3 = new JY1Panel();
             this.jyButton11 = new JY1Button();
+            this.tsbMembershipInfo = new JY1Button();
             this.jyPanel4 = new JY1Panel();
             this.btnSet = new JY1Button();
             this.ttInfo = new ToolTip(this.components);
@@ -964,6 +970,12 @@ namespace QualeTra.Forms.Main
             this.bAddMoney.MouseEnter += new System.EventHandler(this.ToolButton_MouseEnter);
             this.bAddMoney.MouseLeave += new System.EventHandler(this.ToolButton_MouseLeave);
             this.flowLayoutPanel1.Controls.Add(this.bAddMoney);
+            this.tsbMembershipInfo.Size = new System.Drawing.Size(80, 32);
+            this.tsbMembershipInfo.Text = "客户资料";
+            this.tsbMembershipInfo.Click += new System.EventHandler(this.tsbMembershipInfo_Click);
+            this.tsbMembershipInfo.MouseEnter += new System.EventHandler(this.ToolButton_MouseEnter);
+            this.tsbMembershipInfo.MouseLeave += new System.EventHandler(this.ToolButton_MouseLeave);
+            this.flowLayoutPanel1.Controls.Add(this.tsbMembershipInfo);
             this.bCards.Size = new System.Drawing.Size(80, 32);
             this.bCards.Text = "卡激活";
             this.bCards.Click += new System.EventHandler(this.tsmiCardActivation_Click);

@@ -1,9 +1,11 @@
 /*
  * Ties the membership-item selection view to an IMemberShipItemSelectListBLL back end. The caller
  * either passes that back end in, or the one-argument constructor builds a
- * MemberShipItemSelectListDAL.
+ * MemberShipItemSelectListDAL. The picker gives its filter's values to Parameters and asks for a
+ * page with ReturnPageDataTable, which uses them up.
  */
-using WelteLor.Model;
+using System.Collections.Generic;
+using System.Data;
 
 namespace WelteLor.Presenter.CommonForms
 {
@@ -23,6 +25,42 @@ namespace WelteLor.Presenter.CommonForms
             // The partly qualified DAL name is looked up outward from this namespace.
             m_bll = new DAL.CommonForms.MemberShipItemSelectListDAL();
 
+        }
+
+        /// <summary>
+        /// 查询参数的值
+        /// </summary>
+        public class ParameterList : Dictionary<string, object>
+        {
+            public void AddWithValue(string name, object value)
+            {
+                this[name] = value;
+            }
+        }
+
+        private readonly ParameterList m_parameters = new ParameterList();
+
+        public ParameterList Parameters
+        {
+            get { return m_parameters; }
+        }
+
+        /// <summary>
+        /// 取一页:iPageNum 进为页号(小于 1 为第一页),出为总页数;用过的参数随即清空
+        /// </summary>
+        public DataTable ReturnPageDataTable(string key, string fields, string source, string where, string order, int pageSize, ref int iPageNum)
+        {
+            int pageCount;
+            try
+            {
+                DataTable dt = m_bll.GetPage(fields, source, where, order, m_parameters, iPageNum, pageSize > 0 ? pageSize : m_view.PageSize, out pageCount);
+                iPageNum = pageCount;
+                return dt;
+            }
+            finally
+            {
+                m_parameters.Clear();
+            }
         }
     }
 }

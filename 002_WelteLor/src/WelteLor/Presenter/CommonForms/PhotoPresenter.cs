@@ -1,6 +1,7 @@
 /*
  * Binds a photo view to an IPhotoBLL back end; the two-argument constructor accepts any
- * implementation, while the view-only constructor always creates a PhotoDAL.
+ * implementation, while the view-only constructor always creates a PhotoDAL. Load shows the
+ * member's stored photo, Save keeps the one the view holds.
  */
 namespace WelteLor.Presenter.CommonForms
 {
@@ -18,6 +19,16 @@ namespace WelteLor.Presenter.CommonForms
         {
             m_view = view;
             m_bll = new WelteLor.DAL.CommonForms.PhotoDAL();
+        }
+
+        public void Load()
+        {
+            m_view.Photo = m_bll.GetPhoto(m_view.ID);
+        }
+
+        public bool Save()
+        {
+            return m_bll.SavePhoto(m_view.ID, m_view.Photo);
         }
     }
 }

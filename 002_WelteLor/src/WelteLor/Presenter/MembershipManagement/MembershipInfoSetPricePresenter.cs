@@ -1,7 +1,9 @@
 /*
  * Joins the member pricing view to its IMembershipInfoSetPriceBLL service, which is either passed
- * in or created as a default client when only the view is given.
+ * in or created as a default client when only the view is given. Save sets the unit price the view
+ * holds on its visit-count item.
  */
+using System;
 using WelteLor.BLL.MembershipManagement;
 using WelteLor.Common;
 using System.Windows.Forms;
@@ -25,6 +27,14 @@ namespace WelteLor.Presenter.MembershipManagement
         {
             m_view = view;
             m_bll = new MembershipInfoSetPriceBLLClient();
+        }
+
+        /// <summary>
+        /// 保存单价:成功时 Item1 为 true,否则 Item2 为提示
+        /// </summary>
+        public Tuple<bool, string> Save()
+        {
+            return m_bll.UpdatePrice(m_view.ID, m_view.Money);
         }
     }
 }

@@ -1,6 +1,7 @@
 /*
  * Links the balance usage view to an IMembershipMoneyUsedInfoBLL service; callers choose between
- * supplying that service and letting the presenter create its own.
+ * supplying that service and letting the presenter create its own. DataInit hands the view the
+ * card record it names.
  */
 using WelteLor.BLL.MembershipManagement;
 using WelteLor.Common;
@@ -25,6 +26,11 @@ namespace WelteLor.Presenter.MembershipManagement
         {
             m_view = view;
             m_bll = new MembershipMoneyUsedInfoBLLClient();
+        }
+
+        public void DataInit()
+        {
+            m_view.Log = m_bll.GetLog(m_view.LogID);
         }
     }
 }

@@ -1,0 +1,47 @@
+/*
+ * The pager under the name the member forms give it (QualeTra.Forms.PageTurn): 001's JYPageTurn,
+ * with the forms' other names for its state: PerPageRowCount the page size, TotalRowCount the
+ * record count as text and PageTotalNumber the page count.
+ */
+using WelteLor.Controls;
+
+namespace QualeTra.Forms
+{
+    public class PageTurn : JYPageTurn
+    {
+        /// <summary>
+        /// 每页记录数
+        /// </summary>
+        public int PerPageRowCount
+        {
+            get { return this.ProPageCount; }
+            set { this.ProPageCount = value; }
+        }
+
+        /// <summary>
+        /// 总记录数(文本)
+        /// </summary>
+        public string TotalRowCount
+        {
+            get { return this.Total.ToString(); }
+            set
+            {
+                this.Total = int.Parse(value);
+                this.LabelsEnable();
+            }
+        }
+
+        /// <summary>
+        /// 总页数
+        /// </summary>
+        public int PageTotalNumber
+        {
+            get { return this.TotalPage; }
+            set
+            {
+                this.TotalPage = value;
+                this.LabelsEnable();
+            }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+/*
+ * One page of the member picker's rows: the columns, source and filter the picker names, its
+ * parameters' values, the order, and the page (from 1) of the given size; pageCount gives the
+ * number of pages.
+ */
+using System.Collections.Generic;
+using System.Data;
+
+namespace WelteLor.BLL.CommonForms
+{
+    public interface IMemberShipItemSelectListBLL
+    {
+        DataTable GetPage(string fields, string source, string where, string order, IDictionary<string, object> parameters,
+            int pageNum, int pageSize, out int pageCount);
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using QualeTra.Base;
+using QualeTra.Forms;
+using WelteLor.DAL;
+using WelteLor.DTO.Hy;
+using WelteLor.Presenter.MembershipManagement;
+using Xunit;
+
+namespace QualeTra.Tests
+{
+    /// <summary>
+    /// 客户资料 (HyInfoListForm): its search filter and its paging, through the form's own query.
+    /// </summary>
+    [Collection("Database")]
+    public class MemberListTests : IClassFixture<DatabaseFixture>
+    {
+        private static T Field<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static void Query(HyInfoListForm form, int page)
+        {
+            form.GetType().GetMethod("DataQry", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { page });
+        }
+
+        [Fact]
+        public void ListFiltersByNameAndPages()
+        {
+            LoginUserInfo.Ufd = "001";
+            using (var service = new SqlConnectionService())
+            {
+                service.CreateCommand("INSERT INTO Base_Card (CardID, Name, DeleteTag) VALUES ('C1', '金卡', 0)", service.OpenSqlDbConnection()).ExecuteNonQuery();
+            }
+            foreach (string[] m in new[] { new[] { "9001", "王一" }, new[] { "9002", "王二" }, new[] { "9003", "王三" }, new[] { "9004", "李四" } })
+            {
+                Assert.True(new HyRegisterPresenter(null).Register(new HyCardOptDTO { CardNo = m[0], Name = m[1], CardTypeID = "C1", SaveMoney = 100, Cash = 100 }).Item1);
+            }
+
+            using (HyInfoListForm form = new HyInfoListForm())
+            {
+                ComboBox type = Field<ComboBox>(form, "cmbQryType");
+                type.SelectedItem = "会员姓名";
+                Field<TextBox>(form, "tbValue").Text = "王";
+                PageTurn pager = Field<PageTurn>(form, "ptPageInfo");
+                pager.PerPageRowCount = 2;
+                DataGridView grid = Field<DataGridView>(form, "dgDatas");
+
+                Query(form, 1);
+                Assert.Equal("3", pager.TotalRowCount);
+                Assert.Equal(2, grid.Rows.Count);
+                Query(form, 2);
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("9001", grid.Rows[0].Cells["cCARDNO"].Value);
+                Assert.Equal("王一", grid.Rows[0].Cells["cNAME"].Value);
+                Assert.Equal("100.00", grid.Rows[0].Cells["cCKSUM"].Value);
+            }
+        }
+    }
+}
