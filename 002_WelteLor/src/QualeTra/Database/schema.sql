@@ -563,10 +563,7 @@ CREATE OR REPLACE PROCEDURE DXC_YG_GET_TELEPHONE_LIST(IN UFD_ID VARCHAR(20), IN 
 -- with a document a day. A customer document is a jxc_dan row with a customer (cus_code), its
 -- lines in Jxc_Cps: turnover is the lines' AMOUNT, consumption QTY * PRICE, profit AMOUNT less
 -- QTY times the product's purchase price (Base_Cp.FJJ).
--- T_VIP here holds only the columns the card chart reads; the members' jobs complete it.
-CREATE TABLE IF NOT EXISTS T_VIP (
-  ID VARCHAR(50) NOT NULL, CARDNO VARCHAR(50), RQ DATETIME, ISDEL INT NOT NULL DEFAULT 0, PRIMARY KEY (ID)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- T_VIP is the members' view over Base_kh (section Members below); RQ is the day a card is issued.
 
 CREATE OR REPLACE PROCEDURE DXC_CHARTCARDJYTIME(IN BEGIN_DATE DATETIME, IN END_DATE DATETIME)
   SQL SECURITY INVOKER
@@ -656,7 +653,7 @@ CREATE OR REPLACE VIEW T_VIP AS SELECT ID, GUID, CARDNO, CARDTYPE, REALNAME, NAM
   HYFROM, CKCS, CKSUM, XFCS, XFSUM, LDCS, LDSUM, CKKH, JS_MBM, JS_LY, APPNUM, MEMBERNO, NBBH, EDITTIME, SJTBSJ, NO, KTCS, SFHT,
   HTCS, JFZFS, SYCZJE, PHOTOADD, RQ, BACKNOTE, SJH, SJTBCF, BACKFLG, JFGZ, FLAG, COST_ID, BALANCE, PAID_BALANCE, CREDIT,
   FREE_CREDIT, WX_CARDNO, INVITER_CARDNO
-  FROM Base_kh;
+  FROM Base_kh WHERE CARDNO IS NOT NULL;
 
 -- The member picker (HyItemSelectList): CARD_NODES is the member card number, CARD_NO the card's inner number.
 CREATE OR REPLACE VIEW Z_VIEW_CARDINFO AS SELECT ID, CARDNO AS CARD_NODES, NBBH AS CARD_NO, NAME, SEX, MOB AS TEL
