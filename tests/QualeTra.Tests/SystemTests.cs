@@ -89,6 +89,7 @@ namespace QualeTra.Tests
             Directory.CreateDirectory(folder);
             try
             {
+                long rows = Convert.ToInt64(Scalar("SELECT COUNT(*) FROM SYS_UI_RESOURCE"));
                 Assert.True(DBHelper.Default.BackupDatabase(folder));
                 string file = Directory.GetFiles(folder, "*.bak").Single();
                 Execute("DELETE FROM SYS_UI_RESOURCE");
@@ -102,7 +103,7 @@ namespace QualeTra.Tests
                         @" EXEC sp_attach_db @dbname = '" + db + @"',
                                     @filename1 = '" + file + "'");
 
-                Assert.Equal(14L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM SYS_UI_RESOURCE")));
+                Assert.Equal(rows, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM SYS_UI_RESOURCE")));
             }
             finally
             {

@@ -1,6 +1,7 @@
 /*
- * The pager under the name the forms give it (QualeTra.PageTurn): 001's JYPageTurn, whose aliases
- * cover the members those forms read. The first commit's own QualeTra/PageTurn.cs is a hollow copy
+ * The pager under the name the forms give it (QualeTra.PageTurn): 001's JYPageTurn, with the forms'
+ * other names for its state: PerPageRowCount the page size, TotalRowCount the record count as text
+ * and PageTotalNumber the page count. The first commit's own QualeTra/PageTurn.cs is a hollow copy
  * kept out of the build.
  */
 using WelteLor.Controls;
@@ -12,5 +13,39 @@ namespace QualeTra
     /// </summary>
     public class PageTurn : JYPageTurn
     {
+        /// <summary>
+        /// 每页记录数
+        /// </summary>
+        public int PerPageRowCount
+        {
+            get { return this.ProPageCount; }
+            set { this.ProPageCount = value; }
+        }
+
+        /// <summary>
+        /// 总记录数(文本)
+        /// </summary>
+        public string TotalRowCount
+        {
+            get { return this.Total.ToString(); }
+            set
+            {
+                this.Total = int.Parse(value);
+                this.LabelsEnable();
+            }
+        }
+
+        /// <summary>
+        /// 总页数
+        /// </summary>
+        public int PageTotalNumber
+        {
+            get { return this.TotalPage; }
+            set
+            {
+                this.TotalPage = value;
+                this.LabelsEnable();
+            }
+        }
     }
 }

@@ -1,7 +1,7 @@
 /*
  * Names and texts the human-resources forms share: the keys of the name-value collections their
  * services exchange (TradingObject) and the messages after a save (Message); the store of the
- * session (UserInfo.CompanyCode); a list of such collections (ArrayListEx); and the key filters of
+ * session (UserInfo.CompanyCode, UserInfo.SoftTypeEnum); a list of such collections (ArrayListEx); and the key filters of
  * amount boxes (KeyPressModule).
  */
 using System.Collections;
@@ -42,6 +42,14 @@ namespace WelteLor.Common
         public static string CompanyCode
         {
             get { return LoginUserInfo.Ufd; }
+        }
+
+        /// <summary>
+        /// 行业类型:设置文件所写的行业([SYSTEM] SoftIndustry)
+        /// </summary>
+        public static SoftIndustryTypeEnum SoftTypeEnum
+        {
+            get { return QualeTra.Base.DXCClientCommon.IndustryType; }
         }
     }
 
