@@ -156,6 +156,8 @@ namespace WelteLor.Controls
 		public int PageCount { get { return TotalPage; } set { TotalPage = value; } }
 		public int PageTotal { get { return TotalPage; } set { TotalPage = value; } }
 		public int TotalPageNum { get { return TotalPage; } set { TotalPage = value; } }
+		public int RecordTotal { get { return ProPageCount; } set { ProPageCount = value; } }
+		public int Record { get { return Total; } set { Total = value; } }
 
 		/// <summary>
 		/// 可选的每页条数,设置后重建下拉列表
@@ -320,6 +322,7 @@ namespace WelteLor.Controls
 			public int ToPage { get { return pageNumber; } }
 			public int Value { get { return pageNumber; } }
 			public int PageIndex { get { return pageNumber; } }
+			public int Operation { get { return pageNumber; } }
 			/// <summary>
 			/// 被点击的按钮项
 			/// </summary>

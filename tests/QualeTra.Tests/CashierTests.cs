@@ -1,7 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using QualeTra.Base;
 using WelteLor.BLL.IncomeManagement;
+using WelteLor.DAL;
 using WelteLor.DAL.Factory;
+using WelteLor.DTO;
+using WelteLor.DTO.IncomeManagement;
+using WelteLor.Presenter.CommonForms;
+using WelteLor.Presenter.IncomeManagement;
 using Xunit;
 
 namespace QualeTra.Tests
@@ -9,6 +17,66 @@ namespace QualeTra.Tests
     [Collection("Database")]
     public class CashierTests : IClassFixture<DatabaseFixture>
     {
+        private class CashierView : ICashierView
+        {
+            public string DNO { get; set; }
+            public string HandNo { get; set; }
+            public string CardID { get; set; }
+            public string CardNo { get; set; }
+            public string CardTypeID { get; set; }
+            public string Memo { get; set; }
+            public IList<CashierItemDTO> Items { get; set; }
+            public decimal SumMoney { get; set; }
+            public IList<ILookupDTO> Employees { get; set; }
+        }
+
+        private class MoneyView : IMoneyClearView
+        {
+            public string DNO { get; set; }
+            public decimal M_dMoneyPay { get; set; }
+            public decimal M_dBankPay { get; set; }
+            public decimal M_dCardPay { get; set; }
+            public decimal M_dDonatePay { get; set; }
+            public decimal M_dVoucherPay { get; set; }
+            public decimal M_dWXPay { get; set; }
+            public decimal M_dZFBPay { get; set; }
+            public decimal M_dTGPay { get; set; }
+            public decimal M_dQTPay { get; set; }
+            public decimal M_dDebt { get; set; }
+            public decimal M_dConcessional { get; set; }
+        }
+
+        private class PickerView : ISrvItemSelectListView, IProItemSelectListView
+        {
+            public int RecordCount { get; set; }
+        }
+
+        public CashierTests(DatabaseFixture db)
+        {
+            LoginUserInfo.Ufd = "001";
+            LoginUserInfo.UserName = "admin";
+            Exec(@"INSERT IGNORE INTO Base_Fw (ID, BM, MC, FIRSTLTR, DJ, TypeClasCode) VALUES
+                ('S1', '101', '洗脸', 'XL', 30, 'T1'), ('S2', '102', '面部按摩', 'MBAM', 80, 'T1'), ('S3', '103', '补水面膜', 'BSMM', 50, 'T2')");
+            Exec("INSERT IGNORE INTO Base_Cp (ID, BM, NAME, FPY, FJJ, FJG) VALUES ('P1', '201', '保湿面霜', 'BSMS', 40, 120)");
+            Exec("INSERT IGNORE INTO base_yg (ID, NAME, ufd) VALUES ('Y01', '小王', '001')");
+        }
+
+        private static void Exec(string sql)
+        {
+            using (var service = new SqlConnectionService())
+            {
+                service.CreateCommand(sql, service.OpenSqlDbConnection()).ExecuteNonQuery();
+            }
+        }
+
+        private static object Scalar(string sql)
+        {
+            using (var service = new SqlConnectionService())
+            {
+                return service.CreateCommand(sql, service.OpenSqlDbConnection()).ExecuteScalar();
+            }
+        }
+
         // The cashier numbers a hand-in document yyMMdd plus a four-digit serial: once a document
         // with today's number exists, the next number is one higher.
         [Fact]
@@ -28,6 +96,118 @@ namespace QualeTra.Tests
             Tuple<string, string> next = bll.GetHandDocNo();
             Assert.Equal((int.Parse(first.Item1) + 1).ToString("0000"), next.Item1);
             Assert.Equal(DateTime.Now.ToString("yyMMdd") + next.Item1, next.Item2);
+        }
+
+        // A walk-in customer's bill of two services and a product, rung up through the cashier's
+        // presenter and paid in cash through the payment split's presenter, is settled with its
+        // lines, its employee's share and its payment; until then it stays open.
+        [Fact]
+        public void WalkInSalePaidInCashIsSettled()
+        {
+            CashierView view = new CashierView();
+            CashierPresenter presenter = new CashierPresenter(view);
+            presenter.DataInit();
+            Assert.Contains(((IList<ILookupDTO>)view.Employees), e => e.Value == "Y01");
+            Assert.True(presenter.AddItem(CashierItemDTO.Service, "101", "Y01", "小王").Item1);
+            Assert.True(presenter.AddItem(CashierItemDTO.Service, "S2", "", "").Item1);
+            Assert.True(presenter.AddItem(CashierItemDTO.Product, "201", "", "").Item1);
+            presenter.SetQty(2, 2);
+            Assert.Equal(350m, view.SumMoney);
+            Assert.True(presenter.Save().Item1);
+            Assert.Equal("V", Scalar("SELECT flag FROM jxc_dan WHERE dno='" + view.DNO + "'"));
+
+            MoneyView money = new MoneyView { DNO = view.DNO, M_dMoneyPay = 350m };
+            Tuple<bool, string> result = new MoneyClearPresenter(money).Clear();
+            Assert.True(result.Item1, result.Item2);
+
+            CashierSaleDTO sale = BLLCreator.Create<ICashierBLL>().GetSale(view.DNO);
+            Assert.Equal("Y", sale.FLAG);
+            Assert.Equal(CashierSaleDTO.WalkInCustomer, sale.CUS_CODE);
+            Assert.Equal(new[] { "洗脸", "面部按摩", "保湿面霜" }, sale.Items.Select(i => i.ITEM_NAME));
+            Assert.Equal(240m, sale.Items[2].AMOUNT);
+            Assert.Equal(new[] { "Y01" }, sale.Items[0].Employees);
+            Assert.Equal(350m, sale.Pays.Single(p => p.PAY_TYPE == CashierPayDTO.Cash).AMOUNT);
+        }
+
+        // A bill with no item is not saved, with the cashier's message.
+        [Fact]
+        public void BillWithoutItemsIsRefused()
+        {
+            CashierView view = new CashierView();
+            CashierPresenter presenter = new CashierPresenter(view);
+            presenter.DataInit();
+            Tuple<bool, string> result = presenter.Save();
+            Assert.False(result.Item1);
+            Assert.Equal("请先选择消费项目！", result.Item2);
+            Assert.Equal("", view.DNO);
+        }
+
+        private static string OpenBill(decimal price)
+        {
+            CashierView view = new CashierView();
+            CashierPresenter presenter = new CashierPresenter(view);
+            presenter.DataInit();
+            presenter.AddItem(CashierItemDTO.Service, "101", "", "");
+            Assert.Equal(30m, view.SumMoney);
+            Assert.True(presenter.Save().Item1);
+            return view.DNO;
+        }
+
+        // The payment split must add up to the total due: short or over, the bill is not settled.
+        [Fact]
+        public void PaymentSplitMustAddUpToTheTotal()
+        {
+            string dno = OpenBill(30m);
+            Assert.False(new MoneyClearPresenter(new MoneyView { DNO = dno, M_dMoneyPay = 20m }).Clear().Item1);
+            Assert.False(new MoneyClearPresenter(new MoneyView { DNO = dno, M_dMoneyPay = 20m, M_dBankPay = 20m }).Clear().Item1);
+            Assert.Equal("V", Scalar("SELECT flag FROM jxc_dan WHERE dno='" + dno + "'"));
+            Assert.True(new MoneyClearPresenter(new MoneyView { DNO = dno, M_dMoneyPay = 20m, M_dBankPay = 5m, M_dConcessional = 5m }).Clear().Item1);
+            Assert.Equal(25m, Convert.ToDecimal(Scalar("SELECT SUM(AMOUNT) FROM Xs_Pay WHERE DNO='" + dno + "'")));
+        }
+
+        // An online payment the gateway does not confirm leaves the bill open (the 计时 badge
+        // counts it), with nothing paid recorded, and the cashier says so.
+        [Fact]
+        public void UnpaidOnlinePaymentLeavesTheBillOpen()
+        {
+            string dno = OpenBill(30m);
+            Tuple<bool, string> result = new MoneyClearPresenter(new MoneyView { DNO = dno, M_dMoneyPay = 10m, M_dWXPay = 20m }).Clear();
+            Assert.False(result.Item1);
+            Assert.Contains("微信支付未收到款项", result.Item2);
+            Assert.Equal("V", Scalar("SELECT flag FROM jxc_dan WHERE dno='" + dno + "'"));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Xs_Pay WHERE DNO='" + dno + "'")));
+            Assert.Contains(dno, new Xs_DanDAL().GetRemindListUnClear().Rows.Cast<DataRow>().Select(r => (string)r["dno"]));
+        }
+
+        // The card type's discount applies to the lines it names: a rule for the service type T1
+        // prices both T1 services at 80%, the T2 service at the card type's service discount (90%),
+        // and the product at its product discount.
+        [Fact]
+        public void CardTypeDiscountAppliesToTheLinesItNames()
+        {
+            Exec("INSERT INTO Base_Card (CardID, Name, FWZK, CPZK) VALUES ('K1', '金卡', 90, 95)");
+            Exec("INSERT INTO Base_Card_Zk (ID, CardTypeID, ItemType, ItemID, DiscountValue, DiscountType) VALUES ('Z1', 'K1', '2', 'T1', 80, 'D')");
+            ICashierBLL bll = BLLCreator.Create<ICashierBLL>();
+            CashierSaleDTO sale = new CashierSaleDTO();
+            sale.Items.AddRange(new[] { bll.GetItem("1", "101"), bll.GetItem("1", "102"), bll.GetItem("1", "103"), bll.GetItem("0", "201") });
+            bll.PriceItems(sale, "K1");
+            Assert.Equal(new[] { 80m, 80m, 90m, 95m }, sale.Items.Select(i => i.ZK));
+            Assert.Equal(new[] { 24m, 64m, 45m, 114m }, sale.Items.Select(i => i.AMOUNT));
+            Assert.Equal(247m, sale.SUM_MONEY);
+            bll.PriceItems(sale, "");
+            Assert.Equal(280m, sale.SUM_MONEY);
+        }
+
+        // The item picker lists the services by keyword a page at a time, and the products apart.
+        [Fact]
+        public void ItemPickerListsServicesAndProducts()
+        {
+            PickerView view = new PickerView();
+            DataTable page = new SrvItemSelectListPresenter(view).Item(new List<string>(), "面", 1, 2);
+            Assert.Equal(2, view.RecordCount);
+            Assert.Equal("103", page.Rows.Cast<DataRow>().Single()["F_BM"]);
+            DataTable products = new ProItemSelectListPresenter(view).Sp(new List<string> { " and (" + JYS.IF_IS_NOT_SRV_SQL("a.F_IS_SRV_ITEM") + ") " }, "", 20, 1);
+            Assert.Equal("保湿面霜", products.Rows.Cast<DataRow>().Single()["F_NAME"]);
         }
     }
 }

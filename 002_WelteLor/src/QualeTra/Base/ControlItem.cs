@@ -8,6 +8,19 @@ namespace QualeTra.Base
 {
     public class ControlItem
     {
+        public ControlItem()
+        {
+        }
+
+        /// <summary>
+        /// 文本与ID
+        /// </summary>
+        public ControlItem(string text, string id)
+        {
+            this.strText = text;
+            this.strID = id;
+        }
+
         private string strText;
         /// <summary>
         /// 文本

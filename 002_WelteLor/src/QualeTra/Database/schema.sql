@@ -610,3 +610,47 @@ CREATE OR REPLACE PROCEDURE DXC_PosReportNormal(IN BEGIN_DATE DATETIME, IN END_D
   FROM jxc_dan d LEFT JOIN Jxc_Cps c ON c.DNO = d.dno
   WHERE IFNULL(d.cus_code, '') <> '' AND d.date >= DATE(BEGIN_DATE) AND d.date < DATE(END_DATE) + INTERVAL 1 DAY
   GROUP BY d.dno, d.date, d.cus_code, d.user_id ORDER BY d.date;
+
+-- Cashier (收银开单, 单据管理) ----------------------------------------------------------------------
+-- A bill is a jxc_dan row of type 'TLT' (the documents the 计时 badge and MembershipUnClearAccount
+-- count while they are open): dno yyMMdd + four digits (IBase_RegDAL.GetDocMaxNum), date, cus_code
+-- the member's card number or 散客 for a walk-in customer, user_id the cashier, shipping_no the hand
+-- number, qty the number of lines, memo. flag 'V' while the bill is open (not settled), 'Y' once it
+-- is settled (sign_date the time), 'T' when it is voided. The columns added here: the store, the
+-- card's ID, the total due after discounts (sum_money) and the concession given at payment.
+ALTER TABLE jxc_dan ADD COLUMN IF NOT EXISTS ufd VARCHAR(20), ADD COLUMN IF NOT EXISTS card_id VARCHAR(50),
+  ADD COLUMN IF NOT EXISTS sum_money DECIMAL(18,2) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS free_money DECIMAL(18,2) NOT NULL DEFAULT 0;
+-- A bill's lines are Jxc_Cps rows: ProID the service, product or count item, QTY, PRICE the list
+-- price, AMOUNT the line's amount after the discount ZK (percent). ITEM_TYPE '0' product, '1'
+-- service, '2' count item taken from the card's counts (TIMES counts, no money).
+ALTER TABLE Jxc_Cps ADD COLUMN IF NOT EXISTS ITEM_TYPE VARCHAR(10), ADD COLUMN IF NOT EXISTS ITEM_NAME VARCHAR(100),
+  ADD COLUMN IF NOT EXISTS ZK DECIMAL(18,2) NOT NULL DEFAULT 100, ADD COLUMN IF NOT EXISTS TIMES DECIMAL(18,2) NOT NULL DEFAULT 0;
+-- A bill's payments, one row a way: XJ cash, YL bank card, KY card balance, ZS card gift balance,
+-- DJQ voucher, WX WeChat, ZFB Alipay, TG group-buying, QT other, QK debt. STATE 1 paid, 0 not paid
+-- (an online payment the gateway has not confirmed); PAY_NO the gateway's trade number.
+CREATE TABLE IF NOT EXISTS Xs_Pay (
+  ID INT NOT NULL AUTO_INCREMENT, DNO VARCHAR(50) NOT NULL, PAY_TYPE VARCHAR(10) NOT NULL, AMOUNT DECIMAL(18,2) NOT NULL DEFAULT 0,
+  STATE INT NOT NULL DEFAULT 1, PAY_NO VARCHAR(64), PAY_DATE DATETIME, PRIMARY KEY (ID), KEY (DNO)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- The employees credited with a bill's line (PX): their share of the line's amount.
+CREATE TABLE IF NOT EXISTS Xs_Yg (
+  ID INT NOT NULL AUTO_INCREMENT, DNO VARCHAR(50) NOT NULL, PX INT NOT NULL, YgID VARCHAR(50) NOT NULL,
+  AMOUNT DECIMAL(18,2) NOT NULL DEFAULT 0, PRIMARY KEY (ID), KEY (DNO), KEY (YgID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- The item picker (SrvItemSelectListForm): services (F_KIND 1), products (0) and packages (2) under
+-- the column names its filters use: F_HXLBBM/F_HXLBMC the category, F_IS_SRV_ITEM '1' for a service
+-- (for a package: it holds services), F_IS_SRV_ADD '1' for a package that holds products, F_RFTYPE
+-- the withdrawal type (none here), F_PRICE the price.
+CREATE OR REPLACE VIEW V_ITEM_SELECT AS
+  SELECT f.ID AS F_ID, f.BM AS F_BM, f.MC AS F_NAME, f.FIRSTLTR AS F_FPY, f.LBID AS F_HXLBBM, l.lbmc AS F_HXLBMC,
+    '' AS F_RFTYPE, '1' AS F_IS_SRV_ITEM, '0' AS F_IS_SRV_ADD, IFNULL(f.DJ, 0) AS F_PRICE, '1' AS F_KIND
+  FROM Base_Fw f LEFT JOIN Base_lb l ON l.lbid = f.LBID WHERE f.DOWNFLAG = 0
+  UNION ALL
+  SELECT p.ID, p.BM, p.NAME, p.FPY, p.LB, l.lbmc, '', '0', '0', IFNULL(p.FJG, 0), '0'
+  FROM Base_Cp p LEFT JOIN Base_lb l ON l.lbid = p.LB WHERE p.DeleteTag = 0
+  UNION ALL
+  SELECT t.ID, t.TBM, t.NAME, '', '', '', '',
+    CASE WHEN EXISTS (SELECT 1 FROM Base_Thxm x WHERE x.ThID = t.ID AND x.ItemType = '1') THEN '1' ELSE '0' END,
+    CASE WHEN EXISTS (SELECT 1 FROM Base_Thxm x WHERE x.ThID = t.ID AND x.ItemType = '0') THEN '1' ELSE '0' END,
+    IFNULL(t.TJG, 0), '2'
+  FROM Base_Th t WHERE t.DeleteTag = 0;

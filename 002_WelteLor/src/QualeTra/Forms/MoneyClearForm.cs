@@ -15,14 +15,16 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using WelteLor.Presenter.IncomeManagement;
 
 namespace QualeTra.Forms
 {
     /// <summary>
     /// 描 述：门诊收费
     /// </summary>
-    public partial class MoneyClearForm : Form
+    public partial class MoneyClearForm : Form, IMoneyClearView
     {
+        private MoneyClearPresenter m_presenter;
         string m_strCardID;        //卡号
         string m_strCardType;      //卡类型
        
@@ -133,7 +135,9 @@ namespace QualeTra.Forms
         public MoneyClearForm(string strCardID, string strCardType, decimal dSumMoney, decimal dMoneyPay, decimal dBankPay ,decimal dCardPay, decimal dDonatePay, decimal dVoucherPay, decimal dWXPay, decimal dZFBPay, decimal dTGPay, decimal dQTPay, decimal dCardMoney, decimal dDonateMoney, decimal dTimes, decimal dCardJF, string strI4)
         {
             InitializeComponent();
+            InitializeLayout();
             QualeTra.Class.SkinCSS.ExternFunction.SetSkin(this);
+            m_presenter = new MoneyClearPresenter(this);
 
             m_strCardID = strCardID;
             m_strCardType = strCardType;
@@ -245,7 +249,7 @@ namespace QualeTra.Forms
             {
                
                 tbMoney.Text = dEdit(M_dSumMoney);
-                SkinMessageBox.Show("金额过大");
+                MessageBox.Show("金额过大");
                 MoneySet();
             }
             // A negative cash amount is reset to 0 and then re-read the same way.
@@ -253,7 +257,7 @@ namespace QualeTra.Forms
             {
                
                 tbMoney.Text = "0";
-                SkinMessageBox.Show("金额过大");
+                MessageBox.Show("金额过大");
                 MoneySet();
             }
             SetReTurn();
@@ -477,7 +481,7 @@ namespace QualeTra.Forms
         /// </summary>
         private void SetReTurn()
         {
-            if (!ModMath.CheckNum(tbBack.Text.Trim()) && !ModMath.CheckNum(tbJFUse.Text.Trim()))
+            if (!Common.Functions.ModMath.CheckNum(tbBack.Text.Trim()) && !Common.Functions.ModMath.CheckNum(tbJFUse.Text.Trim()))
             {
                 CovMoneyToInt();
             }
@@ -526,17 +530,17 @@ namespace QualeTra.Forms
         /// </summary>
         private void MoneyClearForm_Shown(object sender, EventArgs e)
         {
-            if (Common.ModMath.CovType()==2)
+            if (Common.Functions.ModMath.CovType()==2)
             {
                 tbMoney.Enabled = true;
                 btnWxCode.BackColor = SystemColors.MenuHighlight;
             }
-            else if (Common.ModMath.CovType() == 3)
+            else if (Common.Functions.ModMath.CovType() == 3)
             {
                 tbMoney.Enabled = true;
                 btnZFBCode.BackColor = SystemColors.MenuHighlight;
             }
-            else if (Common.ModMath.CovType() == 4)
+            else if (Common.Functions.ModMath.CovType() == 4)
             {
                 tbMoney.Enabled = true;
                 btnSQBCode.BackColor = SystemColors.MenuHighlight;
@@ -633,7 +637,7 @@ namespace QualeTra.Forms
             if (dRet < 0)
             {
                 e.Cancel = true;
-                SkinMessageBox.Show("输入金额大于需付款,请检查");
+                MessageBox.Show("输入金额大于需付款,请检查");
             }
         }
 
@@ -641,6 +645,69 @@ namespace QualeTra.Forms
         {
             
             tbWX.Focus();
+        }
+
+        /// <summary>
+        /// 结账的单号
+        /// </summary>
+        public string DNO { get; set; }
+
+        public decimal M_dSumMoney { get { return m_dSumMoney; } }
+
+        public decimal M_dCardMoney { get { return m_dCardMoney; } }
+
+        /// <summary>
+        /// 金额框的文本：两位小数以内，去掉末尾的 0
+        /// </summary>
+        private string dEdit(decimal dMoney)
+        {
+            return dMoney.ToString("0.##");
+        }
+
+        /// <summary>
+        /// 还需支付：应收减去各种支付、优惠与积分抵现；小于 0 表示支付多了
+        /// </summary>
+        private decimal GetReturnNum()
+        {
+            return M_dSumMoney - m_dMoneyPay - m_dBankPay - m_dCardPay - m_dDonatePay - m_dVoucherPay - m_dWXPay - m_dZFBPay
+                - m_dTGPay - m_dQTPay - m_dDebt - m_dConcessional - m_dJFDX;
+        }
+
+        /// <summary>
+        /// 重新读各金额框，显示还需支付的金额
+        /// </summary>
+        private void CovMoneyToInt()
+        {
+            MoneySet();
+            tbBack.Text = GetReturnNum().ToString("F2");
+        }
+
+        /// <summary>
+        /// 确定：有收费金额且分配完时结账；结清后关闭窗口，否则说明原因，单据仍未结
+        /// </summary>
+        private void CloseForm()
+        {
+            MoneySet();
+            string strMsg;
+            if (!CheckPayMoney(out strMsg))
+            {
+                MessageBox.Show(strMsg);
+                return;
+            }
+            decimal dLeft = GetReturnNum();
+            if (dLeft != 0)
+            {
+                MessageBox.Show(dLeft > 0 ? "还有 " + dLeft.ToString("F2") + " 未支付" : "输入金额大于需付款,请检查");
+                return;
+            }
+            Tuple<bool, string> result = m_presenter.Clear();
+            if (!result.Item1)
+            {
+                MessageBox.Show(result.Item2, "结账", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            DialogResult = DialogResult.OK;
+            Close();
         }
 
         /// <summary>

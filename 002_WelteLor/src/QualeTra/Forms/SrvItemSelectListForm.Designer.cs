@@ -116,7 +116,7 @@ namespace QualeTra.Forms
     this.panel1.Controls.Add(this.tbValue);
     this.panel1.Location = new System.Drawing.Point(0, 3);
     this.panel1.Name = "panel1";
-    this.panel1.Size = new System.Drawing.Size(885, 39);
+    this.panel1.Size = new System.Drawing.Size(790, 39);
     this.panel1.TabIndex = 0;
     // 
     // pRight
@@ -190,15 +190,15 @@ namespace QualeTra.Forms
             "套餐名称查询",
             "商品名称查询",
             "手术名称查询"});
-    this.cmbQryType.Location = new System.Drawing.Point(86, 8);
+    this.cmbQryType.Location = new System.Drawing.Point(80, 8);
     this.cmbQryType.Name = "cmbQryType";
-    this.cmbQryType.Size = new System.Drawing.Size(121, 20);
+    this.cmbQryType.Size = new System.Drawing.Size(110, 20);
     this.cmbQryType.TabIndex = 1;
     this.cmbQryType.SelectedIndexChanged += new System.EventHandler(this.cmbQryType_SelectedIndexChanged);
     // 
     // label1
     // 
-    this.label1.Location = new System.Drawing.Point(12, 9);
+    this.label1.Location = new System.Drawing.Point(8, 11);
     this.label1.Name = "label1";
     this.label1.Size = new System.Drawing.Size(72, 15);
     this.label1.TabIndex = 0;
@@ -206,7 +206,7 @@ namespace QualeTra.Forms
     // 
     // label2
     // 
-    this.label2.Location = new System.Drawing.Point(212, 11);
+    this.label2.Location = new System.Drawing.Point(310, 11);
     this.label2.Name = "label2";
     this.label2.Size = new System.Drawing.Size(72, 15);
     this.label2.TabIndex = 2;
@@ -220,16 +220,16 @@ namespace QualeTra.Forms
             "服务项目类别",
             "非服务项目类别",
             "领退项目类别"});
-    this.cmbSrvType.Location = new System.Drawing.Point(289, 7);
+    this.cmbSrvType.Location = new System.Drawing.Point(195, 8);
     this.cmbSrvType.Name = "cmbSrvType";
-    this.cmbSrvType.Size = new System.Drawing.Size(121, 20);
+    this.cmbSrvType.Size = new System.Drawing.Size(110, 20);
     this.cmbSrvType.TabIndex = 3;
     // 
     // tbValue
     // 
-    this.tbValue.Location = new System.Drawing.Point(288, 8);
+    this.tbValue.Location = new System.Drawing.Point(380, 8);
     this.tbValue.Name = "tbValue";
-    this.tbValue.Size = new System.Drawing.Size(180, 21);
+    this.tbValue.Size = new System.Drawing.Size(100, 21);
     this.tbValue.TabIndex = 3;
     this.tbValue.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbValue_KeyPress);
     // 
@@ -263,14 +263,17 @@ namespace QualeTra.Forms
             this.cFPY,
             this.cLB,
             this.cFJG});
-    this.dgDatas.Location = new System.Drawing.Point(0, 7);
+    this.dgDatas.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+                | System.Windows.Forms.AnchorStyles.Left) 
+                | System.Windows.Forms.AnchorStyles.Right)));
+    this.dgDatas.Location = new System.Drawing.Point(172, 45);
     this.dgDatas.MultiSelect = false;
     this.dgDatas.Name = "dgDatas";
     this.dgDatas.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
     this.dgDatas.RowTemplate.Height = 23;
     this.dgDatas.RowTemplate.ReadOnly = true;
     this.dgDatas.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-    this.dgDatas.Size = new System.Drawing.Size(539, 454);
+    this.dgDatas.Size = new System.Drawing.Size(604, 510);
     this.dgDatas.TabIndex = 3;
     this.dgDatas.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgDatas_CellMouseClick);
     this.dgDatas.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgDatas_CellMouseDoubleClick);
@@ -374,7 +377,7 @@ namespace QualeTra.Forms
     // 
     // ptPageInfo
     // 
-    this.ptPageInfo.Location = new System.Drawing.Point(536, 563);
+    this.ptPageInfo.Location = new System.Drawing.Point(430, 563);
     this.ptPageInfo.Name = "ptPageInfo";
     this.ptPageInfo.Record = 0;
     this.ptPageInfo.RecordTotal = 200;
@@ -385,7 +388,7 @@ namespace QualeTra.Forms
     // cbAll
     // 
     this.cbAll.AutoSize = true;
-    this.cbAll.Location = new System.Drawing.Point(0, 570);
+    this.cbAll.Location = new System.Drawing.Point(176, 570);
     this.cbAll.Name = "cbAll";
     this.cbAll.Size = new System.Drawing.Size(48, 16);
     this.cbAll.TabIndex = 6;
@@ -403,7 +406,7 @@ namespace QualeTra.Forms
     this.pLeft.Controls.Add(this.label3);
     this.pLeft.Location = new System.Drawing.Point(8, 42);
     this.pLeft.Name = "pLeft";
-    this.pLeft.Size = new System.Drawing.Size(160, 554);
+    this.pLeft.Size = new System.Drawing.Size(160, 513);
     this.pLeft.TabIndex = 7;
     this.pLeft.Visible = false;
     // 
@@ -448,7 +451,7 @@ namespace QualeTra.Forms
     this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
     this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
     this.CancelButton = this.gbExit;
-    this.ClientSize = new System.Drawing.Size(884, 600);
+    this.ClientSize = new System.Drawing.Size(790, 600);
     this.Controls.Add(this.dgDatas);
     this.Controls.Add(this.pLeft);
     this.Controls.Add(this.cbAll);

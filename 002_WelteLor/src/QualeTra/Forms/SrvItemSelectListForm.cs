@@ -13,11 +13,33 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using WelteLor.Common;
+using WelteLor.Presenter.CommonForms;
 
 namespace QualeTra.Forms
 {
-    public partial class SrvItemSelectListForm : Form
+    public partial class SrvItemSelectListForm : Form, ISrvItemSelectListView, IProItemSelectListView
     {
+        private SrvItemSelectListPresenter m_srvPresenter;
+        private ProItemSelectListPresenter m_proPresenter;
+        private int m_iQryType = 0;
+
+        /// <summary>
+        /// 打开时的查询类别(cmbQryType 的序号：0 项目, 5 套餐, 6 商品 ...)
+        /// </summary>
+        public int QryType
+        {
+            get { return m_iQryType; }
+            set { m_iQryType = value; }
+        }
+
+        /// <summary>
+        /// 符合条件的记录数(翻页控件)
+        /// </summary>
+        public int RecordCount
+        {
+            set { ptPageInfo.Record = value; }
+        }
+
         /// <summary>
         /// 选择的项目集合
         /// </summary>
@@ -73,6 +95,8 @@ namespace QualeTra.Forms
             InitializeComponent();
             cmbQryType.Sorted = false;
             cmbSrvType.Sorted = false;
+            m_srvPresenter = new SrvItemSelectListPresenter(this);
+            m_proPresenter = new ProItemSelectListPresenter(this);
 
             m_eSeleteCount = eSeleteCount;
             m_strUFD = strUFD;
@@ -90,6 +114,8 @@ namespace QualeTra.Forms
             InitializeComponent();
             cmbQryType.Sorted = false;
             cmbSrvType.Sorted = false;
+            m_srvPresenter = new SrvItemSelectListPresenter(this);
+            m_proPresenter = new ProItemSelectListPresenter(this);
             m_eSeleteCount = SeleteCountEnum.IsMutiSelect;
             m_strCheckedIDList = strCheckedIDList;
         }
@@ -155,6 +181,27 @@ namespace QualeTra.Forms
             }
             // cmbSrvType has no change handler, so this only picks the default entry.
             cmbSrvType.SelectedIndex = 0;
+            SetTypeTree();
+        }
+
+        /// <summary>
+        /// 分类树：根为全部类别，其下为服务或产品的类别(Tag 为类别ID)
+        /// </summary>
+        private void SetTypeTree()
+        {
+            tvType.AfterSelect -= tvType_AfterSelect;
+            tvType.Nodes.Clear();
+            TreeNode root = tvType.Nodes.Add("全部类别");
+            root.Tag = "";
+            bool isPro = cmbQryType.SelectedIndex == 1 || cmbQryType.SelectedIndex == 6;
+            foreach (WelteLor.DTO.ILookupDTO type in isPro ? m_proPresenter.GetTypes() : m_srvPresenter.GetTypes())
+            {
+                TreeNode node = root.Nodes.Add(type.Text);
+                node.Tag = type.Value;
+            }
+            root.Expand();
+            tvType.SelectedNode = root;
+            tvType.AfterSelect += tvType_AfterSelect;
         }
 
 
@@ -277,93 +324,36 @@ namespace QualeTra.Forms
                         sqlDesc.Add("领退 -> ");
                         break;
                 }
-                // Index 0 falls to default. Each service call gets the fragments, their
-                // descriptions, the trimmed keyword, an empty string, the page size, the page
-                // number and the pager control itself.
+                // Index 0 falls to default. Services (and the service-like categories) go to the
+                // service presenter, materials and goods to the product presenter; each gets the
+                // fragments, the trimmed keyword, the page size and the page number, and hands the
+                // record count back through RecordCount.
                 switch (cmbQryType.SelectedIndex)
                 {
                     default:
-                        m_dtSrvItems = SelectItemListService.Item(sqlList, sqlDesc, tbValue.Text.Trim(), "", ptPageInfo.RecordTotal, iPageNum, ptPageInfo);
+                        m_dtSrvItems = m_srvPresenter.Item(sqlList, tbValue.Text.Trim(), ptPageInfo.RecordTotal, iPageNum);
                         break;
                     case 1:
-                        m_dtSrvItems = SelectItemListService.Ckcl(sqlList, sqlDesc, tbValue.Text.Trim(), "", ptPageInfo.RecordTotal, iPageNum, ptPageInfo);
+                        m_dtSrvItems = m_proPresenter.Sp(sqlList, tbValue.Text.Trim(), ptPageInfo.RecordTotal, iPageNum);
                         break;
                     case 2:
-                        m_dtSrvItems = SelectItemListService.Sf(sqlList, sqlDesc, tbValue.Text.Trim(), "", ptPageInfo.RecordTotal, iPageNum, ptPageInfo);
+                        m_dtSrvItems = m_srvPresenter.Item(sqlList, tbValue.Text.Trim(), ptPageInfo.RecordTotal, iPageNum);
                         break;
                     case 3:
-                        m_dtSrvItems = SelectItemListService.Tj(sqlList, sqlDesc, tbValue.Text.Trim(), "", ptPageInfo.RecordTotal, iPageNum, ptPageInfo);
+                        m_dtSrvItems = m_srvPresenter.Item(sqlList, tbValue.Text.Trim(), ptPageInfo.RecordTotal, iPageNum);
                         break;
                     case 4:
-                        m_dtSrvItems = SelectItemListService.Fj(sqlList, sqlDesc, tbValue.Text.Trim(), "", ptPageInfo.RecordTotal, iPageNum, ptPageInfo);
+                        m_dtSrvItems = m_srvPresenter.Item(sqlList, tbValue.Text.Trim(), ptPageInfo.RecordTotal, iPageNum);
                         break;
                     case 5:
-                        // Reads F_BKJCSZ from the first row of SYS_XTSZB and lets
-                        // List.JYKSFFA_ListIndex choose between TcForJCYC and Tc; an empty table
-                        // throws, and the catch below handles it.
-                        if (List.JYKSFFA_ListIndex(MISBasis.DatasetService.GetDataBySql("SELECT F_BKJCSZ FROM SYS_XTSZB").Tables[0].Rows[0]["F_BKJCSZ"].ToString()))
-                        {
-                            m_dtSrvItems = SelectItemListService.TcForJCYC(sqlList, sqlDesc, tbValue.Text.Trim(), "", ptPageInfo.RecordTotal, iPageNum, ptPageInfo);
-                        }
-                        else
-                        {
-                            m_dtSrvItems = SelectItemListService.Tc(sqlList, sqlDesc, tbValue.Text.Trim(), "", ptPageInfo.RecordTotal, iPageNum, ptPageInfo);
-                        }
+                        m_dtSrvItems = m_srvPresenter.Tc(sqlList, tbValue.Text.Trim(), ptPageInfo.RecordTotal, iPageNum);
                         break;
                     case 6:
-                        m_dtSrvItems = SelectItemListService.Sp(sqlList, sqlDesc, tbValue.Text.Trim(), "", ptPageInfo.RecordTotal, iPageNum, ptPageInfo);
+                        m_dtSrvItems = m_proPresenter.Sp(sqlList, tbValue.Text.Trim(), ptPageInfo.RecordTotal, iPageNum);
                         break;
                     case 7:
-                        // Surgeries are queried inline. For example, one fragment " and a.F_HXLBBM
-                        // = 'X' " becomes "where 1=1  and a.F_HXLBBM = 'X'  ", and a keyword is
-                        // then added with " and (...)"; with no fragments, the keyword clause
-                        // starts its own " where".
-                        string sqlTemp = "";
-                        if (sqlList.Count > 0)
-                        {
-                            foreach (string strSql in sqlList)
-                            {
-                                sqlTemp += strSql;
-                            }
-                            sqlTemp = "where 1=1 " + sqlTemp + " ";
-                        }
-                        if (tbValue.Text.Trim() != "")
-                        {
-                            string strValue = tbValue.Text.Replace("'", "''");
-                            if (sqlTemp.Trim() != "")
-                            {
-                                sqlTemp = sqlTemp + " and ( F_BM like '%" + strValue + "%' or F_NAME like '%" + strValue + "%' or F_PY like '%" + strValue + "%') ";
-                            }
-                            else
-                            {
-                                sqlTemp = sqlTemp + " where ( F_BM like '%" + strValue + "%' or F_NAME like '%" + strValue + "%' or F_PY like '%" + strValue + "%') ";
-                            }
-                        }
-
-
-                        // The total count goes into ptPageInfo.Record; the service calls are
-                        // handed the pager for the other categories.
-                        DataTable dt = MISBasis.DatasetService.GetDataBySql("select count(*) mm from YY_SSZTBSSXXB a" + " " + sqlTemp).Tables[0];
-                        if (dt.Rows.Count > 0)
-                        {
-                            ptPageInfo.Record = Convert.ToInt32(dt.Rows[0]["mm"]);
-                        }
-
-                        // With the default page size of 200 and page 3, iEnd is 600 and iStart is
-                        // 401, so the rows numbered 401 to 600 are returned.
-                        int iEnd = iPageNum * ptPageInfo.RecordTotal;				// 记录尾数
-                        int iStart = iEnd - (ptPageInfo.RecordTotal - 1);					// 记录首数
-                        // Both forms number rows by F_HXLBBM then F_BM and return the same range;
-                        // the second form also caps the inner query at iEnd rows and the outer at
-                        // one page.
-                        if (SystemConfig.Content.SystemStart == SystemStartEnum.CreateNew)
-                        {
-                            m_dtSrvItems = MISBasis.DatasetService.GetDataBySql("select * from ( select row_number() over(order by F_HXLBBM,F_BM) rn , * from YY_SSZTBSSXXB a " + " " + sqlTemp + " ) _myResults where rn between " + iStart + " and " + iEnd + "").Tables[0];
-                        }
-                        else
-                        {
-                            m_dtSrvItems = MISBasis.DatasetService.GetDataBySql("select top " + (iEnd - iStart + 1) + " * from ( select top " + iEnd + " row_number() over(order by F_HXLBBM,F_BM) rn, * from YY_SSZTBSSXXB a " + " " + sqlTemp + " ) _myResults where rn between " + iStart + " and " + iEnd + "").Tables[0];
-                        }
+                        // 手术也是服务项目
+                        m_dtSrvItems = m_srvPresenter.Item(sqlList, tbValue.Text.Trim(), ptPageInfo.RecordTotal, iPageNum);
                         break;
 
                 }
@@ -390,16 +380,12 @@ namespace QualeTra.Forms
                     dgDatas.Rows[iRow].Cells["cNAME"].Value = drRow["F_NAME"];
                     dgDatas.Rows[iRow].Cells["cFPY"].Value = drRow["F_FPY"];
                     dgDatas.Rows[iRow].Cells["cLB"].Value = drRow["F_HXLBMC"];
-                    // The balance is the card's summed F_YK for F_RFTYPE 'F', minus the count of
-                    // matching item rows with F_JZ '0' in each of two tables. For example, 5 − 2 −
-                    // 1 = 2 keeps the row selectable ("0"), while 5 − 3 − 2 = 0 disables it ("1").
-                    // The sum does not depend on the row, so it is the same for every row.
+                    // A row stays selectable ("0") while the card still has counts of the item left,
+                    // and is disabled ("1") once none are left.
                     if (m_strCardID != "")
                     {
-                        string strCardID = m_strCardID.Replace("'", "''");
-                        string strID = Convert.ToString(dgDatas.Rows[iRow].Cells["cID"].Value).Replace("'", "''");
-                        DataTable dtTemp = DatasetService.GetDataBySql("select isnull(sum(f_yk),0)F_YK from YY_WSSZTCBCKFHZ where f_xjbm = '" + strCardID + "' and f_rftype = 'F' ").Tables[0];
-                        if (Convert.ToDecimal(dtTemp.Rows[0]["F_YK"].ToString()) - DatasetService.GetNum("select count(*) from YY_JZYYLLZTB_ZLMX where f_xjbm = '" + strCardID + "' and F_YYZLBM = '" + strID + "' and F_JZ = '0' ") - DatasetService.GetNum("select count(*) from YY_JZYYLLZTB_YMXZ where f_xjbm = '" + strCardID + "' and F_YYZLBM = '" + strID + "' and F_JZ = '0' ") > 0)
+                        string strID = Convert.ToString(dgDatas.Rows[iRow].Cells["cID"].Value);
+                        if (m_srvPresenter.GetCardTimesLeft(m_strCardID, strID) > 0)
                         {
                             dgDatas.Rows[iRow].Cells["cFJG"].Value = "0";
                         }
@@ -420,8 +406,8 @@ namespace QualeTra.Forms
             {
                 // Failures are logged under the form's title and shown as one generic message; the
                 // grid keeps whatever it already had.
-                ErrorlogService.Instance.Write(this.Text, err);
-                MessageShowService.Show("提示", "项目信息获取失败！");
+                QualeTra.Forms.Main.ExceptionLoger.Log4NetErrorLog(this.Text, err);
+                MessageBox.Show("项目信息获取失败！", "提示");
             }
         }
 
@@ -509,8 +495,8 @@ namespace QualeTra.Forms
             }
             catch (Exception err)
             {
-                ErrorlogService.Instance.Write(this.Text, err);
-                MessageShowService.Show("提示", "项目信息获取失败！");
+                QualeTra.Forms.Main.ExceptionLoger.Log4NetErrorLog(this.Text, err);
+                MessageBox.Show("项目信息获取失败！", "提示");
             }
         }
 
@@ -525,12 +511,12 @@ namespace QualeTra.Forms
         {
             if (cmbQryType.SelectedIndex == -1)
             {
-                MessageShowService.Show("查询条件不完整", "请选择 查询类别 ");
+                MessageBox.Show("请选择 查询类别 ", "查询条件不完整");
                 return;
             }
             if (cmbSrvType.SelectedIndex == -1)
             {
-                MessageShowService.Show("查询条件不完整", "请选择 项目类别 ");
+                MessageBox.Show("请选择 项目类别 ", "查询条件不完整");
                 return;
             }
             // The pager's record count is reset so that a new search starts from page 1; for
@@ -541,7 +527,10 @@ namespace QualeTra.Forms
 
         private void SrvItemSelectList_Shown(object sender, EventArgs e)
         {
-            // Column visibility and selection mode are set before the first query fills the grid.
+            // Column visibility and selection mode are set before the first query fills the grid;
+            // the caller's query category is chosen first, which fills the subcategories and the
+            // category tree.
+            cmbQryType.SelectedIndex = m_iQryType;
             ControlManager();
             gbQry_Click(new object(), new EventArgs());
         }

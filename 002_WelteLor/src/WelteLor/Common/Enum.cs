@@ -193,6 +193,8 @@ namespace WelteLor.Common
     /// </summary>
     public enum SeleteCountEnum
     {
-        NONE, SINGLE, MULTIPLE
+        NONE, SINGLE, MULTIPLE,
+        // 选择项目窗体用的名称
+        OnlySingle = SINGLE, IsMutiSelect = MULTIPLE
     }
 }

@@ -3,7 +3,7 @@ namespace WelteLor.DAL
     /// <summary>
     /// 销售单接口
     /// </summary>
-    public interface IXs_DanDAL:IDALOpenConn
+    public interface IXs_DanDAL:IDALOpenConn, ITransEnable
     {
         /// <summary>
         /// 获取提醒未结单数
@@ -20,5 +20,51 @@ namespace WelteLor.DAL
         /// 提醒未结单列表:GetRemindCountUnClear 所数的单据,每单一行
         /// </summary>
         System.Data.DataTable GetRemindListUnClear();
+
+        /// <summary>
+        /// 新增收银单(未结)及其明细、员工
+        /// </summary>
+        string AddSale(WelteLor.DTO.IncomeManagement.CashierSaleDTO dto, System.Data.IDbTransaction trans = null);
+
+        /// <summary>
+        /// 修改未结的收银单：单头、明细及员工替换为 dto 的
+        /// </summary>
+        bool UpdateSale(WelteLor.DTO.IncomeManagement.CashierSaleDTO dto, System.Data.IDbTransaction trans = null);
+
+        /// <summary>
+        /// 收银单(含明细、员工、支付)，无此单为 null
+        /// </summary>
+        WelteLor.DTO.IncomeManagement.CashierSaleDTO GetSale(string dno, System.Data.IDbTransaction trans = null);
+
+        /// <summary>
+        /// 记下支付与优惠；settled 为 true 时单据结清(flag Y, sign_date)
+        /// </summary>
+        bool SettleSale(string dno, decimal freeMoney, System.Collections.Generic.IList<WelteLor.DTO.IncomeManagement.CashierPayDTO> pays, bool settled, System.Data.IDbTransaction trans = null);
+
+        /// <summary>
+        /// 作废收银单(flag T)
+        /// </summary>
+        bool VoidSale(string dno, System.Data.IDbTransaction trans = null);
+
+        /// <summary>
+        /// 收银单列表：日期段(含两端的整天)，关键字查单号、客户代码或手牌号，cardID 不为空时只查该卡的单
+        /// </summary>
+        /// <summary>
+        /// 收银的项目：itemType 0 产品(Base_Cp)、1 服务(Base_Fw)，按ID或编码；未删除的，无则 null
+        /// </summary>
+        WelteLor.DTO.IncomeManagement.CashierItemDTO GetCashierItem(string itemType, string idOrCode);
+
+        /// <summary>
+        /// 卡类对项目的折扣：产品按产品、服务按服务类别的折扣规则，其次是卡类对全部项目的规则，
+        /// 再次是卡类的服务/产品折扣；都没有为 null
+        /// </summary>
+        WelteLor.DTO.IncomeManagement.CashierDiscountDTO GetCardDiscount(string cardTypeID, WelteLor.DTO.IncomeManagement.CashierItemDTO item);
+
+        /// <summary>
+        /// 当天进行中的、本店参加的促销活动
+        /// </summary>
+        System.Collections.Generic.IList<WelteLor.DTO.IncomeManagement.CashierPromotionDTO> GetPromotions(System.DateTime day, string ufd);
+
+        WelteLor.Common.IDataForPage<WelteLor.DTO.IncomeManagement.CashierSaleListDTO> GetSales(System.DateTime begin, System.DateTime end, string key, bool showVoid, string cardID, int pageNum, int pageSize);
     }
 }

@@ -3,14 +3,18 @@
  * still need attention, as one count, and which pending SHT or SHD document of the current form
  * user is the oldest.
  */
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using Dapper;
 using System.Data;
+using WelteLor.Common;
 using WelteLor.DTO;
+using WelteLor.DTO.IncomeManagement;
 
 namespace WelteLor.DAL
 {
-    public class Xs_DanDAL : BaseDAL, IXs_DanDAL, IDALOpenConn
+    public class Xs_DanDAL : BaseDAL, IXs_DanDAL, IDALOpenConn, ITransEnable
     {
         protected override string TableName
         {
@@ -159,5 +163,158 @@ namespace WelteLor.DAL
             }
             return dt;
         }
+
+        #region 收银单
+        /// <summary>
+        /// 新增收银单：单头为 jxc_dan 的 TLT 单(flag V 未结)，明细 Jxc_Cps，员工 Xs_Yg
+        /// </summary>
+        public string AddSale(CashierSaleDTO dto, IDbTransaction trans = null)
+        {
+            return DALQuery.InTrans(conn, trans, t =>
+            {
+                t.Connection.Execute(@"INSERT INTO jxc_dan (dno, date, type, cus_code, card_id, ufd, user_id, shipping_no, memo,
+                        qty, sum_money, free_money, flag)
+                    VALUES (@DNO, @DATE, 'TLT', @CUS_CODE, @CARD_ID, @UFD, @USER_ID, @HAND_NO, @MEMO, @QTY, @SUM_MONEY, 0, 'V')",
+                    new { dto.DNO, dto.DATE, dto.CUS_CODE, dto.CARD_ID, dto.UFD, dto.USER_ID, dto.HAND_NO, dto.MEMO, QTY = dto.Items.Count, dto.SUM_MONEY }, t);
+                SaveSaleItems(dto, t);
+                return dto.DNO;
+            });
+        }
+
+        public bool UpdateSale(CashierSaleDTO dto, IDbTransaction trans = null)
+        {
+            return DALQuery.InTrans(conn, trans, t =>
+            {
+                int rows = t.Connection.Execute(@"UPDATE jxc_dan SET cus_code=@CUS_CODE, card_id=@CARD_ID, shipping_no=@HAND_NO, memo=@MEMO,
+                        qty=@QTY, sum_money=@SUM_MONEY WHERE dno=@DNO AND type='TLT' AND flag='V'",
+                    new { dto.DNO, dto.CUS_CODE, dto.CARD_ID, dto.HAND_NO, dto.MEMO, QTY = dto.Items.Count, dto.SUM_MONEY }, t);
+                if (rows == 0) return false;
+                t.Connection.Execute("DELETE FROM Jxc_Cps WHERE DNO=@DNO", new { dto.DNO }, t);
+                t.Connection.Execute("DELETE FROM Xs_Yg WHERE DNO=@DNO", new { dto.DNO }, t);
+                SaveSaleItems(dto, t);
+                return true;
+            });
+        }
+
+        private void SaveSaleItems(CashierSaleDTO dto, IDbTransaction t)
+        {
+            int px = 0;
+            foreach (CashierItemDTO item in dto.Items)
+            {
+                item.PX = ++px;
+                t.Connection.Execute(@"INSERT INTO Jxc_Cps (DNO, PX, ProID, QTY, PRICE, AMOUNT, ITEM_TYPE, ITEM_NAME, ZK, TIMES, CjID)
+                    VALUES (@DNO, @PX, @ITEM_ID, @QTY, @PRICE, @AMOUNT, @ITEM_TYPE, @ITEM_NAME, @ZK, @TIMES, @CARD_ITEM_ID)",
+                    new { dto.DNO, item.PX, item.ITEM_ID, item.QTY, item.PRICE, item.AMOUNT, item.ITEM_TYPE, item.ITEM_NAME, item.ZK, item.TIMES, item.CARD_ITEM_ID }, t);
+                int count = item.Employees.Count;
+                for (int i = 0; i < count; i++)
+                {
+                    // The line's amount is shared evenly; the last employee takes what rounding leaves.
+                    decimal share = Math.Round(item.AMOUNT / count, 2);
+                    if (i == count - 1) share = item.AMOUNT - share * (count - 1);
+                    t.Connection.Execute("INSERT INTO Xs_Yg (DNO, PX, YgID, AMOUNT) VALUES (@DNO, @PX, @YgID, @AMOUNT)",
+                        new { dto.DNO, item.PX, YgID = item.Employees[i], AMOUNT = share }, t);
+                }
+            }
+        }
+
+        public CashierSaleDTO GetSale(string dno, IDbTransaction trans = null)
+        {
+            IDbConnection c = trans.On(conn);
+            CashierSaleDTO dto = c.Query<CashierSaleDTO>(@"SELECT dno AS DNO, date AS DATE, card_id AS CARD_ID, cus_code AS CUS_CODE, ufd AS UFD,
+                    user_id AS USER_ID, shipping_no AS HAND_NO, memo AS MEMO, sum_money AS SUM_MONEY, free_money AS FREE_MONEY,
+                    flag AS FLAG, sign_date AS SIGN_DATE
+                FROM jxc_dan WHERE dno=@dno AND type='TLT'", new { dno }, trans).FirstOrDefault();
+            if (dto == null) return null;
+            dto.Items = c.Query<CashierItemDTO>(@"SELECT c.PX, c.ITEM_TYPE, c.ProID AS ITEM_ID, c.ITEM_NAME, c.QTY, c.PRICE, c.ZK, c.AMOUNT,
+                    c.TIMES, c.CjID AS CARD_ITEM_ID, COALESCE(f.BM, p.BM) AS ITEM_CODE
+                FROM Jxc_Cps c LEFT JOIN Base_Fw f ON c.ITEM_TYPE <> '0' AND f.ID=c.ProID LEFT JOIN Base_Cp p ON c.ITEM_TYPE='0' AND p.ID=c.ProID
+                WHERE c.DNO=@dno ORDER BY c.PX", new { dno }, trans).ToList();
+            foreach (var emp in c.Query(@"SELECT e.PX, e.YgID, y.NAME FROM Xs_Yg e LEFT JOIN base_yg y ON y.ID=e.YgID
+                WHERE e.DNO=@dno ORDER BY e.ID", new { dno }, trans))
+            {
+                CashierItemDTO item = dto.Items.FirstOrDefault(i => i.PX == (int)emp.PX);
+                if (item == null) continue;
+                item.Employees.Add((string)emp.YgID);
+                item.EMP_NAMES = string.IsNullOrEmpty(item.EMP_NAMES) ? (string)emp.NAME : item.EMP_NAMES + "," + (string)emp.NAME;
+            }
+            dto.Pays = c.Query<CashierPayDTO>("SELECT PAY_TYPE, AMOUNT, STATE, PAY_NO FROM Xs_Pay WHERE DNO=@dno ORDER BY ID", new { dno }, trans).ToList();
+            return dto;
+        }
+
+        public bool SettleSale(string dno, decimal freeMoney, IList<CashierPayDTO> pays, bool settled, IDbTransaction trans = null)
+        {
+            return DALQuery.InTrans(conn, trans, t =>
+            {
+                foreach (CashierPayDTO pay in pays)
+                {
+                    t.Connection.Execute(@"INSERT INTO Xs_Pay (DNO, PAY_TYPE, AMOUNT, STATE, PAY_NO, PAY_DATE)
+                        VALUES (@dno, @PAY_TYPE, @AMOUNT, @STATE, @PAY_NO, @now)",
+                        new { dno, pay.PAY_TYPE, pay.AMOUNT, pay.STATE, pay.PAY_NO, now = ModifyDate }, t);
+                }
+                return t.Connection.Execute(@"UPDATE jxc_dan SET free_money=@freeMoney,
+                        flag=CASE WHEN @settled=1 THEN 'Y' ELSE flag END, sign_date=CASE WHEN @settled=1 THEN @now ELSE sign_date END
+                    WHERE dno=@dno AND type='TLT' AND flag='V'", new { dno, freeMoney, settled = settled ? 1 : 0, now = ModifyDate }, t) > 0;
+            });
+        }
+
+        public bool VoidSale(string dno, IDbTransaction trans = null)
+        {
+            return trans.On(conn).Execute("UPDATE jxc_dan SET flag='T' WHERE dno=@dno AND type='TLT' AND flag<>'T'", new { dno }, trans) > 0;
+        }
+
+        public CashierItemDTO GetCashierItem(string itemType, string idOrCode)
+        {
+            string sql = itemType == CashierItemDTO.Product
+                ? @"SELECT '0' AS ITEM_TYPE, ID AS ITEM_ID, BM AS ITEM_CODE, NAME AS ITEM_NAME, LB AS TYPE_CODE, ISNULL(FJG, 0) AS PRICE,
+                        CASE WHEN ISNULL(DZ, '1')='0' THEN 0 ELSE 1 END AS DISCOUNTABLE
+                    FROM Base_Cp WHERE (ID=@v OR BM=@v) AND DeleteTag=0"
+                : @"SELECT '1' AS ITEM_TYPE, ID AS ITEM_ID, BM AS ITEM_CODE, MC AS ITEM_NAME, TypeClasCode AS TYPE_CODE, ISNULL(DJ, 0) AS PRICE,
+                        CASE WHEN ISNULL(DZ, '1')='0' THEN 0 ELSE 1 END AS DISCOUNTABLE
+                    FROM Base_Fw WHERE (ID=@v OR BM=@v) AND DOWNFLAG=0";
+            CashierItemDTO item = conn.Query<CashierItemDTO>(sql, new { v = idOrCode }).FirstOrDefault();
+            if (item != null) item.QTY = 1;
+            return item;
+        }
+
+        public CashierDiscountDTO GetCardDiscount(string cardTypeID, CashierItemDTO item)
+        {
+            string rule = item.ITEM_TYPE == CashierItemDTO.Product
+                ? @"SELECT z.DiscountValue, z.DiscountType FROM Base_Card_Zk z
+                    JOIN Base_Card_Zk_Pro p ON p.CardZkID=z.ID AND p.DeleteTag=0 AND p.ProID=@id
+                    WHERE z.CardTypeID=@type AND z.DeleteTag=0 AND z.DiscountValue IS NOT NULL"
+                : @"SELECT z.DiscountValue, z.DiscountType FROM Base_Card_Zk z
+                    WHERE z.CardTypeID=@type AND z.DeleteTag=0 AND z.ItemType='2' AND z.ItemID=@code AND z.DiscountValue IS NOT NULL";
+            object args = new { type = cardTypeID, id = item.ITEM_ID, code = item.TYPE_CODE ?? "" };
+            CashierDiscountDTO dto = conn.Query<CashierDiscountDTO>(rule, args).FirstOrDefault()
+                ?? conn.Query<CashierDiscountDTO>(@"SELECT z.DiscountValue, z.DiscountType FROM Base_Card_Zk z
+                    WHERE z.CardTypeID=@type AND z.DeleteTag=0 AND z.ItemType='1' AND z.DiscountValue IS NOT NULL", args).FirstOrDefault();
+            if (dto != null) return dto;
+            decimal? rate = conn.Query<decimal?>(item.ITEM_TYPE == CashierItemDTO.Product
+                ? "SELECT CPZK FROM Base_Card WHERE CardID=@type" : "SELECT FWZK FROM Base_Card WHERE CardID=@type", args).FirstOrDefault();
+            return rate.HasValue && rate.Value > 0 ? new CashierDiscountDTO { DiscountValue = rate.Value, DiscountType = "D" } : null;
+        }
+
+        public IList<CashierPromotionDTO> GetPromotions(DateTime day, string ufd)
+        {
+            return conn.Query<CashierPromotionDTO>(@"SELECT NAME, CXDX, FWZK, CPZK FROM Base_Cx
+                WHERE DeleteTag=0 AND STDATE <= @day AND EDDATE >= @day AND (ISNULL(CXFD, '')='' OR ','+CXFD+',' LIKE '%,'+@ufd+',%')",
+                new { day, ufd }).ToList();
+        }
+
+        public IDataForPage<CashierSaleListDTO> GetSales(DateTime begin, DateTime end, string key, bool showVoid, string cardID, int pageNum, int pageSize)
+        {
+            return DALQuery.Page<CashierSaleListDTO>(conn, @"SELECT d.dno AS DNO, d.date AS DATE, d.cus_code AS CUS_CODE, d.card_id AS CARD_ID,
+                    d.shipping_no AS HAND_NO, d.user_id AS USER_ID, ISNULL(d.qty, 0) AS ITEM_NUM, d.sum_money AS SUM_MONEY,
+                    d.free_money AS FREE_MONEY, d.flag AS FLAG, d.memo AS MEMO,
+                    (SELECT ISNULL(SUM(p.AMOUNT), 0) FROM Xs_Pay p WHERE p.DNO=d.dno AND p.STATE=1) AS PAY_MONEY
+                FROM jxc_dan d
+                WHERE d.type='TLT' AND d.date >= @begin AND d.date < @end AND (@showVoid=1 OR d.flag<>'T')
+                    AND (@key='' OR d.dno LIKE @like OR d.cus_code LIKE @like OR d.shipping_no LIKE @like)
+                    AND (@cardID='' OR d.card_id=@cardID)
+                ORDER BY d.date DESC, d.dno DESC",
+                new { begin = begin.Date, end = end.Date.AddDays(1), showVoid = showVoid ? 1 : 0, key = key ?? "", like = "%" + key + "%", cardID = cardID ?? "" },
+                pageNum, pageSize);
+        }
+        #endregion
     }
 }

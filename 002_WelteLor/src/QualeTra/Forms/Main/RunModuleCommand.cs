@@ -129,6 +129,8 @@ namespace QualeTra.Forms.Main
             Form("服务管理\\划卡消费提取密码", () => new PwdResetForm());
             // 系统维护
             Form("系统维护\\数据备份", () => new DBBackupToDiskForm());
+            // 收银管理
+            Form("收银管理\\收银开单", () => new CashierForm());
             // 基础资料
             Form("基础资料\\服务项目与项目包", () => new SrvItemListForm());
             Form("基础资料\\项目包", () => new MembershipListForm());

@@ -26,6 +26,11 @@ namespace WelteLor.BLL.IncomeManagement
 
     public interface IMoneyClearBLL
     {
+        /// <summary>
+        /// 结账：支付合计加优惠须等于应收；会员卡支付不超过卡上余额；在线支付须支付平台确认已付。
+        /// 成功时单据结清，否则单据仍未结，返回原因
+        /// </summary>
+        System.Tuple<bool, string> Settle(string dno, decimal concession, System.Collections.Generic.IList<WelteLor.DTO.IncomeManagement.CashierPayDTO> pays);
     }
 
     public interface IReceiptCustomerDateSetBLL
@@ -70,13 +75,25 @@ namespace WelteLor.BLL.IncomeManagement
 
     public interface IWXPayBLL
     {
+        /// <summary>
+        /// 向微信支付查询订单是否已付款
+        /// </summary>
+        WelteLor.Pay.PayGatewayResult WXPayOrderQuery(string orderNo);
     }
 
     public interface IWXPayNativeBLL
     {
+        /// <summary>
+        /// 向微信支付查询扫码支付的订单是否已付款
+        /// </summary>
+        WelteLor.Pay.PayGatewayResult WXPayOrderQuery(string orderNo);
     }
 
     public interface IZFBPayBLL
     {
+        /// <summary>
+        /// 向支付宝查询订单是否已付款
+        /// </summary>
+        WelteLor.Pay.PayGatewayResult ZFBPayOrderQuery(string orderNo);
     }
 }

@@ -1,4 +1,9 @@
 using WelteLor.DAL;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using WelteLor.DTO.IncomeManagement;
+using WelteLor.Pay;
 
 namespace WelteLor.BLL.IncomeManagement
 {
@@ -7,6 +12,63 @@ namespace WelteLor.BLL.IncomeManagement
     /// </summary>
     public class MoneyClearBLL : IMoneyClearBLL
     {
-       
+        IXs_DanDAL m_dalXsDan;
+        IWXPayBLL m_bllWXPay;
+        IZFBPayBLL m_bllZFBPay;
+
+        public MoneyClearBLL(IXs_DanDAL dalXsDan, IWXPayBLL bllWXPay, IZFBPayBLL bllZFBPay)
+        {
+            m_dalXsDan = dalXsDan;
+            m_bllWXPay = bllWXPay;
+            m_bllZFBPay = bllZFBPay;
+        }
+
+        public Tuple<bool, string> Settle(string dno, decimal concession, IList<CashierPayDTO> pays)
+        {
+            CashierSaleDTO sale = m_dalXsDan.GetSale(dno);
+            if (sale == null)
+            {
+                return new Tuple<bool, string>(false, "没有此单据：" + dno);
+            }
+            if (sale.FLAG != "V")
+            {
+                return new Tuple<bool, string>(false, "单据已结账或已作废：" + dno);
+            }
+            decimal paid = pays.Sum(p => p.AMOUNT);
+            if (pays.Any(p => p.AMOUNT < 0) || concession < 0)
+            {
+                return new Tuple<bool, string>(false, "支付金额不能为负数！");
+            }
+            if (paid + concession != sale.SUM_MONEY)
+            {
+                return new Tuple<bool, string>(false, string.Format("支付合计{0:F2}加优惠{1:F2}与应收{2:F2}不符！", paid, concession, sale.SUM_MONEY));
+            }
+            if (sale.IsWalkIn && pays.Any(p => p.PAY_TYPE == CashierPayDTO.CardBalance || p.PAY_TYPE == CashierPayDTO.CardDonate))
+            {
+                return new Tuple<bool, string>(false, "散客不能用会员卡支付！");
+            }
+            foreach (CashierPayDTO pay in pays.Where(p => p.IsOnline))
+            {
+                // 在线支付以支付平台的回答为准；未付款时本单不结
+                PayGatewayResult result = pay.PAY_TYPE == CashierPayDTO.WeChat
+                    ? m_bllWXPay.WXPayOrderQuery(dno + pay.PAY_TYPE) : m_bllZFBPay.ZFBPayOrderQuery(dno + pay.PAY_TYPE);
+                if (!result.IsPaid)
+                {
+                    return new Tuple<bool, string>(false, string.Format("{0}未收到款项({1})，本单未结清，请改用其他方式支付。",
+                        pay.PAY_TYPE == CashierPayDTO.WeChat ? "微信支付" : "支付宝", result.Message));
+                }
+                pay.PAY_NO = result.TradeNo;
+            }
+            using (IDALTrans trans = m_dalXsDan.BeginTrans())
+            {
+                if (!m_dalXsDan.SettleSale(dno, concession, pays, true, trans.Trans))
+                {
+                    trans.Rollback();
+                    return new Tuple<bool, string>(false, "单据已结账或已作废：" + dno);
+                }
+                trans.Commit();
+            }
+            return new Tuple<bool, string>(true, dno);
+        }
     }
 }

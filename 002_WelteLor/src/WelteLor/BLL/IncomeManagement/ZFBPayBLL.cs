@@ -1,4 +1,5 @@
 using WelteLor.DAL;
+using WelteLor.Pay;
 
 namespace WelteLor.BLL.IncomeManagement
 {
@@ -7,6 +8,12 @@ namespace WelteLor.BLL.IncomeManagement
     /// </summary>
     public class ZFBPayBLL : IZFBPayBLL
     {
-        
+        /// <summary>
+        /// 支付平台对订单的回答
+        /// </summary>
+        public PayGatewayResult ZFBPayOrderQuery(string orderNo)
+        {
+            return PaymentGateway.Query("ZFB", orderNo);
+        }
     }
 }

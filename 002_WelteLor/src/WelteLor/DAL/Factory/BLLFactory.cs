@@ -48,7 +48,7 @@ namespace WelteLor.DAL.Factory
             { typeof(IBranchSrvSetBLL), () => new BranchSrvSetBLL(new Base_Fw_UfdDAL()) },
             { typeof(IBranchStockClearBLL), () => new BranchStockClearBLL(new Base_Cp_UfdDAL()) },
             { typeof(IGetPwdBLL), () => new GetPwdBLL(new Base_UserDAL()) },
-            { typeof(WelteLor.BLL.IncomeManagement.ICashierBLL), () => new WelteLor.BLL.IncomeManagement.CashierBLL(new Base_RegDAL(), new Xs_DanDAL()) },
+            { typeof(WelteLor.BLL.IncomeManagement.ICashierBLL), () => new WelteLor.BLL.IncomeManagement.CashierBLL(new Base_RegDAL(), new Xs_DanDAL(), new Base_YgDAL()) },
             { typeof(WelteLor.BLL.MembershipManagement.IMembershipAddMoneyBLL), () => new WelteLor.BLL.MembershipManagement.MembershipAddMoneyBLL(new Base_YgDAL(), new Base_DictDAL(), new Base_RegDAL()) },
             { typeof(WelteLor.BLL.MembershipManagement.IMembershipAddPackageBLL), () => new WelteLor.BLL.MembershipManagement.MembershipAddPackageBLL(new Base_YgDAL(), new Base_DictDAL(), new Base_RegDAL()) },
             { typeof(WelteLor.BLL.EmployeeAttendance.IEmployeeSrvItemListBLL), () => new WelteLor.BLL.EmployeeAttendance.EmployeeSrvItemListBLL(new Base_YgDAL(), new Base_Fw_UfdDAL()) },
@@ -58,6 +58,9 @@ namespace WelteLor.DAL.Factory
             { typeof(IDiscountSetBLL), () => new DiscountSetBLL(new Base_Card_ZkDAL(), new Base_CardDAL()) },
             { typeof(IDonateSetBLL), () => new DonateSetBLL(new Base_Card_ZsDAL()) },
             { typeof(IProductItemSetBLL), () => new ProductItemSetBLL(new Base_CpDAL(), new Base_Cp_UfdDAL(), new Base_DwDAL(), new Base_LbDAL()) },
+            { typeof(WelteLor.BLL.IncomeManagement.IMoneyClearBLL), () => new WelteLor.BLL.IncomeManagement.MoneyClearBLL(new Xs_DanDAL(), new WelteLor.BLL.IncomeManagement.WXPayBLL(), new WelteLor.BLL.IncomeManagement.ZFBPayBLL()) },
+            { typeof(WelteLor.BLL.CommonForms.ISrvItemSelectListBLL), () => new WelteLor.BLL.CommonForms.SrvItemSelectListBLL(new WelteLor.DAL.CommonForms.SrvItemSelectListDAL()) },
+            { typeof(WelteLor.BLL.CommonForms.IProItemSelectListBLL), () => new WelteLor.BLL.CommonForms.ProItemSelectListBLL(new WelteLor.DAL.CommonForms.SrvItemSelectListDAL()) },
             { typeof(WelteLor.BLL.Login.ILoginBLL), () => new WelteLor.BLL.Login.LoginBLL(new Base_UserDAL(), new Base_VerDAL()) },
         };
 

@@ -3,7 +3,11 @@
  * GetHandDnoNo, whose return type is a pair of strings.
  */
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using WelteLor.BLL.IncomeManagement;
+using WelteLor.DAL.Factory;
+using WelteLor.DTO.IncomeManagement;
 namespace WelteLor.Presenter.IncomeManagement
 {
     public class CashierPresenter
@@ -15,18 +19,163 @@ namespace WelteLor.Presenter.IncomeManagement
         #endregion
         public CashierPresenter(ICashierView view, WelteLor.BLL.IncomeManagement.ICashierBLL bll)
         {
+            m_view = view;
+            m_bll = bll;
         }
 
         public CashierPresenter(ICashierView view) 
-        { }
+        {
+            m_view = view;
+            m_bll = BLLCreator.Create<ICashierBLL>();
+        }
 
         /// <summary>
-        /// Returns null rather than a Tuple, so callers must check for null before reading Item1 or
-        /// Item2.
+        /// 手牌号(今天的序号)与单号
         /// </summary>
         public Tuple<string, string> GetHandDnoNo()
         {
-            return null;
+            return m_bll.GetHandDocNo();
+        }
+
+        /// <summary>
+        /// 员工列表，开始一张新单
+        /// </summary>
+        public void DataInit()
+        {
+            m_view.Employees = m_bll.GetEmployees();
+            NewSale();
+        }
+
+        /// <summary>
+        /// 新单：散客，无项目，手牌号取下一个序号
+        /// </summary>
+        public void NewSale()
+        {
+            m_view.DNO = "";
+            m_view.HandNo = GetHandDnoNo().Item1;
+            m_view.CardID = "";
+            m_view.CardNo = "";
+            m_view.CardTypeID = "";
+            m_view.Memo = "";
+            m_view.Items = new List<CashierItemDTO>();
+            m_view.SumMoney = 0m;
+        }
+
+        /// <summary>
+        /// 按ID或编码加一个服务(1)或产品(0)，记入 employeeID 的业绩(可空)
+        /// </summary>
+        public Tuple<bool, string> AddItem(string itemType, string idOrCode, string employeeID, string employeeName)
+        {
+            CashierItemDTO item = m_bll.GetItem(itemType, idOrCode);
+            if (item == null)
+            {
+                return new Tuple<bool, string>(false, "没有此项目：" + idOrCode);
+            }
+            if (!string.IsNullOrEmpty(employeeID))
+            {
+                item.Employees.Add(employeeID);
+                item.EMP_NAMES = employeeName;
+            }
+            List<CashierItemDTO> items = m_view.Items.ToList();
+            items.Add(item);
+            m_view.Items = items;
+            Reprice();
+            return new Tuple<bool, string>(true, item.ITEM_NAME);
+        }
+
+        /// <summary>
+        /// 删除一行
+        /// </summary>
+        public void RemoveItem(int index)
+        {
+            List<CashierItemDTO> items = m_view.Items.ToList();
+            if (index < 0 || index >= items.Count) return;
+            items.RemoveAt(index);
+            m_view.Items = items;
+            Reprice();
+        }
+
+        /// <summary>
+        /// 改一行的数量
+        /// </summary>
+        public void SetQty(int index, decimal qty)
+        {
+            IList<CashierItemDTO> items = m_view.Items;
+            if (index < 0 || index >= items.Count || qty <= 0) return;
+            items[index].QTY = qty;
+            Reprice();
+        }
+
+        /// <summary>
+        /// 一行的业绩记给一位员工
+        /// </summary>
+        public void SetEmployee(int index, string employeeID, string employeeName)
+        {
+            IList<CashierItemDTO> items = m_view.Items;
+            if (index < 0 || index >= items.Count) return;
+            items[index].Employees = string.IsNullOrEmpty(employeeID) ? new List<string>() : new List<string> { employeeID };
+            items[index].EMP_NAMES = employeeName;
+            m_view.Items = items;
+        }
+
+        /// <summary>
+        /// 按卡类折扣与促销重新计价
+        /// </summary>
+        public void Reprice()
+        {
+            CashierSaleDTO sale = GetSale();
+            m_bll.PriceItems(sale, m_view.CardTypeID);
+            m_view.Items = sale.Items;
+            m_view.SumMoney = sale.SUM_MONEY;
+        }
+
+        /// <summary>
+        /// 界面上的单据
+        /// </summary>
+        public CashierSaleDTO GetSale()
+        {
+            return new CashierSaleDTO
+            {
+                DNO = m_view.DNO,
+                HAND_NO = m_view.HandNo,
+                CARD_ID = m_view.CardID,
+                CUS_CODE = m_view.CardNo,
+                MEMO = m_view.Memo,
+                Items = m_view.Items.ToList()
+            };
+        }
+
+        /// <summary>
+        /// 保存为未结单(挂单)；成功时界面得到单号
+        /// </summary>
+        public Tuple<bool, string> Save()
+        {
+            Reprice();
+            CashierSaleDTO sale = GetSale();
+            Tuple<bool, string> result = m_bll.SaveSale(sale);
+            if (result.Item1)
+            {
+                m_view.DNO = sale.DNO;
+                m_view.HandNo = sale.HAND_NO;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 取出一张未结单继续开单；无此单或已结、作废时为 false
+        /// </summary>
+        public bool LoadSale(string dno)
+        {
+            CashierSaleDTO sale = m_bll.GetSale(dno);
+            if (sale == null || sale.FLAG != "V") return false;
+            m_view.DNO = sale.DNO;
+            m_view.HandNo = sale.HAND_NO;
+            m_view.CardID = sale.CARD_ID ?? "";
+            m_view.CardNo = sale.IsWalkIn ? "" : sale.CUS_CODE;
+            m_view.Memo = sale.MEMO ?? "";
+            m_view.Items = sale.Items;
+            m_view.SumMoney = sale.SUM_MONEY;
+            return true;
         }
     }
 }

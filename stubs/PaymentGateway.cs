@@ -1,0 +1,40 @@
+// Stand-in for the online payment gateways the cashier takes money through (WeChat Pay, Alipay,
+// and the aggregators SQB and SaoBei: outside services with a merchant account behind them). None
+// can be reached here, so the stand-in answers as a gateway does for an order it has not been paid
+// for: every payment and every order query comes back not paid, with the gateway's message.
+namespace WelteLor.Pay
+{
+    /// <summary>
+    /// 支付平台的回答
+    /// </summary>
+    public class PayGatewayResult
+    {
+        public bool IsPaid { get; set; }
+        public string TradeNo { get; set; }
+        public string Message { get; set; }
+    }
+
+    public static class PaymentGateway
+    {
+        /// <summary>
+        /// 收款(付款码或扫码)：channel 为 WX、ZFB 等
+        /// </summary>
+        public static PayGatewayResult Pay(string channel, string orderNo, decimal amount, string authCode)
+        {
+            return NotPaid(channel, orderNo);
+        }
+
+        /// <summary>
+        /// 查询订单是否已付款
+        /// </summary>
+        public static PayGatewayResult Query(string channel, string orderNo)
+        {
+            return NotPaid(channel, orderNo);
+        }
+
+        private static PayGatewayResult NotPaid(string channel, string orderNo)
+        {
+            return new PayGatewayResult { IsPaid = false, TradeNo = "", Message = "订单未支付" };
+        }
+    }
+}
