@@ -55,7 +55,12 @@ namespace WelteLor.Common
         /// </summary>
         HAIR, COSMETOLOGY, NAIL, CAR, HAIRANDCOSMETOLOGY, COMMON, PET, REGIMEN, NONE,
         ZaltevikChain, ZaltevikChainBanner, Hotel, ManageschoolWelteLor, School, ZalradorSchool,
-        WelteLor
+        WelteLor,
+        /// <summary>
+        /// The member registration's names: the comprehensive edition is COMMON, the hotel one Hotel;
+        /// dyeing (印染) has no other name.
+        /// </summary>
+        ComprehensiveSoft = COMMON, HotelSoft = Hotel, DyeingIndustrySoft = WelteLor + 1
     }
 
     //功能类型
@@ -194,7 +199,10 @@ namespace WelteLor.Common
     public enum SeleteCountEnum
     {
         NONE, SINGLE, MULTIPLE,
-        // 选择项目窗体用的名称
+        /// <summary>
+        /// The pickers' names for one row and for ticked rows.
+        /// </summary>
+        Single = SINGLE, Muilty = MULTIPLE,
         OnlySingle = SINGLE, IsMutiSelect = MULTIPLE
     }
 }

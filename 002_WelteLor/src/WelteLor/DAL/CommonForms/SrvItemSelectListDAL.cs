@@ -61,8 +61,9 @@ namespace WelteLor.DAL.CommonForms
 
         public decimal GetCardTimesLeft(string cardID, string srvID)
         {
-            return conn.ExecuteScalar<decimal>(@"SELECT ISNULL(SUM(c.CurrentTimes), 0) FROM Base_ClientSrvCard c
-                INNER JOIN Base_Fw_Ka k ON k.ID = c.SrvCardID WHERE c.ClientID = @cardID AND k.SrvID = @srvID", new { cardID, srvID });
+            // 不限次数的项目总有剩余
+            return conn.ExecuteScalar<decimal>(@"SELECT CASE WHEN MAX(CASE WHEN c.Unlimited = 1 THEN 1 ELSE 0 END) = 1 THEN 1 ELSE ISNULL(SUM(c.CurrentTimes), 0) END
+                FROM Base_ClientSrvCard c WHERE c.ClientID = @cardID AND c.SrvCardID = @srvID AND c.DeleteTag = 0", new { cardID, srvID });
         }
     }
 }
