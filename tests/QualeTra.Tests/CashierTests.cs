@@ -25,6 +25,7 @@ namespace QualeTra.Tests
             public string CardNo { get; set; }
             public string CardTypeID { get; set; }
             public string Memo { get; set; }
+            public WelteLor.DTO.Hy.HyCardDTO Card { get; set; }
             public IList<CashierItemDTO> Items { get; set; }
             public decimal SumMoney { get; set; }
             public IList<ILookupDTO> Employees { get; set; }
@@ -196,6 +197,43 @@ namespace QualeTra.Tests
             Assert.Equal(247m, sale.SUM_MONEY);
             bll.PriceItems(sale, "");
             Assert.Equal(280m, sale.SUM_MONEY);
+        }
+
+        // A member's card pays from its balance and its visit counts: both go down by the sale;
+        // a sale beyond the balance or beyond the counts is refused and leaves the card as it was.
+        [Fact]
+        public void CardSaleTakesBalanceAndCountsAndIsRefusedBeyondThem()
+        {
+            Exec("INSERT INTO Base_Card (CardID, Name, FWZK, CPZK) VALUES ('K2', '银卡', 100, 100)");
+            Exec(@"INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDTYPE, CARDSUM, LDSUM, LDCS) VALUES ('H1', '张三', '001', '8001', 'K2', 20, 0, 2)");
+            Exec(@"INSERT INTO Base_ClientSrvCard (SrvCardID, ClientID, CurrentTimes, SrvName, Times, Unlimited, DeleteTag)
+                VALUES ('S3', 'H1', 2, '补水面膜', 2, 0, 0)");
+            CashierView view = new CashierView();
+            CashierPresenter presenter = new CashierPresenter(view);
+            presenter.DataInit();
+            Assert.True(presenter.SetCard("8001").Item1);
+            Assert.Equal(20m, view.Card.Balance);
+            presenter.AddItem(CashierItemDTO.Service, "101", "", "");
+            presenter.AddItem(CashierItemDTO.CountItem, "S3", "", "");
+            presenter.SetQty(1, 3);
+            Assert.True(presenter.Save().Item1);
+            Assert.Equal(30m, view.SumMoney);
+
+            // three visits of 补水面膜 where two are left, then more than the balance of 20
+            Tuple<bool, string> result = new MoneyClearPresenter(new MoneyView { DNO = view.DNO, M_dCardPay = 20m, M_dMoneyPay = 10m }).Clear();
+            Assert.False(result.Item1);
+            Assert.Contains("补水面膜", result.Item2);
+            presenter.SetQty(1, 2);
+            Assert.True(presenter.Save().Item1);
+            Assert.False(new MoneyClearPresenter(new MoneyView { DNO = view.DNO, M_dCardPay = 30m }).Clear().Item1);
+            Assert.Equal(20m, Convert.ToDecimal(Scalar("SELECT CARDSUM FROM Base_kh WHERE ID='H1'")));
+            Assert.Equal(2m, Convert.ToDecimal(Scalar("SELECT CurrentTimes FROM Base_ClientSrvCard WHERE ClientID='H1'")));
+
+            Assert.True(new MoneyClearPresenter(new MoneyView { DNO = view.DNO, M_dCardPay = 20m, M_dMoneyPay = 10m }).Clear().Item1);
+            Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT CARDSUM FROM Base_kh WHERE ID='H1'")));
+            Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT CurrentTimes FROM Base_ClientSrvCard WHERE ClientID='H1'")));
+            Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT LDCS FROM Base_kh WHERE ID='H1'")));
+            Assert.Equal("消费", Scalar("SELECT LogType FROM KH_CARD_LOG WHERE SaleNo='" + view.DNO + "'"));
         }
 
         // The item picker lists the services by keyword a page at a time, and the products apart.

@@ -82,6 +82,7 @@ namespace QualeTra.Forms
             this.tbCardNo.Location = new Point(370, 10);
             this.tbCardNo.Size = new Size(120, 21);
             this.tbCardNo.TabIndex = 2;
+            this.tbCardNo.KeyDown += new KeyEventHandler(this.tbCardNo_KeyDown);
             this.btnCard.Name = "btnCard";
             this.btnCard.Text = "查找会员";
             this.btnCard.Location = new Point(495, 8);
@@ -92,6 +93,7 @@ namespace QualeTra.Forms
             this.btnWalkIn.Location = new Point(575, 8);
             this.btnWalkIn.Size = new Size(55, 25);
             this.btnWalkIn.TabIndex = 4;
+            this.btnWalkIn.Click += new System.EventHandler(this.btnWalkIn_Click);
             this.lbCardInfo.Name = "lbCardInfo";
             this.lbCardInfo.AutoSize = true;
             this.lbCardInfo.Location = new Point(640, 14);
@@ -124,6 +126,7 @@ namespace QualeTra.Forms
             this.btnTimes.Location = new Point(375, 42);
             this.btnTimes.Size = new Size(95, 25);
             this.btnTimes.TabIndex = 7;
+            this.btnTimes.Click += new System.EventHandler(this.btnTimes_Click);
             this.lbEmployee.Text = "员工：";
             this.lbEmployee.AutoSize = true;
             this.lbEmployee.Location = new Point(480, 48);

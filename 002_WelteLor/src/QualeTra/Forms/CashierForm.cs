@@ -30,6 +30,7 @@ namespace QualeTra.Forms
         private string m_strCardTypeID = "";
         private IList<CashierItemDTO> m_items = new List<CashierItemDTO>();
         private bool m_bFilling;
+        private WelteLor.DTO.Hy.HyCardDTO m_card;
 
         public CashierForm()
         {
@@ -80,6 +81,17 @@ namespace QualeTra.Forms
         {
             get { return tbMemo.Text.Trim(); }
             set { tbMemo.Text = value; }
+        }
+
+        public WelteLor.DTO.Hy.HyCardDTO Card
+        {
+            set
+            {
+                m_card = value;
+                lbCardInfo.Text = value == null ? "散客"
+                    : string.Format("{0}  {1}  余额:{2:F2}  赠送:{3:F2}  剩余次数:{4}", value.Name, value.CardTypeName,
+                        value.Balance, value.DonateBalance, value.Counts);
+            }
         }
 
         public IList<CashierItemDTO> Items
@@ -212,6 +224,54 @@ namespace QualeTra.Forms
             }
         }
 
+        /// <summary>
+        /// 卡号回车：会员卡消费
+        /// </summary>
+        private void tbCardNo_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Enter) return;
+            e.SuppressKeyPress = true;
+            SetCard(tbCardNo.Text.Trim());
+        }
+
+        private void SetCard(string strCardNo)
+        {
+            if (strCardNo.Length == 0) return;
+            Tuple<bool, string> result = m_presenter.SetCard(strCardNo);
+            if (!result.Item1)
+            {
+                MessageBox.Show(result.Item2, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                tbCardNo.SelectAll();
+                return;
+            }
+            tbCode.Focus();
+        }
+
+        private void btnWalkIn_Click(object sender, EventArgs e)
+        {
+            m_presenter.SetWalkIn();
+        }
+
+        /// <summary>
+        /// 计次项目：会员卡上还有次数的服务项目
+        /// </summary>
+        private void btnTimes_Click(object sender, EventArgs e)
+        {
+            if (m_strCardID.Length == 0)
+            {
+                MessageBox.Show("请先选择会员！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            using (SrvItemSelectListForm form = new SrvItemSelectListForm(SeleteCountEnum.IsMutiSelect, "", m_strCardID))
+            {
+                if (form.ShowDialog(this) != DialogResult.Yes) return;
+                foreach (ControlItem item in form.CiSeleteItems)
+                {
+                    AddItem(CashierItemDTO.CountItem, item.StrID);
+                }
+            }
+        }
+
         private void btnDelete_Click(object sender, EventArgs e)
         {
             m_presenter.RemoveItem(CurrentIndex);
@@ -284,8 +344,11 @@ namespace QualeTra.Forms
             }
             CashierSaleDTO sale = m_presenter.GetSale();
             decimal sum = m_items.Sum(i => i.AMOUNT);
-            using (MoneyClearForm form = new MoneyClearForm(m_strCardID, m_strCardTypeID, sum, sum, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m,
-                m_items.Sum(i => i.TIMES), 0m, "2"))
+            // 会员先用卡上余额支付，不够的付现金
+            decimal balance = m_card == null ? 0m : m_card.Balance;
+            decimal cardPay = Math.Min(sum, Math.Max(0m, balance));
+            using (MoneyClearForm form = new MoneyClearForm(m_strCardID, m_strCardTypeID, sum, sum - cardPay, 0m, cardPay, 0m, 0m, 0m, 0m, 0m, 0m,
+                balance, m_card == null ? 0m : m_card.DonateBalance, m_items.Sum(i => i.TIMES), m_card == null ? 0m : m_card.Point, "2"))
             {
                 form.DNO = sale.DNO;
                 if (form.ShowDialog(this) != DialogResult.OK)
@@ -312,6 +375,7 @@ namespace QualeTra.Forms
             {
                 case Keys.F2: btnAddSrv_Click(sender, e); break;
                 case Keys.F3: btnAddPro_Click(sender, e); break;
+                case Keys.F4: btnTimes_Click(sender, e); break;
                 case Keys.F6: btnHold_Click(sender, e); break;
                 case Keys.F9: btnSettle_Click(sender, e); break;
                 case Keys.Escape: Close(); break;

@@ -50,6 +50,17 @@ namespace WelteLor.DAL
         /// 收银单列表：日期段(含两端的整天)，关键字查单号、客户代码或手牌号，cardID 不为空时只查该卡的单
         /// </summary>
         /// <summary>
+        /// 会员卡支付：卡余额减 cardPay、赠送余额减 donatePay，计次项目扣卡上的次数，记消费次数与金额，
+        /// 写一条 消费 卡记录；余额或次数不够时不扣并返回原因，成功返回 null
+        /// </summary>
+        string ChargeCard(WelteLor.DTO.IncomeManagement.CashierSaleDTO sale, decimal cardPay, decimal donatePay, System.Data.IDbTransaction trans);
+
+        /// <summary>
+        /// 作废单据时退回它从会员卡扣的余额、赠送余额与次数，卡记录记为取消
+        /// </summary>
+        void RefundCard(WelteLor.DTO.IncomeManagement.CashierSaleDTO sale, System.Data.IDbTransaction trans);
+
+        /// <summary>
         /// 收银的项目：itemType 0 产品(Base_Cp)、1 服务(Base_Fw)，按ID或编码；未删除的，无则 null
         /// </summary>
         WelteLor.DTO.IncomeManagement.CashierItemDTO GetCashierItem(string itemType, string idOrCode);

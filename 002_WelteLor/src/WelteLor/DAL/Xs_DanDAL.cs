@@ -262,6 +262,76 @@ namespace WelteLor.DAL
             return trans.On(conn).Execute("UPDATE jxc_dan SET flag='T' WHERE dno=@dno AND type='TLT' AND flag<>'T'", new { dno }, trans) > 0;
         }
 
+        /// <summary>
+        /// 收银在卡记录(KH_CARD_LOG)中的类型
+        /// </summary>
+        public const string CardLogType = "消费";
+
+        public string ChargeCard(CashierSaleDTO sale, decimal cardPay, decimal donatePay, IDbTransaction trans)
+        {
+            IDbConnection c = trans.Connection;
+            int rows = c.Execute(@"UPDATE Base_kh SET CARDSUM = CARDSUM - @cardPay, LDSUM = LDSUM - @donatePay, XFCS = XFCS + 1,
+                    XFSUM = XFSUM + @sum, EDITTIME = @now
+                WHERE ID = @id AND DeleteTag = 0 AND CARDSUM >= @cardPay AND LDSUM >= @donatePay",
+                new { cardPay, donatePay, sum = sale.SUM_MONEY, now = ModifyDate, id = sale.CARD_ID }, trans);
+            if (rows == 0) return "会员卡余额不足！";
+            foreach (CashierItemDTO item in sale.Items.Where(i => i.ITEM_TYPE == CashierItemDTO.CountItem))
+            {
+                // 先扣早买的；不限次数的项目不扣
+                List<dynamic> counts = c.Query(@"SELECT ID, CurrentTimes, Unlimited FROM Base_ClientSrvCard
+                    WHERE ClientID = @id AND SrvCardID = @srv AND DeleteTag = 0 ORDER BY ID", new { id = sale.CARD_ID, srv = item.ITEM_ID }, trans).ToList();
+                if (counts.Any(r => Convert.ToInt32(r.Unlimited) == 1)) continue;
+                decimal left = item.TIMES;
+                foreach (dynamic r in counts)
+                {
+                    decimal take = Math.Min(left, Convert.ToDecimal(r.CurrentTimes));
+                    if (take <= 0) continue;
+                    c.Execute("UPDATE Base_ClientSrvCard SET CurrentTimes = CurrentTimes - @take WHERE ID = @ID", new { take, ID = (int)r.ID }, trans);
+                    left -= take;
+                }
+                if (left > 0) return "会员卡上【" + item.ITEM_NAME + "】的次数不足！";
+            }
+            c.Execute(@"UPDATE Base_kh SET LDCS = (SELECT ISNULL(SUM(s.CurrentTimes), 0) FROM Base_ClientSrvCard s
+                    WHERE s.ClientID = @id AND s.DeleteTag = 0 AND s.Unlimited = 0) WHERE ID = @id", new { id = sale.CARD_ID }, trans);
+            Func<string, decimal> paid = t => sale.Pays.Where(p => p.PAY_TYPE == t).Sum(p => p.AMOUNT);
+            c.Execute(@"INSERT INTO KH_CARD_LOG (LogID, SaleNo, LogType, ClientID, VIPCardNo, MembershipName, CardTypeID, UFD, StoreName,
+                    CashPrice, BankPrice, WXPrice, ZFBPrice, TGPrice, OtherPrice, CardPrice, DonateMoney, Debt, Balance, DonateBalance,
+                    Point, DocNo, DnoDes, Operator, OperatorErpName, OptTime, IsCancel)
+                SELECT @logID, @dno, @logType, k.ID, k.CARDNO, k.NAME, k.CARDTYPE, @ufd, b.DepName,
+                    @cash, @bank, @wx, @zfb, @tg, @other, @cardPay, @donatePay, @debt, k.CARDSUM, k.LDSUM, k.POINT, @dno, @memo,
+                    @user, ISNULL((SELECT u.USER_NAME FROM BASE_USER u WHERE u.USER_ID = @user AND u.UFD = @ufd), @user), @now, 0
+                FROM Base_kh k LEFT JOIN Base_Branch b ON b.ufd = @ufd WHERE k.ID = @id",
+                new
+                {
+                    logID = Guid.NewGuid().ToString(), dno = sale.DNO, logType = CardLogType, ufd = Ufd, cash = paid(CashierPayDTO.Cash),
+                    bank = paid(CashierPayDTO.Bank), wx = paid(CashierPayDTO.WeChat), zfb = paid(CashierPayDTO.Alipay),
+                    tg = paid(CashierPayDTO.GroupBuy) + paid(CashierPayDTO.Voucher), other = paid(CashierPayDTO.Other), cardPay, donatePay,
+                    debt = paid(CashierPayDTO.Debt), memo = sale.MEMO, user = LoginUserInfo.FormUser, now = ModifyDate, id = sale.CARD_ID
+                }, trans);
+            return null;
+        }
+
+        public void RefundCard(CashierSaleDTO sale, IDbTransaction trans)
+        {
+            IDbConnection c = trans.Connection;
+            decimal cardPay = sale.Pays.Where(p => p.PAY_TYPE == CashierPayDTO.CardBalance).Sum(p => p.AMOUNT);
+            decimal donatePay = sale.Pays.Where(p => p.PAY_TYPE == CashierPayDTO.CardDonate).Sum(p => p.AMOUNT);
+            c.Execute(@"UPDATE Base_kh SET CARDSUM = CARDSUM + @cardPay, LDSUM = LDSUM + @donatePay, XFCS = XFCS - 1,
+                    XFSUM = XFSUM - @sum, EDITTIME = @now WHERE ID = @id",
+                new { cardPay, donatePay, sum = sale.SUM_MONEY, now = ModifyDate, id = sale.CARD_ID }, trans);
+            foreach (CashierItemDTO item in sale.Items.Where(i => i.ITEM_TYPE == CashierItemDTO.CountItem))
+            {
+                // 次数退回到该项目最近的一条计次记录(不限次数的不动)
+                c.Execute(@"UPDATE Base_ClientSrvCard SET CurrentTimes = CurrentTimes + @times WHERE ID = (
+                        SELECT MAX(s.ID) FROM (SELECT ID FROM Base_ClientSrvCard WHERE ClientID = @id AND SrvCardID = @srv AND DeleteTag = 0) s)
+                    AND Unlimited = 0", new { times = item.TIMES, id = sale.CARD_ID, srv = item.ITEM_ID }, trans);
+            }
+            c.Execute(@"UPDATE Base_kh SET LDCS = (SELECT ISNULL(SUM(s.CurrentTimes), 0) FROM Base_ClientSrvCard s
+                    WHERE s.ClientID = @id AND s.DeleteTag = 0 AND s.Unlimited = 0) WHERE ID = @id", new { id = sale.CARD_ID }, trans);
+            c.Execute("UPDATE KH_CARD_LOG SET IsCancel = 1 WHERE SaleNo = @dno AND LogType = @logType",
+                new { dno = sale.DNO, logType = CardLogType }, trans);
+        }
+
         public CashierItemDTO GetCashierItem(string itemType, string idOrCode)
         {
             string sql = itemType == CashierItemDTO.Product

@@ -16,14 +16,17 @@ namespace WelteLor.BLL.IncomeManagement
         IBase_RegDAL m_dalBaseReg = null;
         IXs_DanDAL m_dalXsDan = null;
         IBase_YgDAL m_dalYg = null;
+        IHy_CardDAL m_dalHyCard = null;
         /// <summary>
         /// 构造函数
         /// </summary>
         /// <param name="dalBaseReg">挂号服务</param>
         /// <param name="dalXsDan">销售单服务</param>
         /// <param name="dalYg">员工</param>
-        public CashierBLL(IBase_RegDAL dalBaseReg, IXs_DanDAL dalXsDan, IBase_YgDAL dalYg)
+        /// <param name="dalHyCard">会员卡</param>
+        public CashierBLL(IBase_RegDAL dalBaseReg, IXs_DanDAL dalXsDan, IBase_YgDAL dalYg, IHy_CardDAL dalHyCard)
         {
+            this.m_dalHyCard = dalHyCard;
             this.m_dalBaseReg = dalBaseReg;
             this.m_dalXsDan = dalXsDan;
             this.m_dalYg = dalYg;
@@ -52,7 +55,24 @@ namespace WelteLor.BLL.IncomeManagement
 
         public CashierItemDTO GetItem(string itemType, string idOrCode)
         {
-            return string.IsNullOrEmpty(idOrCode) ? null : m_dalXsDan.GetCashierItem(itemType, idOrCode.Trim());
+            if (string.IsNullOrEmpty(idOrCode)) return null;
+            // 计次项目是卡上的服务项目
+            CashierItemDTO item = m_dalXsDan.GetCashierItem(itemType == CashierItemDTO.CountItem ? CashierItemDTO.Service : itemType, idOrCode.Trim());
+            if (item != null && itemType == CashierItemDTO.CountItem)
+            {
+                item.ITEM_TYPE = CashierItemDTO.CountItem;
+            }
+            return item;
+        }
+
+        public WelteLor.DTO.Hy.HyCardDTO GetCard(string cardNo)
+        {
+            return string.IsNullOrEmpty(cardNo) ? null : m_dalHyCard.GetCard(cardNo.Trim());
+        }
+
+        public WelteLor.DTO.Hy.HyCardDTO GetCardByID(string id)
+        {
+            return string.IsNullOrEmpty(id) ? null : m_dalHyCard.GetCardByID(id);
         }
 
         public void PriceItems(CashierSaleDTO sale, string cardTypeID)
@@ -102,6 +122,10 @@ namespace WelteLor.BLL.IncomeManagement
             if (sale.Items.Count == 0)
             {
                 return new Tuple<bool, string>(false, "请先选择消费项目！");
+            }
+            if (sale.IsWalkIn && sale.Items.Any(i => i.ITEM_TYPE == CashierItemDTO.CountItem))
+            {
+                return new Tuple<bool, string>(false, "散客没有计次项目，请先选择会员！");
             }
             if (sale.Items.Any(i => i.QTY <= 0))
             {

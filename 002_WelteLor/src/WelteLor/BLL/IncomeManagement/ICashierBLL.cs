@@ -13,9 +13,19 @@ namespace WelteLor.BLL.IncomeManagement
         Tuple<string, string> GetHandDocNo();
 
         /// <summary>
-        /// 按ID或编码取服务(1)或产品(0)，数量 1；无此项目为 null
+        /// 按ID或编码取服务(1)、产品(0)或卡上的计次项目(2，服务项目)，数量 1；无此项目为 null
         /// </summary>
         CashierItemDTO GetItem(string itemType, string idOrCode);
+
+        /// <summary>
+        /// 按卡号取会员卡，无此卡为 null
+        /// </summary>
+        WelteLor.DTO.Hy.HyCardDTO GetCard(string cardNo);
+
+        /// <summary>
+        /// 按ID取会员卡，无此卡为 null
+        /// </summary>
+        WelteLor.DTO.Hy.HyCardDTO GetCardByID(string id);
 
         /// <summary>
         /// 计价：各行按卡类折扣与进行中的促销取低的折扣，算出折后金额与单据应收

@@ -13,12 +13,14 @@ namespace WelteLor.BLL.IncomeManagement
     public class MoneyClearBLL : IMoneyClearBLL
     {
         IXs_DanDAL m_dalXsDan;
+        IHy_CardDAL m_dalHyCard;
         IWXPayBLL m_bllWXPay;
         IZFBPayBLL m_bllZFBPay;
 
-        public MoneyClearBLL(IXs_DanDAL dalXsDan, IWXPayBLL bllWXPay, IZFBPayBLL bllZFBPay)
+        public MoneyClearBLL(IXs_DanDAL dalXsDan, IHy_CardDAL dalHyCard, IWXPayBLL bllWXPay, IZFBPayBLL bllZFBPay)
         {
             m_dalXsDan = dalXsDan;
+            m_dalHyCard = dalHyCard;
             m_bllWXPay = bllWXPay;
             m_bllZFBPay = bllZFBPay;
         }
@@ -47,6 +49,17 @@ namespace WelteLor.BLL.IncomeManagement
             {
                 return new Tuple<bool, string>(false, "散客不能用会员卡支付！");
             }
+            decimal cardPay = pays.Where(p => p.PAY_TYPE == CashierPayDTO.CardBalance).Sum(p => p.AMOUNT);
+            decimal donatePay = pays.Where(p => p.PAY_TYPE == CashierPayDTO.CardDonate).Sum(p => p.AMOUNT);
+            if (!sale.IsWalkIn)
+            {
+                string error = CheckCard(sale, cardPay, donatePay);
+                if (error != null) return new Tuple<bool, string>(false, error);
+            }
+            else if (sale.Items.Any(i => i.ITEM_TYPE == CashierItemDTO.CountItem))
+            {
+                return new Tuple<bool, string>(false, "散客没有计次项目！");
+            }
             foreach (CashierPayDTO pay in pays.Where(p => p.IsOnline))
             {
                 // 在线支付以支付平台的回答为准；未付款时本单不结
@@ -66,9 +79,52 @@ namespace WelteLor.BLL.IncomeManagement
                     trans.Rollback();
                     return new Tuple<bool, string>(false, "单据已结账或已作废：" + dno);
                 }
+                if (!sale.IsWalkIn)
+                {
+                    sale.Pays = pays.ToList();
+                    string error = m_dalXsDan.ChargeCard(sale, cardPay, donatePay, trans.Trans);
+                    if (error != null)
+                    {
+                        trans.Rollback();
+                        return new Tuple<bool, string>(false, error);
+                    }
+                }
                 trans.Commit();
             }
             return new Tuple<bool, string>(true, dno);
+        }
+
+        /// <summary>
+        /// 会员卡的余额、赠送余额与各计次项目的次数够本单用；不够时返回原因
+        /// </summary>
+        private string CheckCard(CashierSaleDTO sale, decimal cardPay, decimal donatePay)
+        {
+            WelteLor.DTO.Hy.HyCardDTO card = m_dalHyCard.GetCardByID(sale.CARD_ID);
+            if (card == null)
+            {
+                return "没有此会员卡：" + sale.CUS_CODE;
+            }
+            if (cardPay > card.Balance)
+            {
+                return string.Format("会员卡余额{0:F2}不足支付{1:F2}！", card.Balance, cardPay);
+            }
+            if (donatePay > card.DonateBalance)
+            {
+                return string.Format("会员卡赠送余额{0:F2}不足支付{1:F2}！", card.DonateBalance, donatePay);
+            }
+            System.Data.DataTable counts = m_dalHyCard.GetCounts(sale.CARD_ID);
+            foreach (var group in sale.Items.Where(i => i.ITEM_TYPE == CashierItemDTO.CountItem).GroupBy(i => i.ITEM_ID))
+            {
+                var rows = counts.Rows.Cast<System.Data.DataRow>().Where(r => Convert.ToString(r["SrvID"]) == group.Key).ToList();
+                if (rows.Any(r => Convert.ToBoolean(r["Unlimited"]))) continue;
+                decimal left = rows.Sum(r => Convert.ToDecimal(r["CurrentTimes"]));
+                decimal need = group.Sum(i => i.TIMES);
+                if (need > left)
+                {
+                    return string.Format("会员卡上【{0}】剩余{1}次，不足{2}次！", group.First().ITEM_NAME, left, need);
+                }
+            }
+            return null;
         }
     }
 }

@@ -56,13 +56,47 @@ namespace WelteLor.Presenter.IncomeManagement
             m_view.CardID = "";
             m_view.CardNo = "";
             m_view.CardTypeID = "";
+            m_view.Card = null;
             m_view.Memo = "";
             m_view.Items = new List<CashierItemDTO>();
             m_view.SumMoney = 0m;
         }
 
         /// <summary>
-        /// 按ID或编码加一个服务(1)或产品(0)，记入 employeeID 的业绩(可空)
+        /// 会员卡消费：按卡号取卡，按卡类重新计价；无此卡时为 false
+        /// </summary>
+        public Tuple<bool, string> SetCard(string cardNo)
+        {
+            WelteLor.DTO.Hy.HyCardDTO card = m_bll.GetCard(cardNo);
+            if (card == null)
+            {
+                return new Tuple<bool, string>(false, "没有此会员卡：" + cardNo);
+            }
+            ShowCard(card);
+            Reprice();
+            return new Tuple<bool, string>(true, card.Name);
+        }
+
+        private void ShowCard(WelteLor.DTO.Hy.HyCardDTO card)
+        {
+            m_view.CardID = card == null ? "" : card.ID;
+            m_view.CardNo = card == null ? "" : card.CardNo;
+            m_view.CardTypeID = card == null ? "" : card.CardTypeID;
+            m_view.Card = card;
+        }
+
+        /// <summary>
+        /// 改为散客：去掉卡上的计次项目，按原价重新计价
+        /// </summary>
+        public void SetWalkIn()
+        {
+            ShowCard(null);
+            m_view.Items = m_view.Items.Where(i => i.ITEM_TYPE != CashierItemDTO.CountItem).ToList();
+            Reprice();
+        }
+
+        /// <summary>
+        /// 按ID或编码加一个服务(1)、产品(0)或卡上的计次项目(2)，记入 employeeID 的业绩(可空)
         /// </summary>
         public Tuple<bool, string> AddItem(string itemType, string idOrCode, string employeeID, string employeeName)
         {
@@ -170,8 +204,7 @@ namespace WelteLor.Presenter.IncomeManagement
             if (sale == null || sale.FLAG != "V") return false;
             m_view.DNO = sale.DNO;
             m_view.HandNo = sale.HAND_NO;
-            m_view.CardID = sale.CARD_ID ?? "";
-            m_view.CardNo = sale.IsWalkIn ? "" : sale.CUS_CODE;
+            ShowCard(m_bll.GetCardByID(sale.CARD_ID));
             m_view.Memo = sale.MEMO ?? "";
             m_view.Items = sale.Items;
             m_view.SumMoney = sale.SUM_MONEY;

@@ -42,6 +42,11 @@ namespace WelteLor.Presenter.IncomeManagement
         string Memo { get; set; }
 
         /// <summary>
+        /// 会员卡的资料(姓名、余额、次数)，散客为 null
+        /// </summary>
+        WelteLor.DTO.Hy.HyCardDTO Card { set; }
+
+        /// <summary>
         /// 消费项目
         /// </summary>
         IList<CashierItemDTO> Items { get; set; }
