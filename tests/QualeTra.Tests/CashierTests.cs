@@ -6,6 +6,7 @@ using QualeTra.Base;
 using WelteLor.BLL.IncomeManagement;
 using WelteLor.DAL;
 using WelteLor.DAL.Factory;
+using WelteLor.Common;
 using WelteLor.DTO;
 using WelteLor.DTO.IncomeManagement;
 using WelteLor.Presenter.CommonForms;
@@ -45,6 +46,33 @@ namespace QualeTra.Tests
             public decimal M_dQTPay { get; set; }
             public decimal M_dDebt { get; set; }
             public decimal M_dConcessional { get; set; }
+        }
+
+        private class ReceiptView : IReceiptListView
+        {
+            public DateTime BeginDate { get; set; }
+            public DateTime EndDate { get; set; }
+            public string QryValue { get; set; }
+            public bool ShowVoid { get; set; }
+            public int PageSize { get; set; }
+            public IDataForPage<CashierSaleListDTO> Sales { get; set; }
+            public CashierSaleDTO Sale { get; set; }
+        }
+
+        private class MemberReceiptView : IReceiptMembershipListView
+        {
+            public DateTime BeginDate { get; set; }
+            public DateTime EndDate { get; set; }
+            public string QryType { get; set; }
+            public string QryValue { get; set; }
+            public string OptType { get; set; }
+            public bool ShowDel { get; set; }
+            public int PageSize { get; set; }
+            public string OptLogType { get; set; }
+            public string OptLogValue { get; set; }
+            public IDataForPage<DataRow> Logs { get; set; }
+            public DataTable TimesInfo { get; set; }
+            public DataTable DonateInfo { get; set; }
         }
 
         private class PickerView : ISrvItemSelectListView, IProItemSelectListView
@@ -234,6 +262,54 @@ namespace QualeTra.Tests
             Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT CurrentTimes FROM Base_ClientSrvCard WHERE ClientID='H1'")));
             Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT LDCS FROM Base_kh WHERE ID='H1'")));
             Assert.Equal("消费", Scalar("SELECT LogType FROM KH_CARD_LOG WHERE SaleNo='" + view.DNO + "'"));
+        }
+
+        // 单据管理: the bills of the day are listed and searched; a voided bill gives the card back
+        // what it took (balance and visit counts), leaves the list unless voided bills are shown,
+        // and its card record on the member page is cancelled.
+        [Fact]
+        public void VoidedBillGivesTheCardBackWhatItTook()
+        {
+            Exec("INSERT INTO Base_Card (CardID, Name, FWZK, CPZK) VALUES ('K3', '铜卡', 100, 100)");
+            Exec(@"INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDTYPE, CARDSUM, LDSUM, LDCS) VALUES ('H3', '李四', '001', '8003', 'K3', 500, 0, 3)");
+            Exec(@"INSERT INTO Base_ClientSrvCard (SrvCardID, ClientID, CurrentTimes, SrvName, Times, Unlimited, DeleteTag)
+                VALUES ('S3', 'H3', 3, '补水面膜', 3, 0, 0)");
+            CashierView view = new CashierView();
+            CashierPresenter presenter = new CashierPresenter(view);
+            presenter.DataInit();
+            presenter.SetCard("8003");
+            presenter.AddItem(CashierItemDTO.Service, "102", "", "");
+            presenter.AddItem(CashierItemDTO.CountItem, "S3", "", "");
+            Assert.True(presenter.Save().Item1);
+            Assert.True(new MoneyClearPresenter(new MoneyView { DNO = view.DNO, M_dCardPay = 80m }).Clear().Item1);
+            Assert.Equal(420m, Convert.ToDecimal(Scalar("SELECT CARDSUM FROM Base_kh WHERE ID='H3'")));
+
+            ReceiptView list = new ReceiptView { BeginDate = DateTime.Today, EndDate = DateTime.Today, QryValue = "8003", PageSize = 10 };
+            ReceiptListPresenter receipts = new ReceiptListPresenter(list);
+            receipts.GetSales(1);
+            CashierSaleListDTO row = list.Sales.Data.Single();
+            Assert.Equal(view.DNO, row.DNO);
+            Assert.Equal(80m, row.PAY_MONEY);
+            receipts.GetSale(row.DNO);
+            Assert.Equal(2, list.Sale.Items.Count);
+
+            MemberReceiptView members = new MemberReceiptView { BeginDate = DateTime.Today, EndDate = DateTime.Today, QryType = "CARDNO", QryValue = "8003", OptType = "", PageSize = 10 };
+            ReceiptMembershipListPresenter memberReceipts = new ReceiptMembershipListPresenter(members);
+            memberReceipts.DataQry(1);
+            DataRow log = members.Logs.Data.Single();
+            Assert.Equal("消费", log["KST"]);
+            memberReceipts.GetDetail((string)log["ID"]);
+            Assert.Equal("补水面膜", members.TimesInfo.Rows[0]["TimesXM"]);
+
+            Assert.True(receipts.VoidSale(row.DNO).Item1);
+            Assert.Equal(500m, Convert.ToDecimal(Scalar("SELECT CARDSUM FROM Base_kh WHERE ID='H3'")));
+            Assert.Equal(3m, Convert.ToDecimal(Scalar("SELECT CurrentTimes FROM Base_ClientSrvCard WHERE ClientID='H3'")));
+            Assert.Equal(3m, Convert.ToDecimal(Scalar("SELECT LDCS FROM Base_kh WHERE ID='H3'")));
+            Assert.False(receipts.VoidSale(row.DNO).Item1);
+            receipts.GetSales(1);
+            Assert.Empty(list.Sales.Data);
+            memberReceipts.DataQry(1);
+            Assert.Empty(members.Logs.Data);
         }
 
         // The item picker lists the services by keyword a page at a time, and the products apart.

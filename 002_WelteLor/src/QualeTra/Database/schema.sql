@@ -753,3 +753,11 @@ CREATE OR REPLACE VIEW V_ITEM_SELECT AS
     CASE WHEN EXISTS (SELECT 1 FROM Base_Thxm x WHERE x.ThID = t.ID AND x.ItemType = '0') THEN '1' ELSE '0' END,
     IFNULL(t.TJG, 0), '2'
   FROM Base_Th t WHERE t.DeleteTag = 0;
+-- 单据管理's member page (ReceiptMembershipListForm) over the card records (KH_CARD_LOG): whether a
+-- record is checked (审核), and the operations done on records there (date changed, revoked,
+-- deleted, restored, checked), one row each.
+ALTER TABLE KH_CARD_LOG ADD COLUMN IF NOT EXISTS IsChecked INT NOT NULL DEFAULT 0;
+CREATE TABLE IF NOT EXISTS KH_CARD_LOG_OPT (
+  ID INT NOT NULL AUTO_INCREMENT, LogID VARCHAR(50) NOT NULL, OptType VARCHAR(20), OptValue VARCHAR(200),
+  Operator VARCHAR(50), OptTime DATETIME, PRIMARY KEY (ID), KEY (LogID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;

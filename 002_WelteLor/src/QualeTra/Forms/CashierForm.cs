@@ -149,9 +149,18 @@ namespace QualeTra.Forms
             get { return dgItems.CurrentRow == null ? -1 : dgItems.CurrentRow.Index; }
         }
 
+        /// <summary>
+        /// 打开时取出的未结单(单据管理的改单)
+        /// </summary>
+        public string DnoToLoad { get; set; }
+
         private void CashierForm_Load(object sender, EventArgs e)
         {
             m_presenter.DataInit();
+            if (!string.IsNullOrEmpty(DnoToLoad))
+            {
+                m_presenter.LoadSale(DnoToLoad);
+            }
         }
 
         private void CashierForm_Shown(object sender, EventArgs e)

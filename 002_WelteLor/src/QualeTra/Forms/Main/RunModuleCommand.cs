@@ -131,6 +131,7 @@ namespace QualeTra.Forms.Main
             Form("系统维护\\数据备份", () => new DBBackupToDiskForm());
             // 收银管理
             Form("收银管理\\收银开单", () => new CashierForm());
+            Form("收银管理\\单据管理", () => new ReceiptListForm());
             // 基础资料
             Form("基础资料\\服务项目与项目包", () => new SrvItemListForm());
             Form("基础资料\\项目包", () => new MembershipListForm());

@@ -47,10 +47,68 @@ namespace WelteLor.BLL.IncomeManagement
 
     public interface IReceiptListBLL
     {
+        /// <summary>
+        /// 收银单列表(一页)
+        /// </summary>
+        WelteLor.Common.IDataForPage<WelteLor.DTO.IncomeManagement.CashierSaleListDTO> GetSales(System.DateTime begin, System.DateTime end, string key, bool showVoid, int pageNum, int pageSize);
+
+        /// <summary>
+        /// 收银单(明细与支付)
+        /// </summary>
+        WelteLor.DTO.IncomeManagement.CashierSaleDTO GetSale(string dno);
+
+        /// <summary>
+        /// 作废：已结的会员单据退回它扣的卡余额、赠送余额与次数
+        /// </summary>
+        System.Tuple<bool, string> VoidSale(string dno);
+
+        /// <summary>
+        /// 改单：已结的单据作废后按原项目另开未结单(返回新单号)；未结的单据返回其单号
+        /// </summary>
+        System.Tuple<bool, string> CorrectSale(string dno);
     }
 
     public interface IReceiptMembershipListBLL
     {
+        /// <summary>
+        /// 卡记录一页
+        /// </summary>
+        WelteLor.Common.IDataForPage<System.Data.DataRow> GetLogs(System.DateTime begin, System.DateTime end, string qryType, string qryValue, string optType, bool showDel, int pageNum, int pageSize);
+
+        /// <summary>
+        /// 记录增减的次数
+        /// </summary>
+        System.Data.DataTable GetLogCounts(string logID);
+
+        /// <summary>
+        /// 记录的产品
+        /// </summary>
+        System.Data.DataTable GetLogProducts(string logID);
+
+        /// <summary>
+        /// 审核或取消审核，记下操作(操作记录语句及其类型与内容)
+        /// </summary>
+        bool SetChecked(string logID, bool isChecked, string optLogSql, string optType, string optValue);
+
+        /// <summary>
+        /// 删除或恢复记录，记下操作
+        /// </summary>
+        bool SetDeleted(string logID, bool isDel, string optLogSql, string optType, string optValue);
+
+        /// <summary>
+        /// 改记录的时间，记下操作
+        /// </summary>
+        bool SetDate(string logID, System.DateTime date, string optLogSql, string optType, string optValue);
+
+        /// <summary>
+        /// 撤销记录对会员卡的作用：消费记录作废其单据并退回卡上；充值、充次执行界面给的撤销语句；开卡不能撤销
+        /// </summary>
+        System.Tuple<bool, string> Revoke(string logID, System.Collections.Generic.IList<string> statements, string optType, string optValue);
+
+        /// <summary>
+        /// 改单：消费记录的收银单作废后按原项目另开未结单
+        /// </summary>
+        System.Tuple<bool, string> CorrectSale(string dno);
     }
 
     public interface IReceiptMembershipRewardSetBLL

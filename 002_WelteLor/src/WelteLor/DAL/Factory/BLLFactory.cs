@@ -60,6 +60,8 @@ namespace WelteLor.DAL.Factory
             { typeof(IDonateSetBLL), () => new DonateSetBLL(new Base_Card_ZsDAL()) },
             { typeof(IProductItemSetBLL), () => new ProductItemSetBLL(new Base_CpDAL(), new Base_Cp_UfdDAL(), new Base_DwDAL(), new Base_LbDAL()) },
             { typeof(WelteLor.BLL.IncomeManagement.IMoneyClearBLL), () => new WelteLor.BLL.IncomeManagement.MoneyClearBLL(new Xs_DanDAL(), new Hy_CardDAL(), new WelteLor.BLL.IncomeManagement.WXPayBLL(), new WelteLor.BLL.IncomeManagement.ZFBPayBLL()) },
+            { typeof(WelteLor.BLL.IncomeManagement.IReceiptListBLL), () => new WelteLor.BLL.IncomeManagement.ReceiptListBLL(new Xs_DanDAL(), new Base_RegDAL()) },
+            { typeof(WelteLor.BLL.IncomeManagement.IReceiptMembershipListBLL), () => new WelteLor.BLL.IncomeManagement.ReceiptMembershipListBLL(new Hy_CardLogDAL(), new WelteLor.BLL.IncomeManagement.ReceiptListBLL(new Xs_DanDAL(), new Base_RegDAL())) },
             { typeof(WelteLor.BLL.CommonForms.ISrvItemSelectListBLL), () => new WelteLor.BLL.CommonForms.SrvItemSelectListBLL(new WelteLor.DAL.CommonForms.SrvItemSelectListDAL()) },
             { typeof(WelteLor.BLL.CommonForms.IProItemSelectListBLL), () => new WelteLor.BLL.CommonForms.ProItemSelectListBLL(new WelteLor.DAL.CommonForms.SrvItemSelectListDAL()) },
             { typeof(WelteLor.BLL.Login.ILoginBLL), () => new WelteLor.BLL.Login.LoginBLL(new Base_UserDAL(), new Base_VerDAL()) },
