@@ -75,6 +75,11 @@ namespace QualeTra.Tests
             public DataTable DonateInfo { get; set; }
         }
 
+        private class WXPayView : IWXPayView
+        {
+            public Func<string, WelteLor.Pay.PayGatewayResult> vevent_WXPayForm_QueryOrder { get; set; }
+        }
+
         private class PickerView : ISrvItemSelectListView, IProItemSelectListView
         {
             public int RecordCount { get; set; }
@@ -206,6 +211,11 @@ namespace QualeTra.Tests
             Assert.Equal("V", Scalar("SELECT flag FROM jxc_dan WHERE dno='" + dno + "'"));
             Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Xs_Pay WHERE DNO='" + dno + "'")));
             Assert.Contains(dno, new Xs_DanDAL().GetRemindListUnClear().Rows.Cast<DataRow>().Select(r => (string)r["dno"]));
+
+            // the WeChat payment dialog's order query, as its presenter wires it, says the same
+            WXPayView wx = new WXPayView();
+            new WXPayPresenter(wx);
+            Assert.False(wx.vevent_WXPayForm_QueryOrder(dno + "WX").IsPaid);
         }
 
         // The card type's discount applies to the lines it names: a rule for the service type T1

@@ -129,6 +129,20 @@ namespace WelteLor.BLL.IncomeManagement
 
     public interface IVoucherPayBLL
     {
+        /// <summary>
+        /// 向团购、代金券平台验券(核销)
+        /// </summary>
+        WelteLor.Pay.PayGatewayResult VoucherUse(string voucherCode, string dno);
+
+        /// <summary>
+        /// 单据的代金券、团购券支付：PAY_TYPE, AMOUNT, PAY_NO
+        /// </summary>
+        System.Data.DataTable GetVoucherPayItemList(string dno);
+
+        /// <summary>
+        /// 会员卡赠送余额够不够付；不够时返回原因，够时为 null
+        /// </summary>
+        string PresentAccountPay(string cardID, decimal amount);
     }
 
     public interface IWXPayBLL
