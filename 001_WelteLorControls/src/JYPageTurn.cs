@@ -323,6 +323,7 @@ namespace WelteLor.Controls
 			public int Value { get { return pageNumber; } }
 			public int PageIndex { get { return pageNumber; } }
 			public int Operation { get { return pageNumber; } }
+			public int PageNum { get { return pageNumber; } }
 			/// <summary>
 			/// 被点击的按钮项
 			/// </summary>

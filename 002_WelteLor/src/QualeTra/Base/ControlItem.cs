@@ -12,13 +12,10 @@ namespace QualeTra.Base
         {
         }
 
-        /// <summary>
-        /// 文本与ID
-        /// </summary>
-        public ControlItem(string text, string id)
+        public ControlItem(string strID, string strText)
         {
-            this.strText = text;
-            this.strID = id;
+            this.strID = strID;
+            this.strText = strText;
         }
 
         private string strText;

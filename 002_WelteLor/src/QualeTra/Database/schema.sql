@@ -558,14 +558,18 @@ CREATE OR REPLACE PROCEDURE DXC_YG_GET_TELEPHONE_LIST(IN UFD_ID VARCHAR(20), IN 
 
 -- The 报表中心 trend reports (CommonChart, OPTimeAnalysis) and the cashier's record report
 -- (PosRecordReport), run by MainBaseForm.MasterDB with the chosen dates (whole days from BEGIN_DATE
--- to END_DATE). Cards are Base_Card rows by CreateDate; a customer document is a jxc_dan row with a
--- customer (cus_code), its lines in Jxc_Cps: turnover is the lines' AMOUNT, consumption QTY * PRICE,
--- profit AMOUNT less QTY times the product's purchase price (Base_Cp.FJJ).
+-- to END_DATE). New cards are the members' cards (T_VIP, the member list's table, counted as the
+-- list counts them: ISDEL = 0) by the day they are entered (RQ); the customer flow is the customers
+-- with a document a day. A customer document is a jxc_dan row with a customer (cus_code), its
+-- lines in Jxc_Cps: turnover is the lines' AMOUNT, consumption QTY * PRICE, profit AMOUNT less
+-- QTY times the product's purchase price (Base_Cp.FJJ).
+-- T_VIP is the members' view over Base_kh (section Members below); RQ is the day a card is issued.
+
 CREATE OR REPLACE PROCEDURE DXC_CHARTCARDJYTIME(IN BEGIN_DATE DATETIME, IN END_DATE DATETIME)
   SQL SECURITY INVOKER
-  SELECT DATE(c.CreateDate) AS DATE_TIME, COUNT(*) AS INFO_NUM FROM Base_Card c
-  WHERE c.DeleteTag = 0 AND c.CreateDate >= DATE(BEGIN_DATE) AND c.CreateDate < DATE(END_DATE) + INTERVAL 1 DAY
-  GROUP BY DATE(c.CreateDate) ORDER BY DATE_TIME;
+  SELECT DATE(v.RQ) AS DATE_TIME, COUNT(*) AS INFO_NUM FROM T_VIP v
+  WHERE v.ISDEL = 0 AND v.RQ >= DATE(BEGIN_DATE) AND v.RQ < DATE(END_DATE) + INTERVAL 1 DAY
+  GROUP BY DATE(v.RQ) ORDER BY DATE_TIME;
 
 CREATE OR REPLACE PROCEDURE DXC_CHARTCUSTOMERFLOW(IN BEGIN_DATE DATETIME, IN END_DATE DATETIME)
   SQL SECURITY INVOKER
@@ -649,7 +653,7 @@ CREATE OR REPLACE VIEW T_VIP AS SELECT ID, GUID, CARDNO, CARDTYPE, REALNAME, NAM
   HYFROM, CKCS, CKSUM, XFCS, XFSUM, LDCS, LDSUM, CKKH, JS_MBM, JS_LY, APPNUM, MEMBERNO, NBBH, EDITTIME, SJTBSJ, NO, KTCS, SFHT,
   HTCS, JFZFS, SYCZJE, PHOTOADD, RQ, BACKNOTE, SJH, SJTBCF, BACKFLG, JFGZ, FLAG, COST_ID, BALANCE, PAID_BALANCE, CREDIT,
   FREE_CREDIT, WX_CARDNO, INVITER_CARDNO
-  FROM Base_kh;
+  FROM Base_kh WHERE CARDNO IS NOT NULL;
 
 -- The member picker (HyItemSelectList): CARD_NODES is the member card number, CARD_NO the card's inner number.
 CREATE OR REPLACE VIEW Z_VIEW_CARDINFO AS SELECT ID, CARDNO AS CARD_NODES, NBBH AS CARD_NO, NAME, SEX, MOB AS TEL
@@ -710,6 +714,10 @@ CREATE TABLE IF NOT EXISTS KH_CAR (
 -- sources and the car lists.
 INSERT IGNORE INTO DictType (BM, Name) VALUES ('KhFrom', '客户来源'), ('CarType', '车型'), ('CarColor', '车辆颜色'),
   ('CarBrand', '车辆品牌'), ('CarInsurer', '保险公司');
+
+-- The member list's right to edit members (客户资料's 修改 and 详情 links), granted to the administrator.
+INSERT IGNORE INTO SYS_UI_RESOURCE (RESOURCE_KEY, GRID_NAME, CAPTION) VALUES ('会员资料经理', '', '会员资料修改');
+INSERT IGNORE INTO SYS_ROLE_RIGHT (ROLE_ID, RESOURCE_KEY) VALUES ('admin', '会员资料经理');
 -- Cashier (收银开单, 单据管理) ----------------------------------------------------------------------
 -- A bill is a jxc_dan row of type 'TLT' (the documents the 计时 badge and MembershipUnClearAccount
 -- count while they are open): dno yyMMdd + four digits (IBase_RegDAL.GetDocMaxNum), date, cus_code

@@ -470,7 +470,7 @@ namespace QualeTra.Forms
                     // page.
                     if (m_dtSrvItems.Select(" F_ID = '" + dgDatas.SelectedRows[0].Cells["cID"].Value.ToString() + "' ").Length > 0)
                     {
-                        m_ciSeleteItems.Add(new Base.ControlItem(dgDatas.SelectedRows[0].Cells["cNAME"].Value.ToString(), dgDatas.SelectedRows[0].Cells["cID"].Value.ToString()));
+                        m_ciSeleteItems.Add(new Base.ControlItem(dgDatas.SelectedRows[0].Cells["cID"].Value.ToString(), dgDatas.SelectedRows[0].Cells["cNAME"].Value.ToString()));
                         DialogResult = DialogResult.Yes;
                         Close();
                     }
@@ -485,7 +485,7 @@ namespace QualeTra.Forms
                         {
                             if (m_dtSrvItems.Select(" F_ID = '" + dgDatas.Rows[i].Cells["cID"].Value.ToString() + "' ").Length > 0)
                             {
-                                m_ciSeleteItems.Add(new Base.ControlItem(dgDatas.Rows[i].Cells["cNAME"].Value.ToString(), dgDatas.Rows[i].Cells["cID"].Value.ToString()));
+                                m_ciSeleteItems.Add(new Base.ControlItem(dgDatas.Rows[i].Cells["cID"].Value.ToString(), dgDatas.Rows[i].Cells["cNAME"].Value.ToString()));
                             }
                         }
                     }

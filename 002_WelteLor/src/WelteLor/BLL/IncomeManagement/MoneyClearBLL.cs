@@ -116,7 +116,7 @@ namespace WelteLor.BLL.IncomeManagement
             foreach (var group in sale.Items.Where(i => i.ITEM_TYPE == CashierItemDTO.CountItem).GroupBy(i => i.ITEM_ID))
             {
                 var rows = counts.Rows.Cast<System.Data.DataRow>().Where(r => Convert.ToString(r["SrvID"]) == group.Key).ToList();
-                if (rows.Any(r => Convert.ToBoolean(r["Unlimited"]))) continue;
+                if (rows.Any(r => Convert.ToString(r["Unlimited"]) == "是")) continue;
                 decimal left = rows.Sum(r => Convert.ToDecimal(r["CurrentTimes"]));
                 decimal need = group.Sum(i => i.TIMES);
                 if (need > left)
