@@ -150,7 +150,17 @@ namespace QualeTra.Base
             {
                 throw new InvalidOperationException(db.StrLastWdbMessage);
             }
-            return ds.Tables[0];
+            // Report data only: the slips add blank rows of their own (the footer lines), so no
+            // column keeps the database's NOT NULL, read-only or unique constraints.
+            DataTable dt = ds.Tables[0];
+            dt.Constraints.Clear();
+            foreach (DataColumn column in dt.Columns)
+            {
+                column.AllowDBNull = true;
+                column.ReadOnly = false;
+                column.Unique = false;
+            }
+            return dt;
         }
 
         #region 报表窗口(ReportViewForm)
