@@ -157,6 +157,9 @@ namespace QualeTra.Forms.Main
             Form("系统维护\\单店通用短信号码", () => new CommonPhoneListForm());
             Form("系统维护\\系统参数设置", () => new SystemParameterForm());
             Form("系统维护\\IC卡设置", () => new ICCardSetForm());
+            // 收银管理
+            Form("收银管理\\收银开单", () => new CashierForm());
+            Form("收银管理\\单据管理", () => new ReceiptListForm());
             // 基础资料
             Form("基础资料\\服务项目与项目包", () => new SrvItemListForm());
             Form("基础资料\\项目包", () => new MembershipListForm());
