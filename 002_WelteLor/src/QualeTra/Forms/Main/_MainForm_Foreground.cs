@@ -1334,6 +1334,8 @@ namespace QualeTra.Forms.Main
             // Refresh forces a synchronous repaint, so the window is fully drawn before the
             // presenter starts its initialization on the UI thread.
             this.Refresh();
+            // The toolbar follows the user's roles from the start, as the home button sets it.
+            SetMenu();
             m_presenter.InitializeFromShown();
         }
 
