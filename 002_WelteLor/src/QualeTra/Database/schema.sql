@@ -1038,3 +1038,55 @@ CREATE TABLE IF NOT EXISTS KH_CARD_LOG_OPT (
   Operator VARCHAR(50), OptTime DATETIME, PRIMARY KEY (ID), KEY (LogID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
+-- Customer service (回访管理) -------------------------------------------------------------------------
+-- Appointments (预约管理): a KH_ORDER row is one booking of a member (KH_ID = Base_kh.ID, KH_NAME his
+-- name, ORDER_TEL the phone to call) at ORDER_TIME with an employee (YG_ID = base_yg.ID) for a
+-- service item (SRV_ID = Base_Fw.ID, ORDER_ITEM its name). STATE 0 booked (the reminders, the 预约
+-- badge and the messages count these), 1 arrived, 2 cancelled.
+ALTER TABLE KH_ORDER ADD COLUMN IF NOT EXISTS YG_ID VARCHAR(50), ADD COLUMN IF NOT EXISTS SRV_ID VARCHAR(50),
+  ADD COLUMN IF NOT EXISTS MEMO VARCHAR(500), ADD COLUMN IF NOT EXISTS CREATE_BY VARCHAR(50),
+  ADD COLUMN IF NOT EXISTS CREATE_TIME DATETIME, ADD KEY IF NOT EXISTS IX_KH_ORDER_TIME (ORDER_TIME);
+-- Follow-ups (预约回访): a Base_Hf row is a call due to a member (KH_ID) on HF_DATE, about CONTENT
+-- (the service item SRV_NAME, the bill DNO when it follows one), by an employee (YG_ID); STATE 0
+-- due, 1 done. Each call made is a Base_Hf_Log row: when, by whom, its result and content; a next
+-- date keeps the follow-up due on that day. The 回访 badge counts the due ones (HF_DATE up to today).
+CREATE TABLE IF NOT EXISTS Base_Hf (
+  ID INT NOT NULL AUTO_INCREMENT, UFD VARCHAR(20), KH_ID VARCHAR(50) NOT NULL, HF_DATE DATETIME NOT NULL,
+  CONTENT VARCHAR(500), SRV_NAME VARCHAR(100), DNO VARCHAR(50), YG_ID VARCHAR(50), STATE INT NOT NULL DEFAULT 0,
+  CREATE_BY VARCHAR(50), CREATE_TIME DATETIME, PRIMARY KEY (ID), KEY (KH_ID), KEY (HF_DATE)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE TABLE IF NOT EXISTS Base_Hf_Log (
+  ID INT NOT NULL AUTO_INCREMENT, HF_ID INT, UFD VARCHAR(20), KH_ID VARCHAR(50) NOT NULL, LOG_TIME DATETIME NOT NULL,
+  YG_ID VARCHAR(50), RESULT VARCHAR(50), CONTENT VARCHAR(1000), NEXT_DATE DATETIME, CREATE_BY VARCHAR(50),
+  PRIMARY KEY (ID), KEY (KH_ID), KEY (LOG_TIME)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- Hair records (发型档案): a member's bills (jxc_dan type TLT with a card) are the hairstyle list; a
+-- bill's perm (REC_TYPE PERM) and colour (COLOR) records: the hair's state, the product (perm lotion,
+-- colour cream), its spec (rod size, shade number), the mix (developer strength, ratio), minutes taken,
+-- the employee and a note. One record of each kind per bill.
+CREATE TABLE IF NOT EXISTS KH_HAIR_RECORD (
+  ID INT NOT NULL AUTO_INCREMENT, DNO VARCHAR(50) NOT NULL, REC_TYPE VARCHAR(10) NOT NULL, KH_ID VARCHAR(50),
+  HAIR_STATE VARCHAR(100), PRODUCT VARCHAR(100), SPEC VARCHAR(100), MIX VARCHAR(100), MINUTES INT NOT NULL DEFAULT 0,
+  YG_ID VARCHAR(50), MEMO VARCHAR(500), CREATE_BY VARCHAR(50), CREATE_TIME DATETIME,
+  PRIMARY KEY (ID), UNIQUE KEY (DNO, REC_TYPE)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- Cosmetology records (美容档案): a member's visit: skin type and state, the care given, the products
+-- used, the advice, the employee.
+CREATE TABLE IF NOT EXISTS KH_COSMETOLOGY (
+  ID INT NOT NULL AUTO_INCREMENT, UFD VARCHAR(20), KH_ID VARCHAR(50) NOT NULL, REC_DATE DATETIME NOT NULL,
+  SKIN_TYPE VARCHAR(50), SKIN_STATE VARCHAR(500), CARE VARCHAR(500), PRODUCTS VARCHAR(500), ADVICE VARCHAR(500),
+  YG_ID VARCHAR(50), CREATE_BY VARCHAR(50), CREATE_TIME DATETIME, PRIMARY KEY (ID), KEY (KH_ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- Treatment records (疗程档案, RegimenSetForm): one a member (ClientID = Base_kh.ID), started by a
+-- doctor (DoctorID, an employee): three photos, the measurements (kg, cm), eating, egestion, other
+-- notes, blood pressure high and low and blood sugar (XYG, XYD, XT), the plan and its effect.
+CREATE TABLE IF NOT EXISTS T_RegimenSetInfo (
+  ClientID VARCHAR(50) NOT NULL, DoctorID VARCHAR(50), Ahead LONGBLOB, Side LONGBLOB, Behind LONGBLOB,
+  AddUserID VARCHAR(50), AddTime VARCHAR(30), Weight VARCHAR(20), Height VARCHAR(20), Width1 VARCHAR(20),
+  Width2 VARCHAR(20), Width3 VARCHAR(20), RightArm VARCHAR(20), LeftArm VARCHAR(20), LeftLeg VARCHAR(20),
+  RightLeg VARCHAR(20), OtherInfo VARCHAR(1000), EatInfo VARCHAR(1000), EgestionInfo VARCHAR(1000),
+  XYG VARCHAR(20), XT VARCHAR(20), XYD VARCHAR(20), Plan VARCHAR(2000), Effect VARCHAR(2000), PRIMARY KEY (ClientID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- The reminders' thresholds are the store's SYS_STORE_CONFIG rows of section REMIND: OrderDays (the
+-- days of appointments, default 1: today), BirthdayDays (7), CardExpireDays (30), CardNoMoney (the
+-- balance under which, 100), CardNoCount (the visits left at most, 3), CarDays (7). None is seeded.

@@ -11,6 +11,10 @@ namespace WelteLor.DAL
         /// <returns></returns>
         int GetRemindCountUnClear();
         /// <summary>
+        /// 获取提醒预约数:门店从今天起预约提醒天数内未到店的预约
+        /// </summary>
+        int GetRemindCountOrder();
+        /// <summary>
         /// 获取手单号最近时间内是否使用过
         /// </summary>
         /// <param name="conn">连接</param>

@@ -108,6 +108,15 @@ namespace WelteLor.DAL
         }
 
         /// <summary>
+        /// The appointments the appointment reminder lists (KH_ORDER, still booked, of the store's
+        /// reminder days from today), counted.
+        /// </summary>
+        public int GetRemindCountOrder()
+        {
+            return new Kh_OrderDAL().GetRemindList(Ufd, RemindSettings.Days(RemindSettings.OrderDays)).Count;
+        }
+
+        /// <summary>
         /// Returns the number of the oldest SHT or SHD document with flag V whose sh_flag is empty
         /// or N and whose lower-cased user_id equals LoginUserInfo.FormUser. A connection passed in
         /// is used as is and left open for the caller; otherwise one is opened and disposed here.

@@ -18,6 +18,11 @@ namespace WelteLor.BLL.IncomeManagement
 
     public interface ICarsInfoBLL
     {
+        System.Collections.Generic.List<WelteLor.DTO.CustomerSrv.RemindDTO> GetCarRemindList();
+        System.Collections.Generic.List<WelteLor.DTO.CustomerSrv.RemindDTO> GetAllCars();
+        bool SetNextDate(string khID, System.DateTime date, out string strError);
+        int GetRemindDays();
+        void SetRemindDays(int days);
     }
 
     public interface IMergeDocSetBLL

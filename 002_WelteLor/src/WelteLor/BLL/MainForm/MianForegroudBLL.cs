@@ -61,7 +61,7 @@ namespace WelteLor.BLL.MainForm
         /// <returns>string</returns>
         public string GetRemindCountOrder()
         {
-            return this.m_dalKhYy.GetRemindCount().ToString();
+            return this.m_dalXsDan.GetRemindCountOrder().ToString();
         }
         /// <summary>
         /// 获得客户待清单数据提醒数据
@@ -133,7 +133,7 @@ namespace WelteLor.BLL.MainForm
 
         public string GetRemindCountRevisit()
         {
-            return this.m_dalBaseHf.GetRemindCountRevisit().ToString();
+            return this.m_dalBaseHf.GetRemindCountDue().ToString();
         }
         public string GetRemindCar()
         {
