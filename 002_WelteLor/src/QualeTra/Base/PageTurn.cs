@@ -1,9 +1,11 @@
 /*
  * The pager under the name the forms give it (QualeTra.PageTurn): 001's JYPageTurn, with the forms'
  * other names for its state: PerPageRowCount the page size, TotalRowCount the record count as text
- * and PageTotalNumber the page count. The first commit's own QualeTra/PageTurn.cs is a hollow copy
+ * and PageTotalNumber the page count; FillPageCount shows a query's record count and page, and
+ * LabelColor is the colour of its texts. The first commit's own QualeTra/PageTurn.cs is a hollow copy
  * kept out of the build.
  */
+using System.Drawing;
 using WelteLor.Controls;
 
 namespace QualeTra
@@ -33,6 +35,25 @@ namespace QualeTra
                 this.Total = int.Parse(value);
                 this.LabelsEnable();
             }
+        }
+
+        /// <summary>
+        /// 显示查询的总记录数与当前页
+        /// </summary>
+        public void FillPageCount(int iRowsCount, int iPageNum)
+        {
+            this.Total = iRowsCount;
+            this.CurPage = iRowsCount == 0 ? 0 : iPageNum;
+            this.LabelsEnable();
+        }
+
+        /// <summary>
+        /// 文字颜色
+        /// </summary>
+        public Color LabelColor
+        {
+            get { return this.lTotal.ForeColor; }
+            set { this.label1.ForeColor = this.label3.ForeColor = this.label7.ForeColor = this.lTotal.ForeColor = this.lTotalPage.ForeColor = value; }
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 /*
  * Pairs a report name with the Windows Forms window that shows it, and offers a factory that maps
- * a report type to such a pair: a report with a window of its own gets its case; a report whose
+ * a report type to such a pair: a report with a window of its own gets its case (the members'
+ * reminders of 回访管理 share ReportForm_Remind, the car reminder is CarsInfoForm); a report whose
  * own window the first commit names but does not hold gets the shared plain report window when
  * that has a query for it (ReportForm_Query.Queries). Any other type yields null, so callers must
  * check for null before using the result.
@@ -20,6 +21,16 @@ namespace QualeTra.Base
             {
                 case ReportTypeEnum.Membership_MembershipsInfoReport:
                     rfTemp = new ReportFormInfo("会员信息报表", new ReportForm_MembershipInfoReport(reportType, "会员信息报表"));
+                    break;
+                case ReportTypeEnum.Membership_CarLimitDateRemind:
+                    rfTemp = new ReportFormInfo("会员车辆保养提醒", new QualeTra.Forms.CarsInfoForm());
+                    break;
+                case ReportTypeEnum.Customer_OrderRemind:
+                case ReportTypeEnum.Customer_BirthdayRemind:
+                case ReportTypeEnum.Customer_CardExpireRemind:
+                case ReportTypeEnum.Customer_CardNoMoneyRemind:
+                case ReportTypeEnum.Customer_CardNoCountRemind:
+                    rfTemp = new ReportFormInfo(ReportForm_Remind.Reminds[reportType].Title, new ReportForm_Remind(reportType));
                     break;
                 default:
                     if (ReportForm_Query.Queries.ContainsKey(reportType))

@@ -1,21 +1,24 @@
 /*
- * Shows a paged grid of records returned by the Hairstyle API's data_dnolist call. A card number
- * given at construction hides the search panels and limits results to that card. Otherwise the
- * Shown handler fills the query-type list, and each search trigger (button, Enter key, pager link)
- * reruns DataInit. DataInit builds the query model from the controls and binds the returned table.
- * Link-column clicks print a QR code or open a bill dialog, and the list then reloads at page one.
+ * Shows a paged grid of records returned by the Hairstyle API's data_dnolist call (the hairstyle
+ * records' API is HairstyleListPresenter, with this form as its view: the members' bills). A card
+ * number given at construction hides the search panels and limits results to that card. Otherwise
+ * the Shown handler fills the query-type list, and each search trigger (button, Enter key, pager
+ * link) reruns DataInit. DataInit builds the query model from the controls and binds the returned
+ * table. The link columns open the bill's perm (烫发) or colour (染发) record, and the list then
+ * reloads at page one.
  */
 using QualeTra.Properties;
 using WelteLor.Common;
 using WelteLor.Controls;
 using WelteLor.Model;
+using WelteLor.Presenter.CustomerSrv;
 using System;
 using System.Data;
 using System.Windows.Forms;
 
 namespace QualeTra.Forms
 {
-    public partial class HairstyleListForm : Form, QualeTra.Base.IPowerCheck
+    public partial class HairstyleListForm : Form, QualeTra.Base.IPowerCheck, IHairstyleListView
     {
         /// <summary>
         /// Empty selects filter mode. Any other value, null included, makes DataInit hide the
@@ -26,7 +29,16 @@ namespace QualeTra.Forms
         public HairstyleListForm(string cardNo = "")
         {
             InitializeComponent();
+            LayoutControls();
             m_strCardNo = cardNo;
+        }
+
+        /// <summary>
+        /// 每页行数
+        /// </summary>
+        public int PageSize
+        {
+            get { return ptPageInfo.ProPageCount; }
         }
 
         protected override void Dispose(bool disposing)
@@ -524,7 +536,7 @@ namespace QualeTra.Forms
                 mdl.begindate = dtpBegin.Text;
                 mdl.enddate = dtpEnd.Text;
             }
-            Hairstyle api = new Hairstyle();
+            HairstyleListPresenter api = new HairstyleListPresenter(this);
             CResultInfo rslt = api.data_dnolist(mdl);
             // On OK the table and page count are bound. On NON the grid and pager are cleared. On
             // any other status the previous rows stay and only the message is shown.
@@ -584,25 +596,19 @@ namespace QualeTra.Forms
 
         private void dgDatas_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Indexes count from cID at zero, so index 21 is the cColor link column.
-            if (e.ColumnIndex == 21)
+            // The link columns are cPerm (烫发) and cColor (染发), the last two: each opens the bill's
+            // record of its kind for the row's DNO (cID).
+            if (e.RowIndex < 0 || (e.ColumnIndex != cPerm.Index && e.ColumnIndex != cColor.Index)) return;
+            if (!this.dgDatas.Rows[e.RowIndex].Cells["cID"].Value.ToString().Trim().Equals(""))
             {
-                if (this.dgDatas.CurrentRow == null || this.dgDatas.CurrentRow.Cells[""].Value.ToString().Trim() == "") return;
-                QrCodePrinter.PrintCode("!" + this.dgDatas.CurrentRow.Cells[""].Value.ToString().Trim(), 40f, 52f, 30f, 30f, false, false);
-            }
-            else if (e.ColumnIndex == 22)
-            {
-                if (!this.dgDatas.CurrentRow.Cells["cID"].Value.ToString().Trim().Equals(""))
+                using (HairRecordSetForm c_ADFrom = new HairRecordSetForm(this.dgDatas.Rows[e.RowIndex].Cells["cID"].Value.ToString().Trim(), e.ColumnIndex == cPerm.Index))
                 {
-                    // cID holds the row's DNO value, which is passed to the bill dialog.
-                    AccountsForm c_ADFrom = new AccountsForm(this.dgDatas.CurrentRow.Cells["cID"].Value.ToString());
-                    c_ADFrom.PowerCheck = true;
-                    if (c_ADFrom.ShowDialog() == DialogResult.OK) { }
+                    if (c_ADFrom.ShowDialog(this) == DialogResult.OK) { }
                 }
-                // Reloads page one after the dialog whatever its result, so the user's current
-                // page is lost.
-                DataInit(1);
             }
+            // Reloads page one after the dialog whatever its result, so the user's current
+            // page is lost.
+            DataInit(1);
         }
     }
 }

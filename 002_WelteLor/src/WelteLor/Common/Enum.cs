@@ -193,9 +193,15 @@ namespace WelteLor.Common
         ChainStore_BranchsProConsumStatisticsReport,
 
         /// <summary>
+        /// 会员余次提醒 and 回访日志统计报表, which the first commit opens by module path only.
+        /// </summary>
+        Customer_CardNoCountRemind,
+        Customer_ReVisitLogReport,
+
+        /// <summary>
         /// None is last, so its value equals the number of reports above it: 10 Income, 6
         /// Membership, 8 Customer, 14 Wages, 7 Product, 4 IncomeAndExpense, 18 ManagerDecision, 2
-        /// Point, 2 EmployeeAttendance and 12 ChainStore, making None 83.
+        /// Point, 2 EmployeeAttendance, 12 ChainStore and 2 more Customer, making None 85.
         /// </summary>
         None
     }

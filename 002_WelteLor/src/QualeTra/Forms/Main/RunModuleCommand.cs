@@ -182,6 +182,12 @@ namespace QualeTra.Forms.Main
             Form("基础资料\\门店规制", () => new StoreRluesListForm());
             Form("员工管理\\员工排班和状态", () => new EmployeeStatusForm());
             Form("员工管理\\操作日志", () => new LogListForm());
+            // 回访管理
+            Form("回访管理\\预约管理", () => new OrderManagementListForm());
+            Form("回访管理\\预约回访", () => new ReVisitListForm());
+            Form("回访管理\\发型档案", () => new HairstyleListForm());
+            Form("回访管理\\美容档案", () => new CosmetologyListForm());
+            Form("回访管理\\疗程档案", () => new RegimenListForm());
             #endregion
 
             #region 报表
@@ -208,6 +214,8 @@ namespace QualeTra.Forms.Main
             Report("回访管理\\会员余额提醒", ReportTypeEnum.Customer_CardNoMoneyRemind);
             Report("回访管理\\介绍人统计报表", ReportTypeEnum.Customer_ReferrerReport);
             Report("回访管理\\介绍人明细报表", ReportTypeEnum.Customer_ReferrerDetail);
+            Report("回访管理\\会员余次提醒", ReportTypeEnum.Customer_CardNoCountRemind);
+            Report("回访管理\\回访日志统计报表", ReportTypeEnum.Customer_ReVisitLogReport);
             // 经营决策
             Report("经营决策\\利润分析表", ReportTypeEnum.ManagerDecision_ProfitDissectReport);
             Report("经营决策\\会员业绩消费明细", ReportTypeEnum.ManagerDecision_CardConsumeStatistics);

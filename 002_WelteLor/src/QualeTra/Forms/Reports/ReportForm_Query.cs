@@ -56,6 +56,36 @@ namespace QualeTra.Forms.Reports
                     + " WHERE x.Stock < ISNULL(x.FKCXX, 0) OR (ISNULL(x.FKCSX, 0) > 0 AND x.Stock > x.FKCSX) ORDER BY x.BM",
                 Captions = new[] { "BM", "编号", "NAME", "名称", "DW", "单位", "Stock", "库存", "FKCXX", "库存下限", "FKCSX", "库存上限" },
                 Totals = new[] { "Stock" } } },
+            // 介绍人统计报表: the members who joined in the period (RQ) by who introduced them (INVITER_CARDNO), with their top-ups and spending
+            { ReportTypeEnum.Customer_ReferrerReport, new ReportQuery {
+                Title = "介绍人统计报表", KeyCaption = "介绍人卡号/姓名",
+                Sql = "SELECT k.INVITER_CARDNO AS RefCardNo, ISNULL(r.NAME, '') AS RefName, COUNT(*) AS Members, SUM(k.CKSUM) AS AddMoney, SUM(k.XFSUM) AS Consume"
+                    + " FROM Base_kh k LEFT JOIN Base_kh r ON r.CARDNO = k.INVITER_CARDNO"
+                    + " WHERE k.DeleteTag = 0 AND ISNULL(k.INVITER_CARDNO, '') <> '' AND k.RQ >= @begin AND k.RQ < @end"
+                    + " AND (@key = '' OR k.INVITER_CARDNO LIKE CONCAT('%', @key, '%') OR r.NAME LIKE CONCAT('%', @key, '%'))"
+                    + " GROUP BY k.INVITER_CARDNO, r.NAME ORDER BY COUNT(*) DESC, k.INVITER_CARDNO",
+                Captions = new[] { "RefCardNo", "介绍人卡号", "RefName", "介绍人", "Members", "介绍会员数", "AddMoney", "会员充值", "Consume", "会员消费" } } },
+            // 介绍人明细报表: each member who joined in the period with who introduced him
+            { ReportTypeEnum.Customer_ReferrerDetail, new ReportQuery {
+                Title = "介绍人明细报表", KeyCaption = "介绍人卡号/姓名",
+                Sql = "SELECT k.INVITER_CARDNO AS RefCardNo, ISNULL(r.NAME, '') AS RefName, k.CARDNO, k.NAME, k.MOB, ISNULL(c.Name, '') AS CardType, k.RQ,"
+                    + " k.CKSUM, k.XFSUM FROM Base_kh k LEFT JOIN Base_kh r ON r.CARDNO = k.INVITER_CARDNO LEFT JOIN Base_Card c ON c.CardID = k.CARDTYPE"
+                    + " WHERE k.DeleteTag = 0 AND ISNULL(k.INVITER_CARDNO, '') <> '' AND k.RQ >= @begin AND k.RQ < @end"
+                    + " AND (@key = '' OR k.INVITER_CARDNO LIKE CONCAT('%', @key, '%') OR r.NAME LIKE CONCAT('%', @key, '%'))"
+                    + " ORDER BY k.INVITER_CARDNO, k.RQ",
+                Captions = new[] { "RefCardNo", "介绍人卡号", "RefName", "介绍人", "CARDNO", "会员卡号", "NAME", "会员", "MOB", "电话",
+                    "CardType", "卡类型", "RQ", "开卡时间", "CKSUM", "充值", "XFSUM", "消费" },
+                Totals = new[] { "CKSUM", "XFSUM" } } },
+            // 回访日志统计报表: the follow-up calls recorded in the period (Base_Hf_Log) by employee and result
+            { ReportTypeEnum.Customer_ReVisitLogReport, new ReportQuery {
+                Title = "回访日志统计报表", KeyCaption = "员工",
+                Sql = "SELECT ISNULL(y.NAME, '(未指定)') AS YgName, COUNT(*) AS Calls, COUNT(DISTINCT l.KH_ID) AS Members,"
+                    + " COUNT(CASE WHEN l.RESULT = '满意' THEN 1 END) AS Good, COUNT(CASE WHEN l.RESULT = '一般' THEN 1 END) AS Fair,"
+                    + " COUNT(CASE WHEN l.RESULT = '不满意' THEN 1 END) AS Bad, COUNT(CASE WHEN l.RESULT = '未接通' THEN 1 END) AS NoAnswer"
+                    + " FROM Base_Hf_Log l LEFT JOIN base_yg y ON y.ID = l.YG_ID WHERE l.LOG_TIME >= @begin AND l.LOG_TIME < @end"
+                    + " AND (@key = '' OR y.NAME LIKE CONCAT('%', @key, '%')) GROUP BY l.YG_ID, y.NAME ORDER BY COUNT(*) DESC",
+                Captions = new[] { "YgName", "回访员工", "Calls", "回访次数", "Members", "回访会员数", "Good", "满意", "Fair", "一般",
+                    "Bad", "不满意", "NoAnswer", "未接通" } } },
         };
 
         private readonly ReportQuery m_query;
