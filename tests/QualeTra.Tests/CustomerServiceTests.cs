@@ -327,7 +327,7 @@ namespace QualeTra.Tests
             Assert.False(p.StartPlan("K-g1", "d1", out err));
 
             string select = "select * from T_RegimenSetInfo where ClientID='K-g1'";
-            clsDBPulicParam.g_dbEntity.ParseInsertValue(ref select, "K-g1", new RegimenSetInfo { ClientID = "K-g1", Weight = "62", Height = "165", Plan = "每周两次理疗" });
+            clsDBPulicParam.g_dbEntity.ParseInsertValue(ref select, "K-g1", new RegimenSetInfo { Weight = "62", Height = "165", Plan = "每周两次理疗" });
             clsDBCommand command = clsDBPulicParam.g_dbEntity.ParseSqlParameter("update T_RegimenSetInfo set Weight = @Weight, Height = @Height, Plan=@Plan where ClientID=@ClientID",
                 new List<System.Data.SqlClient.SqlParameter>());
             Assert.Equal(SaveResult.Success, clsBase.RunInsertOrUpdate(command, "K-g1"));

@@ -2,7 +2,8 @@
  * The database side RegimenSetForm is written on, over the program's data access (DbHelperSQL on
  * the settings' provider) and its logged-in user: the user's ID and name, the last error, and
  * g_dbEntity, which reads a row and saves an entity: ParseInsertValue takes the entity whose
- * properties give the statement's values (and, for an update, the select of the row it changes),
+ * properties give the statement's values (and, for an update, the select of the row it changes,
+ * whose key column the entity takes from the key given when it has no value of its own),
  * ParseSqlParameter makes the statement with one parameter for each @Name in it (the given ones,
  * such as the pictures, keep their type), and Run executes it.
  */
@@ -80,12 +81,16 @@ namespace QualeTra
         }
 
         /// <summary>
-        /// 记下下一条语句取值的实体;strSelectSql 不为空时是修改语句所改的行
+        /// 记下下一条语句取值的实体;strSelectSql 不为空时是修改语句所改的行(where 键列='值'),
+        /// 实体的键列未赋值时取 strID
         /// </summary>
         public void ParseInsertValue(ref string strSelectSql, string strID, object entity)
         {
             m_entity = entity;
             m_bRowExists = string.IsNullOrEmpty(strSelectSql) || GetDataRow(strSelectSql) != null;
+            Match key = Regex.Match(strSelectSql ?? "", @"where\s+(\w+)\s*=", RegexOptions.IgnoreCase);
+            PropertyInfo pi = key.Success && entity != null ? entity.GetType().GetProperty(key.Groups[1].Value) : null;
+            if (pi != null && pi.GetValue(entity, null) == null) pi.SetValue(entity, strID, null);
         }
 
         /// <summary>

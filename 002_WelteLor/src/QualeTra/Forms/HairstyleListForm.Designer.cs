@@ -50,8 +50,8 @@ namespace QualeTra.Forms
         /// <summary>
         /// The layout InitializeComponent reads from no resources (its resources hold the texts):
         /// a window with a title bar, the query bar on top (the query type and value, the dates,
-        /// 查询), the grid with the pager below it; the member's ID column hidden, the amounts and
-        /// the date formatted.
+        /// 查询; the value's caption in the panel's text colour), the grid with the pager below it;
+        /// the member's ID column hidden, the amounts and the date formatted.
         /// </summary>
         private void LayoutControls()
         {
@@ -60,6 +60,9 @@ namespace QualeTra.Forms
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable;
             this.MaximizeBox = true;
             this.ClientSize = new System.Drawing.Size(1100, 560);
+            // Esc closes it, as the report windows: the first commit's window has no exit button.
+            this.KeyPreview = true;
+            this.KeyDown += delegate(object sender, System.Windows.Forms.KeyEventArgs e) { if (e.KeyCode == System.Windows.Forms.Keys.Escape) this.Close(); };
             this.panel2.AutoSize = false;
             this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel3.AutoSize = false;
@@ -71,6 +74,7 @@ namespace QualeTra.Forms
             this.cmbType.Location = new System.Drawing.Point(3, 4);
             this.cmbType.Size = new System.Drawing.Size(100, 21);
             this.lbValue.AutoSize = true;
+            this.lbValue.ForeColor = System.Drawing.SystemColors.ControlText;
             this.lbValue.Location = new System.Drawing.Point(108, 8);
             this.tbValue.Location = new System.Drawing.Point(215, 4);
             this.tbValue.Size = new System.Drawing.Size(108, 21);
@@ -108,6 +112,16 @@ namespace QualeTra.Forms
             }
             this.cPerm.Width = 65;
             this.cColor.Width = 65;
+            // Mono draws no column text in a link column (UseColumnTextForLinkValue): each bound
+            // row's link cells are given it as their value.
+            this.dgDatas.DataBindingComplete += delegate
+            {
+                foreach (System.Windows.Forms.DataGridViewRow row in this.dgDatas.Rows)
+                {
+                    row.Cells[this.cPerm.Index].Value = this.cPerm.Text;
+                    row.Cells[this.cColor.Index].Value = this.cColor.Text;
+                }
+            };
             this.ResumeLayout(false);
         }
     }
