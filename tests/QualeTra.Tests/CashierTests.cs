@@ -322,6 +322,43 @@ namespace QualeTra.Tests
             Assert.Empty(members.Logs.Data);
         }
 
+        // The cashier's reports count the settled bills only: after a cash sale of two services
+        // and a product and a bill that was voided, 每日消费汇总 and 服务项目汇总 total the sale,
+        // and its receipt carries its lines and payment.
+        [Fact]
+        public void ReportsAndReceiptTotalTheSettledSales()
+        {
+            CashierView view = new CashierView();
+            CashierPresenter presenter = new CashierPresenter(view);
+            presenter.DataInit();
+            presenter.AddItem(CashierItemDTO.Service, "101", "Y01", "小王");
+            presenter.AddItem(CashierItemDTO.Service, "103", "", "");
+            presenter.AddItem(CashierItemDTO.Product, "201", "", "");
+            Assert.True(presenter.Save().Item1);
+            Assert.True(new MoneyClearPresenter(new MoneyView { DNO = view.DNO, M_dMoneyPay = 200m }).Clear().Item1);
+            string dno = view.DNO;
+            presenter.NewSale();
+            presenter.AddItem(CashierItemDTO.Service, "101", "", "");
+            Assert.True(presenter.Save().Item1);
+            Assert.True(new MoneyClearPresenter(new MoneyView { DNO = view.DNO, M_dMoneyPay = 30m }).Clear().Item1);
+            Assert.True(new ReceiptListPresenter(new ReceiptView()).VoidSale(view.DNO).Item1);
+
+            QualeTra.Forms.Reports.ReportForm_Query daily = new QualeTra.Forms.Reports.ReportForm_Query(WelteLor.Common.ReportTypeEnum.Income_DailyConsumeSum);
+            daily.SetConditions(DateTime.Today, DateTime.Today, "");
+            DataRow day = daily.Query().Rows.Cast<DataRow>().Single();
+            Assert.Equal(200m, Convert.ToDecimal(day["SumMoney"]));
+            Assert.Equal(200m, Convert.ToDecimal(day["Cash"]));
+            QualeTra.Forms.Reports.ReportForm_Query services = new QualeTra.Forms.Reports.ReportForm_Query(WelteLor.Common.ReportTypeEnum.Income_SrvItemSum);
+            services.SetConditions(DateTime.Today, DateTime.Today, "");
+            Assert.Equal(80m, services.Query().Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["Amount"])));
+
+            ReportDataCasher receipt = CashierReceipt.Create(dno);
+            Assert.Equal("200.00", receipt.StrSumPay);
+            Assert.Equal("200.00", receipt.StrCashPay);
+            Assert.Equal(3, receipt.DtConsumeItemInfo.Rows.Count);
+            Assert.Equal("小王", receipt.DtConsumeItemInfo.Rows[0]["Employee"]);
+        }
+
         // The item picker lists the services by keyword a page at a time, and the products apart.
         [Fact]
         public void ItemPickerListsServicesAndProducts()

@@ -18,6 +18,9 @@ namespace QualeTra.Base
             ReportFormInfo rfTemp = null;
             switch (reportType)
             {
+                case ReportTypeEnum.Income_BossViewReport:
+                    rfTemp = new ReportFormInfo("老板查询", new ReportForm_BossViewReport());
+                    break;
                 case ReportTypeEnum.Membership_MembershipsInfoReport:
                     rfTemp = new ReportFormInfo("会员信息报表", new ReportForm_MembershipInfoReport(reportType, "会员信息报表"));
                     break;

@@ -37,6 +37,10 @@ namespace QualeTra.Base
         /// Open 执行的语句
         /// </summary>
         public string Text = string.Empty;
+        /// <summary>
+        /// Open 执行语句时的参数
+        /// </summary>
+        public readonly List<IDataParameter> Parameters = new List<IDataParameter>();
 
         /// <summary>
         /// 程序的数据库
@@ -102,7 +106,7 @@ namespace QualeTra.Base
         public void Open()
         {
             m_dsResult.Reset();
-            DataSet ds = GetDataSet(Text, 0);
+            DataSet ds = GetDataSet(Text, 0, Parameters.ToArray());
             foreach (DataTable dt in ds.Tables)
             {
                 m_dsResult.Tables.Add(dt.Copy());

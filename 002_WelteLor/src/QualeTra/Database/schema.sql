@@ -562,7 +562,8 @@ CREATE OR REPLACE PROCEDURE DXC_YG_GET_TELEPHONE_LIST(IN UFD_ID VARCHAR(20), IN 
 -- list counts them: ISDEL = 0) by the day they are entered (RQ); the customer flow is the customers
 -- with a document a day. A customer document is a jxc_dan row with a customer (cus_code), its
 -- lines in Jxc_Cps: turnover is the lines' AMOUNT, consumption QTY * PRICE, profit AMOUNT less
--- QTY times the product's purchase price (Base_Cp.FJJ).
+-- QTY times the product's purchase price (Base_Cp.FJJ). The record report counts a cashier's bill
+-- (type TLT) once it is settled (flag Y).
 -- T_VIP is the members' view over Base_kh (section Members below); RQ is the day a card is issued.
 
 CREATE OR REPLACE PROCEDURE DXC_CHARTCARDJYTIME(IN BEGIN_DATE DATETIME, IN END_DATE DATETIME)
@@ -609,6 +610,7 @@ CREATE OR REPLACE PROCEDURE DXC_PosReportNormal(IN BEGIN_DATE DATETIME, IN END_D
     COUNT(c.PX) AS ITEM_NUM, SUM(IFNULL(c.AMOUNT, 0)) AS MONEY
   FROM jxc_dan d LEFT JOIN Jxc_Cps c ON c.DNO = d.dno
   WHERE IFNULL(d.cus_code, '') <> '' AND d.date >= DATE(BEGIN_DATE) AND d.date < DATE(END_DATE) + INTERVAL 1 DAY
+    AND (d.type <> 'TLT' OR d.flag = 'Y')
   GROUP BY d.dno, d.date, d.cus_code, d.user_id ORDER BY d.date;
 
 -- Members ---------------------------------------------------------------------------------------------

@@ -365,6 +365,8 @@ namespace QualeTra.Forms
                     return;
                 }
             }
+            // 结清后显示小票
+            CashierReceipt.Show(sale.DNO);
             m_presenter.NewSale();
         }
 

@@ -29,6 +29,7 @@ namespace QualeTra.Forms
             this.btnQry = new System.Windows.Forms.Button();
             this.btnCorrect = new System.Windows.Forms.Button();
             this.btnVoid = new System.Windows.Forms.Button();
+            this.btnPrint = new System.Windows.Forms.Button();
             this.gbExit = new System.Windows.Forms.Button();
             this.dgSales = new System.Windows.Forms.DataGridView();
             this.cDno = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -130,13 +131,18 @@ namespace QualeTra.Forms
             this.btnVoid.Location = new System.Drawing.Point(780, 6);
             this.btnVoid.Size = new System.Drawing.Size(70, 26);
             this.btnVoid.Click += new System.EventHandler(this.btnVoid_Click);
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.Text = "打印";
+            this.btnPrint.Location = new System.Drawing.Point(855, 6);
+            this.btnPrint.Size = new System.Drawing.Size(40, 26);
+            this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
             this.gbExit.Name = "gbExit";
             this.gbExit.Text = "退出(Esc)";
-            this.gbExit.Location = new System.Drawing.Point(900, 6);
+            this.gbExit.Location = new System.Drawing.Point(905, 6);
             this.gbExit.Size = new System.Drawing.Size(90, 26);
             this.gbExit.Click += new System.EventHandler(this.gbExit_Click);
             this.pnlQry.Controls.AddRange(new System.Windows.Forms.Control[] { this.lbBegin, this.dtpBegin, this.lbEnd, this.dtpEnd,
-                this.lbQry, this.tbQry, this.cbShowVoid, this.btnQry, this.btnCorrect, this.btnVoid, this.gbExit });
+                this.lbQry, this.tbQry, this.cbShowVoid, this.btnQry, this.btnCorrect, this.btnVoid, this.btnPrint, this.gbExit });
             this.pnlQry.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlQry.Height = 40;
             // 
@@ -259,6 +265,7 @@ namespace QualeTra.Forms
         private System.Windows.Forms.Button btnQry;
         private System.Windows.Forms.Button btnCorrect;
         private System.Windows.Forms.Button btnVoid;
+        private System.Windows.Forms.Button btnPrint;
         private System.Windows.Forms.Button gbExit;
         private System.Windows.Forms.DataGridView dgSales;
         private System.Windows.Forms.DataGridViewTextBoxColumn cDno;

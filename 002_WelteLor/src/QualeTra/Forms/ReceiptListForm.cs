@@ -302,6 +302,19 @@ namespace QualeTra.Forms
             m_presenter.GetSales(ptPageInfo.CurPage);
         }
 
+        /// <summary>
+        /// 打印(显示)已结单据的小票
+        /// </summary>
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            string dno = CurrentDno;
+            if (dno.Length == 0) return;
+            if (!CashierReceipt.Show(dno))
+            {
+                MessageBox.Show("未结的单据没有小票：" + dno, "打印", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
         private void tbQry_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)

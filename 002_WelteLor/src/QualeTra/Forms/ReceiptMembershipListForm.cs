@@ -492,11 +492,13 @@ namespace QualeTra.Forms
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void tsbPrintCustom_Click(object sender, EventArgs e)
 		{
+			this.PrintCurrent();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void tsbPrintPrintReward_Click(object sender, EventArgs e)
 		{
+			this.PrintCurrent();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -735,6 +737,19 @@ namespace QualeTra.Forms
 		private string CurrentID
 		{
 			get { return this.dgDatas.CurrentRow == null ? "" : Convert.ToString(this.dgDatas.CurrentRow.Cells[this.cID.Index].Value); }
+		}
+
+		/// <summary>
+		/// 打印当前记录：消费记录显示其收银小票(小票上有各项目的业绩员工)
+		/// </summary>
+		private void PrintCurrent()
+		{
+			if (this.dgDatas.CurrentRow == null) return;
+			if (Convert.ToString(this.dgDatas.CurrentRow.Cells[this.cKST.Index].Value) != this.m_strKST_DES
+				|| !QualeTra.Base.CashierReceipt.Show(Convert.ToString(this.dgDatas.CurrentRow.Cells[this.cSDNO.Index].Value)))
+			{
+				MessageBox.Show("只有已结的消费记录有收银小票。", "打印");
+			}
 		}
 
 		/// <summary>

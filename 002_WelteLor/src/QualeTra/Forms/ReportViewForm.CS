@@ -37,6 +37,9 @@ namespace QualeTra.Forms
             this.FormClosing -= new FormClosingEventHandler(this.ReportViewForm_FormClosing);
             this.rvView.LocalReport.ReportPath = report.ReportPath;
             this.Text = "打印预览";
+            // Esc closes the preview, which a window shown without a title bar needs.
+            this.KeyPreview = true;
+            this.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Escape) this.Close(); };
             if (!bIsReview)
             {
                 this.Shown += delegate { this.PrintView(); };

@@ -42,6 +42,12 @@ namespace WelteLor.DAL
         bool SettleSale(string dno, decimal freeMoney, System.Collections.Generic.IList<WelteLor.DTO.IncomeManagement.CashierPayDTO> pays, bool settled, System.Data.IDbTransaction trans = null);
 
         /// <summary>
+        /// 小票的单据：结清的收银单写入 TemSale、TemSaleLog(类型 Cashier)与 TemSaleItem(消费项目 CONSUME、
+        /// 计次项目 COUNT)，会员的余额、积分为结账后的
+        /// </summary>
+        void WritePrintDocument(WelteLor.DTO.IncomeManagement.CashierSaleDTO sale, System.Data.IDbTransaction trans);
+
+        /// <summary>
         /// 作废收银单(flag T)
         /// </summary>
         bool VoidSale(string dno, System.Data.IDbTransaction trans = null);

@@ -259,7 +259,58 @@ namespace WelteLor.DAL
 
         public bool VoidSale(string dno, IDbTransaction trans = null)
         {
+            trans.On(conn).Execute("UPDATE TemSaleLog SET IsCancel='1' WHERE SaleNo=@dno AND LogType=@type", new { dno, type = PrintSaleType }, trans);
             return trans.On(conn).Execute("UPDATE jxc_dan SET flag='T' WHERE dno=@dno AND type='TLT' AND flag<>'T'", new { dno }, trans) > 0;
+        }
+
+        /// <summary>
+        /// 收银单在小票单据(TemSale.SaleType, TemSaleLog.LogType)中的类型
+        /// </summary>
+        public const string PrintSaleType = "Cashier";
+
+        public void WritePrintDocument(CashierSaleDTO sale, IDbTransaction trans)
+        {
+            IDbConnection c = trans.Connection;
+            Func<string, decimal> paid = t => sale.Pays.Where(p => p.PAY_TYPE == t).Sum(p => p.AMOUNT);
+            dynamic card = string.IsNullOrEmpty(sale.CARD_ID) ? null
+                : c.Query("SELECT CARDNO, NAME, CARDTYPE, CARDSUM, POINT, Debt FROM Base_kh WHERE ID=@id", new { id = sale.CARD_ID }, trans).FirstOrDefault();
+            string user = LoginUserInfo.FormUser;
+            c.Execute(@"INSERT INTO TemSale (SaleNo, SaleType, SaleDate, UFD, VIPCardNo, MembershipName, SumMoney, DebtPay, CardSave, DonateSave, Operator)
+                VALUES (@dno, @type, @date, @ufd, @cardNo, @name, @sum, @debt, 0, 0, @user)",
+                new
+                {
+                    dno = sale.DNO, type = PrintSaleType, date = ModifyDate, ufd = Ufd, cardNo = card == null ? "" : (string)card.CARDNO,
+                    name = card == null ? CashierSaleDTO.WalkInCustomer : (string)card.NAME, sum = sale.SUM_MONEY, debt = paid(CashierPayDTO.Debt), user
+                }, trans);
+            c.Execute(@"INSERT INTO TemSaleLog (LogID, SaleNo, LogType, LogDate, UFD, IsCancel, VIPCardNo, CardTypeID, MembershipName, StoreName,
+                    Balance, Debt, Point, CashPrice, BankPrice, WXPrice, ZFBPrice, OtherPrice, OperatorErpName, DnoDes, HyDes)
+                SELECT @logID, @dno, @type, @date, @ufd, '0', @cardNo, @cardType, @name, b.DepName, @balance, @debt, @point,
+                    @cash, @bank, @wx, @zfb, @other, ISNULL((SELECT u.USER_NAME FROM BASE_USER u WHERE u.USER_ID = @user AND u.UFD = @ufd), @user),
+                    @memo, ''
+                FROM Base_Branch b WHERE b.ufd = @ufd",
+                new
+                {
+                    logID = Guid.NewGuid().ToString(), dno = sale.DNO, type = PrintSaleType, date = ModifyDate, ufd = Ufd,
+                    cardNo = card == null ? "" : (string)card.CARDNO, cardType = card == null ? "" : (string)card.CARDTYPE,
+                    name = card == null ? CashierSaleDTO.WalkInCustomer : (string)card.NAME,
+                    balance = card == null ? 0m : (decimal)card.CARDSUM, debt = card == null ? 0m : (decimal)card.Debt,
+                    point = card == null ? 0 : (int)Convert.ToDecimal(card.POINT),
+                    cash = paid(CashierPayDTO.Cash), bank = paid(CashierPayDTO.Bank), wx = paid(CashierPayDTO.WeChat), zfb = paid(CashierPayDTO.Alipay),
+                    other = paid(CashierPayDTO.Other) + paid(CashierPayDTO.GroupBuy) + paid(CashierPayDTO.Voucher), user, memo = sale.MEMO ?? ""
+                }, trans);
+            foreach (CashierItemDTO item in sale.Items)
+            {
+                bool count = item.ITEM_TYPE == CashierItemDTO.CountItem;
+                decimal left = count && card != null ? c.ExecuteScalar<decimal>(@"SELECT ISNULL(SUM(CurrentTimes), 0) FROM Base_ClientSrvCard
+                    WHERE ClientID = @id AND SrvCardID = @srv AND DeleteTag = 0", new { id = sale.CARD_ID, srv = item.ITEM_ID }, trans) : 0m;
+                c.Execute(@"INSERT INTO TemSaleItem (SaleNo, ItemType, ItemName, Price, Qty, Amount, Times, LeftTimes, Employee)
+                    VALUES (@dno, @itemType, @name, @price, @qty, @amount, @times, @left, @emp)",
+                    new
+                    {
+                        dno = sale.DNO, itemType = count ? "COUNT" : "CONSUME", name = item.ITEM_NAME, price = item.PRICE, qty = item.QTY,
+                        amount = item.AMOUNT, times = (int)item.TIMES, left = (int)left, emp = item.EMP_NAMES ?? ""
+                    }, trans);
+            }
         }
 
         /// <summary>

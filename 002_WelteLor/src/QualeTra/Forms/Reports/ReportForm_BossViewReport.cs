@@ -114,6 +114,41 @@ namespace QualeTra.Forms.Reports
         private void DataQry()
         {
             wdb db = new wdb();
+            db.Parameters.Add(new System.Data.SqlClient.SqlParameter("@begin", dtpBegin.Value.Date));
+            db.Parameters.Add(new System.Data.SqlClient.SqlParameter("@end", dtpEnd.Value.Date.AddDays(1)));
+            string strSum = "0.00", strBills = "0.00", strCash = "0.00", strCard = "0.00", strOthers = "0.00", strFree = "0.00", strPerBill = "0.00";
+            string strSaveMoney = "0.00", strDonate = "0.00", strRegister = "0.00", strPackage = "0.00", strTimes = "0.00";
+            // 收银：结清的单据(jxc_dan 的 TLT 单，flag Y)的应收、单数、各支付、优惠、客单价
+            GetDbVal(db, @"SELECT ISNULL(SUM(d.sum_money), 0), COUNT(*),
+                    (SELECT ISNULL(SUM(p.AMOUNT), 0) FROM Xs_Pay p INNER JOIN jxc_dan x ON x.dno = p.DNO WHERE x.type = 'TLT' AND x.flag = 'Y'
+                        AND x.date >= @begin AND x.date < @end AND p.PAY_TYPE = 'XJ'),
+                    (SELECT ISNULL(SUM(p.AMOUNT), 0) FROM Xs_Pay p INNER JOIN jxc_dan x ON x.dno = p.DNO WHERE x.type = 'TLT' AND x.flag = 'Y'
+                        AND x.date >= @begin AND x.date < @end AND p.PAY_TYPE IN ('KY', 'ZS')),
+                    (SELECT ISNULL(SUM(p.AMOUNT), 0) FROM Xs_Pay p INNER JOIN jxc_dan x ON x.dno = p.DNO WHERE x.type = 'TLT' AND x.flag = 'Y'
+                        AND x.date >= @begin AND x.date < @end AND p.PAY_TYPE NOT IN ('XJ', 'KY', 'ZS')),
+                    ISNULL(SUM(d.free_money), 0), CASE WHEN COUNT(*) = 0 THEN 0 ELSE SUM(d.sum_money) / COUNT(*) END
+                FROM jxc_dan d WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end",
+                ref strSum, ref strBills, ref strCash, ref strCard, ref strOthers, ref strFree, ref strPerBill, 0);
+            // 会员：充值、赠送、开卡数、充次金额(卡记录)，消耗的次数(收银单的计次项目)
+            GetDbVal(db, @"SELECT
+                    (SELECT ISNULL(SUM(l.SaveMoney), 0) FROM KH_CARD_LOG l WHERE l.IsCancel = 0 AND l.LogType = '充值' AND l.OptTime >= @begin AND l.OptTime < @end),
+                    (SELECT ISNULL(SUM(l.DonateMoney), 0) FROM KH_CARD_LOG l WHERE l.IsCancel = 0 AND l.LogType IN ('开卡', '充值') AND l.OptTime >= @begin AND l.OptTime < @end),
+                    (SELECT COUNT(*) FROM KH_CARD_LOG l WHERE l.IsCancel = 0 AND l.LogType = '开卡' AND l.OptTime >= @begin AND l.OptTime < @end),
+                    (SELECT ISNULL(SUM(l.PackageMoney), 0) FROM KH_CARD_LOG l WHERE l.IsCancel = 0 AND l.LogType = '充次' AND l.OptTime >= @begin AND l.OptTime < @end),
+                    (SELECT ISNULL(SUM(c.TIMES), 0) FROM Jxc_Cps c INNER JOIN jxc_dan d ON d.dno = c.DNO WHERE d.type = 'TLT' AND d.flag = 'Y'
+                        AND d.date >= @begin AND d.date < @end AND c.ITEM_TYPE = '2')",
+                ref strSaveMoney, ref strDonate, ref strRegister, ref strPackage, ref strTimes, 0);
+            lbR0C1.Text = strSum;
+            lbR0C3.Text = strBills.Replace(".00", "");
+            lbR1C1.Text = strCash;
+            lbR1C3.Text = strCard;
+            lbR2C1.Text = strOthers;
+            lbR2C3.Text = strFree;
+            lbR3C1.Text = strPerBill;
+            lbR3C3.Text = strSaveMoney;
+            lbR4C1.Text = strDonate;
+            lbR4C3.Text = strRegister.Replace(".00", "") + " / " + strPackage;
+            lbR5C1.Text = strTimes.Replace(".00", "");
         }
         /// <summary>
         /// 单个结果查询
@@ -173,6 +208,12 @@ namespace QualeTra.Forms.Reports
         #endregion 
         private void btnDateDetailReport_Click(object sender, EventArgs e)
         {
+            // 向下统计：逐日的消费汇总
+            IMainForm main = QualeTra.Forms.Main.MainBaseForm.Current as IMainForm;
+            if (main != null)
+            {
+                main.AddTabPage(WelteLor.Common.ReportTypeEnum.Income_DailyConsumeSum);
+            }
         }
         #region 向下统计按钮部分
 
@@ -181,6 +222,19 @@ namespace QualeTra.Forms.Reports
         /// </summary>
         private void ReportForm_BossViewReport_Load(object sender, EventArgs e)
         {
+            label4.Text = "从";
+            label3.Text = "到";
+            btnQry.Text = "查询";
+            btnDateDetailReport.Text = "每日明细";
+            string[] captions = { "营业额：", "单数：", "现金：", "会员卡支付：", "其他支付：", "优惠：", "客单价：", "充值：", "赠送：", "开卡数/充次金额：", "消耗次数：" };
+            Label[] labels = { label9, label11, label13, label15, label17, label19, label21, label1, label10, label2, label26 };
+            for (int i = 0; i < labels.Length; i++)
+            {
+                labels[i].Text = captions[i];
+            }
+            dtpBegin.Value = DateTime.Today.AddDays(1 - DateTime.Today.Day);
+            dtpEnd.Value = DateTime.Today;
+            DataQry();
         }
         #endregion
 

@@ -47,6 +47,68 @@ namespace QualeTra.Forms.Reports
                     + " AND (@key = '' OR l.VIPCardNo LIKE CONCAT('%', @key, '%') OR l.MembershipName LIKE CONCAT('%', @key, '%')) ORDER BY l.LogDate",
                 Captions = new[] { "LogDate", "时间", "SaleNo", "单号", "LogType", "类型", "VIPCardNo", "卡号", "MembershipName", "姓名",
                     "CashPrice", "现金", "BankPrice", "银行卡", "WXPrice", "微信", "ZFBPrice", "支付宝", "OtherPrice", "其它", "Paid", "合计", "OperatorErpName", "操作员" } } },
+            // The cashier's reports over the settled bills (jxc_dan type TLT, flag Y) of the period and
+            // their lines (Jxc_Cps: ITEM_TYPE 0 product, 1 service, 2 visit count taken from a card).
+            // 消费项目报表: every line
+            { ReportTypeEnum.Income_ConsumeItemReport, new ReportQuery {
+                Title = "消费项目报表", KeyCaption = "项目/客户",
+                Sql = "SELECT d.date AS SaleDate, d.dno, d.cus_code, c.ITEM_NAME, CASE c.ITEM_TYPE WHEN '0' THEN '产品' WHEN '2' THEN '计次' ELSE '服务' END AS ItemType,"
+                    + " c.PRICE, c.QTY, c.ZK, c.AMOUNT, c.TIMES FROM jxc_dan d INNER JOIN Jxc_Cps c ON c.DNO = d.dno WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end"
+                    + " AND (@key = '' OR c.ITEM_NAME LIKE CONCAT('%', @key, '%') OR d.cus_code LIKE CONCAT('%', @key, '%')) ORDER BY d.date, d.dno, c.PX",
+                Captions = new[] { "SaleDate", "时间", "dno", "单号", "cus_code", "客户", "ITEM_NAME", "项目", "ItemType", "类型",
+                    "PRICE", "单价", "QTY", "数量", "ZK", "折扣%", "AMOUNT", "金额", "TIMES", "计次" },
+                Totals = new[] { "QTY", "AMOUNT", "TIMES" } } },
+            // 服务项目汇总: services (and visit counts) by item
+            { ReportTypeEnum.Income_SrvItemSum, new ReportQuery {
+                Title = "服务项目汇总", KeyCaption = "项目",
+                Sql = "SELECT f.BM, c.ITEM_NAME, SUM(CASE WHEN c.ITEM_TYPE = '1' THEN c.QTY ELSE 0 END) AS Qty, SUM(c.TIMES) AS Times, SUM(c.AMOUNT) AS Amount"
+                    + " FROM jxc_dan d INNER JOIN Jxc_Cps c ON c.DNO = d.dno WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end AND c.ITEM_TYPE IN ('1', '2') AND (@key = '' OR c.ITEM_NAME LIKE CONCAT('%', @key, '%'))"
+                    .Replace("WHERE d.type", "LEFT JOIN Base_Fw f ON f.ID = c.ProID WHERE d.type")
+                    + " GROUP BY f.BM, c.ITEM_NAME ORDER BY f.BM",
+                Captions = new[] { "BM", "编码", "ITEM_NAME", "服务项目", "Qty", "次数", "Times", "计次", "Amount", "金额" } } },
+            // 服务类别汇总: services by their category
+            { ReportTypeEnum.Income_SrnTypeSum, new ReportQuery {
+                Title = "服务类别汇总", KeyCaption = "类别",
+                Sql = "SELECT ISNULL(l.lbmc, '未分类') AS TypeName, COUNT(*) AS Lines, SUM(CASE WHEN c.ITEM_TYPE = '1' THEN c.QTY ELSE 0 END) AS Qty,"
+                    + " SUM(c.TIMES) AS Times, SUM(c.AMOUNT) AS Amount"
+                    + " FROM jxc_dan d INNER JOIN Jxc_Cps c ON c.DNO = d.dno WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end AND c.ITEM_TYPE IN ('1', '2')"
+                    .Replace("WHERE d.type", "LEFT JOIN Base_Fw f ON f.ID = c.ProID LEFT JOIN Base_lb l ON l.lbid = f.LBID WHERE d.type")
+                    + " AND (@key = '' OR ISNULL(l.lbmc, '') LIKE CONCAT('%', @key, '%')) GROUP BY ISNULL(l.lbmc, '未分类') ORDER BY TypeName",
+                Captions = new[] { "TypeName", "服务类别", "Lines", "笔数", "Qty", "次数", "Times", "计次", "Amount", "金额" } } },
+            // 产品项目汇总: products by item
+            { ReportTypeEnum.Income_ProItemSum, new ReportQuery {
+                Title = "产品项目汇总", KeyCaption = "产品",
+                Sql = "SELECT p.BM, c.ITEM_NAME, SUM(c.QTY) AS Qty, SUM(c.AMOUNT) AS Amount"
+                    + " FROM jxc_dan d INNER JOIN Jxc_Cps c ON c.DNO = d.dno WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end AND c.ITEM_TYPE = '0' AND (@key = '' OR c.ITEM_NAME LIKE CONCAT('%', @key, '%'))"
+                    .Replace("WHERE d.type", "LEFT JOIN Base_Cp p ON p.ID = c.ProID WHERE d.type")
+                    + " GROUP BY p.BM, c.ITEM_NAME ORDER BY p.BM",
+                Captions = new[] { "BM", "编码", "ITEM_NAME", "产品", "Qty", "数量", "Amount", "金额" } } },
+            // 产品类别汇总: products by their category
+            { ReportTypeEnum.Income_ProTypeSum, new ReportQuery {
+                Title = "产品类别汇总", KeyCaption = "类别",
+                Sql = "SELECT ISNULL(l.lbmc, '未分类') AS TypeName, COUNT(*) AS Lines, SUM(c.QTY) AS Qty, SUM(c.AMOUNT) AS Amount"
+                    + " FROM jxc_dan d INNER JOIN Jxc_Cps c ON c.DNO = d.dno WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end AND c.ITEM_TYPE = '0'"
+                    .Replace("WHERE d.type", "LEFT JOIN Base_Cp p ON p.ID = c.ProID LEFT JOIN Base_lb l ON l.lbid = p.LB WHERE d.type")
+                    + " AND (@key = '' OR ISNULL(l.lbmc, '') LIKE CONCAT('%', @key, '%')) GROUP BY ISNULL(l.lbmc, '未分类') ORDER BY TypeName",
+                Captions = new[] { "TypeName", "产品类别", "Lines", "笔数", "Qty", "数量", "Amount", "金额" } } },
+            // 产品消费统计: the products each customer bought
+            { ReportTypeEnum.Income_ProConsumStatistics, new ReportQuery {
+                Title = "产品消费统计", KeyCaption = "客户/产品",
+                Sql = "SELECT d.cus_code, c.ITEM_NAME, COUNT(DISTINCT d.dno) AS Bills, SUM(c.QTY) AS Qty, SUM(c.AMOUNT) AS Amount"
+                    + " FROM jxc_dan d INNER JOIN Jxc_Cps c ON c.DNO = d.dno WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end AND c.ITEM_TYPE = '0'"
+                    + " AND (@key = '' OR d.cus_code LIKE CONCAT('%', @key, '%') OR c.ITEM_NAME LIKE CONCAT('%', @key, '%'))"
+                    + " GROUP BY d.cus_code, c.ITEM_NAME ORDER BY d.cus_code, c.ITEM_NAME",
+                Captions = new[] { "cus_code", "客户", "ITEM_NAME", "产品", "Bills", "单数", "Qty", "数量", "Amount", "金额" } } },
+            // 每日消费汇总: the bills of each day with what was paid each way
+            { ReportTypeEnum.Income_DailyConsumeSum, new ReportQuery {
+                Title = "每日消费汇总", KeyCaption = null,
+                Sql = "SELECT CONVERT(VARCHAR(10), d.date, 120) AS SaleDay, COUNT(*) AS Bills, SUM(d.sum_money) AS SumMoney, SUM(d.free_money) AS FreeMoney,"
+                    + " SUM((SELECT ISNULL(SUM(p.AMOUNT), 0) FROM Xs_Pay p WHERE p.DNO = d.dno AND p.PAY_TYPE = 'XJ')) AS Cash,"
+                    + " SUM((SELECT ISNULL(SUM(p.AMOUNT), 0) FROM Xs_Pay p WHERE p.DNO = d.dno AND p.PAY_TYPE IN ('KY', 'ZS'))) AS Card,"
+                    + " SUM((SELECT ISNULL(SUM(p.AMOUNT), 0) FROM Xs_Pay p WHERE p.DNO = d.dno AND p.PAY_TYPE NOT IN ('XJ', 'KY', 'ZS'))) AS Others"
+                    + " FROM jxc_dan d WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end"
+                    + " GROUP BY CONVERT(VARCHAR(10), d.date, 120) ORDER BY SaleDay",
+                Captions = new[] { "SaleDay", "日期", "Bills", "单数", "SumMoney", "应收", "FreeMoney", "优惠", "Cash", "现金", "Card", "会员卡", "Others", "其他支付" } } },
             // 库存预警: the stocked products whose stock (StkFin) is under their lower limit or over their upper one
             { ReportTypeEnum.Product_ProductStockRemind, new ReportQuery {
                 Title = "库存预警", KeyCaption = "编号/名称",

@@ -79,9 +79,9 @@ namespace WelteLor.BLL.IncomeManagement
                     trans.Rollback();
                     return new Tuple<bool, string>(false, "单据已结账或已作废：" + dno);
                 }
+                sale.Pays = pays.ToList();
                 if (!sale.IsWalkIn)
                 {
-                    sale.Pays = pays.ToList();
                     string error = m_dalXsDan.ChargeCard(sale, cardPay, donatePay, trans.Trans);
                     if (error != null)
                     {
@@ -89,6 +89,7 @@ namespace WelteLor.BLL.IncomeManagement
                         return new Tuple<bool, string>(false, error);
                     }
                 }
+                m_dalXsDan.WritePrintDocument(sale, trans.Trans);
                 trans.Commit();
             }
             return new Tuple<bool, string>(true, dno);
