@@ -106,6 +106,17 @@ namespace QualeTra.Tests
             Assert.Equal(8, card.Counts);
             Assert.Equal(200m, card.Balance);
             Assert.Equal(3L, Convert.ToInt64(Scalar("SELECT CurrentTimes FROM Base_ClientSrvCard WHERE ClientID = '" + id + "' AND SrvCardID = 'S2'")));
+
+            // The count-items picker lists the card's services and the first one's count items.
+            System.Data.DataSet ds = new WelteLor.Presenter.IncomeManagement.TimesItemListPresenter(new TimesView()).getProTimesItems(id, "");
+            Assert.Equal(new object[] { "S2", "S1" }, new[] { ds.Tables[0].Rows[0]["SRVBM"], ds.Tables[0].Rows[1]["SRVBM"] });
+            Assert.Equal(3, Convert.ToInt32(ds.Tables[1].Rows[0]["ALLTIMES"]));
+        }
+
+        private class TimesView : WelteLor.Presenter.IncomeManagement.ITimesItemListView
+        {
+            public string CardID { get { return ""; } }
+            public string TypeCode { get { return ""; } }
         }
     }
 }

@@ -718,3 +718,11 @@ INSERT IGNORE INTO DictType (BM, Name) VALUES ('KhFrom', '客户来源'), ('CarT
 -- The member list's right to edit members (客户资料's 修改 and 详情 links), granted to the administrator.
 INSERT IGNORE INTO SYS_UI_RESOURCE (RESOURCE_KEY, GRID_NAME, CAPTION) VALUES ('会员资料经理', '', '会员资料修改');
 INSERT IGNORE INTO SYS_ROLE_RIGHT (ROLE_ID, RESOURCE_KEY) VALUES ('admin', '会员资料经理');
+
+-- The package picker (PackageSelectForm, 客户充次): the packages (项目包, Base_Th) each store may
+-- sell: those assigned to it (Base_Th_Ufd) and those assigned to no store; STATUS '1' when not deleted.
+CREATE OR REPLACE VIEW JY_UT_ALLPACKAGES AS
+  SELECT t.ID AS P_ID, t.NAME, t.TJG, b.ufd AS XT_BZ_G_ID, CASE WHEN t.DeleteTag = 0 THEN '1' ELSE '0' END AS STATUS, t.TBM AS P_PX
+  FROM Base_Th t CROSS JOIN Base_Branch b
+  WHERE EXISTS (SELECT 1 FROM Base_Th_Ufd u WHERE u.ThID = t.ID AND u.Ufd = b.ufd)
+     OR NOT EXISTS (SELECT 1 FROM Base_Th_Ufd u WHERE u.ThID = t.ID);

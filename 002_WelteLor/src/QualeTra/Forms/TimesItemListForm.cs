@@ -14,7 +14,7 @@ using System.Windows.Forms;
 
 namespace QualeTra.Forms
 {
-    public class TimesItemListForm : Form
+    public class TimesItemListForm : Form, WelteLor.Presenter.IncomeManagement.ITimesItemListView
     {
         private string m_strCardID;
         /// <summary>
@@ -31,11 +31,24 @@ namespace QualeTra.Forms
         }
         public List<string> StrSrvBMs { get { return m_strSrvBMs; } }
 
+        private WelteLor.Presenter.IncomeManagement.TimesItemListPresenter m_presenter;
+
+        public string CardID
+        {
+            get { return m_strCardID; }
+        }
+
+        public string TypeCode
+        {
+            get { return m_strTypeCode; }
+        }
+
         public TimesItemListForm(string strCardID, string strTypeCode)
         {
             InitializeComponent();
             m_strCardID = strCardID;
             m_strTypeCode = strTypeCode;
+            m_presenter = new WelteLor.Presenter.IncomeManagement.TimesItemListPresenter(this);
             // Loading waits for Shown, so it runs once, after the form is displayed rather than
             // while it is being built.
             Shown += TimesItemListForm_Shown;
@@ -48,7 +61,7 @@ namespace QualeTra.Forms
 
         private void DataInit()
         {
-            DataSet ds = CommonProductFactory.Create().getProTimesItems(m_strCardID, m_strTypeCode);
+            DataSet ds = m_presenter.getProTimesItems(m_strCardID, m_strTypeCode);
             // Assumes the first table has at least one row, since an empty result throws here. The
             // first service becomes the current one, matching the packages returned in the second
             // table.
@@ -78,7 +91,7 @@ namespace QualeTra.Forms
             if (m_strSrvBM != strSrvBM)
             {
                 m_strSrvBM = strSrvBM;
-                DataSet ds = CommonProductFactory.Create().getProTimesItems(m_strCardID, m_strSrvBM, m_strTypeCode);
+                DataSet ds = m_presenter.getProTimesItems(m_strCardID, m_strSrvBM, m_strTypeCode);
                 dgDatasPro.DataSource = ds.Tables[0];
             }
         }

@@ -111,6 +111,25 @@ namespace WelteLor.DAL
                 new { cardTypeID = string.IsNullOrEmpty(cardTypeID) ? null : cardTypeID });
         }
 
+        public DataTable GetTimesSrvs(string clientID)
+        {
+            return Table(@"SELECT MAX(s.SrvName) AS SRVNAME, s.SrvCardID AS SRVBM FROM Base_ClientSrvCard s
+                WHERE s.ClientID = @clientID AND s.DeleteTag = 0 AND (s.CurrentTimes > 0 OR s.Unlimited = 1)
+                GROUP BY s.SrvCardID ORDER BY MIN(s.ID)", new { clientID });
+        }
+
+        /// <summary>
+        /// 不限次的次卡没有余次,以 999999 列出
+        /// </summary>
+        public DataTable GetTimesItems(string clientID, string srvBM)
+        {
+            return Table(@"SELECT CONVERT(VARCHAR(20), s.ID) AS PROCODE, s.SrvName AS PRONAME, s.Price AS PROJGGUID, s.Times - s.CurrentTimes AS OUTTIMES,
+                    s.SourceType AS SOURCETYPE, CASE WHEN s.Unlimited = 1 THEN 999999 ELSE s.CurrentTimes END AS ALLTIMES,
+                    CASE WHEN s.Unlimited = 1 THEN '不限次' ELSE '' END AS REMARK, s.SourceType AS FYLYGUID
+                FROM Base_ClientSrvCard s WHERE s.ClientID = @clientID AND s.SrvCardID = @srvBM AND s.DeleteTag = 0 ORDER BY s.ID",
+                new { clientID, srvBM });
+        }
+
         public IDictionary<string, string> GetSettings()
         {
             return new Sys_RightDAL().GetStoreConfig(Ufd, "MEMBER");

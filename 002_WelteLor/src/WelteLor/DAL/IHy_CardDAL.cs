@@ -63,6 +63,16 @@ namespace WelteLor.DAL
         HyCardLogDTO GetLog(string logID);
 
         /// <summary>
+        /// 会员卡上有剩余次数的服务项目:SRVNAME, SRVBM(服务项目 ID)
+        /// </summary>
+        DataTable GetTimesSrvs(string clientID);
+
+        /// <summary>
+        /// 会员卡上某服务项目的次卡:PROCODE(计次行 ID), PRONAME, PROJGGUID(单价), OUTTIMES(已用), SOURCETYPE, ALLTIMES(余次), REMARK, FYLYGUID
+        /// </summary>
+        DataTable GetTimesItems(string clientID, string srvBM);
+
+        /// <summary>
         /// 当前门店的会员业务设置(SYS_STORE_CONFIG 的 MEMBER 节)
         /// </summary>
         IDictionary<string, string> GetSettings();

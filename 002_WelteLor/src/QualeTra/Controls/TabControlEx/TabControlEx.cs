@@ -44,6 +44,16 @@ namespace QualeTra.Controls.TabControlEx
             }
         }
 
+        private readonly TabColorScheme m_tabColor = new TabColorScheme();
+
+        /// <summary>
+        /// 选项卡配色
+        /// </summary>
+        public TabColorScheme TabColor
+        {
+            get { return m_tabColor; }
+        }
+
         public Color RectColor { get; set; }
         public Color BarItemBorderColor { get; set; }
         public Color BarItemHoveringColor { get; set; }

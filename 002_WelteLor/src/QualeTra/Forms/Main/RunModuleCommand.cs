@@ -128,6 +128,7 @@ namespace QualeTra.Forms.Main
             Form("会员管理\\客户资料", () => new HyInfoListForm());
             Form("会员管理\\客户开卡", () => new HyRegisterForm());
             Form("会员管理\\会员开卡", () => new HyRegisterForm());
+            Form("会员管理\\客户充次", () => new HyAddPackageForm());
             // 服务管理
             Form("服务管理\\划卡消费提取密码", () => new PwdResetForm());
             // 系统维护

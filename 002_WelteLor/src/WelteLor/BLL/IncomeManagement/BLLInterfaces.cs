@@ -62,6 +62,10 @@ namespace WelteLor.BLL.IncomeManagement
 
     public interface ITimesItemListBLL
     {
+        /// <summary>
+        /// 会员卡的计次项目:srvBM 为空时两张表(卡上有次数的服务项目 SRVNAME, SRVBM;第一项的次卡),否则一张表(该服务项目的次卡)
+        /// </summary>
+        System.Data.DataSet GetProTimesItems(string cardID, string srvBM, string typeCode);
     }
 
     public interface IVoucherPayBLL

@@ -51,6 +51,7 @@ namespace WelteLor.DAL.Factory
             { typeof(WelteLor.BLL.IncomeManagement.ICashierBLL), () => new WelteLor.BLL.IncomeManagement.CashierBLL(new Base_RegDAL(), new Xs_DanDAL()) },
             { typeof(WelteLor.BLL.MembershipManagement.IMembershipAddMoneyBLL), () => new WelteLor.BLL.MembershipManagement.MembershipAddMoneyBLL(new Base_YgDAL(), new Base_DictDAL(), new Base_RegDAL(), new Hy_CardDAL()) },
             { typeof(WelteLor.BLL.MembershipManagement.IMembershipAddPackageBLL), () => new WelteLor.BLL.MembershipManagement.MembershipAddPackageBLL(new Base_YgDAL(), new Base_DictDAL(), new Base_RegDAL(), new Hy_CardDAL(), new Base_ThxmDAL()) },
+            { typeof(WelteLor.BLL.IncomeManagement.ITimesItemListBLL), () => new WelteLor.BLL.IncomeManagement.TimesItemListBLL(new Hy_CardDAL()) },
             { typeof(WelteLor.BLL.MembershipManagement.IMembershipRegisterBLL), () => new WelteLor.BLL.MembershipManagement.MembershipRegisterBLL(new Base_YgDAL(), new Base_DictDAL(), new Hy_CardDAL()) },
             { typeof(WelteLor.BLL.EmployeeAttendance.IEmployeeSrvItemListBLL), () => new WelteLor.BLL.EmployeeAttendance.EmployeeSrvItemListBLL(new Base_YgDAL(), new Base_Fw_UfdDAL()) },
             { typeof(IMainSingleBLL), () => new MainSingleBLL(new Base_KhDAL(), new Xs_DanDAL(), new Kh_YyDAL(), new Base_RegDAL(), new Base_CpDAL(), new Base_HfDAL()) },

@@ -1,6 +1,7 @@
 /*
  * Binds a package-selection view to an IPackageSelectBLL back end, which is either taken from the
- * caller or, when only the view is given, created as a new PackageSelectDAL.
+ * caller or, when only the view is given, created as a new PackageSelectDAL. GetDataSet runs one of
+ * the picker's queries.
  */
 namespace WelteLor.Presenter.CommonForms
 {
@@ -18,6 +19,11 @@ namespace WelteLor.Presenter.CommonForms
         {
             m_view = view;
             m_bll = new WelteLor.DAL.CommonForms.PackageSelectDAL();
+        }
+
+        public System.Data.DataSet GetDataSet(string strSql)
+        {
+            return m_bll.GetDataSet(strSql);
         }
     }
 }

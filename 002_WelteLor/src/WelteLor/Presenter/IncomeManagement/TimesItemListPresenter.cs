@@ -1,7 +1,7 @@
 /*
  * Holds a counted-item list view together with the business object that serves it, for as long as
- * the presenter lives. Both constructors only fill the two fields and attach no view handlers, so
- * no view request reaches the business layer through this class.
+ * the presenter lives. getProTimesItems gives the view's card's count items: with no service, the
+ * card's services and the first one's items; with one, that service's items.
  */
 using System.Windows.Forms;
 using WelteLor.BLL.IncomeManagement;
@@ -41,6 +41,16 @@ namespace WelteLor.Presenter.IncomeManagement
             // The factory builds the business object from the shared GlobalSettings.Item value, so
             // every presenter built this way takes the same setting.
             m_bll = factory.CreateTimesItemListBLL(GlobalSettings.Item);
+        }
+
+        public System.Data.DataSet getProTimesItems(string strCardID, string strTypeCode)
+        {
+            return m_bll.GetProTimesItems(strCardID, "", strTypeCode);
+        }
+
+        public System.Data.DataSet getProTimesItems(string strCardID, string strSrvBM, string strTypeCode)
+        {
+            return m_bll.GetProTimesItems(strCardID, strSrvBM, strTypeCode);
         }
     }
 }
