@@ -252,7 +252,9 @@ namespace QualeTra.Tests
             Assert.True(presenter.SetCard("8001").Item1);
             Assert.Equal(20m, view.Card.Balance);
             presenter.AddItem(CashierItemDTO.Service, "101", "", "");
-            presenter.AddItem(CashierItemDTO.CountItem, "S3", "", "");
+            // the visit count as TimesItemListForm picks it: the card's count row
+            Assert.True(presenter.AddCountItem(Convert.ToString(Scalar("SELECT ID FROM Base_ClientSrvCard WHERE ClientID='H1'")), "", "").Item1);
+            Assert.False(presenter.AddCountItem("0", "", "").Item1);
             presenter.SetQty(1, 3);
             Assert.True(presenter.Save().Item1);
             Assert.Equal(30m, view.SumMoney);

@@ -262,7 +262,7 @@ namespace QualeTra.Forms
         }
 
         /// <summary>
-        /// 计次项目：会员卡上还有次数的服务项目
+        /// 计次项目：会员卡上的次卡(TimesItemListForm)
         /// </summary>
         private void btnTimes_Click(object sender, EventArgs e)
         {
@@ -271,12 +271,22 @@ namespace QualeTra.Forms
                 MessageBox.Show("请先选择会员！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            using (SrvItemSelectListForm form = new SrvItemSelectListForm(SeleteCountEnum.IsMutiSelect, "", m_strCardID))
+            if (m_card != null && m_card.Counts <= 0)
             {
-                if (form.ShowDialog(this) != DialogResult.Yes) return;
-                foreach (ControlItem item in form.CiSeleteItems)
+                MessageBox.Show("会员卡上没有计次项目！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            using (TimesItemListForm form = new TimesItemListForm(m_strCardID, ""))
+            {
+                if (form.ShowDialog(this) != DialogResult.OK || form.StrSrvBMs == null) return;
+                ILookupDTO emp = cmbEmployee.SelectedItem as ILookupDTO;
+                foreach (string countID in form.StrSrvBMs)
                 {
-                    AddItem(CashierItemDTO.CountItem, item.StrID);
+                    Tuple<bool, string> result = m_presenter.AddCountItem(countID, emp == null ? "" : emp.Value, emp == null ? "" : emp.Text);
+                    if (!result.Item1)
+                    {
+                        MessageBox.Show(result.Item2, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
                 }
             }
         }

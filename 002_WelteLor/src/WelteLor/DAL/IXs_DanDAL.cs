@@ -72,6 +72,11 @@ namespace WelteLor.DAL
         WelteLor.DTO.IncomeManagement.CashierItemDTO GetCashierItem(string itemType, string idOrCode);
 
         /// <summary>
+        /// 卡上一条计次记录(Base_ClientSrvCard.ID)的服务项目ID；不是这张卡的记录为 null
+        /// </summary>
+        string GetCountItemSrvID(string cardID, string countID);
+
+        /// <summary>
         /// 卡类对项目的折扣：产品按产品、服务按服务类别的折扣规则，其次是卡类对全部项目的规则，
         /// 再次是卡类的服务/产品折扣；都没有为 null
         /// </summary>

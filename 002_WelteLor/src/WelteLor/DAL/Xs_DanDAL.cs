@@ -328,9 +328,10 @@ namespace WelteLor.DAL
             if (rows == 0) return "会员卡余额不足！";
             foreach (CashierItemDTO item in sale.Items.Where(i => i.ITEM_TYPE == CashierItemDTO.CountItem))
             {
-                // 先扣早买的；不限次数的项目不扣
+                // 先扣选中的计次记录，再扣早买的；不限次数的项目不扣
                 List<dynamic> counts = c.Query(@"SELECT ID, CurrentTimes, Unlimited FROM Base_ClientSrvCard
-                    WHERE ClientID = @id AND SrvCardID = @srv AND DeleteTag = 0 ORDER BY ID", new { id = sale.CARD_ID, srv = item.ITEM_ID }, trans).ToList();
+                    WHERE ClientID = @id AND SrvCardID = @srv AND DeleteTag = 0 ORDER BY ID", new { id = sale.CARD_ID, srv = item.ITEM_ID }, trans)
+                    .OrderBy(r => Convert.ToString(r.ID) == item.CARD_ITEM_ID ? 0 : 1).ToList();
                 if (counts.Any(r => Convert.ToInt32(r.Unlimited) == 1)) continue;
                 decimal left = item.TIMES;
                 foreach (dynamic r in counts)
@@ -395,6 +396,12 @@ namespace WelteLor.DAL
             CashierItemDTO item = conn.Query<CashierItemDTO>(sql, new { v = idOrCode }).FirstOrDefault();
             if (item != null) item.QTY = 1;
             return item;
+        }
+
+        public string GetCountItemSrvID(string cardID, string countID)
+        {
+            return conn.Query<string>("SELECT SrvCardID FROM Base_ClientSrvCard WHERE ClientID=@cardID AND CONVERT(VARCHAR(20), ID)=@countID AND DeleteTag=0",
+                new { cardID, countID }).FirstOrDefault();
         }
 
         public CashierDiscountDTO GetCardDiscount(string cardTypeID, CashierItemDTO item)

@@ -65,6 +65,14 @@ namespace WelteLor.BLL.IncomeManagement
             return item;
         }
 
+        public CashierItemDTO GetCountItem(string cardID, string countID)
+        {
+            string srvID = m_dalXsDan.GetCountItemSrvID(cardID, countID);
+            CashierItemDTO item = srvID == null ? null : GetItem(CashierItemDTO.CountItem, srvID);
+            if (item != null) item.CARD_ITEM_ID = countID;
+            return item;
+        }
+
         public WelteLor.DTO.Hy.HyCardDTO GetCard(string cardNo)
         {
             return string.IsNullOrEmpty(cardNo) ? null : m_dalHyCard.GetCard(cardNo.Trim());

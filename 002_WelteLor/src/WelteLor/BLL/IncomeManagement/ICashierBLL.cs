@@ -23,6 +23,11 @@ namespace WelteLor.BLL.IncomeManagement
         WelteLor.DTO.Hy.HyCardDTO GetCard(string cardNo);
 
         /// <summary>
+        /// 卡上一条计次记录的计次项目(次数 1)；不是这张卡的记录为 null
+        /// </summary>
+        CashierItemDTO GetCountItem(string cardID, string countID);
+
+        /// <summary>
         /// 按ID取会员卡，无此卡为 null
         /// </summary>
         WelteLor.DTO.Hy.HyCardDTO GetCardByID(string id);

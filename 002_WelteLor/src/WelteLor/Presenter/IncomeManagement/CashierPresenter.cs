@@ -118,6 +118,28 @@ namespace WelteLor.Presenter.IncomeManagement
         }
 
         /// <summary>
+        /// 加会员卡上一条计次记录的计次项目(TimesItemListForm 选的次卡)
+        /// </summary>
+        public Tuple<bool, string> AddCountItem(string countID, string employeeID, string employeeName)
+        {
+            CashierItemDTO item = m_bll.GetCountItem(m_view.CardID, countID);
+            if (item == null)
+            {
+                return new Tuple<bool, string>(false, "会员卡上没有此计次项目！");
+            }
+            if (!string.IsNullOrEmpty(employeeID))
+            {
+                item.Employees.Add(employeeID);
+                item.EMP_NAMES = employeeName;
+            }
+            List<CashierItemDTO> items = m_view.Items.ToList();
+            items.Add(item);
+            m_view.Items = items;
+            Reprice();
+            return new Tuple<bool, string>(true, item.ITEM_NAME);
+        }
+
+        /// <summary>
         /// 删除一行
         /// </summary>
         public void RemoveItem(int index)
