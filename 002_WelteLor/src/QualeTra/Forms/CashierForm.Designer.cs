@@ -88,6 +88,7 @@ namespace QualeTra.Forms
             this.btnCard.Location = new Point(495, 8);
             this.btnCard.Size = new Size(75, 25);
             this.btnCard.TabIndex = 3;
+            this.btnCard.Click += new System.EventHandler(this.btnCard_Click);
             this.btnWalkIn.Name = "btnWalkIn";
             this.btnWalkIn.Text = "散客";
             this.btnWalkIn.Location = new Point(575, 8);

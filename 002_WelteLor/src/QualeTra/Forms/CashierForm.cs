@@ -256,6 +256,19 @@ namespace QualeTra.Forms
             tbCode.Focus();
         }
 
+        /// <summary>
+        /// 查找会员：会员选择窗体(HyItemSelectList)选的会员卡
+        /// </summary>
+        private void btnCard_Click(object sender, EventArgs e)
+        {
+            using (HyItemSelectList form = new HyItemSelectList(SeleteCountEnum.Single))
+            {
+                if (form.ShowDialog(this) != DialogResult.OK) return;
+                tbCardNo.Text = form.StrCardNo;
+                SetCard(form.StrCardNo);
+            }
+        }
+
         private void btnWalkIn_Click(object sender, EventArgs e)
         {
             m_presenter.SetWalkIn();
