@@ -158,6 +158,12 @@ namespace WelteLor.Controls
 		public int TotalPageNum { get { return TotalPage; } set { TotalPage = value; } }
 		public int RecordTotal { get { return ProPageCount; } set { ProPageCount = value; } }
 		public int Record { get { return Total; } set { Total = value; } }
+		public int PageRows { get { return ProPageCount; } set { ProPageCount = value; } }
+		public int PageRecordCount { get { return Total; } set { Total = value; LabelsEnable(); } }
+		/// <summary>
+		/// 记录数文字的颜色
+		/// </summary>
+		public Color ForeTotalInfoColor { get { return lTotal.ForeColor; } set { lTotal.ForeColor = value; } }
 
 		/// <summary>
 		/// 可选的每页条数,设置后重建下拉列表
@@ -199,6 +205,11 @@ namespace WelteLor.Controls
 		public bool AppendNavigator { get; set; }
 		public bool AppendSizeCombo { get; set; }
 		public Color HideControlColor { get; set; }
+		public Color ButtonColor { get; set; }
+		/// <summary>
+		/// 分页状态(窗体设置:1 未查询, 2 已查询)
+		/// </summary>
+		public int Status { get; set; }
 		public UserControl Theme { get; set; }
 
 		/// <summary>

@@ -80,6 +80,14 @@ namespace QualeTra.Tests
             public Func<string, WelteLor.Pay.PayGatewayResult> vevent_WXPayForm_QueryOrder { get; set; }
         }
 
+        private class CardListView : ICardListView
+        {
+            public string QryValue { get; set; }
+            public int PageSize { get; set; }
+            public DataTable Cards { get; set; }
+            public int RecordCount { get; set; }
+        }
+
         private class PickerView : ISrvItemSelectListView, IProItemSelectListView
         {
             public int RecordCount { get; set; }
@@ -246,6 +254,10 @@ namespace QualeTra.Tests
             Exec(@"INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDTYPE, CARDSUM, LDSUM, LDCS) VALUES ('H1', '张三', '001', '8001', 'K2', 20, 0, 2)");
             Exec(@"INSERT INTO Base_ClientSrvCard (SrvCardID, ClientID, CurrentTimes, SrvName, Times, Unlimited, DeleteTag)
                 VALUES ('S3', 'H1', 2, '补水面膜', 2, 0, 0)");
+            // the card list finds the card by a part of the member's name
+            CardListView cards = new CardListView { QryValue = "张", PageSize = 10 };
+            new CardListPresenter(cards).DataInit(1);
+            Assert.Equal("8001", cards.Cards.Rows.Cast<DataRow>().Single()["CARDNO"]);
             CashierView view = new CashierView();
             CashierPresenter presenter = new CashierPresenter(view);
             presenter.DataInit();

@@ -8,8 +8,11 @@
   namespace QualeTra.Forms
   {
 
-      public class CardListForm : Form
+      public class CardListForm : Form, WelteLor.Presenter.IncomeManagement.ICardListView
       {
+          private WelteLor.Presenter.IncomeManagement.CardListPresenter m_presenter;
+          private DataTable m_dtCards;
+          private int m_iRecordCount;
          private string m_strValue;
           private string m_strCardID;
           private string m_strKGS;
@@ -60,6 +63,12 @@
               this.dgDatas.AutoGenerateColumns = false;
               this.m_strValue = strVaule;
               this.m_bIsSelectChild = bIsSelectChild;
+              this.m_presenter = new WelteLor.Presenter.IncomeManagement.CardListPresenter(this);
+              this.ShowColumns();
+              this.Shown += (sender, e) => this.DataInit(1);
+              // Esc 取消(窗体没有标题栏)
+              this.KeyPreview = true;
+              this.KeyDown += (sender, e) => { if (e.KeyCode == Keys.Escape) { this.DialogResult = DialogResult.Cancel; } };
 
           }
 
@@ -174,8 +183,9 @@
 
                   
                       
-                      string sqlWhere = GetWhereOrForPhoneOrCardNo(GlobalPub.SOFTNAMEOFBASEKH, m_strValue);
-                      _drs = DataServ.CustomerServ.GetPageTable(sqlWhere , "", this.ptPageInfo.PageRows, iPageNum, out RECORD_COUNT);
+                      this.m_presenter.DataInit(iPageNum);
+                      _drs = this.m_dtCards;
+                      RECORD_COUNT = this.m_iRecordCount;
 
                       #endregion
                   }
@@ -195,12 +205,54 @@
               {
                   if (ex.Message.Contains("列名"))
                   {
-                      RefreshHelper.RefreshData();
+                      QualeTra.Forms.Main.ExceptionLoger.Log4NetErrorLog(this.Text, ex);
                       MessageBox.Show("请重新启动收银机或者点击后台设置->刷新,然后再重启收银机!");
                   }
               }
 
           }
+
+          /// <summary>
+          /// 列表的列：手机号码、卡号、姓名、性别、状态、余额、赠送金额、积分、折扣、顾客类型，及翻页
+          /// </summary>
+          private void ShowColumns()
+          {
+              string[][] cols = {
+                  new[] { "dataGridViewTextBoxColumn1", "PHONE" }, new[] { "dataGridViewTextBoxColumn2", "CARDNO" },
+                  new[] { "dataGridViewTextBoxColumn3", "NAME" }, new[] { "dataGridViewTextBoxColumn4", "SEX" },
+                  new[] { "dataGridViewTextBoxColumn5", "STATE" }, new[] { "dataGridViewTextBoxColumn6", "BALANCE" },
+                  new[] { "dataGridViewTextBoxColumn7", "DONATE" }, new[] { "dataGridViewTextBoxColumn8", "POINT" },
+                  new[] { "dataGridViewTextBoxColumn9", "POINT_ALL" }, new[] { "dataGridViewTextBoxColumn10", "ZK" },
+                  new[] { "dataGridViewTextBoxColumn13", "KTYPE" } };
+              foreach (string[] col in cols)
+              {
+                  this.dgDatas.Columns[col[0]].DataPropertyName = col[1];
+                  this.dgDatas.Columns[col[0]].Visible = true;
+              }
+              this.ptPageInfo.Visible = true;
+          }
+
+          #region ICardListView
+          public string QryValue
+          {
+              get { return this.m_strValue; }
+          }
+
+          public int PageSize
+          {
+              get { return this.ptPageInfo.PageRows; }
+          }
+
+          public DataTable Cards
+          {
+              set { this.m_dtCards = value; }
+          }
+
+          public int RecordCount
+          {
+              set { this.m_iRecordCount = value; }
+          }
+          #endregion
 
           private void dgDatas_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
           {
@@ -266,7 +318,7 @@
               this.cFD = new System.Windows.Forms.DataGridViewTextBoxColumn();
               this.cZK = new System.Windows.Forms.DataGridViewTextBoxColumn();
               this.dataGridViewTextBoxColumn13 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-              this.ptPageInfo = new QualeTra.PageTurn();
+              this.ptPageInfo = new QualeTra.Forms.PageTurn();
               ((System.ComponentModel.ISupportInitialize)(this.dgDatas)).BeginInit();
               this.SuspendLayout();
               // 
@@ -520,7 +572,7 @@
               this.ptPageInfo.Status = 1;
               this.ptPageInfo.TabIndex = 3;
               this.ptPageInfo.Visible = false;
-              this.ptPageInfo.PageTurnButton_Clicked += new QualeTra.PageTurn.PageTurnButtonHandle(this.ptPageInfo_PageTurnButton_Clicked);
+              this.ptPageInfo.PageTurnButton_Clicked += new QualeTra.Forms.PageTurn.PageTurnButtonEventHandler(this.ptPageInfo_PageTurnButton_Clicked);
               // 
               // CardListForm
               // 

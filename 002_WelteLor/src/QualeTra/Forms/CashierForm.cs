@@ -249,6 +249,17 @@ namespace QualeTra.Forms
             Tuple<bool, string> result = m_presenter.SetCard(strCardNo);
             if (!result.Item1)
             {
+                // 不是卡号时按电话、姓名在会员卡列表中找
+                using (CardListForm form = new CardListForm(strCardNo, false))
+                {
+                    if (form.ShowDialog(this) == DialogResult.OK && !string.IsNullOrEmpty(form.StrCardID))
+                    {
+                        result = m_presenter.SetCard(form.StrCardID);
+                    }
+                }
+            }
+            if (!result.Item1)
+            {
                 MessageBox.Show(result.Item2, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 tbCardNo.SelectAll();
                 return;

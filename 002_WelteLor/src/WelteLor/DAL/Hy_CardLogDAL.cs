@@ -2,7 +2,8 @@
  * The card records (KH_CARD_LOG) as 单据管理's member page lists them: a page of records by period,
  * type, card number, name or number, with the columns of its grid; the visit counts and the
  * products of one record; checking, deleting and restoring records; and running a revoke's
- * statements (the page writes them over @LogID and @CardID) in one transaction.
+ * statements (the page writes them over @LogID and @CardID) in one transaction. The card list
+ * (CardListForm) finds the cards whose number is, or whose phone or name holds, a text.
  */
 using System;
 using System.Collections.Generic;
@@ -49,6 +50,11 @@ namespace WelteLor.DAL
         /// 改记录的时间
         /// </summary>
         bool SetDate(string logID, DateTime date);
+
+        /// <summary>
+        /// 会员卡列表：卡号等于、电话或姓名含有 value 的卡(一页)
+        /// </summary>
+        DataTable GetCards(string value, int pageNum, int pageSize, out int total);
 
         /// <summary>
         /// 在一个事务中执行语句(参数 @LogID、@CardID、@OptType、@OptValue、@Operator、@Now)
@@ -135,6 +141,24 @@ namespace WelteLor.DAL
         public bool SetDate(string logID, DateTime date)
         {
             return conn.Execute("UPDATE KH_CARD_LOG SET OptTime = @date WHERE LogID = @logID", new { date, logID }) > 0;
+        }
+
+        public DataTable GetCards(string value, int pageNum, int pageSize, out int total)
+        {
+            DataTable all = new DataTable("Cards");
+            all.Load(conn.ExecuteReader(@"SELECT k.ID, k.MOB AS PHONE, k.CARDNO, k.NAME, k.SEX,
+                    CASE WHEN k.ISDEL = 1 THEN '注销' WHEN k.ENDDATE < GETDATE() THEN '过期' ELSE '正常' END AS STATE,
+                    k.CARDSUM AS BALANCE, k.LDSUM AS DONATE, k.POINT, k.POINT AS POINT_ALL, ISNULL(c.FWZK, 100) AS ZK, c.Name AS KTYPE
+                FROM Base_kh k LEFT JOIN Base_Card c ON c.CardID = k.CARDTYPE
+                WHERE k.DeleteTag = 0 AND ISNULL(k.CARDNO, '') <> ''
+                    AND (@v = '' OR k.CARDNO = @v OR k.MOB LIKE @like OR k.NAME LIKE @like) ORDER BY k.CARDNO",
+                new { v = value ?? "", like = "%" + value + "%" }));
+            total = all.Rows.Count;
+            if (pageNum < 1 || pageSize < 1) return all;
+            DataTable page = all.Clone();
+            for (int i = (pageNum - 1) * pageSize; i < total && i < pageNum * pageSize; i++)
+                page.ImportRow(all.Rows[i]);
+            return page;
         }
 
         public void Execute(IList<string> statements, string logID, string cardID, string optType, string optValue, IDbTransaction trans)

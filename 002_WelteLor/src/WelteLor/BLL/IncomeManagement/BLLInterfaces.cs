@@ -14,6 +14,10 @@ namespace WelteLor.BLL.IncomeManagement
 
     public interface ICardListBLL
     {
+        /// <summary>
+        /// 卡号等于、电话或姓名含有 value 的会员卡(一页)，total 为总数
+        /// </summary>
+        System.Data.DataTable GetCards(string value, int pageNum, int pageSize, out int total);
     }
 
     public interface ICarsInfoBLL

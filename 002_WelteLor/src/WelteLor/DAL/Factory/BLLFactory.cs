@@ -67,6 +67,7 @@ namespace WelteLor.DAL.Factory
             { typeof(WelteLor.BLL.IncomeManagement.IWXPayNativeBLL), () => new WelteLor.BLL.IncomeManagement.WXPayNativeBLL() },
             { typeof(WelteLor.BLL.IncomeManagement.IZFBPayBLL), () => new WelteLor.BLL.IncomeManagement.ZFBPayBLL() },
             { typeof(WelteLor.BLL.IncomeManagement.IVoucherPayBLL), () => new WelteLor.BLL.IncomeManagement.VoucherPayBLL(new Xs_DanDAL(), new Hy_CardDAL()) },
+            { typeof(WelteLor.BLL.IncomeManagement.ICardListBLL), () => new WelteLor.BLL.IncomeManagement.CardListBLL(new Hy_CardLogDAL()) },
             { typeof(WelteLor.BLL.CommonForms.ISrvItemSelectListBLL), () => new WelteLor.BLL.CommonForms.SrvItemSelectListBLL(new WelteLor.DAL.CommonForms.SrvItemSelectListDAL()) },
             { typeof(WelteLor.BLL.CommonForms.IProItemSelectListBLL), () => new WelteLor.BLL.CommonForms.ProItemSelectListBLL(new WelteLor.DAL.CommonForms.SrvItemSelectListDAL()) },
             { typeof(WelteLor.BLL.Login.ILoginBLL), () => new WelteLor.BLL.Login.LoginBLL(new Base_UserDAL(), new Base_VerDAL()) },

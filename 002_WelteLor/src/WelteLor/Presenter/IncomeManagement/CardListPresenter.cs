@@ -3,6 +3,7 @@
  * second constructor takes only the view, with no business-logic object.
  */
 using WelteLor.BLL.IncomeManagement;
+using WelteLor.DAL.Factory;
 
 namespace WelteLor.Presenter.IncomeManagement
 {
@@ -15,9 +16,24 @@ namespace WelteLor.Presenter.IncomeManagement
         #endregion
         public CardListPresenter(ICardListView view, WelteLor.BLL.IncomeManagement.ICardListBLL bll)
         {
+            m_view = view;
+            m_bll = bll;
         }
 
         public CardListPresenter(ICardListView view) 
-        { }
+        {
+            m_view = view;
+            m_bll = BLLCreator.Create<ICardListBLL>();
+        }
+
+        /// <summary>
+        /// 按卡号、电话或姓名查一页会员卡
+        /// </summary>
+        public void DataInit(int pageNum)
+        {
+            int total;
+            m_view.Cards = m_bll.GetCards(m_view.QryValue, pageNum, m_view.PageSize, out total);
+            m_view.RecordCount = total;
+        }
     }
 }
