@@ -1,6 +1,6 @@
 /*
- * The factory the income and expense presenters ask for their business objects, given the edition
- * (GlobalSettings.Item). Every edition uses the same classes, which BLLCreator builds with their
+ * The factory the income and expense presenters ask for their business objects, given the unit
+ * (GlobalSettings.Item, the store). Every store uses the same classes, which BLLCreator builds with their
  * data-access classes.
  */
 using WelteLor.Common;
@@ -13,12 +13,12 @@ namespace WelteLor.BLL.IncomeAndExpense
     /// </summary>
     public class IncomeAndExpenseFactory
     {
-        public IOtherRegisterListBLL CreateOtherRegisterListBLL(SoftTypeEnum softType)
+        public IOtherRegisterListBLL CreateOtherRegisterListBLL(string unitName)
         {
             return BLLCreator.Create<IOtherRegisterListBLL>();
         }
 
-        public IOtherRegisterSetBLL CreateOtherRegisterSetBLL(SoftTypeEnum softType)
+        public IOtherRegisterSetBLL CreateOtherRegisterSetBLL(string unitName)
         {
             return BLLCreator.Create<IOtherRegisterSetBLL>();
         }
