@@ -19,6 +19,7 @@ namespace QualeTra.Forms
             this.tsbEdit = new System.Windows.Forms.ToolStripButton();
             this.tsbDel = new System.Windows.Forms.ToolStripButton();
             this.tsbSrvItem = new System.Windows.Forms.ToolStripButton();
+            this.tsbReward = new System.Windows.Forms.ToolStripButton();
             this.tsbGroup = new System.Windows.Forms.ToolStripButton();
             this.tsbPost = new System.Windows.Forms.ToolStripButton();
             this.tsbExit = new System.Windows.Forms.ToolStripButton();
@@ -52,6 +53,7 @@ namespace QualeTra.Forms
             this.tsbEdit,
             this.tsbDel,
             this.tsbSrvItem,
+            this.tsbReward,
             this.tsbGroup,
             this.tsbPost,
             this.tsbExit});
@@ -68,6 +70,9 @@ namespace QualeTra.Forms
             this.tsbSrvItem.Name = "tsbSrvItem";
             this.tsbSrvItem.Text = "服务项目与权限";
             this.tsbSrvItem.Click += new System.EventHandler(this.tsbSrvItem_Click);
+            this.tsbReward.Name = "tsbReward";
+            this.tsbReward.Text = "提成设置";
+            this.tsbReward.Click += new System.EventHandler(this.tsbReward_Click);
             this.tsbGroup.Name = "tsbGroup";
             this.tsbGroup.Text = "业绩组";
             this.tsbGroup.Click += new System.EventHandler(this.tsbGroup_Click);
@@ -204,6 +209,7 @@ namespace QualeTra.Forms
         private System.Windows.Forms.ToolStripButton tsbEdit;
         private System.Windows.Forms.ToolStripButton tsbDel;
         private System.Windows.Forms.ToolStripButton tsbSrvItem;
+        private System.Windows.Forms.ToolStripButton tsbReward;
         private System.Windows.Forms.ToolStripButton tsbGroup;
         private System.Windows.Forms.ToolStripButton tsbPost;
         private System.Windows.Forms.ToolStripButton tsbExit;

@@ -2,7 +2,8 @@
  * The employee records (员工基本资料): a paged grid of the store's employees with a keyword search
  * over number, name, phone, group and position, a switch that also shows the employees who left,
  * and buttons to add, edit and delete an employee, to open the employee's service items and rights
- * (服务项目与权限), and to maintain the groups and positions. Data comes through
+ * (服务项目与权限), to set the commissions of the employee's position (提成设置) and to maintain the
+ * groups and positions. Data comes through
  * EmployeeInfoListPresenter with this form as its view; add and edit open EmployeeInfoSetForm and
  * reload the page when it closes with OK.
  */
@@ -124,6 +125,15 @@ namespace QualeTra.Forms
         {
             if (SelectedID == null) return;
             using (EmployeeSrvItemListForm f = new EmployeeSrvItemListForm(SelectedID))
+            {
+                f.ShowDialog(this);
+            }
+        }
+
+        private void tsbReward_Click(object sender, EventArgs e)
+        {
+            EmployeeInfoDTO dto = dgDatas.CurrentRow == null ? null : dgDatas.CurrentRow.DataBoundItem as EmployeeInfoDTO;
+            using (EmployeeRewardListForm f = new EmployeeRewardListForm(dto == null ? "" : dto.PostID))
             {
                 f.ShowDialog(this);
             }

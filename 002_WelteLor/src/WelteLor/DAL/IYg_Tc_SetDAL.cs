@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using WelteLor.DTO.EmployeeAttendance;
+
 namespace WelteLor.DAL
 {
     /// <summary>
@@ -10,5 +13,17 @@ namespace WelteLor.DAL
         /// </summary>
         /// <param name="cardTypeID">会籍卡类型ID</param>
         void DeleteForCardType(string cardTypeID);
+        /// <summary>
+        /// 方案中一种项目的提成设置：该种的全部未删除项目，未设的 VALUE 为空
+        /// </summary>
+        List<CommissionSetDTO> GetSettings(string tcID, CommissionKind kind);
+        /// <summary>
+        /// 方案中已设的提成(项目ID -> 设置)
+        /// </summary>
+        Dictionary<string, CommissionSetDTO> GetSettings(string tcID);
+        /// <summary>
+        /// 保存方案中的设置：VALUE 为空的标为删除
+        /// </summary>
+        void SaveSettings(string tcID, string tcName, List<CommissionSetDTO> rows);
     }
 }

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using WelteLor.DTO.EmployeeAttendance;
+
 namespace WelteLor.DAL
 {
     /// <summary>
@@ -9,5 +12,13 @@ namespace WelteLor.DAL
         /// 增加默认数据
         /// </summary>
         void AddDefault();
+        /// <summary>
+        /// 方案的业绩达标奖励，按业绩排列
+        /// </summary>
+        List<CommissionThresholdDTO> GetThresholds(string tcID);
+        /// <summary>
+        /// 以 rows 替换方案的业绩达标奖励
+        /// </summary>
+        void SaveThresholds(string tcID, List<CommissionThresholdDTO> rows);
     }
 }

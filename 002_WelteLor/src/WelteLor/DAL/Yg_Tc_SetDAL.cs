@@ -1,8 +1,16 @@
 /*
  * Soft-deletes every Yg_Tc_Set row of one commission id by setting TF_DEL to T, with the table
- * name from TableName formatted into the statement; rows already deleted are matched again.
+ * name from TableName formatted into the statement; rows already deleted are matched again. The
+ * commission settings of a scheme: each item of a kind with its setting (fl_code the item's ID,
+ * value the percentage or sum, tc_rule 0 percentage, 1 fixed sum), and saving them: the scheme's
+ * Yg_Tc row is kept, a changed setting is deleted (TF_DEL T) and written again, one without a
+ * value only deleted.
  */
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 using Dapper;
+using WelteLor.DTO.EmployeeAttendance;
 using WelteLor.DTO;
 
 
@@ -19,6 +27,74 @@ namespace WelteLor.DAL
         {
             const string sql = @"UPDATE {0} SET TF_DEL='T' WHERE TC_ID=@cardTypeID";
             conn.Execute(string.Format(sql, this.TableName), new { cardTypeID });
+        }
+
+        private static string ItemSelect(CommissionKind kind)
+        {
+            switch (kind)
+            {
+                case CommissionKind.Product:
+                    return "SELECT ID, BM, NAME, ISNULL(FJG, 0) AS PRICE FROM Base_Cp WHERE DeleteTag = 0";
+                case CommissionKind.Card:
+                    return "SELECT CardTypeID AS ID, CardTypeID AS BM, CardType AS NAME, 0 AS PRICE FROM Base_CardType";
+                case CommissionKind.Package:
+                    return "SELECT ID, TBM AS BM, NAME, ISNULL(TJG, 0) AS PRICE FROM Base_Th WHERE DeleteTag = 0";
+                default:
+                    return "SELECT ID, BM, MC AS NAME, ISNULL(DJ, 0) AS PRICE FROM Base_Fw WHERE DOWNFLAG = 0";
+            }
+        }
+
+        public List<CommissionSetDTO> GetSettings(string tcID, CommissionKind kind)
+        {
+            return conn.Query(@"SELECT i.ID, i.BM, i.NAME, i.PRICE, s.value, s.tc_rule FROM (" + ItemSelect(kind) + @") i
+                LEFT JOIN Yg_Tc_Set s ON s.tc_id = @tcID AND s.fl_code = i.ID AND s.TF_DEL <> 'T' ORDER BY i.BM", new { tcID })
+                .Select(r => new CommissionSetDTO
+                {
+                    FL_CODE = (string)r.ID,
+                    ITEM_BM = System.Convert.ToString(r.BM),
+                    ITEM_NAME = (string)r.NAME,
+                    PRICE = System.Convert.ToDecimal(r.PRICE),
+                    TC_RULE = r.tc_rule == null ? 0 : System.Convert.ToInt32(r.tc_rule),
+                    VALUE = ParseValue((string)r.value)
+                }).ToList();
+        }
+
+        public Dictionary<string, CommissionSetDTO> GetSettings(string tcID)
+        {
+            Dictionary<string, CommissionSetDTO> settings = new Dictionary<string, CommissionSetDTO>();
+            foreach (var r in conn.Query("SELECT fl_code, value, tc_rule FROM Yg_Tc_Set WHERE tc_id = @tcID AND TF_DEL <> 'T'", new { tcID }))
+            {
+                decimal? value = ParseValue((string)r.value);
+                if (value.HasValue && r.fl_code != null)
+                    settings[(string)r.fl_code] = new CommissionSetDTO { FL_CODE = (string)r.fl_code, VALUE = value, TC_RULE = r.tc_rule == null ? 0 : System.Convert.ToInt32(r.tc_rule) };
+            }
+            return settings;
+        }
+
+        private static decimal? ParseValue(string value)
+        {
+            decimal d;
+            return decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out d) ? d : (decimal?)null;
+        }
+
+        public void SaveSettings(string tcID, string tcName, List<CommissionSetDTO> rows)
+        {
+            DALQuery.InTrans(conn, null, t =>
+            {
+                if (t.Connection.Execute("UPDATE Yg_Tc SET name = @tcName WHERE tc_id = @tcID AND TF_DEL <> 'T'", new { tcID, tcName }, t) == 0)
+                    t.Connection.Execute(@"INSERT INTO Yg_Tc (tc_id, name, TF_DEL, TF_UPD, TF_UPP, TF_PRINT, USER_ID_OPT, DATET_OPT)
+                        VALUES (@tcID, @tcName, 'V', 'V', 'V', 'V', @user, GETDATE())", new { tcID, tcName, user = LoginUserInfo.UserName }, t);
+                foreach (CommissionSetDTO row in rows)
+                {
+                    t.Connection.Execute(@"UPDATE Yg_Tc_Set SET TF_DEL = 'T', DEL_DATE = GETDATE(), USER_ID_OPTD = @user
+                        WHERE tc_id = @tcID AND fl_code = @code AND TF_DEL <> 'T'", new { tcID, code = row.FL_CODE, user = LoginUserInfo.UserName }, t);
+                    if (!row.VALUE.HasValue) continue;
+                    t.Connection.Execute(@"INSERT INTO Yg_Tc_Set (tc_id, fl_code, value, yj_rule, tc_rule, TF_DEL, TF_UPD, TF_UPP, TF_PRINT, USER_ID_OPT, DATET_OPT)
+                        VALUES (@tcID, @code, @value, 0, @rule, 'V', 'V', 'V', 'V', @user, GETDATE())",
+                        new { tcID, code = row.FL_CODE, value = row.VALUE.Value.ToString(CultureInfo.InvariantCulture), rule = row.TC_RULE, user = LoginUserInfo.UserName }, t);
+                }
+                return true;
+            });
         }
     }
 }

@@ -1,9 +1,14 @@
 /*
  * Seeds the default commission thresholds for commission id 1 into Yg_Tc_Th with one MERGE on the
  * inherited conn, without a transaction. It can be run repeatedly, because existing thresholds are
- * updated in place instead of duplicated.
+ * updated in place instead of duplicated. A scheme's thresholds of performance (th_id) with the
+ * bonus each earns (value) are read and replaced, the old rows marked deleted.
  */
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 using Dapper;
+using WelteLor.DTO.EmployeeAttendance;
 using WelteLor.DTO;
 
 namespace WelteLor.DAL
@@ -56,6 +61,30 @@ namespace WelteLor.DAL
 	                INSERT(TF_DEL,TF_UPD,TF_UPP,TF_PRINT,USER_ID_OPT,DATET_OPT,tc_id,th_id,name,value)
 	                values ('V','V','V','V','system',GETDATE(),s.tc_id,s.th_id,s.name,s.value);";
             var result = this.conn.Execute(sql);
+        }
+
+        public List<CommissionThresholdDTO> GetThresholds(string tcID)
+        {
+            return conn.Query("SELECT th_id, value FROM Yg_Tc_Th WHERE tc_id = @tcID AND TF_DEL <> 'T'", new { tcID })
+                .Select(r => new CommissionThresholdDTO
+                {
+                    THRESHOLD = decimal.Parse((string)r.th_id, CultureInfo.InvariantCulture),
+                    BONUS = r.value == null ? 0 : System.Convert.ToDecimal(r.value)
+                }).OrderBy(t => t.THRESHOLD).ToList();
+        }
+
+        public void SaveThresholds(string tcID, List<CommissionThresholdDTO> rows)
+        {
+            DALQuery.InTrans(conn, null, t =>
+            {
+                t.Connection.Execute("UPDATE Yg_Tc_Th SET TF_DEL = 'T', DEL_DATE = GETDATE(), USER_ID_OPTD = @user WHERE tc_id = @tcID AND TF_DEL <> 'T'",
+                    new { tcID, user = LoginUserInfo.UserName }, t);
+                foreach (CommissionThresholdDTO row in rows)
+                    t.Connection.Execute(@"INSERT INTO Yg_Tc_Th (tc_id, th_id, name, value, TF_DEL, TF_UPD, TF_UPP, TF_PRINT, USER_ID_OPT, DATET_OPT)
+                        VALUES (@tcID, @th, @th, @bonus, 'V', 'V', 'V', 'V', @user, GETDATE())",
+                        new { tcID, th = row.THRESHOLD.ToString("0.##", CultureInfo.InvariantCulture), bonus = row.BONUS, user = LoginUserInfo.UserName }, t);
+                return true;
+            });
         }
     }
 }
