@@ -610,6 +610,102 @@ CREATE OR REPLACE PROCEDURE DXC_CHART_OPTIME(IN BEGIN_DATE DATETIME, IN END_DATE
   WHERE IFNULL(d.cus_code, '') <> '' AND d.date >= DATE(BEGIN_DATE) AND d.date < DATE(END_DATE) + INTERVAL 1 DAY
   GROUP BY HOUR(d.date) ORDER BY HOUR_TIME;
 
+
+-- Stock ---------------------------------------------------------------------------------------------
+-- Warehouses. The goods-in form reads them as Repository, the stock-take as tblRepository (cID,
+-- cName, cDepartmentID) and the goods-out form as BaseStore (ID, Name). StkID is the warehouse's
+-- code in the stock ledger StkFin; Stk001 is the store's own warehouse, as Base_Card_ZsDAL reads it.
+CREATE TABLE IF NOT EXISTS Repository (
+  RepositoryID INT NOT NULL AUTO_INCREMENT, RepositoryName VARCHAR(100), DepartmentID VARCHAR(20), StkID VARCHAR(50) NOT NULL,
+  DeleteTag INT NOT NULL DEFAULT 0, PRIMARY KEY (RepositoryID), UNIQUE KEY (StkID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+INSERT IGNORE INTO Repository (RepositoryID, RepositoryName, DepartmentID, StkID) VALUES (1, '总仓', '001', 'Stk001');
+CREATE OR REPLACE VIEW tblRepository AS
+  SELECT RepositoryID AS cID, RepositoryName AS cName, DepartmentID AS cDepartmentID FROM Repository WHERE DeleteTag = 0;
+CREATE OR REPLACE VIEW BaseStore AS SELECT RepositoryID AS ID, RepositoryName AS Name, DeleteTag AS IsDelete FROM Repository;
+
+-- The goods-out form writes products and users by number: CP_NO and USER_NO are those numbers.
+ALTER TABLE Base_Cp ADD COLUMN IF NOT EXISTS CP_NO INT NOT NULL AUTO_INCREMENT UNIQUE;
+ALTER TABLE BASE_USER ADD COLUMN IF NOT EXISTS USER_NO INT NOT NULL AUTO_INCREMENT UNIQUE;
+CREATE OR REPLACE VIEW BaseUser AS SELECT USER_NO AS su_ID, IFNULL(USER_NAME, USER_ID) AS su_Name, EMP_TAG AS IsDelete FROM BASE_USER;
+-- The products as the stock-take's finder lists them; cBeStop is 1 for a product in use.
+CREATE OR REPLACE VIEW VW_ReportProductInfo AS
+  SELECT ID AS cID, BM AS cBarCode, NAME AS cName, DW AS cUnit, FJJ AS cCostPrice, FJG AS cPrice,
+         CASE WHEN DeleteTag = '0' THEN 1 ELSE 0 END AS cBeStop FROM Base_Cp;
+
+-- The stock ledger: StkFin holds one row per product a document moves in or out of a warehouse
+-- (Stkin / Stkout), with the document (DNO), its kind (BillType: RK goods in, CK goods out, PD
+-- stock-take) and date. A product's stock is SUM(Stkin - Stkout) of its rows not deleted.
+ALTER TABLE StkFin ADD COLUMN IF NOT EXISTS DNO VARCHAR(50), ADD COLUMN IF NOT EXISTS BillType VARCHAR(10),
+  ADD COLUMN IF NOT EXISTS BillDate DATETIME;
+
+-- Goods in (产品入库, ProductInSetForm): the document and its lines; each line puts its quantity
+-- into the document's warehouse.
+CREATE TABLE IF NOT EXISTS ProductInDoc (
+  DocumentID VARCHAR(50) NOT NULL, Type VARCHAR(10), Date DATETIME, User VARCHAR(50), RepositoryID INT,
+  CustomerID VARCHAR(50), DepartmentID VARCHAR(20), IsCheck INT NOT NULL DEFAULT 0, Total DECIMAL(18,2),
+  OtherID VARCHAR(50), Remark VARCHAR(500), PRIMARY KEY (DocumentID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE TABLE IF NOT EXISTS ProductIn (
+  ID INT NOT NULL AUTO_INCREMENT, DocumentID VARCHAR(50), ProductID VARCHAR(50), Quantity DECIMAL(18,2), Price DECIMAL(18,2),
+  CostPrice DECIMAL(18,2), Amount DECIMAL(18,2), SupplierID VARCHAR(50), PRIMARY KEY (ID), KEY (DocumentID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE OR REPLACE TRIGGER ProductIn_Stock AFTER INSERT ON ProductIn FOR EACH ROW
+  INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag, DNO, BillType, BillDate)
+  SELECT NEW.ProductID, r.StkID, NEW.Quantity, 0, 0, d.DocumentID, 'RK', d.Date
+  FROM ProductInDoc d JOIN Repository r ON r.RepositoryID = d.RepositoryID WHERE d.DocumentID = NEW.DocumentID;
+
+-- Goods out (产品出库, ProductOutSetForm): the form writes the lines first and the document last;
+-- the document takes its lines out of its department's first warehouse.
+CREATE TABLE IF NOT EXISTS StoreProductOut (
+  dp_DetailID INT NOT NULL, dp_ddID INT, dp_Product_ID INT, dp_Money DECIMAL(18,2), dp_Count DECIMAL(18,2),
+  dp_Moneys DECIMAL(18,2), dp_Memo VARCHAR(500), PRIMARY KEY (dp_DetailID), KEY (dp_ddID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE TABLE IF NOT EXISTS StoreOutDoc (
+  dd_DocumentID INT NOT NULL, dd_Date DATETIME, dd_DepID INT, dd_SuID INT, dd_Status INT, dd_TypeItemID INT,
+  dd_EmployeeID INT, PRIMARY KEY (dd_DocumentID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE OR REPLACE TRIGGER StoreOutDoc_Stock AFTER INSERT ON StoreOutDoc FOR EACH ROW
+  INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag, DNO, BillType, BillDate)
+  SELECT c.ID, (SELECT r.StkID FROM Repository r WHERE r.DeleteTag = 0 AND r.DepartmentID + 0 = NEW.dd_DepID
+                ORDER BY r.RepositoryID LIMIT 1), 0, p.dp_Count, 0, NEW.dd_DocumentID, 'CK', NEW.dd_Date
+  FROM StoreProductOut p JOIN Base_Cp c ON c.CP_NO = p.dp_Product_ID WHERE p.dp_ddID = NEW.dd_DocumentID;
+-- Goods-out types (出库类型), kept in the dictionary (其他信息维护).
+INSERT IGNORE INTO DictType (BM, Name) VALUES ('ProductOutDoc', '出库类型');
+INSERT IGNORE INTO Base_SystemDictionary (ID, FieldCode, FieldContentCode, FieldContentName, DeleteTag) VALUES
+  ('ProductOutDoc-1', 'ProductOutDoc', '1', '领用出库', 0), ('ProductOutDoc-2', 'ProductOutDoc', '2', '报损出库', 0),
+  ('ProductOutDoc-3', 'ProductOutDoc', '3', '退货出库', 0);
+-- The rights on the goods-out document: adding and deleting lines, saving.
+INSERT IGNORE INTO SYS_UI_RESOURCE (RESOURCE_KEY, GRID_NAME, CAPTION) VALUES
+  ('ProductOutDoc.Add', '', '产品出库:添加'), ('ProductOutDoc.Delete', '', '产品出库:删除'), ('ProductOutDoc.Edit', '', '产品出库:保存');
+INSERT IGNORE INTO SYS_ROLE_RIGHT (ROLE_ID, RESOURCE_KEY) VALUES
+  ('admin', 'ProductOutDoc.Add'), ('admin', 'ProductOutDoc.Delete'), ('admin', 'ProductOutDoc.Edit');
+
+-- Stock-take (库存盘点, ProductCheckSetForm): each counted line makes the counted quantity the
+-- warehouse's stock, the difference going into the ledger as a gain or a loss.
+CREATE TABLE IF NOT EXISTS tblProductCheckSet (
+  cID VARCHAR(50) NOT NULL, dDate DATETIME, cRepositoryID VARCHAR(50), cResponsiblePersonID VARCHAR(50), cMemo VARCHAR(500),
+  cTag VARCHAR(10), PRIMARY KEY (cID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE TABLE IF NOT EXISTS tblProductCheckSetBody (
+  cProductCheckSetID VARCHAR(50) NOT NULL, iSortID INT NOT NULL, cProductsID VARCHAR(50), cUnit VARCHAR(50),
+  fStockCount DECIMAL(18,2), fCheckCount DECIMAL(18,2), cRemark VARCHAR(500), fDiffer DECIMAL(18,2),
+  PRIMARY KEY (cProductCheckSetID, iSortID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE OR REPLACE TRIGGER tblProductCheckSetBody_Stock AFTER INSERT ON tblProductCheckSetBody FOR EACH ROW
+  INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag, DNO, BillType, BillDate)
+  SELECT NEW.cProductsID, k.StkID, GREATEST(NEW.fCheckCount - k.QTY, 0), GREATEST(k.QTY - NEW.fCheckCount, 0), 0,
+         k.cID, 'PD', k.dDate
+  FROM (SELECT h.cID, h.dDate, r.StkID,
+          (SELECT IFNULL(SUM(s.Stkin - s.Stkout), 0) FROM StkFin s
+           WHERE s.ProID = NEW.cProductsID AND s.STKID = r.StkID AND IFNULL(s.DeleteTag, '0') = '0') AS QTY
+        FROM tblProductCheckSet h JOIN Repository r ON r.RepositoryID = h.cRepositoryID
+        WHERE h.cID = NEW.cProductCheckSetID) k;
+
+-- Goods-receipt notices (InStoreNoticeListForm); cFlag 0 is a notice not yet taken in.
+CREATE TABLE IF NOT EXISTS tt_WMS_InNotice (
+  iid INT NOT NULL AUTO_INCREMENT, cName VARCHAR(100), mDATE DATETIME, cFlag INT NOT NULL DEFAULT 0, PRIMARY KEY (iid)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 CREATE OR REPLACE PROCEDURE DXC_PosReportNormal(IN BEGIN_DATE DATETIME, IN END_DATE DATETIME)
   SQL SECURITY INVOKER
   SELECT d.dno AS DNO, d.date AS DATE_TIME, d.cus_code AS CUSTOMER, d.user_id AS USER_ID,
@@ -617,6 +713,40 @@ CREATE OR REPLACE PROCEDURE DXC_PosReportNormal(IN BEGIN_DATE DATETIME, IN END_D
   FROM jxc_dan d LEFT JOIN Jxc_Cps c ON c.DNO = d.dno
   WHERE IFNULL(d.cus_code, '') <> '' AND d.date >= DATE(BEGIN_DATE) AND d.date < DATE(END_DATE) + INTERVAL 1 DAY
   GROUP BY d.dno, d.date, d.cus_code, d.user_id ORDER BY d.date;
+
+-- Income and points ---------------------------------------------------------------------------------
+-- Other income and expenses (收支管理\收支登记: OtherRegisterListForm, OtherRegisterForm): one row an
+-- entry on an item of 基础资料\支出收入项目 (SZ_ID = Base_Sz.ID, NAME its name, LB 收入 for an 加 item
+-- and 支出 for a 减 item), SZ_MONEY the amount, OPT_TIME the day, OPT_MAN_ID/OPT_MAN the employee,
+-- SM the note, UFD/MD the store's code and name, createtime when it was written. The list shows
+-- the entries of STATUS 3 (registered); the form writes them so.
+CREATE TABLE IF NOT EXISTS QHCZ_EFORM_REGISTER (
+  ID VARCHAR(50) NOT NULL, SZ_ID VARCHAR(50), NAME VARCHAR(100), LB VARCHAR(20), SZ_MONEY DECIMAL(18,2) NOT NULL DEFAULT 0,
+  UFD VARCHAR(20), MD VARCHAR(100), OPT_MAN_ID VARCHAR(50), OPT_MAN VARCHAR(50), SM VARCHAR(500), STATUS INT NOT NULL DEFAULT 3,
+  OPT_TIME DATETIME, createtime DATETIME, Operator VARCHAR(50), PRIMARY KEY (ID), KEY (OPT_TIME)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+-- A member's points are Base_kh.POINT (the members' section adds the same column with the card).
+ALTER TABLE Base_kh ADD COLUMN IF NOT EXISTS CARDNO VARCHAR(50), ADD COLUMN IF NOT EXISTS POINT DECIMAL(18,2) NOT NULL DEFAULT 0;
+
+-- Gifts bought with points (积分管理\积分礼品): POINT the points one costs; DeleteTag 1 when stopped.
+CREATE TABLE IF NOT EXISTS JF_GIFT (
+  ID VARCHAR(50) NOT NULL, BM VARCHAR(50), NAME VARCHAR(100), POINT DECIMAL(18,2) NOT NULL DEFAULT 0, NOTE VARCHAR(500),
+  DeleteTag INT NOT NULL DEFAULT 0, ModifyDate DATETIME, Operator VARCHAR(50), PRIMARY KEY (ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+-- Redemptions (积分管理\积分兑换): the member (ClientID = Base_kh.ID, his card number and name), the
+-- gift, how many, the points of one and of all, the member's points left after it.
+CREATE TABLE IF NOT EXISTS JF_GIFT_EXCHANGE (
+  ID VARCHAR(50) NOT NULL, ClientID VARCHAR(50), CardNo VARCHAR(50), MemberName VARCHAR(50), GiftID VARCHAR(50),
+  GiftName VARCHAR(100), Qty INT NOT NULL DEFAULT 1, Point DECIMAL(18,2) NOT NULL DEFAULT 0,
+  TotalPoint DECIMAL(18,2) NOT NULL DEFAULT 0, PointAfter DECIMAL(18,2) NOT NULL DEFAULT 0, NOTE VARCHAR(500),
+  UFD VARCHAR(20), Operator VARCHAR(50), OptTime DATETIME, PRIMARY KEY (ID), KEY (ClientID), KEY (OptTime)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+-- The points rules (积分管理\积分设置) are the store's SYS_STORE_CONFIG rows of section POINT:
+-- SaleMoney (a sale earns 1 point for each so many yuan) and AddMoney (a top-up likewise), times
+-- the card type's rates; 0 earns none. Unset, each is 1.
 
 -- Staff (员工管理, 考勤, 工资管理) --------------------------------------------------------------------
 -- Employees (base_yg): the employee number is ID; state 1 is working, 0 left (离职), and every list
@@ -698,3 +828,52 @@ CREATE TABLE IF NOT EXISTS OPT_LOG (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 INSERT IGNORE INTO Base_SystemDictionary (ID, FieldCode, FieldContentCode, FieldContentName, DeleteTag) VALUES
   ('LogType-1', 'LogType', '1', '日常', 0), ('LogType-2', 'LogType', '2', '交接', 0), ('LogType-3', 'LogType', '3', '设备', 0);
+
+-- System ------------------------------------------------------------------------------------------
+-- 系统维护: a role's description (角色管理).
+ALTER TABLE SYS_ROLE ADD COLUMN IF NOT EXISTS DESCRIPTION VARCHAR(200);
+-- Rooms and beds of the store (门店包厢维护: RoomSetForm, RoomBedSetForm).
+CREATE TABLE IF NOT EXISTS ZY_ROOM (
+  ROOMID VARCHAR(36) NOT NULL, NAME VARCHAR(50) NOT NULL, UFD VARCHAR(20) NOT NULL DEFAULT '', PRIMARY KEY (ROOMID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE TABLE IF NOT EXISTS ZY_ROOMBED (
+  ROOMBEDID VARCHAR(36) NOT NULL, NAME VARCHAR(50) NOT NULL, ROOM_ID VARCHAR(36) NOT NULL, PRIMARY KEY (ROOMBEDID), KEY (ROOM_ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+-- Reports and printing -----------------------------------------------------------------------------
+-- The print slips (QualeTra.Base.ReportData*) and the statement read a member document through
+-- three tables. TemSale is a document by its number SaleNo: a sale, a top-up, a package purchase,
+-- a repayment (SaleType), its store (UFD) and the amounts the slips print (DebtPay the part left
+-- owing, CardSave the amount put on the card, DonateSave the amount given free). TemSaleLog is the
+-- member's log entry of it by LogID (IsCancel '1' when cancelled): LogType is the kind of entry the
+-- statement sums by (Cashier a sale, SaveMoney a top-up, Package a package purchase, Repayment a
+-- repayment, Register a new card, Renewal, CardPay, CardSave, Other), with the member, card, its
+-- card type (CardTypeID, a Base_Card row), store name, balance, debt and points after it, what was paid by cash, bank card, WeChat, Alipay and
+-- other ways, the operator's name and the document's and the member's remarks. TemSaleItem holds
+-- the document's lines; ItemType CONSUME is an item consumed (the sale slip), COUNT visits bought
+-- or used on a count card (Times, LeftTimes after it), PACKAGE an item of a package bought. The
+-- slips' print settings are the store's PRINT items in SYS_STORE_CONFIG: Phone, Address,
+-- SomeWorlds, IsSimplify, IsHiddenConsumeDetail, IsShowPackageItem, FootLines (blank lines at the
+-- foot), IsShowDetail and ReportTemplateLandscape.
+CREATE TABLE IF NOT EXISTS TemSale (
+  SaleNo VARCHAR(50) NOT NULL, SaleType VARCHAR(20), SaleDate DATETIME, UFD VARCHAR(20), VIPCardNo VARCHAR(50),
+  MembershipName VARCHAR(50), SumMoney DECIMAL(18,2) NOT NULL DEFAULT 0, DebtPay DECIMAL(18,2) NOT NULL DEFAULT 0,
+  CardSave DECIMAL(18,2) NOT NULL DEFAULT 0, DonateSave DECIMAL(18,2) NOT NULL DEFAULT 0, Operator VARCHAR(50),
+  PRIMARY KEY (SaleNo)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS TemSaleLog (
+  LogID VARCHAR(50) NOT NULL, SaleNo VARCHAR(50), LogType VARCHAR(20), LogDate DATETIME, UFD VARCHAR(20),
+  IsCancel CHAR(1) NOT NULL DEFAULT '0', VIPCardNo VARCHAR(50), CardTypeID VARCHAR(50), MembershipName VARCHAR(50), StoreName VARCHAR(100),
+  Balance DECIMAL(18,2) NOT NULL DEFAULT 0, Debt DECIMAL(18,2) NOT NULL DEFAULT 0, Point INT NOT NULL DEFAULT 0,
+  CashPrice DECIMAL(18,2) NOT NULL DEFAULT 0, BankPrice DECIMAL(18,2) NOT NULL DEFAULT 0,
+  WXPrice DECIMAL(18,2) NOT NULL DEFAULT 0, ZFBPrice DECIMAL(18,2) NOT NULL DEFAULT 0,
+  OtherPrice DECIMAL(18,2) NOT NULL DEFAULT 0, OperatorErpName VARCHAR(50), DnoDes VARCHAR(500), HyDes VARCHAR(500),
+  PRIMARY KEY (LogID), KEY (SaleNo), KEY (LogDate)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS TemSaleItem (
+  ID INT NOT NULL AUTO_INCREMENT, SaleNo VARCHAR(50) NOT NULL, ItemType VARCHAR(20) NOT NULL, ItemName VARCHAR(100),
+  Price DECIMAL(18,2) NOT NULL DEFAULT 0, Qty DECIMAL(18,2) NOT NULL DEFAULT 0, Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Times INT NOT NULL DEFAULT 0, LeftTimes INT NOT NULL DEFAULT 0, Employee VARCHAR(50), PRIMARY KEY (ID), KEY (SaleNo)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;

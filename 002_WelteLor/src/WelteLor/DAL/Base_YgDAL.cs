@@ -148,6 +148,14 @@ namespace WelteLor.DAL
             return dt;
         }
 
+        /// <summary>
+        /// 修改员工电话
+        /// </summary>
+        public int SetTel(string id, string tel)
+        {
+            return conn.Execute("UPDATE base_yg SET TEL=@tel WHERE ID=@id", new { id, tel });
+        }
+
         private const string EmployeeSelect = @"SELECT y.ID, y.NAME, y.SEX, y.TEL, y.BMID, ISNULL(d.mc,'') AS BMMC, y.PostID, ISNULL(p.mc,'') AS PostName,
                 y.state, y.INDATE, y.OUTDATE, y.IDCARD, y.ADDR, y.BZ, y.DX, y.PWD
                 FROM base_yg y LEFT JOIN base_department d ON d.id=y.BMID LEFT JOIN Base_Post p ON p.id=y.PostID ";

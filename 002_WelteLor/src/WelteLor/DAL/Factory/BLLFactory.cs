@@ -26,6 +26,8 @@ namespace WelteLor.DAL.Factory
             { typeof(IDonateListBLL), () => new DonateListBLL(new Base_Card_ZsDAL()) },
             { typeof(IIncomeAndExpenseItemListBLL), () => new IncomeAndExpenseItemListBLL(new Base_SzDAL()) },
             { typeof(IIncomeAndExpenseItemSetBLL), () => new IncomeAndExpenseItemSetBLL(new Base_SzDAL()) },
+            { typeof(WelteLor.BLL.IncomeAndExpense.IOtherRegisterListBLL), () => new WelteLor.BLL.IncomeAndExpense.OtherRegisterListBLL(new Qhcz_RegisterDAL()) },
+            { typeof(WelteLor.BLL.IncomeAndExpense.IOtherRegisterSetBLL), () => new WelteLor.BLL.IncomeAndExpense.OtherRegisterSetBLL(new Qhcz_RegisterDAL(), new Base_SzDAL(), new Base_YgDAL()) },
             { typeof(IMembershipListBLL), () => new MembershipListBLL(new Base_ThDAL()) },
             { typeof(IMembershipSetBLL), () => new MembershipSetBLL(new Base_ThDAL(), new Yg_Tc_ThDAL(), new Base_Th_UfdDAL(), new Base_ThxmDAL()) },
             { typeof(IProductListBLL), () => new ProductListBLL(new Base_CpDAL(), new Base_LbDAL(), new Base_Card_ZkDAL()) },
@@ -74,6 +76,9 @@ namespace WelteLor.DAL.Factory
             { typeof(IDonateSetBLL), () => new DonateSetBLL(new Base_Card_ZsDAL()) },
             { typeof(IProductItemSetBLL), () => new ProductItemSetBLL(new Base_CpDAL(), new Base_Cp_UfdDAL(), new Base_DwDAL(), new Base_LbDAL()) },
             { typeof(WelteLor.BLL.Login.ILoginBLL), () => new WelteLor.BLL.Login.LoginBLL(new Base_UserDAL(), new Base_VerDAL()) },
+            { typeof(WelteLor.BLL.SystemSet.ICommonPhoneListBLL), () => new WelteLor.BLL.SystemSet.CommonPhoneListBLL(new Base_YgDAL()) },
+            { typeof(WelteLor.BLL.SystemSet.ICommonPhoneSetBLL), () => new WelteLor.BLL.SystemSet.CommonPhoneSetBLL(new Base_YgDAL()) },
+            { typeof(IWebViewBLL), () => new WebViewBLL(new Sys_StoreConfigDAL()) },
         };
 
         /// <summary>
