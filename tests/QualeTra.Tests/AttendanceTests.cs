@@ -133,7 +133,7 @@ namespace QualeTra.Tests
         // The totals of a period: a day clocked in after the clock-in time is late, one clocked out
         // before the clock-out time early, a past day not both clocked in and out absent (the rows
         // Kq_LogDAL counts as invalid), and leave comes from the absences; a manual entry for a day
-        // that has one changes it.
+        // that has one changes it. The attendance reports count the same way.
         [Fact]
         public void AttendanceTotalsCountLateEarlyAndAbsentDays()
         {
@@ -165,6 +165,15 @@ namespace QualeTra.Tests
             var sums = view.vevent_GetAttendanceStatistics(Qry(d, d.AddDays(6))).Where(s => s.EMPLOYEE_ID.StartsWith("kq"))
                 .Select(s => string.Join("|", s.EMPLOYEE_ID, s.WorkDays, s.LateDays, s.EarlyDays, s.AbsentDays, s.LeaveDays.ToString("0.#")));
             Assert.Equal(new[] { "kq1|2|1|0|1|0", "kq2|2|1|1|0|2" }, sums);
+
+            // 考勤统计报表 and 考勤明细报表 count the same way.
+            var report = new QualeTra.Forms.Reports.ReportForm_Query(ReportTypeEnum.EmployeeAttendance_AttendanceStatistics);
+            report.SetConditions(d, d.AddDays(6), "kq");
+            Assert.Equal(sums, report.Query().Rows.Cast<System.Data.DataRow>()
+                .Select(r => string.Join("|", r["ID"], r["WorkDays"], r["LateDays"], r["EarlyDays"], r["AbsentDays"], Convert.ToDecimal(r["LeaveDays"]).ToString("0.#"))));
+            var detail = new QualeTra.Forms.Reports.ReportForm_Query(ReportTypeEnum.EmployeeAttendance_AttendanceDetail);
+            detail.SetConditions(d, d.AddDays(6), "kq1");
+            Assert.Equal(new[] { "正常", "迟到", "缺勤" }, detail.Query().Rows.Cast<System.Data.DataRow>().Select(r => (string)r["State"]));
         }
     }
 }

@@ -303,6 +303,14 @@ namespace QualeTra.Forms
     {
         private readonly string m_strUGUID;
 
+        /// <summary>
+        /// 当前门店编码
+        /// </summary>
+        public static string CompanyCode
+        {
+            get { return WelteLor.DAL.LoginUserInfo.Ufd; }
+        }
+
         public UserInfo(string uguid, string ufd)
         {
             m_strUGUID = uguid;

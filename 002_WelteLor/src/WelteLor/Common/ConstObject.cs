@@ -1,12 +1,10 @@
 /*
  * Names and texts the human-resources forms share: the keys of the name-value collections their
- * services exchange (TradingObject) and the messages after a save (Message); the store of the
- * session (UserInfo.CompanyCode); a list of such collections (ArrayListEx); and the key filters of
- * amount boxes (KeyPressModule).
+ * services exchange (TradingObject) and the messages after a save (Message); a list of such
+ * collections (ArrayListEx); and the key filters of amount boxes (KeyPressModule).
  */
 using System.Collections;
 using System.Windows.Forms;
-using WelteLor.DAL;
 
 namespace WelteLor.Common
 {
@@ -28,20 +26,6 @@ namespace WelteLor.Common
         {
             public const string InsertSuccess = "保存成功";
             public const string UpdateSuccess = "修改成功";
-        }
-    }
-
-    /// <summary>
-    /// 当前会话
-    /// </summary>
-    public static class UserInfo
-    {
-        /// <summary>
-        /// 门店编码
-        /// </summary>
-        public static string CompanyCode
-        {
-            get { return LoginUserInfo.Ufd; }
         }
     }
 

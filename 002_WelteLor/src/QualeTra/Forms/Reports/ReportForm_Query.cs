@@ -56,7 +56,43 @@ namespace QualeTra.Forms.Reports
                     + " WHERE x.Stock < ISNULL(x.FKCXX, 0) OR (ISNULL(x.FKCSX, 0) > 0 AND x.Stock > x.FKCSX) ORDER BY x.BM",
                 Captions = new[] { "BM", "编号", "NAME", "名称", "DW", "单位", "Stock", "库存", "FKCXX", "库存下限", "FKCSX", "库存上限" },
                 Totals = new[] { "Stock" } } },
+            // 考勤明细报表: the employees' days (KQ_DAY) with their state as 员工考勤 marks it: late after
+            // the store's clock-in time, early before its clock-out time, absent when a past day is not
+            // both clocked in and out
+            { ReportTypeEnum.EmployeeAttendance_AttendanceDetail, new ReportQuery {
+                Title = "考勤明细报表", KeyCaption = "工号/姓名",
+                Sql = "SELECT x.RQ, x.USER_ID, x.NAME, x.OPEN_TIME, x.CLOSE_TIME,"
+                    + " CASE WHEN x.DAY_OPEN <> 1 OR x.DAY_CLOSE <> 1 THEN (CASE WHEN x.RQ < CAST(GETDATE() AS DATE) THEN '缺勤' WHEN x.DAY_OPEN = 1 THEN '已签到' ELSE '未签到' END)"
+                    + " WHEN x.Late = 1 AND x.Early = 1 THEN '迟到,早退' WHEN x.Late = 1 THEN '迟到' WHEN x.Early = 1 THEN '早退' ELSE '正常' END AS State, x.BZ"
+                    + " FROM (" + AttendanceDays + ") x ORDER BY x.RQ, x.USER_ID",
+                Captions = new[] { "RQ", "日期", "USER_ID", "工号", "NAME", "姓名", "OPEN_TIME", "签到", "CLOSE_TIME", "签退", "State", "状态", "BZ", "备注" },
+                Totals = new string[0] } },
+            // 考勤统计报表: per employee (the working ones and those with days or leave in the period)
+            // the days worked, late, early and absent as above, and the days of leave (缺勤管理)
+            { ReportTypeEnum.EmployeeAttendance_AttendanceStatistics, new ReportQuery {
+                Title = "考勤统计报表", KeyCaption = "工号/姓名",
+                Sql = "SELECT y.ID, y.NAME,"
+                    + " CAST(ISNULL(SUM(CASE WHEN x.DAY_OPEN = 1 AND x.DAY_CLOSE = 1 THEN 1 ELSE 0 END), 0) AS INT) AS WorkDays,"
+                    + " CAST(ISNULL(SUM(x.Late), 0) AS INT) AS LateDays, CAST(ISNULL(SUM(x.Early), 0) AS INT) AS EarlyDays,"
+                    + " CAST(ISNULL(SUM(CASE WHEN x.RQ < CAST(GETDATE() AS DATE) AND (x.DAY_OPEN <> 1 OR x.DAY_CLOSE <> 1) THEN 1 ELSE 0 END), 0) AS INT) AS AbsentDays,"
+                    + " ISNULL((SELECT SUM(a.DAYS) FROM YG_ABSENCE a WHERE a.EMPLOYEE_ID = y.ID AND a.BEGIN_DATE >= @begin AND a.BEGIN_DATE < @end), 0) AS LeaveDays"
+                    + " FROM base_yg y LEFT JOIN (" + AttendanceDays + ") x ON x.USER_ID = y.ID"
+                    + " WHERE ISNULL(y.RecordStatus, '') <> 'Deleted' AND (@key = '' OR y.ID LIKE CONCAT('%', @key, '%') OR y.NAME LIKE CONCAT('%', @key, '%'))"
+                    + " AND (y.state = 1 OR x.USER_ID IS NOT NULL OR EXISTS (SELECT 1 FROM YG_ABSENCE a WHERE a.EMPLOYEE_ID = y.ID AND a.BEGIN_DATE >= @begin AND a.BEGIN_DATE < @end))"
+                    + " GROUP BY y.ID, y.NAME ORDER BY y.ID",
+                Captions = new[] { "ID", "工号", "NAME", "姓名", "WorkDays", "出勤天数", "LateDays", "迟到天数", "EarlyDays", "早退天数", "AbsentDays", "缺勤天数", "LeaveDays", "请假天数" } } },
         };
+
+        /// <summary>
+        /// 时间段内员工的考勤日(KQ_DAY)及其迟到(Late)、早退(Early)标记，按门店的上下班时间
+        /// </summary>
+        private const string AttendanceDays = "SELECT k.RQ, k.USER_ID, y.NAME, k.DAY_OPEN, k.DAY_CLOSE, k.OPEN_TIME, k.CLOSE_TIME, k.BZ,"
+            + " CASE WHEN k.DAY_OPEN = 1 AND CAST(k.OPEN_TIME AS TIME) > CAST(ISNULL(ci.ITEM_VALUE, '09:00') AS TIME) THEN 1 ELSE 0 END AS Late,"
+            + " CASE WHEN k.DAY_CLOSE = 1 AND CAST(k.CLOSE_TIME AS TIME) < CAST(ISNULL(co.ITEM_VALUE, '18:00') AS TIME) THEN 1 ELSE 0 END AS Early"
+            + " FROM KQ_DAY k INNER JOIN base_yg y ON y.ID = k.USER_ID"
+            + " LEFT JOIN SYS_STORE_CONFIG ci ON ci.UFD = y.ufd AND ci.SECTION = 'KQ' AND ci.ITEM = 'ClockInTime'"
+            + " LEFT JOIN SYS_STORE_CONFIG co ON co.UFD = y.ufd AND co.SECTION = 'KQ' AND co.ITEM = 'ClockOutTime'"
+            + " WHERE k.RQ >= @begin AND k.RQ < @end AND (@key = '' OR k.USER_ID LIKE CONCAT('%', @key, '%') OR y.NAME LIKE CONCAT('%', @key, '%'))";
 
         private readonly ReportQuery m_query;
         private DateTimePicker dtpBegin;
