@@ -225,9 +225,9 @@ namespace QualeTra.Forms
         /// <summary>
         /// 登录用户
         /// </summary>
-        public static UserInfo m_UserInfo
+        public static MainFormUserInfo m_UserInfo
         {
-            get { return new UserInfo(LoginUserInfo.UserID, LoginUserInfo.Ufd); }
+            get { return new MainFormUserInfo(LoginUserInfo.UserID, LoginUserInfo.Ufd); }
         }
 
         /// <summary>
@@ -299,19 +299,11 @@ namespace QualeTra.Forms
     /// <summary>
     /// 登录用户
     /// </summary>
-    public class UserInfo
+    public class MainFormUserInfo
     {
         private readonly string m_strUGUID;
 
-        /// <summary>
-        /// 当前门店编码
-        /// </summary>
-        public static string CompanyCode
-        {
-            get { return WelteLor.DAL.LoginUserInfo.Ufd; }
-        }
-
-        public UserInfo(string uguid, string ufd)
+        public MainFormUserInfo(string uguid, string ufd)
         {
             m_strUGUID = uguid;
             int dep;

@@ -1,10 +1,12 @@
 /*
  * Names and texts the human-resources forms share: the keys of the name-value collections their
- * services exchange (TradingObject) and the messages after a save (Message); a list of such
- * collections (ArrayListEx); and the key filters of amount boxes (KeyPressModule).
+ * services exchange (TradingObject) and the messages after a save (Message); the store of the
+ * session (UserInfo.CompanyCode, UserInfo.SoftTypeEnum); a list of such collections (ArrayListEx); and the key filters of
+ * amount boxes (KeyPressModule).
  */
 using System.Collections;
 using System.Windows.Forms;
+using WelteLor.DAL;
 
 namespace WelteLor.Common
 {
@@ -26,6 +28,28 @@ namespace WelteLor.Common
         {
             public const string InsertSuccess = "保存成功";
             public const string UpdateSuccess = "修改成功";
+        }
+    }
+
+    /// <summary>
+    /// 当前会话
+    /// </summary>
+    public static class UserInfo
+    {
+        /// <summary>
+        /// 门店编码
+        /// </summary>
+        public static string CompanyCode
+        {
+            get { return LoginUserInfo.Ufd; }
+        }
+
+        /// <summary>
+        /// 行业类型:设置文件所写的行业([SYSTEM] SoftIndustry)
+        /// </summary>
+        public static SoftIndustryTypeEnum SoftTypeEnum
+        {
+            get { return QualeTra.Base.DXCClientCommon.IndustryType; }
         }
     }
 

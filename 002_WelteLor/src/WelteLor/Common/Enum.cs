@@ -57,7 +57,12 @@ namespace WelteLor.Common
         /// </summary>
         HAIR, COSMETOLOGY, NAIL, CAR, HAIRANDCOSMETOLOGY, COMMON, PET, REGIMEN, NONE,
         ZaltevikChain, ZaltevikChainBanner, Hotel, ManageschoolWelteLor, School, ZalradorSchool,
-        WelteLor
+        WelteLor,
+        /// <summary>
+        /// The member registration's names: the comprehensive edition is COMMON, the hotel one Hotel;
+        /// dyeing (印染) has no other name.
+        /// </summary>
+        ComprehensiveSoft = COMMON, HotelSoft = Hotel, DyeingIndustrySoft = WelteLor + 1
     }
 
     //功能类型
@@ -78,7 +83,12 @@ namespace WelteLor.Common
         /// qualetra, the edition whose name logins LoginBLL holds to its cut-off date, is 6.
         /// </summary>
         SINGLE, FOREGROUND, BACKGROUND, NONE, TH, BranchSoft,
-        qualetra
+        qualetra,
+        /// <summary>
+        /// The edition the member list's batch import is open to; no login sets it, so the import
+        /// stays closed.
+        /// </summary>
+        IJYSOFT
     }
 
     /// <summary>
@@ -195,6 +205,10 @@ namespace WelteLor.Common
     /// </summary>
     public enum SeleteCountEnum
     {
-        NONE, SINGLE, MULTIPLE
+        NONE, SINGLE, MULTIPLE,
+        /// <summary>
+        /// The pickers' names for one row and for ticked rows.
+        /// </summary>
+        Single = SINGLE, Muilty = MULTIPLE
     }
 }

@@ -133,6 +133,9 @@ namespace QualeTra.Forms.Main
         {
             #region 窗体
             // 会员管理
+            Form("会员管理\\客户资料", () => new HyInfoListForm());
+            Form("会员管理\\客户开卡", () => new HyRegisterForm());
+            Form("会员管理\\会员开卡", () => new HyRegisterForm());
             Form("会员管理\\会员积分清零", () => new HyPointClearSetForm());
             Form("会员管理\\微信商城", () => new WebViewForm(BLLCreator.Create<WelteLor.BLL.BaseInfo.IWebViewBLL>().GetStoreUrl()));
             // 服务管理
