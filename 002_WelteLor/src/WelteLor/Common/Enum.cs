@@ -209,6 +209,7 @@ namespace WelteLor.Common
         /// <summary>
         /// The pickers' names for one row and for ticked rows.
         /// </summary>
-        Single = SINGLE, Muilty = MULTIPLE
+        Single = SINGLE, Muilty = MULTIPLE,
+        OnlySingle = SINGLE, IsMutiSelect = MULTIPLE
     }
 }
