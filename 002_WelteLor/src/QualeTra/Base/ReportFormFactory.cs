@@ -21,6 +21,9 @@ namespace QualeTra.Base
                 case ReportTypeEnum.Membership_MembershipsInfoReport:
                     rfTemp = new ReportFormInfo("会员信息报表", new ReportForm_MembershipInfoReport(reportType, "会员信息报表"));
                     break;
+                case ReportTypeEnum.Wages_WagesReport:
+                    rfTemp = new ReportFormInfo("员工工资报表", new ReportForm_RDLC1(reportType, "员工工资报表"));
+                    break;
                 default:
                     if (ReportForm_Query.Queries.ContainsKey(reportType))
                     {

@@ -1038,3 +1038,8 @@ CREATE TABLE IF NOT EXISTS KH_CARD_LOG_OPT (
   Operator VARCHAR(50), OptTime DATETIME, PRIMARY KEY (ID), KEY (LogID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
+-- Commissions (提成): each employee credited with a bill's line (Xs_Yg) earns TC by the setting of
+-- the line's item in the employee's position's scheme (Yg_Tc_Set, tc_id POST + Base_Post id): a
+-- percentage of the employee's AMOUNT, or a fixed sum times the line's QTY; none without a setting.
+-- Written when the bill is saved, and again by 提成重算 for the bills of a period.
+ALTER TABLE Xs_Yg ADD COLUMN IF NOT EXISTS TC DECIMAL(18,2) NOT NULL DEFAULT 0;

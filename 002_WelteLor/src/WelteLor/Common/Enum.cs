@@ -31,7 +31,11 @@ namespace WelteLor.Common
     /// </summary>
     public enum QryType
     {
-        View, Excel, Print
+        View, Excel, Print,
+        /// <summary>
+        /// 模糊查询(报表按关键字查找)
+        /// </summary>
+        FuzzyQry
     }
     
     /// <summary>

@@ -25,5 +25,9 @@ namespace WelteLor.DAL
         /// 保存方案中的设置：VALUE 为空的标为删除
         /// </summary>
         void SaveSettings(string tcID, string tcName, List<CommissionSetDTO> rows);
+        /// <summary>
+        /// 重算一段时间(按单据日期)收银单的员工提成，返回重算的员工业绩行数
+        /// </summary>
+        int ComputeCommissions(System.DateTime begin, System.DateTime end);
     }
 }

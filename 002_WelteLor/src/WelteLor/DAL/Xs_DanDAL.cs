@@ -215,6 +215,8 @@ namespace WelteLor.DAL
                         new { dto.DNO, item.PX, YgID = item.Employees[i], AMOUNT = share }, t);
                 }
             }
+            // The employees' commissions by their positions' settings (Yg_Tc_Set).
+            Yg_Tc_SetDAL.ComputeCommissions(dto.DNO, t);
         }
 
         public CashierSaleDTO GetSale(string dno, IDbTransaction trans = null)

@@ -4,7 +4,10 @@
  * commission settings of a scheme: each item of a kind with its setting (fl_code the item's ID,
  * value the percentage or sum, tc_rule 0 percentage, 1 fixed sum), and saving them: the scheme's
  * Yg_Tc row is kept, a changed setting is deleted (TF_DEL T) and written again, one without a
- * value only deleted.
+ * value only deleted. The commission of each employee credited with a bill's line (Xs_Yg.TC)
+ * follows the setting of the line's item in the employee's position's scheme: a percentage of the
+ * employee's amount, or the fixed sum times the line's quantity, rounded to cents; 0 without one.
+ * The cashier's save computes it for its bill, 提成重算 for the bills of a period, by one statement.
  */
 using System.Collections.Generic;
 using System.Globalization;
@@ -95,6 +98,29 @@ namespace WelteLor.DAL
                 }
                 return true;
             });
+        }
+
+        /// <summary>
+        /// 员工业绩行的提成：所在职位方案中该项目的设置
+        /// </summary>
+        private const string CommissionUpdate = @"UPDATE Xs_Yg SET TC = ISNULL((SELECT CASE WHEN s.tc_rule = 1
+                    THEN ROUND(CAST(s.value AS DECIMAL(18,4)) * c.QTY, 2) ELSE ROUND(Xs_Yg.AMOUNT * CAST(s.value AS DECIMAL(18,4)) / 100, 2) END
+                FROM Jxc_Cps c INNER JOIN base_yg y ON y.ID = Xs_Yg.YgID
+                INNER JOIN Yg_Tc_Set s ON s.tc_id = CONCAT('POST', ISNULL(y.PostID, '')) AND s.fl_code = c.ProID AND s.TF_DEL <> 'T'
+                WHERE c.DNO = Xs_Yg.DNO AND c.PX = Xs_Yg.PX), 0) ";
+
+        /// <summary>
+        /// 一张收银单的员工提成(在收银单的事务中)
+        /// </summary>
+        public static int ComputeCommissions(string dno, System.Data.IDbTransaction trans)
+        {
+            return trans.Connection.Execute(CommissionUpdate + "WHERE DNO = @dno", new { dno }, trans);
+        }
+
+        public int ComputeCommissions(System.DateTime begin, System.DateTime end)
+        {
+            return conn.Execute(CommissionUpdate + @"WHERE DNO IN (SELECT d.dno FROM jxc_dan d WHERE d.type = 'TLT' AND d.flag <> 'T'
+                AND d.date >= @begin AND d.date < @end)", new { begin = begin.Date, end = end.Date.AddDays(1) });
         }
     }
 }

@@ -182,6 +182,7 @@ namespace QualeTra.Forms.Main
             Form("基础资料\\门店规制", () => new StoreRluesListForm());
             Form("员工管理\\员工排班和状态", () => new EmployeeStatusForm());
             Form("员工管理\\操作日志", () => new LogListForm());
+            Form("工资管理\\提成重算", () => new PercentageReSetForm());
             #endregion
 
             #region 报表

@@ -81,12 +81,88 @@ namespace QualeTra.Forms.Reports
                     + " AND (y.state = 1 OR x.USER_ID IS NOT NULL OR EXISTS (SELECT 1 FROM YG_ABSENCE a WHERE a.EMPLOYEE_ID = y.ID AND a.BEGIN_DATE >= @begin AND a.BEGIN_DATE < @end))"
                     + " GROUP BY y.ID, y.NAME ORDER BY y.ID",
                 Captions = new[] { "ID", "工号", "NAME", "姓名", "WorkDays", "出勤天数", "LateDays", "迟到天数", "EarlyDays", "早退天数", "AbsentDays", "缺勤天数", "LeaveDays", "请假天数" } } },
+            // 提成明细: each employee's share of each line of the settled bills and its commission
+            { ReportTypeEnum.Wages_PercentageDetail, new ReportQuery {
+                Title = "提成明细", KeyCaption = "工号/姓名",
+                Sql = SalesLines + " ORDER BY d.date, d.dno, c.PX, e.YgID",
+                Captions = SalesCaptions, Totals = new[] { "QTY", "AMOUNT", "TC" } } },
+            // 服务业绩明细, 产品业绩明细: the same lines, services (and count items) or products
+            { ReportTypeEnum.Wages_SrvPerformanceDetail, new ReportQuery {
+                Title = "服务业绩明细", KeyCaption = "工号/姓名",
+                Sql = SalesLines + " AND c.ITEM_TYPE <> '0' ORDER BY d.date, d.dno, c.PX, e.YgID",
+                Captions = SalesCaptions, Totals = new[] { "QTY", "AMOUNT", "TC" } } },
+            { ReportTypeEnum.Wages_ProPerformanceDetail, new ReportQuery {
+                Title = "产品业绩明细", KeyCaption = "工号/姓名",
+                Sql = SalesLines + " AND c.ITEM_TYPE = '0' ORDER BY d.date, d.dno, c.PX, e.YgID",
+                Captions = SalesCaptions, Totals = new[] { "QTY", "AMOUNT", "TC" } } },
+            // 员工业绩统计: per employee the performance of services, count items and products, and the commissions
+            { ReportTypeEnum.Wages_EmployeePerformanceStatistics, new ReportQuery {
+                Title = "员工业绩统计", KeyCaption = "工号/姓名",
+                Sql = "SELECT x.YgID, x.NAME, SUM(CASE WHEN x.ITEM_TYPE = '1' THEN x.AMOUNT ELSE 0 END) AS SRV,"
+                    + " SUM(CASE WHEN x.ITEM_TYPE = '2' THEN x.AMOUNT ELSE 0 END) AS CNT, SUM(CASE WHEN x.ITEM_TYPE = '0' THEN x.AMOUNT ELSE 0 END) AS PRO,"
+                    + " SUM(x.AMOUNT) AS AMOUNT, SUM(x.TC) AS TC FROM (" + SalesLines + ") x GROUP BY x.YgID, x.NAME ORDER BY x.YgID",
+                Captions = new[] { "YgID", "工号", "NAME", "姓名", "SRV", "服务业绩", "CNT", "计次业绩", "PRO", "产品业绩", "AMOUNT", "合计业绩", "TC", "提成" } } },
+            // 员工销售额统计: per employee the bills taken part in and the amount of the shares
+            { ReportTypeEnum.Wages_EmployeeSaleAmountStatistics, new ReportQuery {
+                Title = "员工销售额统计", KeyCaption = "工号/姓名",
+                Sql = "SELECT x.YgID, x.NAME, COUNT(DISTINCT x.dno) AS BILLS, SUM(x.AMOUNT) AS AMOUNT FROM (" + SalesLines + ") x"
+                    + " GROUP BY x.YgID, x.NAME ORDER BY x.YgID",
+                Captions = new[] { "YgID", "工号", "NAME", "姓名", "BILLS", "单数", "AMOUNT", "销售额" } } },
+            // 业绩组汇总: per performance group (员工业绩组) the employees, performance and commissions
+            { ReportTypeEnum.Wages_GroupsPerformanceSum, new ReportQuery {
+                Title = "业绩组汇总", KeyCaption = "业绩组",
+                Sql = "SELECT ISNULL(g.mc, '(未分组)') AS GROUP_NAME, COUNT(DISTINCT x.YgID) AS EMPLOYEES, SUM(x.AMOUNT) AS AMOUNT, SUM(x.TC) AS TC"
+                    + " FROM (" + SalesLines.Replace(" AND (@key = ''", " AND ('' = ''") + ") x INNER JOIN base_yg y ON y.ID = x.YgID LEFT JOIN base_department g ON g.id = y.BMID"
+                    + " WHERE (@key = '' OR g.mc LIKE CONCAT('%', @key, '%')) GROUP BY g.mc ORDER BY g.mc",
+                Captions = new[] { "GROUP_NAME", "业绩组", "EMPLOYEES", "人数", "AMOUNT", "业绩", "TC", "提成" } } },
+            // 开卡业绩明细, 充值业绩明细, 充次业绩明细: the card records of the kind with the employees credited
+            { ReportTypeEnum.Wages_RegisterPerformanceDetail, new ReportQuery {
+                Title = "开卡业绩明细", KeyCaption = "工号/姓名", Sql = CardShares("开卡") + " ORDER BY l.OptTime, l.LogID",
+                Captions = CardCaptions, Totals = new[] { "SaveMoney", "DonateMoney", "PackageMoney", "Share" } } },
+            { ReportTypeEnum.Wages_AddMoneyPerformanceDetail, new ReportQuery {
+                Title = "充值业绩明细", KeyCaption = "工号/姓名", Sql = CardShares("充值") + " ORDER BY l.OptTime, l.LogID",
+                Captions = CardCaptions, Totals = new[] { "SaveMoney", "DonateMoney", "PackageMoney", "Share" } } },
+            { ReportTypeEnum.Wages_PackagePerformanceDetail, new ReportQuery {
+                Title = "充次业绩明细", KeyCaption = "工号/姓名", Sql = CardShares("充次") + " ORDER BY l.OptTime, l.LogID",
+                Captions = CardCaptions, Totals = new[] { "SaveMoney", "DonateMoney", "PackageMoney", "Share" } } },
+            // 开卡业绩汇总: per employee the cards opened and the amount credited
+            { ReportTypeEnum.Wages_RegisterPerformanceSum, new ReportQuery {
+                Title = "开卡业绩汇总", KeyCaption = "工号/姓名",
+                Sql = "SELECT x.YgID, x.YgName, COUNT(DISTINCT x.LogID) AS CARDS, SUM(x.Share) AS Share FROM (" + CardShares("开卡") + ") x"
+                    + " GROUP BY x.YgID, x.YgName ORDER BY x.YgID",
+                Captions = new[] { "YgID", "工号", "YgName", "姓名", "CARDS", "开卡数", "Share", "业绩" } } },
         };
+
+        /// <summary>
+        /// 时间段内已结账收银单(jxc_dan TLT, flag Y)各行记到员工的业绩(Xs_Yg)和提成
+        /// </summary>
+        private const string SalesLines = "SELECT d.date, d.dno, e.YgID, y.NAME, c.ITEM_NAME, c.ITEM_TYPE,"
+            + " CASE c.ITEM_TYPE WHEN '0' THEN '产品' WHEN '1' THEN '服务' ELSE '计次' END AS ITEM_KIND, c.QTY, e.AMOUNT, e.TC"
+            + " FROM Xs_Yg e INNER JOIN jxc_dan d ON d.dno = e.DNO INNER JOIN Jxc_Cps c ON c.DNO = e.DNO AND c.PX = e.PX LEFT JOIN base_yg y ON y.ID = e.YgID"
+            + " WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end"
+            + " AND (@key = '' OR e.YgID LIKE CONCAT('%', @key, '%') OR y.NAME LIKE CONCAT('%', @key, '%'))";
+
+        private static string[] SalesCaptions => new[] { "date", "时间", "dno", "单号", "YgID", "工号", "NAME", "姓名", "ITEM_NAME", "项目",
+            "ITEM_TYPE", "类型编码", "ITEM_KIND", "类型", "QTY", "数量", "AMOUNT", "业绩", "TC", "提成" };
+
+        /// <summary>
+        /// 时间段内一种会员卡记录(KH_CARD_LOG，未作废)及记到各员工的业绩(KH_CARD_LOG_YG)
+        /// </summary>
+        private static string CardShares(string strLogType)
+        {
+            return "SELECT l.OptTime, l.LogID, l.VIPCardNo, l.MembershipName, l.SaveMoney, l.DonateMoney, l.PackageName, l.PackageMoney, g.YgID, g.YgName, g.Share"
+                + " FROM KH_CARD_LOG l INNER JOIN KH_CARD_LOG_YG g ON g.LogID = l.LogID"
+                + " WHERE l.LogType = '" + strLogType + "' AND l.IsCancel = 0 AND l.OptTime >= @begin AND l.OptTime < @end"
+                + " AND (@key = '' OR g.YgID LIKE CONCAT('%', @key, '%') OR g.YgName LIKE CONCAT('%', @key, '%'))";
+        }
+
+        private static string[] CardCaptions => new[] { "OptTime", "时间", "LogID", "单号", "VIPCardNo", "卡号", "MembershipName", "会员",
+            "SaveMoney", "存入", "DonateMoney", "赠送", "PackageName", "项目包", "PackageMoney", "项目包金额", "YgID", "工号", "YgName", "员工", "Share", "业绩" };
 
         /// <summary>
         /// 时间段内员工的考勤日(KQ_DAY)及其迟到(Late)、早退(Early)标记，按门店的上下班时间
         /// </summary>
-        private const string AttendanceDays = "SELECT k.RQ, k.USER_ID, y.NAME, k.DAY_OPEN, k.DAY_CLOSE, k.OPEN_TIME, k.CLOSE_TIME, k.BZ,"
+        public const string AttendanceDays = "SELECT k.RQ, k.USER_ID, y.NAME, k.DAY_OPEN, k.DAY_CLOSE, k.OPEN_TIME, k.CLOSE_TIME, k.BZ,"
             + " CASE WHEN k.DAY_OPEN = 1 AND CAST(k.OPEN_TIME AS TIME) > CAST(ISNULL(ci.ITEM_VALUE, '09:00') AS TIME) THEN 1 ELSE 0 END AS Late,"
             + " CASE WHEN k.DAY_CLOSE = 1 AND CAST(k.CLOSE_TIME AS TIME) < CAST(ISNULL(co.ITEM_VALUE, '18:00') AS TIME) THEN 1 ELSE 0 END AS Early"
             + " FROM KQ_DAY k INNER JOIN base_yg y ON y.ID = k.USER_ID"

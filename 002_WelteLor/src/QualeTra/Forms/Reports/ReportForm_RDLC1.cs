@@ -55,11 +55,9 @@ namespace QualeTra.Forms.Reports
         {
             switch (m_emReportType)
             {
-                case ReportTypeEnum.WagesReport:
-                case ReportTypeEnum.EmployeeAttendance:
-                case ReportTypeEnum.EmployeeAttendance2:
-                case ReportTypeEnum.EmployeeAttendance3:
-                case ReportTypeEnum.EmployeeAttendance4:
+                case ReportTypeEnum.Wages_WagesReport:
+                case ReportTypeEnum.EmployeeAttendance_AttendanceDetail:
+                case ReportTypeEnum.EmployeeAttendance_AttendanceStatistics:
                     DataInit_WagesReport();
                     break;
                 default:
@@ -176,27 +174,17 @@ namespace QualeTra.Forms.Reports
                         this.DialogResult = DialogResult.Cancel;
                     }
                     return;
-                case ReportTypeEnum.WagesReport:
+                case ReportTypeEnum.Wages_WagesReport:
                     sWhereAndOrderBy = cReportParameters.GetOrderBySqlAndWhereSql(ReportHelp.dicWagesReportDefaultWhere, emQryType, tbQryValue.Text.Trim());
                     ds = SchemaParameter.clsParameterSchema.QryWagesDetailed(sWhereAndOrderBy, dtpBegin.Value, dtpEnd.Value);
                     sReportName = "WagesReport";
                     break;
-                case ReportTypeEnum.EmployeeAttendance:
+                case ReportTypeEnum.EmployeeAttendance_AttendanceDetail:
                     sWhereAndOrderBy = cReportParameters.GetOrderBySqlAndWhereSql(ReportHelp.dicEmployeeAttendanceDefaultWhere(), emQryType, tbQryValue.Text.Trim());
                     ds = SchemaParameter.clsParameterSchema.QryEmployeeAttendance(sWhereAndOrderBy, dtpBegin.Value, dtpEnd.Value);
                     sReportName = "EmployeeAttendance";
                     break;
-                case ReportTypeEnum.EmployeeAttendance2:
-                    sWhereAndOrderBy = cReportParameters.GetOrderBySqlAndWhereSql(ReportHelp.dicEmployeeAttendanceDefaultWhere(), emQryType, tbQryValue.Text.Trim());
-                    ds = SchemaParameter.clsParameterSchema.QryEmployeeAttendance(sWhereAndOrderBy, dtpBegin.Value, dtpEnd.Value);
-                    sReportName = "EmployeeAttendance";
-                    break;
-                case ReportTypeEnum.EmployeeAttendance3:
-                    sWhereAndOrderBy = cReportParameters.GetOrderBySqlAndWhereSql(ReportHelp.dicEmployeeAttendanceDefaultWhere(), emQryType, tbQryValue.Text.Trim());
-                    ds = SchemaParameter.clsParameterSchema.QryEmployeeAttendance(sWhereAndOrderBy, dtpBegin.Value, dtpEnd.Value);
-                    sReportName = "EmployeeAttendance";
-                    break;
-                case ReportTypeEnum.EmployeeAttendance4:
+                case ReportTypeEnum.EmployeeAttendance_AttendanceStatistics:
                     sWhereAndOrderBy = cReportParameters.GetOrderBySqlAndWhereSql(ReportHelp.dicEmployeeAttendanceDefaultWhere(), emQryType, tbQryValue.Text.Trim());
                     ds = SchemaParameter.clsParameterSchema.QryEmployeeAttendance(sWhereAndOrderBy, dtpBegin.Value, dtpEnd.Value);
                     sReportName = "EmployeeAttendance4";

@@ -70,6 +70,7 @@ namespace WelteLor.DAL.Factory
             { typeof(WelteLor.BLL.EmployeeAttendance.ILogListBLL), () => new WelteLor.BLL.EmployeeAttendance.LogListBLL(new Opt_LogDAL(), new Base_DictDAL()) },
             { typeof(WelteLor.BLL.EmployeeAttendance.ILogSetBLL), () => new WelteLor.BLL.EmployeeAttendance.LogSetBLL(new Opt_LogDAL(), new Base_DictDAL(), new Base_YgDAL()) },
             { typeof(WelteLor.BLL.EmployeeAttendance.IEmployeeRewardListBLL), () => new WelteLor.BLL.EmployeeAttendance.EmployeeRewardListBLL(new Yg_Tc_SetDAL(), new Yg_Tc_ThDAL(), new Base_DepartmentDAL()) },
+            { typeof(WelteLor.BLL.EmployeeAttendance.IPercentageReSetBLL), () => new WelteLor.BLL.EmployeeAttendance.PercentageReSetBLL(new Yg_Tc_SetDAL()) },
             { typeof(IMainSingleBLL), () => new MainSingleBLL(new Base_KhDAL(), new Xs_DanDAL(), new Kh_YyDAL(), new Base_RegDAL(), new Base_CpDAL(), new Base_HfDAL()) },
             { typeof(IMainForegroudBLL), () => new MianForegroudBLL(new Base_KhDAL(), new Xs_DanDAL(), new Kh_YyDAL(), new Base_RegDAL(), new Base_CpDAL(), new Base_HfDAL()) },
             { typeof(IMainMessageBLL), () => new MainMessageBLL(new Sms_LogDAL(), new Base_YgDAL()) },

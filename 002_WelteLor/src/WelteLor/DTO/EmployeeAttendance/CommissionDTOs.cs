@@ -79,7 +79,7 @@ namespace WelteLor.DTO.EmployeeAttendance
         public decimal Commission(decimal amount, decimal qty)
         {
             if (!VALUE.HasValue) return 0;
-            return System.Math.Round(TC_RULE == 1 ? VALUE.Value * qty : amount * VALUE.Value / 100, 2);
+            return System.Math.Round(TC_RULE == 1 ? VALUE.Value * qty : amount * VALUE.Value / 100, 2, System.MidpointRounding.AwayFromZero);
         }
     }
 

@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using QualeTra.Base;
+using WelteLor.BLL.IncomeManagement;
+using WelteLor.DAL;
+using WelteLor.DAL.Factory;
+using WelteLor.DTO.EmployeeAttendance;
+using WelteLor.DTO.IncomeManagement;
+using WelteLor.Presenter.EmployeeAttendance;
+using QualeTra.Forms.Reports;
+using WelteLor.Common;
+using Xunit;
+
+namespace QualeTra.Tests
+{
+    [Collection("Database")]
+    public class CommissionTests : IClassFixture<DatabaseFixture>
+    {
+        class ReSetView : IPercentageReSetView
+        {
+            public DateTime BeginDate { get; set; }
+            public DateTime EndDate { get; set; }
+        }
+
+        private static void Execute(string sql)
+        {
+            using (var service = new SqlConnectionService())
+                service.CreateCommand(sql, service.OpenSqlDbConnection()).ExecuteNonQuery();
+        }
+
+        private static string Commissions(string dno)
+        {
+            using (var service = new SqlConnectionService())
+            using (var reader = service.CreateCommand("SELECT PX, YgID, AMOUNT, TC FROM Xs_Yg WHERE DNO='" + dno + "' ORDER BY PX, YgID", service.OpenSqlDbConnection()).ExecuteReader())
+            {
+                var rows = new List<string>();
+                while (reader.Read())
+                    rows.Add(reader["PX"] + ":" + reader["YgID"] + ":" + Convert.ToDecimal(reader["AMOUNT"]).ToString("0.##") + ":" + Convert.ToDecimal(reader["TC"]).ToString("0.##"));
+                return string.Join(",", rows);
+            }
+        }
+
+        // A sale's commission follows the credited employee's settings for the item: a percentage of
+        // the employee's share, or a fixed sum per unit; an employee whose position has no setting
+        // earns none. Recomputing the period gives the same commissions, and after a setting
+        // changes, the new ones.
+        [Fact]
+        public void SaleCommissionFollowsSettingsAndRecomputingMatches()
+        {
+            LoginUserInfo.Ufd = "001";
+            Execute("INSERT INTO Base_Fw (ID, BM, MC, DJ, DOWNFLAG) VALUES ('cm-f1', '951', '烫染', 300, 0)");
+            Execute("INSERT INTO Base_Cp (ID, BM, NAME, FJG, DeleteTag) VALUES ('cm-p1', '952', '发膜', 80, 0)");
+            var posts = new Base_DepartmentDAL();
+            string stylist = posts.Add(EmployeeGroupKind.Post, "发型总监"), helper = posts.Add(EmployeeGroupKind.Post, "助理");
+            var yg = new Base_YgDAL();
+            yg.AddEmployee(new EmployeeInfoDTO { ID = "cm1", NAME = "总监甲", PostID = stylist });
+            yg.AddEmployee(new EmployeeInfoDTO { ID = "cm2", NAME = "助理乙", PostID = helper });
+            var settings = new Yg_Tc_SetDAL();
+            settings.SaveSettings("POST" + stylist, "发型总监", new List<CommissionSetDTO>
+            {
+                new CommissionSetDTO { FL_CODE = "cm-f1", VALUE = 12.5m, TC_RULE = 0 },
+                new CommissionSetDTO { FL_CODE = "cm-p1", VALUE = 8m, TC_RULE = 1 }
+            });
+
+            var sale = new CashierSaleDTO { CUS_CODE = CashierSaleDTO.WalkInCustomer };
+            var service = new CashierItemDTO { ITEM_TYPE = CashierItemDTO.Service, ITEM_ID = "cm-f1", ITEM_NAME = "烫染", QTY = 1, PRICE = 300, AMOUNT = 300 };
+            service.Employees.AddRange(new[] { "cm1", "cm2" });
+            var product = new CashierItemDTO { ITEM_TYPE = CashierItemDTO.Product, ITEM_ID = "cm-p1", ITEM_NAME = "发膜", QTY = 3, PRICE = 80, AMOUNT = 240 };
+            product.Employees.Add("cm1");
+            sale.Items.Add(service);
+            sale.Items.Add(product);
+            Tuple<bool, string> saved = BLLCreator.Create<ICashierBLL>().SaveSale(sale);
+            Assert.True(saved.Item1, saved.Item2);
+            string dno = saved.Item2;
+            string atSale = Commissions(dno);
+            Assert.Equal("1:cm1:150:18.75,1:cm2:150:0,2:cm1:240:24", atSale);
+
+            var view = new ReSetView { BeginDate = DateTime.Today, EndDate = DateTime.Today };
+            Assert.True(new PercentageReSetPresenter(view).ReSet() >= 3);
+            Assert.Equal(atSale, Commissions(dno));
+
+            settings.SaveSettings("POST" + helper, "助理", new List<CommissionSetDTO> { new CommissionSetDTO { FL_CODE = "cm-f1", VALUE = 10m, TC_RULE = 1 } });
+            new PercentageReSetPresenter(view).ReSet();
+            Assert.Equal("1:cm1:150:18.75,1:cm2:150:10,2:cm1:240:24", Commissions(dno));
+        }
+
+        // With two employees credited on a settled bill, 员工工资报表 pays each the base salary, the
+        // commissions, the bonus of the threshold reached and the rewards less penalties and
+        // advances, and 提成明细 lists their commissions line by line.
+        [Fact]
+        public void WagesReportAndPercentageDetailShowTheCommissions()
+        {
+            LoginUserInfo.Ufd = "001";
+            Execute("INSERT INTO Base_Fw (ID, BM, MC, DJ, DOWNFLAG) VALUES ('wg-f1', '961', '护理', 500, 0)");
+            string post = new Base_DepartmentDAL().Add(EmployeeGroupKind.Post, "美容师");
+            var yg = new Base_YgDAL();
+            yg.AddEmployee(new EmployeeInfoDTO { ID = "wg1", NAME = "美容师甲", PostID = post, DX = 3000 });
+            yg.AddEmployee(new EmployeeInfoDTO { ID = "wg2", NAME = "美容师乙", PostID = post, DX = 2800 });
+            new Yg_Tc_SetDAL().SaveSettings("POST" + post, "美容师", new List<CommissionSetDTO> { new CommissionSetDTO { FL_CODE = "wg-f1", VALUE = 10m } });
+            new Yg_Tc_ThDAL().SaveThresholds("POST" + post, new List<CommissionThresholdDTO> { new CommissionThresholdDTO { THRESHOLD = 200, BONUS = 50 } });
+            new Yg_RewardDAL().Add(new RewardPunishDTO { EMPLOYEE_ID = "wg1", TYPE = 1, RQ = DateTime.Today, MONEY = 20 });
+            new Yg_RewardDAL().Add(new RewardPunishDTO { EMPLOYEE_ID = "wg2", TYPE = 2, RQ = DateTime.Today, MONEY = 100 });
+
+            var sale = new CashierSaleDTO { CUS_CODE = CashierSaleDTO.WalkInCustomer };
+            var item = new CashierItemDTO { ITEM_TYPE = CashierItemDTO.Service, ITEM_ID = "wg-f1", ITEM_NAME = "护理", QTY = 1, PRICE = 500, AMOUNT = 500 };
+            item.Employees.AddRange(new[] { "wg1", "wg2" });
+            sale.Items.Add(item);
+            string dno = BLLCreator.Create<ICashierBLL>().SaveSale(sale).Item2;
+            Assert.True(new Xs_DanDAL().SettleSale(dno, 0, new List<CashierPayDTO>(), true));
+
+            var wages = SchemaParameter.clsParameterSchema.QryWagesDetailed(new ReportParameters().GetOrderBySqlAndWhereSql(ReportHelp.dicWagesReportDefaultWhere, QryType.FuzzyQry, "wg"), DateTime.Today, DateTime.Today);
+            Assert.Equal(new[] { "wg1|3000|250|25|50|0|20|0|3055", "wg2|2800|250|25|50|0|0|100|2775" }, wages.Tables[0].Rows.Cast<System.Data.DataRow>()
+                .Select(r => r["EMPLOYEE_ID"] + "|" + string.Join("|", new[] { "DX", "YJ", "TC", "BONUS", "REWARD", "PUNISH", "ADVANCE", "WAGES" }.Select(c => Convert.ToDecimal(r[c]).ToString("0.##")))));
+
+            var detail = new ReportForm_Query(ReportTypeEnum.Wages_PercentageDetail);
+            detail.SetConditions(DateTime.Today, DateTime.Today, "wg");
+            Assert.Equal(new[] { "wg1:护理:25", "wg2:护理:25" }, detail.Query().Rows.Cast<System.Data.DataRow>()
+                .Select(r => r["YgID"] + ":" + r["ITEM_NAME"] + ":" + Convert.ToDecimal(r["TC"]).ToString("0.##")));
+        }
+    }
+}
