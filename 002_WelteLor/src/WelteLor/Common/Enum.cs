@@ -43,7 +43,9 @@ namespace WelteLor.Common
         DEL = 1,
         UPDATE = 2,
         NONE = 3,
-        SELETE = 4
+        SELETE = 4,
+        // The names the system-maintenance forms use for the same modes (roles, rooms and beds).
+        Add = ADD, Edit = UPDATE, View = SELETE, eAdd = ADD, eUpdate = UPDATE, eView = SELETE
     }
 
     //行业类型
@@ -55,7 +57,12 @@ namespace WelteLor.Common
         /// </summary>
         HAIR, COSMETOLOGY, NAIL, CAR, HAIRANDCOSMETOLOGY, COMMON, PET, REGIMEN, NONE,
         ZaltevikChain, ZaltevikChainBanner, Hotel, ManageschoolWelteLor, School, ZalradorSchool,
-        WelteLor
+        WelteLor,
+        /// <summary>
+        /// The member registration's names: the comprehensive edition is COMMON, the hotel one Hotel;
+        /// dyeing (印染) has no other name.
+        /// </summary>
+        ComprehensiveSoft = COMMON, HotelSoft = Hotel, DyeingIndustrySoft = WelteLor + 1
     }
 
     //功能类型
@@ -76,7 +83,12 @@ namespace WelteLor.Common
         /// qualetra, the edition whose name logins LoginBLL holds to its cut-off date, is 6.
         /// </summary>
         SINGLE, FOREGROUND, BACKGROUND, NONE, TH, BranchSoft,
-        qualetra
+        qualetra,
+        /// <summary>
+        /// The edition the member list's batch import is open to; no login sets it, so the import
+        /// stays closed.
+        /// </summary>
+        IJYSOFT
     }
 
     /// <summary>
@@ -193,6 +205,11 @@ namespace WelteLor.Common
     /// </summary>
     public enum SeleteCountEnum
     {
-        NONE, SINGLE, MULTIPLE
+        NONE, SINGLE, MULTIPLE,
+        /// <summary>
+        /// The pickers' names for one row and for ticked rows.
+        /// </summary>
+        Single = SINGLE, Muilty = MULTIPLE,
+        OnlySingle = SINGLE, IsMutiSelect = MULTIPLE
     }
 }
