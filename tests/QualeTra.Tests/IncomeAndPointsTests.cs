@@ -11,6 +11,8 @@ using WelteLor.DTO;
 using WelteLor.DTO.PointManagement;
 using WelteLor.Presenter.IncomeAndExpense;
 using WelteLor.Presenter.PointManagement;
+using QualeTra.Base;
+using QualeTra.Forms.Reports;
 using Xunit;
 
 namespace QualeTra.Tests
@@ -96,7 +98,15 @@ namespace QualeTra.Tests
             Assert.Equal(0, ds.Tables[0].Rows.Count);
         }
 
-        // The totals of a period: the entries of its days, by item, expenses and income apart.
+        private static DataTable Report(ReportTypeEnum type, DateTime begin, DateTime end)
+        {
+            ReportForm_Query form = (ReportForm_Query)ReportFormFactory.Create(type).ReportForm;
+            form.SetConditions(begin, end, "");
+            return form.Query();
+        }
+
+        // The totals of a period (支出汇总, 收入汇总): the entries of its days, by item, expenses and
+        // income apart.
         [Fact]
         public void IncomeAndExpenseTotalsOfAPeriod()
         {
@@ -109,14 +119,11 @@ namespace QualeTra.Tests
             Register("杂费", "999", new DateTime(2026, 4, 1));
             Register("租金收入", "800", new DateTime(2026, 3, 10));
 
-            IOtherRegisterListBLL bll = BLLCreator.Create<IOtherRegisterListBLL>();
-            var expense = bll.GetSum(begin, end, "支出");
-            Assert.Equal(new[] { "杂费", "水电" }, expense.Select(s => s.NAME).OrderBy(n => n == "水电"));
-            Assert.Equal(350.5m, expense.Single(s => s.NAME == "水电").SZ_MONEY);
-            Assert.Equal(2, expense.Single(s => s.NAME == "水电").COUNT);
-            Assert.Equal(30m, expense.Single(s => s.NAME == "杂费").SZ_MONEY);
-            Assert.Equal(800m, bll.GetSum(begin, end, "收入").Single().SZ_MONEY);
-            Assert.Equal(3, bll.GetDetail(begin, end, "支出").Count);
+            DataTable expense = Report(ReportTypeEnum.IncomeAndExpense_ExpenseSumReport, begin, end);
+            Assert.Equal(new[] { "杂费:1:30.00", "水电:2:350.50" },
+                expense.Rows.Cast<DataRow>().Select(r => r["NAME"] + ":" + r["Cnt"] + ":" + r["SZ_MONEY"]).OrderBy(t => t.StartsWith("水电")));
+            DataRow income = Report(ReportTypeEnum.IncomeAndExpense_IncomeSumReport, begin, end).Rows.Cast<DataRow>().Single();
+            Assert.Equal(800m, income["SZ_MONEY"]);
         }
 
         class GiftSetView : IGiftSetView
@@ -207,8 +214,8 @@ namespace QualeTra.Tests
             Assert.Contains("积分不足", refused.Item2);
             Assert.True(p.FindMember());
             Assert.Equal(50m, view.MemberPoint);
-            var records = new Jf_GiftDAL().GetExchanges(DateTime.Today, DateTime.Today);
-            Assert.Equal(200m, Assert.Single(records).TotalPoint);
+            DataRow record = Report(ReportTypeEnum.Point_PiontExchangeDetail, DateTime.Today, DateTime.Today).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "8001", "面膜", 2, 200m, 50m }, new[] { record["CardNo"], record["GiftName"], record["Qty"], record["TotalPoint"], record["PointAfter"] });
         }
 
         class PointView : IPointSetView

@@ -76,7 +76,7 @@ namespace QualeTra.Tests
 
             Assert.Equal("库存预警", info.Name);
             Assert.Equal(new[] { "P01:5.00" }, rows.Rows.Cast<DataRow>().Select(r => r["BM"] + ":" + r["Stock"]).ToArray());
-            Assert.Null(ReportFormFactory.Create(ReportTypeEnum.Point_PionExchangeSum));
+            Assert.Null(ReportFormFactory.Create(ReportTypeEnum.ChainStore_BranchsOtherIncomStatistics));
         }
     }
 }

@@ -30,11 +30,6 @@ namespace WelteLor.DAL
         bool Exchange(GiftExchangeDTO dto);
 
         /// <summary>
-        /// 期间内(按日)的兑换,按时间排序
-        /// </summary>
-        List<GiftExchangeDTO> GetExchanges(DateTime begin, DateTime end);
-
-        /// <summary>
         /// 当前门店的积分规则
         /// </summary>
         PointRuleDTO GetRule();

@@ -1,6 +1,6 @@
 /*
  * Other income and expense entries (QHCZ_EFORM_REGISTER): the list form's page query and
- * statements, one entry, add and update, and the entries and item totals of a period.
+ * statements, one entry, add and update.
  */
 using System;
 using System.Collections.Generic;
@@ -34,15 +34,5 @@ namespace WelteLor.DAL
         bool Add(OtherRegisterDTO dto);
 
         bool Update(OtherRegisterDTO dto);
-
-        /// <summary>
-        /// 期间内(按日)某类(收入/支出)的登记,按日期排序
-        /// </summary>
-        List<OtherRegisterDTO> GetDetail(DateTime begin, DateTime end, string lb);
-
-        /// <summary>
-        /// 期间内(按日)某类(收入/支出)按收支项目的笔数与金额合计
-        /// </summary>
-        List<OtherRegisterSumDTO> GetSum(DateTime begin, DateTime end, string lb);
     }
 }

@@ -77,13 +77,6 @@ namespace WelteLor.DAL
             });
         }
 
-        public List<GiftExchangeDTO> GetExchanges(DateTime begin, DateTime end)
-        {
-            return conn.Query<GiftExchangeDTO>(@"SELECT ID, ClientID, CardNo, MemberName, GiftID, GiftName, Qty, Point, TotalPoint, PointAfter,
-                    NOTE AS Note, OptTime FROM JF_GIFT_EXCHANGE WHERE OptTime>=@begin AND OptTime<@end ORDER BY OptTime",
-                new { begin = begin.Date, end = end.Date.AddDays(1) }).ToList();
-        }
-
         public PointRuleDTO GetRule()
         {
             Dictionary<string, string> items = conn.Query("SELECT ITEM, ITEM_VALUE FROM SYS_STORE_CONFIG WHERE UFD=@Ufd AND SECTION=@RuleSection",

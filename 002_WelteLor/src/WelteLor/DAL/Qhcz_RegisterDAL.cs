@@ -1,8 +1,7 @@
 /*
  * Other income and expense entries in QHCZ_EFORM_REGISTER (see the schema). The list form's page
  * query counts the rows of its condition and reads one page of them (BDP's paging); a new entry is
- * written as registered (STATUS 3) with the employee's and the store's names. The period queries
- * take whole days and the registered entries only.
+ * written as registered (STATUS 3) with the employee's and the store's names.
  */
 using System;
 using System.Collections.Generic;
@@ -79,20 +78,6 @@ namespace WelteLor.DAL
             return conn.Execute(@"UPDATE QHCZ_EFORM_REGISTER SET SZ_ID=@SZ_ID, NAME=@NAME, LB=@LB, SZ_MONEY=@SZ_MONEY, OPT_MAN_ID=@OPT_MAN_ID,
                     OPT_MAN=(SELECT NAME FROM base_yg WHERE ID=@OPT_MAN_ID), SM=@SM, OPT_TIME=@OPT_TIME, Operator=@Operator WHERE ID=@ID",
                 new { dto.ID, dto.SZ_ID, dto.NAME, dto.LB, dto.SZ_MONEY, dto.OPT_MAN_ID, dto.SM, dto.OPT_TIME, Operator }) > 0;
-        }
-
-        public List<OtherRegisterDTO> GetDetail(DateTime begin, DateTime end, string lb)
-        {
-            return conn.Query<OtherRegisterDTO>(@"SELECT ID, SZ_ID, NAME, LB, SZ_MONEY, OPT_TIME, OPT_MAN_ID, OPT_MAN, SM, MD
-                FROM QHCZ_EFORM_REGISTER WHERE STATUS=3 AND LB=@lb AND OPT_TIME>=@begin AND OPT_TIME<@end ORDER BY OPT_TIME, createtime",
-                new { lb, begin = begin.Date, end = end.Date.AddDays(1) }).ToList();
-        }
-
-        public List<OtherRegisterSumDTO> GetSum(DateTime begin, DateTime end, string lb)
-        {
-            return conn.Query<OtherRegisterSumDTO>(@"SELECT NAME, LB, COUNT(*) AS COUNT, SUM(SZ_MONEY) AS SZ_MONEY
-                FROM QHCZ_EFORM_REGISTER WHERE STATUS=3 AND LB=@lb AND OPT_TIME>=@begin AND OPT_TIME<@end GROUP BY NAME, LB ORDER BY NAME",
-                new { lb, begin = begin.Date, end = end.Date.AddDays(1) }).ToList();
         }
     }
 }

@@ -47,6 +47,26 @@ namespace QualeTra.Forms.Reports
                     + " AND (@key = '' OR l.VIPCardNo LIKE CONCAT('%', @key, '%') OR l.MembershipName LIKE CONCAT('%', @key, '%')) ORDER BY l.LogDate",
                 Captions = new[] { "LogDate", "时间", "SaleNo", "单号", "LogType", "类型", "VIPCardNo", "卡号", "MembershipName", "姓名",
                     "CashPrice", "现金", "BankPrice", "银行卡", "WXPrice", "微信", "ZFBPrice", "支付宝", "OtherPrice", "其它", "Paid", "合计", "OperatorErpName", "操作员" } } },
+            // 支出明细, 支出汇总, 收入明细, 收入汇总: the registered entries of other income and expenses (收支登记) of the period, each or by item
+            { ReportTypeEnum.IncomeAndExpense_ExpenseDetail, OtherRegisterDetail("支出明细", "支出") },
+            { ReportTypeEnum.IncomeAndExpense_ExpenseSumReport, OtherRegisterSum("支出汇总", "支出") },
+            { ReportTypeEnum.IncomeAndExpense_IncomeDetail, OtherRegisterDetail("收入明细", "收入") },
+            { ReportTypeEnum.IncomeAndExpense_IncomeSumReport, OtherRegisterSum("收入汇总", "收入") },
+            // 积分兑换明细, 积分兑换汇总: the members' redemptions of points for gifts (积分兑换) of the period, each or by gift
+            { ReportTypeEnum.Point_PiontExchangeDetail, new ReportQuery {
+                Title = "积分兑换明细", KeyCaption = "卡号/姓名",
+                Sql = "SELECT e.OptTime, e.CardNo, e.MemberName, e.GiftName, e.Qty, e.Point, e.TotalPoint, e.PointAfter, e.NOTE FROM JF_GIFT_EXCHANGE e"
+                    + " WHERE e.OptTime >= @begin AND e.OptTime < @end"
+                    + " AND (@key = '' OR e.CardNo LIKE CONCAT('%', @key, '%') OR e.MemberName LIKE CONCAT('%', @key, '%')) ORDER BY e.OptTime",
+                Captions = new[] { "OptTime", "时间", "CardNo", "卡号", "MemberName", "姓名", "GiftName", "礼品", "Qty", "数量", "Point", "每件积分",
+                    "TotalPoint", "积分", "PointAfter", "剩余积分", "NOTE", "备注" },
+                Totals = new[] { "Qty", "TotalPoint" } } },
+            { ReportTypeEnum.Point_PionExchangeSum, new ReportQuery {
+                Title = "积分兑换汇总", KeyCaption = "礼品",
+                Sql = "SELECT e.GiftName, COUNT(*) AS Cnt, CONVERT(INT, SUM(e.Qty)) AS Qty, SUM(e.TotalPoint) AS TotalPoint FROM JF_GIFT_EXCHANGE e"
+                    + " WHERE e.OptTime >= @begin AND e.OptTime < @end AND (@key = '' OR e.GiftName LIKE CONCAT('%', @key, '%'))"
+                    + " GROUP BY e.GiftName ORDER BY e.GiftName",
+                Captions = new[] { "GiftName", "礼品", "Cnt", "次数", "Qty", "数量", "TotalPoint", "积分" } } },
             // 库存预警: the stocked products whose stock (StkFin) is under their lower limit or over their upper one
             { ReportTypeEnum.Product_ProductStockRemind, new ReportQuery {
                 Title = "库存预警", KeyCaption = "编号/名称",
@@ -57,6 +77,37 @@ namespace QualeTra.Forms.Reports
                 Captions = new[] { "BM", "编号", "NAME", "名称", "DW", "单位", "Stock", "库存", "FKCXX", "库存下限", "FKCSX", "库存上限" },
                 Totals = new[] { "Stock" } } },
         };
+
+        /// <summary>
+        /// 收支登记的明细:期间内某类(收入/支出)的每笔登记
+        /// </summary>
+        private static ReportQuery OtherRegisterDetail(string strTitle, string strKind)
+        {
+            return new ReportQuery
+            {
+                Title = strTitle, KeyCaption = strKind + "项目",
+                Sql = "SELECT r.OPT_TIME, r.NAME, r.SZ_MONEY, r.OPT_MAN, r.MD, r.SM FROM QHCZ_EFORM_REGISTER r"
+                    + " WHERE r.STATUS = 3 AND r.LB = '" + strKind + "' AND r.OPT_TIME >= @begin AND r.OPT_TIME < @end"
+                    + " AND (@key = '' OR r.NAME LIKE CONCAT('%', @key, '%')) ORDER BY r.OPT_TIME, r.createtime",
+                Captions = new[] { "OPT_TIME", "日期", "NAME", strKind + "项目", "SZ_MONEY", "金额", "OPT_MAN", "经手人", "MD", "门店", "SM", "说明" },
+                Totals = new[] { "SZ_MONEY" }
+            };
+        }
+
+        /// <summary>
+        /// 收支登记的汇总:期间内某类(收入/支出)按项目的笔数与金额
+        /// </summary>
+        private static ReportQuery OtherRegisterSum(string strTitle, string strKind)
+        {
+            return new ReportQuery
+            {
+                Title = strTitle, KeyCaption = strKind + "项目",
+                Sql = "SELECT r.NAME, COUNT(*) AS Cnt, SUM(r.SZ_MONEY) AS SZ_MONEY FROM QHCZ_EFORM_REGISTER r"
+                    + " WHERE r.STATUS = 3 AND r.LB = '" + strKind + "' AND r.OPT_TIME >= @begin AND r.OPT_TIME < @end"
+                    + " AND (@key = '' OR r.NAME LIKE CONCAT('%', @key, '%')) GROUP BY r.NAME ORDER BY r.NAME",
+                Captions = new[] { "NAME", strKind + "项目", "Cnt", "笔数", "SZ_MONEY", "金额" }
+            };
+        }
 
         private readonly ReportQuery m_query;
         private DateTimePicker dtpBegin;

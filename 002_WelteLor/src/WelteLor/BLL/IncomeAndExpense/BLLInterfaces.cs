@@ -1,7 +1,6 @@
 /*
  * Business interfaces of the classes beside this file: the other income and expense list (the list
- * form's page query and statements, and the entries and totals of a period for the reports) and
- * the entry form (its lookups, load and save).
+ * form's page query and statements) and the entry form (its lookups, load and save).
  */
 using System;
 using System.Collections.Generic;
@@ -16,10 +15,6 @@ namespace WelteLor.BLL.IncomeAndExpense
         DataSet PageQuery(string table, string[] columns, string whereAndOrder, WelteLor.DAL.ParamCollection pc, string key, int pageSize, int pageNum, bool withCount);
 
         int Executes(string sql);
-
-        List<OtherRegisterDTO> GetDetail(DateTime begin, DateTime end, string lb);
-
-        List<OtherRegisterSumDTO> GetSum(DateTime begin, DateTime end, string lb);
     }
 
     public interface IOtherRegisterSetBLL

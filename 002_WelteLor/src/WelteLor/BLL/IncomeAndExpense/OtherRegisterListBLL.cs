@@ -1,7 +1,6 @@
 /*
  * The other income and expense list: the list form's page query and delete statements go to the
- * entries' data-access class as the form writes them; the reports read the entries and item
- * totals of a period of one kind (收入 or 支出).
+ * entries' data-access class as the form writes them.
  */
 using System;
 using System.Collections.Generic;
@@ -28,16 +27,6 @@ namespace WelteLor.BLL.IncomeAndExpense
         public int Executes(string sql)
         {
             return this.m_dalRegister.Executes(sql);
-        }
-
-        public List<OtherRegisterDTO> GetDetail(DateTime begin, DateTime end, string lb)
-        {
-            return this.m_dalRegister.GetDetail(begin, end, lb);
-        }
-
-        public List<OtherRegisterSumDTO> GetSum(DateTime begin, DateTime end, string lb)
-        {
-            return this.m_dalRegister.GetSum(begin, end, lb);
         }
     }
 }

@@ -38,15 +38,4 @@ namespace WelteLor.DTO.IncomeAndExpense
         /// </summary>
         public string MD { get; set; }
     }
-
-    /// <summary>
-    /// 收支项目的合计
-    /// </summary>
-    public class OtherRegisterSumDTO
-    {
-        public string NAME { get; set; }
-        public string LB { get; set; }
-        public int COUNT { get; set; }
-        public decimal SZ_MONEY { get; set; }
-    }
 }
