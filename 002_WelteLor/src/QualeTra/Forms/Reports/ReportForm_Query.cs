@@ -109,6 +109,26 @@ namespace QualeTra.Forms.Reports
                     + " FROM jxc_dan d WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end"
                     + " GROUP BY CONVERT(VARCHAR(10), d.date, 120) ORDER BY SaleDay",
                 Captions = new[] { "SaleDay", "日期", "Bills", "单数", "SumMoney", "应收", "FreeMoney", "优惠", "Cash", "现金", "Card", "会员卡", "Others", "其他支付" } } },
+            // 支出明细, 支出汇总, 收入明细, 收入汇总: the registered entries of other income and expenses (收支登记) of the period, each or by item
+            { ReportTypeEnum.IncomeAndExpense_ExpenseDetail, OtherRegisterDetail("支出明细", "支出") },
+            { ReportTypeEnum.IncomeAndExpense_ExpenseSumReport, OtherRegisterSum("支出汇总", "支出") },
+            { ReportTypeEnum.IncomeAndExpense_IncomeDetail, OtherRegisterDetail("收入明细", "收入") },
+            { ReportTypeEnum.IncomeAndExpense_IncomeSumReport, OtherRegisterSum("收入汇总", "收入") },
+            // 积分兑换明细, 积分兑换汇总: the members' redemptions of points for gifts (积分兑换) of the period, each or by gift
+            { ReportTypeEnum.Point_PiontExchangeDetail, new ReportQuery {
+                Title = "积分兑换明细", KeyCaption = "卡号/姓名",
+                Sql = "SELECT e.OptTime, e.CardNo, e.MemberName, e.GiftName, e.Qty, e.Point, e.TotalPoint, e.PointAfter, e.NOTE FROM JF_GIFT_EXCHANGE e"
+                    + " WHERE e.OptTime >= @begin AND e.OptTime < @end"
+                    + " AND (@key = '' OR e.CardNo LIKE CONCAT('%', @key, '%') OR e.MemberName LIKE CONCAT('%', @key, '%')) ORDER BY e.OptTime",
+                Captions = new[] { "OptTime", "时间", "CardNo", "卡号", "MemberName", "姓名", "GiftName", "礼品", "Qty", "数量", "Point", "每件积分",
+                    "TotalPoint", "积分", "PointAfter", "剩余积分", "NOTE", "备注" },
+                Totals = new[] { "Qty", "TotalPoint" } } },
+            { ReportTypeEnum.Point_PionExchangeSum, new ReportQuery {
+                Title = "积分兑换汇总", KeyCaption = "礼品",
+                Sql = "SELECT e.GiftName, COUNT(*) AS Cnt, CONVERT(INT, SUM(e.Qty)) AS Qty, SUM(e.TotalPoint) AS TotalPoint FROM JF_GIFT_EXCHANGE e"
+                    + " WHERE e.OptTime >= @begin AND e.OptTime < @end AND (@key = '' OR e.GiftName LIKE CONCAT('%', @key, '%'))"
+                    + " GROUP BY e.GiftName ORDER BY e.GiftName",
+                Captions = new[] { "GiftName", "礼品", "Cnt", "次数", "Qty", "数量", "TotalPoint", "积分" } } },
             // 库存预警: the stocked products whose stock (StkFin) is under their lower limit or over their upper one
             { ReportTypeEnum.Product_ProductStockRemind, new ReportQuery {
                 Title = "库存预警", KeyCaption = "编号/名称",
@@ -231,6 +251,35 @@ namespace QualeTra.Forms.Reports
             + " LEFT JOIN SYS_STORE_CONFIG ci ON ci.UFD = y.ufd AND ci.SECTION = 'KQ' AND ci.ITEM = 'ClockInTime'"
             + " LEFT JOIN SYS_STORE_CONFIG co ON co.UFD = y.ufd AND co.SECTION = 'KQ' AND co.ITEM = 'ClockOutTime'"
             + " WHERE k.RQ >= @begin AND k.RQ < @end AND (@key = '' OR k.USER_ID LIKE CONCAT('%', @key, '%') OR y.NAME LIKE CONCAT('%', @key, '%'))";
+        /// 收支登记的明细:期间内某类(收入/支出)的每笔登记
+        /// </summary>
+        private static ReportQuery OtherRegisterDetail(string strTitle, string strKind)
+        {
+            return new ReportQuery
+            {
+                Title = strTitle, KeyCaption = strKind + "项目",
+                Sql = "SELECT r.OPT_TIME, r.NAME, r.SZ_MONEY, r.OPT_MAN, r.MD, r.SM FROM QHCZ_EFORM_REGISTER r"
+                    + " WHERE r.STATUS = 3 AND r.LB = '" + strKind + "' AND r.OPT_TIME >= @begin AND r.OPT_TIME < @end"
+                    + " AND (@key = '' OR r.NAME LIKE CONCAT('%', @key, '%')) ORDER BY r.OPT_TIME, r.createtime",
+                Captions = new[] { "OPT_TIME", "日期", "NAME", strKind + "项目", "SZ_MONEY", "金额", "OPT_MAN", "经手人", "MD", "门店", "SM", "说明" },
+                Totals = new[] { "SZ_MONEY" }
+            };
+        }
+
+        /// <summary>
+        /// 收支登记的汇总:期间内某类(收入/支出)按项目的笔数与金额
+        /// </summary>
+        private static ReportQuery OtherRegisterSum(string strTitle, string strKind)
+        {
+            return new ReportQuery
+            {
+                Title = strTitle, KeyCaption = strKind + "项目",
+                Sql = "SELECT r.NAME, COUNT(*) AS Cnt, SUM(r.SZ_MONEY) AS SZ_MONEY FROM QHCZ_EFORM_REGISTER r"
+                    + " WHERE r.STATUS = 3 AND r.LB = '" + strKind + "' AND r.OPT_TIME >= @begin AND r.OPT_TIME < @end"
+                    + " AND (@key = '' OR r.NAME LIKE CONCAT('%', @key, '%')) GROUP BY r.NAME ORDER BY r.NAME",
+                Captions = new[] { "NAME", strKind + "项目", "Cnt", "笔数", "SZ_MONEY", "金额" }
+            };
+        }
 
         private readonly ReportQuery m_query;
         private DateTimePicker dtpBegin;
