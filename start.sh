@@ -3,10 +3,10 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 
-# Table names as SQL Server treats them: without regard to case.
+# Table names as SQL Server treats them: without regard to case; room for the test runs' connection pools.
 cnf=/etc/mysql/mariadb.conf.d/60-qualetra.cnf
 if [ ! -f "$cnf" ]; then
-  printf '[mysqld]\nlower_case_table_names=1\n' > "$cnf"
+  printf '[mysqld]\nlower_case_table_names=1\nmax_connections=1000\n' > "$cnf"
   mysqladmin ping >/dev/null 2>&1 && service mariadb restart
 fi
 if ! mysqladmin ping >/dev/null 2>&1; then

@@ -1,5 +1,5 @@
 /*
- * The income-management presenters' factory: each business object for the unit GlobalSettings.Item
+ * The income-management presenters' factory: each business object for the edition GlobalSettings.Item
  * names, from the one factory (BLLFactory).
  */
 using WelteLor.DAL.Factory;
@@ -8,9 +8,9 @@ namespace WelteLor.BLL.IncomeManagement
 {
     public class IncomeManagementFactory
     {
-        public ITimesItemListBLL CreateTimesItemListBLL(string unitName)
+        public ITimesItemListBLL CreateTimesItemListBLL(WelteLor.Common.SoftTypeEnum edition)
         {
-            return BLLFactory<ITimesItemListBLL>.GetBLLInstance(unitName);
+            return BLLFactory<ITimesItemListBLL>.GetBLLInstance(edition.ToString());
         }
     }
 }
