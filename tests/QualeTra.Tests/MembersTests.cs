@@ -88,9 +88,14 @@ namespace QualeTra.Tests
             HyCardDTO card = p.GetCardByID(id);
             Assert.Equal(1000m, card.Balance);
             Assert.Equal(100m, card.DonateBalance);
-            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM KH_CARD_LOG WHERE ClientID = '" + id + "' AND LogType = '充值'")));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM TemSaleLog WHERE ClientID = '" + id + "' AND LogType = 'SaveMoney'")));
             Assert.Equal(1000m, p.GetLog(result.Item2).Balance);
             Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM KH_CARD_LOG_YG WHERE LogID = '" + result.Item2 + "'")));
+
+            // The top-up slip reads the record: the card's balance after it and what was saved and given.
+            ReportDataSaveMoney slip = new ReportDataSaveMoney(result.Item2);
+            Assert.Equal("1000.00", slip.StrCardSave);
+            Assert.Equal("100.00", slip.StrDonateSave);
         }
 
         // A package bought with part of the card's balance adds its visit counts to the card.
@@ -106,6 +111,7 @@ namespace QualeTra.Tests
             Assert.Equal(8, card.Counts);
             Assert.Equal(200m, card.Balance);
             Assert.Equal(3L, Convert.ToInt64(Scalar("SELECT CurrentTimes FROM Base_ClientSrvCard WHERE ClientID = '" + id + "' AND SrvCardID = 'S2'")));
+            Assert.Equal(2, new ReportDataPackage(result.Item2).DtPackageInfo.Rows.Count);
 
             // The count-items picker lists the card's services and the first one's count items.
             System.Data.DataSet ds = new WelteLor.Presenter.IncomeManagement.TimesItemListPresenter(new TimesView()).getProTimesItems(id, "");

@@ -937,22 +937,22 @@ ALTER TABLE Base_ClientSrvCard
   ADD COLUMN IF NOT EXISTS LogID VARCHAR(50), ADD COLUMN IF NOT EXISTS CreateTime DATETIME,
   ADD COLUMN IF NOT EXISTS DeleteTag INT NOT NULL DEFAULT 0;
 
--- The card records (开卡, 充值, 充次): one row each, with how it was paid, what went on the card
--- (SaveMoney, DonateMoney gift, a package), the balances after it, and the employees credited
--- (KH_CARD_LOG_YG, Share the amount credited to each). The member list counts the top-ups under the
+-- The card operations are member documents as the slips read them (reports section): a TemSale
+-- document (SaleType Register 开卡, SaveMoney 充值, Package 充次), its TemSaleLog entry with how it
+-- was paid and the balances after it, and its TemSaleItem lines (COUNT the visit counts added,
+-- PACKAGE the package's items, PRODUCT the products that came with it, recorded only: stock is not
+-- moved). TemSaleLog also holds what the card got (SaveMoney, DonateMoney gift, CardCost, the
+-- package), the group-buy and card-balance payments, the gift balance after it, the member
+-- (ClientID), the manual document number and the operator. The employees credited are
+-- KH_CARD_LOG_YG (Share the amount credited to each). The member list counts the top-ups under the
 -- first commit's name T_CZMXDP (hykh the card number, sfzk the cancel flag).
-CREATE TABLE IF NOT EXISTS KH_CARD_LOG (
-  LogID VARCHAR(50) NOT NULL, SaleNo VARCHAR(50), LogType VARCHAR(20), ClientID VARCHAR(50), VIPCardNo VARCHAR(50),
-  MembershipName VARCHAR(50), CardTypeID VARCHAR(36), UFD VARCHAR(20), StoreName VARCHAR(100),
-  SaveMoney DECIMAL(18,2) NOT NULL DEFAULT 0, DonateMoney DECIMAL(18,2) NOT NULL DEFAULT 0, CardCost DECIMAL(18,2) NOT NULL DEFAULT 0,
-  PackageID VARCHAR(50), PackageName VARCHAR(100), PackageMoney DECIMAL(18,2) NOT NULL DEFAULT 0,
-  CashPrice DECIMAL(18,2) NOT NULL DEFAULT 0, BankPrice DECIMAL(18,2) NOT NULL DEFAULT 0, WXPrice DECIMAL(18,2) NOT NULL DEFAULT 0,
-  ZFBPrice DECIMAL(18,2) NOT NULL DEFAULT 0, TGPrice DECIMAL(18,2) NOT NULL DEFAULT 0, OtherPrice DECIMAL(18,2) NOT NULL DEFAULT 0, CardPrice DECIMAL(18,2) NOT NULL DEFAULT 0,
-  Debt DECIMAL(18,2) NOT NULL DEFAULT 0, Balance DECIMAL(18,2) NOT NULL DEFAULT 0, DonateBalance DECIMAL(18,2) NOT NULL DEFAULT 0,
-  Point DECIMAL(18,2) NOT NULL DEFAULT 0, DocNo VARCHAR(50), DnoDes VARCHAR(500), HyDes VARCHAR(500),
-  Operator VARCHAR(50), OperatorErpName VARCHAR(50), OptTime DATETIME, IsCancel INT NOT NULL DEFAULT 0,
-  PRIMARY KEY (LogID), KEY (ClientID), KEY (SaleNo)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+ALTER TABLE TemSaleLog
+  ADD COLUMN IF NOT EXISTS ClientID VARCHAR(50), ADD COLUMN IF NOT EXISTS SaveMoney DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS DonateMoney DECIMAL(18,2) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS CardCost DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS PackageID VARCHAR(50), ADD COLUMN IF NOT EXISTS PackageName VARCHAR(100),
+  ADD COLUMN IF NOT EXISTS PackageMoney DECIMAL(18,2) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS TGPrice DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS CardPrice DECIMAL(18,2) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS DonateBalance DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS DocNo VARCHAR(50), ADD COLUMN IF NOT EXISTS Operator VARCHAR(50), ADD INDEX IF NOT EXISTS IX_TemSaleLog_ClientID (ClientID);
 
 CREATE TABLE IF NOT EXISTS KH_CARD_LOG_YG (
   ID INT NOT NULL AUTO_INCREMENT, LogID VARCHAR(50) NOT NULL, PX INT NOT NULL DEFAULT 0, YgID VARCHAR(50), YgName VARCHAR(50),
@@ -960,7 +960,7 @@ CREATE TABLE IF NOT EXISTS KH_CARD_LOG_YG (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
 CREATE OR REPLACE VIEW T_CZMXDP AS SELECT LogID AS id, VIPCardNo AS hykh, IsCancel AS sfzk, 0 AS dr
-  FROM KH_CARD_LOG WHERE LogType = '充值';
+  FROM TemSaleLog WHERE LogType = 'SaveMoney';
 
 -- A member's cars (开卡's 车辆信息 page): plate, VIN, type, colour, brand, insurer and insurance date.
 CREATE TABLE IF NOT EXISTS KH_CAR (

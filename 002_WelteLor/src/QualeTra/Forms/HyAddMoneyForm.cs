@@ -19,13 +19,14 @@ using QualeTra.Base;
 using WelteLor.Controls;
 using WelteLor.DTO;
 using WelteLor.Presenter.MembershipManagement;
+using WelteLor.DTO.Hy;
 
 namespace QualeTra.Forms
 {
     /// <summary>
     /// the hy add money form
     /// </summary>
-    public class HyAddMoneyForm : System.Windows.Forms.Form, IPowerCheck, IHyAddMoneyView
+    public partial class HyAddMoneyForm : System.Windows.Forms.Form, IPowerCheck, IHyAddMoneyView
     {
         /// <summary>
         /// the data table reference
@@ -236,7 +237,7 @@ namespace QualeTra.Forms
             // an empty list or a full list all leave the form in the same state.
             set
             {
-      
+                FillColumn(cProductSaveType, value);
             }
         }
 
@@ -253,6 +254,7 @@ namespace QualeTra.Forms
             // setter returns, and no field or control of the form changes whatever its contents.
             set
             {
+                m_srvBuyTypes = value;
             }
             
         }
@@ -270,7 +272,7 @@ namespace QualeTra.Forms
             // items, so later reads of the form show nothing of this list.
             set
             {
-              
+                FillColumn(cProductType, value);
             }
         }
 
@@ -287,7 +289,7 @@ namespace QualeTra.Forms
             // before, which is null, since nothing shown creates it.
             set
             {
-               
+                FillColumn(cCountType, value);
             }
         }
 
@@ -304,7 +306,7 @@ namespace QualeTra.Forms
             // cmbEmployee4, so the employee choices stay as they were before the assignment.
             set
             {
-               
+                FillEmployees(value);
             }
         }
 
@@ -321,7 +323,7 @@ namespace QualeTra.Forms
             // unaffected by what the presenter sends.
             set
             {
-              
+                m_strSMS7 = value;
             }
         }
 
@@ -339,7 +341,7 @@ namespace QualeTra.Forms
             // back.
             set
             {
-           
+                cbSendMsg.Checked = value;
             }
         }
 
@@ -356,7 +358,7 @@ namespace QualeTra.Forms
             // has no effect on what the form does.
             set
             {
-              
+                cbPrintUse.Checked = value;
             }
         }
 
@@ -373,7 +375,7 @@ namespace QualeTra.Forms
             // body contains no statements.
             set
             {
-               
+                cbPrintEmployee.Checked = value;
             }
         }
 
@@ -390,7 +392,7 @@ namespace QualeTra.Forms
             // presenter supplies has no effect on card reading in this form.
             set
             {
-               
+                m_strI11 = value;
             }
         }
 
@@ -407,7 +409,7 @@ namespace QualeTra.Forms
             // they were.
             set
             {
-               
+                m_bISAverage = value;
             }
         }
 
@@ -425,7 +427,7 @@ namespace QualeTra.Forms
             // stays 0.
             set
             {
-              
+                int.TryParse(value, out m_iPort);
             }
         }
 
@@ -445,6 +447,19 @@ namespace QualeTra.Forms
             // field declared above still holds null and no event handler is attached to any
             // control.
             InitializeComponent();                        
+            // The presenter fills the lists when the form is first shown; a card handed in is shown.
+            m_presenter = new HyAddMoneyPresenter(this);
+            this.Shown += HyAddMoneyForm_Shown;
+        }
+
+        private void HyAddMoneyForm_Shown(object sender, EventArgs e)
+        {
+            m_presenter.DataInit();
+            if (m_strCardID != "")
+            {
+                DataQryByID(m_strCardID, false);
+            }
+            tbQryCardNo.Focus();
         }
 
         #region IHyAddMoneyView 成员
@@ -462,7 +477,7 @@ namespace QualeTra.Forms
             // credential text is kept on the form by this setter.
             set
             {
-              
+                m_strNewPwd = value;
             }
         }
 
@@ -479,7 +494,7 @@ namespace QualeTra.Forms
             // it stays 0 whatever rate the presenter passes.
             set
             {
-            
+                int.TryParse(value, out m_iRate);
             }
         }
 
@@ -496,7 +511,7 @@ namespace QualeTra.Forms
             // because the property has no getter.
             set
             {
-             
+                btnFinger.Visible = value;
             }
         }
 
@@ -513,7 +528,7 @@ namespace QualeTra.Forms
             // false for the whole life of the form.
             set
             {
-              
+                m_bIsNotOptInventory = value;
             }
         }
 
@@ -530,6 +545,7 @@ namespace QualeTra.Forms
             // discarded.
             set
             {
+                btnSQBCode.Visible = value;
             }
         }
 
@@ -546,7 +562,7 @@ namespace QualeTra.Forms
             // and returns true regardless of what is assigned.
             set
             {
-               
+                m_IsNeedYg = value;
             }
         }
 
@@ -563,6 +579,7 @@ namespace QualeTra.Forms
             // presenter sends leaves no trace on the form.
             set
             {
+                m_PayDef = value; m_TbPayDef = PayBox(value);
             }
         }
         #endregion
@@ -575,6 +592,15 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DataQry(string strCardNo)
         {
+            HyCardDTO card = m_presenter.GetCard(strCardNo.Trim());
+            if (card == null)
+            {
+                MsgBox.Show("没有此会员卡");
+                ClearData();
+                tbQryCardNo.Focus();
+                return;
+            }
+            DataQryByID(card.ID, false);
         }
 
         /// <summary>
@@ -585,6 +611,46 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DataQryByID(string strCardID, bool isSelectChildCard)
         {
+            // The card's details, its type's settings and its visit counts; the top-up starts empty.
+            HyCardDTO card = m_presenter.GetCardByID(strCardID);
+            if (card == null) return;
+            m_strCardID = card.ID;
+            m_strCardNo = card.CardNo;
+            m_strCardType = card.CardTypeName;
+            m_strCardTypeID = card.CardTypeID;
+            m_dCKJF = card.AddMoneyPointRate;
+            tbCardNo.Text = card.CardNo;
+            tbUserName.Text = card.Name;
+            tbPhone.Text = card.Phone;
+            tbCardType.Text = card.CardTypeName;
+            tbUFDName.Text = card.UfdName;
+            tbEndDate.Text = card.EndDate.HasValue ? card.EndDate.Value.ToString("yyyy-MM-dd") : "";
+            UpdateCard(card.Balance);
+            tbDonateMoney.Text = card.DonateBalance.ToString("0.00");
+            tbPoint.Text = card.Point.ToString("0");
+            tbSrvDiscount.Text = card.SrvDiscount.ToString("0.00");
+            tbProDiscount.Text = card.ProDiscount.ToString("0.00");
+            m_htCountTimes = new Hashtable();
+            dgCountDatas.Rows.Clear();
+            foreach (System.Data.DataRow dr in m_presenter.GetCounts(card.ID).Rows)
+            {
+                bool bUnlimited = Convert.ToString(dr["Unlimited"]) == "是";
+                int iRow = dgCountDatas.Rows.Add(dr["SrvID"], dr["SrvName"], bUnlimited ? "" : Convert.ToString(dr["CurrentTimes"]),
+                    Convert.ToDecimal(dr["Price"]).ToString("0.00"), "", null, bUnlimited ? "是" : "否", bUnlimited ? "是" : "否", "0");
+                m_htCountTimes[Convert.ToString(dr["SrvID"])] = dr["CurrentTimes"];
+                dgCountDatas.Rows[iRow].Cells[cCountBXCS.Index].ReadOnly = true;
+            }
+            dgProductDatas.Rows.Clear();
+            foreach (TextBox tb in new[] { tbSave, tbMoney, tbBank, tbWX, tbZFB, tbQT, tbDocNo, tbCardDes, tbAddTime })
+            {
+                tb.Text = "";
+            }
+            foreach (ComboBox cmb in new[] { cmbEmployee1, cmbEmployee2, cmbEmployee3, cmbEmployee4 })
+            {
+                cmb.SelectedIndex = cmb.Items.Count > 0 ? 0 : -1;
+            }
+            MoneyManager(false);
+            tbSave.Focus();
         }
         #endregion
 
@@ -597,6 +663,8 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void gbExit_Click(object sender, EventArgs e)
         {
+            DialogResult = DialogResult.Cancel;
+            Close();
         }
 
         #endregion
@@ -610,6 +678,25 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void gbtnOK_Click(object sender, EventArgs e)
         {
+            if (m_strCardNo == null || m_strCardNo == "")
+            {
+                MsgBox.Show("请先查询会员卡");
+                tbQryCardNo.Focus();
+                return;
+            }
+            if (GetDecimal(tbSave.Text) <= 0)
+            {
+                MsgBox.Show("请输入充值金额");
+                tbSave.Focus();
+                return;
+            }
+            if (!IsHaveYg())
+            {
+                MsgBox.Show("请选择业绩员工");
+                cmbEmployee1.Focus();
+                return;
+            }
+            AddOrUpdate();
         }
 
         /// <summary>
@@ -618,6 +705,62 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AddOrUpdate()
         {
+            HyCardOptDTO dto = new HyCardOptDTO();
+            dto.ClientID = m_strCardID;
+            dto.SaveMoney = GetDecimal(tbSave.Text);
+            dto.Cash = GetDecimal(tbMoney.Text);
+            dto.Bank = GetDecimal(tbBank.Text);
+            dto.WX_Pay = GetDecimal(tbWX.Text);
+            dto.ZFB = GetDecimal(tbZFB.Text);
+            dto.Other = GetDecimal(tbQT.Text);
+            dto.DocNo = tbDocNo.Text.Trim();
+            dto.Des = tbCardDes.Text.Trim();
+            dto.AddTime = (int)GetDecimal(tbAddTime.Text);
+            dto.AddTimeUnit = rbDay.Checked ? "天" : "月";
+            ComboBox[] cmbs = { cmbEmployee1, cmbEmployee2, cmbEmployee3, cmbEmployee4 };
+            TextBox[] tbs = { tbShare1, tbShare2, tbShare3, tbShare4 };
+            for (int i = 0; i < cmbs.Length; i++)
+            {
+                ILookupDTO yg = cmbs[i].SelectedItem as ILookupDTO;
+                if (yg != null) dto.Employees.Add(new HyShareDTO() { YgID = yg.ID, YgName = yg.Text, Share = GetDecimal(tbs[i].Text) });
+            }
+            // Visit counts added with the top-up: the rows' 充次 column.
+            foreach (DataGridViewRow row in dgCountDatas.Rows)
+            {
+                int iAdd = (int)GetDecimal(Convert.ToString(row.Cells[cCountAddTimes.Index].Value));
+                bool bUnlimited = Convert.ToString(row.Cells[cCountBXCS.Index].Value) == "是";
+                bool bNew = Convert.ToString(row.Cells[cCountCanDel.Index].Value) == "1";
+                if (iAdd <= 0 && !(bNew && bUnlimited)) continue;
+                dto.Counts.Add(new HyCountDTO()
+                {
+                    SrvID = Convert.ToString(row.Cells[cCountJCXM.Index].Value), SrvName = Convert.ToString(row.Cells[cCountXM.Index].Value),
+                    Price = GetDecimal(Convert.ToString(row.Cells[cCountJG.Index].Value)), Times = bUnlimited ? 0 : iAdd, Unlimited = bUnlimited
+                });
+            }
+            foreach (DataGridViewRow row in dgProductDatas.Rows)
+            {
+                dto.Products.Add(new HyProductDTO()
+                {
+                    ProID = Convert.ToString(row.Cells[cProductXMID.Index].Value), ProName = Convert.ToString(row.Cells[cProductXM.Index].Value),
+                    Qty = GetDecimal(Convert.ToString(row.Cells[cProductAddCounts.Index].Value)),
+                    Price = GetDecimal(Convert.ToString(row.Cells[cProductJG.Index].Value)),
+                    BuyType = Convert.ToString(row.Cells[cProductType.Index].Value), Handler = Convert.ToString(row.Cells[cProductSaveType.Index].Value),
+                    Des = Convert.ToString(row.Cells[cProductDes.Index].Value)
+                });
+            }
+
+            Tuple<bool, string> result = m_presenter.AddMoney(dto);
+            if (!result.Item1)
+            {
+                MsgBox.Show(result.Item2);
+                return;
+            }
+            if (cbPrintUse.Checked || cbPrintEmployee.Checked)
+            {
+                Print(result.Item2);
+            }
+            HyMoneyUsedInfoForm.ShowLog(this, MoneyUsedTypeEnum.AddMoney, result.Item2);
+            DataQryByID(m_strCardID, false);
         }
 
         /// <summary>
@@ -626,6 +769,14 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ClearData()
         {
+            m_strCardNo = "";
+            foreach (TextBox tb in new[] { tbCardNo, tbUserName, tbPhone, tbCardType, tbUFDName, tbEndDate, tbSaveMoney, tbDonateMoney, tbPoint,
+                tbSrvDiscount, tbProDiscount, tbSave, tbMoney, tbBank, tbWX, tbZFB, tbQT, tbDebt, tbDonate, tbDocNo, tbCardDes, tbAddTime })
+            {
+                tb.Text = "";
+            }
+            dgCountDatas.Rows.Clear();
+            dgProductDatas.Rows.Clear();
         }
 
         /// <summary>
@@ -635,6 +786,10 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Print(string strLogID)
         {
+            // The top-up slip, with the employees' slip when it is asked for too, shown in the
+            // report window.
+            new ReportOpt(PrintersTypeEnum.SaveMoney, GetReportData_SaveMoney(strLogID), true,
+                cbPrintEmployee.Checked ? GetReportData_Employee(strLogID) : null).PrintOrShow();
         }
 
         /// <summary>
@@ -645,9 +800,7 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private ReportDataSaveMoney GetReportData_SaveMoney(string strLogID)
         {
-            // Returns null for every strLogID, so a caller that reads fields of the result must
-            // test for null first. No report data is built from the log identifier.
-            return null;
+            return new ReportDataSaveMoney(strLogID);
         }
 
         /// <summary>
@@ -658,9 +811,17 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private ReportDataEmployee GetReportData_Employee(string strLogID)
         {
-            // As with the save-money report, the result is always null whatever strLogID is, and
-            // any caller must check for null before using it.
-            return null;
+            // The employees credited with the top-up and their shares.
+            HyCardLogDTO log = m_presenter.GetLog(strLogID);
+            ReportDataEmployee data = new ReportDataEmployee();
+            data.StrDateTime = log.OptTime.ToString("yyyy-MM-dd HH:mm");
+            data.StrSaleNo = log.SaleNo;
+            data.StrMembershipName = log.MembershipName;
+            data.StrCardNo = log.VIPCardNo;
+            data.StrOpt = log.OperatorErpName;
+            data.StrCardType = m_strCardType;
+            data.DtEmployee = m_presenter.GetLogEmployees(strLogID);
+            return data;
         }
         #endregion
 
@@ -671,6 +832,10 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void tbCardNo_KeyPress(object sender, KeyPressEventArgs e)
         {
+            if (e.KeyChar == '\r')
+            {
+                DataQry(tbQryCardNo.Text);
+            }
         }
         #endregion
 
@@ -685,6 +850,13 @@ namespace QualeTra.Forms
         private void dgCountDatas_EditingControlShowing(object sender,
             DataGridViewEditingControlShowingEventArgs e)
         {
+            TextBox tb = e.Control as TextBox;
+            if (tb == null) return;
+            tb.KeyPress -= DataGird_OnlyInt;
+            tb.KeyPress -= DataGird_OnlyPlusNumer;
+            int iCol = dgCountDatas.CurrentCell.ColumnIndex;
+            if (iCol == cCountAddTimes.Index) tb.KeyPress += DataGird_OnlyInt;
+            else if (iCol == cCountJG.Index) tb.KeyPress += DataGird_OnlyPlusNumer;
         }
         #endregion
 
@@ -698,6 +870,13 @@ namespace QualeTra.Forms
         private void dgProductDatas_EditingControlShowing(object sender,
             DataGridViewEditingControlShowingEventArgs e)
         {
+            TextBox tb = e.Control as TextBox;
+            if (tb == null) return;
+            tb.KeyPress -= DataGird_OnlyInt;
+            tb.KeyPress -= DataGird_OnlyPlusNumer;
+            int iCol = dgProductDatas.CurrentCell.ColumnIndex;
+            if (iCol == cProductAddCounts.Index) tb.KeyPress += DataGird_OnlyInt;
+            else if (iCol == cProductJG.Index) tb.KeyPress += DataGird_OnlyPlusNumer;
         }
         #endregion
 
@@ -709,6 +888,10 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DataGird_OnlyPlusNumer(object sender, KeyPressEventArgs e)
         {
+            TextBox tb = sender as TextBox;
+            if (char.IsControl(e.KeyChar) || char.IsDigit(e.KeyChar)) return;
+            if (e.KeyChar == '.' && tb != null && !tb.Text.Contains(".")) return;
+            e.Handled = true;
         }
 
         /// <summary>
@@ -717,6 +900,10 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DataGird_OnlyInt(object sender, KeyPressEventArgs e)
         {
+            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))
+            {
+                e.Handled = true;
+            }
         }
         #endregion
 
@@ -730,6 +917,14 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbCountAdd_Click(object sender, EventArgs e)
         {
+            using (ServiceItemWizardForm form = new ServiceItemWizardForm())
+            {
+                if (form.ShowDialog(this) != DialogResult.OK) return;
+                foreach (WelteLor.DTO.BaseInfo.SrvItemListDTO info in form.GetResult())
+                {
+                    dgCountDatas.Rows.Add(info.ID, info.NAME, "0", GetDecimal(info.FJG).ToString("0.00"), "1", null, "否", "否", "1");
+                }
+            }
         }
 
         // 删消
@@ -741,6 +936,14 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbCountDel_Click(object sender, EventArgs e)
         {
+            // Only rows added in this top-up can be removed; the card's own counts stay.
+            if (dgCountDatas.CurrentRow == null) return;
+            if (Convert.ToString(dgCountDatas.CurrentRow.Cells[cCountCanDel.Index].Value) != "1")
+            {
+                MsgBox.Show("卡上已有的计次项目不能删除");
+                return;
+            }
+            dgCountDatas.Rows.Remove(dgCountDatas.CurrentRow);
         }
         #endregion
 
@@ -755,6 +958,11 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void dgCountDatas_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
+            // 充次 must be a whole number; anything else goes back to empty.
+            if (e.RowIndex < 0 || e.ColumnIndex != cCountAddTimes.Index) return;
+            DataGridViewCell cell = dgCountDatas.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            int i;
+            if (!int.TryParse(Convert.ToString(cell.Value), out i) || i < 0) cell.Value = "";
         }
 
         /// <summary>
@@ -766,6 +974,9 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void dgProductDatas_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || e.ColumnIndex != cProductJG.Index) return;
+            DataGridViewCell cell = dgProductDatas.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            cell.Value = GetDecimal(Convert.ToString(cell.Value)).ToString("0.00");
         }
 
         /// <summary>
@@ -776,6 +987,10 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void dgCountDatas_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
+            // A row of the card's own unlimited item takes no count.
+            if (e.RowIndex < 0) return;
+            DataGridViewRow row = dgCountDatas.Rows[e.RowIndex];
+            row.Cells[cCountAddTimes.Index].ReadOnly = Convert.ToString(row.Cells[cCountBXCS_old.Index].Value) == "是";
         }
 
 
@@ -790,6 +1005,14 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbProductAdd_Click(object sender, EventArgs e)
         {
+            using (ProductWizardForm form = new ProductWizardForm())
+            {
+                if (form.ShowDialog(this) != DialogResult.OK) return;
+                foreach (WelteLor.DTO.BaseInfo.ProductListDTO info in form.GetResult())
+                {
+                    dgProductDatas.Rows.Add(info.ID, info.NAME, "", GetDecimal(info.FJG).ToString("0.00"), "1", null, null, "");
+                }
+            }
         }
 
         /// <summary>
@@ -800,6 +1023,10 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbProductDel_Click(object sender, EventArgs e)
         {
+            if (dgProductDatas.CurrentRow != null)
+            {
+                dgProductDatas.Rows.Remove(dgProductDatas.CurrentRow);
+            }
         }
         #endregion
 
@@ -810,6 +1037,28 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShareManag(object sender)
         {
+            // The top-up is credited to the employees chosen: evenly when the store shares (IsShare),
+            // else all of it to the first; a share typed by hand is kept.
+            if (sender is TextBox) return;
+            ComboBox[] cmbs = { cmbEmployee1, cmbEmployee2, cmbEmployee3, cmbEmployee4 };
+            TextBox[] tbs = { tbShare1, tbShare2, tbShare3, tbShare4 };
+            decimal dDue = GetDecimal(tbSave.Text);
+            int iCount = 0;
+            foreach (ComboBox cmb in cmbs)
+            {
+                if (cmb.SelectedItem is ILookupDTO) iCount++;
+            }
+            bool bFirst = true;
+            for (int i = 0; i < cmbs.Length; i++)
+            {
+                if (!(cmbs[i].SelectedItem is ILookupDTO))
+                {
+                    tbs[i].Text = "";
+                    continue;
+                }
+                tbs[i].Text = (m_bISAverage ? Math.Round(dDue / iCount, 2) : (bFirst ? dDue : 0)).ToString("0.00");
+                bFirst = false;
+            }
         }
 
         /// <summary>
@@ -821,6 +1070,20 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbEmployee1_Validating(object sender, CancelEventArgs e)
         {
+            // The same employee chosen twice is refused.
+            ComboBox cmb = (ComboBox)sender;
+            ILookupDTO yg = cmb.SelectedItem as ILookupDTO;
+            if (yg == null) return;
+            foreach (ComboBox other in new[] { cmbEmployee1, cmbEmployee2, cmbEmployee3, cmbEmployee4 })
+            {
+                if (other != cmb && other.SelectedItem is ILookupDTO && ((ILookupDTO)other.SelectedItem).ID == yg.ID)
+                {
+                    MsgBox.Show("该员工已选择");
+                    e.Cancel = true;
+                    return;
+                }
+            }
+            ShareManag(sender);
         }
 
         /// <summary>
@@ -831,6 +1094,8 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void tbMoney_TextChanged(object sender, EventArgs e)
         {
+            // The top-up amount changes what is due and its gift; a payment box only what is owed.
+            MoneyManager(sender != tbSave);
         }
 
         /// <summary>
@@ -839,6 +1104,7 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnlyPlusNumber_KeyPress(object sender, KeyPressEventArgs e)
         {
+            DataGird_OnlyPlusNumer(sender, e);
         }
 
         /// <summary>
@@ -847,6 +1113,7 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnlyNumber_KeyPress(object sender, KeyPressEventArgs e)
         {
+            DataGird_OnlyInt(sender, e);
         }
 
         /// <summary>
@@ -857,6 +1124,8 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShareTextBox_Validated(object sender, EventArgs e)
         {
+            TextBox tb = (TextBox)sender;
+            tb.Text = GetDecimal(tb.Text).ToString("0.00");
         }
         #endregion
 
@@ -869,6 +1138,7 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void tbDonate_MouseClick(object sender, MouseEventArgs e)
         {
+            tbDonate.SelectAll();
         }
 
         /// <summary>
@@ -879,6 +1149,8 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void tbDonate_TextChanged(object sender, EventArgs e)
         {
+            lbDonatePay.Text = "赠送金额:";
+            lbPointDes.Text = "本次积分:" + (GetDecimal(tbSave.Text) * m_dCKJF).ToString("0");
         }
         #endregion
 
@@ -891,6 +1163,14 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnIC_Click(object sender, EventArgs e)
         {
+            string strCardNo = MachineInfo.ReadCardInfo("COM" + m_iPort, m_iRate);
+            if (strCardNo == "")
+            {
+                MsgBox.Show("没有读到卡，请将会员卡放在读卡器上后重试。");
+                return;
+            }
+            tbQryCardNo.Text = strCardNo;
+            DataQry(strCardNo);
         }
 
         /// <summary>
@@ -899,6 +1179,8 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnWX_Click(object sender, EventArgs e)
         {
+            // The WeChat gateway has no account behind it here: a scan payment stays unpaid.
+            MsgBox.Show("微信扫码支付未开通，款项未收。");
         }
 
         /// <summary>
@@ -907,6 +1189,8 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnFinger_Click(object sender, EventArgs e)
         {
+            // The fingerprint reader reports no finger here.
+            MsgBox.Show("没有读到指纹，请将手指放在指纹仪上后重试。");
         }
 
         /// <summary>
@@ -917,6 +1201,18 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnQry_Click(object sender, EventArgs e)
         {
+            if (tbQryCardNo.Text.Trim() == "")
+            {
+                // No number typed: pick the member from the list.
+                using (HyItemSelectList form = new HyItemSelectList(WelteLor.Common.SeleteCountEnum.Single))
+                {
+                    if (form.ShowDialog(this) != DialogResult.OK) return;
+                    tbQryCardNo.Text = form.StrCardNo;
+                    DataQryByID(form.CiSeleteItems[0].StrID, false);
+                }
+                return;
+            }
+            DataQry(tbQryCardNo.Text);
         }
 
         /// <summary>
@@ -925,6 +1221,7 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnZFB_Click(object sender, EventArgs e)
         {
+            MsgBox.Show("支付宝扫码支付未开通，款项未收。");
         }
         #endregion
 
@@ -939,6 +1236,10 @@ namespace QualeTra.Forms
         private void dgCountDatas_CellValueChanged(object sender, 
             DataGridViewCellEventArgs e)
         {
+            // A new row made unlimited takes no count.
+            if (e.RowIndex < 0 || e.ColumnIndex != cCountBXCS.Index) return;
+            DataGridViewRow row = dgCountDatas.Rows[e.RowIndex];
+            if (Convert.ToString(row.Cells[cCountBXCS.Index].Value) == "是") row.Cells[cCountAddTimes.Index].Value = "";
         }
 
 
@@ -951,6 +1252,10 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void dgProductDatas_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || e.ColumnIndex != cProductAddCounts.Index) return;
+            DataGridViewCell cell = dgProductDatas.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            int i;
+            if (!int.TryParse(Convert.ToString(cell.Value), out i) || i <= 0) cell.Value = "1";
         }
 
 
@@ -964,6 +1269,27 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void MoneyManager(bool bEditPayMoney)
         {
+            // Due is the top-up amount; when it changed the default payment box takes what the other
+            // boxes leave. The gift is the card type's for the amount; the debt what stays unpaid.
+            decimal dDue = GetDecimal(tbSave.Text);
+            TextBox[] pays = { tbMoney, tbBank, tbWX, tbZFB, tbQT };
+            if (!bEditPayMoney && m_TbPayDef != null)
+            {
+                decimal dOthers = 0;
+                foreach (TextBox tb in pays)
+                {
+                    if (tb != m_TbPayDef) dOthers += GetDecimal(tb.Text);
+                }
+                m_TbPayDef.Text = Math.Max(0, dDue - dOthers).ToString("0.00");
+            }
+            decimal dPaid = 0;
+            foreach (TextBox tb in pays)
+            {
+                dPaid += GetDecimal(tb.Text);
+            }
+            tbDebt.Text = Math.Max(0, dDue - dPaid).ToString("0.00");
+            tbDonate.Text = (string.IsNullOrEmpty(m_strCardTypeID) ? 0m : m_presenter.GetDonate(m_strCardTypeID, dDue)).ToString("0.00");
+            ShareManag(null);
         }
 
         /// <summary>
@@ -975,9 +1301,8 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private decimal GetDecimal(string text, decimal def = 0.0m)
         {
-            // The result ignores both arguments: GetDecimal("12.5") gives 0, and GetDecimal("abc",
-            // 5m) also gives 0 rather than 5. The def parameter has no effect on the outcome.
-            return 0m;
+            decimal d;
+            return decimal.TryParse((text ?? "").Trim(), out d) ? d : def;
         }
 
         /// <summary>
@@ -988,6 +1313,7 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void tbMoney_Enter(object sender, EventArgs e)
         {
+            ((TextBox)sender).SelectAll();
         }
 
         /// <summary>
@@ -996,6 +1322,13 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void tbMoney_Validating(object sender, CancelEventArgs e)
         {
+            TextBox tb = (TextBox)sender;
+            decimal d;
+            if (tb.Text.Trim() != "" && !decimal.TryParse(tb.Text.Trim(), out d))
+            {
+                MsgBox.Show("请输入正确的金额");
+                e.Cancel = true;
+            }
         }
         #endregion
 
@@ -1009,6 +1342,13 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void dgCountDatas_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (e.RowIndex < 0) return;
+            if (e.ColumnIndex == cCountType.Index || e.ColumnIndex == cCountBXCS.Index)
+            {
+                dgCountDatas.BeginEdit(true);
+                ComboBox cmb = dgCountDatas.EditingControl as ComboBox;
+                if (cmb != null) cmb.DroppedDown = true;
+            }
         }
 
         /// <summary>
@@ -1018,6 +1358,13 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void dgProductDatas_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (e.RowIndex < 0) return;
+            if (e.ColumnIndex == cProductType.Index || e.ColumnIndex == cProductSaveType.Index)
+            {
+                dgProductDatas.BeginEdit(true);
+                ComboBox cmb = dgProductDatas.EditingControl as ComboBox;
+                if (cmb != null) cmb.DroppedDown = true;
+            }
         }
         #endregion
 
@@ -1029,6 +1376,7 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdateCard(decimal dSaveMoney)
         {
+            tbSaveMoney.Text = dSaveMoney.ToString("0.00");
         }
         #endregion
 
@@ -1041,8 +1389,6 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool PowerCheck()
         {
-            // Returns true unconditionally, so any code that consults IPowerCheck before opening
-            // or using this form always finds the check passed.
             return true;
         }
 
@@ -1057,6 +1403,8 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void tbShare_TextChanged(object sender, EventArgs e)
         {
+            decimal dTotal = GetDecimal(tbShare1.Text) + GetDecimal(tbShare2.Text) + GetDecimal(tbShare3.Text) + GetDecimal(tbShare4.Text);
+            label40.Text = "业绩合计:" + dTotal.ToString("0.00");
         }
 
         /// <summary>
@@ -1065,6 +1413,7 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnSQBCode_Click(object sender, EventArgs e)
         {
+            MsgBox.Show("收钱吧支付未开通，款项未收。");
         }
 
         #endregion
@@ -1073,12 +1422,61 @@ namespace QualeTra.Forms
         /// Ishaves the yg
         /// </summary>
         /// <returns></returns>
+        #region 辅助
+        private IList<ILookupDTO> m_srvBuyTypes;
+
+        private static void FillColumn(DataGridViewComboBoxColumn col, IList<ILookupDTO> list)
+        {
+            col.Items.Clear();
+            if (list == null) return;
+            foreach (ILookupDTO l in list) col.Items.Add(l.Text);
+        }
+
+        private void FillEmployees(IList<ILookupDTO> list)
+        {
+            foreach (ComboBox cmb in new[] { cmbEmployee1, cmbEmployee2, cmbEmployee3, cmbEmployee4 })
+            {
+                cmb.Items.Clear();
+                cmb.Items.Add("");
+                if (list == null) continue;
+                foreach (ILookupDTO l in list) cmb.Items.Add(l);
+            }
+        }
+
+        /// <summary>
+        /// 默认支付方式对应的金额框(现金、银行卡、微信、支付宝、其他),未知时为现金
+        /// </summary>
+        private TextBox PayBox(string strPayDef)
+        {
+            switch (strPayDef)
+            {
+                case "银行卡": return tbBank;
+                case "微信": return tbWX;
+                case "支付宝": return tbZFB;
+                case "其他": return tbQT;
+                default: return tbMoney;
+            }
+        }
+
+        /// <summary>
+        /// 选了业绩员工:重新分摊业绩
+        /// </summary>
+        private void cmbEmployee_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ShareManag(sender);
+        }
+
+        #endregion
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsHaveYg()
         {
-            // Always reports true, without consulting m_IsNeedYg, m_dtEmployee or any employee
-            // combo box.
-            return true;
+            if (!m_IsNeedYg) return true;
+            foreach (ComboBox cmb in new[] { cmbEmployee1, cmbEmployee2, cmbEmployee3, cmbEmployee4 })
+            {
+                if (cmb.SelectedItem is ILookupDTO) return true;
+            }
+            return false;
         }
 
 
@@ -1089,6 +1487,13 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void tbAddTime_Leave(object sender, EventArgs e)
         {
+            // The extension is a whole number of days or months.
+            int i;
+            if (tbAddTime.Text.Trim() != "" && (!int.TryParse(tbAddTime.Text.Trim(), out i) || i < 0))
+            {
+                MsgBox.Show("请输入正确的延期时长");
+                tbAddTime.Text = "";
+            }
         }
 
         /// <summary>
@@ -1098,14 +1503,15 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         /// <summary>
         /// Initializes the components
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void InitializeComponent()
-        {
-        }
     }
 }

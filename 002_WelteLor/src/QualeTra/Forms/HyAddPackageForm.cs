@@ -407,6 +407,8 @@ namespace QualeTra.Forms
         /// </summary>
         private void Print(string strLogID)
         {
+            // The package slip, shown in the report window.
+            new ReportOpt(PrintersTypeEnum.Package, new ReportDataPackage(strLogID), true).PrintOrShow();
         }
 
         /// <summary>

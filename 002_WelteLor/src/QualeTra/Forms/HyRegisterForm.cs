@@ -366,6 +366,16 @@ namespace QualeTra.Forms
                     Unlimited = bUnlimited
                 });
             }
+            foreach (DataGridViewRow row in dgProductDatas.Rows)
+            {
+                dto.Products.Add(new HyProductDTO()
+                {
+                    ProID = Convert.ToString(row.Cells[cProductXMID.Index].Value), ProName = Convert.ToString(row.Cells[cProductXM.Index].Value),
+                    Qty = GetDecimal(row.Cells[cProductYC.Index].Value), Price = GetDecimal(row.Cells[cProductJG.Index].Value),
+                    BuyType = Convert.ToString(row.Cells[cProductType.Index].Value), Handler = Convert.ToString(row.Cells[cProductSaveType.Index].Value),
+                    Des = Convert.ToString(row.Cells[cProductDes.Index].Value)
+                });
+            }
             foreach (CarGroup car in Cars)
             {
                 if (car.No.Trim() == "" && car.VIN.Text.Trim() == "") continue;
@@ -707,7 +717,9 @@ namespace QualeTra.Forms
 
         private void Print(string strLogID)
         {
-            PrintSlip(strLogID);
+            // The card's opening slip: the register document printed as a top-up slip (the money
+            // put on the card, its gift and how it was paid), shown in the report window.
+            new ReportOpt(PrintersTypeEnum.SaveMoney, new ReportDataSaveMoney(strLogID), true).PrintOrShow();
         }
 
         private void ShareManag(object sender)
@@ -960,12 +972,6 @@ namespace QualeTra.Forms
             ShareManag(sender);
         }
 
-        /// <summary>
-        /// 开卡小票
-        /// </summary>
-        private void PrintSlip(string strLogID)
-        {
-        }
         #endregion
 
         /// <summary>

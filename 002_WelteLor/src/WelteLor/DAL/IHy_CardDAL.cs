@@ -2,7 +2,7 @@
  * Members and their cards (Base_kh): the card-number check, a card by number or ID with its
  * balances, the member's visit counts, the count items a card type gives, and the three card
  * operations (开卡, 充值, 充次), each written in one transaction with its card record
- * (KH_CARD_LOG), the employees credited and the visit counts it adds. Each operation returns the
+ * (TemSaleLog, with its TemSale document), the employees credited and the visit counts it adds. Each operation returns the
  * new record's ID.
  */
 using System;
@@ -61,6 +61,11 @@ namespace WelteLor.DAL
         DataTable GetDonateRules(string cardTypeID);
 
         HyCardLogDTO GetLog(string logID);
+
+        /// <summary>
+        /// 卡记录的业绩员工:员工, 业绩
+        /// </summary>
+        DataTable GetLogEmployees(string logID);
 
         /// <summary>
         /// 会员卡上有剩余次数的服务项目:SRVNAME, SRVBM(服务项目 ID)

@@ -136,6 +136,7 @@ namespace QualeTra.Forms.Main
             Form("会员管理\\客户资料", () => new HyInfoListForm());
             Form("会员管理\\客户开卡", () => new HyRegisterForm());
             Form("会员管理\\会员开卡", () => new HyRegisterForm());
+            Form("会员管理\\客户充值", () => new HyAddMoneyForm());
             Form("会员管理\\客户充次", () => new HyAddPackageForm());
             Form("会员管理\\会员积分清零", () => new HyPointClearSetForm());
             Form("会员管理\\微信商城", () => new WebViewForm(BLLCreator.Create<WelteLor.BLL.BaseInfo.IWebViewBLL>().GetStoreUrl()));

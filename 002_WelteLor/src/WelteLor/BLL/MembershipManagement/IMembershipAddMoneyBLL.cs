@@ -17,6 +17,11 @@ namespace WelteLor.BLL.MembershipManagement
         HyCardDTO GetCardByID(string id);
 
         /// <summary>
+        /// 会员的计次项目
+        /// </summary>
+        System.Data.DataTable GetCounts(string id);
+
+        /// <summary>
         /// 卡类型对充值金额的赠送
         /// </summary>
         decimal GetDonate(string cardTypeID, decimal saveMoney);
@@ -27,5 +32,10 @@ namespace WelteLor.BLL.MembershipManagement
         Tuple<bool, string> AddMoney(HyCardOptDTO dto);
 
         HyCardLogDTO GetLog(string logID);
+
+        /// <summary>
+        /// 充值记录的业绩员工
+        /// </summary>
+        System.Data.DataTable GetLogEmployees(string logID);
     }
 }

@@ -133,6 +133,11 @@ namespace WelteLor.BLL.MembershipManagement
             return this.m_dalHyCard.GetCardByID(id);
         }
 
+        public System.Data.DataTable GetCounts(string id)
+        {
+            return this.m_dalHyCard.GetCounts(id);
+        }
+
         public decimal GetDonate(string cardTypeID, decimal saveMoney)
         {
             return DonateRule.Compute(this.m_dalHyCard.GetDonateRules(cardTypeID), cardTypeID, saveMoney, System.DateTime.Now.Date);
@@ -168,6 +173,11 @@ namespace WelteLor.BLL.MembershipManagement
         public HyCardLogDTO GetLog(string logID)
         {
             return this.m_dalHyCard.GetLog(logID);
+        }
+
+        public System.Data.DataTable GetLogEmployees(string logID)
+        {
+            return this.m_dalHyCard.GetLogEmployees(logID);
         }
         #endregion
     }

@@ -1,5 +1,5 @@
 /*
- * Reads one card record (KH_CARD_LOG) for the result dialog after a card operation. The client
+ * Reads one card record (TemSaleLog) for the result dialog after a card operation. The client
  * class is the same object built with its data access.
  */
 using WelteLor.DAL;

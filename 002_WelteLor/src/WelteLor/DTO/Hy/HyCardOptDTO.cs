@@ -15,6 +15,7 @@ namespace WelteLor.DTO.Hy
             Employees = new List<HyShareDTO>();
             Counts = new List<HyCountDTO>();
             Cars = new List<HyCarDTO>();
+            Products = new List<HyProductDTO>();
         }
 
         /// <summary>
@@ -59,6 +60,10 @@ namespace WelteLor.DTO.Hy
         public string PackageName { get; set; }
         public decimal PackageMoney { get; set; }
         public List<HyCountDTO> Counts { get; set; }
+        /// <summary>
+        /// 随卡购买或赠送的产品(只记在卡记录上,不动库存)
+        /// </summary>
+        public List<HyProductDTO> Products { get; set; }
         /// <summary>
         /// 延长有效期:数量与单位(天/月),0 为不延长
         /// </summary>
@@ -112,6 +117,20 @@ namespace WelteLor.DTO.Hy
         public decimal Price { get; set; }
         public int Times { get; set; }
         public bool Unlimited { get; set; }
+    }
+
+    /// <summary>
+    /// 随卡的产品:产品、数量、单价、购买方式、经手人、备注
+    /// </summary>
+    public class HyProductDTO
+    {
+        public string ProID { get; set; }
+        public string ProName { get; set; }
+        public decimal Qty { get; set; }
+        public decimal Price { get; set; }
+        public string BuyType { get; set; }
+        public string Handler { get; set; }
+        public string Des { get; set; }
     }
 
     /// <summary>

@@ -65,6 +65,14 @@ namespace WelteLor.Presenter.MembershipManagement
             return this.m_bll.GetCardByID(id);
         }
 
+        /// <summary>
+        /// 会员的计次项目:SrvID, SrvName, Price, Times, CurrentTimes, Unlimited(是/否), SourceType
+        /// </summary>
+        public System.Data.DataTable GetCounts(string id)
+        {
+            return this.m_bll.GetCounts(id);
+        }
+
         public decimal GetDonate(string cardTypeID, decimal saveMoney)
         {
             return this.m_bll.GetDonate(cardTypeID, saveMoney);
@@ -81,6 +89,11 @@ namespace WelteLor.Presenter.MembershipManagement
         public HyCardLogDTO GetLog(string logID)
         {
             return this.m_bll.GetLog(logID);
+        }
+
+        public System.Data.DataTable GetLogEmployees(string logID)
+        {
+            return this.m_bll.GetLogEmployees(logID);
         }
     }
 }
