@@ -1,6 +1,6 @@
 /*
  * The income-management presenters' factory: each business object for the unit GlobalSettings.Item
- * names, from the one factory (BLLFactory).
+ * names (the store), from the one factory (BLLFactory).
  */
 using WelteLor.DAL.Factory;
 
