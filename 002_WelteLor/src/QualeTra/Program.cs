@@ -1,7 +1,8 @@
 /*
  * The program's entry point: loads the settings, routes unhandled errors to the error log, and
  * shows the login window; after a successful login it runs the main window that the edition
- * names (SINGLE: _MainForm_Single, FOREGROUND: _MainForm_Foreground).
+ * names (SINGLE: _MainForm_Single, FOREGROUND: _MainForm_Foreground, BACKGROUND: the head
+ * office's _MainForm_Background).
  */
 using System;
 using System.Windows.Forms;
@@ -42,6 +43,9 @@ namespace QualeTra
                     // The front desk counts the messages of the store's other clients.
                     WelteLor.Api.ServiceHost.GetServiceHost().Open();
                     Application.Run(new QualeTra.Forms.Main._MainForm_Foreground());
+                    break;
+                case SoftTypeEnum.BACKGROUND:
+                    Application.Run(new QualeTra.Forms.Main._MainForm_Background());
                     break;
                 default:
                     MessageBox.Show("此版本(" + Setting.m_eSoftType + ")在本程序中没有主界面,程序将退出。", "提示",

@@ -617,3 +617,13 @@ CREATE OR REPLACE PROCEDURE DXC_PosReportNormal(IN BEGIN_DATE DATETIME, IN END_D
   FROM jxc_dan d LEFT JOIN Jxc_Cps c ON c.DNO = d.dno
   WHERE IFNULL(d.cus_code, '') <> '' AND d.date >= DATE(BEGIN_DATE) AND d.date < DATE(END_DATE) + INTERVAL 1 DAY
   GROUP BY d.dno, d.date, d.cus_code, d.user_id ORDER BY d.date;
+
+-- Head office ---------------------------------------------------------------------------------------
+-- The head-office edition (SoftType=BACKGROUND) gives the stores of Base_Branch the card types,
+-- products, service items and packages through the per-store tables (Base_Card_Ufd, Base_Cp_Ufd,
+-- Base_Fw_Ufd with the store's code as UpperClaId, Base_Th_Ufd). A store's card type is named by
+-- store and card (Base_Card_Ufd.ID) when it is taken away; a store's own price of a product or a
+-- service item is Base_Cp_Ufd.FJG or Base_Fw_Ufd.Price (the head office's price while it is NULL).
+ALTER TABLE Base_Card_Ufd ADD COLUMN IF NOT EXISTS ID VARCHAR(80) AS (CONCAT(Ufd, '/', CardID)) VIRTUAL;
+ALTER TABLE Base_Cp_Ufd ADD COLUMN IF NOT EXISTS FJG DECIMAL(18,2);
+ALTER TABLE Base_Fw_Ufd ADD COLUMN IF NOT EXISTS Price DECIMAL(18,2);

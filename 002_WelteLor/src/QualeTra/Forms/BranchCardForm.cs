@@ -3,8 +3,9 @@
  * actions such as choosing a branch, ticking cards, turning pages and saving, and forwards them to
  * the presenter. The presenter pushes data back through the write-only properties Branchs and
  * CardList, and reads SelectedBrahch, PageSize and PageNum to build its page request. The
- * page-turn control ptPageInfo holds the paging state: the current PageIndex and the loaded page
- * data.
+ * page-turn control ptPageInfo shows the paging state: the current PageIndex and the loaded page
+ * data; the form keeps the page it last loaded, so a page link the user clicks loads that page.
+ * A card type's 解绑 link takes it away from the store.
  */
 using System;
 using System.Collections.Generic;
@@ -51,7 +52,7 @@ namespace QualeTra.Forms
                 // ValueMember is ID, so SelectedValue gives the branch ID that SelectedBrahch
                 // returns.
                 this.cmbStores.DataSource = value;
-                this.cmbStores.DisplayMember = "NAME";
+                this.cmbStores.DisplayMember = "Text";
                 this.cmbStores.ValueMember = "ID";
 
             }
@@ -61,11 +62,15 @@ namespace QualeTra.Forms
         {
             get
             {
-                return true;
+                return this.cbCheckAll.Checked;
             }
             set
             {
-                
+                foreach (DataGridViewRow row in this.dgDatas.Rows)
+                {
+                    row.Cells["cChecked"].Value = value;
+                }
+                this.cbCheckAll.Checked = value;
             }
         }
 
@@ -73,9 +78,13 @@ namespace QualeTra.Forms
         {
             set
             {
-                // Hands the loaded page to the control and redraws it. PageTurn receives PageNum,
-                // which always reads 0.
+                // Hands the loaded page to the control and redraws it, and lists its card types.
                 this.ptPageInfo.DataForPage = value;
+                this.dgDatas.Rows.Clear();
+                foreach (BranchCardDTO card in value.Data)
+                {
+                    this.dgDatas.Rows.Add(card.ID, card.Checked == "True", card.Name, card.TypeName, card.MZ, card.IsDel);
+                }
                 this.ptPageInfo.PageTurn(this.PageNum);
                 // If the box was checked, this raises CheckedChanged, and the presenter gets
                 // SetAllSelected(false) for the new page.
@@ -101,11 +110,13 @@ namespace QualeTra.Forms
             }
         }
 
+        private int m_iPageNum = 1;
+
         public int PageNum
         {
             get
             {
-                return 0;
+                return m_iPageNum;
             }
             set
             {
@@ -119,6 +130,7 @@ namespace QualeTra.Forms
                 {
                     this.ptPageInfo.PageIndex = value;
                 }
+                m_iPageNum = this.ptPageInfo.PageIndex;
             }
         }
 
@@ -158,6 +170,12 @@ namespace QualeTra.Forms
 
         private void ControlManager()
         {
+            CommandPerformer cp = new CommandPerformer(DBNull.Value.ToString());
+            cp.Controls.Add(new FormControlButtonOperate(cmbStores, "选择门店", Keys.F1));
+            cp.Controls.Add(new FormControlButtonOperate(this.dgDatas, "表格列表", Keys.F3));
+
+            FormOperateManager fm = new FormOperateManager(this, 1);
+            fm.AddControlPerformer(cp);
         }
 
         private void ptPageInfo_PageTurnButton_LinkClicked(object sender, WelteLor.Controls.JYPageTurn.PageTurnButtonEventArgs e)
@@ -197,7 +215,7 @@ namespace QualeTra.Forms
                     ((QualeTra.Forms.CommonFormService)this.presenter.CommonServices).SetMessage("您输入超出了总页数！");
                 }
             }
-            // PageNum always reads 0, so this runs whenever PageIndex is nonzero. The setter
+            // The pager already shows the clicked page; when it is not the loaded one, the setter
             // clamps the index, and then the presenter reloads that page.
             if (this.PageNum != this.ptPageInfo.PageIndex)
             {
@@ -212,9 +230,14 @@ namespace QualeTra.Forms
             // selection.
             if (e.RowIndex != -1 && this.dgDatas.Columns[e.ColumnIndex].Name == "cChecked")
             {
-                // Passes the card ID from cID and the checkbox cell value, parsed as a bool, so
-                // the presenter can track the selection by ID.
-                this.presenter.SetIsSelected((string)this.dgDatas.Rows[e.RowIndex].Cells["cID"].Value, bool.Parse(this.dgDatas.Rows[e.RowIndex].Cells["cChecked"].Value.ToString()));
+                // Passes the card ID from cID and the checkbox's value as clicked, parsed as a
+                // bool, so the presenter can track the selection by ID.
+                this.presenter.SetIsSelected((string)this.dgDatas.Rows[e.RowIndex].Cells["cID"].Value, bool.Parse(this.dgDatas.Rows[e.RowIndex].Cells["cChecked"].EditedFormattedValue.ToString()));
+            }
+            else if (e.RowIndex != -1 && this.dgDatas.Columns[e.ColumnIndex].Name == "cDEL" && (this.dgDatas.Rows[e.RowIndex].Cells["cDEL"].Value + "") != "")
+            {
+                this.presenter.Delete((string)this.dgDatas.Rows[e.RowIndex].Cells["cID"].Value);
+                this.presenter.GetPageInfo();
             }
         }
 
@@ -249,7 +272,6 @@ namespace QualeTra.Forms
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BranchCardForm));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -308,7 +330,6 @@ namespace QualeTra.Forms
             this.dgDatas.Dock = System.Windows.Forms.DockStyle.Top;
             this.dgDatas.DockMode = WelteLor.Controls.JYControlSytle.StyleMode.Selected;
             this.dgDatas.ExtendLastCol = WelteLor.Controls.JYDataGridView.FillWeightMode.NotUse;
-            this.dgDatas.FirstDisplayedScrollingColumnHiddenWidth = 0;
             this.dgDatas.IsLoadRelatedData = true;
             this.dgDatas.IsUseDeletePrivilege = false;
             this.dgDatas.IsUseDeleteTemplate = false;
@@ -352,7 +373,7 @@ namespace QualeTra.Forms
             // cNAME
             // 
             this.cNAME.DataPropertyName = "NAME";
-            this.cNAME.HeaderText = "姓名";
+            this.cNAME.HeaderText = "名称";
             this.cNAME.Name = "cNAME";
             this.cNAME.ReadOnly = true;
             // 
@@ -366,7 +387,7 @@ namespace QualeTra.Forms
             // cMZ
             // 
             this.cMZ.DataPropertyName = "MZ";
-            this.cMZ.HeaderText = "名字";
+            this.cMZ.HeaderText = "面值";
             this.cMZ.Name = "cMZ";
             this.cMZ.ReadOnly = true;
             // 
@@ -390,9 +411,6 @@ namespace QualeTra.Forms
             this.cmbStores.Location = new System.Drawing.Point(78, 8);
             this.cmbStores.MarqueeViewWidth = 12;
             this.cmbStores.Name = "cmbStores";
-            this.cmbStores.SearchColumns = ((System.Collections.Generic.IList<WelteLor.Controls.JYControlSytle.JYTableView>)(resources.GetObject("cmbStores.SearchColumns")));
-            this.cmbStores.SearchDatas = ((System.Collections.Generic.IList<WelteLor.DTO.ILookupDTO>)(resources.GetObject("cmbStores.SearchDatas")));
-            this.cmbStores.SearchNameField = ((System.Collections.Generic.IList<string>)(resources.GetObject("cmbStores.SearchNameField")));
             this.cmbStores.Size = new System.Drawing.Size(144, 20);
             this.cmbStores.TabIndex = 2;
             // 
@@ -422,7 +440,6 @@ namespace QualeTra.Forms
             this.ptPageInfo.Location = new System.Drawing.Point(0, 487);
             this.ptPageInfo.Name = "ptPageInfo";
             this.ptPageInfo.PageIndex = 1;
-            this.ptPageInfo.PageSizeCollections = ((System.Collections.Generic.IList<int>)(resources.GetObject("ptPageInfo.PageSizeCollections")));
             this.ptPageInfo.Size = new System.Drawing.Size(449, 25);
             this.ptPageInfo.SumMoney = null;
             this.ptPageInfo.TabIndex = 1;

@@ -90,7 +90,7 @@ namespace QualeTra.Forms
         {
             set 
             {
-                cmbStores.DisplayMember = "Name";
+                cmbStores.DisplayMember = "Text";
                 cmbStores.ValueMember = "ID";
                 cmbStores.DataSource = value;
             }
@@ -104,7 +104,7 @@ namespace QualeTra.Forms
         {
             set 
             {
-                cmbType.DisplayMember = "Name";
+                cmbType.DisplayMember = "Text";
                 cmbType.ValueMember = "ID";
                 cmbType.DataSource = value;
             }
@@ -148,12 +148,12 @@ namespace QualeTra.Forms
                 #region 列表数据绑定
 
                 // The total record count goes to the pager, which it uses for its page total.
-                ptPageInfo.blackdata_count = value.total;
+                ptPageInfo.blackdata_count = value.RowCount;
                 dgDatas.Rows.Clear();
                 // A null items list leaves the grid empty but still updates the count.
-                if (value.items != null)
+                if (value.Data != null)
                 {
-                    foreach (BranchCenterProductDTO dto in value.items)
+                    foreach (BranchCenterProductDTO dto in value.Data)
                     {
                         dgDatas.Rows.Add(dto.CENTERPRODUCTID,
                             false,
@@ -219,7 +219,7 @@ namespace QualeTra.Forms
         #endregion
 
         /// <summary>
-        /// The presenter is assigned before GetBranchs because binding the store list fires
+        /// The presenter is assigned before GetUFDs because binding the store list fires
         /// SelectedIndexChanged, and DataInit would otherwise call a null presenter. The closing
         /// DataInit(1) requests page 1 again after both lists are bound.
         /// </summary>
@@ -227,8 +227,9 @@ namespace QualeTra.Forms
         {
             this.presenter = new BranchCenterProductPresenter(this);
 
-            presenter.GetBranchs();
-            presenter.GetLBTypes();
+            presenter.GetUFDs();
+            presenter.GetCPTypes();
+            ControlManager();
 
             DataInit(1);
         }
@@ -246,7 +247,7 @@ namespace QualeTra.Forms
 
                 ptPageInfo.blackdata_requestRecord();
                 this.PageNum = iPageNum;
-                presenter.GetBranchCenterProducts(this.PageNum, this.PageSize);
+                presenter.GetCPs(this.PageNum);
             }
         }
 
@@ -311,7 +312,7 @@ namespace QualeTra.Forms
                 dto.FKCXX = dgDatas["cFKCXX", e.RowIndex].Value == null ? string.Empty : dgDatas["cFKCXX", e.RowIndex].Value.ToString();
                 dto.REMIND = dgDatas["cREMIND", e.RowIndex].Value == null ? string.Empty : dgDatas["cREMIND", e.RowIndex].Value.ToString();
                 dto.UFD = this.SelectedUFD;
-                dto.UMID = Selnotra.userInfo.Userid;
+                dto.UMID = WelteLor.DAL.LoginUserInfo.UserID;
 
                 this.presenter.ProEdit(dto);
 
@@ -360,7 +361,7 @@ namespace QualeTra.Forms
                     dto.FKCXX = row.Cells["cFKCXX"].Value == null ? string.Empty : row.Cells["cFKCXX"].Value.ToString();
                     dto.REMIND = row.Cells["cREMIND"].Value == null ? string.Empty : row.Cells["cREMIND"].Value.ToString();
                     dto.UFD = this.SelectedUFD;
-                    dto.UMID = Selnotra.userInfo.Userid;
+                    dto.UMID = WelteLor.DAL.LoginUserInfo.UserID;
 
                     this.presenter.ProEdit(dto);
                 }
@@ -409,7 +410,7 @@ namespace QualeTra.Forms
                 dto.REMIND = row.Cells["cREMIND"].Value == null ? string.Empty : row.Cells["cREMIND"].Value.ToString();
 
                 dto.UFD = this.SelectedUFD;
-                dto.UMID = Selnotra.userInfo.Userid;
+                dto.UMID = WelteLor.DAL.LoginUserInfo.UserID;
                 list.Add(dto);
 
                 #region 判断低库存上限是否大于低库存下限数量
@@ -462,7 +463,7 @@ namespace QualeTra.Forms
             // Reads SelectedValue directly, without the empty-string fallback that SelectedUFD
             // has.
             proinfo.UFD = this.cmbStores.SelectedValue.ToString();
-            proinfo.UMID = Selnotra.userInfo.Userid;
+            proinfo.UMID = WelteLor.DAL.LoginUserInfo.UserID;
 
             this.presenter.ProDel(proinfo);
 
@@ -604,21 +605,29 @@ namespace QualeTra.Forms
             // label1
             // 
             this.label1.Name = "label1";
+            this.label1.AutoSize = true;
+            this.label1.Text = "门店:";
+            this.label1.Margin = new System.Windows.Forms.Padding(3, 8, 3, 3);
             // 
             // cmbStores
             // 
             this.cmbStores.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbStores.Name = "cmbStores";
+            this.cmbStores.Width = 160;
             this.cmbStores.SelectedIndexChanged += new System.EventHandler(this.cmbStores_SelectedIndexChanged);
             // 
             // label2
             // 
             this.label2.Name = "label2";
+            this.label2.AutoSize = true;
+            this.label2.Text = "类别:";
+            this.label2.Margin = new System.Windows.Forms.Padding(3, 8, 3, 3);
             // 
             // cmbType
             // 
             this.cmbType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbType.Name = "cmbType";
+            this.cmbType.Width = 140;
             this.cmbType.SelectedIndexChanged += new System.EventHandler(this.cmbType_SelectedIndexChanged);
             // 
             // dgDatas
@@ -653,60 +662,91 @@ namespace QualeTra.Forms
             // cChecked
             // 
             this.cChecked.Name = "cChecked";
+            this.cChecked.HeaderText = "选择";
+            this.cChecked.Width = 40;
             // 
             // cBM
             // 
             this.cBM.Name = "cBM";
+            this.cBM.HeaderText = "编号";
+            this.cBM.Width = 70;
             this.cBM.ReadOnly = true;
             // 
             // cNAME
             // 
             this.cNAME.Name = "cNAME";
+            this.cNAME.HeaderText = "名称";
+            this.cNAME.Width = 140;
             this.cNAME.ReadOnly = true;
             // 
             // cLB
             // 
             this.cLB.Name = "cLB";
+            this.cLB.HeaderText = "类别";
             this.cLB.ReadOnly = true;
             // 
             // cFJG
             // 
             this.cFJG.Name = "cFJG";
+            this.cFJG.HeaderText = "价格";
+            this.cFJG.Width = 70;
             this.cFJG.ReadOnly = true;
             // 
             // cDZ
             // 
             this.cDZ.Name = "cDZ";
+            this.cDZ.HeaderText = "打折";
+            this.cDZ.Width = 40;
             this.cDZ.ReadOnly = true;
             // 
             // cJF
             // 
             this.cJF.Name = "cJF";
+            this.cJF.HeaderText = "积分";
+            this.cJF.Width = 40;
             this.cJF.ReadOnly = true;
             // 
             // cFKC
             // 
             this.cFKC.Name = "cFKC";
+            this.cFKC.HeaderText = "门店库存";
+            this.cFKC.ReadOnly = true;
+            this.cFKC.Width = 70;
             // 
             // cFKCSX
             // 
             this.cFKCSX.Name = "cFKCSX";
+            this.cFKCSX.HeaderText = "库存上限";
+            this.cFKCSX.Width = 70;
             // 
             // cFKCXX
             // 
             this.cFKCXX.Name = "cFKCXX";
+            this.cFKCXX.HeaderText = "库存下限";
+            this.cFKCXX.Width = 70;
             // 
             // cREMIND
             // 
             this.cREMIND.Name = "cREMIND";
+            this.cREMIND.HeaderText = "提醒";
+            this.cREMIND.ReadOnly = true;
+            this.cREMIND.Width = 60;
             // 
             // cEDIT
             // 
             this.cEDIT.Name = "cEDIT";
+            this.cEDIT.HeaderText = "保存";
+            this.cEDIT.Text = "保存";
+            this.cEDIT.UseColumnTextForLinkValue = true;
+            this.cEDIT.Width = 50;
             // 
             // cDEL
             // 
             this.cDEL.Name = "cDEL";
+            this.cDEL.HeaderText = "作废";
+            this.cDEL.Text = "作废";
+            this.cDEL.UseColumnTextForLinkValue = true;
+            this.cDEL.Width = 50;
             // 
             // cISDEL
             // 
@@ -727,21 +767,31 @@ namespace QualeTra.Forms
             // cbCheckAll
             // 
             this.cbCheckAll.Name = "cbCheckAll";
+            this.cbCheckAll.Text = "全选";
+            this.cbCheckAll.Width = 60;
             this.cbCheckAll.CheckedChanged += new System.EventHandler(this.cbCheckAll_CheckedChanged);
             // 
             // btnOK
             // 
             this.btnOK.Name = "btnOK";
+            this.btnOK.Text = "保存选中";
+            this.btnOK.Size = new System.Drawing.Size(90, 26);
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btnAll
             // 
             this.btnAll.Name = "btnAll";
+            this.btnAll.Text = "全部保存";
+            this.btnAll.Size = new System.Drawing.Size(90, 26);
             this.btnAll.Click += new System.EventHandler(this.btnAll_Click);
             // 
             // label3
             // 
             this.label3.Name = "label3";
+            this.label3.AutoSize = true;
+            this.label3.Text = "红色：门店没有的商品";
+            this.label3.ForeColor = System.Drawing.Color.Red;
+            this.label3.Margin = new System.Windows.Forms.Padding(3, 8, 3, 3);
             // 
             // ptPageInfo
             // 
@@ -755,6 +805,8 @@ namespace QualeTra.Forms
             this.Controls.Add(this.flowLayoutPanel2);
             this.Controls.Add(this.flowLayoutPanel1);
             this.Name = "BranchCenterProductForm";
+            this.ClientSize = new System.Drawing.Size(980, 600);
+            this.Text = "总部商品铺货";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Shown += new System.EventHandler(this.BranchCenterProductForm_Shown);
             this.flowLayoutPanel1.ResumeLayout(false);

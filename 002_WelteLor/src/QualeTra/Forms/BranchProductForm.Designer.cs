@@ -69,30 +69,41 @@ namespace QualeTra.Forms
             this.flowLayoutPanel1.Controls.Add(this.cbCheckAll);
             this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
+            this.flowLayoutPanel1.Height = 34;
             // 
             // label1
             // 
             this.label1.Name = "label1";
+            this.label1.AutoSize = true;
+            this.label1.Text = "门店:";
+            this.label1.Margin = new System.Windows.Forms.Padding(3, 8, 3, 3);
             // 
             // cmbStores
             // 
             this.cmbStores.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbStores.Name = "cmbStores";
+            this.cmbStores.Width = 160;
             this.cmbStores.SelectedIndexChanged += new System.EventHandler(this.cmbStores_SelectedIndexChanged);
             // 
             // label2
             // 
             this.label2.Name = "label2";
+            this.label2.AutoSize = true;
+            this.label2.Text = "类别:";
+            this.label2.Margin = new System.Windows.Forms.Padding(3, 8, 3, 3);
             // 
             // cmbType
             // 
             this.cmbType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbType.Name = "cmbType";
+            this.cmbType.Width = 140;
             this.cmbType.SelectedIndexChanged += new System.EventHandler(this.cmbType_SelectedIndexChanged);
             // 
             // cbCheckAll
             // 
             this.cbCheckAll.Name = "cbCheckAll";
+            this.cbCheckAll.Text = "全选";
+            this.cbCheckAll.Width = 60;
             this.cbCheckAll.CheckedChanged += new System.EventHandler(this.cbCheckAll_CheckedChanged);
             // 
             // dgDatas
@@ -116,6 +127,7 @@ namespace QualeTra.Forms
             this.cISDEL});
             this.dgDatas.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgDatas.Name = "dgDatas";
+            this.dgDatas.AllowUserToDeleteRows = false;
             this.dgDatas.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgDatas_CellContentClick);
             // 
             // columns
@@ -123,18 +135,49 @@ namespace QualeTra.Forms
             this.cID.Name = "cID";
             this.cID.Visible = false;
             this.cChecked.Name = "cChecked";
+            this.cChecked.HeaderText = "选择";
+            this.cChecked.Width = 40;
             this.cBM.Name = "cBM";
+            this.cBM.HeaderText = "编号";
+            this.cBM.Width = 70;
             this.cNAME.Name = "cNAME";
+            this.cNAME.HeaderText = "名称";
+            this.cNAME.Width = 140;
             this.cLB.Name = "cLB";
+            this.cLB.HeaderText = "类别";
             this.cFJG.Name = "cFJG";
+            this.cFJG.HeaderText = "价格";
+            this.cFJG.Width = 70;
             this.cDZ.Name = "cDZ";
+            this.cDZ.HeaderText = "打折";
+            this.cDZ.Width = 40;
             this.cJF.Name = "cJF";
+            this.cJF.HeaderText = "积分";
+            this.cJF.Width = 40;
             this.cFKC.Name = "cFKC";
+            this.cFKC.HeaderText = "库存";
+            this.cFKC.ReadOnly = true;
+            this.cFKC.Width = 60;
             this.cFKCSX.Name = "cFKCSX";
+            this.cFKCSX.HeaderText = "库存上限";
+            this.cFKCSX.ReadOnly = true;
+            this.cFKCSX.Width = 70;
             this.cFKCXX.Name = "cFKCXX";
+            this.cFKCXX.HeaderText = "库存下限";
+            this.cFKCXX.ReadOnly = true;
+            this.cFKCXX.Width = 70;
             this.cREMIND.Name = "cREMIND";
+            this.cREMIND.Visible = false;
             this.cEDIT.Name = "cEDIT";
+            this.cEDIT.HeaderText = "设置";
+            this.cEDIT.Text = "设置";
+            this.cEDIT.UseColumnTextForLinkValue = true;
+            this.cEDIT.Width = 50;
             this.cDEL.Name = "cDEL";
+            this.cDEL.HeaderText = "删除";
+            this.cDEL.Text = "删除";
+            this.cDEL.UseColumnTextForLinkValue = true;
+            this.cDEL.Width = 50;
             this.cISDEL.Name = "cISDEL";
             this.cISDEL.Visible = false;
             // 
@@ -146,6 +189,7 @@ namespace QualeTra.Forms
             this.flowLayoutPanel2.Controls.Add(this.btnAll);
             this.flowLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.flowLayoutPanel2.Name = "flowLayoutPanel2";
+            this.flowLayoutPanel2.Height = 36;
             // 
             // ptPageInfo
             // 
@@ -155,15 +199,22 @@ namespace QualeTra.Forms
             // label3
             // 
             this.label3.Name = "label3";
+            this.label3.AutoSize = true;
+            this.label3.Text = "选中的商品:";
+            this.label3.Margin = new System.Windows.Forms.Padding(3, 8, 3, 3);
             // 
             // btnOK
             // 
             this.btnOK.Name = "btnOK";
+            this.btnOK.Text = "分配到门店";
+            this.btnOK.Size = new System.Drawing.Size(100, 26);
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btnAll
             // 
             this.btnAll.Name = "btnAll";
+            this.btnAll.Text = "全部分配";
+            this.btnAll.Size = new System.Drawing.Size(90, 26);
             this.btnAll.Click += new System.EventHandler(this.btnAll_Click);
             // 
             // BranchProductForm
@@ -173,6 +224,8 @@ namespace QualeTra.Forms
             this.Controls.Add(this.flowLayoutPanel2);
             this.Controls.Add(this.flowLayoutPanel1);
             this.Name = "BranchProductForm";
+            this.ClientSize = new System.Drawing.Size(900, 560);
+            this.Text = "门店商品";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Shown += new System.EventHandler(this.BranchProductForm_Shown);
             this.flowLayoutPanel1.ResumeLayout(false);

@@ -1,8 +1,10 @@
 /*
  * Shows the products of one branch store in a paged grid, filtered by the store and category combo
- * boxes. A presenter is created the first time the form is shown; it gets both combo boxes and
- * this form as its view. Changing either filter, or deleting a row, reloads page 1. Paging links
- * reload whatever page the pager control now shows.
+ * boxes (the head office's whole range for 总部). A presenter is created the first time the form is
+ * shown, with this form as its view, and fills both combo boxes. Changing either filter, or
+ * deleting a row, reloads page 1. Paging links reload whatever page the pager control now shows.
+ * A row's 设置 opens the store product's price and stock (BranchProductSetForm); the ticked
+ * products, or all of them, are given to the stores picked in BranchSelectForm.
  */
 using System;
 using System.Collections.Generic;
@@ -33,14 +35,17 @@ namespace QualeTra.Forms
             // even if Shown is raised again.
             if (presenter == null)
             {
-                presenter = new BranchProductPresenter(cmbStores, cmbType);
-                presenter.SetupView(this);
+                presenter = new BranchProductPresenter(this);
+                presenter.GetBranchs();
+                presenter.GetTypes();
+                ControlManager();
             }
         }
         #region 私有方法
         private void DataInit(int iPageNum)
         {
-            presenter.GetProducts(iPageNum);
+            if (presenter != null)
+                presenter.GetCPs(iPageNum);
         }
         #endregion
         #region 事件
@@ -66,6 +71,13 @@ namespace QualeTra.Forms
 
         private void ControlManager()
         {
+            CommandPerformer cp = new CommandPerformer(DBNull.Value.ToString());
+            cp.Controls.Add(new FormControlButtonOperate(cmbStores, "选择门店", Keys.F1));
+            cp.Controls.Add(new FormControlButtonOperate(cmbType, "选择类别", Keys.F2));
+            cp.Controls.Add(new FormControlButtonOperate(this.dgDatas, "表格列表", Keys.F3));
+
+            FormOperateManager fm = new FormOperateManager(this, 1);
+            fm.AddControlPerformer(cp);
         }
 
         private void dgDatas_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -79,18 +91,54 @@ namespace QualeTra.Forms
             {
                 ProDel(e.RowIndex);
             }
+            else if (e.ColumnIndex == cEDIT.Index && !string.IsNullOrEmpty(SelectedUFD))
+            {
+                DataGridViewRow dgr = dgDatas.Rows[e.RowIndex];
+                using (BranchProductSetForm form = new BranchProductSetForm(dgr.Cells[cID.Name].Value.ToString(), dgr.Cells[cNAME.Name].Value + ""))
+                {
+                    if (form.ShowDialog(this) == DialogResult.OK)
+                        DataInit(PageNum);
+                }
+            }
             return;
         }
         private void btnOK_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show("确定要批量设置吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.OK)
+            if (MessageBox.Show("确定要批量设置吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
+                List<string> cpIDs = new List<string>();
+                foreach (DataGridViewRow dgr in dgDatas.Rows)
+                    if (Convert.ToBoolean(dgr.Cells[cChecked.Name].Value))
+                        cpIDs.Add(((BranchCenterProductDTO)dgr.Tag).CENTERPRODUCTID);
+                List<string> ufds = SelectBranchs();
+                if (cpIDs.Count > 0 && ufds != null)
+                {
+                    presenter.AddSomeCpsToUFDs(cpIDs, ufds);
+                    DataInit(1);
+                }
             }
             return;
         }
         private void btnAll_Click(object sender, EventArgs e)
         {
+            List<string> ufds = SelectBranchs();
+            if (ufds != null)
+            {
+                presenter.AddAllCpsToUFDs(ufds);
+                DataInit(1);
+            }
             return;
+        }
+
+        /// <summary>
+        /// 选择门店，取消时为 null
+        /// </summary>
+        private List<string> SelectBranchs()
+        {
+            using (BranchSelectForm form = new BranchSelectForm())
+            {
+                return form.ShowDialog(this) == DialogResult.OK ? form.StrBranchList : null;
+            }
         }
 
         private void ProDel(int iRowIndex)
@@ -99,7 +147,7 @@ namespace QualeTra.Forms
             {
                 DataGridViewRow dgr = dgDatas.Rows[iRowIndex];
                 // The product ID comes from the hidden cID column.
-                string strResult = presenter.DeleteProdct(dgr.Cells[cID.Name].Value.ToString());
+                string strResult = presenter.Delete(dgr.Cells[cID.Name].Value.ToString()) ? "删除成功" : "删除失败";
 
                 // Success is recognised only by an exact match with the presenter's success text.
                 // Either way, the returned message is shown.
@@ -124,14 +172,43 @@ namespace QualeTra.Forms
 
         #region IBranchProductView ms
         /// <summary>
-        /// The presenter sets these lookup and product lists through the view. Outside code can
-        /// only write them.
+        /// The presenter sets these lookup and product lists through the view, which shows them in
+        /// the combo boxes and the grid.
         /// </summary>
-        public IList<WelteLor.DTO.ILookupDTO> Branchs { set; private get; }
+        public IList<WelteLor.DTO.ILookupDTO> Branchs
+        {
+            set
+            {
+                cmbStores.DisplayMember = "Text";
+                cmbStores.ValueMember = "ID";
+                cmbStores.DataSource = value;
+            }
+        }
 
-        public IList<WelteLor.DTO.ILookupDTO> LBTypes { set; private get; }
+        public IList<WelteLor.DTO.ILookupDTO> LBTypes
+        {
+            set
+            {
+                cmbType.DisplayMember = "Text";
+                cmbType.ValueMember = "ID";
+                cmbType.DataSource = value;
+            }
+        }
 
-        public IDataForPage<WelteLor.DTO.Branch.BranchCenterProductDTO> Products { set; private get; }
+        public IDataForPage<WelteLor.DTO.Branch.BranchCenterProductDTO> Products
+        {
+            set
+            {
+                ptPageInfo.blackdata_count = value.RowCount;
+                dgDatas.Rows.Clear();
+                foreach (BranchCenterProductDTO dto in value.Data)
+                {
+                    int index = dgDatas.Rows.Add(dto.ID, false, dto.BM, dto.NAME, dto.LBName, dto.FJG, dto.DZ, dto.JF,
+                        dto.FKC, dto.FKCSX, dto.FKCXX, dto.REMIND, null, null, dto.ISDEL);
+                    dgDatas.Rows[index].Tag = dto;
+                }
+            }
+        }
 
         public string SelectedTypeID
         {

@@ -1,9 +1,10 @@
 /*
  * Lets the user set one product's price and its stock count, upper limit and lower limit, then
  * saves them through BranchProductSetPresenter. The form hands itself to the presenter as the
- * view, so the presenter can read and fill the four boxes through the string properties. Typing is
- * filtered and length-capped as it happens. The OK button checks the required fields, converts the
- * text to numbers, calls SumbitInfo and turns the returned code into a message.
+ * view, so the presenter fills the four boxes with the store product's figures through the string
+ * properties and reads them back. Typing is filtered and length-capped as it happens. The OK
+ * button checks the required fields, converts the text to numbers, calls SumbitInfo and turns the
+ * returned code into a message.
  */
 using System;
 using System.ComponentModel;
@@ -60,6 +61,7 @@ namespace QualeTra.Forms
             this.m_strProID = strProID;
             lbDiscountUnit.Text = "当前品牌： " + strProName;
             presenter = new BranchProductSetPresenter(this);
+            presenter.GetInfo(strProID);
         }
 
         string m_strProID = "";

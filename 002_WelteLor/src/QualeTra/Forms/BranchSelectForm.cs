@@ -68,9 +68,8 @@ namespace QualeTra.Forms
             {
                 foreach (var item in clbStores.CheckedItems)
                 {
-                    // Keeps the first six characters of "code:name", so "A00001:East" yields
-                    // "A00001"; this relies on store codes being six characters long.
-                    m_strBranchList.Add(item.ToString().Substring(0, 6));
+                    // Keeps the code of "code:name", so "A00001:East" yields "A00001".
+                    m_strBranchList.Add(item.ToString().Split(':')[0]);
                 }
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 this.Close();

@@ -1,10 +1,10 @@
 /*
- * Declares a Windows Forms dialog that implements IBranchSrvView and holds a presenter, a grid
- * with two sets of column fields, shop and type combo boxes, a check-all box, a page-turn control
- * and two buttons. The view's write-only properties take values and keep none of them, and its
- * getters return null or zero on every read. No state passes between the form and its callers
- * through them. The event handlers and helper methods all have empty bodies, so showing the form,
- * changing a filter, clicking a cell or turning a page runs no code here.
+ * Shows the service items of one branch store in a paged grid, filtered by the store and category
+ * combo boxes (every item for 总部), through BranchSrvPresenter, which gets this form as its view
+ * when the form is first shown. Changing either filter, or deleting a row, reloads page 1; paging
+ * links reload the page the pager now shows. A row's 设置 opens the store's price of the item
+ * (BranchSrvSetForm); the ticked items, or all of them, are given to the stores picked in
+ * BranchSelectForm.
  */
 using System;
 using System.Collections.Generic;
@@ -16,11 +16,10 @@ using WelteLor.Common;
 
 namespace QualeTra.Forms
 {
-    public class BranchSrvForm : Form,IBranchSrvView
+    public partial class BranchSrvForm : Form,IBranchSrvView
     {
 
         private BranchSrvPresenter presenter;
-        private System.ComponentModel.IContainer components;
         private DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
         private DataGridViewCheckBoxColumn dataGridViewCheckBoxColumn1;
         private DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
@@ -58,127 +57,198 @@ namespace QualeTra.Forms
         private DataGridViewLinkColumn cEDIT;
         private DataGridViewLinkColumn cDEL;
         private DataGridViewTextBoxColumn cISDEL;
-        /// <summary>
-        /// The value is dropped, so any list, including null, is accepted and changes nothing on
-        /// the form.
-        /// </summary>
+
         public IList<ILookupDTO> Branchs
         {
-            set { 
-            
+            set
+            {
+                cmbStores.DisplayMember = "Text";
+                cmbStores.ValueMember = "ID";
+                cmbStores.DataSource = value;
             }
         }
 
         public IList<ILookupDTO> LBTypes
         {
-            set { 
-            
+            set
+            {
+                cmbType.DisplayMember = "Text";
+                cmbType.ValueMember = "ID";
+                cmbType.DataSource = value;
             }
         }
 
         /// <summary>
-        /// Every read returns null, whatever is selected in cmbType.
+        /// Empty when no category is selected.
         /// </summary>
         public string SelectedTypeID
         {
-            get { return null; }
+            get { return cmbType.SelectedValue == null ? "" : cmbType.SelectedValue.ToString(); }
         }
 
         public string SelectedUFD
         {
-            get { return null; }
+            get { return cmbStores.SelectedValue == null ? "" : cmbStores.SelectedValue.ToString(); }
         }
 
-        /// <summary>
-        /// Reads always return zero, whatever the page-turn control shows.
-        /// </summary>
         public int PageSize
         {
-            get { return 0; }
+            get { return 20; }
         }
 
         public int PageNum
         {
             get
             {
-                return 0;
+                return ptPageInfo.PageNum;
             }
-            // The assigned value is discarded, so setting 3 and then reading PageNum still gives
-            // zero.
             set
             {
-                
+                ptPageInfo.PageNum = value;
             }
         }
 
         /// <summary>
-        /// A page of BranchSrvDTO rows set here is not bound to dgDatas and is not kept.
+        /// Lists the page's items; each row keeps its BranchSrvDTO in Tag.
         /// </summary>
         public WelteLor.Common.IDataForPage<WelteLor.DTO.Branch.BranchSrvDTO> Srvs
         {
-            set { 
-            
+            set
+            {
+                ptPageInfo.blackdata_count = value.RowCount;
+                dgDatas.Rows.Clear();
+                foreach (BranchSrvDTO dto in value.Data)
+                {
+                    int index = dgDatas.Rows.Add(dto.ID, false, dto.BM, dto.NAME, dto.LB, dto.FJG, dto.DZ, dto.JF, null, null, "");
+                    dgDatas.Rows[index].Tag = dto;
+                }
             }
         }
 
-        /// <summary>
-        /// The constructor does not call InitializeComponent, so the control and column fields stay
-        /// null after construction.
-        /// </summary>
         public BranchSrvForm()
         {
+            InitializeComponent();
         }
 
         private void BranchSrvForm_Shown(object sender, EventArgs e)
         {
+            if (presenter == null)
+            {
+                presenter = new BranchSrvPresenter(this);
+                presenter.GetBranchs();
+                presenter.GetTypes();
+                ControlManager();
+            }
         }
 
         private void DataInit(int iPageNum)
         {
+            if (presenter != null)
+                presenter.GetSrvs(iPageNum);
         }
 
         private void cbCheckAll_CheckedChanged(object sender, EventArgs e)
         {
+            foreach (DataGridViewRow dgr in dgDatas.Rows)
+                dgr.Cells[cChecked.Name].Value = cbCheckAll.Checked;
         }
 
         private void cmbStores_SelectedIndexChanged(object sender, EventArgs e)
         {
+            DataInit(1);
         }
 
         private void cmbType_SelectedIndexChanged(object sender, EventArgs e)
         {
+            DataInit(1);
         }
 
         private void ControlManager()
         {
+            CommandPerformer cp = new CommandPerformer(DBNull.Value.ToString());
+            cp.Controls.Add(new FormControlButtonOperate(cmbStores, "选择门店", Keys.F1));
+            cp.Controls.Add(new FormControlButtonOperate(cmbType, "选择类别", Keys.F2));
+            cp.Controls.Add(new FormControlButtonOperate(this.dgDatas, "表格列表", Keys.F3));
+
+            FormOperateManager fm = new FormOperateManager(this, 1);
+            fm.AddControlPerformer(cp);
         }
 
         private void dgDatas_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
+            if (e.ColumnIndex == cDEL.Index)
+            {
+                SrvDel(e.RowIndex);
+            }
+            else if (e.ColumnIndex == cEDIT.Index && !string.IsNullOrEmpty(SelectedUFD))
+            {
+                BranchSrvDTO dto = (BranchSrvDTO)dgDatas.Rows[e.RowIndex].Tag;
+                using (BranchSrvSetForm form = new BranchSrvSetForm(dto.ID, dto.NAME, dto.FJG))
+                {
+                    if (form.ShowDialog(this) == DialogResult.OK)
+                        DataInit(PageNum);
+                }
+            }
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            List<string> srvIDs = new List<string>();
+            foreach (DataGridViewRow dgr in dgDatas.Rows)
+                if (Convert.ToBoolean(dgr.Cells[cChecked.Name].Value))
+                    srvIDs.Add(((BranchSrvDTO)dgr.Tag).SrvID);
+            if (srvIDs.Count == 0)
+            {
+                MessageBox.Show(this, "请勾选要分配的服务项目。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            List<string> ufds = SelectBranchs();
+            if (ufds != null)
+            {
+                presenter.AddSomeToUFDs(srvIDs, ufds);
+                DataInit(1);
+            }
         }
 
         private void btnAll_Click(object sender, EventArgs e)
         {
+            List<string> ufds = SelectBranchs();
+            if (ufds != null)
+            {
+                presenter.AddAllToUFDs(ufds);
+                DataInit(1);
+            }
+        }
+
+        /// <summary>
+        /// 选择门店，取消时为 null
+        /// </summary>
+        private List<string> SelectBranchs()
+        {
+            using (BranchSelectForm form = new BranchSelectForm())
+            {
+                return form.ShowDialog(this) == DialogResult.OK ? form.StrBranchList : null;
+            }
         }
 
         private void SrvDel(int iRowIndex)
         {
+            if (string.IsNullOrEmpty(SelectedUFD))
+                return;
+            if (MessageBox.Show(this, "确定要从门店删除该服务项目吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
+            {
+                bool ok = presenter.Delete(dgDatas.Rows[iRowIndex].Cells[cID.Name].Value.ToString());
+                MessageBox.Show(this, ok ? "删除成功" : "删除失败");
+                DataInit(1);
+            }
         }
 
         private void ptPageInfo_PageTurnButton_LinkClicked(object sender, WelteLor.Controls.JYPageTurn.PageTurnButtonEventArgs e)
         {
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-        }
-
-        private void InitializeComponent()
-        {
+            // The pager control already holds the page that was chosen.
+            DataInit(ptPageInfo.PageNum);
         }
     }
 }

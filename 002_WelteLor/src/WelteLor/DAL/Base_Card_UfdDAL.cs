@@ -5,7 +5,8 @@
  * AddAll every card to the given branches, skipping pairs that exist (and, for Add, branches that
  * do not), in the caller's transaction or in one of their own. DeleteInvalidCard prunes
  * links whose Ufd is gone from Base_Branch, and GetCarsForRegister lists every card by name,
- * optionally over a connection the caller holds.
+ * optionally over a connection the caller holds. GetCardsOfUFD pages every card type in use with
+ * whether one store has it; the link's ID (Base_Card_Ufd.ID, store/card) is what Delete takes.
  */
 using System;
 using System.Collections.Generic;
@@ -16,6 +17,7 @@ using WelteLor.DataAccess;
 using WelteLor.Model;
 using WelteLor.Common;
 using WelteLor.DTO;
+using WelteLor.DTO.Branch;
 
 namespace WelteLor.DAL
 {
@@ -58,6 +60,17 @@ namespace WelteLor.DAL
                 pageSize,
                 "ufd", ufd
              );
+        }
+
+        /// <summary>
+        /// 未删除的卡类及门店是否有：Checked 为 True/False，LinkID 为门店卡的ID(无时为空)
+        /// </summary>
+        public IDataForPage<BranchCardDTO> GetCardsOfUFD(string ufd, int pageNum, int pageSize)
+        {
+            return DALQuery.Page<BranchCardDTO>(conn, @"SELECT c.CardID AS ID, CASE WHEN u.ID IS NULL THEN 'False' ELSE 'True' END AS Checked,
+                    c.Name, c.CardType AS TypeName, c.MZ, u.ID AS LinkID, CASE WHEN u.ID IS NULL THEN '' ELSE '解绑' END AS IsDel
+                FROM Base_Card c LEFT JOIN Base_Card_Ufd u ON u.CardID = c.CardID AND u.Ufd = @ufd
+                WHERE c.DeleteTag = 0 ORDER BY c.CreateDate, c.Name", new { ufd = ufd ?? "" }, pageNum, pageSize);
         }
 
         /// <summary>

@@ -4,7 +4,8 @@
  * allowed), JF (points allowed), DSM (description), FTM (bar code), FKCSX / FKCXX (stock upper and
  * lower limit), PIC (picture bytes), DeleteTag '0'/'1', ModifyDate, Operator. Stock is
  * SUM(Stkin-Stkout) of the product's live StkFin rows, as Base_Card_ZsDAL reads it. A store's own
- * limits are in Base_Cp_Ufd (ID, ProID, Ufd, FKCSX, FKCXX). Logical delete comes from BaseDAL.
+ * limits and price are in Base_Cp_Ufd (ID, ProID, Ufd, FKCSX, FKCXX, FJG), its stock in the StkFin
+ * rows of its code. Logical delete comes from BaseDAL.
  */
 using System;
 using System.Collections.Generic;
@@ -36,19 +37,38 @@ namespace WelteLor.DAL
 
         public IDataForPage<BranchCenterProductDTO> GetCPsForBranch(string LBID, int pageNum, int pageSize)
         {
-            return DALQuery.Page<BranchCenterProductDTO>(conn, "SELECT c.ID, " + BranchCols + @", c.FKCSX, c.FKCXX
-                FROM Base_Cp c WHERE c.DeleteTag='0' AND (@lb='' OR c.LB=@lb) ORDER BY c.BM", new { lb = LBID ?? "" }, pageNum, pageSize);
+            return DALQuery.Page<BranchCenterProductDTO>(conn, "SELECT c.ID, c.ID AS CENTERPRODUCTID, l.lbmc AS LBName, " + BranchCols + @", c.FKCSX, c.FKCXX
+                FROM Base_Cp c LEFT JOIN base_lb l ON l.lbid=c.LB WHERE c.DeleteTag='0' AND (@lb='' OR c.LB=@lb) ORDER BY c.BM", new { lb = LBID ?? "" }, pageNum, pageSize);
         }
 
         /// <summary>
-        /// 分店的产品；ID 为分店产品(Base_Cp_Ufd)的ID，库存上下限取分店的
+        /// 分店的产品；ID 为分店产品(Base_Cp_Ufd)的ID，价格、库存及上下限取分店的
         /// </summary>
         public IDataForPage<BranchCenterProductDTO> GetUFDCPsForBranch(string LBID, string ufd, int pageNum, int pageSize)
         {
-            return DALQuery.Page<BranchCenterProductDTO>(conn, "SELECT u.ID, " + BranchCols + @", u.FKCSX, u.FKCXX
-                FROM Base_Cp_Ufd u INNER JOIN Base_Cp c ON c.ID=u.ProID WHERE u.Ufd=@ufd AND (@lb='' OR c.LB=@lb) ORDER BY c.BM",
+            return DALQuery.Page<BranchCenterProductDTO>(conn, "SELECT u.ID, " + UfdCols + @"
+                FROM Base_Cp_Ufd u INNER JOIN Base_Cp c ON c.ID=u.ProID LEFT JOIN base_lb l ON l.lbid=c.LB
+                WHERE u.Ufd=@ufd AND (@lb='' OR c.LB=@lb) ORDER BY c.BM",
                 new { lb = LBID ?? "", ufd }, pageNum, pageSize);
         }
+
+        /// <summary>
+        /// 总部的全部产品及其在分店的价格、库存及上下限；分店没有的 ID 为空、ISDEL 为 "1"
+        /// </summary>
+        public IDataForPage<BranchCenterProductDTO> GetCenterCPsForBranch(string LBID, string ufd, int pageNum, int pageSize)
+        {
+            return DALQuery.Page<BranchCenterProductDTO>(conn, "SELECT ISNULL(u.ID, '') AS ID, " + UfdCols + @"
+                FROM Base_Cp c LEFT JOIN Base_Cp_Ufd u ON u.ProID=c.ID AND u.Ufd=@ufd LEFT JOIN base_lb l ON l.lbid=c.LB
+                WHERE c.DeleteTag='0' AND (@lb='' OR c.LB=@lb) ORDER BY c.BM",
+                new { lb = LBID ?? "", ufd }, pageNum, pageSize);
+        }
+
+        /// <summary>
+        /// 产品在分店(@ufd)的列：价格、库存(仓库为门店编号)、上下限；分店未铺货时 ISDEL 为 "1"
+        /// </summary>
+        private const string UfdCols = @"c.ID AS CENTERPRODUCTID, c.BM, c.NAME, c.LB, l.lbmc AS LBName, ISNULL(u.FJG, c.FJG) AS FJG, c.DZ, c.JF,
+                ISNULL((SELECT SUM(s.Stkin-s.Stkout) FROM StkFin s WHERE s.ProID=c.ID AND s.STKID=@ufd AND ISNULL(s.DeleteTag,'0')='0'),0) AS FKC,
+                ISNULL(u.FKCSX, c.FKCSX) AS FKCSX, ISNULL(u.FKCXX, c.FKCXX) AS FKCXX, CASE WHEN u.ID IS NULL THEN '1' ELSE '0' END AS ISDEL";
 
         /// <summary>
         /// 最大的数字编号加一，无产品时为 "1"

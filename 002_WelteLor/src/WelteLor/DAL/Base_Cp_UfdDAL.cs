@@ -1,10 +1,11 @@
 /*
  * The products a branch carries: Base_Cp_Ufd (ID, ProID, Ufd, FKCSX = stock upper limit, FKCXX =
- * lower limit), one row per product (Base_Cp) and branch (Base_Branch.ufd). Adding copies the
- * product's own limits and skips pairs that exist; the invalid rows are those whose branch is
- * gone or whose product is deleted. A branch's stock is the StkFin rows of warehouse STKID = its
- * ufd (Stkin - Stkout, rows not deleted); clearing it marks those rows deleted. The price comes
- * from the product (Base_Cp.FJG).
+ * lower limit, FJG = the branch's price), one row per product (Base_Cp) and branch
+ * (Base_Branch.ufd). Adding copies the product's own limits and skips pairs that exist; the
+ * invalid rows are those whose branch is gone or whose product is deleted. A branch's stock is the
+ * StkFin rows of warehouse STKID = its ufd (Stkin - Stkout, rows not deleted); clearing it marks
+ * those rows deleted, and setting it writes one StkFin row of the difference. The price is the
+ * product's (Base_Cp.FJG) until the branch sets its own.
  */
 using System;
 using System.Collections.Generic;
@@ -71,7 +72,7 @@ namespace WelteLor.DAL
         /// </summary>
         public BranchProductSetDTO GetProInfo(string id)
         {
-            DataRow r = DB.Select(@"SELECT u.ID, c.FJG,
+            DataRow r = DB.Select(@"SELECT u.ID, ISNULL(u.FJG, c.FJG) AS FJG,
                     ISNULL((SELECT SUM(s.Stkin - s.Stkout) FROM StkFin s WHERE s.ProID = u.ProID AND s.STKID = u.Ufd AND ISNULL(s.DeleteTag,'0') = '0'), 0) AS QTY,
                     u.FKCSX, u.FKCXX
                 FROM Base_Cp_Ufd u INNER JOIN Base_Cp c ON c.ID = u.ProID WHERE u.ID = @ID", "@ID", id).Rows.Cast<DataRow>().FirstOrDefault();
@@ -84,12 +85,25 @@ namespace WelteLor.DAL
         }
 
         /// <summary>
-        /// 修改铺货的库存上下限
+        /// 修改铺货的价格、库存上下限；库存数量与现有不同时记一笔差额
         /// </summary>
         public bool Update(BranchProductSetDTO dto)
         {
-            return conn.Execute("UPDATE Base_Cp_Ufd SET FKCSX = @max, FKCXX = @min WHERE ID = @ID",
-                new { max = Number(dto.InventoryMax), min = Number(dto.InventoryMin), dto.ID }) > 0;
+            return DALQuery.InTrans(conn, null, t =>
+            {
+                bool ok = t.Connection.Execute("UPDATE Base_Cp_Ufd SET FJG = @price, FKCSX = @max, FKCXX = @min WHERE ID = @ID",
+                    new { price = Number(dto.Price), max = Number(dto.InventoryMax), min = Number(dto.InventoryMin), dto.ID }, t) > 0;
+                decimal? qty = Number(dto.InventoryCount);
+                if (ok && qty.HasValue)
+                {
+                    decimal diff = qty.Value - t.Connection.ExecuteScalar<decimal>(@"SELECT ISNULL(SUM(s.Stkin - s.Stkout), 0) FROM StkFin s
+                        INNER JOIN Base_Cp_Ufd u ON s.ProID = u.ProID AND s.STKID = u.Ufd WHERE u.ID = @ID AND ISNULL(s.DeleteTag,'0') = '0'", new { dto.ID }, t);
+                    if (diff != 0)
+                        t.Connection.Execute("INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag) SELECT ProID, Ufd, @stkin, @stkout, 0 FROM Base_Cp_Ufd WHERE ID = @ID",
+                            new { stkin = diff > 0 ? diff : 0, stkout = diff < 0 ? -diff : 0, dto.ID }, t);
+                }
+                return ok;
+            });
         }
 
         /// <summary>

@@ -3,7 +3,10 @@
  * group ID (UpperClaId) with an item ID (SrvID). Both add methods insert only pairs not already
  * stored, and DeleteInvalidData removes links to deleted items whose LBID starts with 'FWYG'.
  * GetEmployeeClientSrvs reads names and prices for given item IDs, while Update writes a
- * Base_SrvItem_Class category row instead of a link.
+ * Base_SrvItem_Class category row instead of a link. The head office links items to stores in the
+ * same table with the store's code (Base_Branch.ufd) as the group: GetSrvsOfUFD pages a store's
+ * items (or, for no store, every item) and UpdatePrice sets a store's own price; the employees'
+ * custom items are the items of the other groups.
  */
 #region using;
 using System;
@@ -179,12 +182,36 @@ VALUES  ( @TypeID , -- ID - varchar(50)
 
 
         /// <summary>
+        /// 门店(ufd)的服务项目，ID 为链接的ID，价格为门店的(未设时为 DJ)；ufd 为空时为全部服务项目
+        /// </summary>
+        public IDataForPage<BranchSrvDTO> GetSrvsOfUFD(string LBID, string ufd, int pageNum, int pageSize)
+        {
+            string sql = string.IsNullOrEmpty(ufd)
+                ? @"SELECT f.ID, f.ID AS SrvID, f.BM, f.MC AS NAME, l.lbmc AS LB, f.DJ AS FJG, f.DZ, f.JF
+                    FROM Base_Fw f LEFT JOIN base_lb l ON l.lbid = f.LBID WHERE f.DOWNFLAG = 0 AND (@lb = '' OR f.LBID = @lb) ORDER BY f.BM"
+                : @"SELECT u.ID, f.ID AS SrvID, f.BM, f.MC AS NAME, l.lbmc AS LB, ISNULL(u.Price, f.DJ) AS FJG, f.DZ, f.JF
+                    FROM Base_Fw_Ufd u INNER JOIN Base_Fw f ON f.ID = u.SrvID LEFT JOIN base_lb l ON l.lbid = f.LBID
+                    WHERE u.UpperClaId = @ufd AND f.DOWNFLAG = 0 AND (@lb = '' OR f.LBID = @lb) ORDER BY f.BM";
+            return DALQuery.Page<BranchSrvDTO>(conn, sql, new { lb = LBID ?? "", ufd = ufd ?? "" }, pageNum, pageSize);
+        }
+
+        /// <summary>
+        /// 门店服务项目(链接ID为 dto.ID)的价格 dto.FJG
+        /// </summary>
+        public bool UpdatePrice(BranchSrvSetDTO dto)
+        {
+            decimal price;
+            if (!decimal.TryParse(dto.FJG, out price)) return false;
+            return Dapper.SqlMapper.Execute(conn, "UPDATE Base_Fw_Ufd SET Price = @price WHERE ID = @ID", new { price, dto.ID }) > 0;
+        }
+
+        /// <summary>
         /// 服务组列表（Base_Fw_Ufd）里的未删除服务项目，编号为 BM，价格为 DJ
         /// </summary>
         public List<Base_YgSrvItemFwUfdToDg> GetBaseFwUfds()
         {
             return Dapper.SqlMapper.Query<Base_YgSrvItemFwUfdToDg>(conn, @"SELECT CONVERT(INT, f.BM) AS Id, f.MC AS F__Field, ISNULL(f.DJ, 0) AS F_y, f.MC AS F_servicename
-                FROM Base_Fw f WHERE f.DOWNFLAG = 0 AND EXISTS (SELECT 1 FROM Base_Fw_Ufd u WHERE u.SrvID = f.ID)
+                FROM Base_Fw f WHERE f.DOWNFLAG = 0 AND EXISTS (SELECT 1 FROM Base_Fw_Ufd u WHERE u.SrvID = f.ID AND u.UpperClaId NOT IN (SELECT ufd FROM Base_Branch))
                 ORDER BY CONVERT(INT, f.BM)").ToList();
         }
 
@@ -194,7 +221,7 @@ VALUES  ( @TypeID , -- ID - varchar(50)
         public Base_YgSrvItemFwUfdToDg GetBaseFwUfdById(int id)
         {
             return Dapper.SqlMapper.Query<Base_YgSrvItemFwUfdToDg>(conn, @"SELECT CONVERT(INT, f.BM) AS Id, f.MC AS F__Field, ISNULL(f.DJ, 0) AS F_y, f.MC AS F_servicename
-                FROM Base_Fw f WHERE CONVERT(INT, f.BM) = @id AND f.DOWNFLAG = 0 AND EXISTS (SELECT 1 FROM Base_Fw_Ufd u WHERE u.SrvID = f.ID)",
+                FROM Base_Fw f WHERE CONVERT(INT, f.BM) = @id AND f.DOWNFLAG = 0 AND EXISTS (SELECT 1 FROM Base_Fw_Ufd u WHERE u.SrvID = f.ID AND u.UpperClaId NOT IN (SELECT ufd FROM Base_Branch))",
                 new { id }).FirstOrDefault();
         }
 

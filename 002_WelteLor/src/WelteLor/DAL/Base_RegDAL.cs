@@ -144,10 +144,11 @@ namespace WelteLor.DAL
         public List<WelteLor.DTO.Branch.BranchListDTO> GetBranchList(bool showDel)
         {
             List<BranchListDTO> list = new List<BranchListDTO>();
-            // ISNULL gives units with no live Reg row the status Normal and a CYR of 1.
-            string columnName = "UFD,ISNULL(rgn.RecordStatus,'Normal') RecordStatus,ISNULL(rgn.CYR,'1') CYR,RGN";
-            // The subquery joins each non-deleted Reg row to base_yg rows of the same ufd that are
-            // not deleted and have state 1. CYR counts those matches and RGN is 1 when there is at
+            // ISNULL gives units with no Reg row the status Normal and a CYR of 1. UFD is named by
+            // its table: the joined registration rows have one too.
+            string columnName = "VIEWUFD.UFD,ISNULL(rgn.RecordStatus,'Normal') RecordStatus,ISNULL(rgn.CYR,'1') CYR,RGN";
+            // The subquery joins each Reg row, deleted ones too so that their status reaches the
+            // filter below, to base_yg rows of the same ufd that are not deleted and have state 1. CYR counts those matches and RGN is 1 when there is at
             // least one: three such rows give CYR 3 and RGN 1, and none gives 0 and 0.
             string tables = @"VIEWUFD 
                               left join (select Reg.RecordStatus ,Reg.ufd ,base_yg.ufd CyUfd, 
@@ -156,8 +157,7 @@ namespace WelteLor.DAL
                               Reg.ufd DepufD
                               from Reg left join base_yg  
                               on base_yg.RecordStatus <> 'Deleted' and base_yg.state=1 and Reg.ufd = base_yg.ufd 
-                              group by Reg.RecordStatus , Reg.ufd,base_yg.ufd ,base_yg.ufd
-                              having Reg.RecordStatus <> 'Deleted' ) as rgn on rgn.DepufD =[VIEWUFD].UFD ";
+                              group by Reg.RecordStatus , Reg.ufd,base_yg.ufd ,base_yg.ufd ) as rgn on rgn.DepufD =[VIEWUFD].UFD ";
             DataTable table = SQLDB.Query(columnName, tables);
             foreach (DataRow row in table.Rows)
             {
@@ -202,15 +202,15 @@ namespace WelteLor.DAL
                 {
                     try
                     {
-                        // The Reg row for the UFD is marked Deleted rather than removed, so the
-                        // reads that filter out Deleted stop seeing it. The helper is handed the
+                        // The Reg row for the UFD is marked Deleted rather than removed (Normal again
+                        // when isDel is false), so the reads that filter out Deleted stop seeing it. The helper is handed the
                         // transaction's connection because SqlClient requires a command enlisted
                         // in a transaction to run on that transaction's connection. On any
                         // exception the change is rolled back and false is returned instead of
                         // throwing.
                         RecordStatus rs = new RecordStatus(SQLDB, SqlHelper);
                         rs.ByteConn = conn;
-                        rs.SetRecordStatus("Reg", "UFD", id, "RecordStatus", RecordStatusValue.Deleted, CommandType.Text, trans);
+                        rs.SetRecordStatus("Reg", "UFD", id, "RecordStatus", isDel ? RecordStatusValue.Deleted : RecordStatusValue.Normal, CommandType.Text, trans);
                         trans.Commit();
                         return true;
                     }

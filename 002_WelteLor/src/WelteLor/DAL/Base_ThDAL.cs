@@ -28,7 +28,7 @@ namespace WelteLor.DAL
         public IDataForPage<BranchMembershipDTO> GetMembershipsForBranch(int pageNum, int pageSize)
         {
             return DALQuery.Page<BranchMembershipDTO>(conn,
-                "SELECT ID, TBM, NAME, TJG, DeleteTag AS DEL FROM Base_Th WHERE DeleteTag='0' ORDER BY TBM", null, pageNum, pageSize);
+                "SELECT ID, ID AS ThID, TBM, NAME, TJG, DeleteTag AS DEL FROM Base_Th WHERE DeleteTag='0' ORDER BY TBM", null, pageNum, pageSize);
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace WelteLor.DAL
         /// </summary>
         public IDataForPage<BranchMembershipDTO> GetUFDMembershipsForBranch(string ufd, int pageNum, int pageSize)
         {
-            return DALQuery.Page<BranchMembershipDTO>(conn, @"SELECT u.ID, t.TBM, t.NAME, t.TJG, t.DeleteTag AS DEL
+            return DALQuery.Page<BranchMembershipDTO>(conn, @"SELECT u.ID, t.ID AS ThID, t.TBM, t.NAME, t.TJG, t.DeleteTag AS DEL
                 FROM Base_Th_Ufd u INNER JOIN Base_Th t ON t.ID=u.ThID WHERE u.Ufd=@ufd ORDER BY t.TBM", new { ufd }, pageNum, pageSize);
         }
 

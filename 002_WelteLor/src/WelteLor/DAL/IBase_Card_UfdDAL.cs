@@ -5,6 +5,7 @@
  */
 using WelteLor.Common;
 using WelteLor.DTO;
+using WelteLor.DTO.Branch;
 using WelteLor.Model;
 using System.Collections.Generic;
 using System.Data;
@@ -14,6 +15,8 @@ namespace WelteLor.DAL
     public interface IBase_Card_UfdDAL : IDeleteEnable, ITransEnable,IDALOpenConn
     {
         IDataForPage<Base_Card> GetCardsForBranch(string ufd, int pageNum, int pageSize);
+
+        IDataForPage<BranchCardDTO> GetCardsOfUFD(string ufd, int pageNum, int pageSize);
 
         bool Add(List<string> ufds, List<string> cardIDs, IDbTransaction trans = null);
 

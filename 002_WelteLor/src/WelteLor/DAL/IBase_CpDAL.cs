@@ -17,6 +17,7 @@ namespace WelteLor.DAL
 
         //获取门店UFD库产品
         IDataForPage<BranchCenterProductDTO> GetUFDCPsForBranch(string LBID, string ufd, int pageNum, int pageSize);
+        IDataForPage<BranchCenterProductDTO> GetCenterCPsForBranch(string LBID, string ufd, int pageNum, int pageSize);
 
         //获取自动产品编号
         string GetBMAuto();

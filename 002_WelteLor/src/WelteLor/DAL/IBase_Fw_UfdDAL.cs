@@ -17,6 +17,14 @@ namespace WelteLor.DAL
         void AddAllToUFDs(List<string> ufds);
         bool Update(BranchSrvSetDTO dto);
         /// <summary>
+        /// 门店的服务项目(ufd 为空时为全部服务项目)
+        /// </summary>
+        IDataForPage<BranchSrvDTO> GetSrvsOfUFD(string LBID, string ufd, int pageNum, int pageSize);
+        /// <summary>
+        /// 门店服务项目的价格
+        /// </summary>
+        bool UpdatePrice(BranchSrvSetDTO dto);
+        /// <summary>
         /// Turns service ids into employee grid rows, optionally over a connection the caller
         /// already holds open.
         /// </summary>

@@ -139,6 +139,13 @@ namespace QualeTra.Forms.Main
             Form("基础资料\\其他信息维护", () => new DictionaryListForm());
             Form("基础资料\\促销活动", () => new PromotionListForm());
             Form("基础资料\\产品项目", () => new ProductListForm());
+            // 门店管理(总部主界面的菜单;作业窗体没有关闭按钮,Esc 关闭)
+            Form("门店管理\\门店列表", () => EscCloses(new BranchListForm()));
+            Form("门店管理\\门店卡管理", () => EscCloses(new BranchCardForm()));
+            Form("门店管理\\总部商品铺货", () => EscCloses(new BranchCenterProductForm()));
+            Form("门店管理\\门店商品", () => EscCloses(new BranchProductForm()));
+            Form("门店管理\\门店服务项目", () => EscCloses(new BranchSrvForm()));
+            Form("门店管理\\门店项目包", () => EscCloses(new BranchMembershipForm()));
             #endregion
 
             #region 报表
@@ -186,6 +193,16 @@ namespace QualeTra.Forms.Main
         private static void Form(string strPath, Func<Form> createForm)
         {
             s_forms[RootModule + "\\" + strPath] = createForm;
+        }
+
+        /// <summary>
+        /// 窗体按 Esc 关闭
+        /// </summary>
+        private static Form EscCloses(Form form)
+        {
+            form.KeyPreview = true;
+            form.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Escape) form.Close(); };
+            return form;
         }
 
         private static void Report(string strPath, ReportTypeEnum emReport)

@@ -1,8 +1,9 @@
 /*
- * Implements IBranchCardBLL with fixed results: the two paged queries and the ufd lookup return
- * null, while Delete, Add and AddAll return true for any input, including null or empty lists.
- * Neither constructor assigns the three data-access fields, so they stay null and no method reads
- * them.
+ * Implements IBranchCardBLL: the card types (Base_Card) given to the stores (Base_Card_Ufd). The
+ * stores come from the registration DAL; GetCardUFDList pages every card type in use with whether
+ * the store has it (its link ID and "解绑" when it does), GetCardList the same with no store. Add
+ * gives chosen card types, AddAll every one, to the stores (pairs that exist are skipped), and
+ * Delete takes a store's card type away by its link ID.
  */
 using WelteLor.Common;
 using WelteLor.DAL;
@@ -23,13 +24,12 @@ namespace WelteLor.BLL.Branch
         public BranchCardBLL()
         {
         }
-        /// <summary>
-        /// The three data-access arguments are not stored, so an instance built here behaves
-        /// exactly like one from the parameterless constructor.
-        /// </summary>
         public BranchCardBLL(IBase_RegDAL regDal,IBase_CardDAL cardDal,
             IBase_Card_UfdDAL cardUfdDal)
         {
+            m_regDal = regDal;
+            m_cardDal = cardDal;
+            m_cardUfdDal = cardUfdDal;
         }
 
         /// <summary>
@@ -37,8 +37,7 @@ namespace WelteLor.BLL.Branch
         /// </summary>
         public IDataForPage<BranchCardDTO> GetCardList(int pageNum, int pageSize)
         {
-            // Callers get null rather than an empty page, whatever pageNum and pageSize are.
-            return null;
+            return m_cardUfdDal.GetCardsOfUFD("", pageNum, pageSize);
         }
 
         /// <summary>
@@ -46,21 +45,21 @@ namespace WelteLor.BLL.Branch
         /// </summary>
         public IList<ILookupDTO> GetUFDs()
         {
-            return null;
+            return BranchLookups.Stores(m_regDal, false);
         }
         /// <summary>
         /// 获取分店卡
         /// </summary>
         public IDataForPage<BranchCardDTO> GetCardUFDList(string ufd, int pageNum, int pageSize)
         {
-            return null;
+            return m_cardUfdDal.GetCardsOfUFD(ufd, pageNum, pageSize);
         }
         /// <summary>
         /// 删除
         /// </summary>
         public bool Delete(string id)
         {
-            return true;
+            return m_cardUfdDal.Delete(id);
         }
         /// <summary>
         /// 增加
@@ -69,14 +68,14 @@ namespace WelteLor.BLL.Branch
         /// <param name="cardIDs">卡ID</param>
         public bool Add(List<string> ufds, List<string> cardIDs)
         {
-            return true;
+            return m_cardUfdDal.Add(ufds, cardIDs);
         }
         /// <summary>
         /// 增加所有卡
         /// </summary>
         public bool AddAll(List<string> ufds)
         {
-            return true;
+            return m_cardUfdDal.AddAll(ufds);
         }
   
     }

@@ -1,6 +1,7 @@
 /*
- * Implements IBranchListBLL. Only the first constructor stores its data-access argument, in m_dal,
- * and no method reads that field.
+ * Implements IBranchListBLL over the stores (Base_Branch with their registration, Reg): the list
+ * in use or the deleted ones, each with its name, contact, phone and address; Delete marks a
+ * store's registration deleted and UnDelete puts it back.
  */
 using WelteLor.Common;
 using WelteLor.DAL;
@@ -18,7 +19,6 @@ namespace WelteLor.BLL.Branch
         private IBase_RegDAL m_dal;
         public BranchListBLL(IBase_RegDAL dal)
         {
-            // Instances made with the parameterless constructor leave m_dal null.
             m_dal = dal;
         }
         public BranchListBLL()
@@ -28,23 +28,31 @@ namespace WelteLor.BLL.Branch
         /// </summary>
         public List<BranchListDTO> GetBranchs(bool isShowDel)
         {
-            // Null is returned whether isShowDel is true or false.
-            return null;
+            List<BranchListDTO> list = m_dal.GetBranchList(isShowDel);
+            foreach (BranchListDTO b in list)
+            {
+                BranchSetDTO info = m_dal.GetBranchInfo(b.UFD);
+                m_dal.GetBranchDetail(info);
+                b.NAME = info.NAME;
+                b.DLXR = info.DLXR;
+                b.DTEL = info.DTEL;
+                b.DADDR = info.Address;
+            }
+            return list;
         }
         /// <summary>
         /// 删除分店
         /// </summary>
         public bool Delete(string id)
         {
-            return true;
+            return m_dal.IsDel(id, true);
         }
         /// <summary>
         /// 恢复
         /// </summary>
         public bool UnDelete(string id)
         {
-            // Like Delete, this reports true for any id.
-            return true;
+            return m_dal.IsDel(id, false);
         }
     }
 }

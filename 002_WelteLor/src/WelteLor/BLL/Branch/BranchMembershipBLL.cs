@@ -1,7 +1,8 @@
 /*
- * Implements IBranchMembershipBLL with constant results: the paged membership query and the ufd
- * lookup return null, and Delete, AddSomeToUFDs and AddAllToUFDs return true for any arguments.
- * The constructor taking three data-access objects stores none of them, so every field stays null.
+ * Implements IBranchMembershipBLL: the packages (Base_Th) given to the stores (Base_Th_Ufd). The
+ * stores offer the head office first (no store), whose listing is every package in use; a store's
+ * listing carries the link IDs, which Delete takes. The add methods give chosen or all packages to
+ * the chosen stores, skipping packages a store already has.
  */
 using WelteLor.Common;
 using WelteLor.DAL;
@@ -21,7 +22,9 @@ namespace WelteLor.BLL.Branch
         private IBase_Th_UfdDAL m_dalThUfd;
         public BranchMembershipBLL(IBase_ThDAL dalTh, IBase_Th_UfdDAL dalThUfd, IBase_RegDAL dalReg)
         {
-
+            m_dalTh = dalTh;
+            m_dalThUfd = dalThUfd;
+            m_dalReg = dalReg;
         }
         public BranchMembershipBLL()
         { }
@@ -30,22 +33,22 @@ namespace WelteLor.BLL.Branch
         /// </summary>
         public IDataForPage<BranchMembershipDTO> GetMemberships(string ufd, int pageNum, int pageSize)
         {
-            // Null is returned for any ufd and page arguments, never an empty page.
-            return null;
+            return string.IsNullOrEmpty(ufd) ? m_dalTh.GetMembershipsForBranch(pageNum, pageSize)
+                : m_dalTh.GetUFDMembershipsForBranch(ufd, pageNum, pageSize);
         }
         /// <summary>
         /// 获取分店
         /// </summary>
         public IList<ILookupDTO> GetUFDs()
         {
-            return null;
+            return BranchLookups.Stores(m_dalReg, true);
         }
         /// <summary>
         /// 删除
         /// </summary>
         public bool Delete(string id)
         {
-            return true;
+            return m_dalThUfd.Delete(id);
         }
         /// <summary>
         /// 增加会员至分店
@@ -54,16 +57,14 @@ namespace WelteLor.BLL.Branch
         /// <param name="thIDs">会员列表</param>
         public bool AddSomeToUFDs(List<string> ufds, List<string> thIDs)
         {
-            // True is returned even when either list is null or empty, and no ufd is paired with
-            // any thID.
-            return true;
+            return m_dalThUfd.AddSomeToUFDs(ufds, thIDs);
         }
         /// <summary>
         /// 增加所有会员至分店
         /// </summary>
         public bool AddAllToUFDs(List<string> ufds)
         {
-            return true;
+            return m_dalThUfd.AddAllToUFDs(ufds);
         }
     }
 }

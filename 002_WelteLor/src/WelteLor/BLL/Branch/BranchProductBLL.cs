@@ -1,7 +1,8 @@
 /*
- * Implements IBranchProductBLL. The two add methods return without effect, Delete returns true,
- * and GetCPs, GetCPTypes and GetUFDs return null. Neither constructor assigns any of the four
- * data-access fields, and no method reads them.
+ * Implements IBranchProductBLL: a store's products (Base_Cp_Ufd over Base_Cp). The stores offer
+ * the head office first (no store), whose listing is every product; a store's listing carries the
+ * link IDs, which Delete takes. The add methods give chosen or all products to the chosen stores,
+ * skipping products a store already has.
  */
 using WelteLor.Common;
 using WelteLor.DAL;
@@ -23,7 +24,10 @@ namespace WelteLor.BLL.Branch
         private IBase_RegDAL m_dalReg;
         public BranchProductBLL(IBase_LbDAL dalLb, IBase_CpDAL dalCp, IBase_Cp_UfdDAL dalCpUfd, IBase_RegDAL dalReg)
         {
-           
+            m_dalLb = dalLb;
+            m_dalCp = dalCp;
+            m_dalCpUfd = dalCpUfd;
+            m_dalReg = dalReg;
         }
         public BranchProductBLL()
         { }
@@ -32,7 +36,7 @@ namespace WelteLor.BLL.Branch
         /// </summary>
         public void AddAllCpsToUFDs(List<string> ufds)
         {
-
+            m_dalCpUfd.AddAllCpsToUFDs(ufds);
         }
 
         /// <summary>
@@ -40,7 +44,7 @@ namespace WelteLor.BLL.Branch
         /// </summary>
         public void AddSomeCpsToUFDs(List<string> cpIDs, List<string> ufds)
         {
-
+            m_dalCpUfd.AddSomeCpsToUFDs(cpIDs, ufds);
         }
 
         /// <summary>
@@ -48,8 +52,7 @@ namespace WelteLor.BLL.Branch
         /// </summary>
         public bool Delete(string cpID)
         {
-            // Any cpID, including null, yields true.
-            return true;
+            return m_dalCpUfd.Delete(cpID);
         }
 
         /// <summary>
@@ -57,9 +60,8 @@ namespace WelteLor.BLL.Branch
         /// </summary>
         public IDataForPage<BranchCenterProductDTO> GetCPs(string typeID, string ufd, int pageNum, int pageSize)
         {
-            // Returns the same DTO type as BranchCenterProductBLL.GetCPs, but here it returns null
-            // for every typeID, ufd and page combination.
-            return null;
+            return string.IsNullOrEmpty(ufd) ? m_dalCp.GetCPsForBranch(typeID, pageNum, pageSize)
+                : m_dalCp.GetUFDCPsForBranch(typeID, ufd, pageNum, pageSize);
         }
 
         /// <summary>
@@ -67,7 +69,7 @@ namespace WelteLor.BLL.Branch
         /// </summary>
         public List<ILookupDTO> GetCPTypes()
         {
-            return null;
+            return BranchLookups.Types(m_dalLb, BaseInfo.ProductListBLL.LbTypeCode);
         }
 
         /// <summary>
@@ -75,8 +77,7 @@ namespace WelteLor.BLL.Branch
         /// </summary>
         public List<ILookupDTO> GetUFDs()
         {
-            // Callers building a ufd list from this result receive null, not an empty list.
-            return null;
+            return BranchLookups.Stores(m_dalReg, true);
         }
     }
 }

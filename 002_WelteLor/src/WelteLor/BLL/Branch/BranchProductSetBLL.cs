@@ -1,6 +1,6 @@
 /*
- * Implements IBranchProductSetBLL: GetInfo returns null for any id and Update returns true for any
- * dto, including null. The m_dalCpUfd field is never assigned.
+ * Implements IBranchProductSetBLL over a store's product (Base_Cp_Ufd, by its ID): GetInfo reads
+ * its price, stock and stock limits, Update writes them back.
  */
 using WelteLor.Common;
 using WelteLor.DAL;
@@ -17,6 +17,7 @@ namespace WelteLor.BLL.Branch
         private IBase_Cp_UfdDAL m_dalCpUfd;
         public BranchProductSetBLL(IBase_Cp_UfdDAL dalCpUfd)
         {
+            m_dalCpUfd = dalCpUfd;
         }
         public BranchProductSetBLL()
         {
@@ -26,15 +27,14 @@ namespace WelteLor.BLL.Branch
         /// </summary>
         public BranchProductSetDTO GetInfo(string id)
         {
-            return null;
+            return m_dalCpUfd.GetProInfo(id);
         }
         /// <summary>
         /// 修改商品
         /// </summary>
         public bool Update(BranchProductSetDTO dto)
         {
-            // Reports success without reading dto.
-            return true;
+            return m_dalCpUfd.Update(dto);
         }
     }
 }

@@ -1,14 +1,16 @@
 /*
  * Implements IBranchSetBLL for the store information: GetInfo reads a store's registration (Reg:
  * address, post code, account, bank, monthly targets) and its name, contact, phone and cross-store
- * settings; Update and Add write them back (Add creates the store's rows) and answer a success flag
- * with a message. A store needs a code and a name that no other store uses.
+ * settings (a code no store has gives an empty record to add); Update and Add write them back (Add
+ * creates the store's rows) and answer a success flag with a message. A store needs a code and a
+ * name that no other store uses.
  */
 using WelteLor.Common;
 using WelteLor.DAL;
 using WelteLor.DTO;
 using WelteLor.DTO.Branch;
 using System;
+using System.Linq;
 
 namespace WelteLor.BLL.Branch
 {
@@ -33,6 +35,9 @@ namespace WelteLor.BLL.Branch
         /// </summary>
         public BranchSetDTO GetInfo(string id)
         {
+            // A code no store has yet is a store to add.
+            if (!m_dalReg.GetUFDLookups().Any(u => u.ID == id))
+                return new BranchSetDTO { ID = id, UFD = id, IsAddNewRecord = true };
             BranchSetDTO dto = m_dalReg.GetBranchInfo(id);
             m_dalReg.GetBranchDetail(dto);
             return dto;

@@ -1,13 +1,16 @@
 /*
- * Implements IBranchSrvBLL: both add methods return without effect, Delete returns true, and
- * GetTypes, GetUFDs and GetSrvs return null. The constructor taking four data-access objects
- * stores none of them, leaving all four fields null in every instance.
+ * Implements IBranchSrvBLL: the service items (Base_Fw) given to the stores, linked in Base_Fw_Ufd
+ * with the store's code as the group. The stores offer the head office first (no store), whose
+ * listing is every item; a store's listing carries the link IDs, which Delete takes, and the
+ * store's price. The add methods give chosen or all items to the chosen stores, skipping items a
+ * store already has.
  */
 using WelteLor.Common;
 using WelteLor.DAL;
 using WelteLor.DTO;
 using WelteLor.DTO.Branch;
 using System.Collections.Generic;
+using System.Linq;
 using System.Security.AccessControl;
 
 namespace WelteLor.BLL.Branch
@@ -24,7 +27,10 @@ namespace WelteLor.BLL.Branch
 
         public BranchSrvBLL(IBase_RegDAL dalReg, IBase_LbDAL dalLb, IBase_FwDAL dalSrv, IBase_Fw_UfdDAL dalSrvUfd)
         {
-         
+            m_dalReg = dalReg;
+            m_dalLb = dalLb;
+            m_dalSrv = dalSrv;
+            m_dalSrvUfd = dalSrvUfd;
         }
         public BranchSrvBLL()
         { }
@@ -35,14 +41,15 @@ namespace WelteLor.BLL.Branch
         /// </summary>
         public void AddAllToUFDs(List<string> ufds)
         {
-
+            AddSomeToUFDs(m_dalSrvUfd.GetSrvsOfUFD("", "", 0, 0).Data.Select(s => s.SrvID).ToList(), ufds);
         }
         /// <summary>
         /// 增加部分服务至分店
         /// </summary>
         public void AddSomeToUFDs(List<string> srvIDs, List<string> ufds)
         {
-
+            if (srvIDs == null || srvIDs.Count == 0 || ufds == null || ufds.Count == 0) return;
+            m_dalSrvUfd.AddSomeToUFDs(srvIDs, ufds);
          }
 
         /// <summary>
@@ -50,8 +57,7 @@ namespace WelteLor.BLL.Branch
         /// </summary>
         public bool Delete(string srvID)
         {
-            // True is returned for any srvID, including null or an unknown one.
-            return true;
+            return m_dalSrvUfd.Delete(srvID);
         }
 
         /// <summary>
@@ -59,23 +65,21 @@ namespace WelteLor.BLL.Branch
         /// </summary>
         public IList<ILookupDTO> GetTypes()
         {
-            return null;
+            return BranchLookups.Types(m_dalLb, BaseInfo.SrvItemListBLL.LbTypeCode);
         }
         /// <summary>
         /// 获取分店
         /// </summary>
         public IList<ILookupDTO> GetUFDs()
         {
-            return null;
+            return BranchLookups.Stores(m_dalReg, true);
         }
         /// <summary>
         /// 获取分店服务
         /// </summary>
         public IDataForPage<BranchSrvDTO> GetSrvs(string typeID, string ufd, int pageNum, int pageSize)
         {
-             // Null is returned for every typeID, ufd and page combination, so a caller paging
-             // through results must check for null first.
-             return null;
+             return m_dalSrvUfd.GetSrvsOfUFD(typeID, ufd, pageNum, pageSize);
         }
     }
 }

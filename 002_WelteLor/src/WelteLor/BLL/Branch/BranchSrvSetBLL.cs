@@ -1,6 +1,6 @@
 /*
- * Implements IBranchSrvSetBLL with a single Update that returns true for any dto, including null.
- * Neither constructor assigns m_dalSrvUfd.
+ * Implements IBranchSrvSetBLL: Update sets a store's own price of one of its service items (the
+ * link of Base_Fw_Ufd whose ID is dto.ID, the price dto.FJG).
  */
 using WelteLor.Common;
 using WelteLor.DAL;
@@ -17,6 +17,7 @@ namespace WelteLor.BLL.Branch
         private IBase_Fw_UfdDAL m_dalSrvUfd;
         public BranchSrvSetBLL(IBase_Fw_UfdDAL dalSrvUfd)
         {
+            m_dalSrvUfd = dalSrvUfd;
         }
         public BranchSrvSetBLL()
         { }
@@ -25,7 +26,7 @@ namespace WelteLor.BLL.Branch
         /// </summary>
         public bool Update(BranchSrvSetDTO dto)
         {
-            return true;
+            return m_dalSrvUfd.UpdatePrice(dto);
         }
     }
 }

@@ -1,6 +1,7 @@
 /*
  * Pages products by type and UFD and pushes some or all of them to branches. Unlike
- * IBranchProductBLL, its add methods take no UFD list, so no target UFDs are passed in.
+ * IBranchProductBLL, its add methods take no UFD list, so no target UFDs are passed in. Edit sets
+ * one store's limits of one product.
  */
 using WelteLor.Common;
 using WelteLor.DTO;
@@ -17,5 +18,6 @@ namespace WelteLor.BLL.Branch
         void AddSomeCpsToUFDs(List<string> cpIDs);
         void AddAllCpsToUFDs();
         bool Delete(string cpID);
+        bool Edit(BranchCenterProductDTO dto);
     }
 }

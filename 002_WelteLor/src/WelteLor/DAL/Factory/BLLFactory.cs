@@ -38,7 +38,7 @@ namespace WelteLor.DAL.Factory
             { typeof(ISupplierListBLL), () => new SupplierListBLL(new Base_CjDAL()) },
             { typeof(ISupplierSetBLL), () => new SupplierSetBLL(new Base_CjDAL()) },
             { typeof(IBranchCardBLL), () => new BranchCardBLL(new Base_RegDAL(), new Base_CardDAL(), new Base_Card_UfdDAL()) },
-            { typeof(IBranchCenterProductBLL), () => new BranchCenterProductBLL(new Base_LbDAL(), new Base_CpDAL(), new Base_Cp_UfdDAL()) },
+            { typeof(IBranchCenterProductBLL), () => new BranchCenterProductBLL(new Base_LbDAL(), new Base_CpDAL(), new Base_Cp_UfdDAL(), new Base_RegDAL()) },
             { typeof(IBranchListBLL), () => new BranchListBLL(new Base_RegDAL()) },
             { typeof(IBranchMembershipBLL), () => new BranchMembershipBLL(new Base_ThDAL(), new Base_Th_UfdDAL(), new Base_RegDAL()) },
             { typeof(IBranchProductBLL), () => new BranchProductBLL(new Base_LbDAL(), new Base_CpDAL(), new Base_Cp_UfdDAL(), new Base_RegDAL()) },

@@ -33,6 +33,10 @@ namespace WelteLor.DTO.Branch
         /// 删除标记
         /// </summary>
         public string IsDel { get; set; }
+        /// <summary>
+        /// 门店卡的ID(Base_Card_Ufd.ID)，门店没有此卡时为空
+        /// </summary>
+        public string LinkID { get; set; }
     }
 
 }

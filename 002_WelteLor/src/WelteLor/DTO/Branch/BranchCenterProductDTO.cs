@@ -170,5 +170,22 @@ namespace WelteLor.DTO.Branch
         }
         #endregion 扩展属性
 
+        /// <summary>
+        /// 总部商品ID(Base_Cp.ID)
+        /// </summary>
+        public string CENTERPRODUCTID { get; set; }
+        /// <summary>
+        /// 类别名称
+        /// </summary>
+        public string LBName { get; set; }
+        /// <summary>
+        /// 门店编号
+        /// </summary>
+        public string UFD { get; set; }
+        /// <summary>
+        /// 操作员
+        /// </summary>
+        public string UMID { get; set; }
+
     }
 }

@@ -63,5 +63,10 @@ namespace WelteLor.DTO.Branch
         }
         #endregion 扩展属性
 
+        /// <summary>
+        /// 项目包ID(Base_Th.ID)
+        /// </summary>
+        public string ThID { get; set; }
+
     }
 }

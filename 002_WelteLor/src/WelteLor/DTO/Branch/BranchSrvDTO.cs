@@ -95,6 +95,11 @@ namespace WelteLor.DTO.Branch
             set { del = value; }
         }
 
+        /// <summary>
+        /// 服务项目ID(Base_Fw.ID)
+        /// </summary>
+        public string SrvID { get; set; }
+
         #region 分店服务项目(Base_Fw)
         public string LBID { get; set; }
         public int TEP { get; set; }

@@ -1,7 +1,9 @@
 /*
- * Binds the branch list view to an IBranchListBLL back end. It offers methods named for fetching
- * branches, with a flag for deleted ones, and for Delete and UnDelete by id.
+ * Binds the branch list view to an IBranchListBLL back end. It lists the stores in use, or with
+ * the flag the deleted ones, and deletes or restores a store by its code.
  */
+using WelteLor.DAL.Factory;
+
 namespace WelteLor.Presenter.Branch
 {
     /// <summary>
@@ -13,8 +15,7 @@ namespace WelteLor.Presenter.Branch
         private WelteLor.BLL.Branch.IBranchListBLL m_bll;
 
         /// <summary>
-        /// Private, so code outside this class always gets the BranchListDAL built by the public
-        /// constructor.
+        /// Private, so code outside this class always gets the BLL built by the public constructor.
         /// </summary>
         private BranchListPresenter(IBranchListView view, WelteLor.BLL.Branch.IBranchListBLL bll)
         {
@@ -24,21 +25,22 @@ namespace WelteLor.Presenter.Branch
         public BranchListPresenter(IBranchListView view)
         {
             m_view = view;
-            m_bll = new WelteLor.DAL.Branch.BranchListDAL();
+            m_bll = BLLCreator.Create<WelteLor.BLL.Branch.IBranchListBLL>();
         }
 
         public void GetBranchs(bool isShowDel)
         {
+            m_view.Branchs = m_bll.GetBranchs(isShowDel);
         }
 
         public bool Delete(string id)
         {
-            return true;
+            return m_bll.Delete(id);
         }
 
         public bool UnDelete(string id)
         {
-            return true;
+            return m_bll.UnDelete(id);
         }
     }
 }

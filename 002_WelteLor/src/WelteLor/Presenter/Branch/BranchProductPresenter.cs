@@ -1,7 +1,10 @@
 /*
- * Binds a branch-product view to an IBranchProductBLL. Both are fixed at construction, and every
- * later call works through these two fields.
+ * Binds a branch-product view to an IBranchProductBLL: the stores and categories, one page of the
+ * chosen store's products (the head office's whole range when no store is chosen), giving
+ * products to stores and taking one away. Both are fixed at construction.
  */
+using WelteLor.DAL.Factory;
+
 namespace WelteLor.Presenter.Branch
 {
     public class BranchProductPresenter
@@ -20,40 +23,43 @@ namespace WelteLor.Presenter.Branch
         }
 
         /// <summary>
-        /// Falls back to the static BranchProductBLL.Instance when no BLL is given.
+        /// Falls back to the factory's BLL when none is given.
         /// </summary>
         public BranchProductPresenter(IBranchProductView view)
         {
             this.m_view = view;
-            this.m_bll = WelteLor.BLL.Branch.BranchProductBLL.Instance;
+            this.m_bll = BLLCreator.Create<WelteLor.BLL.Branch.IBranchProductBLL>();
         }
 
         public void GetBranchs()
         {
-
+            m_view.Branchs = m_bll.GetUFDs();
         }
 
         public void GetTypes()
         {
-
+            m_view.LBTypes = m_bll.GetCPTypes();
         }
 
         public void GetCPs(int pageNum)
         {
-
+            m_view.PageNum = pageNum;
+            m_view.Products = m_bll.GetCPs(m_view.SelectedTypeID, m_view.SelectedUFD, pageNum, m_view.PageSize);
         }
 
         public void AddSomeCpsToUFDs(System.Collections.Generic.List<string> cpIDs, System.Collections.Generic.List<string> ufds)
         {
+            m_bll.AddSomeCpsToUFDs(cpIDs, ufds);
         }
 
         public void AddAllCpsToUFDs(System.Collections.Generic.List<string> ufds)
         {
+            m_bll.AddAllCpsToUFDs(ufds);
         }
 
         public bool Delete(string cpID)
         {
-            return true;
+            return m_bll.Delete(cpID);
         }
     }
 }

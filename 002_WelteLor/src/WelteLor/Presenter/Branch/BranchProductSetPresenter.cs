@@ -1,10 +1,12 @@
 /*
- * Loads one branch product setting by id through the BLL and copies it onto the view, turning
- * stored integer flags into booleans and numbers into display text. When no record comes back,
- * every view field is reset to fixed defaults, so the form shows a blank entry rather than the
- * previous item.
+ * Loads one store product (by its link ID) through the BLL and copies its price, stock and stock
+ * limits onto the view as text. When no record comes back, every view field is reset to blank
+ * values, so the form shows a blank entry rather than the previous item. SumbitInfo saves the
+ * figures the form put on the presenter: 0 when saved, -1 when not.
  */
 using System;
+using WelteLor.DAL.Factory;
+using WelteLor.DTO.Branch;
 
 namespace WelteLor.Presenter.Branch
 {
@@ -22,79 +24,69 @@ namespace WelteLor.Presenter.Branch
         public BranchProductSetPresenter(IBranchProductSetView view)
         {
             this.m_view = view;
-            m_bll = WelteLor.BLL.Branch.BranchProductSetBLL.Instance;
+            m_bll = BLLCreator.Create<WelteLor.BLL.Branch.IBranchProductSetBLL>();
         }
+
+        /// <summary>
+        /// 门店商品ID
+        /// </summary>
+        public string ProductID { get; set; }
+        public decimal Price { get; set; }
+        public int InventoryCount { get; set; }
+        public int InventoryMax { get; set; }
+        public int InventoryMin { get; set; }
 
         public void GetInfo(string id)
         {
-            WelteLor.Model.Branch.T_GoodsBranchDef info = m_bll.GetInfo(TCM.Instance, id);
+            BranchProductSetDTO info = m_bll.GetInfo(id);
             if (info != null)
             {
-                m_view.BranchId = id;
-                // Flags are stored as integers, and only 1 counts as true; any other value,
-                // including 2, reads as false.
-                m_view.IsCurrency = info.IsCurrency == 1 ? true : false;
-                m_view.GivePoint = info.GivePoint1.ToString();
-                m_view.DhPoint = info.DhPoint1.ToString();
-                m_view.Currency = info.strCurrency;
-                m_view.IsCanDh = info.EnabledDh == 1 ? true : false;
-                m_view.Payoff = (float)info.Payoff;
-                m_view.Never = info.InvalDate == 1 ? true : false;
-                // The expiry date is copied only when InvalDate is 0. For 1 (never expires) or any
-                // other value, the view's Invalid keeps whatever it held before.
-                if (info.InvalDate == 0)
-                {
-                    m_view.Invalid = info.VaildDate;
-                }
-                m_view.NormalPrice = info.StdPrice.ToString();
-                m_view.MemberPrice = info.StdPrice2.ToString();
-                m_view.AllowDiscount = info.DisAllow == 1 ? true : false;
-                m_view.DiscountRule = info.DisRule;
-                // Builds the barcode from the branch number padded to four digits and the product
-                // number padded to six; for example BranchNO 12 and ProtNO 345 give 0012000345,
-                // and longer numbers are not truncated.
-                m_view.BarCode = string.Format("{0:0000}{1:000000}", info.BranchNO, info.ProtNO);
-                m_view.Plu = info.PluNO.ToString();
-                m_view.Cpics = info.LimitCount.ToString();
-                m_view.AllowSetNumber = info.SetNum == 1 ? true : false;
-                m_view.AllowChangePrice = info.ChangePrice == 1 ? true : false;
-                m_view.RegularAward = info.RegulationScore;
-                // Attribute is a bit set where 0x1 marks a product and 0x2 a service, so a value
-                // of 3 ticks both boxes and 0 clears both.
-                m_view.IsProduct = (info.Attribute & 0x1) == 0x1 ? true : false;
-                m_view.IsService = (info.Attribute & 0x2) == 0x2 ? true : false;
-                m_view.Remark = info.Remark;
+                m_view.Price = info.Price;
+                m_view.InventoryCount = Whole(info.InventoryCount);
+                m_view.InventoryMax = Whole(info.InventoryMax);
+                m_view.InventoryMin = Whole(info.InventoryMin);
             }
             else
             {
-                m_view.BranchId = "";
-                m_view.IsCurrency = false;
-                m_view.GivePoint = "0";
-                m_view.DhPoint = "0";
-                m_view.Currency ="交易货品";
-                m_view.IsCanDh = false;
-                m_view.Payoff = 1;
-                m_view.Never = false;
-                m_view.Invalid = DateTime.Now;
-                m_view.NormalPrice = "0";
-                m_view.MemberPrice = "0";
-                m_view.AllowDiscount = true;
-                m_view.DiscountRule ="";
-                m_view.BarCode ="";
-                m_view.Plu = "0";
-                m_view.Cpics = "0";
-                m_view.AllowSetNumber = false;
-                m_view.AllowChangePrice = false;
-                m_view.RegularAward = "";
-                m_view.IsProduct = false;
-                m_view.IsService = false;
-                m_view.Remark = "";
+                m_view.Price = "";
+                m_view.InventoryCount = "";
+                m_view.InventoryMax = "";
+                m_view.InventoryMin = "";
             }
         }
 
+        /// <summary>
+        /// 按界面保存
+        /// </summary>
         public bool Update()
         {
-            return true;
+            return m_bll.Update(new BranchProductSetDTO
+            {
+                ID = m_view.ID, Price = m_view.Price, InventoryCount = m_view.InventoryCount,
+                InventoryMax = m_view.InventoryMax, InventoryMin = m_view.InventoryMin
+            });
+        }
+
+        /// <summary>
+        /// 保存 ProductID 等属性：0 成功，-1 失败
+        /// </summary>
+        public int SumbitInfo()
+        {
+            bool ok = m_bll.Update(new BranchProductSetDTO
+            {
+                ID = ProductID, Price = Price.ToString(), InventoryCount = InventoryCount.ToString(),
+                InventoryMax = InventoryMax.ToString(), InventoryMin = InventoryMin.ToString()
+            });
+            return ok ? 0 : -1;
+        }
+
+        /// <summary>
+        /// 数量去掉小数点后的零，如 5.00 为 5；未设为 0
+        /// </summary>
+        private static string Whole(string text)
+        {
+            decimal d;
+            return decimal.TryParse(text, out d) ? d.ToString("0.##") : "0";
         }
     }
 }

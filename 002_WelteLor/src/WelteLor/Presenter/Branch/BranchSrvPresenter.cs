@@ -1,7 +1,10 @@
 /*
- * Binds a branch-service view to an IBranchSrvBLL. Both references are set once in a constructor
- * and used by every later call.
+ * Binds a branch-service view to an IBranchSrvBLL: the stores and categories, one page of the
+ * chosen store's service items (every item when no store is chosen), giving items to stores and
+ * taking one away. Both references are set once in a constructor.
  */
+using WelteLor.DAL.Factory;
+
 namespace WelteLor.Presenter.Branch
 {
     public class BranchSrvPresenter
@@ -19,40 +22,43 @@ namespace WelteLor.Presenter.Branch
         }
 
         /// <summary>
-        /// Uses the static BranchSrvBLL.Instance when no BLL is supplied.
+        /// Uses the factory's BLL when none is supplied.
         /// </summary>
         public BranchSrvPresenter(IBranchSrvView view)
         {
             this.m_view = view;
-            m_bll = WelteLor.BLL.Branch.BranchSrvBLL.Instance;
+            m_bll = BLLCreator.Create<WelteLor.BLL.Branch.IBranchSrvBLL>();
         }
 
         public void GetBranchs()
         {
-
+            m_view.Branchs = m_bll.GetUFDs();
         }
 
         public void GetTypes()
         {
-
+            m_view.LBTypes = m_bll.GetTypes();
         }
 
         public void AddSomeToUFDs(System.Collections.Generic.List<string> cpIDs, System.Collections.Generic.List<string> ufds)
         {
+            m_bll.AddSomeToUFDs(cpIDs, ufds);
         }
 
         public void AddAllToUFDs(System.Collections.Generic.List<string> ufds)
         {
+            m_bll.AddAllToUFDs(ufds);
         }
 
         public bool Delete(string id)
         {
-            return true;
+            return m_bll.Delete(id);
         }
 
         public void GetSrvs(int pageNum)
         {
-
+            m_view.PageNum = pageNum;
+            m_view.Srvs = m_bll.GetSrvs(m_view.SelectedTypeID, m_view.SelectedUFD, pageNum, m_view.PageSize);
         }
     }
 }

@@ -1,7 +1,10 @@
 /*
  * Connects a branch-service settings view to an IBranchSrvSetBLL, taking the BLL either from the
- * caller or from the static BranchSrvSetBLL.Instance.
+ * caller or from the BLL factory: Update saves the view's price as the store's price of the item.
  */
+using WelteLor.DAL.Factory;
+using WelteLor.DTO.Branch;
+
 namespace WelteLor.Presenter.Branch
 {
     public class BranchSrvSetPresenter
@@ -21,12 +24,12 @@ namespace WelteLor.Presenter.Branch
         public BranchSrvSetPresenter(IBranchSrvSetView view)
         {
             this.m_view = view;
-            m_bll = WelteLor.BLL.Branch.BranchSrvSetBLL.Instance;
+            m_bll = BLLCreator.Create<WelteLor.BLL.Branch.IBranchSrvSetBLL>();
         }
 
         public bool Update()
         {
-            return true;
+            return m_bll.Update(new BranchSrvSetDTO { ID = m_view.ID, FJG = m_view.Price });
         }
     }
 }

@@ -1,0 +1,54 @@
+/*
+ * A short notice that closes by itself: AlertBox.Show puts the text beside its icon's sign in a
+ * small box over the active window for the given milliseconds (a click or a key closes it sooner)
+ * and returns when it has closed.
+ */
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace WelteLor.Controls
+{
+    /// <summary>
+    /// 提示的类型
+    /// </summary>
+    public enum AlertBoxIcon
+    {
+        Succeed,
+        Warn,
+        Error
+    }
+
+    /// <summary>
+    /// 自动关闭的提示
+    /// </summary>
+    public static class AlertBox
+    {
+        public static void Show(string text, AlertBoxIcon icon, int milliseconds)
+        {
+            using (Form box = new Form())
+            using (Timer timer = new Timer())
+            {
+                Label label = new Label();
+                label.Dock = DockStyle.Fill;
+                label.TextAlign = ContentAlignment.MiddleCenter;
+                label.Text = (icon == AlertBoxIcon.Succeed ? "√ " : icon == AlertBoxIcon.Warn ? "! " : "× ") + text;
+                label.ForeColor = icon == AlertBoxIcon.Succeed ? Color.DarkGreen : icon == AlertBoxIcon.Warn ? Color.DarkOrange : Color.Red;
+                label.Click += delegate { box.Close(); };
+                box.Controls.Add(label);
+                box.FormBorderStyle = FormBorderStyle.FixedSingle;
+                box.ControlBox = false;
+                box.ShowInTaskbar = false;
+                box.KeyPreview = true;
+                box.KeyDown += delegate { box.Close(); };
+                box.BackColor = Color.White;
+                box.ClientSize = new Size(Math.Max(200, TextRenderer.MeasureText(label.Text, label.Font).Width + 40), 60);
+                box.StartPosition = Form.ActiveForm == null ? FormStartPosition.CenterScreen : FormStartPosition.CenterParent;
+                timer.Interval = Math.Max(1, milliseconds);
+                timer.Tick += delegate { box.Close(); };
+                timer.Start();
+                box.ShowDialog(Form.ActiveForm);
+            }
+        }
+    }
+}

@@ -1,0 +1,291 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using QualeTra.Base;
+using QualeTra.Forms.Main;
+using WelteLor.Common;
+using WelteLor.DTO;
+using WelteLor.DTO.Branch;
+using WelteLor.Presenter.Branch;
+using Xunit;
+
+namespace QualeTra.Tests
+{
+    [Collection("Database")]
+    public class HeadOfficeTests : IClassFixture<DatabaseFixture>
+    {
+        private static void Execute(string sql)
+        {
+            using (var service = new SqlConnectionService())
+            {
+                service.CreateCommand(sql, service.OpenSqlDbConnection()).ExecuteNonQuery();
+            }
+        }
+
+        private static void AddStore(string ufd, string name)
+        {
+            var v = new SetView { ID = ufd };
+            var p = new BranchSetPresenter(v);
+            p.GetInfo();
+            Assert.True(p.IsNew);
+            v.BranchName = name;
+            var r = p.Save();
+            Assert.True(r.Item1, r.Item2);
+        }
+
+        class SetView : IBranchSetView
+        {
+            public string ID { get; set; }
+            public string BranchName { get; set; }
+            public string User { get; set; }
+            public string Phone { get; set; }
+            public string Address { get; set; }
+            public string UseBranchsConsume { get; set; }
+            public string UseBranchsSave { get; set; }
+            public string PostNumber { get; set; }
+            public string AccountName { get; set; }
+            public string OpenBank { get; set; }
+            public int SetMonthSale { get; set; }
+            public int SetMonthTask { get; set; }
+        }
+
+        class ListView : IBranchListView
+        {
+            public List<BranchListDTO> Branchs { get; set; }
+        }
+
+        class CardView : IBranchCardView
+        {
+            public IList<ILookupDTO> Branchs { get; set; }
+            public bool SelectAll { get; set; }
+            public IDataForPage<BranchCardDTO> CardList { get; set; }
+            public string SelectedBrahch { get; set; }
+            public int PageSize { get { return 20; } }
+            public int PageNum { get; set; }
+        }
+
+        class CenterView : IBranchCenterProductView
+        {
+            public IList<ILookupDTO> Branchs { get; set; }
+            public IList<ILookupDTO> LBTypes { get; set; }
+            public IDataForPage<BranchCenterProductDTO> Products { get; set; }
+            public string SelectedTypeID { get { return ""; } }
+            public string SelectedUFD { get; set; }
+            public int PageSize { get { return 20; } }
+            public int PageNum { get; set; }
+        }
+
+        class ProductView : IBranchProductView
+        {
+            public IList<ILookupDTO> Branchs { get; set; }
+            public IList<ILookupDTO> LBTypes { get; set; }
+            public IDataForPage<BranchCenterProductDTO> Products { get; set; }
+            public string SelectedTypeID { get { return ""; } }
+            public string SelectedUFD { get; set; }
+            public int PageSize { get { return 20; } }
+            public int PageNum { get; set; }
+        }
+
+        class ProductSetView : IBranchProductSetView
+        {
+            public string ID { get; set; }
+            public string Price { get; set; }
+            public string InventoryCount { get; set; }
+            public string InventoryMax { get; set; }
+            public string InventoryMin { get; set; }
+        }
+
+        class SrvView : IBranchSrvView
+        {
+            public IList<ILookupDTO> Branchs { get; set; }
+            public IList<ILookupDTO> LBTypes { get; set; }
+            public IDataForPage<BranchSrvDTO> Srvs { get; set; }
+            public string SelectedTypeID { get { return ""; } }
+            public string SelectedUFD { get; set; }
+            public int PageSize { get { return 20; } }
+            public int PageNum { get; set; }
+        }
+
+        class SrvSetView : IBranchSrvSetView
+        {
+            public string ID { get; set; }
+            public string Price { get; set; }
+        }
+
+        class MembershipView : IBranchMembershipView
+        {
+            public IDataForPage<BranchMembershipDTO> Memberships { get; set; }
+            public string SelectedUFD { get; set; }
+            public int PageSize { get { return 20; } }
+            public IList<ILookupDTO> Branchs { get; set; }
+        }
+
+        // The head office's window has one menu item a job besides 退出; each opens, through the
+        // dispatcher, a form titled as the item.
+        [Fact]
+        public void HeadOfficeMenuOpensFormsTitledAsItsItems()
+        {
+            using (var main = new _MainForm_Background())
+            {
+                var items = main.MainMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text).ToList();
+                Assert.Equal("退出", items.Last());
+                foreach (string caption in items.Take(items.Count - 1))
+                {
+                    Func<Form> create;
+                    Assert.True(DefaultMenuInitManager.TryGetForm(_MainForm_Background.HeadOfficeModule + "\\" + caption, out create), caption);
+                    using (Form form = create())
+                        Assert.Equal(caption, form.Text);
+                }
+            }
+        }
+
+        // A store added in the list is listed with its name; deleted, it moves to the deleted
+        // stores, and restored it is back.
+        [Fact]
+        public void StoreAddedDeletedAndRestored()
+        {
+            AddStore("101", "城东店");
+            var v = new ListView();
+            var p = new BranchListPresenter(v);
+            p.GetBranchs(false);
+            Assert.Equal("城东店", v.Branchs.Single(b => b.UFD == "101").NAME);
+
+            Assert.True(p.Delete("101"));
+            p.GetBranchs(false);
+            Assert.DoesNotContain(v.Branchs, b => b.UFD == "101");
+            p.GetBranchs(true);
+            Assert.Contains(v.Branchs, b => b.UFD == "101");
+
+            Assert.True(p.UnDelete("101"));
+            p.GetBranchs(false);
+            Assert.Contains(v.Branchs, b => b.UFD == "101");
+        }
+
+        // A card type ticked for one store is saved in that store's rows only; the other store
+        // does not have it, and 解绑 takes it away again.
+        [Fact]
+        public void CardTypeGivenToOneStoreOnly()
+        {
+            AddStore("201", "甲店");
+            AddStore("202", "乙店");
+            Execute("INSERT INTO Base_Card (CardID, Name, CardType, MZ, DeleteTag) VALUES ('ho-c1', '金卡', '储值卡', 1000, 0), ('ho-c2', '银卡', '储值卡', 500, 0)");
+
+            var v = new CardView { SelectedBrahch = "201" };
+            var p = new BranchCardPresenter(v);
+            p.Initializing();
+            Assert.Contains(v.Branchs, b => b.ID == "202");
+            Assert.All(v.CardList.Data, c => Assert.Equal("False", c.Checked));
+            p.SetIsSelected("ho-c1", true);
+            Assert.True(p.Save());
+
+            Assert.Equal("True", v.CardList.Data.Single(c => c.ID == "ho-c1").Checked);
+            Assert.Equal("False", v.CardList.Data.Single(c => c.ID == "ho-c2").Checked);
+            var other = new CardView { SelectedBrahch = "202", PageNum = 1 };
+            new BranchCardPresenter(other).GetPageInfo();
+            Assert.All(other.CardList.Data, c => Assert.Equal("False", c.Checked));
+
+            Assert.True(p.Delete("ho-c1"));
+            p.GetPageInfo();
+            Assert.Equal("False", v.CardList.Data.Single(c => c.ID == "ho-c1").Checked);
+        }
+
+        // A head-office product the store lacks is shown as such; saving its limits gives it to the
+        // store with them, and 作废 takes it away.
+        [Fact]
+        public void CenterProductGivenToStoreWithLimits()
+        {
+            AddStore("301", "丙店");
+            Execute("INSERT INTO Base_Cp (ID, BM, NAME, FJG, FKCSX, FKCXX, DeleteTag) VALUES ('ho-p1', 'P01', '洗发水', 45, 100, 5, 0)");
+            var v = new CenterView { SelectedUFD = "301" };
+            var p = new BranchCenterProductPresenter(v);
+            p.GetCPs(1);
+            Assert.Equal("1", v.Products.Data.Single(x => x.CENTERPRODUCTID == "ho-p1").ISDEL);
+
+            Assert.True(p.ProEdit(new BranchCenterProductDTO { CENTERPRODUCTID = "ho-p1", UFD = "301", FKCSX = "30", FKCXX = "3" }));
+            p.GetCPs(1);
+            BranchCenterProductDTO row = v.Products.Data.Single(x => x.CENTERPRODUCTID == "ho-p1");
+            Assert.Equal("0", row.ISDEL);
+            Assert.Equal(30m, decimal.Parse(row.FKCSX));
+
+            Assert.True(p.ProDel(new BranchCenterProductDTO { CENTERPRODUCTID = "ho-p1", UFD = "301" }));
+            p.GetCPs(1);
+            Assert.Equal("1", v.Products.Data.Single(x => x.CENTERPRODUCTID == "ho-p1").ISDEL);
+        }
+
+        // A product given to a store is in its list; its store price, stock and limits are set
+        // through the product's setting form and shown in the store's list; deleted, it is gone.
+        [Fact]
+        public void StoreProductPriceAndStockSet()
+        {
+            AddStore("401", "丁店");
+            Execute("INSERT INTO Base_Cp (ID, BM, NAME, FJG, DeleteTag) VALUES ('ho-p2', 'P02', '护发素', 60, 0)");
+            var v = new ProductView { SelectedUFD = "401" };
+            var p = new BranchProductPresenter(v);
+            p.AddSomeCpsToUFDs(new List<string> { "ho-p2" }, new List<string> { "401" });
+            p.GetCPs(1);
+            string link = v.Products.Data.Single(x => x.CENTERPRODUCTID == "ho-p2").ID;
+
+            var sv = new ProductSetView { ID = link };
+            var sp = new BranchProductSetPresenter(sv);
+            sp.GetInfo(link);
+            Assert.Equal(60m, decimal.Parse(sv.Price));
+            sp.ProductID = link; sp.Price = 55; sp.InventoryCount = 8; sp.InventoryMax = 20; sp.InventoryMin = 2;
+            Assert.Equal(0, sp.SumbitInfo());
+
+            p.GetCPs(1);
+            BranchCenterProductDTO row = v.Products.Data.Single();
+            Assert.Equal(55m, decimal.Parse(row.FJG));
+            Assert.Equal(8m, decimal.Parse(row.FKC));
+            Assert.Equal(2m, decimal.Parse(row.FKCXX));
+
+            Assert.True(p.Delete(link));
+            p.GetCPs(1);
+            Assert.Empty(v.Products.Data);
+        }
+
+        // Service items given to a store are in its list at the head office's price until the
+        // store's own is set; one is taken away again.
+        [Fact]
+        public void StoreServiceItemsAndPrice()
+        {
+            AddStore("501", "戊店");
+            Execute("INSERT INTO Base_Fw (ID, BM, MC, DJ, DOWNFLAG) VALUES ('ho-f1', '801', '剪发', 30, 0), ('ho-f2', '802', '烫发', 200, 0)");
+            var v = new SrvView { SelectedUFD = "501" };
+            var p = new BranchSrvPresenter(v);
+            p.AddAllToUFDs(new List<string> { "501" });
+            p.GetSrvs(1);
+            Assert.Equal(new[] { "801", "802" }, v.Srvs.Data.Select(s => s.BM).ToArray());
+
+            string link = v.Srvs.Data.Single(s => s.SrvID == "ho-f1").ID;
+            Assert.True(new BranchSrvSetPresenter(new SrvSetView { ID = link, Price = "25" }).Update());
+            p.GetSrvs(1);
+            Assert.Equal(25m, decimal.Parse(v.Srvs.Data.Single(s => s.SrvID == "ho-f1").FJG));
+
+            Assert.True(p.Delete(link));
+            p.GetSrvs(1);
+            Assert.Equal(new[] { "802" }, v.Srvs.Data.Select(s => s.BM).ToArray());
+        }
+
+        // A package given to a store is in its list (the head office lists every package) and is
+        // taken away again.
+        [Fact]
+        public void PackageGivenToStore()
+        {
+            AddStore("601", "己店");
+            Execute("INSERT INTO Base_Th (ID, TBM, NAME, TJG, DeleteTag) VALUES ('ho-t1', 'T01', '护理套餐', 199, 0), ('ho-t2', 'T02', '美发套餐', 99, 0)");
+            var v = new MembershipView { SelectedUFD = "601" };
+            var p = new BranchMembershipPresenter(v);
+            Assert.True(p.AddSomeToUFDs(new List<string> { "601" }, new List<string> { "ho-t1" }));
+            p.GetMemberships(1);
+            Assert.Equal("护理套餐", v.Memberships.Data.Single().NAME);
+
+            Assert.True(p.Delete(v.Memberships.Data.Single().ID));
+            p.GetMemberships(1);
+            Assert.Empty(v.Memberships.Data);
+            v.SelectedUFD = "";
+            p.GetMemberships(1);
+            Assert.Equal(2, v.Memberships.RowCount);
+        }
+    }
+}
