@@ -1,10 +1,12 @@
 /*
  * A short notice that closes by itself: AlertBox.Show puts the text beside its icon's sign in a
  * small box over the active window for the given milliseconds (a click or a key closes it sooner)
- * and returns when it has closed.
+ * and returns when it has closed. The window's events are handled while it waits.
  */
 using System;
+using System.Diagnostics;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace WelteLor.Controls
@@ -27,7 +29,6 @@ namespace WelteLor.Controls
         public static void Show(string text, AlertBoxIcon icon, int milliseconds)
         {
             using (Form box = new Form())
-            using (Timer timer = new Timer())
             {
                 Label label = new Label();
                 label.Dock = DockStyle.Fill;
@@ -43,11 +44,18 @@ namespace WelteLor.Controls
                 box.KeyDown += delegate { box.Close(); };
                 box.BackColor = Color.White;
                 box.ClientSize = new Size(Math.Max(200, TextRenderer.MeasureText(label.Text, label.Font).Width + 40), 60);
-                box.StartPosition = Form.ActiveForm == null ? FormStartPosition.CenterScreen : FormStartPosition.CenterParent;
-                timer.Interval = Math.Max(1, milliseconds);
-                timer.Tick += delegate { box.Close(); };
-                timer.Start();
-                box.ShowDialog(Form.ActiveForm);
+                Form owner = Form.ActiveForm;
+                box.StartPosition = FormStartPosition.Manual;
+                Rectangle area = owner == null ? Screen.PrimaryScreen.WorkingArea : owner.Bounds;
+                box.Location = new Point(area.X + (area.Width - box.Width) / 2, area.Y + (area.Height - box.Height) / 2);
+                box.Show(owner);
+                Stopwatch sw = Stopwatch.StartNew();
+                while (box.Visible && sw.ElapsedMilliseconds < milliseconds)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                box.Close();
             }
         }
     }

@@ -327,7 +327,7 @@ namespace QualeTra.Forms
             this.cLB,
             this.cMZ,
             this.cDEL});
-            this.dgDatas.Dock = System.Windows.Forms.DockStyle.Top;
+            this.dgDatas.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgDatas.DockMode = WelteLor.Controls.JYControlSytle.StyleMode.Selected;
             this.dgDatas.ExtendLastCol = WelteLor.Controls.JYDataGridView.FillWeightMode.NotUse;
             this.dgDatas.IsLoadRelatedData = true;
@@ -361,6 +361,7 @@ namespace QualeTra.Forms
             // 
             this.cID.DataPropertyName = "ID";
             this.cID.HeaderText = "卡号";
+            this.cID.Width = 60;
             this.cID.Name = "cID";
             this.cID.ReadOnly = true;
             // 
@@ -368,12 +369,14 @@ namespace QualeTra.Forms
             // 
             this.cChecked.DataPropertyName = "Checked";
             this.cChecked.HeaderText = "选择";
+            this.cChecked.Width = 40;
             this.cChecked.Name = "cChecked";
             // 
             // cNAME
             // 
             this.cNAME.DataPropertyName = "NAME";
             this.cNAME.HeaderText = "名称";
+            this.cNAME.Width = 100;
             this.cNAME.Name = "cNAME";
             this.cNAME.ReadOnly = true;
             // 
@@ -381,6 +384,7 @@ namespace QualeTra.Forms
             // 
             this.cLB.DataPropertyName = "LB";
             this.cLB.HeaderText = "类型";
+            this.cLB.Width = 80;
             this.cLB.Name = "cLB";
             this.cLB.ReadOnly = true;
             // 
@@ -388,6 +392,7 @@ namespace QualeTra.Forms
             // 
             this.cMZ.DataPropertyName = "MZ";
             this.cMZ.HeaderText = "面值";
+            this.cMZ.Width = 70;
             this.cMZ.Name = "cMZ";
             this.cMZ.ReadOnly = true;
             // 

@@ -167,8 +167,8 @@ namespace QualeTra.Forms
                             dto.FKCSX,
                             dto.FKCXX,
                             dto.REMIND,
-                            Properties.Resources.icon_edit,
-                            Properties.Resources.delete_,
+                            cEDIT.Text,
+                            cDEL.Text,
                             dto.ISDEL);
 
                         // Since AllowUserToAddRows is false there is no blank new-row placeholder,
@@ -350,6 +350,7 @@ namespace QualeTra.Forms
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
+            dgDatas.EndEdit();
             foreach (DataGridViewRow row in dgDatas.Rows)
             {
                 if (Convert.ToBoolean(row.Cells["cChecked"].Value))
@@ -393,6 +394,7 @@ namespace QualeTra.Forms
             }
 
             BranchCenterProductDTO dto;
+            dgDatas.EndEdit();
 
             // The list holds the same DTO objects that the check below changes, so blank FKCSX or
             // FKCXX values are sent as "0" here, while btnOK_Click sends them as empty strings.

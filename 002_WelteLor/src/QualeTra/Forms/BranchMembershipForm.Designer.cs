@@ -104,12 +104,12 @@ namespace QualeTra.Forms
             // 
             // flowLayoutPanel2
             // 
-            this.flowLayoutPanel2.Controls.Add(this.ptPageInfo);
             this.flowLayoutPanel2.Controls.Add(this.label2);
             this.flowLayoutPanel2.Controls.Add(this.btnOK);
             this.flowLayoutPanel2.Controls.Add(this.btnAll);
+            this.flowLayoutPanel2.Controls.Add(this.ptPageInfo);
             this.flowLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.flowLayoutPanel2.Height = 36;
+            this.flowLayoutPanel2.Height = 64;
             this.flowLayoutPanel2.Name = "flowLayoutPanel2";
             // 
             // ptPageInfo

@@ -97,6 +97,7 @@ namespace QualeTra.Forms
         private void btnOK_Click(object sender, EventArgs e)
         {
             List<string> thIDs = new List<string>();
+            dgDatas.EndEdit();
             foreach (DataGridViewRow dgr in dgDatas.Rows)
                 if (Convert.ToBoolean(dgr.Cells[cChecked.Name].Value))
                     thIDs.Add(((BranchMembershipDTO)dgr.Tag).ThID);

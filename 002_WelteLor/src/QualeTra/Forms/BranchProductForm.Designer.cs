@@ -189,7 +189,7 @@ namespace QualeTra.Forms
             this.flowLayoutPanel2.Controls.Add(this.btnAll);
             this.flowLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.flowLayoutPanel2.Name = "flowLayoutPanel2";
-            this.flowLayoutPanel2.Height = 36;
+            this.flowLayoutPanel2.Height = 64;
             // 
             // ptPageInfo
             // 

@@ -107,6 +107,7 @@ namespace QualeTra.Forms
             if (MessageBox.Show("确定要批量设置吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
                 List<string> cpIDs = new List<string>();
+                dgDatas.EndEdit();
                 foreach (DataGridViewRow dgr in dgDatas.Rows)
                     if (Convert.ToBoolean(dgr.Cells[cChecked.Name].Value))
                         cpIDs.Add(((BranchCenterProductDTO)dgr.Tag).CENTERPRODUCTID);
@@ -201,10 +202,12 @@ namespace QualeTra.Forms
             {
                 ptPageInfo.blackdata_count = value.RowCount;
                 dgDatas.Rows.Clear();
+                // 设置 and 删除 are a store's: the head office's rows have none.
+                bool store = !string.IsNullOrEmpty(SelectedUFD);
                 foreach (BranchCenterProductDTO dto in value.Data)
                 {
                     int index = dgDatas.Rows.Add(dto.ID, false, dto.BM, dto.NAME, dto.LBName, dto.FJG, dto.DZ, dto.JF,
-                        dto.FKC, dto.FKCSX, dto.FKCXX, dto.REMIND, null, null, dto.ISDEL);
+                        dto.FKC, dto.FKCSX, dto.FKCXX, dto.REMIND, store ? cEDIT.Text : "", store ? cDEL.Text : "", dto.ISDEL);
                     dgDatas.Rows[index].Tag = dto;
                 }
             }

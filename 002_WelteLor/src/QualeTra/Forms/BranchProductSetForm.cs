@@ -69,6 +69,7 @@ namespace QualeTra.Forms
         #region 取消
         private void gbExit_Click(object sender, EventArgs e)
         {
+            this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.Close();
         }
         #endregion
@@ -359,6 +360,7 @@ namespace QualeTra.Forms
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "BranchProductSetForm";
+            this.CancelButton = this.gbExit;
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;

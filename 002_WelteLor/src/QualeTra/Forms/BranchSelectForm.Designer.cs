@@ -42,6 +42,7 @@ namespace QualeTra.Forms
             this.gbExit.Location = new System.Drawing.Point(632, 191);
             this.gbExit.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.gbExit.Name = "gbExit";
+            this.gbExit.Text = "取消";
             this.gbExit.Size = new System.Drawing.Size(118, 50);
             this.gbExit.TabIndex = 222;
             this.gbExit.Click += new System.EventHandler(this.gbExit_Click);
@@ -53,6 +54,7 @@ namespace QualeTra.Forms
             this.gbtnOK.Location = new System.Drawing.Point(480, 191);
             this.gbtnOK.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.gbtnOK.Name = "gbtnOK";
+            this.gbtnOK.Text = "确定";
             this.gbtnOK.Size = new System.Drawing.Size(118, 50);
             this.gbtnOK.TabIndex = 221;
             this.gbtnOK.Click += new System.EventHandler(this.gbtnOK_Click);

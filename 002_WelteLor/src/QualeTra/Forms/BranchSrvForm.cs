@@ -117,9 +117,11 @@ namespace QualeTra.Forms
             {
                 ptPageInfo.blackdata_count = value.RowCount;
                 dgDatas.Rows.Clear();
+                // 设置 and 删除 are a store's: the head office's rows have none.
+                bool store = !string.IsNullOrEmpty(SelectedUFD);
                 foreach (BranchSrvDTO dto in value.Data)
                 {
-                    int index = dgDatas.Rows.Add(dto.ID, false, dto.BM, dto.NAME, dto.LB, dto.FJG, dto.DZ, dto.JF, null, null, "");
+                    int index = dgDatas.Rows.Add(dto.ID, false, dto.BM, dto.NAME, dto.LB, dto.FJG, dto.DZ, dto.JF, store ? cEDIT.Text : "", store ? cDEL.Text : "", "");
                     dgDatas.Rows[index].Tag = dto;
                 }
             }
@@ -196,6 +198,7 @@ namespace QualeTra.Forms
         private void btnOK_Click(object sender, EventArgs e)
         {
             List<string> srvIDs = new List<string>();
+            dgDatas.EndEdit();
             foreach (DataGridViewRow dgr in dgDatas.Rows)
                 if (Convert.ToBoolean(dgr.Cells[cChecked.Name].Value))
                     srvIDs.Add(((BranchSrvDTO)dgr.Tag).SrvID);
