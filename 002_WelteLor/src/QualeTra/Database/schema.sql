@@ -229,10 +229,6 @@ CREATE TABLE IF NOT EXISTS Base_ClientSrvCard (
   SrvCardID VARCHAR(50), ClientID VARCHAR(50), CurrentTimes INT NOT NULL DEFAULT 0, KEY (ClientID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
-CREATE TABLE IF NOT EXISTS Base_Client (
-  ClientID VARCHAR(50) NOT NULL, PRIMARY KEY (ClientID)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
-
 CREATE TABLE IF NOT EXISTS Base_Client_WXInfo (
   ID VARCHAR(50) NOT NULL, ClientID VARCHAR(50), RowStatus INT, 访单等级 VARCHAR(20), PRIMARY KEY (ID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
@@ -567,10 +563,7 @@ CREATE OR REPLACE PROCEDURE DXC_YG_GET_TELEPHONE_LIST(IN UFD_ID VARCHAR(20), IN 
 -- with a document a day. A customer document is a jxc_dan row with a customer (cus_code), its
 -- lines in Jxc_Cps: turnover is the lines' AMOUNT, consumption QTY * PRICE, profit AMOUNT less
 -- QTY times the product's purchase price (Base_Cp.FJJ).
--- T_VIP here holds only the columns the card chart reads; the members' jobs complete it.
-CREATE TABLE IF NOT EXISTS T_VIP (
-  ID VARCHAR(50) NOT NULL, CARDNO VARCHAR(50), RQ DATETIME, ISDEL INT NOT NULL DEFAULT 0, PRIMARY KEY (ID)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- T_VIP is the members' view over Base_kh (section Members below); RQ is the day a card is issued.
 
 CREATE OR REPLACE PROCEDURE DXC_CHARTCARDJYTIME(IN BEGIN_DATE DATETIME, IN END_DATE DATETIME)
   SQL SECURITY INVOKER
@@ -610,6 +603,102 @@ CREATE OR REPLACE PROCEDURE DXC_CHART_OPTIME(IN BEGIN_DATE DATETIME, IN END_DATE
   WHERE IFNULL(d.cus_code, '') <> '' AND d.date >= DATE(BEGIN_DATE) AND d.date < DATE(END_DATE) + INTERVAL 1 DAY
   GROUP BY HOUR(d.date) ORDER BY HOUR_TIME;
 
+
+-- Stock ---------------------------------------------------------------------------------------------
+-- Warehouses. The goods-in form reads them as Repository, the stock-take as tblRepository (cID,
+-- cName, cDepartmentID) and the goods-out form as BaseStore (ID, Name). StkID is the warehouse's
+-- code in the stock ledger StkFin; Stk001 is the store's own warehouse, as Base_Card_ZsDAL reads it.
+CREATE TABLE IF NOT EXISTS Repository (
+  RepositoryID INT NOT NULL AUTO_INCREMENT, RepositoryName VARCHAR(100), DepartmentID VARCHAR(20), StkID VARCHAR(50) NOT NULL,
+  DeleteTag INT NOT NULL DEFAULT 0, PRIMARY KEY (RepositoryID), UNIQUE KEY (StkID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+INSERT IGNORE INTO Repository (RepositoryID, RepositoryName, DepartmentID, StkID) VALUES (1, '总仓', '001', 'Stk001');
+CREATE OR REPLACE VIEW tblRepository AS
+  SELECT RepositoryID AS cID, RepositoryName AS cName, DepartmentID AS cDepartmentID FROM Repository WHERE DeleteTag = 0;
+CREATE OR REPLACE VIEW BaseStore AS SELECT RepositoryID AS ID, RepositoryName AS Name, DeleteTag AS IsDelete FROM Repository;
+
+-- The goods-out form writes products and users by number: CP_NO and USER_NO are those numbers.
+ALTER TABLE Base_Cp ADD COLUMN IF NOT EXISTS CP_NO INT NOT NULL AUTO_INCREMENT UNIQUE;
+ALTER TABLE BASE_USER ADD COLUMN IF NOT EXISTS USER_NO INT NOT NULL AUTO_INCREMENT UNIQUE;
+CREATE OR REPLACE VIEW BaseUser AS SELECT USER_NO AS su_ID, IFNULL(USER_NAME, USER_ID) AS su_Name, EMP_TAG AS IsDelete FROM BASE_USER;
+-- The products as the stock-take's finder lists them; cBeStop is 1 for a product in use.
+CREATE OR REPLACE VIEW VW_ReportProductInfo AS
+  SELECT ID AS cID, BM AS cBarCode, NAME AS cName, DW AS cUnit, FJJ AS cCostPrice, FJG AS cPrice,
+         CASE WHEN DeleteTag = '0' THEN 1 ELSE 0 END AS cBeStop FROM Base_Cp;
+
+-- The stock ledger: StkFin holds one row per product a document moves in or out of a warehouse
+-- (Stkin / Stkout), with the document (DNO), its kind (BillType: RK goods in, CK goods out, PD
+-- stock-take) and date. A product's stock is SUM(Stkin - Stkout) of its rows not deleted.
+ALTER TABLE StkFin ADD COLUMN IF NOT EXISTS DNO VARCHAR(50), ADD COLUMN IF NOT EXISTS BillType VARCHAR(10),
+  ADD COLUMN IF NOT EXISTS BillDate DATETIME;
+
+-- Goods in (产品入库, ProductInSetForm): the document and its lines; each line puts its quantity
+-- into the document's warehouse.
+CREATE TABLE IF NOT EXISTS ProductInDoc (
+  DocumentID VARCHAR(50) NOT NULL, Type VARCHAR(10), Date DATETIME, User VARCHAR(50), RepositoryID INT,
+  CustomerID VARCHAR(50), DepartmentID VARCHAR(20), IsCheck INT NOT NULL DEFAULT 0, Total DECIMAL(18,2),
+  OtherID VARCHAR(50), Remark VARCHAR(500), PRIMARY KEY (DocumentID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE TABLE IF NOT EXISTS ProductIn (
+  ID INT NOT NULL AUTO_INCREMENT, DocumentID VARCHAR(50), ProductID VARCHAR(50), Quantity DECIMAL(18,2), Price DECIMAL(18,2),
+  CostPrice DECIMAL(18,2), Amount DECIMAL(18,2), SupplierID VARCHAR(50), PRIMARY KEY (ID), KEY (DocumentID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE OR REPLACE TRIGGER ProductIn_Stock AFTER INSERT ON ProductIn FOR EACH ROW
+  INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag, DNO, BillType, BillDate)
+  SELECT NEW.ProductID, r.StkID, NEW.Quantity, 0, 0, d.DocumentID, 'RK', d.Date
+  FROM ProductInDoc d JOIN Repository r ON r.RepositoryID = d.RepositoryID WHERE d.DocumentID = NEW.DocumentID;
+
+-- Goods out (产品出库, ProductOutSetForm): the form writes the lines first and the document last;
+-- the document takes its lines out of its department's first warehouse.
+CREATE TABLE IF NOT EXISTS StoreProductOut (
+  dp_DetailID INT NOT NULL, dp_ddID INT, dp_Product_ID INT, dp_Money DECIMAL(18,2), dp_Count DECIMAL(18,2),
+  dp_Moneys DECIMAL(18,2), dp_Memo VARCHAR(500), PRIMARY KEY (dp_DetailID), KEY (dp_ddID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE TABLE IF NOT EXISTS StoreOutDoc (
+  dd_DocumentID INT NOT NULL, dd_Date DATETIME, dd_DepID INT, dd_SuID INT, dd_Status INT, dd_TypeItemID INT,
+  dd_EmployeeID INT, PRIMARY KEY (dd_DocumentID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE OR REPLACE TRIGGER StoreOutDoc_Stock AFTER INSERT ON StoreOutDoc FOR EACH ROW
+  INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag, DNO, BillType, BillDate)
+  SELECT c.ID, (SELECT r.StkID FROM Repository r WHERE r.DeleteTag = 0 AND r.DepartmentID + 0 = NEW.dd_DepID
+                ORDER BY r.RepositoryID LIMIT 1), 0, p.dp_Count, 0, NEW.dd_DocumentID, 'CK', NEW.dd_Date
+  FROM StoreProductOut p JOIN Base_Cp c ON c.CP_NO = p.dp_Product_ID WHERE p.dp_ddID = NEW.dd_DocumentID;
+-- Goods-out types (出库类型), kept in the dictionary (其他信息维护).
+INSERT IGNORE INTO DictType (BM, Name) VALUES ('ProductOutDoc', '出库类型');
+INSERT IGNORE INTO Base_SystemDictionary (ID, FieldCode, FieldContentCode, FieldContentName, DeleteTag) VALUES
+  ('ProductOutDoc-1', 'ProductOutDoc', '1', '领用出库', 0), ('ProductOutDoc-2', 'ProductOutDoc', '2', '报损出库', 0),
+  ('ProductOutDoc-3', 'ProductOutDoc', '3', '退货出库', 0);
+-- The rights on the goods-out document: adding and deleting lines, saving.
+INSERT IGNORE INTO SYS_UI_RESOURCE (RESOURCE_KEY, GRID_NAME, CAPTION) VALUES
+  ('ProductOutDoc.Add', '', '产品出库:添加'), ('ProductOutDoc.Delete', '', '产品出库:删除'), ('ProductOutDoc.Edit', '', '产品出库:保存');
+INSERT IGNORE INTO SYS_ROLE_RIGHT (ROLE_ID, RESOURCE_KEY) VALUES
+  ('admin', 'ProductOutDoc.Add'), ('admin', 'ProductOutDoc.Delete'), ('admin', 'ProductOutDoc.Edit');
+
+-- Stock-take (库存盘点, ProductCheckSetForm): each counted line makes the counted quantity the
+-- warehouse's stock, the difference going into the ledger as a gain or a loss.
+CREATE TABLE IF NOT EXISTS tblProductCheckSet (
+  cID VARCHAR(50) NOT NULL, dDate DATETIME, cRepositoryID VARCHAR(50), cResponsiblePersonID VARCHAR(50), cMemo VARCHAR(500),
+  cTag VARCHAR(10), PRIMARY KEY (cID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE TABLE IF NOT EXISTS tblProductCheckSetBody (
+  cProductCheckSetID VARCHAR(50) NOT NULL, iSortID INT NOT NULL, cProductsID VARCHAR(50), cUnit VARCHAR(50),
+  fStockCount DECIMAL(18,2), fCheckCount DECIMAL(18,2), cRemark VARCHAR(500), fDiffer DECIMAL(18,2),
+  PRIMARY KEY (cProductCheckSetID, iSortID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE OR REPLACE TRIGGER tblProductCheckSetBody_Stock AFTER INSERT ON tblProductCheckSetBody FOR EACH ROW
+  INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag, DNO, BillType, BillDate)
+  SELECT NEW.cProductsID, k.StkID, GREATEST(NEW.fCheckCount - k.QTY, 0), GREATEST(k.QTY - NEW.fCheckCount, 0), 0,
+         k.cID, 'PD', k.dDate
+  FROM (SELECT h.cID, h.dDate, r.StkID,
+          (SELECT IFNULL(SUM(s.Stkin - s.Stkout), 0) FROM StkFin s
+           WHERE s.ProID = NEW.cProductsID AND s.STKID = r.StkID AND IFNULL(s.DeleteTag, '0') = '0') AS QTY
+        FROM tblProductCheckSet h JOIN Repository r ON r.RepositoryID = h.cRepositoryID
+        WHERE h.cID = NEW.cProductCheckSetID) k;
+
+-- Goods-receipt notices (InStoreNoticeListForm); cFlag 0 is a notice not yet taken in.
+CREATE TABLE IF NOT EXISTS tt_WMS_InNotice (
+  iid INT NOT NULL AUTO_INCREMENT, cName VARCHAR(100), mDATE DATETIME, cFlag INT NOT NULL DEFAULT 0, PRIMARY KEY (iid)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 CREATE OR REPLACE PROCEDURE DXC_PosReportNormal(IN BEGIN_DATE DATETIME, IN END_DATE DATETIME)
   SQL SECURITY INVOKER
   SELECT d.dno AS DNO, d.date AS DATE_TIME, d.cus_code AS CUSTOMER, d.user_id AS USER_ID,
@@ -617,6 +706,337 @@ CREATE OR REPLACE PROCEDURE DXC_PosReportNormal(IN BEGIN_DATE DATETIME, IN END_D
   FROM jxc_dan d LEFT JOIN Jxc_Cps c ON c.DNO = d.dno
   WHERE IFNULL(d.cus_code, '') <> '' AND d.date >= DATE(BEGIN_DATE) AND d.date < DATE(END_DATE) + INTERVAL 1 DAY
   GROUP BY d.dno, d.date, d.cus_code, d.user_id ORDER BY d.date;
+
+-- Income and points ---------------------------------------------------------------------------------
+-- Other income and expenses (收支管理\收支登记: OtherRegisterListForm, OtherRegisterForm): one row an
+-- entry on an item of 基础资料\支出收入项目 (SZ_ID = Base_Sz.ID, NAME its name, LB 收入 for an 加 item
+-- and 支出 for a 减 item), SZ_MONEY the amount, OPT_TIME the day, OPT_MAN_ID/OPT_MAN the employee,
+-- SM the note, UFD/MD the store's code and name, createtime when it was written. The list shows
+-- the entries of STATUS 3 (registered); the form writes them so.
+CREATE TABLE IF NOT EXISTS QHCZ_EFORM_REGISTER (
+  ID VARCHAR(50) NOT NULL, SZ_ID VARCHAR(50), NAME VARCHAR(100), LB VARCHAR(20), SZ_MONEY DECIMAL(18,2) NOT NULL DEFAULT 0,
+  UFD VARCHAR(20), MD VARCHAR(100), OPT_MAN_ID VARCHAR(50), OPT_MAN VARCHAR(50), SM VARCHAR(500), STATUS INT NOT NULL DEFAULT 3,
+  OPT_TIME DATETIME, createtime DATETIME, Operator VARCHAR(50), PRIMARY KEY (ID), KEY (OPT_TIME)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+-- A member's points are Base_kh.POINT (the members' section adds the same column with the card).
+ALTER TABLE Base_kh ADD COLUMN IF NOT EXISTS CARDNO VARCHAR(50), ADD COLUMN IF NOT EXISTS POINT DECIMAL(18,2) NOT NULL DEFAULT 0;
+
+-- Gifts bought with points (积分管理\积分礼品): POINT the points one costs; DeleteTag 1 when stopped.
+CREATE TABLE IF NOT EXISTS JF_GIFT (
+  ID VARCHAR(50) NOT NULL, BM VARCHAR(50), NAME VARCHAR(100), POINT DECIMAL(18,2) NOT NULL DEFAULT 0, NOTE VARCHAR(500),
+  DeleteTag INT NOT NULL DEFAULT 0, ModifyDate DATETIME, Operator VARCHAR(50), PRIMARY KEY (ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+-- Redemptions (积分管理\积分兑换): the member (ClientID = Base_kh.ID, his card number and name), the
+-- gift, how many, the points of one and of all, the member's points left after it.
+CREATE TABLE IF NOT EXISTS JF_GIFT_EXCHANGE (
+  ID VARCHAR(50) NOT NULL, ClientID VARCHAR(50), CardNo VARCHAR(50), MemberName VARCHAR(50), GiftID VARCHAR(50),
+  GiftName VARCHAR(100), Qty INT NOT NULL DEFAULT 1, Point DECIMAL(18,2) NOT NULL DEFAULT 0,
+  TotalPoint DECIMAL(18,2) NOT NULL DEFAULT 0, PointAfter DECIMAL(18,2) NOT NULL DEFAULT 0, NOTE VARCHAR(500),
+  UFD VARCHAR(20), Operator VARCHAR(50), OptTime DATETIME, PRIMARY KEY (ID), KEY (ClientID), KEY (OptTime)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+-- The points rules (积分管理\积分设置) are the store's SYS_STORE_CONFIG rows of section POINT:
+-- SaleMoney (a sale earns 1 point for each so many yuan) and AddMoney (a top-up likewise), times
+-- the card type's rates; 0 earns none. Unset, each is 1.
+
+-- Staff (员工管理, 考勤, 工资管理) --------------------------------------------------------------------
+-- Employees (base_yg): the employee number is ID; state 1 is working, 0 left (离职), and every list
+-- of working employees filters on it; RecordStatus 'Deleted' removes an employee. BMID is the
+-- performance group (员工业绩组, base_department), PostID the position (员工职位, Base_Post). PWD
+-- is the password the clock-in takes with the number, DX the base salary, WORK_STATUS the status
+-- shown in 员工排班和状态 (0 空闲, 1 服务中, 2 休息).
+ALTER TABLE base_yg ADD COLUMN IF NOT EXISTS SEX VARCHAR(4), ADD COLUMN IF NOT EXISTS PostID VARCHAR(50),
+  ADD COLUMN IF NOT EXISTS PWD VARCHAR(50), ADD COLUMN IF NOT EXISTS INDATE DATETIME, ADD COLUMN IF NOT EXISTS OUTDATE DATETIME,
+  ADD COLUMN IF NOT EXISTS IDCARD VARCHAR(30), ADD COLUMN IF NOT EXISTS ADDR VARCHAR(200), ADD COLUMN IF NOT EXISTS BZ VARCHAR(500),
+  ADD COLUMN IF NOT EXISTS DX DECIMAL(18,2) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS WORK_STATUS INT NOT NULL DEFAULT 0;
+CREATE TABLE IF NOT EXISTS Base_Post (
+  id VARCHAR(50) NOT NULL, mc VARCHAR(100), PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- Attendance (员工考勤, 签到管理): a KQ_DAY row is one employee's working day (USER_ID the
+-- employee number, RQ the day): DAY_OPEN 1 once clocked in at OPEN_TIME, DAY_CLOSE 1 once clocked
+-- out at CLOSE_TIME; TYPE_CODE how it was recorded (AttendanceType). The store's clock-in and
+-- clock-out times are SYS_STORE_CONFIG items ClockInTime and ClockOutTime (HH:mm) of section KQ.
+-- A day is late when clocked in after the clock-in time, early when clocked out before the
+-- clock-out time, and absent when it lies before today and is not both clocked in and out (the
+-- rows Kq_LogDAL counts as invalid).
+ALTER TABLE KQ_DAY ADD COLUMN IF NOT EXISTS OPEN_TIME DATETIME, ADD COLUMN IF NOT EXISTS CLOSE_TIME DATETIME,
+  ADD COLUMN IF NOT EXISTS TYPE_CODE VARCHAR(50), ADD COLUMN IF NOT EXISTS BZ VARCHAR(200);
+-- Absences (缺勤管理) and appraisals (员工评分); TYPE_CODE is the code of a dictionary item of
+-- AbsenceType or AppraiseType.
+CREATE TABLE IF NOT EXISTS YG_ABSENCE (
+  ID INT NOT NULL AUTO_INCREMENT, EMPLOYEE_ID VARCHAR(50) NOT NULL, TYPE_CODE VARCHAR(50), BEGIN_DATE DATETIME NOT NULL,
+  END_DATE DATETIME NOT NULL, DAYS DECIMAL(6,1) NOT NULL DEFAULT 0, REASON VARCHAR(500), UFD VARCHAR(20), OPERATOR VARCHAR(50),
+  MODIFY_DATE DATETIME, PRIMARY KEY (ID), KEY (EMPLOYEE_ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE TABLE IF NOT EXISTS YG_APPRAISE (
+  ID INT NOT NULL AUTO_INCREMENT, EMPLOYEE_ID VARCHAR(50) NOT NULL, RQ DATETIME NOT NULL, TYPE_CODE VARCHAR(50),
+  SCORE DECIMAL(6,1) NOT NULL DEFAULT 0, CONTENT VARCHAR(500), UFD VARCHAR(20), OPERATOR VARCHAR(50), MODIFY_DATE DATETIME,
+  PRIMARY KEY (ID), KEY (EMPLOYEE_ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+INSERT IGNORE INTO DictType (BM, Name) VALUES ('AbsenceType', '缺勤类型'), ('AppraiseType', '评分项目'),
+  ('AttendanceType', '考勤类型'), ('ShiftType', '班次');
+INSERT IGNORE INTO Base_SystemDictionary (ID, FieldCode, FieldContentCode, FieldContentName, DeleteTag) VALUES
+  ('AbsenceType-1', 'AbsenceType', '1', '事假', 0), ('AbsenceType-2', 'AbsenceType', '2', '病假', 0),
+  ('AbsenceType-3', 'AbsenceType', '3', '调休', 0), ('AbsenceType-4', 'AbsenceType', '4', '旷工', 0),
+  ('AppraiseType-1', 'AppraiseType', '1', '服务态度', 0), ('AppraiseType-2', 'AppraiseType', '2', '技术水平', 0),
+  ('AppraiseType-3', 'AppraiseType', '3', '店面卫生', 0),
+  ('AttendanceType-1', 'AttendanceType', '1', '工号签到', 0), ('AttendanceType-2', 'AttendanceType', '2', '指纹签到', 0),
+  ('AttendanceType-3', 'AttendanceType', '3', '补签', 0),
+  ('ShiftType-1', 'ShiftType', '1', '早班', 0), ('ShiftType-2', 'ShiftType', '2', '中班', 0),
+  ('ShiftType-3', 'ShiftType', '3', '晚班', 0), ('ShiftType-4', 'ShiftType', '4', '全天', 0), ('ShiftType-5', 'ShiftType', '5', '休息', 0);
+INSERT IGNORE INTO SYS_STORE_CONFIG (UFD, SECTION, ITEM, ITEM_VALUE) VALUES ('001', 'KQ', 'ClockInTime', '09:00'), ('001', 'KQ', 'ClockOutTime', '18:00');
+-- Fingerprint signatures (ZWSignForm, FZTools): the signer (an employee number for the clock-in),
+-- the sign type (SignTypeEnum) and the template the reader gave.
+CREATE TABLE IF NOT EXISTS FINGER_SIGN (
+  ID INT NOT NULL AUTO_INCREMENT, SIGN_ID VARCHAR(50) NOT NULL, SIGN_TYPE INT NOT NULL DEFAULT 0, TEMPLATE TEXT,
+  MODIFY_DATE DATETIME, PRIMARY KEY (ID), KEY (SIGN_ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- Store rules (门店规制) and the rewards and penalties registered by them (员工奖惩): a rule is a
+-- reward (TYPE 0) or a penalty (1) with its amount; a registration (EMPLOYEE_REWARD_PUNISH) names
+-- the employee (EMPLOYEE_ID), the rule, the kind (0 reward, 1 penalty, 2 advance on wages, 借支),
+-- the day, the amount and a note. ACTIVED_FLAG 0 is a deleted row.
+CREATE TABLE IF NOT EXISTS SYS_REWARD_AND_PUNISHMENT_ITEM (
+  SYS_REWARD_AND_PUNISHMENT_ITEM_ID INT NOT NULL AUTO_INCREMENT, SYS_REWARD_AND_PUNISHMENT_ITEM_NAME VARCHAR(100) NOT NULL,
+  SYS_REWARD_AND_PUNISHMENT_ITEM_TYPE INT NOT NULL DEFAULT 0, SYS_REWARD_AND_PUNISHMENT_ITEM_MONEY DECIMAL(18,2) NOT NULL DEFAULT 0,
+  SYS_REWARD_AND_PUNISHMENT_ITEM_DESC VARCHAR(500), UFD VARCHAR(20), ACTIVED_FLAG INT NOT NULL DEFAULT 1,
+  PRIMARY KEY (SYS_REWARD_AND_PUNISHMENT_ITEM_ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE TABLE IF NOT EXISTS EMPLOYEE_REWARD_PUNISH (
+  EMPLOYEE_REWARD_PUNISH_ID INT NOT NULL AUTO_INCREMENT, EMPLOYEE_ID VARCHAR(50) NOT NULL, SYS_REWARD_AND_PUNISHMENT_ITEM_ID INT,
+  EMPLOYEE_REWARD_PUNISH_TYPE INT NOT NULL DEFAULT 0, EMPLOYEE_REWARD_PUNISH_DATE DATETIME NOT NULL,
+  EMPLOYEE_REWARD_PUNISH_MONEY DECIMAL(18,2) NOT NULL DEFAULT 0, EMPLOYEE_REWARD_PUNISH_DESC VARCHAR(500), UFD VARCHAR(20),
+  ACTIVED_FLAG INT NOT NULL DEFAULT 1, OPERATOR VARCHAR(50), MODIFY_DATE DATETIME, PRIMARY KEY (EMPLOYEE_REWARD_PUNISH_ID), KEY (EMPLOYEE_ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- Shifts (员工排班和状态): an employee's shift on a day (SHIFT_CODE, an item of the dictionary
+-- ShiftType); the current status is base_yg.WORK_STATUS. The operation log (操作日志, Opt_LogDAL):
+-- what was done, when, of which kind (LogType), for which employee, written by whom.
+CREATE TABLE IF NOT EXISTS YG_SCHEDULE (
+  EMPLOYEE_ID VARCHAR(50) NOT NULL, RQ DATETIME NOT NULL, SHIFT_CODE VARCHAR(50) NOT NULL, PRIMARY KEY (EMPLOYEE_ID, RQ)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE TABLE IF NOT EXISTS OPT_LOG (
+  ID INT NOT NULL AUTO_INCREMENT, LOG_DATE DATETIME NOT NULL, TYPE_CODE VARCHAR(50), CONTENT VARCHAR(1000) NOT NULL,
+  EMPLOYEE_ID VARCHAR(50), USER_NAME VARCHAR(50), UFD VARCHAR(20), PRIMARY KEY (ID), KEY (LOG_DATE)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+INSERT IGNORE INTO Base_SystemDictionary (ID, FieldCode, FieldContentCode, FieldContentName, DeleteTag) VALUES
+  ('LogType-1', 'LogType', '1', '日常', 0), ('LogType-2', 'LogType', '2', '交接', 0), ('LogType-3', 'LogType', '3', '设备', 0);
+
+-- System ------------------------------------------------------------------------------------------
+-- 系统维护: a role's description (角色管理).
+ALTER TABLE SYS_ROLE ADD COLUMN IF NOT EXISTS DESCRIPTION VARCHAR(200);
+-- Rooms and beds of the store (门店包厢维护: RoomSetForm, RoomBedSetForm).
+CREATE TABLE IF NOT EXISTS ZY_ROOM (
+  ROOMID VARCHAR(36) NOT NULL, NAME VARCHAR(50) NOT NULL, UFD VARCHAR(20) NOT NULL DEFAULT '', PRIMARY KEY (ROOMID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE TABLE IF NOT EXISTS ZY_ROOMBED (
+  ROOMBEDID VARCHAR(36) NOT NULL, NAME VARCHAR(50) NOT NULL, ROOM_ID VARCHAR(36) NOT NULL, PRIMARY KEY (ROOMBEDID), KEY (ROOM_ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+-- Reports and printing -----------------------------------------------------------------------------
+-- The print slips (QualeTra.Base.ReportData*) and the statement read a member document through
+-- three tables. TemSale is a document by its number SaleNo: a sale, a top-up, a package purchase,
+-- a repayment (SaleType), its store (UFD) and the amounts the slips print (DebtPay the part left
+-- owing, CardSave the amount put on the card, DonateSave the amount given free). TemSaleLog is the
+-- member's log entry of it by LogID (IsCancel '1' when cancelled): LogType is the kind of entry the
+-- statement sums by (Cashier a sale, SaveMoney a top-up, Package a package purchase, Repayment a
+-- repayment, Register a new card, Renewal, CardPay, CardSave, Other), with the member, card, its
+-- card type (CardTypeID, a Base_Card row), store name, balance, debt and points after it, what was paid by cash, bank card, WeChat, Alipay and
+-- other ways, the operator's name and the document's and the member's remarks. TemSaleItem holds
+-- the document's lines; ItemType CONSUME is an item consumed (the sale slip), COUNT visits bought
+-- or used on a count card (Times, LeftTimes after it), PACKAGE an item of a package bought. The
+-- slips' print settings are the store's PRINT items in SYS_STORE_CONFIG: Phone, Address,
+-- SomeWorlds, IsSimplify, IsHiddenConsumeDetail, IsShowPackageItem, FootLines (blank lines at the
+-- foot), IsShowDetail and ReportTemplateLandscape.
+CREATE TABLE IF NOT EXISTS TemSale (
+  SaleNo VARCHAR(50) NOT NULL, SaleType VARCHAR(20), SaleDate DATETIME, UFD VARCHAR(20), VIPCardNo VARCHAR(50),
+  MembershipName VARCHAR(50), SumMoney DECIMAL(18,2) NOT NULL DEFAULT 0, DebtPay DECIMAL(18,2) NOT NULL DEFAULT 0,
+  CardSave DECIMAL(18,2) NOT NULL DEFAULT 0, DonateSave DECIMAL(18,2) NOT NULL DEFAULT 0, Operator VARCHAR(50),
+  PRIMARY KEY (SaleNo)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS TemSaleLog (
+  LogID VARCHAR(50) NOT NULL, SaleNo VARCHAR(50), LogType VARCHAR(20), LogDate DATETIME, UFD VARCHAR(20),
+  IsCancel CHAR(1) NOT NULL DEFAULT '0', VIPCardNo VARCHAR(50), CardTypeID VARCHAR(50), MembershipName VARCHAR(50), StoreName VARCHAR(100),
+  Balance DECIMAL(18,2) NOT NULL DEFAULT 0, Debt DECIMAL(18,2) NOT NULL DEFAULT 0, Point INT NOT NULL DEFAULT 0,
+  CashPrice DECIMAL(18,2) NOT NULL DEFAULT 0, BankPrice DECIMAL(18,2) NOT NULL DEFAULT 0,
+  WXPrice DECIMAL(18,2) NOT NULL DEFAULT 0, ZFBPrice DECIMAL(18,2) NOT NULL DEFAULT 0,
+  OtherPrice DECIMAL(18,2) NOT NULL DEFAULT 0, OperatorErpName VARCHAR(50), DnoDes VARCHAR(500), HyDes VARCHAR(500),
+  PRIMARY KEY (LogID), KEY (SaleNo), KEY (LogDate)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS TemSaleItem (
+  ID INT NOT NULL AUTO_INCREMENT, SaleNo VARCHAR(50) NOT NULL, ItemType VARCHAR(20) NOT NULL, ItemName VARCHAR(100),
+  Price DECIMAL(18,2) NOT NULL DEFAULT 0, Qty DECIMAL(18,2) NOT NULL DEFAULT 0, Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Times INT NOT NULL DEFAULT 0, LeftTimes INT NOT NULL DEFAULT 0, Employee VARCHAR(50), PRIMARY KEY (ID), KEY (SaleNo)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- Members ---------------------------------------------------------------------------------------------
+-- Members and their cards (会员管理: 客户资料, 客户开卡, 客户充值, 客户充次). A member and the card
+-- issued to him are one row of Base_kh, the customer table the reminders read; the first commit's
+-- other names for the same rows are views over it: T_VIP (the member list HyInfoListForm, its
+-- imports write through it), Z_VIEW_CARDINFO (the member picker) and Base_Client (the follow-up
+-- lists). Card types are Base_Card rows (会员卡类维护), read by the member list as T_HYKLX; the
+-- employees (base_yg) as T_YHZL. Money columns of the card: CARDSUM the stored balance, LDSUM the
+-- gift balance left, SYSR all gifts given, CKCS/CKSUM the top-ups (count, amount), XFCS/XFSUM the
+-- spending (count, amount), LDCS the visit counts left (the sum of the member's count rows).
+ALTER TABLE Base_kh
+  ADD COLUMN IF NOT EXISTS GUID VARCHAR(36), ADD COLUMN IF NOT EXISTS UFD VARCHAR(20),
+  ADD COLUMN IF NOT EXISTS CARDNO VARCHAR(50), ADD COLUMN IF NOT EXISTS CARDTYPE VARCHAR(36),
+  ADD COLUMN IF NOT EXISTS REALNAME VARCHAR(50), ADD COLUMN IF NOT EXISTS SEX VARCHAR(10),
+  ADD COLUMN IF NOT EXISTS IDCARD VARCHAR(50), ADD COLUMN IF NOT EXISTS QQ VARCHAR(50), ADD COLUMN IF NOT EXISTS WX VARCHAR(50),
+  ADD COLUMN IF NOT EXISTS PWD VARCHAR(50), ADD COLUMN IF NOT EXISTS NBBH VARCHAR(50), ADD COLUMN IF NOT EXISTS HYFROM VARCHAR(50),
+  ADD COLUMN IF NOT EXISTS INVITER_CARDNO VARCHAR(50), ADD COLUMN IF NOT EXISTS NOTE VARCHAR(500),
+  ADD COLUMN IF NOT EXISTS BEGINDATE DATETIME, ADD COLUMN IF NOT EXISTS ENDDATE DATETIME,
+  ADD COLUMN IF NOT EXISTS CARDSUM DECIMAL(18,2) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS LDSUM DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS SYSR DECIMAL(18,2) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS CKCS INT NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS CKSUM DECIMAL(18,2) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS XFCS INT NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS XFSUM DECIMAL(18,2) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS LDCS INT NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS POINT DECIMAL(18,2) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS XDZKL DECIMAL(18,2),
+  ADD COLUMN IF NOT EXISTS XDZHZKL DECIMAL(18,2), ADD COLUMN IF NOT EXISTS ISDEL INT NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS PHOTO LONGBLOB, ADD COLUMN IF NOT EXISTS PHOTOADD VARCHAR(500),
+  ADD COLUMN IF NOT EXISTS RESERVED1 VARCHAR(100), ADD COLUMN IF NOT EXISTS ZHYE DECIMAL(18,2), ADD COLUMN IF NOT EXISTS ISCT VARCHAR(10),
+  ADD COLUMN IF NOT EXISTS UPID VARCHAR(50), ADD COLUMN IF NOT EXISTS UPTIME DATETIME, ADD COLUMN IF NOT EXISTS CKKH VARCHAR(50),
+  ADD COLUMN IF NOT EXISTS JS_MBM VARCHAR(100), ADD COLUMN IF NOT EXISTS JS_LY VARCHAR(100), ADD COLUMN IF NOT EXISTS APPNUM VARCHAR(50),
+  ADD COLUMN IF NOT EXISTS MEMBERNO VARCHAR(50), ADD COLUMN IF NOT EXISTS EDITTIME DATETIME, ADD COLUMN IF NOT EXISTS SJTBSJ DATETIME,
+  ADD COLUMN IF NOT EXISTS NO VARCHAR(50), ADD COLUMN IF NOT EXISTS KTCS INT, ADD COLUMN IF NOT EXISTS SFHT VARCHAR(10),
+  ADD COLUMN IF NOT EXISTS HTCS INT, ADD COLUMN IF NOT EXISTS JFZFS VARCHAR(50), ADD COLUMN IF NOT EXISTS SYCZJE DECIMAL(18,2),
+  ADD COLUMN IF NOT EXISTS RQ DATETIME, ADD COLUMN IF NOT EXISTS BACKNOTE VARCHAR(500), ADD COLUMN IF NOT EXISTS SJH VARCHAR(50),
+  ADD COLUMN IF NOT EXISTS SJTBCF VARCHAR(50), ADD COLUMN IF NOT EXISTS BACKFLG VARCHAR(10), ADD COLUMN IF NOT EXISTS JFGZ VARCHAR(50),
+  ADD COLUMN IF NOT EXISTS FLAG VARCHAR(10), ADD COLUMN IF NOT EXISTS COST_ID VARCHAR(50), ADD COLUMN IF NOT EXISTS BALANCE DECIMAL(18,2),
+  ADD COLUMN IF NOT EXISTS PAID_BALANCE DECIMAL(18,2), ADD COLUMN IF NOT EXISTS CREDIT DECIMAL(18,2),
+  ADD COLUMN IF NOT EXISTS FREE_CREDIT DECIMAL(18,2), ADD COLUMN IF NOT EXISTS WX_CARDNO VARCHAR(50),
+  ADD UNIQUE KEY IF NOT EXISTS UK_Base_kh_CARDNO (CARDNO);
+
+CREATE OR REPLACE VIEW T_VIP AS SELECT ID, GUID, CARDNO, CARDTYPE, REALNAME, NAME, SEX, MOB AS TEL, Birthday AS BIRTHDAY,
+  DeleteTag AS DR, BEGINDATE, ENDDATE, RESERVED1, CARDSUM, ZHYE, SYSR, XDZKL, XDZHZKL, ISCT, NOTE, UPID, IDCARD, UPTIME, ISDEL,
+  HYFROM, CKCS, CKSUM, XFCS, XFSUM, LDCS, LDSUM, CKKH, JS_MBM, JS_LY, APPNUM, MEMBERNO, NBBH, EDITTIME, SJTBSJ, NO, KTCS, SFHT,
+  HTCS, JFZFS, SYCZJE, PHOTOADD, RQ, BACKNOTE, SJH, SJTBCF, BACKFLG, JFGZ, FLAG, COST_ID, BALANCE, PAID_BALANCE, CREDIT,
+  FREE_CREDIT, WX_CARDNO, INVITER_CARDNO
+  FROM Base_kh WHERE CARDNO IS NOT NULL;
+
+-- The member picker (HyItemSelectList): CARD_NODES is the member card number, CARD_NO the card's inner number.
+CREATE OR REPLACE VIEW Z_VIEW_CARDINFO AS SELECT ID, CARDNO AS CARD_NODES, NBBH AS CARD_NO, NAME, SEX, MOB AS TEL
+  FROM Base_kh WHERE DeleteTag = 0 AND CARDNO IS NOT NULL;
+
+CREATE OR REPLACE VIEW Base_Client AS SELECT ID AS ClientID, NAME, MOB, CARDNO FROM Base_kh;
+
+CREATE OR REPLACE VIEW T_HYKLX AS SELECT CardID AS guid, CardID AS id, Name AS cardtypename, FWZK AS mdzke, CPZK AS ldzke,
+  DeleteTag AS dr FROM Base_Card;
+
+CREATE OR REPLACE VIEW T_YHZL AS SELECT ID AS guid, NAME AS name, ufd FROM base_yg;
+
+-- Visit counts of a member (客户充次 and the counts a card type gives at 开卡): Base_ClientSrvCard,
+-- one row per service item bought: ClientID the member (Base_kh.ID), SrvCardID the service item
+-- (Base_Fw.ID), Times bought, CurrentTimes left (Unlimited 1: no limit), from a card type or a
+-- package (SourceType/SourceID) by the card record LogID.
+ALTER TABLE Base_ClientSrvCard
+  ADD COLUMN IF NOT EXISTS ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY FIRST,
+  ADD COLUMN IF NOT EXISTS SrvName VARCHAR(100), ADD COLUMN IF NOT EXISTS Price DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Times INT NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS Unlimited BIT NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS SourceType VARCHAR(20), ADD COLUMN IF NOT EXISTS SourceID VARCHAR(50),
+  ADD COLUMN IF NOT EXISTS LogID VARCHAR(50), ADD COLUMN IF NOT EXISTS CreateTime DATETIME,
+  ADD COLUMN IF NOT EXISTS DeleteTag INT NOT NULL DEFAULT 0;
+
+-- The card records (开卡, 充值, 充次): one row each, with how it was paid, what went on the card
+-- (SaveMoney, DonateMoney gift, a package), the balances after it, and the employees credited
+-- (KH_CARD_LOG_YG, Share the amount credited to each). The member list counts the top-ups under the
+-- first commit's name T_CZMXDP (hykh the card number, sfzk the cancel flag).
+CREATE TABLE IF NOT EXISTS KH_CARD_LOG (
+  LogID VARCHAR(50) NOT NULL, SaleNo VARCHAR(50), LogType VARCHAR(20), ClientID VARCHAR(50), VIPCardNo VARCHAR(50),
+  MembershipName VARCHAR(50), CardTypeID VARCHAR(36), UFD VARCHAR(20), StoreName VARCHAR(100),
+  SaveMoney DECIMAL(18,2) NOT NULL DEFAULT 0, DonateMoney DECIMAL(18,2) NOT NULL DEFAULT 0, CardCost DECIMAL(18,2) NOT NULL DEFAULT 0,
+  PackageID VARCHAR(50), PackageName VARCHAR(100), PackageMoney DECIMAL(18,2) NOT NULL DEFAULT 0,
+  CashPrice DECIMAL(18,2) NOT NULL DEFAULT 0, BankPrice DECIMAL(18,2) NOT NULL DEFAULT 0, WXPrice DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ZFBPrice DECIMAL(18,2) NOT NULL DEFAULT 0, TGPrice DECIMAL(18,2) NOT NULL DEFAULT 0, OtherPrice DECIMAL(18,2) NOT NULL DEFAULT 0, CardPrice DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Debt DECIMAL(18,2) NOT NULL DEFAULT 0, Balance DECIMAL(18,2) NOT NULL DEFAULT 0, DonateBalance DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Point DECIMAL(18,2) NOT NULL DEFAULT 0, DocNo VARCHAR(50), DnoDes VARCHAR(500), HyDes VARCHAR(500),
+  Operator VARCHAR(50), OperatorErpName VARCHAR(50), OptTime DATETIME, IsCancel INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (LogID), KEY (ClientID), KEY (SaleNo)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE TABLE IF NOT EXISTS KH_CARD_LOG_YG (
+  ID INT NOT NULL AUTO_INCREMENT, LogID VARCHAR(50) NOT NULL, PX INT NOT NULL DEFAULT 0, YgID VARCHAR(50), YgName VARCHAR(50),
+  Share DECIMAL(18,2) NOT NULL DEFAULT 0, PRIMARY KEY (ID), KEY (LogID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+CREATE OR REPLACE VIEW T_CZMXDP AS SELECT LogID AS id, VIPCardNo AS hykh, IsCancel AS sfzk, 0 AS dr
+  FROM KH_CARD_LOG WHERE LogType = '充值';
+
+-- A member's cars (开卡's 车辆信息 page): plate, VIN, type, colour, brand, insurer and insurance date.
+CREATE TABLE IF NOT EXISTS KH_CAR (
+  ID INT NOT NULL AUTO_INCREMENT, ClientID VARCHAR(50) NOT NULL, PX INT NOT NULL DEFAULT 0, CarNo VARCHAR(50), VIN VARCHAR(50),
+  CarType VARCHAR(50), CarColor VARCHAR(50), CarBrand VARCHAR(50), Insurer VARCHAR(50), InsureDate DATETIME,
+  PRIMARY KEY (ID), KEY (ClientID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+-- Dictionary types the member registration lists (其他信息维护 keeps their entries): customer
+-- sources and the car lists.
+INSERT IGNORE INTO DictType (BM, Name) VALUES ('KhFrom', '客户来源'), ('CarType', '车型'), ('CarColor', '车辆颜色'),
+  ('CarBrand', '车辆品牌'), ('CarInsurer', '保险公司');
+
+-- The member list's right to edit members (客户资料's 修改 and 详情 links), granted to the administrator.
+INSERT IGNORE INTO SYS_UI_RESOURCE (RESOURCE_KEY, GRID_NAME, CAPTION) VALUES ('会员资料经理', '', '会员资料修改');
+INSERT IGNORE INTO SYS_ROLE_RIGHT (ROLE_ID, RESOURCE_KEY) VALUES ('admin', '会员资料经理');
+
+-- The package picker (PackageSelectForm, 客户充次): the packages (项目包, Base_Th) each store may
+-- sell: those assigned to it (Base_Th_Ufd) and those assigned to no store; STATUS '1' when not deleted.
+CREATE OR REPLACE VIEW JY_UT_ALLPACKAGES AS
+  SELECT t.ID AS P_ID, t.NAME, t.TJG, b.ufd AS XT_BZ_G_ID, CASE WHEN t.DeleteTag = 0 THEN '1' ELSE '0' END AS STATUS, t.TBM AS P_PX
+  FROM Base_Th t CROSS JOIN Base_Branch b
+  WHERE EXISTS (SELECT 1 FROM Base_Th_Ufd u WHERE u.ThID = t.ID AND u.Ufd = b.ufd)
+     OR NOT EXISTS (SELECT 1 FROM Base_Th_Ufd u WHERE u.ThID = t.ID);
+
+-- Cashier (收银开单, 单据管理) ----------------------------------------------------------------------
+-- A bill is a jxc_dan row of type 'TLT' (the documents the 计时 badge and MembershipUnClearAccount
+-- count while they are open): dno yyMMdd + four digits (IBase_RegDAL.GetDocMaxNum), date, cus_code
+-- the member's card number or 散客 for a walk-in customer, user_id the cashier, shipping_no the hand
+-- number, qty the number of lines, memo. flag 'V' while the bill is open (not settled), 'Y' once it
+-- is settled (sign_date the time), 'T' when it is voided. The columns added here: the store, the
+-- card's ID, the total due after discounts (sum_money) and the concession given at payment.
+ALTER TABLE jxc_dan ADD COLUMN IF NOT EXISTS ufd VARCHAR(20), ADD COLUMN IF NOT EXISTS card_id VARCHAR(50),
+  ADD COLUMN IF NOT EXISTS sum_money DECIMAL(18,2) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS free_money DECIMAL(18,2) NOT NULL DEFAULT 0;
+-- A bill's lines are Jxc_Cps rows: ProID the service, product or count item, QTY, PRICE the list
+-- price, AMOUNT the line's amount after the discount ZK (percent). ITEM_TYPE '0' product, '1'
+-- service, '2' count item taken from the card's counts (TIMES counts, no money).
+ALTER TABLE Jxc_Cps ADD COLUMN IF NOT EXISTS ITEM_TYPE VARCHAR(10), ADD COLUMN IF NOT EXISTS ITEM_NAME VARCHAR(100),
+  ADD COLUMN IF NOT EXISTS ZK DECIMAL(18,2) NOT NULL DEFAULT 100, ADD COLUMN IF NOT EXISTS TIMES DECIMAL(18,2) NOT NULL DEFAULT 0;
+-- A bill's payments, one row a way: XJ cash, YL bank card, KY card balance, ZS card gift balance,
+-- DJQ voucher, WX WeChat, ZFB Alipay, TG group-buying, QT other, QK debt. STATE 1 paid, 0 not paid
+-- (an online payment the gateway has not confirmed); PAY_NO the gateway's trade number.
+CREATE TABLE IF NOT EXISTS Xs_Pay (
+  ID INT NOT NULL AUTO_INCREMENT, DNO VARCHAR(50) NOT NULL, PAY_TYPE VARCHAR(10) NOT NULL, AMOUNT DECIMAL(18,2) NOT NULL DEFAULT 0,
+  STATE INT NOT NULL DEFAULT 1, PAY_NO VARCHAR(64), PAY_DATE DATETIME, PRIMARY KEY (ID), KEY (DNO)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- The employees credited with a bill's line (PX): their share of the line's amount.
+CREATE TABLE IF NOT EXISTS Xs_Yg (
+  ID INT NOT NULL AUTO_INCREMENT, DNO VARCHAR(50) NOT NULL, PX INT NOT NULL, YgID VARCHAR(50) NOT NULL,
+  AMOUNT DECIMAL(18,2) NOT NULL DEFAULT 0, PRIMARY KEY (ID), KEY (DNO), KEY (YgID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- The item picker (SrvItemSelectListForm): services (F_KIND 1), products (0) and packages (2) under
+-- the column names its filters use: F_HXLBBM/F_HXLBMC the category, F_IS_SRV_ITEM '1' for a service
+-- (for a package: it holds services), F_IS_SRV_ADD '1' for a package that holds products, F_RFTYPE
+-- the withdrawal type (none here), F_PRICE the price.
+CREATE OR REPLACE VIEW V_ITEM_SELECT AS
+  SELECT f.ID AS F_ID, f.BM AS F_BM, f.MC AS F_NAME, f.FIRSTLTR AS F_FPY, f.LBID AS F_HXLBBM, l.lbmc AS F_HXLBMC,
+    '' AS F_RFTYPE, '1' AS F_IS_SRV_ITEM, '0' AS F_IS_SRV_ADD, IFNULL(f.DJ, 0) AS F_PRICE, '1' AS F_KIND
+  FROM Base_Fw f LEFT JOIN Base_lb l ON l.lbid = f.LBID WHERE f.DOWNFLAG = 0
+  UNION ALL
+  SELECT p.ID, p.BM, p.NAME, p.FPY, p.LB, l.lbmc, '', '0', '0', IFNULL(p.FJG, 0), '0'
+  FROM Base_Cp p LEFT JOIN Base_lb l ON l.lbid = p.LB WHERE p.DeleteTag = 0
+  UNION ALL
+  SELECT t.ID, t.TBM, t.NAME, '', '', '', '',
+    CASE WHEN EXISTS (SELECT 1 FROM Base_Thxm x WHERE x.ThID = t.ID AND x.ItemType = '1') THEN '1' ELSE '0' END,
+    CASE WHEN EXISTS (SELECT 1 FROM Base_Thxm x WHERE x.ThID = t.ID AND x.ItemType = '0') THEN '1' ELSE '0' END,
+    IFNULL(t.TJG, 0), '2'
+  FROM Base_Th t WHERE t.DeleteTag = 0;
+-- 单据管理's member page (ReceiptMembershipListForm) over the card records (KH_CARD_LOG): whether a
+-- record is checked (审核), and the operations done on records there (date changed, revoked,
+-- deleted, restored, checked), one row each.
+ALTER TABLE KH_CARD_LOG ADD COLUMN IF NOT EXISTS IsChecked INT NOT NULL DEFAULT 0;
+CREATE TABLE IF NOT EXISTS KH_CARD_LOG_OPT (
+  ID INT NOT NULL AUTO_INCREMENT, LogID VARCHAR(50) NOT NULL, OptType VARCHAR(20), OptValue VARCHAR(200),
+  Operator VARCHAR(50), OptTime DATETIME, PRIMARY KEY (ID), KEY (LogID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
 -- Head office ---------------------------------------------------------------------------------------
 -- The head-office edition (SoftType=BACKGROUND) gives the stores of Base_Branch the card types,
