@@ -1058,3 +1058,13 @@ CREATE TABLE IF NOT EXISTS KH_CARD_LOG_OPT (
 -- percentage of the employee's AMOUNT, or a fixed sum times the line's QTY; none without a setting.
 -- Written when the bill is saved, and again by 提成重算 for the bills of a period.
 ALTER TABLE Xs_Yg ADD COLUMN IF NOT EXISTS TC DECIMAL(18,2) NOT NULL DEFAULT 0;
+
+-- Head office ---------------------------------------------------------------------------------------
+-- The head-office edition (SoftType=BACKGROUND) gives the stores of Base_Branch the card types,
+-- products, service items and packages through the per-store tables (Base_Card_Ufd, Base_Cp_Ufd,
+-- Base_Fw_Ufd with the store's code as UpperClaId, Base_Th_Ufd). A store's card type is named by
+-- store and card (Base_Card_Ufd.ID) when it is taken away; a store's own price of a product or a
+-- service item is Base_Cp_Ufd.FJG or Base_Fw_Ufd.Price (the head office's price while it is NULL).
+ALTER TABLE Base_Card_Ufd ADD COLUMN IF NOT EXISTS ID VARCHAR(80) AS (CONCAT(Ufd, '/', CardID)) VIRTUAL;
+ALTER TABLE Base_Cp_Ufd ADD COLUMN IF NOT EXISTS FJG DECIMAL(18,2);
+ALTER TABLE Base_Fw_Ufd ADD COLUMN IF NOT EXISTS Price DECIMAL(18,2);

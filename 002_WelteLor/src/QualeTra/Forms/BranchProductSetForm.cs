@@ -1,9 +1,10 @@
 /*
  * Lets the user set one product's price and its stock count, upper limit and lower limit, then
  * saves them through BranchProductSetPresenter. The form hands itself to the presenter as the
- * view, so the presenter can read and fill the four boxes through the string properties. Typing is
- * filtered and length-capped as it happens. The OK button checks the required fields, converts the
- * text to numbers, calls SumbitInfo and turns the returned code into a message.
+ * view, so the presenter fills the four boxes with the store product's figures through the string
+ * properties and reads them back. Typing is filtered and length-capped as it happens. The OK
+ * button checks the required fields, converts the text to numbers, calls SumbitInfo and turns the
+ * returned code into a message.
  */
 using System;
 using System.ComponentModel;
@@ -60,6 +61,7 @@ namespace QualeTra.Forms
             this.m_strProID = strProID;
             lbDiscountUnit.Text = "当前品牌： " + strProName;
             presenter = new BranchProductSetPresenter(this);
+            presenter.GetInfo(strProID);
         }
 
         string m_strProID = "";
@@ -67,6 +69,7 @@ namespace QualeTra.Forms
         #region 取消
         private void gbExit_Click(object sender, EventArgs e)
         {
+            this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.Close();
         }
         #endregion
@@ -357,6 +360,7 @@ namespace QualeTra.Forms
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "BranchProductSetForm";
+            this.CancelButton = this.gbExit;
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
