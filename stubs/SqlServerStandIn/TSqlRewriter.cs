@@ -55,7 +55,7 @@ namespace QualeTra.SqlServerStandIn
         }
 
         /// <summary>A stored procedure's name as MariaDB knows it: no brackets, no dbo, Db..Proc
-        /// as Db.Proc.</summary>
+        /// as Db.Proc, a name of more parts (BL.Membership.ChangeCardType) as one quoted name.</summary>
         public static string ProcedureName(string name)
         {
             var parts = new List<string> { "" };
@@ -64,7 +64,9 @@ namespace QualeTra.SqlServerStandIn
                 if (tok.Kind == K.Op && tok.Text == ".") parts.Add("");
                 else if (tok.Kind != K.Space) parts[parts.Count - 1] += tok.Kind == K.Name ? tok.Text.Substring(1, tok.Text.Length - 2) : tok.Text;
             }
-            return string.Join(".", parts.Where(p => p != "" && !p.Equals("dbo", StringComparison.OrdinalIgnoreCase)));
+            parts = parts.Where(p => p != "" && !p.Equals("dbo", StringComparison.OrdinalIgnoreCase)).ToList();
+            // More parts than Db.Proc: the dotted name is the procedure's own name, quoted whole.
+            return parts.Count > 2 ? "`" + string.Join(".", parts) + "`" : string.Join(".", parts);
         }
 
         static List<Tok> Tokenize(string s)

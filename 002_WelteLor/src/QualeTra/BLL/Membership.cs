@@ -5,6 +5,7 @@
  */
 using System;
 using System.Data;
+using System.Data.Common;
 using System.Data.SqlClient;
 
 namespace QualeTra.BLL
@@ -14,7 +15,7 @@ namespace QualeTra.BLL
       /// <summary>
       /// 换医保卡或者就诊卡类型
       /// </summary>
-      public static string ChangeCardType(Object arg, Base.wdb db = null, SqlTransaction trans = null)
+      public static string ChangeCardType(Object arg, Base.wdb db = null, DbTransaction trans = null)
       {
          // The argument must be a ChangeCardTypeArg; any other type makes this cast throw.
          ChangeCardTypeArg a = (ChangeCardTypeArg)arg;
@@ -23,7 +24,7 @@ namespace QualeTra.BLL
          {
             db = Base.DbConfig.CreateMemmbershipDb();
          }
-         SqlCommand cmd = (SqlCommand)(db.getCommand("BL.Membership.ChangeCardType"));
+         DbCommand cmd = db.getCommand("BL.Membership.ChangeCardType");
          cmd.CommandType = CommandType.StoredProcedure;
 
          // Null fields are sent as database NULL.

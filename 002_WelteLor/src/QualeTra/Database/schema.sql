@@ -1038,3 +1038,44 @@ CREATE TABLE IF NOT EXISTS KH_CARD_LOG_OPT (
   Operator VARCHAR(50), OptTime DATETIME, PRIMARY KEY (ID), KEY (LogID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
+-- Card operations -------------------------------------------------------------------------------------
+-- 会员补卡, 退卡, 过户, 延期, 有效性, 密码, 类型调整, 交易明细, 欠款和还款, 附属卡, 会员赠送, 积分清零.
+-- A card's state is Base_kh.CARDSTATE: 0 in use, 1 stopped (停用), 3 returned (退卡); an expired card
+-- is one whose ENDDATE is before today. The cashier refuses a card that is stopped, returned or
+-- expired. Each operation writes one KH_CARD_LOG record of its kind (LogType 补卡, 退卡, 转出, 转入,
+-- 延期, 停用, 激活, 改密码, 类型调整, 还款, 赠送, 积分清零), with the balances after it.
+ALTER TABLE Base_kh ADD COLUMN IF NOT EXISTS CARDSTATE INT NOT NULL DEFAULT 0;
+-- A reissued card (补卡): the member keeps his row, balances and visit counts under the new number;
+-- the lost number is kept here (挂失) and is no card any more.
+CREATE TABLE IF NOT EXISTS KH_CARD_LOST (
+  CardNo VARCHAR(50) NOT NULL, ClientID VARCHAR(50) NOT NULL, NewCardNo VARCHAR(50), LogID VARCHAR(50), OptTime DATETIME,
+  PRIMARY KEY (CardNo), KEY (ClientID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- The card number a record was made under before a reissue, the other card of a transfer, and
+-- the record a repayment pays (RepayLogID; Repaid is what has been paid of a record's debt).
+ALTER TABLE KH_CARD_LOG ADD COLUMN IF NOT EXISTS OtherCardNo VARCHAR(50), ADD COLUMN IF NOT EXISTS RepayLogID VARCHAR(50),
+  ADD COLUMN IF NOT EXISTS Repaid DECIMAL(18,2) NOT NULL DEFAULT 0;
+-- 会员过户 (HyCardTransferForm and MembershipCardTransferBLL): moves wbalance (negative, the amount
+-- taken off the out card wcardid) to rcardid (rbalance) in one statement, and only while the out
+-- card holds the amount; the caller writes the records. The other arguments are the transfer
+-- form's row (its number, points, memo, store, operator, fixed balances), not used here.
+CREATE OR REPLACE PROCEDURE ProcCardTransfer(IN changenumber VARCHAR(50), IN wcardid VARCHAR(50), IN rcardid VARCHAR(50),
+  IN wbalance DECIMAL(18,2), IN rbalance DECIMAL(18,2), IN wpoint DECIMAL(18,2), IN rpoint DECIMAL(18,2), IN memo VARCHAR(500),
+  IN shopguid VARCHAR(50), IN worker VARCHAR(50), IN wrongnumber VARCHAR(50), IN rightnumber VARCHAR(50), IN clerk VARCHAR(50),
+  IN wfixbalance DECIMAL(18,2), IN rfixbalance DECIMAL(18,2), IN wbalanceframe DECIMAL(18,2), IN rbalanceframe DECIMAL(18,2))
+  UPDATE Base_kh o JOIN Base_kh i ON i.CARDNO = rcardid AND i.DeleteTag = 0 AND i.CARDSTATE = 0
+  SET o.CARDSUM = o.CARDSUM + wbalance, i.CARDSUM = i.CARDSUM + rbalance, o.EDITTIME = NOW(), i.EDITTIME = NOW()
+  WHERE o.CARDNO = wcardid AND o.DeleteTag = 0 AND o.CARDSTATE = 0 AND wcardid <> rcardid
+    AND rbalance > 0 AND wbalance = -rbalance AND o.CARDSUM >= rbalance;
+-- 会员类型调整 (QualeTra.BLL.Membership.ChangeCardType): the card's new type; its discounts are the
+-- new type's from then on. STATE stays NULL (success); the caller checks the type and writes the record.
+CREATE OR REPLACE PROCEDURE `BL.Membership.ChangeCardType`(IN CardID VARCHAR(50), IN CardTypeID VARCHAR(36), IN CardNo VARCHAR(50),
+  IN SM VARCHAR(100), IN OPT VARCHAR(50), IN LSNO VARCHAR(50), OUT STATE VARCHAR(50))
+  UPDATE Base_kh SET CARDTYPE = CardTypeID, EDITTIME = NOW(), UPID = OPT WHERE ID = CardID;
+-- 附属卡 (supplementary cards): a card number given to another person that spends from the main
+-- member's card (ClientID); Relation is how the holder is related to the member.
+CREATE TABLE IF NOT EXISTS KH_CARD_ADD (
+  ID INT NOT NULL AUTO_INCREMENT, ClientID VARCHAR(50) NOT NULL, CardNo VARCHAR(50) NOT NULL, Name VARCHAR(50), Phone VARCHAR(50),
+  Relation VARCHAR(50), Remark VARCHAR(500), CreateTime DATETIME, Operator VARCHAR(50), DeleteTag INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (ID), UNIQUE KEY (CardNo), KEY (ClientID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;

@@ -14,7 +14,7 @@ namespace QualeTra.Forms
     /// <summary>
     /// 时间设定窗口
     /// </summary>
-    public class DateTimeSetForm : Form
+    public class DateTimeSetForm : Form, WelteLor.Presenter.MembershipManagement.IDateTimeSetView
     {
         /// <summary>
         /// 返回设定的时间
@@ -48,6 +48,16 @@ namespace QualeTra.Forms
         public DateTimeSetForm()
         {
             InitializeComponent();
+            this.Load += new EventHandler(DateTimeSetForm_Load);
+        }
+
+        /// <summary>
+        /// 未设定时间时显示服务器的当前时间
+        /// </summary>
+        private void DateTimeSetForm_Load(object sender, EventArgs e)
+        {
+            new WelteLor.Presenter.MembershipManagement.DateTimeSetPresenter(this).DataInit();
+            dtpTime.Value = m_dtTime;
         }
 
         /// <summary>

@@ -137,6 +137,12 @@ namespace QualeTra.Forms.Main
             Form("会员管理\\客户开卡", () => new HyRegisterForm());
             Form("会员管理\\会员开卡", () => new HyRegisterForm());
             Form("会员管理\\会员积分清零", () => new HyPointClearSetForm());
+            Form("会员管理\\会员补卡", () => new HyCardReissueForm());
+            Form("会员管理\\会员退卡", () => new HyCardDestroyForm());
+            Form("会员管理\\会员延期", () => new HyCardRenewalForm());
+            Form("会员管理\\会员的有效性", () => new HyCardActivationForm());
+            Form("会员管理\\会员类型调整", () => new HyCardChangeTypeForm());
+            Form("会员管理\\附属卡管理", () => new HyAdditionalCardForm());
             Form("会员管理\\微信商城", () => new WebViewForm(BLLCreator.Create<WelteLor.BLL.BaseInfo.IWebViewBLL>().GetStoreUrl()));
             // 服务管理
             Form("服务管理\\划卡消费提取密码", () => new PwdResetForm());

@@ -40,5 +40,9 @@ namespace WelteLor.DTO.Hy
         public string UfdName { get; set; }
         public string Remark { get; set; }
         public bool IsDel { get; set; }
+        /// <summary>
+        /// 卡状态:0 正常、1 停用、3 已退卡
+        /// </summary>
+        public int CardState { get; set; }
     }
 }

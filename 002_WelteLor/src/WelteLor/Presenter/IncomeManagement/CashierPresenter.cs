@@ -72,6 +72,12 @@ namespace WelteLor.Presenter.IncomeManagement
             {
                 return new Tuple<bool, string>(false, "没有此会员卡：" + cardNo);
             }
+            // 停用、已退或已过期的卡不能消费
+            string refused = WelteLor.BLL.MembershipManagement.MembershipCardBLL.Refusal(card, DateTime.Today);
+            if (refused != null)
+            {
+                return new Tuple<bool, string>(false, refused);
+            }
             ShowCard(card);
             Reprice();
             return new Tuple<bool, string>(true, card.Name);

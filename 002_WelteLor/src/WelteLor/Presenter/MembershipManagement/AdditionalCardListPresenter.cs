@@ -25,5 +25,19 @@ namespace WelteLor.Presenter.MembershipManagement
             : this(view, new Model.MembershipManagement.AdditionalCardListModel())
         {
         }
+
+        public System.Tuple<bool, string> DataQry()
+        {
+            System.Tuple<bool, string> result = MembershipCardQuery.Query(m_view, m_bll);
+            m_view.AddCards = m_bll.GetAddCards(m_view.Card);
+            return result;
+        }
+
+        public System.Tuple<bool, string> Delete()
+        {
+            System.Tuple<bool, string> result = m_bll.Delete(m_view.SelectedID);
+            if (result.Item1) m_view.AddCards = m_bll.GetAddCards(m_view.Card);
+            return result;
+        }
     }
 }

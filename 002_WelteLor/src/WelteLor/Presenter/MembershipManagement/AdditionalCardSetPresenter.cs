@@ -26,5 +26,12 @@ namespace WelteLor.Presenter.MembershipManagement
             : this(view, new Model.MembershipManagement.AdditionalCardSetModel())
         {
         }
+
+        public System.Tuple<bool, string> Save()
+        {
+            System.Tuple<bool, string> found = MembershipCardQuery.Ensure(m_view, m_bll);
+            if (!found.Item1) return found;
+            return m_bll.Add(m_view.Card, m_view.AddCardNo, m_view.AddName, m_view.AddPhone, m_view.Relation, m_view.Remark);
+        }
     }
 }

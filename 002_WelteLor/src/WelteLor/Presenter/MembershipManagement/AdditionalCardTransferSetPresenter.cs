@@ -26,5 +26,25 @@ namespace WelteLor.Presenter.MembershipManagement
             : this(view, new Model.MembershipManagement.AdditionalCardTransferSetModel())
         {
         }
+
+        public System.Tuple<bool, string> QueryToCard()
+        {
+            WelteLor.DTO.Hy.HyCardDTO card;
+            System.Tuple<bool, string> result = MembershipCardQuery.Find(m_view.ToCardNo, m_bll, out card);
+            m_view.ToCard = card;
+            return result;
+        }
+
+        public System.Tuple<bool, string> Save()
+        {
+            System.Tuple<bool, string> found = MembershipCardQuery.Ensure(m_view, m_bll);
+            if (!found.Item1) return found;
+            if (m_view.ToCard == null || m_view.ToCard.CardNo != (m_view.ToCardNo ?? "").Trim())
+            {
+                found = QueryToCard();
+                if (!found.Item1) return found;
+            }
+            return m_bll.Move(m_view.Card, m_view.AddCardID, m_view.ToCard);
+        }
     }
 }

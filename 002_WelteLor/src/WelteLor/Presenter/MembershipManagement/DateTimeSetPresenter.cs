@@ -25,5 +25,16 @@ namespace WelteLor.Presenter.MembershipManagement
             : this(view, new Model.MembershipManagement.DateTimeSetModel())
         {
         }
+
+        /// <summary>
+        /// 未设定时间时取服务器的当前时间
+        /// </summary>
+        public void DataInit()
+        {
+            if (m_view.DtTime == System.DateTime.MinValue)
+            {
+                m_view.DtTime = m_bll.GetServerTime();
+            }
+        }
     }
 }

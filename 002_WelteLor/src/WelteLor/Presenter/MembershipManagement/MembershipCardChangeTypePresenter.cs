@@ -2,6 +2,7 @@
  * Connects a card type change view with its service, keeping both as private fields set at
  * construction.
  */
+using System;
 using WelteLor.BLL.MembershipManagement;
 
 namespace WelteLor.Presenter.MembershipManagement
@@ -25,6 +26,25 @@ namespace WelteLor.Presenter.MembershipManagement
         public MembershipCardChangeTypePresenter(IMembershipCardChangeTypeView view)
             : this(view, new WelteLor.BLL.MembershipManagement.MembershipCardChangeTypeBLL())
         {
+        }
+
+        public void DataInit()
+        {
+            m_view.CardTypes = m_bll.GetCardTypes();
+        }
+
+        public Tuple<bool, string> QueryCard()
+        {
+            return MembershipCardQuery.Query(m_view, m_bll);
+        }
+
+        public Tuple<bool, string> Save()
+        {
+            Tuple<bool, string> found = MembershipCardQuery.Ensure(m_view, m_bll);
+            if (!found.Item1) return found;
+            Tuple<bool, string> result = m_bll.ChangeType(m_view.Card, m_view.NewCardTypeID, m_view.Des);
+            if (result.Item1) m_view.Card = m_bll.GetCard(m_view.CardNo);
+            return result;
         }
     }
 }

@@ -2,6 +2,7 @@
  * Connects the debt and repayment edit view to its service object; the two constructors differ
  * only in where that service comes from.
  */
+using System;
 using WelteLor.BLL.MembershipManagement;
 
 namespace WelteLor.Presenter.MembershipManagement
@@ -24,6 +25,25 @@ namespace WelteLor.Presenter.MembershipManagement
         {
             m_view = view;
             m_bll = new MembershipDebtAndRepayEditSetBLLClient();
+        }
+
+        public Tuple<bool, string> QueryCard()
+        {
+            return MembershipCardQuery.Query(m_view, m_bll);
+        }
+
+        public System.Data.DataTable GetDebts()
+        {
+            return m_bll.GetDebts(m_view.Card);
+        }
+
+        public Tuple<bool, string> Save()
+        {
+            Tuple<bool, string> found = MembershipCardQuery.Ensure(m_view, m_bll);
+            if (!found.Item1) return found;
+            Tuple<bool, string> result = m_bll.Repay(m_view.Card, m_view.DebtLogID, m_view.Amount, m_view.PayType, m_view.Des);
+            if (result.Item1) m_view.Card = m_bll.GetCard(m_view.CardNo);
+            return result;
         }
     }
 }

@@ -2,6 +2,7 @@
  * Joins the member password view to its IMenbershipPasswordSetBLL service, which is either passed
  * in or created by default.
  */
+using System;
 using WelteLor.BLL.MembershipManagement;
 using WelteLor.Common;
 
@@ -24,6 +25,18 @@ namespace WelteLor.Presenter.MembershipManagement
         {
             m_view = view;
             m_bll = new MenbershipPasswordSetBLLClient();
+        }
+
+        public Tuple<bool, string> QueryCard()
+        {
+            return MembershipCardQuery.Query(m_view, m_bll);
+        }
+
+        public Tuple<bool, string> Save()
+        {
+            Tuple<bool, string> found = MembershipCardQuery.Ensure(m_view, m_bll);
+            if (!found.Item1) return found;
+            return m_bll.ChangePwd(m_view.Card, m_view.OldPwd, m_view.NewPwd, m_view.NewPwd2);
         }
     }
 }

@@ -1,0 +1,314 @@
+/*
+ * The card operations of 会员管理 (IHy_CardOptDAL) on Base_kh, each in one transaction with its card
+ * record in KH_CARD_LOG (the balances after it). A record's SaleNo is HY + yyMMdd + a four-digit
+ * serial of the day, as the other card records have. Card states: 0 in use, 1 stopped, 3 returned.
+ */
+using System;
+using System.Data;
+using Dapper;
+
+namespace WelteLor.DAL
+{
+    public class Hy_CardOptDAL : BaseDAL, IHy_CardOptDAL
+    {
+        public const string TypeReissue = "补卡", TypeDestroy = "退卡", TypeTransferOut = "转出", TypeTransferIn = "转入",
+            TypeRenewal = "延期", TypeStop = "停用", TypeActivate = "激活", TypePwd = "改密码", TypeChangeType = "类型调整",
+            TypeRepay = "还款", TypeGift = "赠送", TypePointClear = "积分清零";
+
+        public const int StateNormal = 0, StateStopped = 1, StateReturned = 3;
+
+        protected override string TableName
+        {
+            get { return "Base_kh"; }
+        }
+
+        public bool CardNoUsed(string cardNo)
+        {
+            return conn.ExecuteScalar<int>(@"SELECT (SELECT COUNT(*) FROM Base_kh WHERE CARDNO = @cardNo)
+                + (SELECT COUNT(*) FROM KH_CARD_LOST WHERE CardNo = @cardNo)
+                + (SELECT COUNT(*) FROM KH_CARD_ADD WHERE CardNo = @cardNo AND DeleteTag = 0)", new { cardNo }) > 0;
+        }
+
+        public DateTime GetServerTime()
+        {
+            return conn.ExecuteScalar<DateTime>("SELECT GETDATE()");
+        }
+
+        public string Reissue(string clientID, string newCardNo, decimal cost, string des)
+        {
+            return DALQuery.InTrans(conn, null, trans =>
+            {
+                string oldCardNo = trans.Connection.ExecuteScalar<string>(
+                    "SELECT CARDNO FROM Base_kh WHERE ID = @clientID AND DeleteTag = 0 AND CARDSTATE <> @returned FOR UPDATE",
+                    new { clientID, returned = StateReturned }, trans);
+                if (oldCardNo == null) return null;
+                trans.Connection.Execute("UPDATE Base_kh SET CARDNO = @newCardNo, EDITTIME = @now WHERE ID = @clientID",
+                    new { newCardNo, now = ModifyDate, clientID }, trans);
+                string logID = Log(trans, clientID, TypeReissue, 0m, cost, 0m, oldCardNo, null, des);
+                trans.Connection.Execute(@"INSERT INTO KH_CARD_LOST (CardNo, ClientID, NewCardNo, LogID, OptTime)
+                    VALUES (@oldCardNo, @clientID, @newCardNo, @logID, @now)", new { oldCardNo, clientID, newCardNo, logID, now = ModifyDate }, trans);
+                return logID;
+            });
+        }
+
+        public string Destroy(string clientID, decimal refund, string des)
+        {
+            return DALQuery.InTrans(conn, null, trans =>
+            {
+                int rows = trans.Connection.Execute(@"UPDATE Base_kh SET CARDSUM = 0, LDSUM = 0, CARDSTATE = @returned, EDITTIME = @now
+                    WHERE ID = @clientID AND DeleteTag = 0 AND CARDSTATE <> @returned AND CARDSUM >= @refund AND @refund >= 0",
+                    new { returned = StateReturned, now = ModifyDate, clientID, refund }, trans);
+                return rows == 0 ? null : Log(trans, clientID, TypeDestroy, -refund, -refund, 0m, null, null, des);
+            });
+        }
+
+        public string Transfer(string outCardNo, string inCardNo, decimal amount, string des)
+        {
+            return DALQuery.InTrans(conn, null, trans =>
+            {
+                DynamicParameters p = new DynamicParameters();
+                p.Add("changenumber", Guid.NewGuid().ToString("N"));
+                p.Add("wcardid", outCardNo);
+                p.Add("rcardid", inCardNo);
+                p.Add("wbalance", -amount);
+                p.Add("rbalance", amount);
+                p.Add("wpoint", 0m);
+                p.Add("rpoint", 0m);
+                p.Add("memo", des);
+                p.Add("shopguid", Ufd);
+                p.Add("worker", Operator);
+                p.Add("wrongnumber", "");
+                p.Add("rightnumber", "");
+                p.Add("clerk", Operator);
+                p.Add("wfixbalance", null);
+                p.Add("rfixbalance", null);
+                p.Add("wbalanceframe", 0m);
+                p.Add("rbalanceframe", 0m);
+                string before = Balances(trans, outCardNo, inCardNo);
+                trans.Connection.Execute("ProcCardTransfer", p, trans, commandType: CommandType.StoredProcedure);
+                if (Balances(trans, outCardNo, inCardNo) == before) return null;
+                string outID = trans.Connection.ExecuteScalar<string>("SELECT ID FROM Base_kh WHERE CARDNO = @outCardNo", new { outCardNo }, trans);
+                string inID = trans.Connection.ExecuteScalar<string>("SELECT ID FROM Base_kh WHERE CARDNO = @inCardNo", new { inCardNo }, trans);
+                Log(trans, inID, TypeTransferIn, amount, 0m, 0m, outCardNo, null, des);
+                return Log(trans, outID, TypeTransferOut, -amount, 0m, 0m, inCardNo, null, des);
+            });
+        }
+
+        private static string Balances(IDbTransaction trans, string outCardNo, string inCardNo)
+        {
+            return trans.Connection.ExecuteScalar<string>(@"SELECT CONCAT((SELECT CARDSUM FROM Base_kh WHERE CARDNO = @outCardNo), '/',
+                (SELECT CARDSUM FROM Base_kh WHERE CARDNO = @inCardNo))", new { outCardNo, inCardNo }, trans);
+        }
+
+        public string Renew(string clientID, DateTime endDate, decimal cost, string des)
+        {
+            return Update(clientID, "ENDDATE = @value", endDate, TypeRenewal, cost, des);
+        }
+
+        public string SetState(string clientID, int state, string des)
+        {
+            return Update(clientID, "CARDSTATE = @value", state, state == StateNormal ? TypeActivate : TypeStop, 0m, des);
+        }
+
+        public string SetPwd(string clientID, string pwd, string des)
+        {
+            return Update(clientID, "PWD = @value", pwd, TypePwd, 0m, des);
+        }
+
+        /// <summary>
+        /// 改卡上的一列并写卡记录(已退的卡不能改)
+        /// </summary>
+        private string Update(string clientID, string set, object value, string logType, decimal cost, string des)
+        {
+            return DALQuery.InTrans(conn, null, trans =>
+            {
+                int rows = trans.Connection.Execute("UPDATE Base_kh SET " + set + @", EDITTIME = @now
+                    WHERE ID = @clientID AND DeleteTag = 0 AND CARDSTATE <> @returned",
+                    new { value, now = ModifyDate, clientID, returned = StateReturned }, trans);
+                return rows == 0 ? null : Log(trans, clientID, logType, 0m, cost, 0m, null, null, des);
+            });
+        }
+
+        public bool PwdMatches(string clientID, string pwd)
+        {
+            return conn.ExecuteScalar<int>("SELECT COUNT(*) FROM Base_kh WHERE ID = @clientID AND ISNULL(PWD, '') = @pwd",
+                new { clientID, pwd = pwd ?? "" }) > 0;
+        }
+
+        public string WriteLog(string clientID, string logType, string des)
+        {
+            return DALQuery.InTrans(conn, null, trans => Log(trans, clientID, logType, 0m, 0m, 0m, null, null, des));
+        }
+
+        public DataTable GetLogs(string clientID, DateTime begin, DateTime end)
+        {
+            return Table(@"SELECT l.LogID, l.OptTime, l.LogType, l.SaleNo, l.VIPCardNo, l.SaveMoney, l.DonateMoney,
+                    l.CashPrice + l.BankPrice + l.WXPrice + l.ZFBPrice + l.TGPrice + l.OtherPrice AS PayMoney, l.CardPrice,
+                    l.Debt, l.Balance, l.DonateBalance, l.Point, l.OtherCardNo, l.DnoDes, l.OperatorErpName,
+                    CASE WHEN l.IsCancel = 1 THEN '是' ELSE '否' END AS IsCancel
+                FROM KH_CARD_LOG l WHERE l.ClientID = @clientID AND l.OptTime >= @begin AND l.OptTime < @end
+                ORDER BY l.OptTime, l.SaleNo", new { clientID, begin = begin.Date, end = end.Date.AddDays(1) });
+        }
+
+        public DataTable GetDebts(string clientID)
+        {
+            return Table(@"SELECT l.LogID, l.OptTime, l.LogType, l.SaleNo, l.VIPCardNo, l.MembershipName, l.ClientID,
+                    l.Debt, l.Repaid, l.Debt - l.Repaid AS Unpaid, l.DnoDes
+                FROM KH_CARD_LOG l WHERE l.IsCancel = 0 AND l.Debt > l.Repaid AND l.LogType <> @repay
+                    AND (@clientID IS NULL OR l.ClientID = @clientID)
+                ORDER BY l.OptTime", new { clientID = string.IsNullOrEmpty(clientID) ? null : clientID, repay = TypeRepay });
+        }
+
+        public string Repay(string clientID, string debtLogID, decimal amount, string payType, string des)
+        {
+            return DALQuery.InTrans(conn, null, trans =>
+            {
+                IDbConnection c = trans.Connection;
+                int rows = c.Execute("UPDATE Base_kh SET Debt = Debt - @amount, EDITTIME = @now WHERE ID = @clientID AND Debt >= @amount AND @amount > 0",
+                    new { amount, now = ModifyDate, clientID }, trans);
+                if (rows == 0) return null;
+                // 先还所选的欠款记录,余下的按时间先后还
+                decimal left = amount;
+                foreach (DataRow row in GetDebts(c, trans, clientID).Rows)
+                {
+                    if (left <= 0) break;
+                    if (!string.IsNullOrEmpty(debtLogID) && Convert.ToString(row["LogID"]) != debtLogID) continue;
+                    decimal take = Math.Min(left, Convert.ToDecimal(row["Unpaid"]));
+                    c.Execute("UPDATE KH_CARD_LOG SET Repaid = Repaid + @take WHERE LogID = @LogID", new { take, LogID = row["LogID"] }, trans);
+                    left -= take;
+                }
+                if (left > 0 && !string.IsNullOrEmpty(debtLogID))
+                {
+                    // 所选记录还清后,余下的还其他欠款
+                    foreach (DataRow row in GetDebts(c, trans, clientID).Rows)
+                    {
+                        if (left <= 0) break;
+                        decimal take = Math.Min(left, Convert.ToDecimal(row["Unpaid"]));
+                        c.Execute("UPDATE KH_CARD_LOG SET Repaid = Repaid + @take WHERE LogID = @LogID", new { take, LogID = row["LogID"] }, trans);
+                        left -= take;
+                    }
+                }
+                string logID = Log(trans, clientID, TypeRepay, 0m, payType == "卡" ? 0m : amount, payType == "卡" ? amount : 0m, null, debtLogID, des);
+                if (payType == "卡")
+                {
+                    rows = c.Execute("UPDATE Base_kh SET CARDSUM = CARDSUM - @amount WHERE ID = @clientID AND CARDSUM >= @amount",
+                        new { amount, clientID }, trans);
+                    if (rows == 0) throw new InvalidOperationException("会员卡余额不足！");
+                    c.Execute("UPDATE KH_CARD_LOG SET Balance = Balance - @amount WHERE LogID = @logID", new { amount, logID }, trans);
+                }
+                return logID;
+            });
+        }
+
+        private DataTable GetDebts(IDbConnection c, IDbTransaction trans, string clientID)
+        {
+            DataTable result = new DataTable();
+            using (IDataReader reader = c.ExecuteReader(@"SELECT LogID, Debt - Repaid AS Unpaid FROM KH_CARD_LOG
+                WHERE ClientID = @clientID AND IsCancel = 0 AND Debt > Repaid AND LogType <> @repay ORDER BY OptTime",
+                new { clientID, repay = TypeRepay }, trans))
+            {
+                result.Load(reader);
+            }
+            return result;
+        }
+
+        public string Gift(string clientID, decimal money, string des)
+        {
+            return DALQuery.InTrans(conn, null, trans =>
+            {
+                int rows = trans.Connection.Execute(@"UPDATE Base_kh SET LDSUM = LDSUM + @money, SYSR = SYSR + @money, EDITTIME = @now
+                    WHERE ID = @clientID AND DeleteTag = 0 AND CARDSTATE <> @returned AND @money > 0",
+                    new { money, now = ModifyDate, clientID, returned = StateReturned }, trans);
+                if (rows == 0) return null;
+                string logID = Log(trans, clientID, TypeGift, 0m, 0m, 0m, null, null, des);
+                trans.Connection.Execute("UPDATE KH_CARD_LOG SET DonateMoney = @money WHERE LogID = @logID", new { money, logID }, trans);
+                return logID;
+            });
+        }
+
+        public int ClearPoints(int type)
+        {
+            return DALQuery.InTrans(conn, null, trans =>
+            {
+                string where = @"DeleteTag = 0 AND CARDNO IS NOT NULL AND POINT <> 0"
+                    + (type == 1 ? " AND ENDDATE < @today" : "");
+                var p = new { today = ModifyDate.Date };
+                var ids = trans.Connection.Query<string>("SELECT ID FROM Base_kh WHERE " + where, p, trans);
+                int count = 0;
+                foreach (string id in ids)
+                {
+                    trans.Connection.Execute("UPDATE Base_kh SET POINT = 0, EDITTIME = @now WHERE ID = @id", new { now = ModifyDate, id }, trans);
+                    Log(trans, id, TypePointClear, 0m, 0m, 0m, null, null, null);
+                    count++;
+                }
+                return count;
+            });
+        }
+
+        public DataTable GetAddCards(string clientID)
+        {
+            return Table(@"SELECT ID, CardNo, Name, Phone, Relation, Remark, CreateTime FROM KH_CARD_ADD
+                WHERE ClientID = @clientID AND DeleteTag = 0 ORDER BY ID", new { clientID });
+        }
+
+        public bool AddAddCard(string clientID, string cardNo, string name, string phone, string relation, string remark)
+        {
+            return conn.Execute(@"INSERT INTO KH_CARD_ADD (ClientID, CardNo, Name, Phone, Relation, Remark, CreateTime, Operator, DeleteTag)
+                VALUES (@clientID, @cardNo, @name, @phone, @relation, @remark, @now, @Operator, 0)",
+                new { clientID, cardNo, name, phone, relation, remark, now = ModifyDate, Operator }) > 0;
+        }
+
+        public bool DeleteAddCard(int id)
+        {
+            // 删除的附属卡号可以再用
+            return conn.Execute("DELETE FROM KH_CARD_ADD WHERE ID = @id", new { id }) > 0;
+        }
+
+        public bool MoveAddCard(int id, string clientID)
+        {
+            return conn.Execute("UPDATE KH_CARD_ADD SET ClientID = @clientID WHERE ID = @id AND DeleteTag = 0", new { id, clientID }) > 0;
+        }
+
+        public string GetAddCardOwner(string cardNo)
+        {
+            return conn.ExecuteScalar<string>("SELECT ClientID FROM KH_CARD_ADD WHERE CardNo = @cardNo AND DeleteTag = 0", new { cardNo });
+        }
+
+        private DataTable Table(string sql, object param)
+        {
+            DataTable result = new DataTable();
+            using (IDataReader reader = conn.ExecuteReader(sql, param))
+            {
+                result.Load(reader);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 写卡记录(操作后的余额),返回记录 ID;cost 为现金收(负为付出),cardPay 为卡支付
+        /// </summary>
+        private string Log(IDbTransaction trans, string clientID, string logType, decimal saveMoney, decimal cost, decimal cardPay,
+            string otherCardNo, string repayLogID, string des)
+        {
+            IDbConnection c = trans.Connection;
+            DateTime now = ModifyDate;
+            string logID = Guid.NewGuid().ToString();
+            string prefix = "HY" + now.ToString("yyMMdd");
+            string last = c.ExecuteScalar<string>("SELECT MAX(SaleNo) FROM KH_CARD_LOG WHERE SaleNo LIKE @p", new { p = prefix + "%" }, trans);
+            int serial = last == null ? 1 : int.Parse(last.Substring(prefix.Length)) + 1;
+            c.Execute(@"INSERT INTO KH_CARD_LOG (LogID, SaleNo, LogType, ClientID, VIPCardNo, MembershipName, CardTypeID, UFD, StoreName,
+                    SaveMoney, CashPrice, CardPrice, Debt, Balance, DonateBalance, Point, OtherCardNo, RepayLogID, DnoDes, Operator,
+                    OperatorErpName, OptTime, IsCancel)
+                SELECT @logID, @saleNo, @logType, k.ID, k.CARDNO, k.NAME, k.CARDTYPE, @Ufd, b.DepName,
+                    @saveMoney, @cost, @cardPay, 0, k.CARDSUM, k.LDSUM, k.POINT, @otherCardNo, @repayLogID, @des, @Operator,
+                    ISNULL((SELECT u.USER_NAME FROM BASE_USER u WHERE u.USER_ID = @Operator AND u.UFD = @Ufd), @Operator), @now, 0
+                FROM Base_kh k LEFT JOIN Base_Branch b ON b.ufd = @Ufd WHERE k.ID = @clientID",
+                new
+                {
+                    logID, saleNo = prefix + serial.ToString("0000"), logType, Ufd, saveMoney, cost, cardPay, otherCardNo, repayLogID,
+                    des, Operator, now, clientID
+                }, trans);
+            return logID;
+        }
+    }
+}

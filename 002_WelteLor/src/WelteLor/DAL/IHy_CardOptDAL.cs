@@ -1,0 +1,103 @@
+/*
+ * The card operations of 会员管理 on a member's card (Base_kh): reissue, return, transfer, renewal,
+ * stop and activate, password, type change, the card's records, debts and repayments, gifts,
+ * points clearing and the supplementary cards. Each operation is one transaction that writes one
+ * card record (KH_CARD_LOG) of its kind and returns the record's ID, or null when the card does
+ * not allow it (the check is part of the statement, so two operations cannot overdraw a card).
+ */
+using System;
+using System.Data;
+
+namespace WelteLor.DAL
+{
+    public interface IHy_CardOptDAL
+    {
+        /// <summary>
+        /// 卡号是否已被会员卡、挂失卡或附属卡使用
+        /// </summary>
+        bool CardNoUsed(string cardNo);
+
+        /// <summary>
+        /// 数据库服务器的当前时间
+        /// </summary>
+        DateTime GetServerTime();
+
+        /// <summary>
+        /// 补卡:余额和次数随会员转到新卡号,旧卡号挂失
+        /// </summary>
+        string Reissue(string clientID, string newCardNo, decimal cost, string des);
+
+        /// <summary>
+        /// 退卡:退还 refund(不超过余额),余额和赠送余额清零,卡关闭
+        /// </summary>
+        string Destroy(string clientID, decimal refund, string des);
+
+        /// <summary>
+        /// 过户:从转出卡转 amount 到转入卡(ProcCardTransfer),不超过转出卡余额
+        /// </summary>
+        string Transfer(string outCardNo, string inCardNo, decimal amount, string des);
+
+        /// <summary>
+        /// 延期:新的有效期,cost 为延期费用
+        /// </summary>
+        string Renew(string clientID, DateTime endDate, decimal cost, string des);
+
+        /// <summary>
+        /// 停用(1)或激活(0)
+        /// </summary>
+        string SetState(string clientID, int state, string des);
+
+        string SetPwd(string clientID, string pwd, string des);
+
+        bool PwdMatches(string clientID, string pwd);
+
+        /// <summary>
+        /// 写一条卡记录(类型调整等不动金额的操作)
+        /// </summary>
+        string WriteLog(string clientID, string logType, string des);
+
+        /// <summary>
+        /// 会员的卡记录:日期、类型、单号、充值、赠送、现金等支付、卡支付、欠款、余额、说明
+        /// </summary>
+        DataTable GetLogs(string clientID, DateTime begin, DateTime end);
+
+        /// <summary>
+        /// 未还清的欠款记录(clientID 空时为全部会员):LogID、日期、卡号、姓名、欠款、已还、未还
+        /// </summary>
+        DataTable GetDebts(string clientID);
+
+        /// <summary>
+        /// 还款:amount 记入欠款记录 debtLogID(空时按时间先后),不超过未还的欠款
+        /// </summary>
+        string Repay(string clientID, string debtLogID, decimal amount, string payType, string des);
+
+        /// <summary>
+        /// 赠送金额到会员卡的赠送余额
+        /// </summary>
+        string Gift(string clientID, decimal money, string des);
+
+        /// <summary>
+        /// 积分清零:type 0 全部会员,1 已过期的会员;返回清零的会员数
+        /// </summary>
+        int ClearPoints(int type);
+
+        /// <summary>
+        /// 会员的附属卡:ID, CardNo, Name, Phone, Relation, Remark, CreateTime
+        /// </summary>
+        DataTable GetAddCards(string clientID);
+
+        bool AddAddCard(string clientID, string cardNo, string name, string phone, string relation, string remark);
+
+        bool DeleteAddCard(int id);
+
+        /// <summary>
+        /// 把附属卡转到另一会员卡下
+        /// </summary>
+        bool MoveAddCard(int id, string clientID);
+
+        /// <summary>
+        /// 附属卡号所属会员的 ID,无此附属卡时为 null
+        /// </summary>
+        string GetAddCardOwner(string cardNo);
+    }
+}

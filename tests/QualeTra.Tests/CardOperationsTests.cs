@@ -1,0 +1,249 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using QualeTra.Base;
+using WelteLor.DAL;
+using WelteLor.DTO;
+using WelteLor.DTO.Hy;
+using WelteLor.DTO.IncomeManagement;
+using WelteLor.Presenter.IncomeManagement;
+using WelteLor.Presenter.MembershipManagement;
+using Xunit;
+
+namespace QualeTra.Tests
+{
+    // 会员管理's card operations (补卡, 退卡, 过户, 延期, 有效性, 密码, 类型调整, 交易明细, 欠款和还款,
+    // 附属卡) through their presenters, and the rules they rest on.
+    [Collection("Database")]
+    public class CardOperationsTests : IClassFixture<DatabaseFixture>
+    {
+        private class CardView : IMembershipCardReissueView, IMembershipCardDestroyView, IMembershipCardTransferView,
+            IMembershipCardRenewalView, IMembershipCardActivationView, IMembershipCardPwdView, IMembershipCardChangeTypeView,
+            IMembershipConsumeListView, IMembershipDebtAndRepayListView, IMembershipRepaymentSetView, IAdditionalCardListView,
+            IAdditionalCardSetView
+        {
+            public string CardNo { get; set; }
+            public HyCardDTO Card { get; set; }
+            public string NewCardNo { get; set; }
+            public decimal Cost { get; set; }
+            public string Des { get; set; }
+            public decimal Refund { get; set; }
+            public string InCardNo { get; set; }
+            public HyCardDTO InCard { get; set; }
+            public decimal Amount { get; set; }
+            public DateTime EndDate { get; set; }
+            public string OldPwd { get; set; }
+            public string NewPwd { get; set; }
+            public string NewPwd2 { get; set; }
+            public IList<ILookupDTO> CardTypes { get; set; }
+            public string NewCardTypeID { get; set; }
+            public DateTime BeginDate { get; set; }
+            public DataTable Logs { get; set; }
+            public DataTable Debts { get; set; }
+            public string DebtLogID { get; set; }
+            public string PayType { get; set; }
+            public DataTable AddCards { get; set; }
+            public int SelectedID { get; set; }
+            public string AddCardNo { get; set; }
+            public string AddName { get; set; }
+            public string AddPhone { get; set; }
+            public string Relation { get; set; }
+            public string Remark { get; set; }
+        }
+
+        private class CashierView : ICashierView
+        {
+            public string DNO { get; set; }
+            public string HandNo { get; set; }
+            public string CardID { get; set; }
+            public string CardNo { get; set; }
+            public string CardTypeID { get; set; }
+            public string Memo { get; set; }
+            public HyCardDTO Card { get; set; }
+            public IList<CashierItemDTO> Items { get; set; }
+            public decimal SumMoney { get; set; }
+            public IList<ILookupDTO> Employees { get; set; }
+        }
+
+        public CardOperationsTests()
+        {
+            LoginUserInfo.Ufd = "001";
+            LoginUserInfo.UserID = "admin";
+        }
+
+        private static void Exec(string sql)
+        {
+            using (var service = new SqlConnectionService())
+            {
+                service.CreateCommand(sql, service.OpenSqlDbConnection()).ExecuteNonQuery();
+            }
+        }
+
+        private static object Scalar(string sql)
+        {
+            using (var service = new SqlConnectionService())
+            {
+                return service.CreateCommand(sql, service.OpenSqlDbConnection()).ExecuteScalar();
+            }
+        }
+
+        private static void Card(string id, string cardNo, decimal balance, string cardType = "T1", string end = "NULL")
+        {
+            Exec("INSERT IGNORE INTO Base_Card (CardID, Name, FWZK, CPZK) VALUES ('T1', '金卡', 80, 90), ('T2', '钻石卡', 60, 70)");
+            Exec("INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDTYPE, CARDSUM, LDSUM, POINT, ENDDATE) VALUES ('" + id + "', '会员" + id
+                + "', '001', '" + cardNo + "', '" + cardType + "', " + balance + ", 0, 50, " + end + ")");
+        }
+
+        private static Tuple<bool, string> CashierTakes(string cardNo)
+        {
+            CashierPresenter cashier = new CashierPresenter(new CashierView());
+            cashier.DataInit();
+            return cashier.SetCard(cardNo);
+        }
+
+        // Every card operation refuses an empty card number with its message.
+        [Fact]
+        public void EmptyCardNumberIsRefused()
+        {
+            CardView view = new CardView { CardNo = " " };
+            Assert.Equal(MembershipCardQuery.EmptyCardNo, new MembershipCardReissuePresenter(view).Save().Item2);
+            Assert.Equal(MembershipCardQuery.EmptyCardNo, new MembershipCardActivationPresenter(view).Save(true).Item2);
+            Assert.Equal(MembershipCardQuery.EmptyCardNo, new MembershipConsumeListPresenter(view).DataQry().Item2);
+        }
+
+        // A stopped, returned or expired card is refused by the cashier; activated again it is taken.
+        [Fact]
+        public void CashierRefusesStoppedReturnedAndExpiredCards()
+        {
+            Card("S1", "7001", 100m);
+            Card("S2", "7002", 100m);
+            Card("S3", "7003", 100m, "T1", "'2020-01-01'");
+            CardView view = new CardView { CardNo = "7001" };
+            MembershipCardActivationPresenter activation = new MembershipCardActivationPresenter(view);
+            Assert.True(activation.Save(true).Item1);
+            Assert.Contains("停用", CashierTakes("7001").Item2);
+            Assert.True(activation.Save(false).Item1);
+            Assert.True(CashierTakes("7001").Item1);
+
+            view = new CardView { CardNo = "7002" };
+            MembershipCardDestroyPresenter destroy = new MembershipCardDestroyPresenter(view);
+            destroy.QueryCard();
+            Assert.Equal(100m, view.Refund);
+            Assert.True(destroy.Save().Item1);
+            Assert.Equal(0m, view.Card.Balance);
+            Assert.Contains("退卡", CashierTakes("7002").Item2);
+            Assert.Contains("过期", CashierTakes("7003").Item2);
+        }
+
+        // A reissued card keeps the balance and the visit counts; the old number is no card any more.
+        [Fact]
+        public void ReissuedCardKeepsBalanceAndCountsAndOldNumberIsRefused()
+        {
+            Card("R1", "7101", 260m);
+            Exec("INSERT INTO Base_ClientSrvCard (SrvCardID, ClientID, CurrentTimes, SrvName, Times, Unlimited, DeleteTag) VALUES ('F1', 'R1', 4, '洗发', 5, 0, 0)");
+            CardView view = new CardView { CardNo = "7101", NewCardNo = "7102", Cost = 10m };
+            Assert.True(new MembershipCardReissuePresenter(view).Save().Item1);
+            Assert.Equal("7102", view.Card.CardNo);
+            Assert.Equal(260m, view.Card.Balance);
+            Assert.Equal(4, Convert.ToInt32(Scalar("SELECT SUM(CurrentTimes) FROM Base_ClientSrvCard s JOIN Base_kh k ON k.ID = s.ClientID WHERE k.CARDNO = '7102'")));
+            Assert.False(CashierTakes("7101").Item1);
+            Assert.True(CashierTakes("7102").Item1);
+            Assert.False(new MembershipCardReissuePresenter(new CardView { CardNo = "7102", NewCardNo = "7101" }).Save().Item1);
+        }
+
+        // A transfer moves the amount from one card to the other, and never more than the balance.
+        [Fact]
+        public void TransferMovesTheAmountAndNoMoreThanTheBalance()
+        {
+            Card("T1", "7201", 100m);
+            Card("T2", "7202", 5m);
+            CardView view = new CardView { CardNo = "7201", InCardNo = "7202", Amount = 150m };
+            MembershipCardTransferPresenter presenter = new MembershipCardTransferPresenter(view);
+            Assert.False(presenter.Save().Item1);
+            view.Amount = 60m;
+            Assert.True(presenter.Save().Item1);
+            Assert.Equal(40m, view.Card.Balance);
+            Assert.Equal(65m, view.InCard.Balance);
+            Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM KH_CARD_LOG WHERE LogType IN ('转出', '转入')")));
+        }
+
+        // A repayment lowers the debt and cannot exceed it; the debt list shows what is left.
+        [Fact]
+        public void RepaymentLowersTheDebtAndCannotExceedIt()
+        {
+            Card("D1", "7301", 0m);
+            Exec("UPDATE Base_kh SET Debt = 80 WHERE ID = 'D1'");
+            Exec("INSERT INTO KH_CARD_LOG (LogID, SaleNo, LogType, ClientID, VIPCardNo, Debt, OptTime) VALUES ('L1', 'HY0001', '充值', 'D1', '7301', 80, NOW())");
+            CardView view = new CardView { CardNo = "7301", PayType = "现金" };
+            MembershipRepaymentSetPresenter repay = new MembershipRepaymentSetPresenter(view);
+            repay.QueryCard();
+            Assert.Equal(80m, view.Amount);
+            view.Amount = 100m;
+            Assert.False(repay.Save().Item1);
+            view.Amount = 30m;
+            Assert.True(repay.Save().Item1);
+            Assert.Equal(50m, view.Card.Debt);
+            new MembershipDebtAndRepayListPresenter(view).DataQry();
+            Assert.Equal(50m, Convert.ToDecimal(view.Debts.Rows[0]["Unpaid"]));
+        }
+
+        // A type change gives the card the new type's discounts, which the cashier then applies.
+        [Fact]
+        public void TypeChangeAppliesTheNewTypesDiscounts()
+        {
+            Card("C1", "7401", 0m);
+            CardView view = new CardView { CardNo = "7401", NewCardTypeID = "T2" };
+            MembershipCardChangeTypePresenter presenter = new MembershipCardChangeTypePresenter(view);
+            presenter.DataInit();
+            Assert.Contains(view.CardTypes, t => t.ID == "T2");
+            Assert.True(presenter.Save().Item1);
+            Assert.Equal(60m, view.Card.SrvDiscount);
+            CashierView cashierView = new CashierView();
+            CashierPresenter cashier = new CashierPresenter(cashierView);
+            cashier.DataInit();
+            cashier.SetCard("7401");
+            Assert.Equal("T2", cashierView.CardTypeID);
+            Assert.Equal("类型调整", Scalar("SELECT LogType FROM KH_CARD_LOG WHERE ClientID = 'C1'"));
+        }
+
+        // 会员延期 sets the new end date; 会员密码设置 needs the old password; 会员交易明细 lists the records.
+        [Fact]
+        public void RenewalPasswordAndTransactions()
+        {
+            Card("P1", "7501", 0m, "T1", "'2020-01-01'");
+            CardView view = new CardView { CardNo = "7501" };
+            MembershipCardRenewalPresenter renewal = new MembershipCardRenewalPresenter(view);
+            renewal.QueryCard();
+            Assert.Equal(DateTime.Today.AddYears(1), view.EndDate);
+            Assert.True(renewal.Save().Item1);
+            Assert.True(CashierTakes("7501").Item1);
+
+            view.OldPwd = "x";
+            view.NewPwd = view.NewPwd2 = "123";
+            MembershipCardPwdPresenter pwd = new MembershipCardPwdPresenter(view);
+            Assert.False(pwd.Save().Item1);
+            view.OldPwd = "";
+            Assert.True(pwd.Save().Item1);
+            Assert.Equal("123", Scalar("SELECT PWD FROM Base_kh WHERE ID = 'P1'"));
+
+            view.BeginDate = DateTime.Today;
+            view.EndDate = DateTime.Today;
+            new MembershipConsumeListPresenter(view).DataQry();
+            Assert.Equal(new[] { "延期", "改密码" }, view.Logs.Rows.Cast<DataRow>().Select(r => (string)r["LogType"]).ToArray());
+        }
+
+        // 附属卡管理: a supplementary card finds its main card; its number cannot be used twice.
+        [Fact]
+        public void SupplementaryCardFindsItsMainCard()
+        {
+            Card("A1", "7601", 30m);
+            CardView view = new CardView { CardNo = "7601", AddCardNo = "7601-1", AddName = "小红", Relation = "女儿" };
+            Assert.True(new AdditionalCardSetPresenter(view).Save().Item1);
+            Assert.False(new AdditionalCardSetPresenter(view).Save().Item1);
+            new AdditionalCardListPresenter(view).DataQry();
+            Assert.Equal("小红", view.AddCards.Rows[0]["Name"]);
+            Assert.Equal("7601", new WelteLor.BLL.MembershipManagement.MembershipCardReissueBLL().GetCard("7601-1").CardNo);
+        }
+    }
+}
