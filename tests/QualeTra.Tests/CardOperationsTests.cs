@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using QualeTra.Base;
+using WelteLor.Common;
 using WelteLor.DAL;
 using WelteLor.DTO;
 using WelteLor.DTO.Hy;
@@ -244,6 +245,59 @@ namespace QualeTra.Tests
             new AdditionalCardListPresenter(view).DataQry();
             Assert.Equal("小红", view.AddCards.Rows[0]["Name"]);
             Assert.Equal("7601", new WelteLor.BLL.MembershipManagement.MembershipCardReissueBLL().GetCard("7601-1").CardNo);
+        }
+
+        private class RewardView : IReceiptMembershipRewardSetView, IReceiptMembershipRewardSetPackageView
+        {
+            public string CardNo { get; set; }
+            public HyCardDTO Card { get; set; }
+            public decimal Money { get; set; }
+            public string Des { get; set; }
+            public IList<ILookupDTO> Packages { get; set; }
+            public string PackageID { get; set; }
+        }
+
+        // 会员赠送 puts money on the gift balance and a package's visit counts on the card; 会员积分清零
+        // clears the points of the expired cards only when asked so.
+        [Fact]
+        public void GiftsAndPointClearing()
+        {
+            Card("G1", "7701", 0m);
+            Card("G2", "7702", 0m, "T1", "'2020-01-01'");
+            Exec("INSERT INTO Base_Th (ID, TBM, NAME, TJG, DeleteTag) VALUES ('B1', '01', '护理套餐', 300, 0)");
+            Exec("INSERT INTO Base_Thxm (ID, ThID, ItemType, ItemID, Qty, Price) VALUES ('X1', 'B1', '1', 'F1', 3, 30)");
+            RewardView view = new RewardView { CardNo = "7701", Money = 25m, PackageID = "B1" };
+            Assert.True(new ReceiptMembershipRewardSetPresenter(view).Save().Item1);
+            Assert.Equal(25m, view.Card.DonateBalance);
+            ReceiptMembershipRewardSetPackagePresenter package = new ReceiptMembershipRewardSetPackagePresenter(view);
+            package.DataInit();
+            Assert.True(package.Save().Item1);
+            Assert.Equal(3, view.Card.Counts);
+
+            new WelteLor.BLL.MembershipManagement.MembershipPointClearBLL(new Hy_CardOptDAL()).ClearPoints(1);
+            Assert.Equal(50m, Convert.ToDecimal(Scalar("SELECT POINT FROM Base_kh WHERE ID = 'G1'")));
+            Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT POINT FROM Base_kh WHERE ID = 'G2'")));
+        }
+
+        // The three member reports open in the shared report window, computed from the cards and their records.
+        [Fact]
+        public void MemberReportsCountTheCardsAndTheirRecords()
+        {
+            Exec("INSERT INTO Base_Card (CardID, Name, FWZK, CPZK) VALUES ('T3', '银卡', 90, 95)");
+            Card("Q1", "7801", 100m, "T3");
+            Exec("INSERT INTO Base_Branch (ufd, DepName) VALUES ('002', '二店')");
+            Exec("INSERT INTO KH_CARD_LOG (LogID, SaleNo, LogType, ClientID, VIPCardNo, UFD, CardPrice, OptTime) VALUES "
+                + "('X1', 'HY01', '消费', 'Q1', '7801', '002', 40, NOW()), ('X2', 'HY02', '消费', 'Q1', '7801', '001', 10, NOW())");
+            Func<ReportTypeEnum, string, DataTable> query = (t, key) =>
+            {
+                var form = (QualeTra.Forms.Reports.ReportForm_Query)QualeTra.Base.ReportFormFactory.Create(t).ReportForm;
+                form.SetConditions(DateTime.Today, DateTime.Today, key);
+                return form.Query();
+            };
+            Assert.Equal("消费:2", query(ReportTypeEnum.Membership_CardOpt, "消费").Rows.Cast<DataRow>().Select(r => r["LogType"] + ":" + r["Cnt"]).Single());
+            Assert.Equal("银卡:1:100.00", query(ReportTypeEnum.Membership_CardTypeSum, "银卡").Rows.Cast<DataRow>()
+                .Select(r => r["CardTypeName"] + ":" + r["Cnt"] + ":" + r["Balance"]).Single());
+            Assert.Equal("HY01", query(ReportTypeEnum.Membership_CrossStoreConsumeReport, "7801").Rows.Cast<DataRow>().Select(r => r["SaleNo"]).Single());
         }
     }
 }

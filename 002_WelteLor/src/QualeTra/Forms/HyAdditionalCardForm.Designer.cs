@@ -134,7 +134,6 @@ namespace QualeTra.Forms
             this.cID.HeaderText = "ID";
             this.cID.DataPropertyName = "ID";
             this.cID.Name = "cID";
-            this.cID.Width = 0;
             this.cID.Visible = false;
             this.dgAddCards.Columns.Add(this.cID);
             this.cCardNo.HeaderText = "附属卡号";

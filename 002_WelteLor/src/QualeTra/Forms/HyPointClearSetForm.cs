@@ -37,6 +37,21 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AddOrUpdate()
         {
+            int iType = this.cmbType.SelectedIndex;
+            if (iType < 0)
+            {
+                MessageBox.Show(this, "请选择预清理类型！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                this.cmbType.Select();
+                return;
+            }
+            if (MessageBox.Show(this, "确定要" + this.cmbType.Text + "吗？清零后不能恢复。", "提示", MessageBoxButtons.YesNo,
+                MessageBoxIcon.Question) != DialogResult.Yes)
+            {
+                return;
+            }
+            int iCount = WelteLor.DAL.Factory.BLLCreator.Create<WelteLor.BLL.MembershipManagement.IMembershipPointClearBLL>().ClearPoints(iType);
+            MessageBox.Show(this, "已清零" + iCount + "位会员的积分。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            this.DialogResult = DialogResult.OK;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -48,11 +63,16 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void gbtnOK_Click(object sender, EventArgs e)
         {
+            this.AddOrUpdate();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetCmbType()
         {
+            // 0 全部会员,1 已过期的会员(IMembershipPointClearBLL.ClearPoints 的类型)
+            this.cmbType.Items.Add("全部会员积分清零");
+            this.cmbType.Items.Add("已过期会员积分清零");
+            this.cmbType.SelectedIndex = 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

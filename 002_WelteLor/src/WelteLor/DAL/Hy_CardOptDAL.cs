@@ -274,6 +274,11 @@ namespace WelteLor.DAL
             return conn.ExecuteScalar<string>("SELECT ClientID FROM KH_CARD_ADD WHERE CardNo = @cardNo AND DeleteTag = 0", new { cardNo });
         }
 
+        public System.Collections.Generic.IList<WelteLor.DTO.ILookupDTO> GetPackages()
+        {
+            return LookupOptions.ToLookups(conn.Query("SELECT ID AS lookup_value, NAME AS name FROM Base_Th WHERE DeleteTag = 0 ORDER BY TBM, NAME"));
+        }
+
         private DataTable Table(string sql, object param)
         {
             DataTable result = new DataTable();

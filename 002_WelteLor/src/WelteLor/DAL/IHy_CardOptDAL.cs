@@ -99,5 +99,10 @@ namespace WelteLor.DAL
         /// 附属卡号所属会员的 ID,无此附属卡时为 null
         /// </summary>
         string GetAddCardOwner(string cardNo);
+
+        /// <summary>
+        /// 项目包(未删除)
+        /// </summary>
+        System.Collections.Generic.IList<WelteLor.DTO.ILookupDTO> GetPackages();
     }
 }

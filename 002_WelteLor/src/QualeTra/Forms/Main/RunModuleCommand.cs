@@ -143,6 +143,11 @@ namespace QualeTra.Forms.Main
             Form("会员管理\\会员的有效性", () => new HyCardActivationForm());
             Form("会员管理\\会员类型调整", () => new HyCardChangeTypeForm());
             Form("会员管理\\附属卡管理", () => new HyAdditionalCardForm());
+            Form("会员管理\\会员过户", () => new HyCardTransferSetForm());
+            Form("会员管理\\会员密码设置", () => new HyCardPwdSetForm());
+            Form("会员管理\\会员交易明细", () => new HyCardReceiptListForm());
+            Form("会员管理\\会员欠款和还款", () => new HyDebtRepaySetForm());
+            Form("会员管理\\会员赠送", () => new HyMembershipRewardForm());
             Form("会员管理\\微信商城", () => new WebViewForm(BLLCreator.Create<WelteLor.BLL.BaseInfo.IWebViewBLL>().GetStoreUrl()));
             // 服务管理
             Form("服务管理\\划卡消费提取密码", () => new PwdResetForm());

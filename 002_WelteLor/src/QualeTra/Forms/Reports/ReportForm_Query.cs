@@ -56,6 +56,44 @@ namespace QualeTra.Forms.Reports
                     + " WHERE x.Stock < ISNULL(x.FKCXX, 0) OR (ISNULL(x.FKCSX, 0) > 0 AND x.Stock > x.FKCSX) ORDER BY x.BM",
                 Captions = new[] { "BM", "编号", "NAME", "名称", "DW", "单位", "Stock", "库存", "FKCXX", "库存下限", "FKCSX", "库存上限" },
                 Totals = new[] { "Stock" } } },
+            // 会员操作统计报表: the card records (KH_CARD_LOG) of the period by kind: how many, the money put on
+            // the cards, what was paid, paid from the cards, left owing
+            { ReportTypeEnum.Membership_CardOpt, new ReportQuery {
+                Title = "会员操作统计报表", KeyCaption = "操作类型",
+                Sql = "SELECT l.LogType, COUNT(*) AS Cnt, SUM(l.SaveMoney) AS SaveMoney, SUM(l.DonateMoney) AS DonateMoney,"
+                    + " SUM(l.CashPrice + l.BankPrice + l.WXPrice + l.ZFBPrice + l.TGPrice + l.OtherPrice) AS Paid, SUM(l.CardPrice) AS CardPrice,"
+                    + " SUM(l.Debt) AS Debt FROM KH_CARD_LOG l WHERE l.IsCancel = 0 AND l.OptTime >= @begin AND l.OptTime < @end"
+                    + " AND (@key = '' OR l.LogType LIKE CONCAT('%', @key, '%')) GROUP BY l.LogType ORDER BY l.LogType",
+                Captions = new[] { "LogType", "操作类型", "Cnt", "次数", "SaveMoney", "储值金额", "DonateMoney", "赠送金额", "Paid", "收款",
+                    "CardPrice", "卡支付", "Debt", "欠款" },
+                Totals = new[] { "Cnt", "SaveMoney", "DonateMoney", "Paid", "CardPrice", "Debt" } } },
+            // 会员类别统计报表: the cards of each card type: how many (in use, stopped, returned), the new ones of
+            // the period, their balances, gift balances, points and debts now
+            { ReportTypeEnum.Membership_CardTypeSum, new ReportQuery {
+                Title = "会员类别统计报表", KeyCaption = "卡类型",
+                Sql = "SELECT ISNULL(c.Name, '(无)') AS CardTypeName, COUNT(*) AS Cnt, SUM(CASE WHEN k.CARDSTATE = 0 THEN 1 ELSE 0 END) AS InUse,"
+                    + " SUM(CASE WHEN k.CARDSTATE = 1 THEN 1 ELSE 0 END) AS Stopped, SUM(CASE WHEN k.CARDSTATE = 3 THEN 1 ELSE 0 END) AS Returned,"
+                    + " SUM(CASE WHEN k.RQ >= @begin AND k.RQ < @end THEN 1 ELSE 0 END) AS NewCnt, SUM(k.CARDSUM) AS Balance, SUM(k.LDSUM) AS Donate,"
+                    + " SUM(k.POINT) AS Point, SUM(k.Debt) AS Debt FROM Base_kh k LEFT JOIN Base_Card c ON c.CardID = k.CARDTYPE"
+                    + " WHERE k.DeleteTag = 0 AND k.CARDNO IS NOT NULL AND (@key = '' OR c.Name LIKE CONCAT('%', @key, '%'))"
+                    + " GROUP BY c.Name ORDER BY c.Name",
+                Captions = new[] { "CardTypeName", "卡类型", "Cnt", "卡数", "InUse", "正常", "Stopped", "停用", "Returned", "已退卡", "NewCnt", "本期新卡",
+                    "Balance", "余额", "Donate", "赠送余额", "Point", "积分", "Debt", "欠款" },
+                Totals = new[] { "Cnt", "InUse", "Stopped", "Returned", "NewCnt", "Balance", "Donate", "Point", "Debt" } } },
+            // 跨店消费报表: the sales of the period paid by a member card in another store than the one that
+            // issued the card
+            { ReportTypeEnum.Membership_CrossStoreConsumeReport, new ReportQuery {
+                Title = "跨店消费报表", KeyCaption = "卡号/姓名",
+                Sql = "SELECT l.OptTime, l.SaleNo, l.VIPCardNo, l.MembershipName, ISNULL(hb.DepName, k.UFD) AS CardStore,"
+                    + " ISNULL(sb.DepName, l.UFD) AS SaleStore, l.CardPrice, l.DonateMoney,"
+                    + " l.CashPrice + l.BankPrice + l.WXPrice + l.ZFBPrice + l.TGPrice + l.OtherPrice AS Paid"
+                    + " FROM KH_CARD_LOG l JOIN Base_kh k ON k.ID = l.ClientID LEFT JOIN Base_Branch hb ON hb.ufd = k.UFD"
+                    + " LEFT JOIN Base_Branch sb ON sb.ufd = l.UFD WHERE l.LogType = '消费' AND l.IsCancel = 0 AND l.UFD <> k.UFD"
+                    + " AND l.OptTime >= @begin AND l.OptTime < @end"
+                    + " AND (@key = '' OR l.VIPCardNo LIKE CONCAT('%', @key, '%') OR l.MembershipName LIKE CONCAT('%', @key, '%')) ORDER BY l.OptTime",
+                Captions = new[] { "OptTime", "时间", "SaleNo", "单号", "VIPCardNo", "卡号", "MembershipName", "姓名", "CardStore", "发卡门店",
+                    "SaleStore", "消费门店", "CardPrice", "卡支付", "DonateMoney", "赠送支付", "Paid", "其它支付" },
+                Totals = new[] { "CardPrice", "DonateMoney", "Paid" } } },
         };
 
         private readonly ReportQuery m_query;

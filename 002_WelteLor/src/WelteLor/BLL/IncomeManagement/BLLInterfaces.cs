@@ -111,12 +111,25 @@ namespace WelteLor.BLL.IncomeManagement
         System.Tuple<bool, string> CorrectSale(string dno);
     }
 
-    public interface IReceiptMembershipRewardSetBLL
+    public interface IReceiptMembershipRewardSetBLL : WelteLor.BLL.MembershipManagement.IMembershipCardBLL
     {
+        /// <summary>
+        /// 会员赠送:金额记入卡的赠送余额
+        /// </summary>
+        System.Tuple<bool, string> Gift(WelteLor.DTO.Hy.HyCardDTO card, decimal money, string des);
     }
 
-    public interface IReceiptMembershipRewardSetPackageBLL
+    public interface IReceiptMembershipRewardSetPackageBLL : WelteLor.BLL.MembershipManagement.IMembershipCardBLL
     {
+        /// <summary>
+        /// 可赠送的项目包
+        /// </summary>
+        System.Collections.Generic.IList<WelteLor.DTO.ILookupDTO> GetPackages();
+
+        /// <summary>
+        /// 赠送项目包:其计次项目记入卡上,不收款
+        /// </summary>
+        System.Tuple<bool, string> GiftPackage(WelteLor.DTO.Hy.HyCardDTO card, string packageID, string des);
     }
 
     public interface IReceiptMembershipSetBLL
