@@ -80,6 +80,14 @@ namespace QualeTra.Tests
             public Func<string, WelteLor.Pay.PayGatewayResult> vevent_WXPayForm_QueryOrder { get; set; }
         }
 
+        private class CardListView : ICardListView
+        {
+            public string QryValue { get; set; }
+            public int PageSize { get; set; }
+            public DataTable Cards { get; set; }
+            public int RecordCount { get; set; }
+        }
+
         private class PickerView : ISrvItemSelectListView, IProItemSelectListView
         {
             public int RecordCount { get; set; }
@@ -246,13 +254,19 @@ namespace QualeTra.Tests
             Exec(@"INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDTYPE, CARDSUM, LDSUM, LDCS) VALUES ('H1', '张三', '001', '8001', 'K2', 20, 0, 2)");
             Exec(@"INSERT INTO Base_ClientSrvCard (SrvCardID, ClientID, CurrentTimes, SrvName, Times, Unlimited, DeleteTag)
                 VALUES ('S3', 'H1', 2, '补水面膜', 2, 0, 0)");
+            // the card list finds the card by a part of the member's name
+            CardListView cards = new CardListView { QryValue = "张", PageSize = 10 };
+            new CardListPresenter(cards).DataInit(1);
+            Assert.Equal("8001", cards.Cards.Rows.Cast<DataRow>().Single()["CARDNO"]);
             CashierView view = new CashierView();
             CashierPresenter presenter = new CashierPresenter(view);
             presenter.DataInit();
             Assert.True(presenter.SetCard("8001").Item1);
             Assert.Equal(20m, view.Card.Balance);
             presenter.AddItem(CashierItemDTO.Service, "101", "", "");
-            presenter.AddItem(CashierItemDTO.CountItem, "S3", "", "");
+            // the visit count as TimesItemListForm picks it: the card's count row
+            Assert.True(presenter.AddCountItem(Convert.ToString(Scalar("SELECT ID FROM Base_ClientSrvCard WHERE ClientID='H1'")), "", "").Item1);
+            Assert.False(presenter.AddCountItem("0", "", "").Item1);
             presenter.SetQty(1, 3);
             Assert.True(presenter.Save().Item1);
             Assert.Equal(30m, view.SumMoney);
@@ -320,6 +334,43 @@ namespace QualeTra.Tests
             Assert.Empty(list.Sales.Data);
             memberReceipts.DataQry(1);
             Assert.Empty(members.Logs.Data);
+        }
+
+        // The cashier's reports count the settled bills only: after a cash sale of two services
+        // and a product and a bill that was voided, 每日消费汇总 and 服务项目汇总 total the sale,
+        // and its receipt carries its lines and payment.
+        [Fact]
+        public void ReportsAndReceiptTotalTheSettledSales()
+        {
+            CashierView view = new CashierView();
+            CashierPresenter presenter = new CashierPresenter(view);
+            presenter.DataInit();
+            presenter.AddItem(CashierItemDTO.Service, "101", "Y01", "小王");
+            presenter.AddItem(CashierItemDTO.Service, "103", "", "");
+            presenter.AddItem(CashierItemDTO.Product, "201", "", "");
+            Assert.True(presenter.Save().Item1);
+            Assert.True(new MoneyClearPresenter(new MoneyView { DNO = view.DNO, M_dMoneyPay = 200m }).Clear().Item1);
+            string dno = view.DNO;
+            presenter.NewSale();
+            presenter.AddItem(CashierItemDTO.Service, "101", "", "");
+            Assert.True(presenter.Save().Item1);
+            Assert.True(new MoneyClearPresenter(new MoneyView { DNO = view.DNO, M_dMoneyPay = 30m }).Clear().Item1);
+            Assert.True(new ReceiptListPresenter(new ReceiptView()).VoidSale(view.DNO).Item1);
+
+            QualeTra.Forms.Reports.ReportForm_Query daily = new QualeTra.Forms.Reports.ReportForm_Query(WelteLor.Common.ReportTypeEnum.Income_DailyConsumeSum);
+            daily.SetConditions(DateTime.Today, DateTime.Today, "");
+            DataRow day = daily.Query().Rows.Cast<DataRow>().Single();
+            Assert.Equal(200m, Convert.ToDecimal(day["SumMoney"]));
+            Assert.Equal(200m, Convert.ToDecimal(day["Cash"]));
+            QualeTra.Forms.Reports.ReportForm_Query services = new QualeTra.Forms.Reports.ReportForm_Query(WelteLor.Common.ReportTypeEnum.Income_SrvItemSum);
+            services.SetConditions(DateTime.Today, DateTime.Today, "");
+            Assert.Equal(80m, services.Query().Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["Amount"])));
+
+            ReportDataCasher receipt = CashierReceipt.Create(dno);
+            Assert.Equal("200.00", receipt.StrSumPay);
+            Assert.Equal("200.00", receipt.StrCashPay);
+            Assert.Equal(3, receipt.DtConsumeItemInfo.Rows.Count);
+            Assert.Equal("小王", receipt.DtConsumeItemInfo.Rows[0]["Employee"]);
         }
 
         // The item picker lists the services by keyword a page at a time, and the products apart.
