@@ -8,8 +8,11 @@ using WelteLor.Common;
 using WelteLor.DAL;
 using WelteLor.DAL.Factory;
 using WelteLor.DTO;
+using WelteLor.BLL.IncomeManagement;
+using WelteLor.DTO.IncomeManagement;
 using WelteLor.DTO.PointManagement;
 using WelteLor.Presenter.IncomeAndExpense;
+using WelteLor.Presenter.IncomeManagement;
 using WelteLor.Presenter.PointManagement;
 using QualeTra.Base;
 using QualeTra.Forms.Reports;
@@ -224,25 +227,72 @@ namespace QualeTra.Tests
             public string AddMoney { get; set; }
         }
 
-        // The rules form shows 1 yuan a point until set; what it saves is what a sale earns:
-        // 1 point for each so many yuan times the card type's rate, whole points, none for 0.
+        class CashierView : ICashierView
+        {
+            public string DNO { get; set; }
+            public string HandNo { get; set; }
+            public string CardID { get; set; }
+            public string CardNo { get; set; }
+            public string CardTypeID { get; set; }
+            public string Memo { get; set; }
+            public WelteLor.DTO.Hy.HyCardDTO Card { get; set; }
+            public IList<CashierItemDTO> Items { get; set; }
+            public decimal SumMoney { get; set; }
+            public IList<ILookupDTO> Employees { get; set; }
+        }
+
+        class MoneyView : IMoneyClearView
+        {
+            public string DNO { get; set; }
+            public decimal M_dMoneyPay { get; set; }
+            public decimal M_dBankPay { get; set; }
+            public decimal M_dCardPay { get; set; }
+            public decimal M_dDonatePay { get; set; }
+            public decimal M_dVoucherPay { get; set; }
+            public decimal M_dWXPay { get; set; }
+            public decimal M_dZFBPay { get; set; }
+            public decimal M_dTGPay { get; set; }
+            public decimal M_dQTPay { get; set; }
+            public decimal M_dDebt { get; set; }
+            public decimal M_dConcessional { get; set; }
+        }
+
+        // A member's sale earns the points the rules give (积分设置: 1 point for each 10 yuan of
+        // the services times the card type's service rate plus the products times its product
+        // rate, whole points); voiding the sale takes them back.
         [Fact]
-        public void PointsRulesGiveTheEarnedPoints()
+        public void SaleEarnsThePointsTheRulesGive()
         {
             LoginUserInfo.Ufd = "001";
-            var view = new PointView();
-            var p = new PointSetPresenter(view);
+            var rules = new PointView();
+            var p = new PointSetPresenter(rules);
             p.DataInit();
-            Assert.Equal("1", view.SaleMoney);
-            view.SaleMoney = "10";
-            view.AddMoney = "0";
+            Assert.Equal("1", rules.SaleMoney);
+            rules.SaleMoney = "10";
+            rules.AddMoney = "1";
             Assert.True(p.Save().Item1);
+            Execute("INSERT INTO Base_Fw (ID, BM, MC, DJ) VALUES ('sf1', '901', '洗剪吹', 30)");
+            Execute("INSERT INTO Base_Cp (ID, BM, NAME, FJG) VALUES ('sp1', '902', '洗发水', 120)");
+            Execute("INSERT INTO Base_Card (CardID, Name, FWZK, CPZK, FWJF, CPJF) VALUES ('jk', '积分卡', 100, 100, 1.5, 1)");
+            Execute("INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDTYPE, CARDSUM, POINT) VALUES ('m2', '赵敏', '001', '8002', 'jk', 0, 5)");
 
-            var again = new PointView();
-            new PointSetPresenter(again).DataInit();
-            Assert.Equal(new[] { "10", "0" }, new[] { again.SaleMoney, again.AddMoney });
-            Assert.Equal(16m, PointSetBLL.Earn(109m, 10m, 1.5m));
-            Assert.Equal(0m, PointSetBLL.Earn(500m, 0m, 1m));
+            var view = new CashierView();
+            var cashier = new CashierPresenter(view);
+            cashier.DataInit();
+            Assert.True(cashier.SetCard("8002").Item1);
+            cashier.AddItem(CashierItemDTO.Service, "901", "", "");
+            cashier.AddItem(CashierItemDTO.Product, "902", "", "");
+            Assert.True(cashier.Save().Item1);
+            Assert.True(new MoneyClearPresenter(new MoneyView { DNO = view.DNO, M_dMoneyPay = 150m }).Clear().Item1);
+
+            var member = new ExchangeView { CardNo = "8002" };
+            var exchange = new GiftExchangePresenter(member);
+            Assert.True(exchange.FindMember());
+            Assert.Equal(5m + 16m, member.MemberPoint);
+
+            Assert.True(BLLCreator.Create<IReceiptListBLL>().VoidSale(view.DNO).Item1);
+            exchange.FindMember();
+            Assert.Equal(5m, member.MemberPoint);
         }
     }
 }

@@ -719,8 +719,9 @@ CREATE TABLE IF NOT EXISTS QHCZ_EFORM_REGISTER (
   OPT_TIME DATETIME, createtime DATETIME, Operator VARCHAR(50), PRIMARY KEY (ID), KEY (OPT_TIME)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
--- A member's points are Base_kh.POINT (the members' section adds the same column with the card).
-ALTER TABLE Base_kh ADD COLUMN IF NOT EXISTS CARDNO VARCHAR(50), ADD COLUMN IF NOT EXISTS POINT DECIMAL(18,2) NOT NULL DEFAULT 0;
+-- A member's points are Base_kh.POINT (members' section). A settled sale (jxc_dan) keeps the points it
+-- gave the member in point, which its voiding takes back.
+ALTER TABLE jxc_dan ADD COLUMN IF NOT EXISTS point DECIMAL(18,2) NOT NULL DEFAULT 0;
 
 -- Gifts bought with points (积分管理\积分礼品): POINT the points one costs; DeleteTag 1 when stopped.
 CREATE TABLE IF NOT EXISTS JF_GIFT (
@@ -738,8 +739,9 @@ CREATE TABLE IF NOT EXISTS JF_GIFT_EXCHANGE (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
 -- The points rules (积分管理\积分设置) are the store's SYS_STORE_CONFIG rows of section POINT:
--- SaleMoney (a sale earns 1 point for each so many yuan) and AddMoney (a top-up likewise), times
--- the card type's rates; 0 earns none. Unset, each is 1.
+-- SaleMoney (a sale earns 1 point for each so many yuan) and AddMoney (a top-up or the money a
+-- card opens with likewise), of the amount times the card type's rate (FWJF services, CPJF
+-- products, CKJF top-ups); whole points; 0 earns none. Unset, each is 1.
 
 -- Staff (员工管理, 考勤, 工资管理) --------------------------------------------------------------------
 -- Employees (base_yg): the employee number is ID; state 1 is working, 0 left (离职), and every list

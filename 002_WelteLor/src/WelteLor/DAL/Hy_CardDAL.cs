@@ -23,6 +23,7 @@ namespace WelteLor.DAL
                 k.CARDTYPE AS CardTypeID, c.Name AS CardTypeName, k.BEGINDATE AS BeginDate, k.ENDDATE AS EndDate,
                 k.CARDSUM AS Balance, k.LDSUM AS DonateBalance, k.POINT AS Point, k.Debt, k.LDCS AS Counts,
                 ISNULL(c.FWZK, 0) AS SrvDiscount, ISNULL(c.CPZK, 0) AS ProDiscount, ISNULL(c.CKJF, 0) AS AddMoneyPointRate,
+                ISNULL(c.FWJF, 0) AS SrvPointRate, ISNULL(c.CPJF, 0) AS ProPointRate,
                 b.DepName AS UfdName, k.NOTE AS Remark, k.ISDEL AS IsDel
             FROM Base_kh k LEFT JOIN Base_Card c ON c.CardID = k.CARDTYPE LEFT JOIN Base_Branch b ON b.ufd = k.UFD
             WHERE k.DeleteTag = 0 AND ";

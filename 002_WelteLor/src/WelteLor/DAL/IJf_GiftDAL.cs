@@ -1,10 +1,11 @@
 /*
  * Points: the gift catalogue (JF_GIFT; stopping and the name check come from the inherited
- * interfaces), a member's points by card number (Base_kh), redemptions (JF_GIFT_EXCHANGE) and the
- * store's points rules (SYS_STORE_CONFIG section POINT).
+ * interfaces), redemptions (JF_GIFT_EXCHANGE), the points a sale gives a member (Base_kh.POINT,
+ * jxc_dan.point) and the store's points rules (SYS_STORE_CONFIG section POINT).
  */
 using System;
 using System.Collections.Generic;
+using System.Data;
 using WelteLor.DTO.PointManagement;
 
 namespace WelteLor.DAL
@@ -20,9 +21,9 @@ namespace WelteLor.DAL
         bool Update(GiftDTO dto);
 
         /// <summary>
-        /// 卡号对应的会员(未删除),无则为 null
+        /// 结账的单据 dno 给会员 clientID 的积分:加到会员积分并记在单据上(在 trans 中)
         /// </summary>
-        GiftMemberDTO GetMember(string cardNo);
+        void AddSalePoint(string dno, string clientID, decimal point, IDbTransaction trans);
 
         /// <summary>
         /// 兑换:会员积分减去 dto.TotalPoint 并记下兑换;会员积分不够时不扣、不记,返回 false

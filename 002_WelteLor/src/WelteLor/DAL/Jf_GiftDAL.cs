@@ -1,12 +1,14 @@
 /*
  * Points in the tables of the schema's "Income and points" section: gifts in JF_GIFT (ID, BM, NAME,
- * POINT, NOTE, DeleteTag), the members' points in Base_kh.POINT, redemptions in JF_GIFT_EXCHANGE,
- * and the store's rules as SYS_STORE_CONFIG rows of section POINT (SaleMoney, AddMoney; unset 1).
+ * POINT, NOTE, DeleteTag), the members' points in Base_kh.POINT (a sale's also in jxc_dan.point),
+ * redemptions in JF_GIFT_EXCHANGE, and the store's rules as SYS_STORE_CONFIG rows of section POINT
+ * (SaleMoney, AddMoney; unset 1).
  * A redemption takes the points only where the member still has them, in the same transaction
  * that records it.
  */
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Globalization;
 using System.Linq;
 using Dapper;
@@ -51,10 +53,10 @@ namespace WelteLor.DAL
                 new { dto.ID, dto.BM, dto.NAME, dto.POINT, dto.NOTE, ModifyDate, Operator }) > 0;
         }
 
-        public GiftMemberDTO GetMember(string cardNo)
+        public void AddSalePoint(string dno, string clientID, decimal point, IDbTransaction trans)
         {
-            return conn.Query<GiftMemberDTO>("SELECT ID, CARDNO AS CardNo, NAME AS Name, POINT AS Point FROM Base_kh WHERE CARDNO=@cardNo AND DeleteTag=0",
-                new { cardNo }).FirstOrDefault();
+            trans.Connection.Execute("UPDATE Base_kh SET POINT=POINT+@point WHERE ID=@clientID", new { point, clientID }, trans);
+            trans.Connection.Execute("UPDATE jxc_dan SET point=@point WHERE dno=@dno", new { point, dno }, trans);
         }
 
         public bool Exchange(GiftExchangeDTO dto)

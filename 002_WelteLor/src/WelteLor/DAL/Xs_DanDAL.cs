@@ -319,6 +319,9 @@ namespace WelteLor.DAL
             c.Execute(@"UPDATE Base_kh SET CARDSUM = CARDSUM + @cardPay, LDSUM = LDSUM + @donatePay, XFCS = XFCS - 1,
                     XFSUM = XFSUM - @sum, EDITTIME = @now WHERE ID = @id",
                 new { cardPay, donatePay, sum = sale.SUM_MONEY, now = ModifyDate, id = sale.CARD_ID }, trans);
+            // 本单给的积分收回(已兑换掉的不扣成负数)
+            c.Execute(@"UPDATE Base_kh SET POINT = CASE WHEN POINT > @point THEN POINT - @point ELSE 0 END WHERE ID = @id",
+                new { point = c.ExecuteScalar<decimal>("SELECT point FROM jxc_dan WHERE dno = @dno", new { dno = sale.DNO }, trans), id = sale.CARD_ID }, trans);
             foreach (CashierItemDTO item in sale.Items.Where(i => i.ITEM_TYPE == CashierItemDTO.CountItem))
             {
                 // 次数退回到该项目最近的一条计次记录(不限次数的不动)

@@ -14,13 +14,15 @@ namespace WelteLor.BLL.IncomeManagement
     {
         IXs_DanDAL m_dalXsDan;
         IHy_CardDAL m_dalHyCard;
+        IJf_GiftDAL m_dalGift;
         IWXPayBLL m_bllWXPay;
         IZFBPayBLL m_bllZFBPay;
 
-        public MoneyClearBLL(IXs_DanDAL dalXsDan, IHy_CardDAL dalHyCard, IWXPayBLL bllWXPay, IZFBPayBLL bllZFBPay)
+        public MoneyClearBLL(IXs_DanDAL dalXsDan, IHy_CardDAL dalHyCard, IJf_GiftDAL dalGift, IWXPayBLL bllWXPay, IZFBPayBLL bllZFBPay)
         {
             m_dalXsDan = dalXsDan;
             m_dalHyCard = dalHyCard;
+            m_dalGift = dalGift;
             m_bllWXPay = bllWXPay;
             m_bllZFBPay = bllZFBPay;
         }
@@ -82,6 +84,7 @@ namespace WelteLor.BLL.IncomeManagement
                 if (!sale.IsWalkIn)
                 {
                     sale.Pays = pays.ToList();
+                    m_dalGift.AddSalePoint(dno, sale.CARD_ID, SalePoints(sale), trans.Trans);
                     string error = m_dalXsDan.ChargeCard(sale, cardPay, donatePay, trans.Trans);
                     if (error != null)
                     {
@@ -92,6 +95,17 @@ namespace WelteLor.BLL.IncomeManagement
                 trans.Commit();
             }
             return new Tuple<bool, string>(true, dno);
+        }
+
+        /// <summary>
+        /// 会员本单所得积分：服务、产品金额各乘卡类型的积分倍率，按积分设置的消费积分取整(计次项目不积分)
+        /// </summary>
+        private decimal SalePoints(CashierSaleDTO sale)
+        {
+            WelteLor.DTO.Hy.HyCardDTO card = m_dalHyCard.GetCardByID(sale.CARD_ID);
+            decimal amount = sale.Items.Where(i => i.ITEM_TYPE == CashierItemDTO.Service).Sum(i => i.AMOUNT) * card.SrvPointRate
+                + sale.Items.Where(i => i.ITEM_TYPE == CashierItemDTO.Product).Sum(i => i.AMOUNT) * card.ProPointRate;
+            return WelteLor.BLL.PointManagement.PointSetBLL.Earn(amount, m_dalGift.GetRule().SaleMoney);
         }
 
         /// <summary>

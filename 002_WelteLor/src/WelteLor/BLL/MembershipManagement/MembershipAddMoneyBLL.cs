@@ -19,6 +19,7 @@ namespace WelteLor.BLL.MembershipManagement
         WelteLor.DAL.IBase_DictDAL m_dalBaseDict;
         WelteLor.DAL.IBase_RegDAL m_dalBaseReg;
         WelteLor.DAL.IHy_CardDAL m_dalHyCard;
+        WelteLor.DAL.IJf_GiftDAL m_dalGift;
         #endregion
 
         #region 构造函数
@@ -36,15 +37,18 @@ namespace WelteLor.BLL.MembershipManagement
         }
 
         /// <summary>
-        /// With the member card data access, which the card lookups and the top-up go through.
+        /// With the member card data access, which the card lookups and the top-up go through, and
+        /// the points data access, whose rules give the top-up's points.
         /// </summary>
         public MembershipAddMoneyBLL(WelteLor.DAL.IBase_YgDAL dalBaseYg,
                               WelteLor.DAL.IBase_DictDAL dalBaseDict,
                               WelteLor.DAL.IBase_RegDAL dalBaseReg,
-                              WelteLor.DAL.IHy_CardDAL dalHyCard)
+                              WelteLor.DAL.IHy_CardDAL dalHyCard,
+                              WelteLor.DAL.IJf_GiftDAL dalGift)
             : this(dalBaseYg, dalBaseDict, dalBaseReg)
         {
             this.m_dalHyCard = dalHyCard;
+            this.m_dalGift = dalGift;
         }
 
         /// <summary>
@@ -139,7 +143,7 @@ namespace WelteLor.BLL.MembershipManagement
         }
 
         /// <summary>
-        /// 充值:卡上加充值金额及卡类型的赠送、充值积分,按所填时长延长有效期,写充值记录及业绩员工
+        /// 充值:卡上加充值金额及卡类型的赠送、充值积分(积分设置),按所填时长延长有效期,写充值记录及业绩员工
         /// </summary>
         public System.Tuple<bool, string> AddMoney(HyCardOptDTO dto)
         {
@@ -162,7 +166,8 @@ namespace WelteLor.BLL.MembershipManagement
             dto.CardTypeID = card.CardTypeID;
             decimal donate = this.GetDonate(card.CardTypeID, dto.SaveMoney);
             return new System.Tuple<bool, string>(true,
-                this.m_dalHyCard.AddMoney(dto, donate, dto.SaveMoney * card.AddMoneyPointRate, endDate));
+                this.m_dalHyCard.AddMoney(dto, donate,
+                    WelteLor.BLL.PointManagement.PointSetBLL.Earn(dto.SaveMoney * card.AddMoneyPointRate, this.m_dalGift.GetRule().AddMoney), endDate));
         }
 
         public HyCardLogDTO GetLog(string logID)

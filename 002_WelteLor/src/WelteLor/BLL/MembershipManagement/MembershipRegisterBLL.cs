@@ -5,7 +5,8 @@
  * and the store's member settings (SYS_STORE_CONFIG section MEMBER; an unset switch is off, the
  * default payment 现金 and the default sex 女). Register refuses an empty card number or name, a
  * card number already in use and a missing card type; it then writes the member, the card's opening
- * money and the gift the card type gives for it, the card type's register points, the visit counts,
+ * money and the gift the card type gives for it, the card type's register points and the points
+ * the opening money earns (积分设置), the visit counts,
  * the employees and the cars, with the card valid for the card type's period (no period: to
  * 2099-12-31). Disposing ends the object's use, as closing a service client does.
  */
@@ -24,13 +25,15 @@ namespace WelteLor.BLL.MembershipManagement
         IBase_YgDAL m_dalBaseYg;
         IBase_DictDAL m_dalBaseDict;
         IHy_CardDAL m_dalHyCard;
+        IJf_GiftDAL m_dalGift;
         bool m_bDisposed;
 
-        public MembershipRegisterBLL(IBase_YgDAL dalBaseYg, IBase_DictDAL dalBaseDict, IHy_CardDAL dalHyCard)
+        public MembershipRegisterBLL(IBase_YgDAL dalBaseYg, IBase_DictDAL dalBaseDict, IHy_CardDAL dalHyCard, IJf_GiftDAL dalGift)
         {
             this.m_dalBaseYg = dalBaseYg;
             this.m_dalBaseDict = dalBaseDict;
             this.m_dalHyCard = dalHyCard;
+            this.m_dalGift = dalGift;
         }
 
         private IHy_CardDAL CardDAL
@@ -113,7 +116,8 @@ namespace WelteLor.BLL.MembershipManagement
 
             DateTime today = DateTime.Now.Date;
             decimal donate = DonateRule.Compute(CardDAL.GetDonateRules(dto.CardTypeID), dto.CardTypeID, dto.SaveMoney, today);
-            decimal point = Convert.ToDecimal(card.Data["ZSJF"]) + dto.SaveMoney * Convert.ToDecimal(card.Data["CKJF"]);
+            decimal point = Convert.ToDecimal(card.Data["ZSJF"])
+                + WelteLor.BLL.PointManagement.PointSetBLL.Earn(dto.SaveMoney * Convert.ToDecimal(card.Data["CKJF"]), this.m_dalGift.GetRule().AddMoney);
             int period = Convert.ToInt32(card.Data["NOFKNF"]);
             DateTime endDate = dto.EndDate ?? (period <= 0 ? new DateTime(2099, 12, 31)
                 : Convert.ToString(card.Data["KLB"]) == "天" ? today.AddDays(period) : today.AddMonths(period));
@@ -137,7 +141,7 @@ namespace WelteLor.BLL.MembershipManagement
     public class MembershipRegisterBLLClient : MembershipRegisterBLL
     {
         public MembershipRegisterBLLClient()
-            : base(new Base_YgDAL(), new Base_DictDAL(), new Hy_CardDAL())
+            : base(new Base_YgDAL(), new Base_DictDAL(), new Hy_CardDAL(), new Jf_GiftDAL())
         {
         }
     }

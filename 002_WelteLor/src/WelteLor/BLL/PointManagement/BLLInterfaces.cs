@@ -31,7 +31,7 @@ namespace WelteLor.BLL.PointManagement
         /// </summary>
         List<GiftDTO> GetGifts();
 
-        GiftMemberDTO GetMember(string cardNo);
+        WelteLor.DTO.Hy.HyCardDTO GetMember(string cardNo);
 
         /// <summary>
         /// 兑换:成功时 dto 带回兑换后积分;超出会员积分时拒绝

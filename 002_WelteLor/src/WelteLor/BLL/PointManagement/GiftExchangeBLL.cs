@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using WelteLor.DAL;
+using WelteLor.DTO.Hy;
 using WelteLor.DTO.PointManagement;
 
 namespace WelteLor.BLL.PointManagement
@@ -13,10 +14,12 @@ namespace WelteLor.BLL.PointManagement
     public class GiftExchangeBLL : IGiftExchangeBLL
     {
         protected IJf_GiftDAL m_dalGift;
+        protected IHy_CardDAL m_dalHyCard;
 
-        public GiftExchangeBLL(IJf_GiftDAL dalGift)
+        public GiftExchangeBLL(IJf_GiftDAL dalGift, IHy_CardDAL dalHyCard)
         {
             this.m_dalGift = dalGift;
+            this.m_dalHyCard = dalHyCard;
         }
 
         public List<GiftDTO> GetGifts()
@@ -24,16 +27,16 @@ namespace WelteLor.BLL.PointManagement
             return this.m_dalGift.GetList(false);
         }
 
-        public GiftMemberDTO GetMember(string cardNo)
+        public HyCardDTO GetMember(string cardNo)
         {
-            return string.IsNullOrEmpty(cardNo) ? null : this.m_dalGift.GetMember(cardNo);
+            return string.IsNullOrEmpty(cardNo) ? null : this.m_dalHyCard.GetCard(cardNo);
         }
 
         public Tuple<bool, string> Exchange(GiftExchangeDTO dto)
         {
             if (string.IsNullOrEmpty(dto.CardNo))
                 return Tuple.Create(false, "请输入会员卡号");
-            GiftMemberDTO member = this.GetMember(dto.CardNo);
+            HyCardDTO member = this.GetMember(dto.CardNo);
             if (member == null)
                 return Tuple.Create(false, "没有卡号为 " + dto.CardNo + " 的会员");
             GiftDTO gift = string.IsNullOrEmpty(dto.GiftID) ? null : this.m_dalGift.GetInfo(dto.GiftID);

@@ -37,6 +37,11 @@ namespace WelteLor.DTO.Hy
         /// 卡类型的充值积分倍率
         /// </summary>
         public decimal AddMoneyPointRate { get; set; }
+        /// <summary>
+        /// 卡类型的服务、产品消费积分倍率
+        /// </summary>
+        public decimal SrvPointRate { get; set; }
+        public decimal ProPointRate { get; set; }
         public string UfdName { get; set; }
         public string Remark { get; set; }
         public bool IsDel { get; set; }

@@ -1,7 +1,6 @@
 /*
- * Points: a gift of the catalogue (JF_GIFT) with the points it costs, a member as the redemption
- * finds him by card number (Base_kh) with his points, one redemption (JF_GIFT_EXCHANGE), and the
- * store's points rules (SYS_STORE_CONFIG section POINT).
+ * Points: a gift of the catalogue (JF_GIFT) with the points it costs, one redemption
+ * (JF_GIFT_EXCHANGE), and the store's points rules (SYS_STORE_CONFIG section POINT).
  */
 using System;
 
@@ -27,17 +26,6 @@ namespace WelteLor.DTO.PointManagement
         /// 1 已停用
         /// </summary>
         public string ISDEL { get; set; }
-    }
-
-    /// <summary>
-    /// 兑换积分的会员
-    /// </summary>
-    public class GiftMemberDTO
-    {
-        public string ID { get; set; }
-        public string CardNo { get; set; }
-        public string Name { get; set; }
-        public decimal Point { get; set; }
     }
 
     /// <summary>

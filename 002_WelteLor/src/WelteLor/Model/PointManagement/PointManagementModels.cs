@@ -1,7 +1,7 @@
 /*
  * The business objects the points presenters make when given only their view
  * (new Model.PointManagement.XModel()): the WelteLor.BLL.PointManagement classes with their
- * data-access class.
+ * data-access classes.
  */
 using WelteLor.BLL.PointManagement;
 using WelteLor.DAL;
@@ -20,7 +20,7 @@ namespace WelteLor.Model.PointManagement
 
     public class GiftExchangeModel : GiftExchangeBLL
     {
-        public GiftExchangeModel() : base(new Jf_GiftDAL()) { }
+        public GiftExchangeModel() : base(new Jf_GiftDAL(), new Hy_CardDAL()) { }
     }
 
     public class PointSetModel : PointSetBLL

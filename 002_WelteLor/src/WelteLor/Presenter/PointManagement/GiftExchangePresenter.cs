@@ -42,7 +42,7 @@ namespace WelteLor.Presenter.PointManagement
         /// </summary>
         public bool FindMember()
         {
-            GiftMemberDTO member = m_bll.GetMember((m_view.CardNo ?? "").Trim());
+            WelteLor.DTO.Hy.HyCardDTO member = m_bll.GetMember((m_view.CardNo ?? "").Trim());
             m_view.MemberName = member == null ? "" : member.Name;
             m_view.MemberPoint = member == null ? 0m : member.Point;
             return member != null;
