@@ -11,6 +11,7 @@ namespace QualeTra.Forms
         private JYLable lbCardNo;
         private JYTextBox tbCardNo;
         private JY1Button gbtnFind;
+        private JY1Button gbtnPick;
         private JYLable lbName;
         private JYLable lbNameValue;
         private JYLable lbPoint;
@@ -44,6 +45,7 @@ namespace QualeTra.Forms
             this.lbCardNo = new JYLable();
             this.tbCardNo = new JYTextBox();
             this.gbtnFind = new JY1Button();
+            this.gbtnPick = new JY1Button();
             this.lbName = new JYLable();
             this.lbNameValue = new JYLable();
             this.lbPoint = new JYLable();
@@ -71,6 +73,7 @@ namespace QualeTra.Forms
             this.gbMember.Controls.Add(this.lbCardNo);
             this.gbMember.Controls.Add(this.tbCardNo);
             this.gbMember.Controls.Add(this.gbtnFind);
+            this.gbMember.Controls.Add(this.gbtnPick);
             this.gbMember.Controls.Add(this.lbName);
             this.gbMember.Controls.Add(this.lbNameValue);
             this.gbMember.Controls.Add(this.lbPoint);
@@ -87,15 +90,21 @@ namespace QualeTra.Forms
             this.lbCardNo.Text = "会员卡号:";
             this.tbCardNo.Location = new Point(100, 25);
             this.tbCardNo.Name = "tbCardNo";
-            this.tbCardNo.Size = new Size(160, 21);
+            this.tbCardNo.Size = new Size(130, 21);
             this.tbCardNo.TabIndex = 0;
             this.tbCardNo.KeyDown += new KeyEventHandler(this.tbCardNo_KeyDown);
-            this.gbtnFind.Location = new Point(272, 22);
+            this.gbtnFind.Location = new Point(238, 22);
             this.gbtnFind.Name = "gbtnFind";
-            this.gbtnFind.Size = new Size(70, 26);
+            this.gbtnFind.Size = new Size(60, 26);
             this.gbtnFind.TabIndex = 1;
             this.gbtnFind.Text = "查找";
             this.gbtnFind.Click += new System.EventHandler(this.gbtnFind_Click);
+            this.gbtnPick.Location = new Point(304, 22);
+            this.gbtnPick.Name = "gbtnPick";
+            this.gbtnPick.Size = new Size(60, 26);
+            this.gbtnPick.TabIndex = 2;
+            this.gbtnPick.Text = "选择";
+            this.gbtnPick.Click += new System.EventHandler(this.gbtnPick_Click);
             this.lbName.AutoSize = true;
             this.lbName.Location = new Point(15, 63);
             this.lbName.Name = "lbName";

@@ -1,6 +1,6 @@
 /*
  * Redeems a member's points for a gift (积分管理\积分兑换): the member is found by his card number
- * and shown with his points; a gift of the catalogue and a count are chosen, the points they cost
+ * (typed, or picked from the member list) and shown with his points; a gift of the catalogue and a count are chosen, the points they cost
  * shown, and 兑换 takes them off the member's points (refused beyond them). The form is
  * GiftExchangePresenter's view and stays open for the next redemption.
  */
@@ -95,6 +95,19 @@ namespace QualeTra.Forms
 
         private void gbtnFind_Click(object sender, EventArgs e)
         {
+            FindMember();
+        }
+
+        /// <summary>
+        /// 从会员列表选一位会员
+        /// </summary>
+        private void gbtnPick_Click(object sender, EventArgs e)
+        {
+            using (HyItemSelectList form = new HyItemSelectList(WelteLor.Common.SeleteCountEnum.Single))
+            {
+                if (form.ShowDialog(this) != DialogResult.OK) return;
+                tbCardNo.Text = form.StrCardNo;
+            }
             FindMember();
         }
 
