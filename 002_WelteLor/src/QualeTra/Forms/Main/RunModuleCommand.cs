@@ -138,6 +138,7 @@ namespace QualeTra.Forms.Main
             Form("会员管理\\会员开卡", () => new HyRegisterForm());
             Form("会员管理\\会员积分清零", () => new HyPointClearSetForm());
             Form("会员管理\\微信商城", () => new WebViewForm(BLLCreator.Create<WelteLor.BLL.BaseInfo.IWebViewBLL>().GetStoreUrl()));
+            Form("会员管理\\客户充次", () => new HyAddPackageForm());
             // 服务管理
             Form("服务管理\\划卡消费提取密码", () => new PwdResetForm());
             // 收支管理
@@ -182,6 +183,7 @@ namespace QualeTra.Forms.Main
             Form("基础资料\\门店规制", () => new StoreRluesListForm());
             Form("员工管理\\员工排班和状态", () => new EmployeeStatusForm());
             Form("员工管理\\操作日志", () => new LogListForm());
+            Form("工资管理\\提成重算", () => new PercentageReSetForm());
             #endregion
 
             #region 报表
