@@ -111,7 +111,7 @@ namespace QualeTra.Tests
 
             var wages = SchemaParameter.clsParameterSchema.QryWagesDetailed(new ReportParameters().GetOrderBySqlAndWhereSql(ReportHelp.dicWagesReportDefaultWhere, QryType.FuzzyQry, "wg"), DateTime.Today, DateTime.Today);
             Assert.Equal(new[] { "wg1|3000|250|25|50|0|20|0|3055", "wg2|2800|250|25|50|0|0|100|2775" }, wages.Tables[0].Rows.Cast<System.Data.DataRow>()
-                .Select(r => r["EMPLOYEE_ID"] + "|" + string.Join("|", new[] { "DX", "YJ", "TC", "BONUS", "REWARD", "PUNISH", "ADVANCE", "WAGES" }.Select(c => Convert.ToDecimal(r[c]).ToString("0.##")))));
+                .Select(r => r["工号"] + "|" + string.Join("|", new[] { "底薪", "业绩", "提成", "达标奖励", "奖励", "罚款", "借支", "应发工资" }.Select(c => Convert.ToDecimal(r[c]).ToString("0.##")))));
 
             var detail = new ReportForm_Query(ReportTypeEnum.Wages_PercentageDetail);
             detail.SetConditions(DateTime.Today, DateTime.Today, "wg");

@@ -84,16 +84,16 @@ namespace QualeTra.Forms.Reports
             // 提成明细: each employee's share of each line of the settled bills and its commission
             { ReportTypeEnum.Wages_PercentageDetail, new ReportQuery {
                 Title = "提成明细", KeyCaption = "工号/姓名",
-                Sql = SalesLines + " ORDER BY d.date, d.dno, c.PX, e.YgID",
+                Sql = SalesDetail(""),
                 Captions = SalesCaptions, Totals = new[] { "QTY", "AMOUNT", "TC" } } },
             // 服务业绩明细, 产品业绩明细: the same lines, services (and count items) or products
             { ReportTypeEnum.Wages_SrvPerformanceDetail, new ReportQuery {
                 Title = "服务业绩明细", KeyCaption = "工号/姓名",
-                Sql = SalesLines + " AND c.ITEM_TYPE <> '0' ORDER BY d.date, d.dno, c.PX, e.YgID",
+                Sql = SalesDetail(" AND c.ITEM_TYPE <> '0'"),
                 Captions = SalesCaptions, Totals = new[] { "QTY", "AMOUNT", "TC" } } },
             { ReportTypeEnum.Wages_ProPerformanceDetail, new ReportQuery {
                 Title = "产品业绩明细", KeyCaption = "工号/姓名",
-                Sql = SalesLines + " AND c.ITEM_TYPE = '0' ORDER BY d.date, d.dno, c.PX, e.YgID",
+                Sql = SalesDetail(" AND c.ITEM_TYPE = '0'"),
                 Captions = SalesCaptions, Totals = new[] { "QTY", "AMOUNT", "TC" } } },
             // 员工业绩统计: per employee the performance of services, count items and products, and the commissions
             { ReportTypeEnum.Wages_EmployeePerformanceStatistics, new ReportQuery {
@@ -137,13 +137,22 @@ namespace QualeTra.Forms.Reports
         /// 时间段内已结账收银单(jxc_dan TLT, flag Y)各行记到员工的业绩(Xs_Yg)和提成
         /// </summary>
         private const string SalesLines = "SELECT d.date, d.dno, e.YgID, y.NAME, c.ITEM_NAME, c.ITEM_TYPE,"
-            + " CASE c.ITEM_TYPE WHEN '0' THEN '产品' WHEN '1' THEN '服务' ELSE '计次' END AS ITEM_KIND, c.QTY, e.AMOUNT, e.TC"
+            + " CASE c.ITEM_TYPE WHEN '0' THEN '产品' WHEN '1' THEN '服务' ELSE '计次' END AS ITEM_KIND, c.QTY, e.AMOUNT, e.TC, c.PX"
             + " FROM Xs_Yg e INNER JOIN jxc_dan d ON d.dno = e.DNO INNER JOIN Jxc_Cps c ON c.DNO = e.DNO AND c.PX = e.PX LEFT JOIN base_yg y ON y.ID = e.YgID"
             + " WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end"
             + " AND (@key = '' OR e.YgID LIKE CONCAT('%', @key, '%') OR y.NAME LIKE CONCAT('%', @key, '%'))";
 
         private static string[] SalesCaptions => new[] { "date", "时间", "dno", "单号", "YgID", "工号", "NAME", "姓名", "ITEM_NAME", "项目",
-            "ITEM_TYPE", "类型编码", "ITEM_KIND", "类型", "QTY", "数量", "AMOUNT", "业绩", "TC", "提成" };
+            "ITEM_KIND", "类型", "QTY", "数量", "AMOUNT", "业绩", "TC", "提成" };
+
+        /// <summary>
+        /// 业绩明细：各行记到员工的业绩和提成(filter 为再加的条件)
+        /// </summary>
+        private static string SalesDetail(string strFilter)
+        {
+            return "SELECT x.date, x.dno, x.YgID, x.NAME, x.ITEM_NAME, x.ITEM_KIND, x.QTY, x.AMOUNT, x.TC FROM (" + SalesLines + strFilter
+                + ") x ORDER BY x.date, x.dno, x.PX, x.YgID";
+        }
 
         /// <summary>
         /// 时间段内一种会员卡记录(KH_CARD_LOG，未作废)及记到各员工的业绩(KH_CARD_LOG_YG)

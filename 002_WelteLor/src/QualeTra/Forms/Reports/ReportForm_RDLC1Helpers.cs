@@ -80,7 +80,7 @@ namespace QualeTra.Forms.Reports
         }
 
         /// <summary>
-        /// 员工工资：表0 工资汇总，表1 考勤统计，表2 提成明细(子报表 WagesReport)
+        /// 员工工资：表0 工资汇总，表1 考勤统计，表2 提成明细(子报表 WagesReport)；列名为中文标题
         /// </summary>
         public DataSet QryWagesDetailed(string strWhereAndOrderBy, DateTime dBegin, DateTime dEnd)
         {
@@ -107,10 +107,28 @@ namespace QualeTra.Forms.Reports
             return ds;
         }
 
+        /// <summary>
+        /// 报表中各列的标题(报表显示的列名)
+        /// </summary>
+        private static readonly Dictionary<string, string> s_captions = new Dictionary<string, string>
+        {
+            { "EMPLOYEE_ID", "工号" }, { "EMPLOYEE_NAME", "姓名" }, { "POST_NAME", "职位" }, { "DX", "底薪" }, { "YJ", "业绩" }, { "TC", "提成" },
+            { "BONUS", "达标奖励" }, { "REWARD", "奖励" }, { "PUNISH", "罚款" }, { "ADVANCE", "借支" }, { "WAGES", "应发工资" },
+            { "RQ", "日期" }, { "DNO", "单号" }, { "ITEM_NAME", "项目" }, { "ITEM_TYPE", "类型" }, { "QTY", "数量" }, { "AMOUNT", "业绩金额" },
+            { "OPEN_TIME", "签到" }, { "CLOSE_TIME", "签退" }, { "Late", "迟到" }, { "Early", "早退" }, { "BZ", "备注" },
+            { "ID", "工号" }, { "NAME", "姓名" }, { "WorkDays", "出勤天数" }, { "LateDays", "迟到天数" }, { "EarlyDays", "早退天数" },
+            { "AbsentDays", "缺勤天数" }, { "LeaveDays", "请假天数" }
+        };
+
         private static void AddTable(DataSet ds, DataSet dsFrom, string strName)
         {
             DataTable dt = dsFrom == null || dsFrom.Tables.Count == 0 ? new DataTable() : dsFrom.Tables[0].Copy();
             dt.TableName = strName;
+            foreach (DataColumn column in dt.Columns)
+            {
+                string strCaption;
+                if (s_captions.TryGetValue(column.ColumnName, out strCaption)) column.ColumnName = strCaption;
+            }
             ds.Tables.Add(dt);
         }
 
