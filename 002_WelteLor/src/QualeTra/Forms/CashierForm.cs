@@ -249,11 +249,35 @@ namespace QualeTra.Forms
             Tuple<bool, string> result = m_presenter.SetCard(strCardNo);
             if (!result.Item1)
             {
+                // 不是卡号时按电话、姓名在会员卡列表中找
+                using (CardListForm form = new CardListForm(strCardNo, false))
+                {
+                    if (form.ShowDialog(this) == DialogResult.OK && !string.IsNullOrEmpty(form.StrCardID))
+                    {
+                        result = m_presenter.SetCard(form.StrCardID);
+                    }
+                }
+            }
+            if (!result.Item1)
+            {
                 MessageBox.Show(result.Item2, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 tbCardNo.SelectAll();
                 return;
             }
             tbCode.Focus();
+        }
+
+        /// <summary>
+        /// 查找会员：会员选择窗体(HyItemSelectList)选的会员卡
+        /// </summary>
+        private void btnCard_Click(object sender, EventArgs e)
+        {
+            using (HyItemSelectList form = new HyItemSelectList(SeleteCountEnum.Single))
+            {
+                if (form.ShowDialog(this) != DialogResult.OK) return;
+                tbCardNo.Text = form.StrCardNo;
+                SetCard(form.StrCardNo);
+            }
         }
 
         private void btnWalkIn_Click(object sender, EventArgs e)
@@ -262,7 +286,7 @@ namespace QualeTra.Forms
         }
 
         /// <summary>
-        /// 计次项目：会员卡上还有次数的服务项目
+        /// 计次项目：会员卡上的次卡(TimesItemListForm)
         /// </summary>
         private void btnTimes_Click(object sender, EventArgs e)
         {
@@ -271,12 +295,22 @@ namespace QualeTra.Forms
                 MessageBox.Show("请先选择会员！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            using (SrvItemSelectListForm form = new SrvItemSelectListForm(SeleteCountEnum.IsMutiSelect, "", m_strCardID))
+            if (m_card != null && m_card.Counts <= 0)
             {
-                if (form.ShowDialog(this) != DialogResult.Yes) return;
-                foreach (ControlItem item in form.CiSeleteItems)
+                MessageBox.Show("会员卡上没有计次项目！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            using (TimesItemListForm form = new TimesItemListForm(m_strCardID, ""))
+            {
+                if (form.ShowDialog(this) != DialogResult.OK || form.StrSrvBMs == null) return;
+                ILookupDTO emp = cmbEmployee.SelectedItem as ILookupDTO;
+                foreach (string countID in form.StrSrvBMs)
                 {
-                    AddItem(CashierItemDTO.CountItem, item.StrID);
+                    Tuple<bool, string> result = m_presenter.AddCountItem(countID, emp == null ? "" : emp.Value, emp == null ? "" : emp.Text);
+                    if (!result.Item1)
+                    {
+                        MessageBox.Show(result.Item2, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
                 }
             }
         }
@@ -365,6 +399,8 @@ namespace QualeTra.Forms
                     return;
                 }
             }
+            // 结清后显示小票
+            CashierReceipt.Show(sale.DNO);
             m_presenter.NewSale();
         }
 

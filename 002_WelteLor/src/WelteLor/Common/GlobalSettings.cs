@@ -1,23 +1,17 @@
 /*
- * The settings the presenters hand their module factories (XFactory.CreateXBLL(GlobalSettings.Item)):
- * the edition of the logged-in session.
+ * The settings the presenters' factories are given (GlobalSettings.Item): the unit the business
+ * objects are made for, the logged-in store.
  */
-using WelteLor.Common;
-using WelteLor.DAL;
-
 namespace WelteLor
 {
-    /// <summary>
-    /// 全局设置
-    /// </summary>
     public static class GlobalSettings
     {
         /// <summary>
-        /// 当前版本
+        /// 业务单元:当前门店
         /// </summary>
-        public static SoftTypeEnum Item
+        public static string Item
         {
-            get { return LoginUserInfo.SoftType; }
+            get { return WelteLor.DAL.LoginUserInfo.Ufd; }
         }
     }
 }

@@ -138,6 +138,8 @@ namespace QualeTra.Forms.Main
             Form("会员管理\\会员开卡", () => new HyRegisterForm());
             Form("会员管理\\会员积分清零", () => new HyPointClearSetForm());
             Form("会员管理\\微信商城", () => new WebViewForm(BLLCreator.Create<WelteLor.BLL.BaseInfo.IWebViewBLL>().GetStoreUrl()));
+            Form("会员管理\\客户充值", () => new HyAddMoneyForm());
+            Form("会员管理\\客户充次", () => new HyAddPackageForm());
             // 服务管理
             Form("服务管理\\划卡消费提取密码", () => new PwdResetForm());
             // 收支管理

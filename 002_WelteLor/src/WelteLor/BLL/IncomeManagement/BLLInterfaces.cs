@@ -14,6 +14,10 @@ namespace WelteLor.BLL.IncomeManagement
 
     public interface ICardListBLL
     {
+        /// <summary>
+        /// 卡号等于、电话或姓名含有 value 的会员卡(一页)，total 为总数
+        /// </summary>
+        System.Data.DataTable GetCards(string value, int pageNum, int pageSize, out int total);
     }
 
     public interface ICarsInfoBLL
@@ -125,6 +129,10 @@ namespace WelteLor.BLL.IncomeManagement
 
     public interface ITimesItemListBLL
     {
+        /// <summary>
+        /// 会员卡的计次项目:srvBM 为空时两张表(卡上有次数的服务项目 SRVNAME, SRVBM;第一项的次卡),否则一张表(该服务项目的次卡)
+        /// </summary>
+        System.Data.DataSet GetProTimesItems(string cardID, string srvBM, string typeCode);
     }
 
     public interface IVoucherPayBLL
