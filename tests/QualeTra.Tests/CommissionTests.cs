@@ -44,7 +44,7 @@ namespace QualeTra.Tests
         // A sale's commission follows the credited employee's settings for the item: a percentage of
         // the employee's share, or a fixed sum per unit; an employee whose position has no setting
         // earns none. Recomputing the period gives the same commissions, and after a setting
-        // changes, the new ones.
+        // changes, the new ones, a card record's by its card type's setting as well.
         [Fact]
         public void SaleCommissionFollowsSettingsAndRecomputingMatches()
         {
@@ -80,9 +80,14 @@ namespace QualeTra.Tests
             Assert.True(new PercentageReSetPresenter(view).ReSet() >= 3);
             Assert.Equal(atSale, Commissions(dno));
 
-            settings.SaveSettings("POST" + helper, "助理", new List<CommissionSetDTO> { new CommissionSetDTO { FL_CODE = "cm-f1", VALUE = 10m, TC_RULE = 1 } });
+            settings.SaveSettings("POST" + helper, "助理", new List<CommissionSetDTO> { new CommissionSetDTO { FL_CODE = "cm-f1", VALUE = 10m, TC_RULE = 1 },
+                new CommissionSetDTO { FL_CODE = "cm-card", VALUE = 2m, TC_RULE = 0 } });
+            Execute("INSERT INTO KH_CARD_LOG (LogID, LogType, CardTypeID, SaveMoney, OptTime, IsCancel) VALUES ('cm-log', '开卡', 'cm-card', 500, NOW(), 0)");
+            Execute("INSERT INTO KH_CARD_LOG_YG (LogID, PX, YgID, YgName, Share) VALUES ('cm-log', 0, 'cm2', '助理乙', 500)");
             new PercentageReSetPresenter(view).ReSet();
             Assert.Equal("1:cm1:150:18.75,1:cm2:150:10,2:cm1:240:24", Commissions(dno));
+            using (var db = new SqlConnectionService())
+                Assert.Equal(10m, Convert.ToDecimal(db.CreateCommand("SELECT TC FROM KH_CARD_LOG_YG WHERE LogID = 'cm-log'", db.OpenSqlDbConnection()).ExecuteScalar()));
         }
 
         // With two employees credited on a settled bill, 员工工资报表 pays each the base salary, the

@@ -1058,3 +1058,7 @@ CREATE TABLE IF NOT EXISTS KH_CARD_LOG_OPT (
 -- percentage of the employee's AMOUNT, or a fixed sum times the line's QTY; none without a setting.
 -- Written when the bill is saved, and again by 提成重算 for the bills of a period.
 ALTER TABLE Xs_Yg ADD COLUMN IF NOT EXISTS TC DECIMAL(18,2) NOT NULL DEFAULT 0;
+-- The card records' commissions (KH_CARD_LOG_YG.TC): 开卡 and 充值 by the setting of the card type
+-- (KH_CARD_LOG.CardTypeID), 充次 by that of the package (PackageID): a percentage of the employee's
+-- Share or the fixed sum once per record.
+ALTER TABLE KH_CARD_LOG_YG ADD COLUMN IF NOT EXISTS TC DECIMAL(18,2) NOT NULL DEFAULT 0;

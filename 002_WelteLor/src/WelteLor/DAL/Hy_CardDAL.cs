@@ -299,6 +299,8 @@ namespace WelteLor.DAL
                 c.Execute("INSERT INTO KH_CARD_LOG_YG (LogID, PX, YgID, YgName, Share) VALUES (@logID, @px, @YgID, @YgName, @Share)",
                     new { logID, px = px++, share.YgID, share.YgName, share.Share }, trans);
             }
+            // The employees' commissions by their positions' settings (Yg_Tc_Set).
+            Yg_Tc_SetDAL.ComputeCardCommissions(logID, trans);
             return logID;
         }
     }

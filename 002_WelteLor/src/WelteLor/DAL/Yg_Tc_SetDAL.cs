@@ -7,7 +7,9 @@
  * value only deleted. The commission of each employee credited with a bill's line (Xs_Yg.TC)
  * follows the setting of the line's item in the employee's position's scheme: a percentage of the
  * employee's amount, or the fixed sum times the line's quantity, rounded to cents; 0 without one.
- * The cashier's save computes it for its bill, 提成重算 for the bills of a period, by one statement.
+ * The cashier's save computes it for its bill, 提成重算 for the bills of a period, by one statement;
+ * the card records' employees (KH_CARD_LOG_YG.TC) likewise, by the card type's setting (开卡, 充值)
+ * or the package's (充次), the fixed sum once per record.
  */
 using System.Collections.Generic;
 using System.Globalization;
@@ -39,7 +41,7 @@ namespace WelteLor.DAL
                 case CommissionKind.Product:
                     return "SELECT ID, BM, NAME, ISNULL(FJG, 0) AS PRICE FROM Base_Cp WHERE DeleteTag = 0";
                 case CommissionKind.Card:
-                    return "SELECT CardTypeID AS ID, CardTypeID AS BM, CardType AS NAME, 0 AS PRICE FROM Base_CardType";
+                    return "SELECT CardID AS ID, CardID AS BM, Name AS NAME, ISNULL(CardCost, 0) AS PRICE FROM Base_Card WHERE DeleteTag = 0";
                 case CommissionKind.Package:
                     return "SELECT ID, TBM AS BM, NAME, ISNULL(TJG, 0) AS PRICE FROM Base_Th WHERE DeleteTag = 0";
                 default:
@@ -110,6 +112,16 @@ namespace WelteLor.DAL
                 WHERE c.DNO = Xs_Yg.DNO AND c.PX = Xs_Yg.PX), 0) ";
 
         /// <summary>
+        /// 会员卡记录记到员工的提成：开卡、充值按卡类，充次按项目包；固定额每条记录一次
+        /// </summary>
+        private const string CardCommissionUpdate = @"UPDATE KH_CARD_LOG_YG SET TC = ISNULL((SELECT CASE WHEN s.tc_rule = 1
+                    THEN ROUND(CAST(s.value AS DECIMAL(18,4)), 2) ELSE ROUND(KH_CARD_LOG_YG.Share * CAST(s.value AS DECIMAL(18,4)) / 100, 2) END
+                FROM KH_CARD_LOG l INNER JOIN base_yg y ON y.ID = KH_CARD_LOG_YG.YgID
+                INNER JOIN Yg_Tc_Set s ON s.tc_id = CONCAT('POST', ISNULL(y.PostID, '')) AND s.TF_DEL <> 'T'
+                    AND s.fl_code = CASE WHEN l.LogType = '充次' THEN l.PackageID ELSE l.CardTypeID END
+                WHERE l.LogID = KH_CARD_LOG_YG.LogID), 0) ";
+
+        /// <summary>
         /// 一张收银单的员工提成(在收银单的事务中)
         /// </summary>
         public static int ComputeCommissions(string dno, System.Data.IDbTransaction trans)
@@ -117,10 +129,21 @@ namespace WelteLor.DAL
             return trans.Connection.Execute(CommissionUpdate + "WHERE DNO = @dno", new { dno }, trans);
         }
 
+        /// <summary>
+        /// 一条会员卡记录的员工提成(在卡记录的事务中)
+        /// </summary>
+        public static int ComputeCardCommissions(string logID, System.Data.IDbTransaction trans)
+        {
+            return trans.Connection.Execute(CardCommissionUpdate + "WHERE LogID = @logID", new { logID }, trans);
+        }
+
         public int ComputeCommissions(System.DateTime begin, System.DateTime end)
         {
+            var period = new { begin = begin.Date, end = end.Date.AddDays(1) };
             return conn.Execute(CommissionUpdate + @"WHERE DNO IN (SELECT d.dno FROM jxc_dan d WHERE d.type = 'TLT' AND d.flag <> 'T'
-                AND d.date >= @begin AND d.date < @end)", new { begin = begin.Date, end = end.Date.AddDays(1) });
+                AND d.date >= @begin AND d.date < @end)", period)
+                + conn.Execute(CardCommissionUpdate + @"WHERE LogID IN (SELECT l.LogID FROM KH_CARD_LOG l WHERE l.IsCancel = 0
+                AND l.OptTime >= @begin AND l.OptTime < @end)", period);
         }
     }
 }

@@ -200,19 +200,19 @@ namespace QualeTra.Forms.Reports
             // 开卡业绩明细, 充值业绩明细, 充次业绩明细: the card records of the kind with the employees credited
             { ReportTypeEnum.Wages_RegisterPerformanceDetail, new ReportQuery {
                 Title = "开卡业绩明细", KeyCaption = "工号/姓名", Sql = CardShares("开卡") + " ORDER BY l.OptTime, l.LogID",
-                Captions = CardCaptions, Totals = new[] { "SaveMoney", "DonateMoney", "PackageMoney", "Share" } } },
+                Captions = CardCaptions, Totals = new[] { "SaveMoney", "DonateMoney", "PackageMoney", "Share", "TC" } } },
             { ReportTypeEnum.Wages_AddMoneyPerformanceDetail, new ReportQuery {
                 Title = "充值业绩明细", KeyCaption = "工号/姓名", Sql = CardShares("充值") + " ORDER BY l.OptTime, l.LogID",
-                Captions = CardCaptions, Totals = new[] { "SaveMoney", "DonateMoney", "PackageMoney", "Share" } } },
+                Captions = CardCaptions, Totals = new[] { "SaveMoney", "DonateMoney", "PackageMoney", "Share", "TC" } } },
             { ReportTypeEnum.Wages_PackagePerformanceDetail, new ReportQuery {
                 Title = "充次业绩明细", KeyCaption = "工号/姓名", Sql = CardShares("充次") + " ORDER BY l.OptTime, l.LogID",
-                Captions = CardCaptions, Totals = new[] { "SaveMoney", "DonateMoney", "PackageMoney", "Share" } } },
+                Captions = CardCaptions, Totals = new[] { "SaveMoney", "DonateMoney", "PackageMoney", "Share", "TC" } } },
             // 开卡业绩汇总: per employee the cards opened and the amount credited
             { ReportTypeEnum.Wages_RegisterPerformanceSum, new ReportQuery {
                 Title = "开卡业绩汇总", KeyCaption = "工号/姓名",
-                Sql = "SELECT x.YgID, x.YgName, COUNT(DISTINCT x.LogID) AS CARDS, SUM(x.Share) AS Share FROM (" + CardShares("开卡") + ") x"
+                Sql = "SELECT x.YgID, x.YgName, COUNT(DISTINCT x.LogID) AS CARDS, SUM(x.Share) AS Share, SUM(x.TC) AS TC FROM (" + CardShares("开卡") + ") x"
                     + " GROUP BY x.YgID, x.YgName ORDER BY x.YgID",
-                Captions = new[] { "YgID", "工号", "YgName", "姓名", "CARDS", "开卡数", "Share", "业绩" } } },
+                Captions = new[] { "YgID", "工号", "YgName", "姓名", "CARDS", "开卡数", "Share", "业绩", "TC", "提成" } } },
         };
 
         /// <summary>
@@ -241,14 +241,14 @@ namespace QualeTra.Forms.Reports
         /// </summary>
         private static string CardShares(string strLogType)
         {
-            return "SELECT l.OptTime, l.LogID, l.VIPCardNo, l.MembershipName, l.SaveMoney, l.DonateMoney, l.PackageName, l.PackageMoney, g.YgID, g.YgName, g.Share"
+            return "SELECT l.OptTime, l.LogID, l.VIPCardNo, l.MembershipName, l.SaveMoney, l.DonateMoney, l.PackageName, l.PackageMoney, g.YgID, g.YgName, g.Share, g.TC"
                 + " FROM KH_CARD_LOG l INNER JOIN KH_CARD_LOG_YG g ON g.LogID = l.LogID"
                 + " WHERE l.LogType = '" + strLogType + "' AND l.IsCancel = 0 AND l.OptTime >= @begin AND l.OptTime < @end"
                 + " AND (@key = '' OR g.YgID LIKE CONCAT('%', @key, '%') OR g.YgName LIKE CONCAT('%', @key, '%'))";
         }
 
         private static string[] CardCaptions => new[] { "OptTime", "时间", "LogID", "单号", "VIPCardNo", "卡号", "MembershipName", "会员",
-            "SaveMoney", "存入", "DonateMoney", "赠送", "PackageName", "项目包", "PackageMoney", "项目包金额", "YgID", "工号", "YgName", "员工", "Share", "业绩" };
+            "SaveMoney", "存入", "DonateMoney", "赠送", "PackageName", "项目包", "PackageMoney", "项目包金额", "YgID", "工号", "YgName", "员工", "Share", "业绩", "TC", "提成" };
 
         /// <summary>
         /// 时间段内员工的考勤日(KQ_DAY)及其迟到(Late)、早退(Early)标记，按门店的上下班时间

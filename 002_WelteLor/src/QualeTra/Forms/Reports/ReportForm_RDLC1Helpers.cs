@@ -6,8 +6,8 @@
  * folder (SoftBasic) and a copy of selected rows (DataSetHelper).
  *
  * The wages of a period, per employee working or with anything in the period: the base salary
- * (base_yg.DX), the performance (the employee's shares of the settled bills, Xs_Yg.AMOUNT), the
- * commissions (Xs_Yg.TC), the largest bonus among the performance thresholds reached (Yg_Tc_Th of
+ * (base_yg.DX), the performance (the employee's shares of the settled bills, Xs_Yg.AMOUNT, and of
+ * the card records, KH_CARD_LOG_YG.Share), the commissions (TC of both), the largest bonus among the performance thresholds reached (Yg_Tc_Th of
  * the position's scheme), the rewards, penalties and advances registered (员工奖惩), and what is
  * paid: salary + commissions + bonus + rewards - penalties - advances.
  */
@@ -50,8 +50,11 @@ namespace QualeTra.Forms.Reports
                     AND CAST(t.th_id AS DECIMAL(18,2)) <= ISNULL(s.YJ, 0)), 0) AS BONUS,
                 ISNULL(r.REWARD, 0) AS REWARD, ISNULL(r.PUNISH, 0) AS PUNISH, ISNULL(r.ADVANCE, 0) AS ADVANCE
             FROM base_yg y LEFT JOIN Base_Post p ON p.id = y.PostID
-            LEFT JOIN (SELECT e.YgID, SUM(e.AMOUNT) AS YJ, SUM(e.TC) AS TC FROM Xs_Yg e INNER JOIN jxc_dan d ON d.dno = e.DNO
-                WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end GROUP BY e.YgID) s ON s.YgID = y.ID
+            LEFT JOIN (SELECT u.YgID, SUM(u.YJ) AS YJ, SUM(u.TC) AS TC FROM (
+                SELECT e.YgID, e.AMOUNT AS YJ, e.TC FROM Xs_Yg e INNER JOIN jxc_dan d ON d.dno = e.DNO
+                    WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end
+                UNION ALL SELECT g.YgID, g.Share, g.TC FROM KH_CARD_LOG_YG g INNER JOIN KH_CARD_LOG l ON l.LogID = g.LogID
+                    WHERE l.IsCancel = 0 AND l.OptTime >= @begin AND l.OptTime < @end) u GROUP BY u.YgID) s ON s.YgID = y.ID
             LEFT JOIN (SELECT EMPLOYEE_ID, SUM(CASE WHEN EMPLOYEE_REWARD_PUNISH_TYPE = 0 THEN EMPLOYEE_REWARD_PUNISH_MONEY ELSE 0 END) AS REWARD,
                 SUM(CASE WHEN EMPLOYEE_REWARD_PUNISH_TYPE = 1 THEN EMPLOYEE_REWARD_PUNISH_MONEY ELSE 0 END) AS PUNISH,
                 SUM(CASE WHEN EMPLOYEE_REWARD_PUNISH_TYPE = 2 THEN EMPLOYEE_REWARD_PUNISH_MONEY ELSE 0 END) AS ADVANCE
