@@ -1,9 +1,13 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using QualeTra.Forms;
+using WelteLor.BLL.MainForm;
+using WelteLor.BLL.ProductManagement;
 using WelteLor.DAL;
+using WelteLor.DAL.Factory;
 using Xunit;
 
 namespace QualeTra.Tests
@@ -43,12 +47,90 @@ namespace QualeTra.Tests
 
         private static T Field<T>(object form, string name)
         {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            FieldInfo field = form.GetType().GetField(name, flags);
+            return (T)(field != null ? field.GetValue(form) : form.GetType().GetProperty(name, flags).GetValue(form));
         }
 
         private static void Click(object form, string handler)
         {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+            Call(form, handler, form, EventArgs.Empty);
+        }
+
+        private static void Call(object form, string method, params object[] args)
+        {
+            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        private static void AddProduct(string id, string code, decimal stock, decimal min)
+        {
+            Execute("INSERT INTO Base_Cp (ID, BM, NAME, DW, FJJ, FKCXX, DeleteTag) VALUES ('" + id + "', '" + code + "', '品" + code + "', '瓶', 30, " + min + ", '0')");
+            if (stock != 0) Execute("INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag) VALUES ('" + id + "', 'Stk001', " + stock + ", 0, 0)");
+        }
+
+        // Goods in as the form saves it: a line of 10 pieces from a supplier (its ID in the
+        // supplier item) raises the product's stock by 10 and keeps the supplier on the line.
+        [Fact]
+        public void GoodsInRaisesTheStock()
+        {
+            AddProduct("in-a", "I1", 0, 0);
+            Execute("INSERT INTO Base_Cj (ID, Code, Name, DeleteTag) VALUES ('cj-in', 'G1', '花王批发', 0)");
+            using (ProductInSetForm form = new ProductInSetForm())
+            {
+                DataGridView grid = Field<DataGridView>(form, "dgDatas");
+                DataGridViewComboBoxColumn suppliers = Field<DataGridViewComboBoxColumn>(form, "cSupplier");
+                object supplier = null;
+                foreach (WelteLor.Common.ProComBoxItem item in suppliers.Items)
+                    if (item.info3 == "cj-in") supplier = item;
+                Field<TextBox>(form, "tbDes").Text = "进货";
+                // Mono's grid turns its new row into an empty line of its own; the user deletes it.
+                while (grid.Rows.Count > 1) grid.Rows.RemoveAt(0);
+                int index = grid.Rows.Add(new object[] { false, "I1", 1, "品I1", "瓶", 10, 30, supplier, 300 });
+                grid.Rows[index].Cells["cID"].Tag = "in-a";
+                Click(form, "gbtnOK_Click");
+            }
+            Assert.Equal(10m, Stock("in-a"));
+            Assert.Equal(1m, Scalar("SELECT COUNT(*) FROM ProductIn WHERE ProductID = 'in-a' AND SupplierID = 'cj-in' AND Quantity = 10"));
+        }
+
+        // A stock-take as the form saves it: 5 in stock, 2 counted: the stock becomes 2 and the
+        // sheet records the difference of -3.
+        [Fact]
+        public void StockTakeMakesTheCountTheStockAndRecordsTheDifference()
+        {
+            AddProduct("chk-a", "C1", 5, 0);
+            using (ProductCheckSetForm form = new ProductCheckSetForm())
+            {
+                DataGridView grid = Field<DataGridView>(form, "dgDatas");
+                Click(form, "tsbAdd_Click");
+                int row = grid.Rows.Count - 2;
+                Field<CheckSetLines>(form, "dt").SetProductValue(row, "C1");
+                Assert.Equal(5m, Convert.ToDecimal(grid.Rows[row].Cells["cStockCount"].Value));
+                grid.Rows[row].Cells["cCheckCount"].Value = 2;
+                Call(form, "CaculateMoney", row);
+                grid.Rows[row].Cells["cChecked"].Value = true;
+                Call(form, "AddOrUpdate");
+            }
+            Assert.Equal(2m, Stock("chk-a"));
+            Assert.Equal(-3m, Scalar("SELECT fDiffer FROM tblProductCheckSetBody WHERE cProductsID = 'chk-a'"));
+        }
+
+        // 盘点入出 and the warning: a product with 3 in stock and a lower limit of 5 is listed
+        // as low and counted by the 在途 badge; one with enough stock or no limit is not.
+        [Fact]
+        public void LowStockListAndBadgeCountTheProductsUnderTheirMinimum()
+        {
+            Execute("UPDATE Base_Cp SET DeleteTag = '1'");
+            AddProduct("low-a", "L1", 3, 5);
+            AddProduct("low-b", "L2", 8, 5);
+            AddProduct("low-c", "L3", 0, 0);
+            IProductStockBLL bll = BLLCreator.Create<IProductStockBLL>();
+            DataTable low = bll.GetLowStockList();
+            Assert.Equal("L1", Assert.Single(low.Rows.Cast<DataRow>())["BM"]);
+            Assert.Equal("1", BLLCreator.Create<IMainSingleBLL>().GetRemindCountInventory());
+            DataTable list = bll.GetStockList(DateTime.Today, DateTime.Today);
+            Assert.Equal(3, list.Rows.Count);
+            Assert.Equal(8m, Convert.ToDecimal(list.Select("BM = 'L2'")[0]["QTY_END"]));
         }
 
         private static decimal Stock(string proID)

@@ -95,6 +95,29 @@ namespace QualeTra
                 control.OwningColumn = this.OwningColumn as TextBoxButtonColumn;
             }
         }
+        /// <summary>
+        /// A value set in code on the cell being edited (a product picked through the button) goes
+        /// into the editor first, before the grid tells of the change: a handler that then moves on
+        /// commits the editor's text, which would otherwise still be the old one. An edit that ends
+        /// with the text unchanged sets nothing, as under .NET (Mono's grid commits it anyway, and
+        /// a handler of the change that moves on would start the same edit again).
+        /// </summary>
+        protected override bool SetValue(int rowIndex, object value)
+        {
+            if (Convert.ToString(GetValue(rowIndex)) == Convert.ToString(value))
+            {
+                return true;
+            }
+            DataGridView grid = this.DataGridView;
+            TextBoxButtonEditingControl control = grid == null ? null : grid.EditingControl as TextBoxButtonEditingControl;
+            if (control != null && grid.IsCurrentCellInEditMode && grid.CurrentCell != null
+                && grid.CurrentCell.ColumnIndex == this.ColumnIndex && grid.CurrentCell.RowIndex == rowIndex)
+            {
+                control.Text = Convert.ToString(value);
+            }
+            return base.SetValue(rowIndex, value);
+        }
+
         public override Type EditType
         {
             get
@@ -234,30 +257,7 @@ namespace QualeTra
             }
             set
             {
-                if (dataGridView != null)
-                {
-                    dataGridView.CellValueChanged -= this.dataGridView_CellValueChanged;
-                }
                 dataGridView = value;
-                if (dataGridView != null)
-                {
-                    dataGridView.CellValueChanged += this.dataGridView_CellValueChanged;
-                }
-            }
-        }
-
-        /// <summary>
-        /// A value set in code on the cell being edited (a product picked through the button) is
-        /// shown in the control, as the .NET grid does itself and Mono's does not; otherwise the
-        /// control's old text would be committed over it.
-        /// </summary>
-        private void dataGridView_CellValueChanged(object sender, DataGridViewCellEventArgs e)
-        {
-            DataGridViewCell cell = dataGridView.CurrentCell;
-            if (dataGridView.EditingControl == this && cell != null && cell.RowIndex == e.RowIndex
-                && cell.ColumnIndex == e.ColumnIndex && this.Text != Convert.ToString(cell.Value))
-            {
-                this.Text = Convert.ToString(cell.Value);
             }
         }
 

@@ -624,6 +624,62 @@ namespace myMultiColHeaderDgv
         }
 
         /// <summary>
+        /// 正在编辑的单元格(列,行)及其值;编辑结束时清除
+        /// </summary>
+        private Tuple<int, int, string> m_editedCell;
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            base.OnCellBeginEdit(e);
+            if (!e.Cancel && e.RowIndex >= 0 && e.ColumnIndex >= 0)
+            {
+                m_editedCell = Tuple.Create(e.ColumnIndex, e.RowIndex, Convert.ToString(this.Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
+            }
+        }
+
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            m_editedCell = null;
+            base.OnCellEndEdit(e);
+        }
+
+        /// <summary>
+        /// 编辑中的单元格值未变时不报告改变,同 .NET 的表格:Mono 的表格在编辑结束时总是报告,
+        /// 处理改变时移动当前单元格的窗体会因此再次结束同一编辑,无限递归。
+        /// </summary>
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            Tuple<int, int, string> edited = m_editedCell;
+            if (edited != null && edited.Item1 == e.ColumnIndex && edited.Item2 == e.RowIndex)
+            {
+                string strValue = Convert.ToString(this.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                if (strValue == edited.Item3)
+                {
+                    return;
+                }
+                m_editedCell = Tuple.Create(e.ColumnIndex, e.RowIndex, strValue);
+            }
+            base.OnCellValueChanged(e);
+        }
+
+        /// <summary>
+        /// 放弃当前单元格的编辑值,重新显示其值。编辑时没有编辑控件的单元格(复选框)在这里
+        /// 直接取回其值:Mono 的 RefreshEdit 对它抛出异常,.NET 的则照常刷新。
+        /// </summary>
+        public new bool RefreshEdit()
+        {
+            IDataGridViewEditingCell cell = this.CurrentCell as IDataGridViewEditingCell;
+            if (cell != null && this.CurrentCell.EditType == null)
+            {
+                cell.EditingCellFormattedValue = this.CurrentCell.FormattedValue;
+                cell.EditingCellValueChanged = false;
+                this.InvalidateCell(this.CurrentCell);
+                return true;
+            }
+            return base.RefreshEdit();
+        }
+
+        /// <summary>
         /// 滚动到底部时首个显示行的索引
         /// </summary>
         public int GetBottomIndex()

@@ -18,6 +18,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using WelteLor.Controls;
 using myMultiColHeaderDgv;
+using WelteLor.DB.Tools;
 
 namespace QualeTra.Forms
 {
@@ -117,7 +118,7 @@ namespace QualeTra.Forms
                 this.lbUser.Text = AppCache.EmpName;
                 this.tsbDel.Visible = false;      //删除按钮不显示
                 this.tsbAdd.Text = "盘点";
-                this.dtpDate.Text = DateTime.Now.ToString();     //日期
+                this.dtpDate.Value = DateTime.Now;     //日期
 
                 SetCmb();
             }
@@ -235,13 +236,13 @@ namespace QualeTra.Forms
 
             if (this.tsbAdd.Tag.ToString() == "-1")  //新增主表
             {
-                // The date is written as DateTime.ToString() in the current culture. The
+                // The date is written as yyyy-MM-dd HH:mm:ss, whatever the culture. The
                 // warehouse, the creator (AppCache.EmpID) and the memo have their single quotes
                 // doubled.
                 stbSQL.Append(
                     "INSERT INTO tblProductCheckSet(cID, dDate,  cRepositoryID, cResponsiblePersonID,  " + " cMemo)" +
 
-                        "VALUES('" + strDocumentID.Replace("'", "''") + "','" + this.dtpDate.Value.ToString() + "','"
+                        "VALUES('" + strDocumentID.Replace("'", "''") + "','" + this.dtpDate.Value.ToString("yyyy-MM-dd HH:mm:ss") + "','"
                         + this.cmbRepository.SelectedValue.ToString().Replace("'", "''") +
                         "','" + Convert.ToString(AppCache.EmpID).Replace("'", "''") + "','" + tbDes.Text.ToString().Replace("'", "''") + "');");
 
@@ -373,7 +374,7 @@ namespace QualeTra.Forms
                     if (finder.ShowDialog() == DialogResult.OK)
                     {
                         int index = this.dgDatas.CurrentRow.Index;
-                        this.dt.SetProductValue(index - 1, finder.GetString("cBarCode"));
+                        this.dt.SetProductValue(index, finder.GetString("cBarCode"));
 
                         this.dgDatas.TabToNextCell(); //下一个
 
@@ -779,6 +780,7 @@ namespace QualeTra.Forms
             this.cBM.DataPropertyName = "cBarCode";
             this.cBM.HeaderText = "商品编码";
             this.cBM.Name = "cBM";
+            this.cBM.ButtonClick += new System.EventHandler(this.CellButtonOnClick);
             this.cBM.Width = 120;
             // 
             // cID

@@ -3,7 +3,8 @@
  * stock), LB (category), FJJ (cost), FJG (price), FBZQ (guarantee period), YT (use), DZ (discount
  * allowed), JF (points allowed), DSM (description), FTM (bar code), FKCSX / FKCXX (stock upper and
  * lower limit), PIC (picture bytes), DeleteTag '0'/'1', ModifyDate, Operator. Stock is
- * SUM(Stkin-Stkout) of the product's live StkFin rows, as Base_Card_ZsDAL reads it. A store's own
+ * SUM(Stkin-Stkout) of the product's live StkFin rows, as Base_Card_ZsDAL reads it; a product with
+ * a lower limit whose stock is below it is low on stock (库存预警, the reminder badge). A store's own
  * limits are in Base_Cp_Ufd (ID, ProID, Ufd, FKCSX, FKCXX). Logical delete comes from BaseDAL.
  */
 using System;
@@ -26,7 +27,7 @@ namespace WelteLor.DAL
     public class Base_CpDAL : BaseDAL, IBase_CpDAL
     {
         private const string Stock = "ISNULL((SELECT SUM(s.Stkin-s.Stkout) FROM StkFin s WHERE s.ProID=c.ID AND ISNULL(s.DeleteTag,'0')='0'),0)";
-        private const string OutOfLimits = "(" + Stock + "<ISNULL(c.FKCXX,0) OR (ISNULL(c.FKCSX,0)>0 AND " + Stock + ">c.FKCSX))";
+        private const string UnderMinimum = "ISNULL(c.FKCXX,0)>0 AND " + Stock + "<c.FKCXX";
         private const string BranchCols = "c.BM, c.NAME, c.LB, c.FJG, c.DZ, c.JF, c.DeleteTag AS ISDEL, " + Stock + " AS FKC";
 
         protected override string TableName
@@ -146,11 +147,20 @@ namespace WelteLor.DAL
         }
 
         /// <summary>
-        /// 库存超出上下限的库存商品数
+        /// 库存低于下限的产品数(库存预警的产品数)
         /// </summary>
         public int GetRemindCountInventory()
         {
-            return conn.ExecuteScalar<int>("SELECT COUNT(*) FROM Base_Cp c WHERE c.DeleteTag='0' AND c.JXC='1' AND " + OutOfLimits);
+            return conn.ExecuteScalar<int>("SELECT COUNT(*) FROM Base_Cp c WHERE c.DeleteTag='0' AND " + UnderMinimum);
+        }
+
+        /// <summary>
+        /// 库存预警:库存低于下限的产品,编码、名称、单位、下限、库存及缺少的数量
+        /// </summary>
+        public DataTable GetRemindListInventory()
+        {
+            return DB.Select("SELECT c.BM, c.NAME, c.DW, c.FKCXX, " + Stock + " AS QTY, c.FKCXX-" + Stock + @" AS QTY_LACK
+                FROM Base_Cp c WHERE c.DeleteTag='0' AND " + UnderMinimum + " ORDER BY c.BM");
         }
     }
 }

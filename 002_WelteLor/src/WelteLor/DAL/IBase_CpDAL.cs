@@ -45,5 +45,10 @@ namespace WelteLor.DAL
         /// Returns an int; the BLL reminder methods expose such counts as strings.
         /// </summary>
         int GetRemindCountInventory();
+
+        /// <summary>
+        /// 库存预警:库存低于下限的产品
+        /// </summary>
+        DataTable GetRemindListInventory();
     }
 }

@@ -142,6 +142,8 @@ namespace QualeTra.Forms.Main
             // 进销存
             Form("进销存\\产品入库", () => new ProductInSetForm());
             Form("进销存\\产品出库", () => new ProductOutSetForm());
+            Form("进销存\\盘点入出", () => new ProductStockListForm());
+            Form("进销存\\库存盘点", () => new ProductCheckSetForm());
             #endregion
 
             #region 报表

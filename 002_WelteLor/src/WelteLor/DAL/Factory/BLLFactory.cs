@@ -59,6 +59,7 @@ namespace WelteLor.DAL.Factory
             { typeof(IDonateSetBLL), () => new DonateSetBLL(new Base_Card_ZsDAL()) },
             { typeof(IProductItemSetBLL), () => new ProductItemSetBLL(new Base_CpDAL(), new Base_Cp_UfdDAL(), new Base_DwDAL(), new Base_LbDAL()) },
             { typeof(WelteLor.BLL.Login.ILoginBLL), () => new WelteLor.BLL.Login.LoginBLL(new Base_UserDAL(), new Base_VerDAL()) },
+            { typeof(WelteLor.BLL.ProductManagement.IProductStockBLL), () => new WelteLor.BLL.ProductManagement.ProductStockBLL(new StkFinDAL(), new Base_CpDAL()) },
         };
 
         /// <summary>
