@@ -3,10 +3,10 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 
-# Table names as SQL Server treats them: without regard to case.
+# Table names as SQL Server treats them: without regard to case; room for the test runs' connection pools.
 cnf=/etc/mysql/mariadb.conf.d/60-qualetra.cnf
 if [ ! -f "$cnf" ]; then
-  printf '[mysqld]\nlower_case_table_names=1\n' > "$cnf"
+  printf '[mysqld]\nlower_case_table_names=1\nmax_connections=1000\n' > "$cnf"
   mysqladmin ping >/dev/null 2>&1 && service mariadb restart
 fi
 if ! mysqladmin ping >/dev/null 2>&1; then
@@ -19,8 +19,9 @@ if ! mysql -e "USE qualetra" 2>/dev/null; then
   mysql -e "CREATE DATABASE qualetra CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci"
   mysql qualetra < 002_WelteLor/src/QualeTra/Database/schema.sql
 fi
+# SELECT on mysql.proc lets the backup (mysqldump --routines) read routines another user created.
 mysql -e "CREATE USER IF NOT EXISTS 'qualetra'@'localhost' IDENTIFIED BY 'qualetra';
-  GRANT ALL ON qualetra.* TO 'qualetra'@'localhost';"
+  GRANT ALL ON qualetra.* TO 'qualetra'@'localhost'; GRANT SELECT ON mysql.proc TO 'qualetra'@'localhost';"
 
 dotnet build QualeTra.csproj
 # The program's settings file: the SQL Server stand-in over MariaDB.

@@ -46,8 +46,8 @@ namespace WelteLor.Global
         {
             string[] parts = key.Split('.');
             if (parts.Length < 3) return null;
-            return StockSql.Scalar("SELECT ITEM_VALUE FROM SYS_STORE_CONFIG WHERE UFD = @ufd AND SECTION = @section AND ITEM = @item",
-                "@ufd", LoginUserInfo.Ufd, "@section", parts[parts.Length - 2], "@item", parts[parts.Length - 1]);
+            string value;
+            return new Sys_StoreConfigDAL().Get(LoginUserInfo.Ufd, parts[parts.Length - 2]).TryGetValue(parts[parts.Length - 1], out value) ? value : null;
         }
     }
 }

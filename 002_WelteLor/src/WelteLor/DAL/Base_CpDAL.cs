@@ -3,8 +3,9 @@
  * stock), LB (category), FJJ (cost), FJG (price), FBZQ (guarantee period), YT (use), DZ (discount
  * allowed), JF (points allowed), DSM (description), FTM (bar code), FKCSX / FKCXX (stock upper and
  * lower limit), PIC (picture bytes), DeleteTag '0'/'1', ModifyDate, Operator. Stock is
- * SUM(Stkin-Stkout) of the product's live StkFin rows, as Base_Card_ZsDAL reads it; a product with
- * a lower limit whose stock is below it is low on stock (库存预警, the reminder badge). A store's own
+ * SUM(Stkin-Stkout) of the product's live StkFin rows, as Base_Card_ZsDAL reads it; a product kept
+ * in stock (JXC not '0') with a lower limit whose stock is below it is low on stock (库存预警, the
+ * reminder badge). A store's own
  * limits are in Base_Cp_Ufd (ID, ProID, Ufd, FKCSX, FKCXX). Logical delete comes from BaseDAL.
  */
 using System;
@@ -27,7 +28,7 @@ namespace WelteLor.DAL
     public class Base_CpDAL : BaseDAL, IBase_CpDAL
     {
         private const string Stock = "ISNULL((SELECT SUM(s.Stkin-s.Stkout) FROM StkFin s WHERE s.ProID=c.ID AND ISNULL(s.DeleteTag,'0')='0'),0)";
-        private const string UnderMinimum = "ISNULL(c.FKCXX,0)>0 AND " + Stock + "<c.FKCXX";
+        private const string UnderMinimum = "ISNULL(c.JXC,'1')='1' AND ISNULL(c.FKCXX,0)>0 AND " + Stock + "<c.FKCXX";
         private const string BranchCols = "c.BM, c.NAME, c.LB, c.FJG, c.DZ, c.JF, c.DeleteTag AS ISDEL, " + Stock + " AS FKC";
 
         protected override string TableName

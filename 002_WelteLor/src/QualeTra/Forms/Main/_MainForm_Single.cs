@@ -707,8 +707,23 @@ namespace QualeTra.Forms.Main
             return true;
         }
 
+        /// <summary>
+        /// The toolbar buttons follow the logged-in user's roles, as the front desk's SetMenu sets
+        /// them: each is shown only when a role grants its UI resource.
+        /// </summary>
         private void SetMenu()
         {
+            tCarsh.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_Cashier"));
+            bDno.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_Brith"));
+            bKQ.HideOrShow(Instance.UIResourceState("AttendanceCheck") || Instance.UIResourceState("AttendanceLog"));
+            bYG.HideOrShow(Instance.UIResourceState("EmployeeInfo") || Instance.UIResourceState("EmployeeDuty"));
+            tBoss.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_Boss"));
+            bWStore.HideOrShow(Instance.UIResourceState("AttendanceCheck") || Instance.UIResourceState("AttendanceLog"));
+            bLock.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_Lock"));
+            bJB.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_OtherWork"));
+            bAddMoney.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_Charging"));
+            bRegister.HideOrShow(Instance.UIResourceState("Form_Main_ToolItem_SetRegister"));
+            bCards.HideOrShow(Instance.UIResourceState("CardActive"));
         }
 
         private void UpdateRemind()
@@ -1589,11 +1604,10 @@ namespace QualeTra.Forms.Main
 
         private void tsmiCustomerFlowChart_Click(object sender, EventArgs e)
         {
-            // The customer-flow chart reuses the 注册人数 caption of the card chart, paired with 日期.
-            // Only the procedure, the title and the second caption differ.
+            // The customer-flow chart counts the customers who came each day, paired with 日期.
             CommonChart form = new CommonChart(this, false,
             UseProcName.DXC_CHARTCUSTOMERFLOW, "客流量统计（趋势）",
-            "注册人数", "日期", "DATE_TIME", "INFO_NUM");
+            "客流量", "日期", "DATE_TIME", "INFO_NUM");
             form.ShowTabForm(this);
         }
 

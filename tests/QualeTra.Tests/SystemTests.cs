@@ -1,0 +1,217 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Data;
+using System.Windows.Forms;
+using QualeTra.Base;
+using QualeTra.Forms;
+using WelteLor.Common;
+using WelteLor.Controls;
+using WelteLor.BLL.SystemSet;
+using WelteLor.DAL;
+using WelteLor.DAL.Factory;
+using WelteLor.Presenter.SystemSet;
+using Xunit;
+
+namespace QualeTra.Tests
+{
+    [Collection("Database")]
+    public class SystemTests : IClassFixture<DatabaseFixture>
+    {
+        // 角色管理 and 登录用户: a new role granted only 划卡消费提取密码, given to a new login user;
+        // the user logs in, and the front desk's settings menu, built from the user's roles, keeps
+        // that item and hides 关于 and the cashier button the role does not grant.
+        [Fact]
+        public void RoleWithoutARightHidesItsMenuItemForItsUsers()
+        {
+            var role = new RoleInfo { RoleID = "r1", RoleName = "前台", Description = "收银员" };
+            Singleton<RoleBL>.Instance.Add(role);
+            Singleton<RoleBL>.Instance.SetRights("r1", new[] { "cmSet.tsmiPwdSet" });
+            var user = new LoginUserItem { UserID = "anna", UserName = "安娜", Password = "1234", Ufd = "001" };
+            user.Roles.Add("r1");
+            Assert.Equal("", Singleton<LoginUserBL>.Instance.Save(user));
+
+            string id, err;
+            Assert.True(CWLoginUserDA.LoginUserCheck("anna", "1234", "001", null, out id, out err), err);
+            LoginUserInfo.UserID = id;
+            LoginUserInfo.Ufd = "001";
+            JY1ContextMenuStrip.RoleRightCheck = Instance.GridRoleRight;
+            var menu = new JY1ContextMenuStrip();
+            menu.Items.Add(new ToolStripMenuItem("划卡消费提取密码") { Name = "tsmiPwdSet" });
+            menu.Items.Add(new ToolStripMenuItem("关于") { Name = "tsmiAbout" });
+            menu.SetGridRolesRight(Instance.Admin.user_roles, "cmSet");
+
+            Assert.Equal(new[] { "tsmiPwdSet" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Name));
+            Assert.False(Instance.UIResourceState("Form_Main_ToolItem_Cashier"));
+            Assert.Contains("anna", Singleton<RoleBL>.Instance.GetList().Rows[1]["USERS"].ToString());
+        }
+
+        // 登录用户's 禁止登录: the barred user is refused at the login window, and let in again.
+        [Fact]
+        public void BarredLoginUserIsRefusedAtTheLogin()
+        {
+            var user = new LoginUserItem { UserID = "ben", Password = "pw", Ufd = "001" };
+            Assert.Equal("", Singleton<LoginUserBL>.Instance.Save(user));
+            Singleton<LoginUserBL>.Instance.SetBarred(user.UGUID, true);
+
+            string id, err;
+            Assert.False(CWLoginUserDA.LoginUserCheck("ben", "pw", "001", null, out id, out err));
+            Assert.Equal("该用户禁止访问！", err);
+            Singleton<LoginUserBL>.Instance.SetBarred(user.UGUID, false);
+            Assert.True(CWLoginUserDA.LoginUserCheck("ben", "pw", "001", null, out id, out err));
+        }
+
+        // 门店包厢维护: a room added through RoomSetForm and two beds through RoomBedSetForm are
+        // saved; read again, the room has its two beds.
+        [Fact]
+        public void RoomWithTwoBedsAdded()
+        {
+            LoginUserInfo.Ufd = "001";
+            SessionService.Reload();
+            Save(new RoomSetForm(EditTypeEnum.eAdd, ""), "一号包厢");
+            string roomId = SessionService.Session.ZY_Room.Single().ROOMID;
+            Save(new RoomBedSetForm(EditTypeEnum.eAdd, "", roomId), "1床");
+            Save(new RoomBedSetForm(EditTypeEnum.eAdd, "", roomId), "2床");
+
+            SessionService.Reload();
+            Assert.Equal("一号包厢", SessionService.Session.ZY_Room.Single().NAME);
+            Assert.Equal(new[] { "1床", "2床" }, SessionService.Session.ZY_RoomBed.Where(b => b.ROOM_ID == roomId).Select(b => b.NAME).OrderBy(n => n));
+        }
+
+        // 数据备份 then 数据接收备份还原: rows deleted after the backup come back when
+        // ConstManager.DBRestore_JY's batch (detach the database, attach it from the copied
+        // backup file) runs on the program's connection.
+        [Fact]
+        public void RestoreBringsBackRowsDeletedAfterTheBackup()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            try
+            {
+                long rows = Convert.ToInt64(Scalar("SELECT COUNT(*) FROM SYS_UI_RESOURCE"));
+                Assert.True(DBHelper.Default.BackupDatabase(folder));
+                string file = Directory.GetFiles(folder, "*.bak").Single();
+                Execute("DELETE FROM SYS_UI_RESOURCE");
+                Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM SYS_UI_RESOURCE")));
+
+                string db = Setting.m_strDatabase;
+                Execute(@" USE master  " +
+                        @" if exists(select * from sysdatabases where name='" + db + @"')
+                                       EXEC sp_detach_db '" + db + @"';
+                                  --EXEC sp_detach sql08 '" + db + @",' 'true' " + Environment.NewLine +
+                        @" EXEC sp_attach_db @dbname = '" + db + @"',
+                                    @filename1 = '" + file + "'");
+
+                Assert.Equal(rows, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM SYS_UI_RESOURCE")));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        class PhoneListView : ICommonPhoneListView
+        {
+            public DataTable List;
+            public DataTable PhoneList { set { List = value; } }
+        }
+
+        class PhoneSetView : ICommonPhoneSetView
+        {
+            public string Tel { get; set; }
+            public string EmployeeID { get; set; }
+            public string EmployeeName { get; set; }
+        }
+
+        // 单店通用短信号码: the store's employees' phones are listed, and a number changed through
+        // the set presenter is listed afterwards.
+        [Fact]
+        public void CommonPhoneListedAndChanged()
+        {
+            LoginUserInfo.Ufd = "001";
+            Execute("INSERT INTO base_yg (ID, NAME, ufd, TEL) VALUES ('0007', 'Lily', '001', '1380000')");
+            var set = new PhoneSetView { EmployeeID = "0007" };
+            var setPresenter = new CommonPhoneSetPresenter(set, BLLCreator.Create<ICommonPhoneSetBLL>());
+            Assert.True(setPresenter.Init());
+            Assert.Equal("Lily", set.EmployeeName);
+            set.Tel = "13912345678";
+            Assert.True(setPresenter.Save());
+
+            var list = new PhoneListView();
+            new CommonPhoneListPresenter(list, BLLCreator.Create<ICommonPhoneListBLL>()).GetPhoneList();
+            Assert.Equal("13912345678", list.List.Rows.Cast<DataRow>().Single(r => r["EMPLOYEE_NO"].ToString() == "0007")["TEL"]);
+        }
+
+        // 系统参数设置: the reminder switches and templates saved go to the store's settings, which
+        // the main windows' reminders read; the edition goes to the settings file.
+        [Fact]
+        public void SystemParametersSavedToTheStoreAndTheSettingsFile()
+        {
+            LoginUserInfo.Ufd = "001";
+            LoginUserInfo.UserID = "6f1c2a5e-0d3b-4c7a-9e21-5b8d4f0a7c13";
+            string ini = Path.GetTempFileName(), iniBefore = IniReader.FilePath;
+            IniReader.FilePath = ini;
+            try
+            {
+                SystemParameters p = Singleton<SystemParameterBL>.Instance.Get();
+                Assert.Equal("1", p.Sms["OrderRemindType"]);
+                p.Sms["OrderRemindType"] = "3";
+                p.Sms["ContentBirthday"] = "[客户名]生日快乐！";
+                p.SoftType = SoftTypeEnum.FOREGROUND;
+                Singleton<SystemParameterBL>.Instance.Save(p);
+
+                Assert.Equal(3, Instance.StoreConfig.SMS.OrderRemindType);
+                Assert.Equal("[客户名]生日快乐！", Instance.StoreConfig.SMS.ContentBirthday);
+                Assert.Equal("FOREGROUND", IniReader.Read("SYSTEM", "SoftType", ""));
+            }
+            finally
+            {
+                Setting.m_eSoftType = SoftTypeEnum.SINGLE;
+                IniReader.FilePath = iniBefore;
+                File.Delete(ini);
+            }
+        }
+
+        class UrlView : WelteLor.Presenter.BaseInfo.IWebViewView
+        {
+            public string Url { get; set; }
+        }
+
+        // 微信商城: the shop address typed in the window is kept for the store and shown next time.
+        [Fact]
+        public void WeChatShopAddressKeptForTheStore()
+        {
+            LoginUserInfo.Ufd = "001";
+            var bll = BLLCreator.Create<WelteLor.BLL.BaseInfo.IWebViewBLL>();
+            var view = new UrlView { Url = "http://shop.example/store001" };
+            new WelteLor.Presenter.BaseInfo.WebViewPresenter(view, bll).Save();
+
+            var again = new UrlView();
+            new WelteLor.Presenter.BaseInfo.WebViewPresenter(again, bll).Init();
+            Assert.Equal("http://shop.example/store001", again.Url);
+        }
+
+        private static void Execute(string sql)
+        {
+            using (SqlConnectionService service = new SqlConnectionService())
+                service.CreateCommand(sql, service.OpenSqlDbConnection()).ExecuteNonQuery();
+        }
+
+        private static object Scalar(string sql)
+        {
+            using (SqlConnectionService service = new SqlConnectionService())
+                return service.CreateCommand(sql, service.OpenSqlDbConnection()).ExecuteScalar();
+        }
+
+        // Types the name into the dialog and presses its OK button.
+        private static void Save(Form form, string name)
+        {
+            using (form)
+            {
+                ((TextBox)form.GetType().GetField("tbName", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = name;
+                form.GetType().GetMethod("gbtnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+        }
+    }
+}
