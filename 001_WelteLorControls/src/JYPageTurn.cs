@@ -261,11 +261,57 @@ namespace WelteLor.Controls
 		}
 
 		/// <summary>
-		/// 按SQL分页取数:此控件不访问数据库,调用即抛出 NotSupportedException
+		/// 各连接(连接串;空为程序的数据库)上最后一次分页的查询
+		/// </summary>
+		private static readonly Dictionary<string, string> s_lastQueries = new Dictionary<string, string>();
+
+		/// <summary>
+		/// 按SQL分页取数:在程序的数据库上(strConnection 为空时,否则在该连接串上)执行 strSql,
+		/// 取第 iPageNum 页(每页 ProPageCount 行),iTotal 为总行数;本控件随之显示页数
 		/// </summary>
 		public DataTable DataInit(string strSql, string strConnection, IDataParameter[] parameters, int iPageNum, out int iTotal)
 		{
-			throw new NotSupportedException("JYPageTurn does no data access; query the page through the program's data layer.");
+			DataTable dtAll = new DataTable();
+			QualeTra.Base.SqlConnectionService service = new QualeTra.Base.SqlConnectionService();
+			using (System.Data.Common.DbConnection conn = service.CreateSqlDbConnection())
+			{
+				if (!string.IsNullOrEmpty(strConnection))
+				{
+					conn.ConnectionString = strConnection;
+				}
+				conn.Open();
+				using (System.Data.Common.DbCommand cmd = service.CreateCommand(strSql, conn, parameters ?? new IDataParameter[0]))
+				using (IDataReader reader = cmd.ExecuteReader())
+				{
+					dtAll.Load(reader);
+				}
+			}
+			lock (s_lastQueries)
+			{
+				s_lastQueries[strConnection ?? ""] = strSql;
+			}
+			iTotal = dtAll.Rows.Count;
+			int iPageSize = Math.Max(1, this.ProPageCount);
+			int iPage = Math.Max(1, iPageNum);
+			DataTable dtPage = dtAll.Clone();
+			for (int i = (iPage - 1) * iPageSize; i < iTotal && i < iPage * iPageSize; i++)
+			{
+				dtPage.ImportRow(dtAll.Rows[i]);
+			}
+			this.Initialize(iTotal, iPageSize, iPage);
+			return dtPage;
+		}
+
+		/// <summary>
+		/// 连接上最后一次分页的查询;没有时为 null
+		/// </summary>
+		public static string LastQuery(string strConnection)
+		{
+			string strSql;
+			lock (s_lastQueries)
+			{
+				return s_lastQueries.TryGetValue(strConnection ?? "", out strSql) ? strSql : null;
+			}
 		}
 
 		private static object GetValue(object obj, string strName)

@@ -160,5 +160,49 @@ namespace QualeTra.Tests
             }
             Assert.Equal(6m, Stock("out-a"));
         }
+
+        // 在途库存 as its dialog clears the store's stock: the presenter marks the ledger rows of
+        // the store's warehouses deleted, so every product's stock there is 0.
+        [Fact]
+        public void BranchStockClearEmptiesTheStoresWarehouses()
+        {
+            AddProduct("clr-a", "B1", 7, 0);
+            var presenter = new WelteLor.Presenter.Branch.BranchStockClearPresenter(new BranchStockClearForm());
+            Assert.True(presenter.StockClear("001"));
+            Assert.Equal(0m, Stock("clr-a"));
+        }
+
+        // The stock reports in the shared report window, from the stock documents: a receipt of
+        // 3 from a supplier shows in 供应商进货汇总 under that supplier.
+        [Fact]
+        public void SupplierReportTotalsTheGoodsInOfEachSupplier()
+        {
+            AddProduct("rep-a", "R1", 0, 0);
+            Execute("INSERT INTO Base_Cj (ID, Code, Name, DeleteTag) VALUES ('cj-rep', 'S9', '丽人批发', 0)");
+            Execute("INSERT INTO ProductInDoc (DocumentID, Date, RepositoryID) VALUES ('REP1', NOW(), 1)");
+            Execute("INSERT INTO ProductIn (DocumentID, ProductID, Quantity, Price, Amount, SupplierID) VALUES ('REP1', 'rep-a', 3, 20, 60, 'cj-rep')");
+            var info = QualeTra.Base.ReportFormFactory.Create(WelteLor.Common.ReportTypeEnum.Product_SupplierInSumReport);
+            DataTable rows = ((QualeTra.Forms.Reports.ReportForm_Query)info.ReportForm).Query();
+            DataRow row = rows.Select("Code = 'S9'").Single();
+            Assert.Equal(3m, Convert.ToDecimal(row["Quantity"]));
+            Assert.Equal(60m, Convert.ToDecimal(row["Amount"]));
+            Assert.Equal(3m, Stock("rep-a"));
+        }
+
+        // The goods-receipt notices' list pages its notices and deletes those not yet taken in
+        // (cFlag 0), writing the deletion to the operation log.
+        [Fact]
+        public void ReceiptNoticesListAndDeleteTheOnesNotTakenIn()
+        {
+            Execute("INSERT INTO tt_WMS_InNotice (cName, mDATE, cFlag) VALUES ('到货一', NOW(), 0), ('到货二', NOW(), 1)");
+            using (InStoreNoticeListForm form = new InStoreNoticeListForm())
+            {
+                DataGridView grid = Field<DataGridView>(form, "dgDatas");
+                Call(form, "InStoreNoticeListForm_Shown", form, EventArgs.Empty);
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.True(clsDataSql.DelRecordByKey("tt_WMS_InNotice", "iid", "'" + Scalar("SELECT iid FROM tt_WMS_InNotice WHERE cFlag = 0") + "'", null));
+            }
+            Assert.Equal(1m, Scalar("SELECT COUNT(*) FROM tt_WMS_InNotice"));
+        }
     }
 }

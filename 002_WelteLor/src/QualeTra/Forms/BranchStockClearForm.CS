@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using WelteLor.Classes;
+using WelteLor.DAL;
 using WelteLor.Presenter.Branch;
 
 namespace QualeTra.Forms
@@ -22,6 +24,15 @@ namespace QualeTra.Forms
         public BranchStockClearForm()
         {
             InitializeComponent();
+            presenter = new BranchStockClearPresenter(this);
+        }
+
+        /// <summary>
+        /// 当前门店
+        /// </summary>
+        public string Ufd
+        {
+            get { return LoginUserInfo.Ufd; }
         }
 
         private void gbExit_Click(object sender, EventArgs e)
@@ -50,6 +61,7 @@ namespace QualeTra.Forms
 
         private void AddOrUpdate()
         {
+            presenter.StockClear(this.Ufd);
             wfrmForm.tlsStatus.Text = "재고를 정리하는  완료되었습니다.";
         }
 

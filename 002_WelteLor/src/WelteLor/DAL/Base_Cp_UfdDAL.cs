@@ -2,9 +2,9 @@
  * The products a branch carries: Base_Cp_Ufd (ID, ProID, Ufd, FKCSX = stock upper limit, FKCXX =
  * lower limit), one row per product (Base_Cp) and branch (Base_Branch.ufd). Adding copies the
  * product's own limits and skips pairs that exist; the invalid rows are those whose branch is
- * gone or whose product is deleted. A branch's stock is the StkFin rows of warehouse STKID = its
- * ufd (Stkin - Stkout, rows not deleted); clearing it marks those rows deleted. The price comes
- * from the product (Base_Cp.FJG).
+ * gone or whose product is deleted. A branch's stock is the StkFin rows of its warehouses (STKID of
+ * the Repository rows whose DepartmentID is its ufd; Stkin - Stkout, rows not deleted); clearing it
+ * marks those rows deleted. The price comes from the product (Base_Cp.FJG).
  */
 using System;
 using System.Collections.Generic;
@@ -72,7 +72,8 @@ namespace WelteLor.DAL
         public BranchProductSetDTO GetProInfo(string id)
         {
             DataRow r = DB.Select(@"SELECT u.ID, c.FJG,
-                    ISNULL((SELECT SUM(s.Stkin - s.Stkout) FROM StkFin s WHERE s.ProID = u.ProID AND s.STKID = u.Ufd AND ISNULL(s.DeleteTag,'0') = '0'), 0) AS QTY,
+                    ISNULL((SELECT SUM(s.Stkin - s.Stkout) FROM StkFin s WHERE s.ProID = u.ProID AND ISNULL(s.DeleteTag,'0') = '0'
+                        AND s.STKID IN (SELECT r.StkID FROM Repository r WHERE r.DepartmentID = u.Ufd)), 0) AS QTY,
                     u.FKCSX, u.FKCXX
                 FROM Base_Cp_Ufd u INNER JOIN Base_Cp c ON c.ID = u.ProID WHERE u.ID = @ID", "@ID", id).Rows.Cast<DataRow>().FirstOrDefault();
             if (r == null) return null;
@@ -97,7 +98,8 @@ namespace WelteLor.DAL
         /// </summary>
         public bool StockClear(string ufd)
         {
-            conn.Execute("UPDATE StkFin SET DeleteTag = '1' WHERE STKID = @ufd AND ISNULL(DeleteTag,'0') = '0'", new { ufd });
+            conn.Execute(@"UPDATE StkFin SET DeleteTag = '1' WHERE ISNULL(DeleteTag,'0') = '0'
+                AND STKID IN (SELECT StkID FROM Repository WHERE DepartmentID = @ufd)", new { ufd });
             return true;
         }
 

@@ -147,6 +147,7 @@ namespace QualeTra.Forms.Main
             Form("进销存\\产品出库", () => new ProductOutSetForm());
             Form("进销存\\盘点入出", () => new ProductStockListForm());
             Form("进销存\\库存盘点", () => new ProductCheckSetForm());
+            Form("进销存\\在途库存", () => new BranchStockClearForm());
             // 积分管理
             Form("积分管理\\积分礼品", () => new GiftListForm());
             Form("积分管理\\积分兑换", () => new GiftExchangeForm());

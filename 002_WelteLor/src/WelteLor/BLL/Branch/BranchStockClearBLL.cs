@@ -1,6 +1,7 @@
 /*
- * Exposes a branch stock-clear operation through IBranchStockClearBLL, and StockClear answers true
- * for any ufd value, including null or empty.
+ * Exposes a branch stock-clear operation through IBranchStockClearBLL: StockClear clears the
+ * stock of the store's warehouses (Base_Cp_UfdDAL.StockClear). Instance is the one made by the
+ * business-object factory.
  */
 using WelteLor.DAL;
 
@@ -10,8 +11,17 @@ namespace WelteLor.BLL.Branch
     {
         private IBase_Cp_UfdDAL m_dalBaseCpUfd;
 
+        /// <summary>
+        /// 工厂创建的业务对象
+        /// </summary>
+        public static IBranchStockClearBLL Instance
+        {
+            get { return WelteLor.DAL.Factory.BLLCreator.Create<IBranchStockClearBLL>(); }
+        }
+
         public BranchStockClearBLL(IBase_Cp_UfdDAL dal)
         {
+            m_dalBaseCpUfd = dal;
         }
 
         public BranchStockClearBLL()
@@ -20,7 +30,7 @@ namespace WelteLor.BLL.Branch
 
         public bool StockClear(string ufd)
         {
-            return true;
+            return m_dalBaseCpUfd.StockClear(ufd);
         }
     }
 }

@@ -88,6 +88,8 @@ namespace WelteLor.DAL.Factory
             { typeof(WelteLor.BLL.SystemSet.ICommonPhoneListBLL), () => new WelteLor.BLL.SystemSet.CommonPhoneListBLL(new Base_YgDAL()) },
             { typeof(WelteLor.BLL.SystemSet.ICommonPhoneSetBLL), () => new WelteLor.BLL.SystemSet.CommonPhoneSetBLL(new Base_YgDAL()) },
             { typeof(IWebViewBLL), () => new WebViewBLL(new Sys_StoreConfigDAL()) },
+            { typeof(IInStoreNoticeListBLL), () => new InStoreNoticeListBLL() },
+            { typeof(IInStoreNoticeSetBLL), () => new InStoreNoticeSetBLL() },
             { typeof(WelteLor.BLL.ProductManagement.IProductStockBLL), () => new WelteLor.BLL.ProductManagement.ProductStockBLL(new StkFinDAL(), new Base_CpDAL()) },
         };
 

@@ -3,6 +3,7 @@
  * and a business object, which is either passed in or resolved from BLLFactory by the view's
  * UnitName.
  */
+using WelteLor.DAL.Factory;
 using WelteLor.DTO.BaseInfo;
 
 namespace WelteLor.Presenter.BaseInfo

@@ -2,6 +2,7 @@
  * Pairs an in-store notice settings view with its business object, taken from the caller or from
  * BLLFactory keyed by the view's UnitName, which must be set before construction.
  */
+using WelteLor.DAL.Factory;
 using WelteLor.DTO.BaseInfo;
 
 namespace WelteLor.Presenter.BaseInfo

@@ -26,7 +26,7 @@ namespace WelteLor.Presenter.Branch
 
         public bool StockClear(string ufd)
         {
-            return true;
+            return m_bll.StockClear(ufd);
         }
     }
 }
