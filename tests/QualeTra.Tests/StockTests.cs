@@ -65,7 +65,7 @@ namespace QualeTra.Tests
         private static void AddProduct(string id, string code, decimal stock, decimal min)
         {
             Execute("INSERT INTO Base_Cp (ID, BM, NAME, DW, FJJ, FKCXX, DeleteTag) VALUES ('" + id + "', '" + code + "', '品" + code + "', '瓶', 30, " + min + ", '0')");
-            if (stock != 0) Execute("INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag) VALUES ('" + id + "', 'Stk001', " + stock + ", 0, 0)");
+            if (stock != 0) Execute("INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag) VALUES ('" + id + "', '001', " + stock + ", 0, 0)");
         }
 
         // Goods in as the form saves it: a line of 10 pieces from a supplier (its ID in the
@@ -144,7 +144,7 @@ namespace QualeTra.Tests
         public void GoodsOutLowersTheStock()
         {
             Execute("INSERT INTO Base_Cp (ID, BM, NAME, DW, FJJ, DeleteTag) VALUES ('out-a', 'O1', '洗发水', '瓶', 30, '0')");
-            Execute("INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag) VALUES ('out-a', 'Stk001', 10, 0, 0)");
+            Execute("INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag) VALUES ('out-a', '001', 10, 0, 0)");
             int no = (int)Scalar("SELECT CP_NO FROM Base_Cp WHERE ID = 'out-a'");
             using (ProductOutSetForm form = new ProductOutSetForm())
             {

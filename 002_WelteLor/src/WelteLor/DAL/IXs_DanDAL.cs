@@ -42,6 +42,12 @@ namespace WelteLor.DAL
         bool SettleSale(string dno, decimal freeMoney, System.Collections.Generic.IList<WelteLor.DTO.IncomeManagement.CashierPayDTO> pays, bool settled, System.Data.IDbTransaction trans = null);
 
         /// <summary>
+        /// 小票的单据：结清的收银单写入 TemSale、TemSaleLog(类型 Cashier)与 TemSaleItem(消费项目 CONSUME、
+        /// 计次项目 COUNT)，会员的余额、积分为结账后的
+        /// </summary>
+        void WritePrintDocument(WelteLor.DTO.IncomeManagement.CashierSaleDTO sale, System.Data.IDbTransaction trans);
+
+        /// <summary>
         /// 作废收银单(flag T)
         /// </summary>
         bool VoidSale(string dno, System.Data.IDbTransaction trans = null);
@@ -64,6 +70,11 @@ namespace WelteLor.DAL
         /// 收银的项目：itemType 0 产品(Base_Cp)、1 服务(Base_Fw)，按ID或编码；未删除的，无则 null
         /// </summary>
         WelteLor.DTO.IncomeManagement.CashierItemDTO GetCashierItem(string itemType, string idOrCode);
+
+        /// <summary>
+        /// 卡上一条计次记录(Base_ClientSrvCard.ID)的服务项目ID；不是这张卡的记录为 null
+        /// </summary>
+        string GetCountItemSrvID(string cardID, string countID);
 
         /// <summary>
         /// 卡类对项目的折扣：产品按产品、服务按服务类别的折扣规则，其次是卡类对全部项目的规则，
