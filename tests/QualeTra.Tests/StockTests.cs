@@ -1,9 +1,13 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using QualeTra.Forms;
+using WelteLor.BLL.MainForm;
+using WelteLor.BLL.ProductManagement;
 using WelteLor.DAL;
+using WelteLor.DAL.Factory;
 using Xunit;
 
 namespace QualeTra.Tests
@@ -43,12 +47,90 @@ namespace QualeTra.Tests
 
         private static T Field<T>(object form, string name)
         {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            FieldInfo field = form.GetType().GetField(name, flags);
+            return (T)(field != null ? field.GetValue(form) : form.GetType().GetProperty(name, flags).GetValue(form));
         }
 
         private static void Click(object form, string handler)
         {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+            Call(form, handler, form, EventArgs.Empty);
+        }
+
+        private static void Call(object form, string method, params object[] args)
+        {
+            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        private static void AddProduct(string id, string code, decimal stock, decimal min)
+        {
+            Execute("INSERT INTO Base_Cp (ID, BM, NAME, DW, FJJ, FKCXX, DeleteTag) VALUES ('" + id + "', '" + code + "', '品" + code + "', '瓶', 30, " + min + ", '0')");
+            if (stock != 0) Execute("INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag) VALUES ('" + id + "', '001', " + stock + ", 0, 0)");
+        }
+
+        // Goods in as the form saves it: a line of 10 pieces from a supplier (its ID in the
+        // supplier item) raises the product's stock by 10 and keeps the supplier on the line.
+        [Fact]
+        public void GoodsInRaisesTheStock()
+        {
+            AddProduct("in-a", "I1", 0, 0);
+            Execute("INSERT INTO Base_Cj (ID, Code, Name, DeleteTag) VALUES ('cj-in', 'G1', '花王批发', 0)");
+            using (ProductInSetForm form = new ProductInSetForm())
+            {
+                DataGridView grid = Field<DataGridView>(form, "dgDatas");
+                DataGridViewComboBoxColumn suppliers = Field<DataGridViewComboBoxColumn>(form, "cSupplier");
+                object supplier = null;
+                foreach (WelteLor.Common.ProComBoxItem item in suppliers.Items)
+                    if (item.info3 == "cj-in") supplier = item;
+                Field<TextBox>(form, "tbDes").Text = "进货";
+                // Mono's grid turns its new row into an empty line of its own; the user deletes it.
+                while (grid.Rows.Count > 1) grid.Rows.RemoveAt(0);
+                int index = grid.Rows.Add(new object[] { false, "I1", 1, "品I1", "瓶", 10, 30, supplier, 300 });
+                grid.Rows[index].Cells["cID"].Tag = "in-a";
+                Click(form, "gbtnOK_Click");
+            }
+            Assert.Equal(10m, Stock("in-a"));
+            Assert.Equal(1m, Scalar("SELECT COUNT(*) FROM ProductIn WHERE ProductID = 'in-a' AND SupplierID = 'cj-in' AND Quantity = 10"));
+        }
+
+        // A stock-take as the form saves it: 5 in stock, 2 counted: the stock becomes 2 and the
+        // sheet records the difference of -3.
+        [Fact]
+        public void StockTakeMakesTheCountTheStockAndRecordsTheDifference()
+        {
+            AddProduct("chk-a", "C1", 5, 0);
+            using (ProductCheckSetForm form = new ProductCheckSetForm())
+            {
+                DataGridView grid = Field<DataGridView>(form, "dgDatas");
+                Click(form, "tsbAdd_Click");
+                int row = grid.Rows.Count - 2;
+                Field<CheckSetLines>(form, "dt").SetProductValue(row, "C1");
+                Assert.Equal(5m, Convert.ToDecimal(grid.Rows[row].Cells["cStockCount"].Value));
+                grid.Rows[row].Cells["cCheckCount"].Value = 2;
+                Call(form, "CaculateMoney", row);
+                grid.Rows[row].Cells["cChecked"].Value = true;
+                Call(form, "AddOrUpdate");
+            }
+            Assert.Equal(2m, Stock("chk-a"));
+            Assert.Equal(-3m, Scalar("SELECT fDiffer FROM tblProductCheckSetBody WHERE cProductsID = 'chk-a'"));
+        }
+
+        // 盘点入出 and the warning: a product with 3 in stock and a lower limit of 5 is listed
+        // as low and counted by the 在途 badge; one with enough stock or no limit is not.
+        [Fact]
+        public void LowStockListAndBadgeCountTheProductsUnderTheirMinimum()
+        {
+            Execute("UPDATE Base_Cp SET DeleteTag = '1'");
+            AddProduct("low-a", "L1", 3, 5);
+            AddProduct("low-b", "L2", 8, 5);
+            AddProduct("low-c", "L3", 0, 0);
+            IProductStockBLL bll = BLLCreator.Create<IProductStockBLL>();
+            DataTable low = bll.GetLowStockList();
+            Assert.Equal("L1", Assert.Single(low.Rows.Cast<DataRow>())["BM"]);
+            Assert.Equal("1", BLLCreator.Create<IMainSingleBLL>().GetRemindCountInventory());
+            DataTable list = bll.GetStockList(DateTime.Today, DateTime.Today);
+            Assert.Equal(3, list.Rows.Count);
+            Assert.Equal(8m, Convert.ToDecimal(list.Select("BM = 'L2'")[0]["QTY_END"]));
         }
 
         private static decimal Stock(string proID)
@@ -62,7 +144,7 @@ namespace QualeTra.Tests
         public void GoodsOutLowersTheStock()
         {
             Execute("INSERT INTO Base_Cp (ID, BM, NAME, DW, FJJ, DeleteTag) VALUES ('out-a', 'O1', '洗发水', '瓶', 30, '0')");
-            Execute("INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag) VALUES ('out-a', 'Stk001', 10, 0, 0)");
+            Execute("INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag) VALUES ('out-a', '001', 10, 0, 0)");
             int no = (int)Scalar("SELECT CP_NO FROM Base_Cp WHERE ID = 'out-a'");
             using (ProductOutSetForm form = new ProductOutSetForm())
             {
@@ -77,6 +159,50 @@ namespace QualeTra.Tests
                 Click(form, "gbtnOK_Click");
             }
             Assert.Equal(6m, Stock("out-a"));
+        }
+
+        // 在途库存 as its dialog clears the store's stock: the presenter marks the ledger rows of
+        // the store's warehouses deleted, so every product's stock there is 0.
+        [Fact]
+        public void BranchStockClearEmptiesTheStoresWarehouses()
+        {
+            AddProduct("clr-a", "B1", 7, 0);
+            var presenter = new WelteLor.Presenter.Branch.BranchStockClearPresenter(new BranchStockClearForm());
+            Assert.True(presenter.StockClear("001"));
+            Assert.Equal(0m, Stock("clr-a"));
+        }
+
+        // The stock reports in the shared report window, from the stock documents: a receipt of
+        // 3 from a supplier shows in 供应商进货汇总 under that supplier.
+        [Fact]
+        public void SupplierReportTotalsTheGoodsInOfEachSupplier()
+        {
+            AddProduct("rep-a", "R1", 0, 0);
+            Execute("INSERT INTO Base_Cj (ID, Code, Name, DeleteTag) VALUES ('cj-rep', 'S9', '丽人批发', 0)");
+            Execute("INSERT INTO ProductInDoc (DocumentID, Date, RepositoryID) VALUES ('REP1', NOW(), 1)");
+            Execute("INSERT INTO ProductIn (DocumentID, ProductID, Quantity, Price, Amount, SupplierID) VALUES ('REP1', 'rep-a', 3, 20, 60, 'cj-rep')");
+            var info = QualeTra.Base.ReportFormFactory.Create(WelteLor.Common.ReportTypeEnum.Product_SupplierInSumReport);
+            DataTable rows = ((QualeTra.Forms.Reports.ReportForm_Query)info.ReportForm).Query();
+            DataRow row = rows.Select("Code = 'S9'").Single();
+            Assert.Equal(3m, Convert.ToDecimal(row["Quantity"]));
+            Assert.Equal(60m, Convert.ToDecimal(row["Amount"]));
+            Assert.Equal(3m, Stock("rep-a"));
+        }
+
+        // The goods-receipt notices' list pages its notices and deletes those not yet taken in
+        // (cFlag 0), writing the deletion to the operation log.
+        [Fact]
+        public void ReceiptNoticesListAndDeleteTheOnesNotTakenIn()
+        {
+            Execute("INSERT INTO tt_WMS_InNotice (cName, mDATE, cFlag) VALUES ('到货一', NOW(), 0), ('到货二', NOW(), 1)");
+            using (InStoreNoticeListForm form = new InStoreNoticeListForm())
+            {
+                DataGridView grid = Field<DataGridView>(form, "dgDatas");
+                Call(form, "InStoreNoticeListForm_Shown", form, EventArgs.Empty);
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.True(clsDataSql.DelRecordByKey("tt_WMS_InNotice", "iid", "'" + Scalar("SELECT iid FROM tt_WMS_InNotice WHERE cFlag = 0") + "'", null));
+            }
+            Assert.Equal(1m, Scalar("SELECT COUNT(*) FROM tt_WMS_InNotice"));
         }
     }
 }

@@ -608,12 +608,13 @@ CREATE OR REPLACE PROCEDURE DXC_CHART_OPTIME(IN BEGIN_DATE DATETIME, IN END_DATE
 -- Stock ---------------------------------------------------------------------------------------------
 -- Warehouses. The goods-in form reads them as Repository, the stock-take as tblRepository (cID,
 -- cName, cDepartmentID) and the goods-out form as BaseStore (ID, Name). StkID is the warehouse's
--- code in the stock ledger StkFin; Stk001 is the store's own warehouse, as Base_Card_ZsDAL reads it.
+-- code in the stock ledger StkFin; a store's own warehouse has the store's code, the code under which
+-- the branch products (Base_Cp_UfdDAL) read and set a store's stock.
 CREATE TABLE IF NOT EXISTS Repository (
   RepositoryID INT NOT NULL AUTO_INCREMENT, RepositoryName VARCHAR(100), DepartmentID VARCHAR(20), StkID VARCHAR(50) NOT NULL,
   DeleteTag INT NOT NULL DEFAULT 0, PRIMARY KEY (RepositoryID), UNIQUE KEY (StkID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
-INSERT IGNORE INTO Repository (RepositoryID, RepositoryName, DepartmentID, StkID) VALUES (1, '总仓', '001', 'Stk001');
+INSERT IGNORE INTO Repository (RepositoryID, RepositoryName, DepartmentID, StkID) VALUES (1, '总仓', '001', '001');
 CREATE OR REPLACE VIEW tblRepository AS
   SELECT RepositoryID AS cID, RepositoryName AS cName, DepartmentID AS cDepartmentID FROM Repository WHERE DeleteTag = 0;
 CREATE OR REPLACE VIEW BaseStore AS SELECT RepositoryID AS ID, RepositoryName AS Name, DeleteTag AS IsDelete FROM Repository;

@@ -129,15 +129,67 @@ namespace QualeTra.Forms.Reports
                     + " WHERE e.OptTime >= @begin AND e.OptTime < @end AND (@key = '' OR e.GiftName LIKE CONCAT('%', @key, '%'))"
                     + " GROUP BY e.GiftName ORDER BY e.GiftName",
                 Captions = new[] { "GiftName", "礼品", "Cnt", "次数", "Qty", "数量", "TotalPoint", "积分" } } },
-            // 库存预警: the stocked products whose stock (StkFin) is under their lower limit or over their upper one
+            // 库存预警: the products kept in stock (JXC not '0') with a lower limit whose stock (StkFin) is under it,
+            // and how many are lacking (the products the 在途 badge counts, Base_CpDAL.GetRemindCountInventory)
             { ReportTypeEnum.Product_ProductStockRemind, new ReportQuery {
                 Title = "库存预警", KeyCaption = "编号/名称",
-                Sql = "SELECT x.BM, x.NAME, x.DW, x.Stock, x.FKCXX, x.FKCSX FROM (SELECT c.BM, c.NAME, c.DW, c.FKCXX, c.FKCSX,"
+                Sql = "SELECT x.BM, x.NAME, x.DW, x.Stock, x.FKCXX, x.FKCXX - x.Stock AS Lack FROM (SELECT c.BM, c.NAME, c.DW, c.FKCXX,"
                     + " ISNULL((SELECT SUM(s.Stkin - s.Stkout) FROM StkFin s WHERE s.ProID = c.ID AND ISNULL(s.DeleteTag, 0) = 0), 0) AS Stock"
-                    + " FROM Base_Cp c WHERE c.DeleteTag = 0 AND c.JXC = '1' AND (@key = '' OR c.BM LIKE CONCAT('%', @key, '%') OR c.NAME LIKE CONCAT('%', @key, '%'))) x"
-                    + " WHERE x.Stock < ISNULL(x.FKCXX, 0) OR (ISNULL(x.FKCSX, 0) > 0 AND x.Stock > x.FKCSX) ORDER BY x.BM",
-                Captions = new[] { "BM", "编号", "NAME", "名称", "DW", "单位", "Stock", "库存", "FKCXX", "库存下限", "FKCSX", "库存上限" },
-                Totals = new[] { "Stock" } } },
+                    + " FROM Base_Cp c WHERE c.DeleteTag = 0 AND ISNULL(c.JXC, '1') = '1' AND ISNULL(c.FKCXX, 0) > 0 AND (@key = '' OR c.BM LIKE CONCAT('%', @key, '%') OR c.NAME LIKE CONCAT('%', @key, '%'))) x"
+                    + " WHERE x.Stock < x.FKCXX ORDER BY x.BM",
+                Captions = new[] { "BM", "编号", "NAME", "名称", "DW", "单位", "Stock", "库存", "FKCXX", "库存下限", "Lack", "缺少" },
+                Totals = new[] { "Stock", "Lack" } } },
+            // 入库明细: the lines of the goods-in documents (ProductInDoc / ProductIn) of the period
+            { ReportTypeEnum.Product_ProductInDetail, new ReportQuery {
+                Title = "入库明细", KeyCaption = "产品/供应商",
+                Sql = "SELECT d.Date, d.DocumentID, r.RepositoryName, c.BM, c.NAME, c.DW, p.Quantity, p.Price, p.Amount, j.Name AS Supplier, d.[User], d.Remark"
+                    + " FROM ProductIn p JOIN ProductInDoc d ON d.DocumentID = p.DocumentID LEFT JOIN Base_Cp c ON c.ID = p.ProductID"
+                    + " LEFT JOIN Base_Cj j ON j.ID = p.SupplierID LEFT JOIN Repository r ON r.RepositoryID = d.RepositoryID"
+                    + " WHERE d.Date >= @begin AND d.Date < @end AND (@key = '' OR c.BM LIKE CONCAT('%', @key, '%') OR c.NAME LIKE CONCAT('%', @key, '%')"
+                    + " OR j.Name LIKE CONCAT('%', @key, '%')) ORDER BY d.Date, d.DocumentID, p.ID",
+                Captions = new[] { "Date", "日期", "DocumentID", "单号", "RepositoryName", "仓库", "BM", "编号", "NAME", "名称", "DW", "单位",
+                    "Quantity", "数量", "Price", "单价", "Amount", "金额", "Supplier", "供应商", "User", "操作员", "Remark", "描述" },
+                Totals = new[] { "Quantity", "Amount" } } },
+            // 入库汇总: the goods-in quantity and amount of each product in the period
+            { ReportTypeEnum.Product_ProductInSumReport, new ReportQuery {
+                Title = "入库汇总", KeyCaption = "编号/名称",
+                Sql = "SELECT c.BM, c.NAME, c.DW, COUNT(DISTINCT d.DocumentID) AS Docs, SUM(p.Quantity) AS Quantity, SUM(p.Amount) AS Amount"
+                    + " FROM ProductIn p JOIN ProductInDoc d ON d.DocumentID = p.DocumentID JOIN Base_Cp c ON c.ID = p.ProductID"
+                    + " WHERE d.Date >= @begin AND d.Date < @end AND (@key = '' OR c.BM LIKE CONCAT('%', @key, '%') OR c.NAME LIKE CONCAT('%', @key, '%'))"
+                    + " GROUP BY c.ID, c.BM, c.NAME, c.DW ORDER BY c.BM",
+                Captions = new[] { "BM", "编号", "NAME", "名称", "DW", "单位", "Docs", "单据数", "Quantity", "入库数量", "Amount", "入库金额" },
+                Totals = new[] { "Quantity", "Amount" } } },
+            // 出库明细: the lines of the goods-out documents (StoreOutDoc / StoreProductOut) of the period, with their type (出库类型)
+            { ReportTypeEnum.Product_ProductOutDetail, new ReportQuery {
+                Title = "出库明细", KeyCaption = "编号/名称",
+                Sql = "SELECT d.dd_Date, d.dd_DocumentID, t.FieldContentName AS OutType, c.BM, c.NAME, c.DW, p.dp_Count, p.dp_Money, p.dp_Moneys,"
+                    + " ISNULL(u.USER_NAME, u.USER_ID) AS Handler, p.dp_Memo"
+                    + " FROM StoreProductOut p JOIN StoreOutDoc d ON d.dd_DocumentID = p.dp_ddID LEFT JOIN Base_Cp c ON c.CP_NO = p.dp_Product_ID"
+                    + " LEFT JOIN Base_SystemDictionary t ON t.FieldCode = 'ProductOutDoc' AND t.FieldContentCode = CONVERT(VARCHAR(10), d.dd_TypeItemID)"
+                    + " LEFT JOIN BASE_USER u ON u.USER_NO = d.dd_EmployeeID"
+                    + " WHERE d.dd_Date >= @begin AND d.dd_Date < @end AND (@key = '' OR c.BM LIKE CONCAT('%', @key, '%') OR c.NAME LIKE CONCAT('%', @key, '%'))"
+                    + " ORDER BY d.dd_Date, d.dd_DocumentID, p.dp_DetailID",
+                Captions = new[] { "dd_Date", "日期", "dd_DocumentID", "单号", "OutType", "类型", "BM", "编号", "NAME", "名称", "DW", "单位",
+                    "dp_Count", "数量", "dp_Money", "单价", "dp_Moneys", "金额", "Handler", "经手人", "dp_Memo", "备注" },
+                Totals = new[] { "dp_Count", "dp_Moneys" } } },
+            // 出库汇总: the goods-out quantity and amount of each product in the period
+            { ReportTypeEnum.Product_ProductOutSumReport, new ReportQuery {
+                Title = "出库汇总", KeyCaption = "编号/名称",
+                Sql = "SELECT c.BM, c.NAME, c.DW, COUNT(DISTINCT d.dd_DocumentID) AS Docs, SUM(p.dp_Count) AS Quantity, SUM(p.dp_Moneys) AS Amount"
+                    + " FROM StoreProductOut p JOIN StoreOutDoc d ON d.dd_DocumentID = p.dp_ddID JOIN Base_Cp c ON c.CP_NO = p.dp_Product_ID"
+                    + " WHERE d.dd_Date >= @begin AND d.dd_Date < @end AND (@key = '' OR c.BM LIKE CONCAT('%', @key, '%') OR c.NAME LIKE CONCAT('%', @key, '%'))"
+                    + " GROUP BY c.ID, c.BM, c.NAME, c.DW ORDER BY c.BM",
+                Captions = new[] { "BM", "编号", "NAME", "名称", "DW", "单位", "Docs", "单据数", "Quantity", "出库数量", "Amount", "出库金额" },
+                Totals = new[] { "Quantity", "Amount" } } },
+            // 供应商进货汇总: what each supplier delivered in the period (the goods-in lines by supplier)
+            { ReportTypeEnum.Product_SupplierInSumReport, new ReportQuery {
+                Title = "供应商进货汇总", KeyCaption = "供应商",
+                Sql = "SELECT j.Code, j.Name, COUNT(DISTINCT d.DocumentID) AS Docs, COUNT(DISTINCT p.ProductID) AS Products, SUM(p.Quantity) AS Quantity, SUM(p.Amount) AS Amount"
+                    + " FROM ProductIn p JOIN ProductInDoc d ON d.DocumentID = p.DocumentID JOIN Base_Cj j ON j.ID = p.SupplierID"
+                    + " WHERE d.Date >= @begin AND d.Date < @end AND (@key = '' OR j.Code LIKE CONCAT('%', @key, '%') OR j.Name LIKE CONCAT('%', @key, '%'))"
+                    + " GROUP BY j.ID, j.Code, j.Name ORDER BY j.Code",
+                Captions = new[] { "Code", "编码", "Name", "供应商", "Docs", "单据数", "Products", "产品数", "Quantity", "进货数量", "Amount", "进货金额" },
+                Totals = new[] { "Quantity", "Amount" } } },
             // 会员操作统计报表: the card records (KH_CARD_LOG) of the period by kind: how many, the money put on
             // the cards, what was paid, paid from the cards, left owing
             { ReportTypeEnum.Membership_CardOpt, new ReportQuery {
