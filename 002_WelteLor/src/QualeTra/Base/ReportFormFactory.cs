@@ -19,8 +19,14 @@ namespace QualeTra.Base
             ReportFormInfo rfTemp = null;
             switch (reportType)
             {
+                case ReportTypeEnum.Income_BossViewReport:
+                    rfTemp = new ReportFormInfo("老板查询", new ReportForm_BossViewReport());
+                    break;
                 case ReportTypeEnum.Membership_MembershipsInfoReport:
                     rfTemp = new ReportFormInfo("会员信息报表", new ReportForm_MembershipInfoReport(reportType, "会员信息报表"));
+                    break;
+                case ReportTypeEnum.Wages_WagesReport:
+                    rfTemp = new ReportFormInfo("员工工资报表", new ReportForm_RDLC1(reportType, "员工工资报表"));
                     break;
                 case ReportTypeEnum.Membership_CarLimitDateRemind:
                     rfTemp = new ReportFormInfo("会员车辆保养提醒", new QualeTra.Forms.CarsInfoForm());

@@ -17,6 +17,7 @@ namespace WelteLor.DAL
 
         //获取门店UFD库产品
         IDataForPage<BranchCenterProductDTO> GetUFDCPsForBranch(string LBID, string ufd, int pageNum, int pageSize);
+        IDataForPage<BranchCenterProductDTO> GetCenterCPsForBranch(string LBID, string ufd, int pageNum, int pageSize);
 
         //获取自动产品编号
         string GetBMAuto();
@@ -45,5 +46,10 @@ namespace WelteLor.DAL
         /// Returns an int; the BLL reminder methods expose such counts as strings.
         /// </summary>
         int GetRemindCountInventory();
+
+        /// <summary>
+        /// 库存预警:库存低于下限的产品
+        /// </summary>
+        DataTable GetRemindListInventory();
     }
 }

@@ -1,12 +1,14 @@
 /*
  * Points in the tables of the schema's "Income and points" section: gifts in JF_GIFT (ID, BM, NAME,
- * POINT, NOTE, DeleteTag), the members' points in Base_kh.POINT, redemptions in JF_GIFT_EXCHANGE,
- * and the store's rules as SYS_STORE_CONFIG rows of section POINT (SaleMoney, AddMoney; unset 1).
+ * POINT, NOTE, DeleteTag), the members' points in Base_kh.POINT (a sale's also in jxc_dan.point),
+ * redemptions in JF_GIFT_EXCHANGE, and the store's rules as SYS_STORE_CONFIG rows of section POINT
+ * (SaleMoney, AddMoney; unset 1).
  * A redemption takes the points only where the member still has them, in the same transaction
  * that records it.
  */
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Globalization;
 using System.Linq;
 using Dapper;
@@ -51,10 +53,10 @@ namespace WelteLor.DAL
                 new { dto.ID, dto.BM, dto.NAME, dto.POINT, dto.NOTE, ModifyDate, Operator }) > 0;
         }
 
-        public GiftMemberDTO GetMember(string cardNo)
+        public void AddSalePoint(string dno, string clientID, decimal point, IDbTransaction trans)
         {
-            return conn.Query<GiftMemberDTO>("SELECT ID, CARDNO AS CardNo, NAME AS Name, POINT AS Point FROM Base_kh WHERE CARDNO=@cardNo AND DeleteTag=0",
-                new { cardNo }).FirstOrDefault();
+            trans.Connection.Execute("UPDATE Base_kh SET POINT=POINT+@point WHERE ID=@clientID", new { point, clientID }, trans);
+            trans.Connection.Execute("UPDATE jxc_dan SET point=@point WHERE dno=@dno", new { point, dno }, trans);
         }
 
         public bool Exchange(GiftExchangeDTO dto)
@@ -75,13 +77,6 @@ namespace WelteLor.DAL
                         dto.PointAfter, dto.Note, Ufd, Operator, dto.OptTime }, t);
                 return true;
             });
-        }
-
-        public List<GiftExchangeDTO> GetExchanges(DateTime begin, DateTime end)
-        {
-            return conn.Query<GiftExchangeDTO>(@"SELECT ID, ClientID, CardNo, MemberName, GiftID, GiftName, Qty, Point, TotalPoint, PointAfter,
-                    NOTE AS Note, OptTime FROM JF_GIFT_EXCHANGE WHERE OptTime>=@begin AND OptTime<@end ORDER BY OptTime",
-                new { begin = begin.Date, end = end.Date.AddDays(1) }).ToList();
         }
 
         public PointRuleDTO GetRule()

@@ -137,7 +137,20 @@ namespace QualeTra.Forms.Main
             Form("会员管理\\客户开卡", () => new HyRegisterForm());
             Form("会员管理\\会员开卡", () => new HyRegisterForm());
             Form("会员管理\\会员积分清零", () => new HyPointClearSetForm());
+            Form("会员管理\\会员补卡", () => new HyCardReissueForm());
+            Form("会员管理\\会员退卡", () => new HyCardDestroyForm());
+            Form("会员管理\\会员延期", () => new HyCardRenewalForm());
+            Form("会员管理\\会员的有效性", () => new HyCardActivationForm());
+            Form("会员管理\\会员类型调整", () => new HyCardChangeTypeForm());
+            Form("会员管理\\附属卡管理", () => new HyAdditionalCardForm());
+            Form("会员管理\\会员过户", () => new HyCardTransferSetForm());
+            Form("会员管理\\会员密码设置", () => new HyCardPwdSetForm());
+            Form("会员管理\\会员交易明细", () => new HyCardReceiptListForm());
+            Form("会员管理\\会员欠款和还款", () => new HyDebtRepaySetForm());
+            Form("会员管理\\会员赠送", () => new HyMembershipRewardForm());
             Form("会员管理\\微信商城", () => new WebViewForm(BLLCreator.Create<WelteLor.BLL.BaseInfo.IWebViewBLL>().GetStoreUrl()));
+            Form("会员管理\\客户充值", () => new HyAddMoneyForm());
+            Form("会员管理\\客户充次", () => new HyAddPackageForm());
             // 服务管理
             Form("服务管理\\划卡消费提取密码", () => new PwdResetForm());
             // 收支管理
@@ -145,6 +158,9 @@ namespace QualeTra.Forms.Main
             // 进销存
             Form("进销存\\产品入库", () => new ProductInSetForm());
             Form("进销存\\产品出库", () => new ProductOutSetForm());
+            Form("进销存\\盘点入出", () => new ProductStockListForm());
+            Form("进销存\\库存盘点", () => new ProductCheckSetForm());
+            Form("进销存\\在途库存", () => new BranchStockClearForm());
             // 积分管理
             Form("积分管理\\积分礼品", () => new GiftListForm());
             Form("积分管理\\积分兑换", () => new GiftExchangeForm());
@@ -182,12 +198,21 @@ namespace QualeTra.Forms.Main
             Form("基础资料\\门店规制", () => new StoreRluesListForm());
             Form("员工管理\\员工排班和状态", () => new EmployeeStatusForm());
             Form("员工管理\\操作日志", () => new LogListForm());
+            Form("工资管理\\提成重算", () => new PercentageReSetForm());
+            // 门店管理(总部主界面的菜单;作业窗体没有关闭按钮,Esc 关闭)
+            Form("门店管理\\门店列表", () => EscCloses(new BranchListForm()));
+            Form("门店管理\\门店卡管理", () => EscCloses(new BranchCardForm()));
+            Form("门店管理\\总部商品铺货", () => EscCloses(new BranchCenterProductForm()));
+            Form("门店管理\\门店商品", () => EscCloses(new BranchProductForm()));
+            Form("门店管理\\门店服务项目", () => EscCloses(new BranchSrvForm()));
+            Form("门店管理\\门店项目包", () => EscCloses(new BranchMembershipForm()));
             // 回访管理
             Form("回访管理\\预约管理", () => new OrderManagementListForm());
             Form("回访管理\\预约回访", () => new ReVisitListForm());
             Form("回访管理\\发型档案", () => new HairstyleListForm());
             Form("回访管理\\美容档案", () => new CosmetologyListForm());
             Form("回访管理\\疗程档案", () => new RegimenListForm());
+            Form("回访管理\\会员欠款和还款", () => new HyDebtRepaySetForm());
             #endregion
 
             #region 报表
@@ -237,6 +262,16 @@ namespace QualeTra.Forms.Main
         private static void Form(string strPath, Func<Form> createForm)
         {
             s_forms[RootModule + "\\" + strPath] = createForm;
+        }
+
+        /// <summary>
+        /// 窗体按 Esc 关闭
+        /// </summary>
+        private static Form EscCloses(Form form)
+        {
+            form.KeyPreview = true;
+            form.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Escape) form.Close(); };
+            return form;
         }
 
         private static void Report(string strPath, ReportTypeEnum emReport)

@@ -14,6 +14,10 @@ namespace WelteLor.BLL.IncomeManagement
 
     public interface ICardListBLL
     {
+        /// <summary>
+        /// 卡号等于、电话或姓名含有 value 的会员卡(一页)，total 为总数
+        /// </summary>
+        System.Data.DataTable GetCards(string value, int pageNum, int pageSize, out int total);
     }
 
     public interface ICarsInfoBLL
@@ -116,12 +120,25 @@ namespace WelteLor.BLL.IncomeManagement
         System.Tuple<bool, string> CorrectSale(string dno);
     }
 
-    public interface IReceiptMembershipRewardSetBLL
+    public interface IReceiptMembershipRewardSetBLL : WelteLor.BLL.MembershipManagement.IMembershipCardBLL
     {
+        /// <summary>
+        /// 会员赠送:金额记入卡的赠送余额
+        /// </summary>
+        System.Tuple<bool, string> Gift(WelteLor.DTO.Hy.HyCardDTO card, decimal money, string des);
     }
 
-    public interface IReceiptMembershipRewardSetPackageBLL
+    public interface IReceiptMembershipRewardSetPackageBLL : WelteLor.BLL.MembershipManagement.IMembershipCardBLL
     {
+        /// <summary>
+        /// 可赠送的项目包
+        /// </summary>
+        System.Collections.Generic.IList<WelteLor.DTO.ILookupDTO> GetPackages();
+
+        /// <summary>
+        /// 赠送项目包:其计次项目记入卡上,不收款
+        /// </summary>
+        System.Tuple<bool, string> GiftPackage(WelteLor.DTO.Hy.HyCardDTO card, string packageID, string des);
     }
 
     public interface IReceiptMembershipSetBLL
@@ -130,6 +147,10 @@ namespace WelteLor.BLL.IncomeManagement
 
     public interface ITimesItemListBLL
     {
+        /// <summary>
+        /// 会员卡的计次项目:srvBM 为空时两张表(卡上有次数的服务项目 SRVNAME, SRVBM;第一项的次卡),否则一张表(该服务项目的次卡)
+        /// </summary>
+        System.Data.DataSet GetProTimesItems(string cardID, string srvBM, string typeCode);
     }
 
     public interface IVoucherPayBLL
