@@ -4,8 +4,8 @@
  * counts on 28 February in other years), vehicle inspections (CarCheckDate) due within the next
  * CarDays days, and customers whose outstanding debt (Debt) is above zero. "Today" is the database
  * server's date; the days are the store's reminder settings (RemindSettings). Each reminder's list
- * is the rows its count counts: birthdays and car services as above, and the cards (members with a
- * card number) that expire within CardExpireDays days, whose balance is under CardNoMoney, or
+ * is the rows its count counts: birthdays and car services as above, and the cards in use (members
+ * with a card number, CARDSTATE 0) that expire within CardExpireDays days, whose balance is under CardNoMoney, or
  * that have a counted item with at most CardNoCount visits left (one row an item).
  */
 using System;
@@ -114,7 +114,7 @@ namespace WelteLor.DAL
             DateTime today = MyPubDAL.GetSystemDate().Date;
             return conn.Query<RemindDTO>(RemindSelect + @", k.ENDDATE AS REMIND_DATE, DATEDIFF(DAY, @today, k.ENDDATE) AS VALUE, c.Name AS ITEM
                 FROM Base_kh k LEFT JOIN Base_Card c ON c.CardID = k.CARDTYPE
-                WHERE k.DeleteTag = '0' AND k.CARDNO IS NOT NULL AND k.ENDDATE >= @today AND k.ENDDATE < @to ORDER BY k.ENDDATE, k.CARDNO",
+                WHERE k.DeleteTag = '0' AND k.CARDNO IS NOT NULL AND k.CARDSTATE = 0 AND k.ENDDATE >= @today AND k.ENDDATE < @to ORDER BY k.ENDDATE, k.CARDNO",
                 new { today, to = today.AddDays(RemindSettings.Days(RemindSettings.CardExpireDays) + 1) }).ToList();
         }
 
@@ -125,7 +125,7 @@ namespace WelteLor.DAL
         {
             return conn.Query<RemindDTO>(RemindSelect + @", k.CARDSUM AS VALUE, c.Name AS ITEM
                 FROM Base_kh k LEFT JOIN Base_Card c ON c.CardID = k.CARDTYPE
-                WHERE k.DeleteTag = '0' AND k.CARDNO IS NOT NULL AND k.CARDSUM < @money ORDER BY k.CARDSUM, k.CARDNO",
+                WHERE k.DeleteTag = '0' AND k.CARDNO IS NOT NULL AND k.CARDSTATE = 0 AND k.CARDSUM < @money ORDER BY k.CARDSUM, k.CARDNO",
                 new { money = RemindSettings.Get(RemindSettings.CardNoMoney) }).ToList();
         }
 
@@ -136,7 +136,7 @@ namespace WelteLor.DAL
         {
             return conn.Query<RemindDTO>(RemindSelect + @", SUM(s.CurrentTimes) AS VALUE, ISNULL(MAX(s.SrvName), s.SrvCardID) AS ITEM
                 FROM Base_kh k JOIN Base_ClientSrvCard s ON s.ClientID = k.ID AND s.DeleteTag = 0 AND s.Unlimited = 0
-                WHERE k.DeleteTag = '0' AND k.CARDNO IS NOT NULL
+                WHERE k.DeleteTag = '0' AND k.CARDNO IS NOT NULL AND k.CARDSTATE = 0
                 GROUP BY k.ID, k.CARDNO, k.NAME, k.MOB, s.SrvCardID
                 HAVING SUM(s.CurrentTimes) > 0 AND SUM(s.CurrentTimes) <= @count ORDER BY k.CARDNO, s.SrvCardID",
                 new { count = RemindSettings.Get(RemindSettings.CardNoCount) }).ToList();
