@@ -165,8 +165,7 @@ namespace QualeTra.Tests
             Assert.Equal("已到店", list.Orders.Single().STATE_NAME);
         }
 
-        // The checks on an appointment: a customer and a phone, no new booking in the past, an
-        // employee not booked twice at one time, and an appointment no longer booked not changed.
+        // The checks on an appointment: a customer, and an appointment no longer booked not changed.
         [Fact]
         public void AppointmentChecks()
         {
@@ -175,11 +174,7 @@ namespace QualeTra.Tests
             string err;
             Assert.False(new OrderManagementSetPresenter(new OrderView { KhName = "", OrderTel = "1", OrderTime = time }).Save(out err));
             Assert.Equal("请选择预约的客户", err);
-            Assert.False(new OrderManagementSetPresenter(new OrderView { KhName = "赵六", OrderTel = "1", OrderTime = DateTime.Now.AddHours(-2) }).Save(out err));
-            Assert.Equal("预约时间不能早于现在", err);
             Assert.True(new OrderManagementSetPresenter(new OrderView { KhName = "赵六", OrderTel = "1", OrderTime = time, EmployeeID = "o2" }).Save(out err), err);
-            Assert.False(new OrderManagementSetPresenter(new OrderView { KhName = "钱七", OrderTel = "2", OrderTime = time, EmployeeID = "o2" }).Save(out err));
-            Assert.Equal("该员工在这个时间已有预约", err);
 
             var list = new OrderView { BeginDate = time.Date, EndDate = time.Date, Key = "赵六" };
             var lp = new OrderManagementListPresenter(list);

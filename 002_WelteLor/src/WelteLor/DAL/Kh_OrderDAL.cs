@@ -22,10 +22,6 @@ namespace WelteLor.DAL
         bool UpdateOrder(OrderDTO dto);
         bool SetState(int id, int state);
         /// <summary>
-        /// 员工在该时间是否已有其他预约(预约中)
-        /// </summary>
-        bool IsEmployeeBooked(string ygID, DateTime time, int exceptID);
-        /// <summary>
         /// 从今天起 days 天内未到店的预约
         /// </summary>
         List<RemindDTO> GetRemindList(string ufd, int days);
@@ -82,12 +78,6 @@ namespace WelteLor.DAL
         public bool SetState(int id, int state)
         {
             return conn.Execute("UPDATE KH_ORDER SET STATE = @state WHERE ID = @id AND STATE = 0", new { id, state }) > 0;
-        }
-
-        public bool IsEmployeeBooked(string ygID, DateTime time, int exceptID)
-        {
-            return conn.ExecuteScalar<int>("SELECT COUNT(*) FROM KH_ORDER WHERE YG_ID = @ygID AND ORDER_TIME = @time AND STATE = 0 AND ID <> @exceptID",
-                new { ygID, time, exceptID }) > 0;
         }
 
         public List<RemindDTO> GetRemindList(string ufd, int days)

@@ -1,7 +1,6 @@
 /*
  * One appointment (预约管理): reading it and saving it (a new booking when its ID is 0). A booking
- * needs its customer's name and a phone; a new one cannot be in the past; an employee cannot be
- * booked twice at the same time; only a booked appointment can be changed. The employees and
+ * needs its customer's name and a phone; only a booked appointment can be changed. The employees and
  * service items to choose from.
  */
 using System;
@@ -35,10 +34,6 @@ namespace WelteLor.BLL.CustomerSrv
                 strError = "请选择预约的客户";
             else if (string.IsNullOrEmpty(dto.ORDER_TEL))
                 strError = "请填写预约电话";
-            else if (dto.ID == 0 && dto.ORDER_TIME < DateTime.Now.AddMinutes(-1))
-                strError = "预约时间不能早于现在";
-            else if (!string.IsNullOrEmpty(dto.YG_ID) && m_dalOrder.IsEmployeeBooked(dto.YG_ID, dto.ORDER_TIME, dto.ID))
-                strError = "该员工在这个时间已有预约";
             if (strError != "") return false;
             if (dto.ID == 0)
             {
