@@ -262,7 +262,7 @@ namespace WelteLor.DAL
                     ClientID, SaveMoney, DonateMoney, CardCost, PackageID, PackageName, PackageMoney, TGPrice, CardPrice, DonateBalance, DocNo, Operator)
                 SELECT @logID, @saleNo, @logType, @now, @Ufd, '0', k.CARDNO, k.CARDTYPE, k.NAME, b.DepName,
                     k.CARDSUM, @debt, k.POINT, @Cash, @Bank, @WX, @ZFB, @Other,
-                    ISNULL((SELECT u.USER_NAME FROM BASE_USER u WHERE u.USER_ID = @Operator AND u.UFD = @Ufd), @Operator), @Des, k.NOTE,
+                    ISNULL((SELECT MAX(u.USER_NAME) FROM BASE_USER u WHERE u.UGUID = @Operator OR (u.USER_ID = @Operator AND u.UFD = @Ufd)), @Operator), @Des, k.NOTE,
                     k.ID, @SaveMoney, @donate, @CardCost, @PackageID, @PackageName, @PackageMoney, @TG, @CardPay, k.LDSUM, @DocNo, @Operator
                 FROM Base_kh k LEFT JOIN Base_Branch b ON b.ufd = @Ufd WHERE k.ID = @ClientID",
                 new

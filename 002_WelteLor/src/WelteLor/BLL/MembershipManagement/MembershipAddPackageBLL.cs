@@ -119,6 +119,27 @@ namespace WelteLor.BLL.MembershipManagement
             result.ProSaveTypes = this.GetProSaveType();
             result.PayTypes = this.GetPayType();
             result.YGs = result.ProSaveTypes;
+            if (this.m_dalHyCard != null)
+            {
+                // The store's member settings (section MEMBER) where set; the others keep their defaults.
+                System.Collections.Generic.IDictionary<string, string> set = this.m_dalHyCard.GetSettings();
+                System.Func<string, bool, bool> on = (key, def) => set.ContainsKey(key) && set[key] != "" ? set[key] == "1" : def;
+                System.Func<string, string, string> text = (key, def) => set.ContainsKey(key) && set[key] != "" ? set[key] : def;
+                result.SmsSendTypeCode = text("SmsSendTypeCode", result.SmsSendTypeCode);
+                result.IsSendMsg = on("IsSendMsg", result.IsSendMsg);
+                result.IsPrintDno = on("IsPrintDno", result.IsPrintDno);
+                result.IsPrintYG = on("IsPrintYG", result.IsPrintYG);
+                result.ReadCardTypeCode = text("ReadCardTypeCode", result.ReadCardTypeCode);
+                result.IsShare = on("IsShare", result.IsShare);
+                result.Port = text("Port", result.Port);
+                result.ReadCardPwd = text("ReadCardPwd", result.ReadCardPwd);
+                result.Rate = text("Rate", result.Rate);
+                result.IsUseFinger = on("IsUseFinger", result.IsUseFinger);
+                result.IsNotOptInventory = on("IsNotOptInventory", result.IsNotOptInventory);
+                result.IsSQBEnable = on("IsSQBEnable", result.IsSQBEnable);
+                result.IsNeedYg = on("IsNeedYg", result.IsNeedYg);
+                result.PayDefSk = text("PayDef", result.PayDefSk);
+            }
 
             return result;
         }
