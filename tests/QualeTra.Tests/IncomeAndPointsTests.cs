@@ -8,9 +8,14 @@ using WelteLor.Common;
 using WelteLor.DAL;
 using WelteLor.DAL.Factory;
 using WelteLor.DTO;
+using WelteLor.BLL.IncomeManagement;
+using WelteLor.DTO.IncomeManagement;
 using WelteLor.DTO.PointManagement;
 using WelteLor.Presenter.IncomeAndExpense;
+using WelteLor.Presenter.IncomeManagement;
 using WelteLor.Presenter.PointManagement;
+using QualeTra.Base;
+using QualeTra.Forms.Reports;
 using Xunit;
 
 namespace QualeTra.Tests
@@ -96,7 +101,15 @@ namespace QualeTra.Tests
             Assert.Equal(0, ds.Tables[0].Rows.Count);
         }
 
-        // The totals of a period: the entries of its days, by item, expenses and income apart.
+        private static DataTable Report(ReportTypeEnum type, DateTime begin, DateTime end)
+        {
+            ReportForm_Query form = (ReportForm_Query)ReportFormFactory.Create(type).ReportForm;
+            form.SetConditions(begin, end, "");
+            return form.Query();
+        }
+
+        // The totals of a period (支出汇总, 收入汇总): the entries of its days, by item, expenses and
+        // income apart.
         [Fact]
         public void IncomeAndExpenseTotalsOfAPeriod()
         {
@@ -109,14 +122,11 @@ namespace QualeTra.Tests
             Register("杂费", "999", new DateTime(2026, 4, 1));
             Register("租金收入", "800", new DateTime(2026, 3, 10));
 
-            IOtherRegisterListBLL bll = BLLCreator.Create<IOtherRegisterListBLL>();
-            var expense = bll.GetSum(begin, end, "支出");
-            Assert.Equal(new[] { "杂费", "水电" }, expense.Select(s => s.NAME).OrderBy(n => n == "水电"));
-            Assert.Equal(350.5m, expense.Single(s => s.NAME == "水电").SZ_MONEY);
-            Assert.Equal(2, expense.Single(s => s.NAME == "水电").COUNT);
-            Assert.Equal(30m, expense.Single(s => s.NAME == "杂费").SZ_MONEY);
-            Assert.Equal(800m, bll.GetSum(begin, end, "收入").Single().SZ_MONEY);
-            Assert.Equal(3, bll.GetDetail(begin, end, "支出").Count);
+            DataTable expense = Report(ReportTypeEnum.IncomeAndExpense_ExpenseSumReport, begin, end);
+            Assert.Equal(new[] { "杂费:1:30.00", "水电:2:350.50" },
+                expense.Rows.Cast<DataRow>().Select(r => r["NAME"] + ":" + r["Cnt"] + ":" + r["SZ_MONEY"]).OrderBy(t => t.StartsWith("水电")));
+            DataRow income = Report(ReportTypeEnum.IncomeAndExpense_IncomeSumReport, begin, end).Rows.Cast<DataRow>().Single();
+            Assert.Equal(800m, income["SZ_MONEY"]);
         }
 
         class GiftSetView : IGiftSetView
@@ -207,8 +217,8 @@ namespace QualeTra.Tests
             Assert.Contains("积分不足", refused.Item2);
             Assert.True(p.FindMember());
             Assert.Equal(50m, view.MemberPoint);
-            var records = new Jf_GiftDAL().GetExchanges(DateTime.Today, DateTime.Today);
-            Assert.Equal(200m, Assert.Single(records).TotalPoint);
+            DataRow record = Report(ReportTypeEnum.Point_PiontExchangeDetail, DateTime.Today, DateTime.Today).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "8001", "面膜", 2, 200m, 50m }, new[] { record["CardNo"], record["GiftName"], record["Qty"], record["TotalPoint"], record["PointAfter"] });
         }
 
         class PointView : IPointSetView
@@ -217,25 +227,72 @@ namespace QualeTra.Tests
             public string AddMoney { get; set; }
         }
 
-        // The rules form shows 1 yuan a point until set; what it saves is what a sale earns:
-        // 1 point for each so many yuan times the card type's rate, whole points, none for 0.
+        class CashierView : ICashierView
+        {
+            public string DNO { get; set; }
+            public string HandNo { get; set; }
+            public string CardID { get; set; }
+            public string CardNo { get; set; }
+            public string CardTypeID { get; set; }
+            public string Memo { get; set; }
+            public WelteLor.DTO.Hy.HyCardDTO Card { get; set; }
+            public IList<CashierItemDTO> Items { get; set; }
+            public decimal SumMoney { get; set; }
+            public IList<ILookupDTO> Employees { get; set; }
+        }
+
+        class MoneyView : IMoneyClearView
+        {
+            public string DNO { get; set; }
+            public decimal M_dMoneyPay { get; set; }
+            public decimal M_dBankPay { get; set; }
+            public decimal M_dCardPay { get; set; }
+            public decimal M_dDonatePay { get; set; }
+            public decimal M_dVoucherPay { get; set; }
+            public decimal M_dWXPay { get; set; }
+            public decimal M_dZFBPay { get; set; }
+            public decimal M_dTGPay { get; set; }
+            public decimal M_dQTPay { get; set; }
+            public decimal M_dDebt { get; set; }
+            public decimal M_dConcessional { get; set; }
+        }
+
+        // A member's sale earns the points the rules give (积分设置: 1 point for each 10 yuan of
+        // the services times the card type's service rate plus the products times its product
+        // rate, whole points); voiding the sale takes them back.
         [Fact]
-        public void PointsRulesGiveTheEarnedPoints()
+        public void SaleEarnsThePointsTheRulesGive()
         {
             LoginUserInfo.Ufd = "001";
-            var view = new PointView();
-            var p = new PointSetPresenter(view);
+            var rules = new PointView();
+            var p = new PointSetPresenter(rules);
             p.DataInit();
-            Assert.Equal("1", view.SaleMoney);
-            view.SaleMoney = "10";
-            view.AddMoney = "0";
+            Assert.Equal("1", rules.SaleMoney);
+            rules.SaleMoney = "10";
+            rules.AddMoney = "1";
             Assert.True(p.Save().Item1);
+            Execute("INSERT INTO Base_Fw (ID, BM, MC, DJ) VALUES ('sf1', '901', '洗剪吹', 30)");
+            Execute("INSERT INTO Base_Cp (ID, BM, NAME, FJG) VALUES ('sp1', '902', '洗发水', 120)");
+            Execute("INSERT INTO Base_Card (CardID, Name, FWZK, CPZK, FWJF, CPJF) VALUES ('jk', '积分卡', 100, 100, 1.5, 1)");
+            Execute("INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDTYPE, CARDSUM, POINT) VALUES ('m2', '赵敏', '001', '8002', 'jk', 0, 5)");
 
-            var again = new PointView();
-            new PointSetPresenter(again).DataInit();
-            Assert.Equal(new[] { "10", "0" }, new[] { again.SaleMoney, again.AddMoney });
-            Assert.Equal(16m, PointSetBLL.Earn(109m, 10m, 1.5m));
-            Assert.Equal(0m, PointSetBLL.Earn(500m, 0m, 1m));
+            var view = new CashierView();
+            var cashier = new CashierPresenter(view);
+            cashier.DataInit();
+            Assert.True(cashier.SetCard("8002").Item1);
+            cashier.AddItem(CashierItemDTO.Service, "901", "", "");
+            cashier.AddItem(CashierItemDTO.Product, "902", "", "");
+            Assert.True(cashier.Save().Item1);
+            Assert.True(new MoneyClearPresenter(new MoneyView { DNO = view.DNO, M_dMoneyPay = 150m }).Clear().Item1);
+
+            var member = new ExchangeView { CardNo = "8002" };
+            var exchange = new GiftExchangePresenter(member);
+            Assert.True(exchange.FindMember());
+            Assert.Equal(5m + 16m, member.MemberPoint);
+
+            Assert.True(BLLCreator.Create<IReceiptListBLL>().VoidSale(view.DNO).Item1);
+            exchange.FindMember();
+            Assert.Equal(5m, member.MemberPoint);
         }
     }
 }

@@ -562,7 +562,8 @@ CREATE OR REPLACE PROCEDURE DXC_YG_GET_TELEPHONE_LIST(IN UFD_ID VARCHAR(20), IN 
 -- list counts them: ISDEL = 0) by the day they are entered (RQ); the customer flow is the customers
 -- with a document a day. A customer document is a jxc_dan row with a customer (cus_code), its
 -- lines in Jxc_Cps: turnover is the lines' AMOUNT, consumption QTY * PRICE, profit AMOUNT less
--- QTY times the product's purchase price (Base_Cp.FJJ).
+-- QTY times the product's purchase price (Base_Cp.FJJ). The record report counts a cashier's bill
+-- (type TLT) once it is settled (flag Y).
 -- T_VIP is the members' view over Base_kh (section Members below); RQ is the day a card is issued.
 
 CREATE OR REPLACE PROCEDURE DXC_CHARTCARDJYTIME(IN BEGIN_DATE DATETIME, IN END_DATE DATETIME)
@@ -705,6 +706,7 @@ CREATE OR REPLACE PROCEDURE DXC_PosReportNormal(IN BEGIN_DATE DATETIME, IN END_D
     COUNT(c.PX) AS ITEM_NUM, SUM(IFNULL(c.AMOUNT, 0)) AS MONEY
   FROM jxc_dan d LEFT JOIN Jxc_Cps c ON c.DNO = d.dno
   WHERE IFNULL(d.cus_code, '') <> '' AND d.date >= DATE(BEGIN_DATE) AND d.date < DATE(END_DATE) + INTERVAL 1 DAY
+    AND (d.type <> 'TLT' OR d.flag = 'Y')
   GROUP BY d.dno, d.date, d.cus_code, d.user_id ORDER BY d.date;
 
 -- Income and points ---------------------------------------------------------------------------------
@@ -719,8 +721,9 @@ CREATE TABLE IF NOT EXISTS QHCZ_EFORM_REGISTER (
   OPT_TIME DATETIME, createtime DATETIME, Operator VARCHAR(50), PRIMARY KEY (ID), KEY (OPT_TIME)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
--- A member's points are Base_kh.POINT (the members' section adds the same column with the card).
-ALTER TABLE Base_kh ADD COLUMN IF NOT EXISTS CARDNO VARCHAR(50), ADD COLUMN IF NOT EXISTS POINT DECIMAL(18,2) NOT NULL DEFAULT 0;
+-- A member's points are Base_kh.POINT (members' section). A settled sale (jxc_dan) keeps the points it
+-- gave the member in point, which its voiding takes back.
+ALTER TABLE jxc_dan ADD COLUMN IF NOT EXISTS point DECIMAL(18,2) NOT NULL DEFAULT 0;
 
 -- Gifts bought with points (积分管理\积分礼品): POINT the points one costs; DeleteTag 1 when stopped.
 CREATE TABLE IF NOT EXISTS JF_GIFT (
@@ -738,8 +741,9 @@ CREATE TABLE IF NOT EXISTS JF_GIFT_EXCHANGE (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
 -- The points rules (积分管理\积分设置) are the store's SYS_STORE_CONFIG rows of section POINT:
--- SaleMoney (a sale earns 1 point for each so many yuan) and AddMoney (a top-up likewise), times
--- the card type's rates; 0 earns none. Unset, each is 1.
+-- SaleMoney (a sale earns 1 point for each so many yuan) and AddMoney (a top-up or the money a
+-- card opens with likewise), of the amount times the card type's rate (FWJF services, CPJF
+-- products, CKJF top-ups); whole points; 0 earns none. Unset, each is 1.
 
 -- Staff (员工管理, 考勤, 工资管理) --------------------------------------------------------------------
 -- Employees (base_yg): the employee number is ID; state 1 is working, 0 left (离职), and every list
@@ -985,3 +989,129 @@ CREATE OR REPLACE VIEW JY_UT_ALLPACKAGES AS
   FROM Base_Th t CROSS JOIN Base_Branch b
   WHERE EXISTS (SELECT 1 FROM Base_Th_Ufd u WHERE u.ThID = t.ID AND u.Ufd = b.ufd)
      OR NOT EXISTS (SELECT 1 FROM Base_Th_Ufd u WHERE u.ThID = t.ID);
+
+-- Cashier (收银开单, 单据管理) ----------------------------------------------------------------------
+-- A bill is a jxc_dan row of type 'TLT' (the documents the 计时 badge and MembershipUnClearAccount
+-- count while they are open): dno yyMMdd + four digits (IBase_RegDAL.GetDocMaxNum), date, cus_code
+-- the member's card number or 散客 for a walk-in customer, user_id the cashier, shipping_no the hand
+-- number, qty the number of lines, memo. flag 'V' while the bill is open (not settled), 'Y' once it
+-- is settled (sign_date the time), 'T' when it is voided. The columns added here: the store, the
+-- card's ID, the total due after discounts (sum_money) and the concession given at payment.
+ALTER TABLE jxc_dan ADD COLUMN IF NOT EXISTS ufd VARCHAR(20), ADD COLUMN IF NOT EXISTS card_id VARCHAR(50),
+  ADD COLUMN IF NOT EXISTS sum_money DECIMAL(18,2) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS free_money DECIMAL(18,2) NOT NULL DEFAULT 0;
+-- A bill's lines are Jxc_Cps rows: ProID the service, product or count item, QTY, PRICE the list
+-- price, AMOUNT the line's amount after the discount ZK (percent). ITEM_TYPE '0' product, '1'
+-- service, '2' count item taken from the card's counts (TIMES counts, no money).
+ALTER TABLE Jxc_Cps ADD COLUMN IF NOT EXISTS ITEM_TYPE VARCHAR(10), ADD COLUMN IF NOT EXISTS ITEM_NAME VARCHAR(100),
+  ADD COLUMN IF NOT EXISTS ZK DECIMAL(18,2) NOT NULL DEFAULT 100, ADD COLUMN IF NOT EXISTS TIMES DECIMAL(18,2) NOT NULL DEFAULT 0;
+-- A bill's payments, one row a way: XJ cash, YL bank card, KY card balance, ZS card gift balance,
+-- DJQ voucher, WX WeChat, ZFB Alipay, TG group-buying, QT other, QK debt. STATE 1 paid, 0 not paid
+-- (an online payment the gateway has not confirmed); PAY_NO the gateway's trade number.
+CREATE TABLE IF NOT EXISTS Xs_Pay (
+  ID INT NOT NULL AUTO_INCREMENT, DNO VARCHAR(50) NOT NULL, PAY_TYPE VARCHAR(10) NOT NULL, AMOUNT DECIMAL(18,2) NOT NULL DEFAULT 0,
+  STATE INT NOT NULL DEFAULT 1, PAY_NO VARCHAR(64), PAY_DATE DATETIME, PRIMARY KEY (ID), KEY (DNO)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- The employees credited with a bill's line (PX): their share of the line's amount.
+CREATE TABLE IF NOT EXISTS Xs_Yg (
+  ID INT NOT NULL AUTO_INCREMENT, DNO VARCHAR(50) NOT NULL, PX INT NOT NULL, YgID VARCHAR(50) NOT NULL,
+  AMOUNT DECIMAL(18,2) NOT NULL DEFAULT 0, PRIMARY KEY (ID), KEY (DNO), KEY (YgID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- The item picker (SrvItemSelectListForm): services (F_KIND 1), products (0) and packages (2) under
+-- the column names its filters use: F_HXLBBM/F_HXLBMC the category, F_IS_SRV_ITEM '1' for a service
+-- (for a package: it holds services), F_IS_SRV_ADD '1' for a package that holds products, F_RFTYPE
+-- the withdrawal type (none here), F_PRICE the price.
+CREATE OR REPLACE VIEW V_ITEM_SELECT AS
+  SELECT f.ID AS F_ID, f.BM AS F_BM, f.MC AS F_NAME, f.FIRSTLTR AS F_FPY, f.LBID AS F_HXLBBM, l.lbmc AS F_HXLBMC,
+    '' AS F_RFTYPE, '1' AS F_IS_SRV_ITEM, '0' AS F_IS_SRV_ADD, IFNULL(f.DJ, 0) AS F_PRICE, '1' AS F_KIND
+  FROM Base_Fw f LEFT JOIN Base_lb l ON l.lbid = f.LBID WHERE f.DOWNFLAG = 0
+  UNION ALL
+  SELECT p.ID, p.BM, p.NAME, p.FPY, p.LB, l.lbmc, '', '0', '0', IFNULL(p.FJG, 0), '0'
+  FROM Base_Cp p LEFT JOIN Base_lb l ON l.lbid = p.LB WHERE p.DeleteTag = 0
+  UNION ALL
+  SELECT t.ID, t.TBM, t.NAME, '', '', '', '',
+    CASE WHEN EXISTS (SELECT 1 FROM Base_Thxm x WHERE x.ThID = t.ID AND x.ItemType = '1') THEN '1' ELSE '0' END,
+    CASE WHEN EXISTS (SELECT 1 FROM Base_Thxm x WHERE x.ThID = t.ID AND x.ItemType = '0') THEN '1' ELSE '0' END,
+    IFNULL(t.TJG, 0), '2'
+  FROM Base_Th t WHERE t.DeleteTag = 0;
+-- 单据管理's member page (ReceiptMembershipListForm) over the card records (KH_CARD_LOG): whether a
+-- record is checked (审核), and the operations done on records there (date changed, revoked,
+-- deleted, restored, checked), one row each.
+-- The card records the cashier writes and 单据管理 reads (KH_CARD_LOG).
+CREATE TABLE IF NOT EXISTS KH_CARD_LOG (
+  LogID VARCHAR(50) NOT NULL, SaleNo VARCHAR(50), LogType VARCHAR(20), ClientID VARCHAR(50), VIPCardNo VARCHAR(50),
+  MembershipName VARCHAR(50), CardTypeID VARCHAR(36), UFD VARCHAR(20), StoreName VARCHAR(100),
+  SaveMoney DECIMAL(18,2) NOT NULL DEFAULT 0, DonateMoney DECIMAL(18,2) NOT NULL DEFAULT 0, CardCost DECIMAL(18,2) NOT NULL DEFAULT 0,
+  PackageID VARCHAR(50), PackageName VARCHAR(100), PackageMoney DECIMAL(18,2) NOT NULL DEFAULT 0,
+  CashPrice DECIMAL(18,2) NOT NULL DEFAULT 0, BankPrice DECIMAL(18,2) NOT NULL DEFAULT 0, WXPrice DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ZFBPrice DECIMAL(18,2) NOT NULL DEFAULT 0, TGPrice DECIMAL(18,2) NOT NULL DEFAULT 0, OtherPrice DECIMAL(18,2) NOT NULL DEFAULT 0, CardPrice DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Debt DECIMAL(18,2) NOT NULL DEFAULT 0, Balance DECIMAL(18,2) NOT NULL DEFAULT 0, DonateBalance DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Point DECIMAL(18,2) NOT NULL DEFAULT 0, DocNo VARCHAR(50), DnoDes VARCHAR(500), HyDes VARCHAR(500),
+  Operator VARCHAR(50), OperatorErpName VARCHAR(50), OptTime DATETIME, IsCancel INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (LogID), KEY (ClientID), KEY (SaleNo)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+ALTER TABLE KH_CARD_LOG ADD COLUMN IF NOT EXISTS IsChecked INT NOT NULL DEFAULT 0;
+CREATE TABLE IF NOT EXISTS KH_CARD_LOG_OPT (
+  ID INT NOT NULL AUTO_INCREMENT, LogID VARCHAR(50) NOT NULL, OptType VARCHAR(20), OptValue VARCHAR(200),
+  Operator VARCHAR(50), OptTime DATETIME, PRIMARY KEY (ID), KEY (LogID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+-- Commissions (提成): each employee credited with a bill's line (Xs_Yg) earns TC by the setting of
+-- the line's item in the employee's position's scheme (Yg_Tc_Set, tc_id POST + Base_Post id): a
+-- percentage of the employee's AMOUNT, or a fixed sum times the line's QTY; none without a setting.
+-- Written when the bill is saved, and again by 提成重算 for the bills of a period.
+ALTER TABLE Xs_Yg ADD COLUMN IF NOT EXISTS TC DECIMAL(18,2) NOT NULL DEFAULT 0;
+-- The card records' commissions (KH_CARD_LOG_YG.TC): 开卡 and 充值 by the setting of the card type
+-- (KH_CARD_LOG.CardTypeID), 充次 by that of the package (PackageID): a percentage of the employee's
+-- Share or the fixed sum once per record.
+ALTER TABLE KH_CARD_LOG_YG ADD COLUMN IF NOT EXISTS TC DECIMAL(18,2) NOT NULL DEFAULT 0;
+
+-- Head office ---------------------------------------------------------------------------------------
+-- The head-office edition (SoftType=BACKGROUND) gives the stores of Base_Branch the card types,
+-- products, service items and packages through the per-store tables (Base_Card_Ufd, Base_Cp_Ufd,
+-- Base_Fw_Ufd with the store's code as UpperClaId, Base_Th_Ufd). A store's card type is named by
+-- store and card (Base_Card_Ufd.ID) when it is taken away; a store's own price of a product or a
+-- service item is Base_Cp_Ufd.FJG or Base_Fw_Ufd.Price (the head office's price while it is NULL).
+ALTER TABLE Base_Card_Ufd ADD COLUMN IF NOT EXISTS ID VARCHAR(80) AS (CONCAT(Ufd, '/', CardID)) VIRTUAL;
+ALTER TABLE Base_Cp_Ufd ADD COLUMN IF NOT EXISTS FJG DECIMAL(18,2);
+ALTER TABLE Base_Fw_Ufd ADD COLUMN IF NOT EXISTS Price DECIMAL(18,2);
+-- Card operations -------------------------------------------------------------------------------------
+-- 会员补卡, 退卡, 过户, 延期, 有效性, 密码, 类型调整, 交易明细, 欠款和还款, 附属卡, 会员赠送, 积分清零.
+-- A card's state is Base_kh.CARDSTATE: 0 in use, 1 stopped (停用), 3 returned (退卡); an expired card
+-- is one whose ENDDATE is before today. The cashier refuses a card that is stopped, returned or
+-- expired. Each operation writes one KH_CARD_LOG record of its kind (LogType 补卡, 退卡, 转出, 转入,
+-- 延期, 停用, 激活, 改密码, 类型调整, 还款, 赠送, 积分清零), with the balances after it.
+ALTER TABLE Base_kh ADD COLUMN IF NOT EXISTS CARDSTATE INT NOT NULL DEFAULT 0;
+-- A reissued card (补卡): the member keeps his row, balances and visit counts under the new number;
+-- the lost number is kept here (挂失) and is no card any more.
+CREATE TABLE IF NOT EXISTS KH_CARD_LOST (
+  CardNo VARCHAR(50) NOT NULL, ClientID VARCHAR(50) NOT NULL, NewCardNo VARCHAR(50), LogID VARCHAR(50), OptTime DATETIME,
+  PRIMARY KEY (CardNo), KEY (ClientID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- The card number a record was made under before a reissue, the other card of a transfer, and
+-- the record a repayment pays (RepayLogID; Repaid is what has been paid of a record's debt).
+ALTER TABLE KH_CARD_LOG ADD COLUMN IF NOT EXISTS OtherCardNo VARCHAR(50), ADD COLUMN IF NOT EXISTS RepayLogID VARCHAR(50),
+  ADD COLUMN IF NOT EXISTS Repaid DECIMAL(18,2) NOT NULL DEFAULT 0;
+-- 会员过户 (HyCardTransferForm and MembershipCardTransferBLL): moves wbalance (negative, the amount
+-- taken off the out card wcardid) to rcardid (rbalance) in one statement, and only while the out
+-- card holds the amount; the caller writes the records. The other arguments are the transfer
+-- form's row (its number, points, memo, store, operator, fixed balances), not used here.
+CREATE OR REPLACE PROCEDURE ProcCardTransfer(IN changenumber VARCHAR(50), IN wcardid VARCHAR(50), IN rcardid VARCHAR(50),
+  IN wbalance DECIMAL(18,2), IN rbalance DECIMAL(18,2), IN wpoint DECIMAL(18,2), IN rpoint DECIMAL(18,2), IN memo VARCHAR(500),
+  IN shopguid VARCHAR(50), IN worker VARCHAR(50), IN wrongnumber VARCHAR(50), IN rightnumber VARCHAR(50), IN clerk VARCHAR(50),
+  IN wfixbalance DECIMAL(18,2), IN rfixbalance DECIMAL(18,2), IN wbalanceframe DECIMAL(18,2), IN rbalanceframe DECIMAL(18,2))
+  UPDATE Base_kh o JOIN Base_kh i ON i.CARDNO = rcardid AND i.DeleteTag = 0 AND i.CARDSTATE = 0
+  SET o.CARDSUM = o.CARDSUM + wbalance, i.CARDSUM = i.CARDSUM + rbalance, o.EDITTIME = NOW(), i.EDITTIME = NOW()
+  WHERE o.CARDNO = wcardid AND o.DeleteTag = 0 AND o.CARDSTATE = 0 AND wcardid <> rcardid
+    AND rbalance > 0 AND wbalance = -rbalance AND o.CARDSUM >= rbalance;
+-- 会员类型调整 (QualeTra.BLL.Membership.ChangeCardType): the card's new type; its discounts are the
+-- new type's from then on. STATE stays NULL (success); the caller checks the type and writes the record.
+CREATE OR REPLACE PROCEDURE `BL.Membership.ChangeCardType`(IN CardID VARCHAR(50), IN CardTypeID VARCHAR(36), IN CardNo VARCHAR(50),
+  IN SM VARCHAR(100), IN OPT VARCHAR(50), IN LSNO VARCHAR(50), OUT STATE VARCHAR(50))
+  UPDATE Base_kh SET CARDTYPE = CardTypeID, EDITTIME = NOW(), UPID = OPT WHERE ID = CardID;
+-- 附属卡 (supplementary cards): a card number given to another person that spends from the main
+-- member's card (ClientID); Relation is how the holder is related to the member.
+CREATE TABLE IF NOT EXISTS KH_CARD_ADD (
+  ID INT NOT NULL AUTO_INCREMENT, ClientID VARCHAR(50) NOT NULL, CardNo VARCHAR(50) NOT NULL, Name VARCHAR(50), Phone VARCHAR(50),
+  Relation VARCHAR(50), Remark VARCHAR(500), CreateTime DATETIME, Operator VARCHAR(50), DeleteTag INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (ID), UNIQUE KEY (CardNo), KEY (ClientID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;

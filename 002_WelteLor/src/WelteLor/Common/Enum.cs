@@ -31,7 +31,11 @@ namespace WelteLor.Common
     /// </summary>
     public enum QryType
     {
-        View, Excel, Print
+        View, Excel, Print,
+        /// <summary>
+        /// 模糊查询(报表按关键字查找)
+        /// </summary>
+        FuzzyQry
     }
     
     /// <summary>
@@ -209,6 +213,7 @@ namespace WelteLor.Common
         /// <summary>
         /// The pickers' names for one row and for ticked rows.
         /// </summary>
-        Single = SINGLE, Muilty = MULTIPLE
+        Single = SINGLE, Muilty = MULTIPLE,
+        OnlySingle = SINGLE, IsMutiSelect = MULTIPLE
     }
 }

@@ -1,26 +1,21 @@
 /*
- * The factory the income and expense presenters ask for their business objects, given the edition
- * (GlobalSettings.Item). Every edition uses the same classes, which BLLCreator builds with their
- * data-access classes.
+ * The other income and expense presenters' factory: each business object for the unit
+ * GlobalSettings.Item names, from the one factory (BLLFactory).
  */
-using WelteLor.Common;
 using WelteLor.DAL.Factory;
 
 namespace WelteLor.BLL.IncomeAndExpense
 {
-    /// <summary>
-    /// 收支业务对象工厂
-    /// </summary>
     public class IncomeAndExpenseFactory
     {
-        public IOtherRegisterListBLL CreateOtherRegisterListBLL(SoftTypeEnum softType)
+        public IOtherRegisterListBLL CreateOtherRegisterListBLL(string unitName)
         {
-            return BLLCreator.Create<IOtherRegisterListBLL>();
+            return BLLFactory<IOtherRegisterListBLL>.GetBLLInstance(unitName);
         }
 
-        public IOtherRegisterSetBLL CreateOtherRegisterSetBLL(SoftTypeEnum softType)
+        public IOtherRegisterSetBLL CreateOtherRegisterSetBLL(string unitName)
         {
-            return BLLCreator.Create<IOtherRegisterSetBLL>();
+            return BLLFactory<IOtherRegisterSetBLL>.GetBLLInstance(unitName);
         }
     }
 }
