@@ -88,7 +88,7 @@ namespace QualeTra.Tests
             HyCardDTO card = p.GetCardByID(id);
             Assert.Equal(1000m, card.Balance);
             Assert.Equal(100m, card.DonateBalance);
-            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM TemSaleLog WHERE ClientID = '" + id + "' AND LogType = 'SaveMoney'")));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM KH_CARD_LOG WHERE ClientID = '" + id + "' AND LogType = '充值'")));
             Assert.Equal(1000m, p.GetLog(result.Item2).Balance);
             Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM KH_CARD_LOG_YG WHERE LogID = '" + result.Item2 + "'")));
 

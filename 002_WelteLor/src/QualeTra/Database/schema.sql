@@ -941,30 +941,16 @@ ALTER TABLE Base_ClientSrvCard
   ADD COLUMN IF NOT EXISTS LogID VARCHAR(50), ADD COLUMN IF NOT EXISTS CreateTime DATETIME,
   ADD COLUMN IF NOT EXISTS DeleteTag INT NOT NULL DEFAULT 0;
 
--- The card operations are member documents as the slips read them (reports section): a TemSale
--- document (SaleType Register 开卡, SaveMoney 充值, Package 充次), its TemSaleLog entry with how it
--- was paid and the balances after it, and its TemSaleItem lines (COUNT the visit counts added,
--- PACKAGE the package's items, PRODUCT the products that came with it, recorded only: stock is not
--- moved). TemSaleLog also holds what the card got (SaveMoney, DonateMoney gift, CardCost, the
--- package), the group-buy and card-balance payments, the gift balance after it, the member
--- (ClientID), the manual document number and the operator. The employees credited are
--- KH_CARD_LOG_YG (Share the amount credited to each). The member list counts the top-ups under the
--- first commit's name T_CZMXDP (hykh the card number, sfzk the cancel flag).
-ALTER TABLE TemSaleLog
-  ADD COLUMN IF NOT EXISTS ClientID VARCHAR(50), ADD COLUMN IF NOT EXISTS SaveMoney DECIMAL(18,2) NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS DonateMoney DECIMAL(18,2) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS CardCost DECIMAL(18,2) NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS PackageID VARCHAR(50), ADD COLUMN IF NOT EXISTS PackageName VARCHAR(100),
-  ADD COLUMN IF NOT EXISTS PackageMoney DECIMAL(18,2) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS TGPrice DECIMAL(18,2) NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS CardPrice DECIMAL(18,2) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS DonateBalance DECIMAL(18,2) NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS DocNo VARCHAR(50), ADD COLUMN IF NOT EXISTS Operator VARCHAR(50), ADD INDEX IF NOT EXISTS IX_TemSaleLog_ClientID (ClientID);
-
+-- The card records (开卡, 充值, 充次) are KH_CARD_LOG rows (defined with the cashier's records below)
+-- with their employees in KH_CARD_LOG_YG (Share the amount credited to each); each also has its
+-- printed document (reports section: TemSale, a TemSaleLog entry under the record's ID with LogType
+-- Register, SaveMoney or Package, its TemSaleItem lines COUNT, PACKAGE and PRODUCT, the products
+-- recorded only: stock is not moved). The member list counts the top-ups under the first commit's
+-- name T_CZMXDP (hykh the card number, sfzk the cancel flag; at the end of the file).
 CREATE TABLE IF NOT EXISTS KH_CARD_LOG_YG (
   ID INT NOT NULL AUTO_INCREMENT, LogID VARCHAR(50) NOT NULL, PX INT NOT NULL DEFAULT 0, YgID VARCHAR(50), YgName VARCHAR(50),
   Share DECIMAL(18,2) NOT NULL DEFAULT 0, PRIMARY KEY (ID), KEY (LogID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
-
-CREATE OR REPLACE VIEW T_CZMXDP AS SELECT LogID AS id, VIPCardNo AS hykh, IsCancel AS sfzk, 0 AS dr
-  FROM TemSaleLog WHERE LogType = 'SaveMoney';
 
 -- A member's cars (开卡's 车辆信息 page): plate, VIN, type, colour, brand, insurer and insurance date.
 CREATE TABLE IF NOT EXISTS KH_CAR (
@@ -1115,3 +1101,7 @@ CREATE TABLE IF NOT EXISTS KH_CARD_ADD (
   Relation VARCHAR(50), Remark VARCHAR(500), CreateTime DATETIME, Operator VARCHAR(50), DeleteTag INT NOT NULL DEFAULT 0,
   PRIMARY KEY (ID), UNIQUE KEY (CardNo), KEY (ClientID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+-- Members (continued): the member list's count of top-ups (T_CZMXDP) over the card records.
+CREATE OR REPLACE VIEW T_CZMXDP AS SELECT LogID AS id, VIPCardNo AS hykh, IsCancel AS sfzk, 0 AS dr
+  FROM KH_CARD_LOG WHERE LogType = '充值';

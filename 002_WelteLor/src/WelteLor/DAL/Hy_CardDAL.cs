@@ -2,11 +2,12 @@
  * Members and their cards: a member and the card issued to him are one Base_kh row (CARDNO,
  * CARDTYPE a Base_Card card type, CARDSUM the stored balance, LDSUM the gift balance left, SYSR
  * the gifts given, CKCS/CKSUM the top-ups, LDCS the visit counts left, Debt what is owed). Each
- * card operation writes, in one transaction: the member row, the member document the slips read
- * (TemSale, its TemSaleLog entry with how it was paid and the balances after it, its TemSaleItem
- * lines: the visit counts, the package's items, the products that came with it, recorded only:
- * stock is not moved), its employees (KH_CARD_LOG_YG) and the visit counts it adds
- * (Base_ClientSrvCard). A document's SaleNo is HY + yyMMdd + a four-digit serial of the day.
+ * card operation writes, in one transaction: the member row, one card record (KH_CARD_LOG: how it
+ * was paid, the balances after it), its employees with their commissions (KH_CARD_LOG_YG), the
+ * visit counts it adds (Base_ClientSrvCard), and the document the slips read (TemSale, its
+ * TemSaleLog entry under the record's ID, its TemSaleItem lines: the visit counts, the package's
+ * items, the products that came with it, recorded only: stock is not moved). A record's SaleNo is
+ * HY + yyMMdd + a four-digit serial of the day.
  */
 using System;
 using System.Collections.Generic;
@@ -20,16 +21,16 @@ namespace WelteLor.DAL
     public class Hy_CardDAL : BaseDAL, IHy_CardDAL
     {
         /// <summary>
-        /// 卡记录的类型(TemSale.SaleType / TemSaleLog.LogType)
+        /// 卡记录(KH_CARD_LOG)的类型,也是计次项目的来源(Base_ClientSrvCard.SourceType)
         /// </summary>
-        public const string TypeRegister = "Register", TypeAddMoney = "SaveMoney", TypeAddPackage = "Package";
+        public const string TypeRegister = "开卡", TypeAddMoney = "充值", TypeAddPackage = "充次";
 
         /// <summary>
-        /// 计次项目的来源(Base_ClientSrvCard.SourceType):开卡、充值、充次
+        /// 打印单据(TemSale.SaleType / TemSaleLog.LogType)的类型:开卡 Register、充值 SaveMoney、充次 Package
         /// </summary>
-        private static string SourceName(string logType)
+        private static string PrintType(string logType)
         {
-            return logType == TypeRegister ? "开卡" : logType == TypeAddMoney ? "充值" : "充次";
+            return logType == TypeRegister ? "Register" : logType == TypeAddMoney ? "SaveMoney" : "Package";
         }
 
         private const string CardSql = @"SELECT k.ID, k.CARDNO AS CardNo, k.NAME AS Name, k.SEX AS Sex, k.MOB AS Phone,
@@ -166,8 +167,8 @@ namespace WelteLor.DAL
 
         public HyCardLogDTO GetLog(string logID)
         {
-            return conn.Query<HyCardLogDTO>(@"SELECT l.*, l.LogDate AS OptTime, k.MOB AS Phone FROM TemSaleLog l
-                LEFT JOIN Base_kh k ON k.ID = l.ClientID WHERE l.LogID = @logID", new { logID }).FirstOrDefault();
+            return conn.Query<HyCardLogDTO>(@"SELECT l.*, k.MOB AS Phone FROM KH_CARD_LOG l LEFT JOIN Base_kh k ON k.ID = l.ClientID
+                WHERE l.LogID = @logID", new { logID }).FirstOrDefault();
         }
 
         public string Register(HyCardOptDTO dto, decimal donate, decimal point, DateTime endDate)
@@ -228,8 +229,8 @@ namespace WelteLor.DAL
         }
 
         /// <summary>
-        /// 写卡记录:单据(TemSale)、日志(TemSaleLog)、明细(TemSaleItem:计次、套餐、产品)、业绩员工和计次项目,
-        /// 并把计次项目的次数计入会员的剩余次数;返回日志 ID
+        /// 写卡记录(KH_CARD_LOG)及其打印单据(TemSale、TemSaleLog、TemSaleItem:计次、套餐、产品,日志与卡记录同一 ID)、
+        /// 业绩员工和计次项目,并把计次项目的次数计入会员的剩余次数;返回卡记录 ID
         /// </summary>
         private string WriteLog(IDbTransaction trans, string logType, HyCardOptDTO dto, decimal donate, decimal debt)
         {
@@ -237,42 +238,55 @@ namespace WelteLor.DAL
             DateTime now = ModifyDate;
             string logID = Guid.NewGuid().ToString();
             string prefix = "HY" + now.ToString("yyMMdd");
-            string last = c.ExecuteScalar<string>("SELECT MAX(SaleNo) FROM TemSale WHERE SaleNo LIKE @p", new { p = prefix + "%" }, trans);
+            string last = c.ExecuteScalar<string>(@"SELECT MAX(n) FROM (SELECT MAX(SaleNo) AS n FROM KH_CARD_LOG WHERE SaleNo LIKE @p
+                UNION ALL SELECT MAX(SaleNo) FROM TemSale WHERE SaleNo LIKE @p) x", new { p = prefix + "%" }, trans);
             string saleNo = prefix + (last == null ? 1 : int.Parse(last.Substring(prefix.Length)) + 1).ToString("0000");
             decimal due = logType == TypeAddPackage ? dto.PackageMoney : dto.SaveMoney + dto.CardCost;
+            string opName = c.ExecuteScalar<string>(@"SELECT MAX(u.USER_NAME) FROM BASE_USER u
+                WHERE u.UGUID = @Operator OR (u.USER_ID = @Operator AND u.UFD = @Ufd)", new { Operator, Ufd }, trans) ?? Operator;
 
             foreach (HyCountDTO count in dto.Counts)
             {
                 c.Execute(@"INSERT INTO Base_ClientSrvCard (SrvCardID, ClientID, CurrentTimes, SrvName, Price, Times, Unlimited,
                         SourceType, SourceID, LogID, CreateTime, DeleteTag)
-                    VALUES (@SrvID, @ClientID, @Times, @SrvName, @Price, @Times, @Unlimited, @source, @SourceID, @logID, @now, 0)",
+                    VALUES (@SrvID, @ClientID, @Times, @SrvName, @Price, @Times, @Unlimited, @logType, @SourceID, @logID, @now, 0)",
                     new
                     {
-                        count.SrvID, dto.ClientID, count.Times, count.SrvName, count.Price, Unlimited = count.Unlimited ? 1 : 0,
-                        source = SourceName(logType), SourceID = logType == TypeAddPackage ? dto.PackageID : dto.CardTypeID, logID, now
+                        count.SrvID, dto.ClientID, count.Times, count.SrvName, count.Price, Unlimited = count.Unlimited ? 1 : 0, logType,
+                        SourceID = logType == TypeAddPackage ? dto.PackageID : dto.CardTypeID, logID, now
                     }, trans);
             }
             c.Execute(@"UPDATE Base_kh SET LDCS = (SELECT ISNULL(SUM(s.CurrentTimes), 0) FROM Base_ClientSrvCard s
                     WHERE s.ClientID = @ClientID AND s.DeleteTag = 0 AND s.Unlimited = 0) WHERE ID = @ClientID", new { dto.ClientID }, trans);
 
-            c.Execute(@"INSERT INTO TemSale (SaleNo, SaleType, SaleDate, UFD, VIPCardNo, MembershipName, SumMoney, DebtPay, CardSave, DonateSave, Operator)
-                SELECT @saleNo, @logType, @now, @Ufd, k.CARDNO, k.NAME, @due, @debt, @SaveMoney, @donate, @Operator FROM Base_kh k WHERE k.ID = @ClientID",
-                new { saleNo, logType, now, Ufd, due, debt, dto.SaveMoney, donate, Operator, dto.ClientID }, trans);
-            c.Execute(@"INSERT INTO TemSaleLog (LogID, SaleNo, LogType, LogDate, UFD, IsCancel, VIPCardNo, CardTypeID, MembershipName, StoreName,
-                    Balance, Debt, Point, CashPrice, BankPrice, WXPrice, ZFBPrice, OtherPrice, OperatorErpName, DnoDes, HyDes,
-                    ClientID, SaveMoney, DonateMoney, CardCost, PackageID, PackageName, PackageMoney, TGPrice, CardPrice, DonateBalance, DocNo, Operator)
-                SELECT @logID, @saleNo, @logType, @now, @Ufd, '0', k.CARDNO, k.CARDTYPE, k.NAME, b.DepName,
-                    k.CARDSUM, @debt, k.POINT, @Cash, @Bank, @WX, @ZFB, @Other,
-                    ISNULL((SELECT MAX(u.USER_NAME) FROM BASE_USER u WHERE u.UGUID = @Operator OR (u.USER_ID = @Operator AND u.UFD = @Ufd)), @Operator), @Des, k.NOTE,
-                    k.ID, @SaveMoney, @donate, @CardCost, @PackageID, @PackageName, @PackageMoney, @TG, @CardPay, k.LDSUM, @DocNo, @Operator
+            c.Execute(@"INSERT INTO KH_CARD_LOG (LogID, SaleNo, LogType, ClientID, VIPCardNo, MembershipName, CardTypeID, UFD, StoreName,
+                    SaveMoney, DonateMoney, CardCost, PackageID, PackageName, PackageMoney, CashPrice, BankPrice, WXPrice, ZFBPrice, TGPrice,
+                    OtherPrice, CardPrice, Debt, Balance, DonateBalance, Point, DocNo, DnoDes, Operator, OperatorErpName, OptTime, IsCancel)
+                SELECT @logID, @saleNo, @logType, k.ID, k.CARDNO, k.NAME, k.CARDTYPE, @Ufd, b.DepName,
+                    @SaveMoney, @donate, @CardCost, @PackageID, @PackageName, @PackageMoney, @Cash, @Bank, @WX, @ZFB, @TG,
+                    @Other, @CardPay, @debt, k.CARDSUM, k.LDSUM, k.POINT, @DocNo, @Des, @Operator, @opName, @now, 0
                 FROM Base_kh k LEFT JOIN Base_Branch b ON b.ufd = @Ufd WHERE k.ID = @ClientID",
                 new
                 {
-                    logID, saleNo, logType, now, Ufd, debt, dto.Cash, dto.Bank, WX = dto.WX_Pay, dto.ZFB, dto.Other, Operator, dto.Des,
-                    dto.SaveMoney, donate, dto.CardCost, dto.PackageID, dto.PackageName, dto.PackageMoney, dto.TG, dto.CardPay, dto.DocNo,
-                    dto.ClientID
+                    logID, saleNo, logType, Ufd, dto.SaveMoney, donate, dto.CardCost, dto.PackageID, dto.PackageName, dto.PackageMoney,
+                    dto.Cash, dto.Bank, WX = dto.WX_Pay, dto.ZFB, dto.TG, dto.Other, dto.CardPay, debt, dto.DocNo, dto.Des, Operator, opName,
+                    now, dto.ClientID
                 }, trans);
 
+            // The printed document of the record (the slips read it).
+            c.Execute(@"INSERT INTO TemSale (SaleNo, SaleType, SaleDate, UFD, VIPCardNo, MembershipName, SumMoney, DebtPay, CardSave, DonateSave, Operator)
+                SELECT @saleNo, @type, @now, @Ufd, k.CARDNO, k.NAME, @due, @debt, @SaveMoney, @donate, @Operator FROM Base_kh k WHERE k.ID = @ClientID",
+                new { saleNo, type = PrintType(logType), now, Ufd, due, debt, dto.SaveMoney, donate, Operator, dto.ClientID }, trans);
+            c.Execute(@"INSERT INTO TemSaleLog (LogID, SaleNo, LogType, LogDate, UFD, IsCancel, VIPCardNo, CardTypeID, MembershipName, StoreName,
+                    Balance, Debt, Point, CashPrice, BankPrice, WXPrice, ZFBPrice, OtherPrice, OperatorErpName, DnoDes, HyDes)
+                SELECT @logID, @saleNo, @type, @now, @Ufd, '0', k.CARDNO, k.CARDTYPE, k.NAME, b.DepName,
+                    k.CARDSUM, @debt, k.POINT, @Cash, @Bank, @WX, @ZFB, @Other, @opName, @Des, k.NOTE
+                FROM Base_kh k LEFT JOIN Base_Branch b ON b.ufd = @Ufd WHERE k.ID = @ClientID",
+                new
+                {
+                    logID, saleNo, type = PrintType(logType), now, Ufd, debt, dto.Cash, dto.Bank, WX = dto.WX_Pay, dto.ZFB,
+                    Other = dto.Other + dto.TG, opName, dto.Des, dto.ClientID
+                }, trans);
             const string item = @"INSERT INTO TemSaleItem (SaleNo, ItemType, ItemName, Price, Qty, Amount, Times, LeftTimes, Employee)
                 VALUES (@saleNo, @type, @name, @price, @qty, @amount, @times, @left, @employee)";
             foreach (HyCountDTO count in dto.Counts)
