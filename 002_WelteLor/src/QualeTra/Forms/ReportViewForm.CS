@@ -37,13 +37,23 @@ namespace QualeTra.Forms
             this.FormClosing -= new FormClosingEventHandler(this.ReportViewForm_FormClosing);
             this.rvView.LocalReport.ReportPath = report.ReportPath;
             this.Text = "打印预览";
-            // Esc closes the preview, which a window shown without a title bar needs.
-            this.KeyPreview = true;
-            this.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Escape) this.Close(); };
             if (!bIsReview)
             {
                 this.Shown += delegate { this.PrintView(); };
             }
+        }
+
+        /// <summary>
+        /// Esc 关闭(没有标题栏时也能关闭),报表控件的网格取得焦点时也一样
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.Escape)
+            {
+                this.Close();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         /// <summary>
