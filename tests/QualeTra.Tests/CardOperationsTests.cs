@@ -153,12 +153,14 @@ namespace QualeTra.Tests
             Assert.False(new MembershipCardReissuePresenter(new CardView { CardNo = "7102", NewCardNo = "7101" }).Save().Item1);
         }
 
-        // A transfer moves the amount from one card to the other, and never more than the balance.
+        // A transfer moves the amount from one card to the other, and never more than the balance;
+        // 会员交易明细 lists the card's top-up and its transfer together (one member ledger).
         [Fact]
         public void TransferMovesTheAmountAndNoMoreThanTheBalance()
         {
-            Card("T1", "7201", 100m);
+            Card("T1", "7201", 0m);
             Card("T2", "7202", 5m);
+            Assert.True(new HyAddMoneyPresenter(null).AddMoney(new HyCardOptDTO { ClientID = "T1", SaveMoney = 100m, Cash = 100m }).Item1);
             CardView view = new CardView { CardNo = "7201", InCardNo = "7202", Amount = 150m };
             MembershipCardTransferPresenter presenter = new MembershipCardTransferPresenter(view);
             Assert.False(presenter.Save().Item1);
@@ -166,7 +168,9 @@ namespace QualeTra.Tests
             Assert.True(presenter.Save().Item1);
             Assert.Equal(40m, view.Card.Balance);
             Assert.Equal(65m, view.InCard.Balance);
-            Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM KH_CARD_LOG WHERE LogType IN ('转出', '转入')")));
+            view.BeginDate = view.EndDate = DateTime.Today;
+            new MembershipConsumeListPresenter(view).DataQry();
+            Assert.Equal(new[] { "充值", "转出" }, view.Logs.Rows.Cast<DataRow>().Select(r => (string)r["LogType"]).ToArray());
         }
 
         // A repayment lowers the debt and cannot exceed it; the debt list shows what is left.
@@ -175,7 +179,8 @@ namespace QualeTra.Tests
         {
             Card("D1", "7301", 0m);
             Exec("UPDATE Base_kh SET Debt = 80 WHERE ID = 'D1'");
-            Exec("INSERT INTO KH_CARD_LOG (LogID, SaleNo, LogType, ClientID, VIPCardNo, Debt, OptTime) VALUES ('L1', 'HY0001', '充值', 'D1', '7301', 80, NOW())");
+            Exec("INSERT INTO TemSale (SaleNo, SaleType, SaleDate, VIPCardNo, DebtPay) VALUES ('HY0001', 'SaveMoney', NOW(), '7301', 80)");
+            Exec("INSERT INTO TemSaleLog (LogID, SaleNo, LogType, ClientID, VIPCardNo, LogDate) VALUES ('L1', 'HY0001', 'SaveMoney', 'D1', '7301', NOW())");
             CardView view = new CardView { CardNo = "7301", PayType = "现金" };
             MembershipRepaymentSetPresenter repay = new MembershipRepaymentSetPresenter(view);
             repay.QueryCard();
@@ -205,7 +210,7 @@ namespace QualeTra.Tests
             cashier.DataInit();
             cashier.SetCard("7401");
             Assert.Equal("T2", cashierView.CardTypeID);
-            Assert.Equal("类型调整", Scalar("SELECT LogType FROM KH_CARD_LOG WHERE ClientID = 'C1'"));
+            Assert.Equal("类型调整", Scalar("SELECT LogType FROM TemSaleLog WHERE ClientID = 'C1'"));
         }
 
         // 会员延期 sets the new end date; 会员密码设置 needs the old password; 会员交易明细 lists the records.
@@ -288,6 +293,8 @@ namespace QualeTra.Tests
             Exec("INSERT INTO Base_Branch (ufd, DepName) VALUES ('002', '二店')");
             Exec("INSERT INTO KH_CARD_LOG (LogID, SaleNo, LogType, ClientID, VIPCardNo, UFD, CardPrice, OptTime) VALUES "
                 + "('X1', 'HY01', '消费', 'Q1', '7801', '002', 40, NOW()), ('X2', 'HY02', '消费', 'Q1', '7801', '001', 10, NOW())");
+            Exec("INSERT INTO TemSaleLog (LogID, SaleNo, LogType, VIPCardNo, UFD, LogDate) VALUES "
+                + "('X1', 'HY01', 'Cashier', '7801', '002', NOW()), ('X2', 'HY02', 'Cashier', '7801', '001', NOW())");
             Func<ReportTypeEnum, string, DataTable> query = (t, key) =>
             {
                 var form = (QualeTra.Forms.Reports.ReportForm_Query)QualeTra.Base.ReportFormFactory.Create(t).ReportForm;

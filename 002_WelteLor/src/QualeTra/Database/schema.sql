@@ -1074,8 +1074,9 @@ ALTER TABLE Base_Fw_Ufd ADD COLUMN IF NOT EXISTS Price DECIMAL(18,2);
 -- 会员补卡, 退卡, 过户, 延期, 有效性, 密码, 类型调整, 交易明细, 欠款和还款, 附属卡, 会员赠送, 积分清零.
 -- A card's state is Base_kh.CARDSTATE: 0 in use, 1 stopped (停用), 3 returned (退卡); an expired card
 -- is one whose ENDDATE is before today. The cashier refuses a card that is stopped, returned or
--- expired. Each operation writes one KH_CARD_LOG record of its kind (LogType 补卡, 退卡, 转出, 转入,
--- 延期, 停用, 激活, 改密码, 类型调整, 还款, 赠送, 积分清零), with the balances after it.
+-- expired. Each operation writes one record of its kind in the member ledger (TemSale, TemSaleLog:
+-- LogType 补卡, 退卡, 转出, 转入, 延期, 停用, 激活, 改密码, 类型调整, 还款, 赠送, 积分清零), with the
+-- balances after it, beside the top-ups' and the cashier's records.
 ALTER TABLE Base_kh ADD COLUMN IF NOT EXISTS CARDSTATE INT NOT NULL DEFAULT 0;
 -- A reissued card (补卡): the member keeps his row, balances and visit counts under the new number;
 -- the lost number is kept here (挂失) and is no card any more.
@@ -1084,9 +1085,9 @@ CREATE TABLE IF NOT EXISTS KH_CARD_LOST (
   PRIMARY KEY (CardNo), KEY (ClientID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 -- The card number a record was made under before a reissue, the other card of a transfer, and
--- the record a repayment pays (RepayLogID; Repaid is what has been paid of a record's debt).
-ALTER TABLE KH_CARD_LOG ADD COLUMN IF NOT EXISTS OtherCardNo VARCHAR(50), ADD COLUMN IF NOT EXISTS RepayLogID VARCHAR(50),
-  ADD COLUMN IF NOT EXISTS Repaid DECIMAL(18,2) NOT NULL DEFAULT 0;
+-- the record a repayment pays (RepayLogID); TemSale.Repaid is what has been paid of a record's debt (DebtPay).
+ALTER TABLE TemSaleLog ADD COLUMN IF NOT EXISTS OtherCardNo VARCHAR(50), ADD COLUMN IF NOT EXISTS RepayLogID VARCHAR(50);
+ALTER TABLE TemSale ADD COLUMN IF NOT EXISTS Repaid DECIMAL(18,2) NOT NULL DEFAULT 0;
 -- 会员过户 (HyCardTransferForm and MembershipCardTransferBLL): moves wbalance (negative, the amount
 -- taken off the out card wcardid) to rcardid (rbalance) in one statement, and only while the out
 -- card holds the amount; the caller writes the records. The other arguments are the transfer

@@ -1,7 +1,9 @@
 /*
  * The card operations of 会员管理 (IHy_CardOptDAL) on Base_kh, each in one transaction with its card
- * record in KH_CARD_LOG (the balances after it). A record's SaleNo is HY + yyMMdd + a four-digit
- * serial of the day, as the other card records have. Card states: 0 in use, 1 stopped, 3 returned.
+ * record in the member ledger the top-ups and the cashier write (TemSale, TemSaleLog with the balances
+ * after it). A record's SaleNo is HY + yyMMdd + a four-digit serial of the day, as the other card
+ * records have; a record's debt is its TemSale.DebtPay, Repaid what has been paid of it.
+ * Card states: 0 in use, 1 stopped, 3 returned.
  */
 using System;
 using System.Data;
@@ -16,6 +18,17 @@ namespace WelteLor.DAL
             TypeRepay = "还款", TypeGift = "赠送", TypePointClear = "积分清零";
 
         public const int StateNormal = 0, StateStopped = 1, StateReturned = 3;
+
+        /// <summary>
+        /// 卡记录类型的中文名(开卡、充值、充次和收银的记录以英文类型记在 TemSaleLog.LogType)
+        /// </summary>
+        public const string LogTypeName = "CASE l.LogType WHEN 'Register' THEN '开卡' WHEN 'SaveMoney' THEN '充值' WHEN 'Package' THEN '充次'"
+            + " WHEN 'Cashier' THEN '消费' ELSE l.LogType END";
+
+        /// <summary>
+        /// 一个会员的卡记录(收银的记录只有卡号)
+        /// </summary>
+        private const string OfClient = "(l.ClientID = @clientID OR (l.ClientID IS NULL AND l.VIPCardNo = (SELECT k.CARDNO FROM Base_kh k WHERE k.ID = @clientID)))";
 
         protected override string TableName
         {
@@ -142,21 +155,24 @@ namespace WelteLor.DAL
 
         public DataTable GetLogs(string clientID, DateTime begin, DateTime end)
         {
-            return Table(@"SELECT l.LogID, l.OptTime, l.LogType, l.SaleNo, l.VIPCardNo, l.SaveMoney, l.DonateMoney,
+            return Table(@"SELECT l.LogID, l.LogDate AS OptTime, " + LogTypeName + @" AS LogType, l.SaleNo, l.VIPCardNo, l.SaveMoney, l.DonateMoney,
                     l.CashPrice + l.BankPrice + l.WXPrice + l.ZFBPrice + l.TGPrice + l.OtherPrice AS PayMoney, l.CardPrice,
-                    l.Debt, l.Balance, l.DonateBalance, l.Point, l.OtherCardNo, l.DnoDes, l.OperatorErpName,
-                    CASE WHEN l.IsCancel = 1 THEN '是' ELSE '否' END AS IsCancel
-                FROM KH_CARD_LOG l WHERE l.ClientID = @clientID AND l.OptTime >= @begin AND l.OptTime < @end
-                ORDER BY l.OptTime, l.SaleNo", new { clientID, begin = begin.Date, end = end.Date.AddDays(1) });
+                    ISNULL(s.DebtPay, 0) AS Debt, l.Balance, l.DonateBalance, l.Point, l.OtherCardNo, l.DnoDes, l.OperatorErpName,
+                    CASE WHEN l.IsCancel = '1' THEN '是' ELSE '否' END AS IsCancel
+                FROM TemSaleLog l LEFT JOIN TemSale s ON s.SaleNo = l.SaleNo
+                WHERE " + OfClient + @" AND l.LogDate >= @begin AND l.LogDate < @end
+                ORDER BY l.LogDate, l.SaleNo", new { clientID, begin = begin.Date, end = end.Date.AddDays(1) });
         }
 
         public DataTable GetDebts(string clientID)
         {
-            return Table(@"SELECT l.LogID, l.OptTime, l.LogType, l.SaleNo, l.VIPCardNo, l.MembershipName, l.ClientID,
-                    l.Debt, l.Repaid, l.Debt - l.Repaid AS Unpaid, l.DnoDes
-                FROM KH_CARD_LOG l WHERE l.IsCancel = 0 AND l.Debt > l.Repaid AND l.LogType <> @repay
-                    AND (@clientID IS NULL OR l.ClientID = @clientID)
-                ORDER BY l.OptTime", new { clientID = string.IsNullOrEmpty(clientID) ? null : clientID, repay = TypeRepay });
+            return Table(@"SELECT l.LogID, l.LogDate AS OptTime, " + LogTypeName + @" AS LogType, l.SaleNo, l.VIPCardNo, l.MembershipName,
+                    k.ID AS ClientID, s.DebtPay AS Debt, s.Repaid, s.DebtPay - s.Repaid AS Unpaid, l.DnoDes
+                FROM TemSaleLog l JOIN TemSale s ON s.SaleNo = l.SaleNo
+                    JOIN Base_kh k ON k.ID = l.ClientID OR (l.ClientID IS NULL AND k.CARDNO = l.VIPCardNo)
+                WHERE l.IsCancel = '0' AND s.DebtPay > s.Repaid AND l.LogType <> @repay
+                    AND (@clientID IS NULL OR k.ID = @clientID)
+                ORDER BY l.LogDate", new { clientID = string.IsNullOrEmpty(clientID) ? null : clientID, repay = TypeRepay });
         }
 
         public string Repay(string clientID, string debtLogID, decimal amount, string payType, string des)
@@ -174,7 +190,7 @@ namespace WelteLor.DAL
                     if (left <= 0) break;
                     if (!string.IsNullOrEmpty(debtLogID) && Convert.ToString(row["LogID"]) != debtLogID) continue;
                     decimal take = Math.Min(left, Convert.ToDecimal(row["Unpaid"]));
-                    c.Execute("UPDATE KH_CARD_LOG SET Repaid = Repaid + @take WHERE LogID = @LogID", new { take, LogID = row["LogID"] }, trans);
+                    c.Execute("UPDATE TemSale SET Repaid = Repaid + @take WHERE SaleNo = @SaleNo", new { take, SaleNo = row["SaleNo"] }, trans);
                     left -= take;
                 }
                 if (left > 0 && !string.IsNullOrEmpty(debtLogID))
@@ -184,7 +200,7 @@ namespace WelteLor.DAL
                     {
                         if (left <= 0) break;
                         decimal take = Math.Min(left, Convert.ToDecimal(row["Unpaid"]));
-                        c.Execute("UPDATE KH_CARD_LOG SET Repaid = Repaid + @take WHERE LogID = @LogID", new { take, LogID = row["LogID"] }, trans);
+                        c.Execute("UPDATE TemSale SET Repaid = Repaid + @take WHERE SaleNo = @SaleNo", new { take, SaleNo = row["SaleNo"] }, trans);
                         left -= take;
                     }
                 }
@@ -194,7 +210,7 @@ namespace WelteLor.DAL
                     rows = c.Execute("UPDATE Base_kh SET CARDSUM = CARDSUM - @amount WHERE ID = @clientID AND CARDSUM >= @amount",
                         new { amount, clientID }, trans);
                     if (rows == 0) throw new InvalidOperationException("会员卡余额不足！");
-                    c.Execute("UPDATE KH_CARD_LOG SET Balance = Balance - @amount WHERE LogID = @logID", new { amount, logID }, trans);
+                    c.Execute("UPDATE TemSaleLog SET Balance = Balance - @amount WHERE LogID = @logID", new { amount, logID }, trans);
                 }
                 return logID;
             });
@@ -203,8 +219,9 @@ namespace WelteLor.DAL
         private DataTable GetDebts(IDbConnection c, IDbTransaction trans, string clientID)
         {
             DataTable result = new DataTable();
-            using (IDataReader reader = c.ExecuteReader(@"SELECT LogID, Debt - Repaid AS Unpaid FROM KH_CARD_LOG
-                WHERE ClientID = @clientID AND IsCancel = 0 AND Debt > Repaid AND LogType <> @repay ORDER BY OptTime",
+            using (IDataReader reader = c.ExecuteReader(@"SELECT l.LogID, s.SaleNo, s.DebtPay - s.Repaid AS Unpaid
+                FROM TemSaleLog l JOIN TemSale s ON s.SaleNo = l.SaleNo
+                WHERE " + OfClient + @" AND l.IsCancel = '0' AND s.DebtPay > s.Repaid AND l.LogType <> @repay ORDER BY l.LogDate",
                 new { clientID, repay = TypeRepay }, trans))
             {
                 result.Load(reader);
@@ -221,7 +238,7 @@ namespace WelteLor.DAL
                     new { money, now = ModifyDate, clientID, returned = StateReturned }, trans);
                 if (rows == 0) return null;
                 string logID = Log(trans, clientID, TypeGift, 0m, 0m, 0m, null, null, des);
-                trans.Connection.Execute("UPDATE KH_CARD_LOG SET DonateMoney = @money WHERE LogID = @logID", new { money, logID }, trans);
+                trans.Connection.Execute("UPDATE TemSaleLog SET DonateMoney = @money WHERE LogID = @logID", new { money, logID }, trans);
                 return logID;
             });
         }
@@ -299,20 +316,19 @@ namespace WelteLor.DAL
             DateTime now = ModifyDate;
             string logID = Guid.NewGuid().ToString();
             string prefix = "HY" + now.ToString("yyMMdd");
-            string last = c.ExecuteScalar<string>("SELECT MAX(SaleNo) FROM KH_CARD_LOG WHERE SaleNo LIKE @p", new { p = prefix + "%" }, trans);
-            int serial = last == null ? 1 : int.Parse(last.Substring(prefix.Length)) + 1;
-            c.Execute(@"INSERT INTO KH_CARD_LOG (LogID, SaleNo, LogType, ClientID, VIPCardNo, MembershipName, CardTypeID, UFD, StoreName,
-                    SaveMoney, CashPrice, CardPrice, Debt, Balance, DonateBalance, Point, OtherCardNo, RepayLogID, DnoDes, Operator,
-                    OperatorErpName, OptTime, IsCancel)
-                SELECT @logID, @saleNo, @logType, k.ID, k.CARDNO, k.NAME, k.CARDTYPE, @Ufd, b.DepName,
-                    @saveMoney, @cost, @cardPay, 0, k.CARDSUM, k.LDSUM, k.POINT, @otherCardNo, @repayLogID, @des, @Operator,
-                    ISNULL((SELECT u.USER_NAME FROM BASE_USER u WHERE u.USER_ID = @Operator AND u.UFD = @Ufd), @Operator), @now, 0
+            string last = c.ExecuteScalar<string>("SELECT MAX(SaleNo) FROM TemSale WHERE SaleNo LIKE @p", new { p = prefix + "%" }, trans);
+            string saleNo = prefix + (last == null ? 1 : int.Parse(last.Substring(prefix.Length)) + 1).ToString("0000");
+            c.Execute(@"INSERT INTO TemSale (SaleNo, SaleType, SaleDate, UFD, VIPCardNo, MembershipName, SumMoney, DebtPay, CardSave, DonateSave, Operator)
+                SELECT @saleNo, @logType, @now, @Ufd, k.CARDNO, k.NAME, @sum, 0, @saveMoney, 0, @Operator FROM Base_kh k WHERE k.ID = @clientID",
+                new { saleNo, logType, now, Ufd, sum = cost + cardPay, saveMoney, Operator, clientID }, trans);
+            c.Execute(@"INSERT INTO TemSaleLog (LogID, SaleNo, LogType, LogDate, UFD, IsCancel, VIPCardNo, CardTypeID, MembershipName, StoreName,
+                    Balance, Debt, Point, CashPrice, OperatorErpName, DnoDes, HyDes, ClientID, SaveMoney, CardPrice, DonateBalance, Operator,
+                    OtherCardNo, RepayLogID)
+                SELECT @logID, @saleNo, @logType, @now, @Ufd, '0', k.CARDNO, k.CARDTYPE, k.NAME, b.DepName,
+                    k.CARDSUM, 0, k.POINT, @cost, ISNULL((SELECT u.USER_NAME FROM BASE_USER u WHERE u.USER_ID = @Operator AND u.UFD = @Ufd), @Operator),
+                    @des, k.NOTE, k.ID, @saveMoney, @cardPay, k.LDSUM, @Operator, @otherCardNo, @repayLogID
                 FROM Base_kh k LEFT JOIN Base_Branch b ON b.ufd = @Ufd WHERE k.ID = @clientID",
-                new
-                {
-                    logID, saleNo = prefix + serial.ToString("0000"), logType, Ufd, saveMoney, cost, cardPay, otherCardNo, repayLogID,
-                    des, Operator, now, clientID
-                }, trans);
+                new { logID, saleNo, logType, now, Ufd, cost, Operator, des, saveMoney, cardPay, otherCardNo, repayLogID, clientID }, trans);
             return logID;
         }
     }

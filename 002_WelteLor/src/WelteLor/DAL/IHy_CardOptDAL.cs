@@ -2,7 +2,7 @@
  * The card operations of 会员管理 on a member's card (Base_kh): reissue, return, transfer, renewal,
  * stop and activate, password, type change, the card's records, debts and repayments, gifts,
  * points clearing and the supplementary cards. Each operation is one transaction that writes one
- * card record (KH_CARD_LOG) of its kind and returns the record's ID, or null when the card does
+ * card record (TemSale/TemSaleLog) of its kind and returns the record's ID, or null when the card does
  * not allow it (the check is part of the statement, so two operations cannot overdraw a card).
  */
 using System;

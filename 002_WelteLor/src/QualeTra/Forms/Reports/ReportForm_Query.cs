@@ -138,14 +138,17 @@ namespace QualeTra.Forms.Reports
                     + " WHERE x.Stock < ISNULL(x.FKCXX, 0) OR (ISNULL(x.FKCSX, 0) > 0 AND x.Stock > x.FKCSX) ORDER BY x.BM",
                 Captions = new[] { "BM", "编号", "NAME", "名称", "DW", "单位", "Stock", "库存", "FKCXX", "库存下限", "FKCSX", "库存上限" },
                 Totals = new[] { "Stock" } } },
-            // 会员操作统计报表: the card records (KH_CARD_LOG) of the period by kind: how many, the money put on
-            // the cards, what was paid, paid from the cards, left owing
+            // 会员操作统计报表: the card records of the member ledger (TemSaleLog: top-ups, sales on a card and
+            // card operations) of the period by kind: how many, the money put on the cards, what was paid,
+            // paid from the cards, left owing (TemSale.DebtPay)
             { ReportTypeEnum.Membership_CardOpt, new ReportQuery {
                 Title = "会员操作统计报表", KeyCaption = "操作类型",
-                Sql = "SELECT l.LogType, COUNT(*) AS Cnt, SUM(l.SaveMoney) AS SaveMoney, SUM(l.DonateMoney) AS DonateMoney,"
-                    + " SUM(l.CashPrice + l.BankPrice + l.WXPrice + l.ZFBPrice + l.TGPrice + l.OtherPrice) AS Paid, SUM(l.CardPrice) AS CardPrice,"
-                    + " SUM(l.Debt) AS Debt FROM KH_CARD_LOG l WHERE l.IsCancel = 0 AND l.OptTime >= @begin AND l.OptTime < @end"
-                    + " AND (@key = '' OR l.LogType LIKE CONCAT('%', @key, '%')) GROUP BY l.LogType ORDER BY l.LogType",
+                Sql = "SELECT x.LogType, COUNT(*) AS Cnt, SUM(x.SaveMoney) AS SaveMoney, SUM(x.DonateMoney) AS DonateMoney, SUM(x.Paid) AS Paid,"
+                    + " SUM(x.CardPrice) AS CardPrice, SUM(x.Debt) AS Debt FROM (SELECT " + WelteLor.DAL.Hy_CardOptDAL.LogTypeName + " AS LogType,"
+                    + " l.SaveMoney, l.DonateMoney, l.CashPrice + l.BankPrice + l.WXPrice + l.ZFBPrice + l.TGPrice + l.OtherPrice AS Paid, l.CardPrice,"
+                    + " ISNULL(s.DebtPay, 0) AS Debt FROM TemSaleLog l LEFT JOIN TemSale s ON s.SaleNo = l.SaleNo"
+                    + " WHERE l.IsCancel = '0' AND ISNULL(l.VIPCardNo, '') <> '' AND l.LogDate >= @begin AND l.LogDate < @end) x"
+                    + " WHERE (@key = '' OR x.LogType LIKE CONCAT('%', @key, '%')) GROUP BY x.LogType ORDER BY x.LogType",
                 Captions = new[] { "LogType", "操作类型", "Cnt", "次数", "SaveMoney", "储值金额", "DonateMoney", "赠送金额", "Paid", "收款",
                     "CardPrice", "卡支付", "Debt", "欠款" },
                 Totals = new[] { "Cnt", "SaveMoney", "DonateMoney", "Paid", "CardPrice", "Debt" } } },
