@@ -88,6 +88,26 @@ namespace QualeTra.Tests
             public int RecordCount { get; set; }
         }
 
+        private class ReceptionView : IReceiptCustomerSetView, IReceiptCustomerDateSetView, IReceiptCustomerListView, IBedStatusView, IBillOfLadingListView, IReceiptMembershipSetView
+        {
+            public string CustomerName { get; set; }
+            public string Phone { get; set; }
+            public string Sex { get; set; }
+            public string CustomerID { get; set; }
+            public DateTime OrderTime { get; set; }
+            public string OrderItem { get; set; }
+            public DateTime OrderDate { get; set; }
+            public DataTable Orders { get; set; }
+            public DataTable Beds { get; set; }
+            public DateTime BeginDate { get; set; }
+            public DateTime EndDate { get; set; }
+            public DataTable Products { get; set; }
+            public string CardNo { get; set; }
+            public WelteLor.DTO.Hy.HyCardDTO Card { get; set; }
+            public DataTable Logs { get; set; }
+            public DataTable Counts { get; set; }
+        }
+
         private class PickerView : ISrvItemSelectListView, IProItemSelectListView
         {
             public int RecordCount { get; set; }
@@ -371,6 +391,40 @@ namespace QualeTra.Tests
             Assert.Equal("200.00", receipt.StrCashPay);
             Assert.Equal(3, receipt.DtConsumeItemInfo.Rows.Count);
             Assert.Equal("小王", receipt.DtConsumeItemInfo.Rows[0]["Employee"]);
+        }
+
+        // The reception around the cashier: a new customer is registered and booked for tomorrow
+        // (a name is required), the day's bookings list it, an open bill holds its hand number
+        // (bed), a settled bill's product is on the pick-up list, and a card's drill-down shows it.
+        [Fact]
+        public void ReceptionRegistersBooksAndShowsBedsAndPickUps()
+        {
+            ReceptionView view = new ReceptionView { CustomerName = "", Phone = "139" };
+            Assert.False(new ReceiptCustomerSetPresenter(view).Save().Item1);
+            view.CustomerName = "王五";
+            Assert.True(new ReceiptCustomerSetPresenter(view).Save().Item1);
+            view.OrderTime = DateTime.Today.AddDays(1).AddHours(10);
+            view.OrderItem = "面部按摩";
+            Assert.True(new ReceiptCustomerDateSetPresenter(view).Save().Item1);
+            view.OrderDate = DateTime.Today.AddDays(1);
+            new ReceiptCustomerListPresenter(view).DataInit();
+            Assert.Equal("王五", view.Orders.Rows.Cast<DataRow>().Single()["KH_NAME"]);
+
+            string open = OpenBill(30m);
+            new BedStatusPresenter(view).DataInit();
+            Assert.Contains(open, view.Beds.Rows.Cast<DataRow>().Select(r => (string)r["DNO"]));
+            CashierView cashier = new CashierView();
+            CashierPresenter presenter = new CashierPresenter(cashier);
+            presenter.DataInit();
+            presenter.AddItem(CashierItemDTO.Product, "201", "", "");
+            Assert.True(presenter.Save().Item1);
+            Assert.True(new MoneyClearPresenter(new MoneyView { DNO = cashier.DNO, M_dMoneyPay = 120m }).Clear().Item1);
+            view.BeginDate = view.EndDate = DateTime.Today;
+            new BillOfLadingListPresenter(view).DataInit();
+            Assert.Contains(cashier.DNO, view.Products.Rows.Cast<DataRow>().Select(r => (string)r["DNO"]));
+
+            view.CardNo = "none";
+            Assert.False(new ReceiptMembershipSetPresenter(view).DataInit());
         }
 
         // The item picker lists the services by keyword a page at a time, and the products apart.

@@ -6,10 +6,18 @@ namespace WelteLor.BLL.IncomeManagement
 {
     public interface IBedStatusBLL
     {
+        /// <summary>
+        /// 在用的手牌/床位(未结的收银单)
+        /// </summary>
+        System.Data.DataTable GetBeds();
     }
 
     public interface IBillOfLadingListBLL
     {
+        /// <summary>
+        /// 时间段内卖出的产品(提货单)
+        /// </summary>
+        System.Data.DataTable GetProducts(System.DateTime begin, System.DateTime end);
     }
 
     public interface ICardListBLL
@@ -39,14 +47,26 @@ namespace WelteLor.BLL.IncomeManagement
 
     public interface IReceiptCustomerDateSetBLL
     {
+        /// <summary>
+        /// 预约登记：姓名、电话必填，时间不早于现在；成功时返回预约ID
+        /// </summary>
+        System.Tuple<bool, string> AddOrder(string customerID, string name, string tel, System.DateTime time, string item);
     }
 
     public interface IReceiptCustomerListBLL
     {
+        /// <summary>
+        /// 某天的预约
+        /// </summary>
+        System.Data.DataTable GetOrders(System.DateTime day);
     }
 
     public interface IReceiptCustomerSetBLL
     {
+        /// <summary>
+        /// 新客登记：姓名必填；成功时返回客户ID
+        /// </summary>
+        System.Tuple<bool, string> AddCustomer(string name, string tel, string sex);
     }
 
     public interface IReceiptListBLL
@@ -125,6 +145,20 @@ namespace WelteLor.BLL.IncomeManagement
 
     public interface IReceiptMembershipSetBLL
     {
+        /// <summary>
+        /// 按卡号取会员卡，无此卡为 null
+        /// </summary>
+        WelteLor.DTO.Hy.HyCardDTO GetCard(string cardNo);
+
+        /// <summary>
+        /// 会员最近一年的卡记录
+        /// </summary>
+        System.Data.DataTable GetLogs(string cardNo);
+
+        /// <summary>
+        /// 会员的计次项目
+        /// </summary>
+        System.Data.DataTable GetCounts(string clientID);
     }
 
     public interface ITimesItemListBLL

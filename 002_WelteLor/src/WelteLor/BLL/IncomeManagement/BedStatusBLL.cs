@@ -1,3 +1,4 @@
+using System;
 using WelteLor.DAL;
 using WelteLor.DTO.IncomeManagement;
 using WelteLor.Model;
@@ -11,6 +12,16 @@ namespace WelteLor.BLL.IncomeManagement
     /// </summary>
     public class BedStatusBLL : IBedStatusBLL
     {
+        IXs_ReceiptDAL m_dalReceipt;
 
+        public BedStatusBLL(IXs_ReceiptDAL dalReceipt)
+        {
+            m_dalReceipt = dalReceipt;
+        }
+
+        public System.Data.DataTable GetBeds()
+        {
+            return m_dalReceipt.GetOpenBills();
+        }
     }
 }

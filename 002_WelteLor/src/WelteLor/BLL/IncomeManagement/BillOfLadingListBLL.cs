@@ -1,3 +1,4 @@
+using System;
 using WelteLor.DAL;
 
 namespace WelteLor.BLL.IncomeManagement
@@ -7,6 +8,16 @@ namespace WelteLor.BLL.IncomeManagement
     /// </summary>
     public class BillOfLadingListBLL : IBillOfLadingListBLL
     {
-        
+        IXs_ReceiptDAL m_dalReceipt;
+
+        public BillOfLadingListBLL(IXs_ReceiptDAL dalReceipt)
+        {
+            m_dalReceipt = dalReceipt;
+        }
+
+        public System.Data.DataTable GetProducts(DateTime begin, DateTime end)
+        {
+            return m_dalReceipt.GetProductLines(begin, end);
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using WelteLor.DAL;
 
 namespace WelteLor.BLL.IncomeManagement
@@ -7,6 +8,16 @@ namespace WelteLor.BLL.IncomeManagement
     /// </summary>
     public class ReceiptCustomerListBLL : IReceiptCustomerListBLL
     {
-        
+        IXs_ReceiptDAL m_dalReceipt;
+
+        public ReceiptCustomerListBLL(IXs_ReceiptDAL dalReceipt)
+        {
+            m_dalReceipt = dalReceipt;
+        }
+
+        public System.Data.DataTable GetOrders(DateTime day)
+        {
+            return m_dalReceipt.GetOrders(day);
+        }
     }
 }

@@ -4,6 +4,7 @@
  */
 using System.Windows.Forms;
 using WelteLor.BLL.IncomeManagement;
+using WelteLor.DAL.Factory;
 
 namespace WelteLor.Presenter.IncomeManagement
 {
@@ -16,9 +17,22 @@ namespace WelteLor.Presenter.IncomeManagement
         #endregion
         public BedStatusPresenter(IBedStatusView view, WelteLor.BLL.IncomeManagement.IBedStatusBLL bll)
         {
+            m_view = view;
+            m_bll = bll;
         }
 
         public BedStatusPresenter(IBedStatusView view) 
-        { }
+        {
+            m_view = view;
+            m_bll = BLLCreator.Create<IBedStatusBLL>();
+        }
+
+        /// <summary>
+        /// 在用的床位(手牌)
+        /// </summary>
+        public void DataInit()
+        {
+            m_view.Beds = m_bll.GetBeds();
+        }
     }
 }

@@ -4,6 +4,7 @@
  * passed in.
  */
 using WelteLor.BLL.IncomeManagement;
+using WelteLor.DAL.Factory;
 using LitJson;
 
 namespace WelteLor.Presenter.IncomeManagement
@@ -17,9 +18,22 @@ namespace WelteLor.Presenter.IncomeManagement
         #endregion
         public ReceiptCustomerDateSetPresenter(IReceiptCustomerDateSetView view, WelteLor.BLL.IncomeManagement.IReceiptCustomerDateSetBLL bll)
         {
+            m_view = view;
+            m_bll = bll;
         }
 
         public ReceiptCustomerDateSetPresenter(IReceiptCustomerDateSetView view) 
-        { }
+        {
+            m_view = view;
+            m_bll = BLLCreator.Create<IReceiptCustomerDateSetBLL>();
+        }
+
+        /// <summary>
+        /// 登记预约
+        /// </summary>
+        public System.Tuple<bool, string> Save()
+        {
+            return m_bll.AddOrder(m_view.CustomerID, (m_view.CustomerName ?? "").Trim(), (m_view.Phone ?? "").Trim(), m_view.OrderTime, m_view.OrderItem);
+        }
     }
 }

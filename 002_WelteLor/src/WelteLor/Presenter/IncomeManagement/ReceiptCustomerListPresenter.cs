@@ -4,6 +4,7 @@
  * construct the presenter from the view alone.
  */
 using WelteLor.BLL.IncomeManagement;
+using WelteLor.DAL.Factory;
 using LitJson;
 
 namespace WelteLor.Presenter.IncomeManagement
@@ -17,9 +18,22 @@ namespace WelteLor.Presenter.IncomeManagement
         #endregion
         public ReceiptCustomerListPresenter(IReceiptCustomerListView view, WelteLor.BLL.IncomeManagement.IReceiptCustomerListBLL bll)
         {
+            m_view = view;
+            m_bll = bll;
         }
 
         public ReceiptCustomerListPresenter(IReceiptCustomerListView view) 
-        { }
+        {
+            m_view = view;
+            m_bll = BLLCreator.Create<IReceiptCustomerListBLL>();
+        }
+
+        /// <summary>
+        /// 某天的预约
+        /// </summary>
+        public void DataInit()
+        {
+            m_view.Orders = m_bll.GetOrders(m_view.OrderDate);
+        }
     }
 }

@@ -4,6 +4,7 @@
  * constructor.
  */
 using WelteLor.BLL.IncomeManagement;
+using WelteLor.DAL.Factory;
 
 namespace WelteLor.Presenter.IncomeManagement
 {
@@ -16,9 +17,27 @@ namespace WelteLor.Presenter.IncomeManagement
         #endregion
         public ReceiptMembershipSetPresenter(IReceiptMembershipSetView view, WelteLor.BLL.IncomeManagement.IReceiptMembershipSetBLL bll)
         {
+            m_view = view;
+            m_bll = bll;
         }
 
         public ReceiptMembershipSetPresenter(IReceiptMembershipSetView view) 
-        { }
+        {
+            m_view = view;
+            m_bll = BLLCreator.Create<IReceiptMembershipSetBLL>();
+        }
+
+        /// <summary>
+        /// 会员卡、最近的卡记录与计次项目；无此卡时为 false
+        /// </summary>
+        public bool DataInit()
+        {
+            WelteLor.DTO.Hy.HyCardDTO card = m_bll.GetCard(m_view.CardNo);
+            m_view.Card = card;
+            if (card == null) return false;
+            m_view.Logs = m_bll.GetLogs(card.CardNo);
+            m_view.Counts = m_bll.GetCounts(card.ID);
+            return true;
+        }
     }
 }
