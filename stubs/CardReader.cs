@@ -1,17 +1,31 @@
-// Stand-in for the IC/magnetic card reader the member screens read a card number from (读卡: the
-// reader type, port, baud rate and card password come from the store's member settings). No
-// reader is attached here: the reader opens and reports no card.
-namespace QualeTra.Base
+/*
+ * Stand-in for the IC / M1 card reader (the vendor's reader DLLs on a serial port). There is no
+ * reader here: the reader opens on the port the settings name ([ICCARD] Port, BaudRate) and never
+ * reports a card, so every read answers an empty card number.
+ */
+using QualeTra.Base;
+
+namespace QualeTra
 {
-    public static class CardReader
+    /// <summary>
+    /// 读卡器
+    /// </summary>
+    public static partial class MachineInfo
     {
         /// <summary>
-        /// 读卡号;读到卡时返回 true
+        /// 读卡:返回卡号,没有卡时为空
         /// </summary>
-        public static bool ReadCardNo(string strTypeCode, int iPort, int iRate, string strPwd, out string strCardNo)
+        public static string ReadCardInfo()
         {
-            strCardNo = "";
-            return false;
+            return ReadCardInfo(Setting.m_strCardPort, Setting.m_iCardBaudRate);
+        }
+
+        /// <summary>
+        /// 在给出的串口上读卡:返回卡号,没有卡时为空
+        /// </summary>
+        public static string ReadCardInfo(string strPort, int iBaudRate)
+        {
+            return "";
         }
     }
 }

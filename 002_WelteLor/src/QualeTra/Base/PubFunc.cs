@@ -11,6 +11,7 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using WelteLor.Common;
 using WelteLor.DAL;
+using QualeTra.Base;
 
 namespace QualeTra.Base
 {
@@ -57,8 +58,11 @@ namespace QualeTra.Base
             会员资料经理
         }
     }
+}
 
-    public static class PubFunc
+namespace QualeTra
+{
+    public static partial class PubFunc
     {
         /// <summary>
         /// 操作员是否有此权限:当前登录用户的角色是否授予该界面资源

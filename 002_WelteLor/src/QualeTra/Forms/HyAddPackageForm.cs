@@ -217,8 +217,8 @@ namespace QualeTra.Forms
 
         private void btnIC_Click(object sender, EventArgs e)
         {
-            string strCardNo;
-            if (!CardReader.ReadCardNo(m_strReadCardTypeCode, m_iPort, m_iRate, m_strReadCardPwd, out strCardNo))
+            string strCardNo = MachineInfo.ReadCardInfo("COM" + m_iPort, m_iRate);
+            if (strCardNo == "")
             {
                 MsgBox.Show("没有读到卡，请将会员卡放在读卡器上后重试。");
                 return;

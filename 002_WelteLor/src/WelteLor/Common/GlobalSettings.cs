@@ -1,17 +1,23 @@
 /*
- * The settings the presenters' factories are given (GlobalSettings.Item): the unit the business
- * objects are made for, the logged-in store.
+ * The settings the presenters hand their module factories (XFactory.CreateXBLL(GlobalSettings.Item)):
+ * the edition of the logged-in session.
  */
+using WelteLor.Common;
+using WelteLor.DAL;
+
 namespace WelteLor
 {
+    /// <summary>
+    /// 全局设置
+    /// </summary>
     public static class GlobalSettings
     {
         /// <summary>
-        /// 业务单元:当前门店
+        /// 当前版本
         /// </summary>
-        public static string Item
+        public static SoftTypeEnum Item
         {
-            get { return WelteLor.DAL.LoginUserInfo.Ufd; }
+            get { return LoginUserInfo.SoftType; }
         }
     }
 }

@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using WelteLor.Common;
+using WelteLor.DAL.Factory;
 
 namespace QualeTra.Forms.Main
 {
@@ -96,6 +97,14 @@ namespace QualeTra.Forms.Main
             {
                 using (Form form = createForm())
                 {
+                    // A form that checks whether it may be used (IPowerCheck) opens only when it may.
+                    QualeTra.Base.IPowerCheck check = form as QualeTra.Base.IPowerCheck;
+                    if (check != null && !check.PowerCheck())
+                    {
+                        MessageBox.Show(mainForm, "该功能未授权:" + DefaultMenuInitManager.Caption(strPath), "提示",
+                            MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return;
+                    }
                     form.StartPosition = FormStartPosition.CenterParent;
                     form.ShowDialog(mainForm);
                 }
@@ -124,15 +133,31 @@ namespace QualeTra.Forms.Main
         {
             #region 窗体
             // 会员管理
-            Form("会员管理\\会员积分清零", () => new HyPointClearSetForm());
             Form("会员管理\\客户资料", () => new HyInfoListForm());
             Form("会员管理\\客户开卡", () => new HyRegisterForm());
             Form("会员管理\\会员开卡", () => new HyRegisterForm());
             Form("会员管理\\客户充次", () => new HyAddPackageForm());
+            Form("会员管理\\会员积分清零", () => new HyPointClearSetForm());
+            Form("会员管理\\微信商城", () => new WebViewForm(BLLCreator.Create<WelteLor.BLL.BaseInfo.IWebViewBLL>().GetStoreUrl()));
             // 服务管理
             Form("服务管理\\划卡消费提取密码", () => new PwdResetForm());
+            // 收支管理
+            Form("收支管理\\收支登记", () => new OtherRegisterListForm());
+            // 进销存
+            Form("进销存\\产品入库", () => new ProductInSetForm());
+            Form("进销存\\产品出库", () => new ProductOutSetForm());
+            // 积分管理
+            Form("积分管理\\积分礼品", () => new GiftListForm());
+            Form("积分管理\\积分兑换", () => new GiftExchangeForm());
+            Form("积分管理\\积分设置", () => new PointSetForm());
             // 系统维护
             Form("系统维护\\数据备份", () => new DBBackupToDiskForm());
+            Form("系统维护\\角色管理", () => new RoleListForm());
+            Form("系统维护\\登录用户", () => new LoginUserListForm());
+            Form("系统维护\\门店包厢维护", () => new RoomListForm());
+            Form("系统维护\\单店通用短信号码", () => new CommonPhoneListForm());
+            Form("系统维护\\系统参数设置", () => new SystemParameterForm());
+            Form("系统维护\\IC卡设置", () => new ICCardSetForm());
             // 收银管理
             Form("收银管理\\收银开单", () => new CashierForm());
             Form("收银管理\\单据管理", () => new ReceiptListForm());
@@ -146,6 +171,18 @@ namespace QualeTra.Forms.Main
             Form("基础资料\\其他信息维护", () => new DictionaryListForm());
             Form("基础资料\\促销活动", () => new PromotionListForm());
             Form("基础资料\\产品项目", () => new ProductListForm());
+            // 员工管理
+            Form("基础资料\\员工基本资料", () => new EmployeeInfoListForm());
+            Form("基础资料\\员工职位维护", () => new EmployeeGroupListForm(WelteLor.DTO.EmployeeAttendance.EmployeeGroupKind.Post));
+            Form("员工管理\\员工业绩组维护", () => new EmployeeGroupListForm(WelteLor.DTO.EmployeeAttendance.EmployeeGroupKind.Group));
+            Form("基础资料\\员工评分", () => new EmployeeAppraiseListForm());
+            Form("员工管理\\员工考勤", () => new AttendanceListForm());
+            Form("员工管理\\签到管理", () => new ClockInSetForm());
+            Form("员工管理\\缺勤管理", () => new AbsenceListForm());
+            Form("基础资料\\员工奖惩", () => new RewardAndPunishmentListForm());
+            Form("基础资料\\门店规制", () => new StoreRluesListForm());
+            Form("员工管理\\员工排班和状态", () => new EmployeeStatusForm());
+            Form("员工管理\\操作日志", () => new LogListForm());
             #endregion
 
             #region 报表
