@@ -305,7 +305,7 @@ namespace QualeTra.Tests
             Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT CARDSUM FROM Base_kh WHERE ID='H1'")));
             Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT CurrentTimes FROM Base_ClientSrvCard WHERE ClientID='H1'")));
             Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT LDCS FROM Base_kh WHERE ID='H1'")));
-            Assert.Equal("消费", Scalar("SELECT LogType FROM KH_CARD_LOG WHERE SaleNo='" + view.DNO + "'"));
+            Assert.Equal("20.00", Convert.ToDecimal(Scalar("SELECT CardPrice FROM TemSaleLog WHERE LogType='Cashier' AND SaleNo='" + view.DNO + "'")).ToString("F2"));
         }
 
         // 单据管理: the bills of the day are listed and searched; a voided bill gives the card back
@@ -354,6 +354,32 @@ namespace QualeTra.Tests
             Assert.Empty(list.Sales.Data);
             memberReceipts.DataQry(1);
             Assert.Empty(members.Logs.Data);
+        }
+
+        // 单据管理's member page lists the member log the member screens write: a top-up (客户充值)
+        // shows as 充值 with its amount and gift, the type filter picks it, and a new card's record
+        // (开卡) cannot be revoked there.
+        [Fact]
+        public void MemberPageListsTopUpsFromTheMemberLog()
+        {
+            Exec(@"INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDSUM, LDSUM) VALUES ('H5', '孙七', '001', '8005', 100, 0)");
+            Tuple<bool, string> topUp = new WelteLor.Presenter.MembershipManagement.HyAddMoneyPresenter(null)
+                .AddMoney(new WelteLor.DTO.Hy.HyCardOptDTO { ClientID = "H5", SaveMoney = 200, Cash = 200 });
+            Assert.True(topUp.Item1, topUp.Item2);
+
+            MemberReceiptView members = new MemberReceiptView { BeginDate = DateTime.Today, EndDate = DateTime.Today, QryType = "CARDNO", QryValue = "8005", OptType = "充值", PageSize = 10 };
+            ReceiptMembershipListPresenter memberReceipts = new ReceiptMembershipListPresenter(members);
+            memberReceipts.DataQry(1);
+            DataRow log = members.Logs.Data.Single();
+            Assert.Equal("充值", log["KST"]);
+            Assert.Equal(200m, Convert.ToDecimal(log["QMONEY"]));
+            Assert.Equal(300m, Convert.ToDecimal(log["QKYE"]));
+            members.OptType = "消费";
+            memberReceipts.DataQry(1);
+            Assert.Empty(members.Logs.Data);
+
+            Exec("UPDATE TemSaleLog SET LogType = 'Register' WHERE LogID = '" + topUp.Item2 + "'");
+            Assert.Equal("开卡记录不能撤销！", memberReceipts.Revoke(topUp.Item2, new List<string>()).Item2);
         }
 
         // The cashier's reports count the settled bills only: after a cash sale of two services

@@ -314,10 +314,11 @@ namespace QualeTra.Forms
 		{
 			this.InitializeComponent();
 			this.m_strKST_ALL = "全部";
-			this.m_strKST_BK = WelteLor.DAL.Hy_CardDAL.TypeRegister;
-			this.m_strKST_XK = WelteLor.DAL.Hy_CardDAL.TypeAddMoney;
-			this.m_strKST_TH = WelteLor.DAL.Hy_CardDAL.TypeAddPackage;
-			this.m_strKST_DES = WelteLor.DAL.Xs_DanDAL.CardLogType;
+			// 记录类型的显示名(卡记录 TemSaleLog 的 Register、SaveMoney、Package、Cashier)
+			this.m_strKST_BK = "开卡";
+			this.m_strKST_XK = "充值";
+			this.m_strKST_TH = "充次";
+			this.m_strKST_DES = "消费";
 			// 单据的日期可改的天数
 			this.m_iEditableLimitDateCount = 30;
 			this.m_emOrder = ReceiptMembershipListForm.OrderTypeEnum.MDATA_DESC;
@@ -582,25 +583,26 @@ namespace QualeTra.Forms
 		private string Revoke_GetSaleSQL(string strLogID, string strCardID, out string strPointLogSQL)
 		{
 			// 卡余额退回：减去充值与赠送，加回卡上付的钱(充次)，重算剩余次数(先去掉记录加的次数)；记录标为取消
-			strPointLogSQL = "UPDATE KH_CARD_LOG SET IsCancel = 1 WHERE LogID = @LogID";
+			strPointLogSQL = "UPDATE TemSaleLog SET IsCancel = '1' WHERE LogID = @LogID";
 			return @"UPDATE Base_kh SET
-					CARDSUM = CARDSUM - (SELECT l.SaveMoney - l.CardPrice FROM KH_CARD_LOG l WHERE l.LogID = @LogID),
-					LDSUM = LDSUM - (SELECT l.DonateMoney FROM KH_CARD_LOG l WHERE l.LogID = @LogID),
-					SYSR = SYSR - (SELECT l.DonateMoney FROM KH_CARD_LOG l WHERE l.LogID = @LogID),
-					CKCS = CKCS - (SELECT CASE WHEN l.SaveMoney > 0 THEN 1 ELSE 0 END FROM KH_CARD_LOG l WHERE l.LogID = @LogID),
-					CKSUM = CKSUM - (SELECT l.SaveMoney FROM KH_CARD_LOG l WHERE l.LogID = @LogID),
-					XFSUM = XFSUM - (SELECT l.CardPrice FROM KH_CARD_LOG l WHERE l.LogID = @LogID),
-					Debt = Debt - (SELECT l.Debt FROM KH_CARD_LOG l WHERE l.LogID = @LogID),
-					LDCS = (SELECT ISNULL(SUM(s.CurrentTimes), 0) FROM Base_ClientSrvCard s
-						WHERE s.ClientID = @CardID AND s.DeleteTag = 0 AND s.Unlimited = 0)
-				WHERE ID = @CardID AND EXISTS (SELECT 1 FROM KH_CARD_LOG l WHERE l.LogID = @LogID AND l.IsCancel = 0)";
+					CARDSUM = CARDSUM - (SELECT l.SaveMoney - l.CardPrice FROM TemSaleLog l WHERE l.LogID = @LogID),
+					LDSUM = LDSUM - (SELECT l.DonateMoney FROM TemSaleLog l WHERE l.LogID = @LogID),
+					SYSR = SYSR - (SELECT l.DonateMoney FROM TemSaleLog l WHERE l.LogID = @LogID),
+					CKCS = CKCS - (SELECT CASE WHEN l.SaveMoney > 0 THEN 1 ELSE 0 END FROM TemSaleLog l WHERE l.LogID = @LogID),
+					CKSUM = CKSUM - (SELECT l.SaveMoney FROM TemSaleLog l WHERE l.LogID = @LogID),
+					XFCS = XFCS - (SELECT CASE WHEN l.CardPrice > 0 THEN 1 ELSE 0 END FROM TemSaleLog l WHERE l.LogID = @LogID),
+					XFSUM = XFSUM - (SELECT l.CardPrice FROM TemSaleLog l WHERE l.LogID = @LogID),
+					Debt = Debt - ISNULL((SELECT s.DebtPay FROM TemSaleLog l INNER JOIN TemSale s ON s.SaleNo = l.SaleNo WHERE l.LogID = @LogID), 0),
+					LDCS = (SELECT ISNULL(SUM(x.CurrentTimes), 0) FROM Base_ClientSrvCard x
+						WHERE x.ClientID = @CardID AND x.DeleteTag = 0 AND x.Unlimited = 0)
+				WHERE ID = @CardID AND EXISTS (SELECT 1 FROM TemSaleLog l WHERE l.LogID = @LogID AND l.IsCancel = '0')";
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string Revoke_GetProItemSQL(string strLogID)
 		{
 			// 卡记录所在的单据(消费单)作废
-			return @"UPDATE jxc_dan SET flag = 'T' WHERE type = 'TLT' AND dno = (SELECT l.SaleNo FROM KH_CARD_LOG l WHERE l.LogID = @LogID)";
+			return @"UPDATE jxc_dan SET flag = 'T' WHERE type = 'TLT' AND dno = (SELECT l.SaleNo FROM TemSaleLog l WHERE l.LogID = @LogID AND l.LogType = 'Cashier')";
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -608,7 +610,7 @@ namespace QualeTra.Forms
 		{
 			// 记录加的计次项目去掉
 			return @"UPDATE Base_ClientSrvCard SET DeleteTag = 1 WHERE LogID = @LogID AND ClientID = @CardID
-				AND EXISTS (SELECT 1 FROM KH_CARD_LOG l WHERE l.LogID = @LogID AND l.IsCancel = 0)";
+				AND EXISTS (SELECT 1 FROM TemSaleLog l WHERE l.LogID = @LogID AND l.IsCancel = '0')";
 		}
 
 		/// <summary>

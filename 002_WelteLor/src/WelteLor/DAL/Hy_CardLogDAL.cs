@@ -1,5 +1,6 @@
 /*
- * The card records (KH_CARD_LOG) as 单据管理's member page lists them: a page of records by period,
+ * The card records (TemSaleLog: Register 开卡, SaveMoney 充值, Package 充次, Cashier 消费, with the Chinese
+ * names the page shows and filters by) as 单据管理's member page lists them: a page of records by period,
  * type, card number, name or number, with the columns of its grid; the visit counts and the
  * products of one record; checking, deleting and restoring records; and running a revoke's
  * statements (the page writes them over @LogID and @CardID) in one transaction. The card list
@@ -66,7 +67,7 @@ namespace WelteLor.DAL
     {
         protected override string TableName
         {
-            get { return "KH_CARD_LOG"; }
+            get { return "TemSaleLog"; }
         }
 
         public IDataForPage<DataRow> GetLogs(DateTime begin, DateTime end, string qryType, string qryValue, string optType, bool showDel, int pageNum, int pageSize)
@@ -74,21 +75,25 @@ namespace WelteLor.DAL
             string col = qryType == "NAME" ? "l.MembershipName" : qryType == "SDNO" ? "l.SaleNo" : "l.VIPCardNo";
             DataTable all = new DataTable("Logs");
             all.Load(conn.ExecuteReader(@"SELECT l.LogID AS ID, l.IsChecked AS ISSH, l.SaleNo AS SDNO, l.VIPCardNo AS CARDNO,
-                    l.MembershipName AS KH_NAME, c.Name AS CARDNAME, l.LogType AS KST,
-                    CASE l.LogType WHEN '消费' THEN ISNULL((SELECT d.sum_money FROM jxc_dan d WHERE d.dno = l.SaleNo AND d.type = 'TLT'), 0)
-                        WHEN '充次' THEN l.PackageMoney ELSE l.SaveMoney END AS QMONEY,
+                    l.MembershipName AS KH_NAME, c.Name AS CARDNAME,
+                    CASE l.LogType WHEN 'Register' THEN '开卡' WHEN 'SaveMoney' THEN '充值' WHEN 'Package' THEN '充次'
+                        WHEN 'Cashier' THEN '消费' ELSE l.LogType END AS KST,
+                    CASE l.LogType WHEN 'Cashier' THEN ISNULL(s.SumMoney, 0)
+                        WHEN 'Package' THEN l.PackageMoney ELSE l.SaveMoney END AS QMONEY,
                     l.Balance AS QKYE, l.DonateBalance AS QZSYE, l.Point AS QKJF, ISNULL(k.LDCS, 0) AS QKYC,
                     l.CardPrice AS SXY, l.CashPrice + l.BankPrice + l.WXPrice + l.ZFBPrice + l.TGPrice + l.OtherPrice AS SXJ, l.Debt AS SQK,
                     l.DonateMoney AS KZS, l.SaveMoney AS KCZ,
-                    ISNULL((SELECT SUM(s.Times) FROM Base_ClientSrvCard s WHERE s.LogID = l.LogID), 0) AS KYC,
-                    l.PackageName AS ZSCP, l.DnoDes AS ININFO, l.CardCost AS CARDSAVE, l.OptTime AS MDATE, l.OptTime AS RDATE,
-                    '' AS PERFORMANCE, l.OperatorErpName AS OPT_MAN, l.HyDes AS SM, l.IsCancel AS KDEL, l.VIPCardNo AS HYCARD,
-                    l.IsCancel AS ISDEL, l.ClientID AS KH_ID
-                FROM KH_CARD_LOG l LEFT JOIN Base_kh k ON k.ID = l.ClientID LEFT JOIN Base_Card c ON c.CardID = l.CardTypeID
-                WHERE l.OptTime >= @begin AND l.OptTime < @end AND (@optType = '' OR l.LogType = @optType)
-                    AND (@showDel = 1 OR l.IsCancel = 0) AND (@v = '' OR " + col + @" LIKE @like)
-                ORDER BY l.OptTime DESC",
-                new { begin = begin.Date, end = end.Date.AddDays(1), optType = optType ?? "", showDel = showDel ? 1 : 0, v = qryValue ?? "", like = "%" + qryValue + "%" }));
+                    ISNULL((SELECT SUM(x.Times) FROM Base_ClientSrvCard x WHERE x.LogID = l.LogID), 0) AS KYC,
+                    l.PackageName AS ZSCP, l.DnoDes AS ININFO, l.CardCost AS CARDSAVE, l.LogDate AS MDATE, l.LogDate AS RDATE,
+                    '' AS PERFORMANCE, l.OperatorErpName AS OPT_MAN, l.HyDes AS SM, CONVERT(INT, l.IsCancel) AS KDEL, l.VIPCardNo AS HYCARD,
+                    CONVERT(INT, l.IsCancel) AS ISDEL, l.ClientID AS KH_ID
+                FROM TemSaleLog l LEFT JOIN TemSale s ON s.SaleNo = l.SaleNo LEFT JOIN Base_kh k ON k.ID = l.ClientID
+                    LEFT JOIN Base_Card c ON c.CardID = l.CardTypeID
+                WHERE l.LogType IN ('Register', 'SaveMoney', 'Package', 'Cashier') AND ISNULL(l.ClientID, '') <> ''
+                    AND l.LogDate >= @begin AND l.LogDate < @end AND (@optType = '' OR l.LogType = @optType)
+                    AND (@showDel = 1 OR l.IsCancel = '0') AND (@v = '' OR " + col + @" LIKE @like)
+                ORDER BY l.LogDate DESC",
+                new { begin = begin.Date, end = end.Date.AddDays(1), optType = LogTypeCode(optType), showDel = showDel ? 1 : 0, v = qryValue ?? "", like = "%" + qryValue + "%" }));
             List<DataRow> rows = all.Rows.Cast<DataRow>().ToList();
             List<DataRow> page = pageNum < 1 || pageSize < 1 ? rows : rows.Skip((pageNum - 1) * pageSize).Take(pageSize).ToList();
             foreach (DataRow row in page)
@@ -101,6 +106,21 @@ namespace WelteLor.DAL
             return new DataForPage<DataRow>(page, rows.Count, null, pageNum, pageSize);
         }
 
+        /// <summary>
+        /// 页面上的类型名(开卡、充值、充次、消费)对应的记录类型；已是类型码的原样返回
+        /// </summary>
+        public static string LogTypeCode(string optType)
+        {
+            switch (optType ?? "")
+            {
+                case "开卡": return Hy_CardDAL.TypeRegister;
+                case "充值": return Hy_CardDAL.TypeAddMoney;
+                case "充次": return Hy_CardDAL.TypeAddPackage;
+                case "消费": return Xs_DanDAL.PrintSaleType;
+                default: return optType ?? "";
+            }
+        }
+
         public DataTable GetLogCounts(string logID)
         {
             DataTable dt = new DataTable("Counts");
@@ -108,8 +128,8 @@ namespace WelteLor.DAL
                     CASE WHEN s.Unlimited = 1 THEN '不限' ELSE CONVERT(VARCHAR(20), s.CurrentTimes) END AS TimesTH
                 FROM Base_ClientSrvCard s WHERE s.LogID = @logID
                 UNION ALL
-                SELECT c.ITEM_NAME, c.TIMES, '消费', '' FROM KH_CARD_LOG l INNER JOIN Jxc_Cps c ON c.DNO = l.SaleNo
-                WHERE l.LogID = @logID AND l.LogType = '消费' AND c.ITEM_TYPE = '2'", new { logID }));
+                SELECT c.ITEM_NAME, c.TIMES, '消费', '' FROM TemSaleLog l INNER JOIN Jxc_Cps c ON c.DNO = l.SaleNo
+                WHERE l.LogID = @logID AND l.LogType = 'Cashier' AND c.ITEM_TYPE = '2'", new { logID }));
             return dt;
         }
 
@@ -117,30 +137,30 @@ namespace WelteLor.DAL
         {
             DataTable dt = new DataTable("Products");
             dt.Load(conn.ExecuteReader(@"SELECT c.ITEM_NAME AS ProNAME, c.QTY AS ProSL, '消费' AS ProTYPE, c.AMOUNT AS ProTH
-                FROM KH_CARD_LOG l INNER JOIN Jxc_Cps c ON c.DNO = l.SaleNo
-                WHERE l.LogID = @logID AND l.LogType = '消费' AND c.ITEM_TYPE = '0'", new { logID }));
+                FROM TemSaleLog l INNER JOIN Jxc_Cps c ON c.DNO = l.SaleNo
+                WHERE l.LogID = @logID AND l.LogType = 'Cashier' AND c.ITEM_TYPE = '0'", new { logID }));
             return dt;
         }
 
         public Tuple<string, string, string> GetLogHead(string logID)
         {
-            dynamic row = conn.Query("SELECT LogType, SaleNo, ClientID FROM KH_CARD_LOG WHERE LogID = @logID", new { logID }).FirstOrDefault();
+            dynamic row = conn.Query("SELECT LogType, SaleNo, ClientID FROM TemSaleLog WHERE LogID = @logID", new { logID }).FirstOrDefault();
             return row == null ? null : new Tuple<string, string, string>((string)row.LogType, (string)row.SaleNo, (string)row.ClientID);
         }
 
         public bool SetChecked(string logID, bool isChecked)
         {
-            return conn.Execute("UPDATE KH_CARD_LOG SET IsChecked = @v WHERE LogID = @logID", new { v = isChecked ? 1 : 0, logID }) > 0;
+            return conn.Execute("UPDATE TemSaleLog SET IsChecked = @v WHERE LogID = @logID", new { v = isChecked ? 1 : 0, logID }) > 0;
         }
 
         public bool SetDeleted(string logID, bool isDel)
         {
-            return conn.Execute("UPDATE KH_CARD_LOG SET IsCancel = @v WHERE LogID = @logID", new { v = isDel ? 1 : 0, logID }) > 0;
+            return conn.Execute("UPDATE TemSaleLog SET IsCancel = @v WHERE LogID = @logID", new { v = isDel ? "1" : "0", logID }) > 0;
         }
 
         public bool SetDate(string logID, DateTime date)
         {
-            return conn.Execute("UPDATE KH_CARD_LOG SET OptTime = @date WHERE LogID = @logID", new { date, logID }) > 0;
+            return conn.Execute("UPDATE TemSaleLog SET LogDate = @date WHERE LogID = @logID", new { date, logID }) > 0;
         }
 
         public DataTable GetCards(string value, int pageNum, int pageSize, out int total)

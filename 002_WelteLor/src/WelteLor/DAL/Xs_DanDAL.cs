@@ -273,7 +273,7 @@ namespace WelteLor.DAL
             IDbConnection c = trans.Connection;
             Func<string, decimal> paid = t => sale.Pays.Where(p => p.PAY_TYPE == t).Sum(p => p.AMOUNT);
             dynamic card = string.IsNullOrEmpty(sale.CARD_ID) ? null
-                : c.Query("SELECT CARDNO, NAME, CARDTYPE, CARDSUM, POINT, Debt FROM Base_kh WHERE ID=@id", new { id = sale.CARD_ID }, trans).FirstOrDefault();
+                : c.Query("SELECT CARDNO, NAME, CARDTYPE, CARDSUM, LDSUM, POINT, Debt FROM Base_kh WHERE ID=@id", new { id = sale.CARD_ID }, trans).FirstOrDefault();
             string user = LoginUserInfo.FormUser;
             c.Execute(@"INSERT INTO TemSale (SaleNo, SaleType, SaleDate, UFD, VIPCardNo, MembershipName, SumMoney, DebtPay, CardSave, DonateSave, Operator)
                 VALUES (@dno, @type, @date, @ufd, @cardNo, @name, @sum, @debt, 0, 0, @user)",
@@ -283,10 +283,11 @@ namespace WelteLor.DAL
                     name = card == null ? CashierSaleDTO.WalkInCustomer : (string)card.NAME, sum = sale.SUM_MONEY, debt = paid(CashierPayDTO.Debt), user
                 }, trans);
             c.Execute(@"INSERT INTO TemSaleLog (LogID, SaleNo, LogType, LogDate, UFD, IsCancel, VIPCardNo, CardTypeID, MembershipName, StoreName,
-                    Balance, Debt, Point, CashPrice, BankPrice, WXPrice, ZFBPrice, OtherPrice, OperatorErpName, DnoDes, HyDes)
+                    Balance, Debt, Point, CashPrice, BankPrice, WXPrice, ZFBPrice, OtherPrice, OperatorErpName, DnoDes, HyDes,
+                    ClientID, DonateMoney, TGPrice, CardPrice, DonateBalance, DocNo, Operator)
                 SELECT @logID, @dno, @type, @date, @ufd, '0', @cardNo, @cardType, @name, b.DepName, @balance, @debt, @point,
                     @cash, @bank, @wx, @zfb, @other, ISNULL((SELECT u.USER_NAME FROM BASE_USER u WHERE u.USER_ID = @user AND u.UFD = @ufd), @user),
-                    @memo, ''
+                    @memo, '', @clientID, @donatePay, @tg, @cardPay, @donateBalance, @docNo, @user
                 FROM Base_Branch b WHERE b.ufd = @ufd",
                 new
                 {
@@ -296,7 +297,9 @@ namespace WelteLor.DAL
                     balance = card == null ? 0m : (decimal)card.CARDSUM, debt = card == null ? 0m : (decimal)card.Debt,
                     point = card == null ? 0 : (int)Convert.ToDecimal(card.POINT),
                     cash = paid(CashierPayDTO.Cash), bank = paid(CashierPayDTO.Bank), wx = paid(CashierPayDTO.WeChat), zfb = paid(CashierPayDTO.Alipay),
-                    other = paid(CashierPayDTO.Other) + paid(CashierPayDTO.GroupBuy) + paid(CashierPayDTO.Voucher), user, memo = sale.MEMO ?? ""
+                    other = paid(CashierPayDTO.Other), tg = paid(CashierPayDTO.GroupBuy) + paid(CashierPayDTO.Voucher), user, memo = sale.MEMO ?? "",
+                    clientID = card == null ? null : sale.CARD_ID, cardPay = paid(CashierPayDTO.CardBalance), donatePay = paid(CashierPayDTO.CardDonate),
+                    donateBalance = card == null ? 0m : (decimal)card.LDSUM, docNo = sale.HAND_NO ?? ""
                 }, trans);
             foreach (CashierItemDTO item in sale.Items)
             {
@@ -312,11 +315,6 @@ namespace WelteLor.DAL
                     }, trans);
             }
         }
-
-        /// <summary>
-        /// 收银在卡记录(KH_CARD_LOG)中的类型
-        /// </summary>
-        public const string CardLogType = "消费";
 
         public string ChargeCard(CashierSaleDTO sale, decimal cardPay, decimal donatePay, IDbTransaction trans)
         {
@@ -345,21 +343,6 @@ namespace WelteLor.DAL
             }
             c.Execute(@"UPDATE Base_kh SET LDCS = (SELECT ISNULL(SUM(s.CurrentTimes), 0) FROM Base_ClientSrvCard s
                     WHERE s.ClientID = @id AND s.DeleteTag = 0 AND s.Unlimited = 0) WHERE ID = @id", new { id = sale.CARD_ID }, trans);
-            Func<string, decimal> paid = t => sale.Pays.Where(p => p.PAY_TYPE == t).Sum(p => p.AMOUNT);
-            c.Execute(@"INSERT INTO KH_CARD_LOG (LogID, SaleNo, LogType, ClientID, VIPCardNo, MembershipName, CardTypeID, UFD, StoreName,
-                    CashPrice, BankPrice, WXPrice, ZFBPrice, TGPrice, OtherPrice, CardPrice, DonateMoney, Debt, Balance, DonateBalance,
-                    Point, DocNo, DnoDes, Operator, OperatorErpName, OptTime, IsCancel)
-                SELECT @logID, @dno, @logType, k.ID, k.CARDNO, k.NAME, k.CARDTYPE, @ufd, b.DepName,
-                    @cash, @bank, @wx, @zfb, @tg, @other, @cardPay, @donatePay, @debt, k.CARDSUM, k.LDSUM, k.POINT, @dno, @memo,
-                    @user, ISNULL((SELECT u.USER_NAME FROM BASE_USER u WHERE u.USER_ID = @user AND u.UFD = @ufd), @user), @now, 0
-                FROM Base_kh k LEFT JOIN Base_Branch b ON b.ufd = @ufd WHERE k.ID = @id",
-                new
-                {
-                    logID = Guid.NewGuid().ToString(), dno = sale.DNO, logType = CardLogType, ufd = Ufd, cash = paid(CashierPayDTO.Cash),
-                    bank = paid(CashierPayDTO.Bank), wx = paid(CashierPayDTO.WeChat), zfb = paid(CashierPayDTO.Alipay),
-                    tg = paid(CashierPayDTO.GroupBuy) + paid(CashierPayDTO.Voucher), other = paid(CashierPayDTO.Other), cardPay, donatePay,
-                    debt = paid(CashierPayDTO.Debt), memo = sale.MEMO, user = LoginUserInfo.FormUser, now = ModifyDate, id = sale.CARD_ID
-                }, trans);
             return null;
         }
 
@@ -380,8 +363,6 @@ namespace WelteLor.DAL
             }
             c.Execute(@"UPDATE Base_kh SET LDCS = (SELECT ISNULL(SUM(s.CurrentTimes), 0) FROM Base_ClientSrvCard s
                     WHERE s.ClientID = @id AND s.DeleteTag = 0 AND s.Unlimited = 0) WHERE ID = @id", new { id = sale.CARD_ID }, trans);
-            c.Execute("UPDATE KH_CARD_LOG SET IsCancel = 1 WHERE SaleNo = @dno AND LogType = @logType",
-                new { dno = sale.DNO, logType = CardLogType }, trans);
         }
 
         public CashierItemDTO GetCashierItem(string itemType, string idOrCode)

@@ -131,10 +131,10 @@ namespace QualeTra.Forms.Reports
                 ref strSum, ref strBills, ref strCash, ref strCard, ref strOthers, ref strFree, ref strPerBill, 0);
             // 会员：充值、赠送、开卡数、充次金额(卡记录)，消耗的次数(收银单的计次项目)
             GetDbVal(db, @"SELECT
-                    (SELECT ISNULL(SUM(l.SaveMoney), 0) FROM KH_CARD_LOG l WHERE l.IsCancel = 0 AND l.LogType = '充值' AND l.OptTime >= @begin AND l.OptTime < @end),
-                    (SELECT ISNULL(SUM(l.DonateMoney), 0) FROM KH_CARD_LOG l WHERE l.IsCancel = 0 AND l.LogType IN ('开卡', '充值') AND l.OptTime >= @begin AND l.OptTime < @end),
-                    (SELECT COUNT(*) FROM KH_CARD_LOG l WHERE l.IsCancel = 0 AND l.LogType = '开卡' AND l.OptTime >= @begin AND l.OptTime < @end),
-                    (SELECT ISNULL(SUM(l.PackageMoney), 0) FROM KH_CARD_LOG l WHERE l.IsCancel = 0 AND l.LogType = '充次' AND l.OptTime >= @begin AND l.OptTime < @end),
+                    (SELECT ISNULL(SUM(l.SaveMoney), 0) FROM TemSaleLog l WHERE l.IsCancel = '0' AND l.LogType = 'SaveMoney' AND l.LogDate >= @begin AND l.LogDate < @end),
+                    (SELECT ISNULL(SUM(l.DonateMoney), 0) FROM TemSaleLog l WHERE l.IsCancel = '0' AND l.LogType IN ('Register', 'SaveMoney') AND l.LogDate >= @begin AND l.LogDate < @end),
+                    (SELECT COUNT(*) FROM TemSaleLog l WHERE l.IsCancel = '0' AND l.LogType = 'Register' AND l.LogDate >= @begin AND l.LogDate < @end),
+                    (SELECT ISNULL(SUM(l.PackageMoney), 0) FROM TemSaleLog l WHERE l.IsCancel = '0' AND l.LogType = 'Package' AND l.LogDate >= @begin AND l.LogDate < @end),
                     (SELECT ISNULL(SUM(c.TIMES), 0) FROM Jxc_Cps c INNER JOIN jxc_dan d ON d.dno = c.DNO WHERE d.type = 'TLT' AND d.flag = 'Y'
                         AND d.date >= @begin AND d.date < @end AND c.ITEM_TYPE = '2')",
                 ref strSaveMoney, ref strDonate, ref strRegister, ref strPackage, ref strTimes, 0);

@@ -1,6 +1,6 @@
 /*
- * The income-management presenters' factory: each business object for the edition
- * GlobalSettings.Item names, from the one factory (BLLFactory).
+ * The income-management presenters' factory: each business object for the edition GlobalSettings.Item
+ * names, from the one factory (BLLFactory).
  */
 using WelteLor.Common;
 using WelteLor.DAL.Factory;
