@@ -306,6 +306,7 @@ namespace QualeTra.Tests
             Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT CurrentTimes FROM Base_ClientSrvCard WHERE ClientID='H1'")));
             Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT LDCS FROM Base_kh WHERE ID='H1'")));
             Assert.Equal("20.00", Convert.ToDecimal(Scalar("SELECT CardPrice FROM TemSaleLog WHERE LogType='Cashier' AND SaleNo='" + view.DNO + "'")).ToString("F2"));
+            Assert.Equal("消费", Scalar("SELECT LogType FROM KH_CARD_LOG WHERE SaleNo='" + view.DNO + "'"));
         }
 
         // 单据管理: the bills of the day are listed and searched; a voided bill gives the card back

@@ -215,6 +215,8 @@ namespace WelteLor.DAL
                         new { dto.DNO, item.PX, YgID = item.Employees[i], AMOUNT = share }, t);
                 }
             }
+            // The employees' commissions by their positions' settings (Yg_Tc_Set).
+            Yg_Tc_SetDAL.ComputeCommissions(dto.DNO, t);
         }
 
         public CashierSaleDTO GetSale(string dno, IDbTransaction trans = null)
@@ -316,6 +318,11 @@ namespace WelteLor.DAL
             }
         }
 
+        /// <summary>
+        /// 收银在卡的账(KH_CARD_LOG，会员交易明细、欠款和跨店消费读它)中的类型
+        /// </summary>
+        public const string CardLogType = "消费";
+
         public string ChargeCard(CashierSaleDTO sale, decimal cardPay, decimal donatePay, IDbTransaction trans)
         {
             IDbConnection c = trans.Connection;
@@ -343,6 +350,21 @@ namespace WelteLor.DAL
             }
             c.Execute(@"UPDATE Base_kh SET LDCS = (SELECT ISNULL(SUM(s.CurrentTimes), 0) FROM Base_ClientSrvCard s
                     WHERE s.ClientID = @id AND s.DeleteTag = 0 AND s.Unlimited = 0) WHERE ID = @id", new { id = sale.CARD_ID }, trans);
+            Func<string, decimal> paid = t => sale.Pays.Where(p => p.PAY_TYPE == t).Sum(p => p.AMOUNT);
+            c.Execute(@"INSERT INTO KH_CARD_LOG (LogID, SaleNo, LogType, ClientID, VIPCardNo, MembershipName, CardTypeID, UFD, StoreName,
+                    CashPrice, BankPrice, WXPrice, ZFBPrice, TGPrice, OtherPrice, CardPrice, DonateMoney, Debt, Balance, DonateBalance,
+                    Point, DocNo, DnoDes, Operator, OperatorErpName, OptTime, IsCancel)
+                SELECT @logID, @dno, @logType, k.ID, k.CARDNO, k.NAME, k.CARDTYPE, @ufd, b.DepName,
+                    @cash, @bank, @wx, @zfb, @tg, @other, @cardPay, @donatePay, @debt, k.CARDSUM, k.LDSUM, k.POINT, @dno, @memo,
+                    @user, ISNULL((SELECT u.USER_NAME FROM BASE_USER u WHERE u.USER_ID = @user AND u.UFD = @ufd), @user), @now, 0
+                FROM Base_kh k LEFT JOIN Base_Branch b ON b.ufd = @ufd WHERE k.ID = @id",
+                new
+                {
+                    logID = Guid.NewGuid().ToString(), dno = sale.DNO, logType = CardLogType, ufd = Ufd, cash = paid(CashierPayDTO.Cash),
+                    bank = paid(CashierPayDTO.Bank), wx = paid(CashierPayDTO.WeChat), zfb = paid(CashierPayDTO.Alipay),
+                    tg = paid(CashierPayDTO.GroupBuy) + paid(CashierPayDTO.Voucher), other = paid(CashierPayDTO.Other), cardPay, donatePay,
+                    debt = paid(CashierPayDTO.Debt), memo = sale.MEMO, user = LoginUserInfo.FormUser, now = ModifyDate, id = sale.CARD_ID
+                }, trans);
             return null;
         }
 
@@ -363,6 +385,8 @@ namespace WelteLor.DAL
             }
             c.Execute(@"UPDATE Base_kh SET LDCS = (SELECT ISNULL(SUM(s.CurrentTimes), 0) FROM Base_ClientSrvCard s
                     WHERE s.ClientID = @id AND s.DeleteTag = 0 AND s.Unlimited = 0) WHERE ID = @id", new { id = sale.CARD_ID }, trans);
+            c.Execute("UPDATE KH_CARD_LOG SET IsCancel = 1 WHERE SaleNo = @dno AND LogType = @logType",
+                new { dno = sale.DNO, logType = CardLogType }, trans);
         }
 
         public CashierItemDTO GetCashierItem(string itemType, string idOrCode)

@@ -109,6 +109,26 @@ namespace QualeTra.Forms.Reports
                     + " FROM jxc_dan d WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end"
                     + " GROUP BY CONVERT(VARCHAR(10), d.date, 120) ORDER BY SaleDay",
                 Captions = new[] { "SaleDay", "日期", "Bills", "单数", "SumMoney", "应收", "FreeMoney", "优惠", "Cash", "现金", "Card", "会员卡", "Others", "其他支付" } } },
+            // 支出明细, 支出汇总, 收入明细, 收入汇总: the registered entries of other income and expenses (收支登记) of the period, each or by item
+            { ReportTypeEnum.IncomeAndExpense_ExpenseDetail, OtherRegisterDetail("支出明细", "支出") },
+            { ReportTypeEnum.IncomeAndExpense_ExpenseSumReport, OtherRegisterSum("支出汇总", "支出") },
+            { ReportTypeEnum.IncomeAndExpense_IncomeDetail, OtherRegisterDetail("收入明细", "收入") },
+            { ReportTypeEnum.IncomeAndExpense_IncomeSumReport, OtherRegisterSum("收入汇总", "收入") },
+            // 积分兑换明细, 积分兑换汇总: the members' redemptions of points for gifts (积分兑换) of the period, each or by gift
+            { ReportTypeEnum.Point_PiontExchangeDetail, new ReportQuery {
+                Title = "积分兑换明细", KeyCaption = "卡号/姓名",
+                Sql = "SELECT e.OptTime, e.CardNo, e.MemberName, e.GiftName, e.Qty, e.Point, e.TotalPoint, e.PointAfter, e.NOTE FROM JF_GIFT_EXCHANGE e"
+                    + " WHERE e.OptTime >= @begin AND e.OptTime < @end"
+                    + " AND (@key = '' OR e.CardNo LIKE CONCAT('%', @key, '%') OR e.MemberName LIKE CONCAT('%', @key, '%')) ORDER BY e.OptTime",
+                Captions = new[] { "OptTime", "时间", "CardNo", "卡号", "MemberName", "姓名", "GiftName", "礼品", "Qty", "数量", "Point", "每件积分",
+                    "TotalPoint", "积分", "PointAfter", "剩余积分", "NOTE", "备注" },
+                Totals = new[] { "Qty", "TotalPoint" } } },
+            { ReportTypeEnum.Point_PionExchangeSum, new ReportQuery {
+                Title = "积分兑换汇总", KeyCaption = "礼品",
+                Sql = "SELECT e.GiftName, COUNT(*) AS Cnt, CONVERT(INT, SUM(e.Qty)) AS Qty, SUM(e.TotalPoint) AS TotalPoint FROM JF_GIFT_EXCHANGE e"
+                    + " WHERE e.OptTime >= @begin AND e.OptTime < @end AND (@key = '' OR e.GiftName LIKE CONCAT('%', @key, '%'))"
+                    + " GROUP BY e.GiftName ORDER BY e.GiftName",
+                Captions = new[] { "GiftName", "礼品", "Cnt", "次数", "Qty", "数量", "TotalPoint", "积分" } } },
             // 库存预警: the stocked products whose stock (StkFin) is under their lower limit or over their upper one
             { ReportTypeEnum.Product_ProductStockRemind, new ReportQuery {
                 Title = "库存预警", KeyCaption = "编号/名称",
@@ -118,7 +138,186 @@ namespace QualeTra.Forms.Reports
                     + " WHERE x.Stock < ISNULL(x.FKCXX, 0) OR (ISNULL(x.FKCSX, 0) > 0 AND x.Stock > x.FKCSX) ORDER BY x.BM",
                 Captions = new[] { "BM", "编号", "NAME", "名称", "DW", "单位", "Stock", "库存", "FKCXX", "库存下限", "FKCSX", "库存上限" },
                 Totals = new[] { "Stock" } } },
+            // 会员操作统计报表: the card records (KH_CARD_LOG) of the period by kind: how many, the money put on
+            // the cards, what was paid, paid from the cards, left owing
+            { ReportTypeEnum.Membership_CardOpt, new ReportQuery {
+                Title = "会员操作统计报表", KeyCaption = "操作类型",
+                Sql = "SELECT l.LogType, COUNT(*) AS Cnt, SUM(l.SaveMoney) AS SaveMoney, SUM(l.DonateMoney) AS DonateMoney,"
+                    + " SUM(l.CashPrice + l.BankPrice + l.WXPrice + l.ZFBPrice + l.TGPrice + l.OtherPrice) AS Paid, SUM(l.CardPrice) AS CardPrice,"
+                    + " SUM(l.Debt) AS Debt FROM KH_CARD_LOG l WHERE l.IsCancel = 0 AND l.OptTime >= @begin AND l.OptTime < @end"
+                    + " AND (@key = '' OR l.LogType LIKE CONCAT('%', @key, '%')) GROUP BY l.LogType ORDER BY l.LogType",
+                Captions = new[] { "LogType", "操作类型", "Cnt", "次数", "SaveMoney", "储值金额", "DonateMoney", "赠送金额", "Paid", "收款",
+                    "CardPrice", "卡支付", "Debt", "欠款" },
+                Totals = new[] { "Cnt", "SaveMoney", "DonateMoney", "Paid", "CardPrice", "Debt" } } },
+            // 会员类别统计报表: the cards of each card type: how many (in use, stopped, returned), the new ones of
+            // the period, their balances, gift balances, points and debts now
+            { ReportTypeEnum.Membership_CardTypeSum, new ReportQuery {
+                Title = "会员类别统计报表", KeyCaption = "卡类型",
+                Sql = "SELECT ISNULL(c.Name, '(无)') AS CardTypeName, COUNT(*) AS Cnt, SUM(CASE WHEN k.CARDSTATE = 0 THEN 1 ELSE 0 END) AS InUse,"
+                    + " SUM(CASE WHEN k.CARDSTATE = 1 THEN 1 ELSE 0 END) AS Stopped, SUM(CASE WHEN k.CARDSTATE = 3 THEN 1 ELSE 0 END) AS Returned,"
+                    + " SUM(CASE WHEN k.RQ >= @begin AND k.RQ < @end THEN 1 ELSE 0 END) AS NewCnt, SUM(k.CARDSUM) AS Balance, SUM(k.LDSUM) AS Donate,"
+                    + " SUM(k.POINT) AS Point, SUM(k.Debt) AS Debt FROM Base_kh k LEFT JOIN Base_Card c ON c.CardID = k.CARDTYPE"
+                    + " WHERE k.DeleteTag = 0 AND k.CARDNO IS NOT NULL AND (@key = '' OR c.Name LIKE CONCAT('%', @key, '%'))"
+                    + " GROUP BY c.Name ORDER BY c.Name",
+                Captions = new[] { "CardTypeName", "卡类型", "Cnt", "卡数", "InUse", "正常", "Stopped", "停用", "Returned", "已退卡", "NewCnt", "本期新卡",
+                    "Balance", "余额", "Donate", "赠送余额", "Point", "积分", "Debt", "欠款" },
+                Totals = new[] { "Cnt", "InUse", "Stopped", "Returned", "NewCnt", "Balance", "Donate", "Point", "Debt" } } },
+            // 跨店消费报表: the sales of the period paid by a member card in another store than the one that
+            // issued the card
+            { ReportTypeEnum.Membership_CrossStoreConsumeReport, new ReportQuery {
+                Title = "跨店消费报表", KeyCaption = "卡号/姓名",
+                Sql = "SELECT l.OptTime, l.SaleNo, l.VIPCardNo, l.MembershipName, ISNULL(hb.DepName, k.UFD) AS CardStore,"
+                    + " ISNULL(sb.DepName, l.UFD) AS SaleStore, l.CardPrice, l.DonateMoney,"
+                    + " l.CashPrice + l.BankPrice + l.WXPrice + l.ZFBPrice + l.TGPrice + l.OtherPrice AS Paid"
+                    + " FROM KH_CARD_LOG l JOIN Base_kh k ON k.ID = l.ClientID LEFT JOIN Base_Branch hb ON hb.ufd = k.UFD"
+                    + " LEFT JOIN Base_Branch sb ON sb.ufd = l.UFD WHERE l.LogType = '消费' AND l.IsCancel = 0 AND l.UFD <> k.UFD"
+                    + " AND l.OptTime >= @begin AND l.OptTime < @end"
+                    + " AND (@key = '' OR l.VIPCardNo LIKE CONCAT('%', @key, '%') OR l.MembershipName LIKE CONCAT('%', @key, '%')) ORDER BY l.OptTime",
+                Captions = new[] { "OptTime", "时间", "SaleNo", "单号", "VIPCardNo", "卡号", "MembershipName", "姓名", "CardStore", "发卡门店",
+                    "SaleStore", "消费门店", "CardPrice", "卡支付", "DonateMoney", "赠送支付", "Paid", "其它支付" },
+                Totals = new[] { "CardPrice", "DonateMoney", "Paid" } } },
+            // 考勤明细报表: the employees' days (KQ_DAY) with their state as 员工考勤 marks it: late after
+            // the store's clock-in time, early before its clock-out time, absent when a past day is not
+            // both clocked in and out
+            { ReportTypeEnum.EmployeeAttendance_AttendanceDetail, new ReportQuery {
+                Title = "考勤明细报表", KeyCaption = "工号/姓名",
+                Sql = "SELECT x.RQ, x.USER_ID, x.NAME, x.OPEN_TIME, x.CLOSE_TIME,"
+                    + " CASE WHEN x.DAY_OPEN <> 1 OR x.DAY_CLOSE <> 1 THEN (CASE WHEN x.RQ < CAST(GETDATE() AS DATE) THEN '缺勤' WHEN x.DAY_OPEN = 1 THEN '已签到' ELSE '未签到' END)"
+                    + " WHEN x.Late = 1 AND x.Early = 1 THEN '迟到,早退' WHEN x.Late = 1 THEN '迟到' WHEN x.Early = 1 THEN '早退' ELSE '正常' END AS State, x.BZ"
+                    + " FROM (" + AttendanceDays + ") x ORDER BY x.RQ, x.USER_ID",
+                Captions = new[] { "RQ", "日期", "USER_ID", "工号", "NAME", "姓名", "OPEN_TIME", "签到", "CLOSE_TIME", "签退", "State", "状态", "BZ", "备注" },
+                Totals = new string[0] } },
+            // 考勤统计报表: per employee (the working ones and those with days or leave in the period)
+            // the days worked, late, early and absent as above, and the days of leave (缺勤管理)
+            { ReportTypeEnum.EmployeeAttendance_AttendanceStatistics, new ReportQuery {
+                Title = "考勤统计报表", KeyCaption = "工号/姓名",
+                Sql = "SELECT y.ID, y.NAME,"
+                    + " CAST(ISNULL(SUM(CASE WHEN x.DAY_OPEN = 1 AND x.DAY_CLOSE = 1 THEN 1 ELSE 0 END), 0) AS INT) AS WorkDays,"
+                    + " CAST(ISNULL(SUM(x.Late), 0) AS INT) AS LateDays, CAST(ISNULL(SUM(x.Early), 0) AS INT) AS EarlyDays,"
+                    + " CAST(ISNULL(SUM(CASE WHEN x.RQ < CAST(GETDATE() AS DATE) AND (x.DAY_OPEN <> 1 OR x.DAY_CLOSE <> 1) THEN 1 ELSE 0 END), 0) AS INT) AS AbsentDays,"
+                    + " ISNULL((SELECT SUM(a.DAYS) FROM YG_ABSENCE a WHERE a.EMPLOYEE_ID = y.ID AND a.BEGIN_DATE >= @begin AND a.BEGIN_DATE < @end), 0) AS LeaveDays"
+                    + " FROM base_yg y LEFT JOIN (" + AttendanceDays + ") x ON x.USER_ID = y.ID"
+                    + " WHERE ISNULL(y.RecordStatus, '') <> 'Deleted' AND (@key = '' OR y.ID LIKE CONCAT('%', @key, '%') OR y.NAME LIKE CONCAT('%', @key, '%'))"
+                    + " AND (y.state = 1 OR x.USER_ID IS NOT NULL OR EXISTS (SELECT 1 FROM YG_ABSENCE a WHERE a.EMPLOYEE_ID = y.ID AND a.BEGIN_DATE >= @begin AND a.BEGIN_DATE < @end))"
+                    + " GROUP BY y.ID, y.NAME ORDER BY y.ID",
+                Captions = new[] { "ID", "工号", "NAME", "姓名", "WorkDays", "出勤天数", "LateDays", "迟到天数", "EarlyDays", "早退天数", "AbsentDays", "缺勤天数", "LeaveDays", "请假天数" } } },
+            // 提成明细: each employee's share of each line of the settled bills and its commission
+            { ReportTypeEnum.Wages_PercentageDetail, new ReportQuery {
+                Title = "提成明细", KeyCaption = "工号/姓名",
+                Sql = SalesLines + " ORDER BY d.date, d.dno, c.PX, e.YgID",
+                Captions = SalesCaptions, Totals = new[] { "QTY", "AMOUNT", "TC" } } },
+            // 服务业绩明细, 产品业绩明细: the same lines, services (and count items) or products
+            { ReportTypeEnum.Wages_SrvPerformanceDetail, new ReportQuery {
+                Title = "服务业绩明细", KeyCaption = "工号/姓名",
+                Sql = SalesLines + " AND c.ITEM_TYPE <> '0' ORDER BY d.date, d.dno, c.PX, e.YgID",
+                Captions = SalesCaptions, Totals = new[] { "QTY", "AMOUNT", "TC" } } },
+            { ReportTypeEnum.Wages_ProPerformanceDetail, new ReportQuery {
+                Title = "产品业绩明细", KeyCaption = "工号/姓名",
+                Sql = SalesLines + " AND c.ITEM_TYPE = '0' ORDER BY d.date, d.dno, c.PX, e.YgID",
+                Captions = SalesCaptions, Totals = new[] { "QTY", "AMOUNT", "TC" } } },
+            // 员工业绩统计: per employee the performance of services, count items and products, and the commissions
+            { ReportTypeEnum.Wages_EmployeePerformanceStatistics, new ReportQuery {
+                Title = "员工业绩统计", KeyCaption = "工号/姓名",
+                Sql = "SELECT x.YgID, x.NAME, SUM(CASE WHEN x.ITEM_TYPE = '1' THEN x.AMOUNT ELSE 0 END) AS SRV,"
+                    + " SUM(CASE WHEN x.ITEM_TYPE = '2' THEN x.AMOUNT ELSE 0 END) AS CNT, SUM(CASE WHEN x.ITEM_TYPE = '0' THEN x.AMOUNT ELSE 0 END) AS PRO,"
+                    + " SUM(x.AMOUNT) AS AMOUNT, SUM(x.TC) AS TC FROM (" + SalesLines + ") x GROUP BY x.YgID, x.NAME ORDER BY x.YgID",
+                Captions = new[] { "YgID", "工号", "NAME", "姓名", "SRV", "服务业绩", "CNT", "计次业绩", "PRO", "产品业绩", "AMOUNT", "合计业绩", "TC", "提成" } } },
+            // 员工销售额统计: per employee the bills taken part in and the amount of the shares
+            { ReportTypeEnum.Wages_EmployeeSaleAmountStatistics, new ReportQuery {
+                Title = "员工销售额统计", KeyCaption = "工号/姓名",
+                Sql = "SELECT x.YgID, x.NAME, COUNT(DISTINCT x.dno) AS BILLS, SUM(x.AMOUNT) AS AMOUNT FROM (" + SalesLines + ") x"
+                    + " GROUP BY x.YgID, x.NAME ORDER BY x.YgID",
+                Captions = new[] { "YgID", "工号", "NAME", "姓名", "BILLS", "单数", "AMOUNT", "销售额" } } },
+            // 业绩组汇总: per performance group (员工业绩组) the employees, performance and commissions
+            { ReportTypeEnum.Wages_GroupsPerformanceSum, new ReportQuery {
+                Title = "业绩组汇总", KeyCaption = "业绩组",
+                Sql = "SELECT ISNULL(g.mc, '(未分组)') AS GROUP_NAME, COUNT(DISTINCT x.YgID) AS EMPLOYEES, SUM(x.AMOUNT) AS AMOUNT, SUM(x.TC) AS TC"
+                    + " FROM (" + SalesLines.Replace(" AND (@key = ''", " AND ('' = ''") + ") x INNER JOIN base_yg y ON y.ID = x.YgID LEFT JOIN base_department g ON g.id = y.BMID"
+                    + " WHERE (@key = '' OR g.mc LIKE CONCAT('%', @key, '%')) GROUP BY g.mc ORDER BY g.mc",
+                Captions = new[] { "GROUP_NAME", "业绩组", "EMPLOYEES", "人数", "AMOUNT", "业绩", "TC", "提成" } } },
+            // 开卡业绩明细, 充值业绩明细, 充次业绩明细: the card records of the kind with the employees credited
+            { ReportTypeEnum.Wages_RegisterPerformanceDetail, new ReportQuery {
+                Title = "开卡业绩明细", KeyCaption = "工号/姓名", Sql = CardShares("开卡") + " ORDER BY l.OptTime, l.LogID",
+                Captions = CardCaptions, Totals = new[] { "SaveMoney", "DonateMoney", "PackageMoney", "Share" } } },
+            { ReportTypeEnum.Wages_AddMoneyPerformanceDetail, new ReportQuery {
+                Title = "充值业绩明细", KeyCaption = "工号/姓名", Sql = CardShares("充值") + " ORDER BY l.OptTime, l.LogID",
+                Captions = CardCaptions, Totals = new[] { "SaveMoney", "DonateMoney", "PackageMoney", "Share" } } },
+            { ReportTypeEnum.Wages_PackagePerformanceDetail, new ReportQuery {
+                Title = "充次业绩明细", KeyCaption = "工号/姓名", Sql = CardShares("充次") + " ORDER BY l.OptTime, l.LogID",
+                Captions = CardCaptions, Totals = new[] { "SaveMoney", "DonateMoney", "PackageMoney", "Share" } } },
+            // 开卡业绩汇总: per employee the cards opened and the amount credited
+            { ReportTypeEnum.Wages_RegisterPerformanceSum, new ReportQuery {
+                Title = "开卡业绩汇总", KeyCaption = "工号/姓名",
+                Sql = "SELECT x.YgID, x.YgName, COUNT(DISTINCT x.LogID) AS CARDS, SUM(x.Share) AS Share FROM (" + CardShares("开卡") + ") x"
+                    + " GROUP BY x.YgID, x.YgName ORDER BY x.YgID",
+                Captions = new[] { "YgID", "工号", "YgName", "姓名", "CARDS", "开卡数", "Share", "业绩" } } },
         };
+
+        /// <summary>
+        /// 时间段内已结账收银单(jxc_dan TLT, flag Y)各行记到员工的业绩(Xs_Yg)和提成
+        /// </summary>
+        private const string SalesLines = "SELECT d.date, d.dno, e.YgID, y.NAME, c.ITEM_NAME, c.ITEM_TYPE,"
+            + " CASE c.ITEM_TYPE WHEN '0' THEN '产品' WHEN '1' THEN '服务' ELSE '计次' END AS ITEM_KIND, c.QTY, e.AMOUNT, e.TC"
+            + " FROM Xs_Yg e INNER JOIN jxc_dan d ON d.dno = e.DNO INNER JOIN Jxc_Cps c ON c.DNO = e.DNO AND c.PX = e.PX LEFT JOIN base_yg y ON y.ID = e.YgID"
+            + " WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end"
+            + " AND (@key = '' OR e.YgID LIKE CONCAT('%', @key, '%') OR y.NAME LIKE CONCAT('%', @key, '%'))";
+
+        private static string[] SalesCaptions => new[] { "date", "时间", "dno", "单号", "YgID", "工号", "NAME", "姓名", "ITEM_NAME", "项目",
+            "ITEM_TYPE", "类型编码", "ITEM_KIND", "类型", "QTY", "数量", "AMOUNT", "业绩", "TC", "提成" };
+
+        /// <summary>
+        /// 时间段内一种会员卡记录(KH_CARD_LOG，未作废)及记到各员工的业绩(KH_CARD_LOG_YG)
+        /// </summary>
+        private static string CardShares(string strLogType)
+        {
+            return "SELECT l.OptTime, l.LogID, l.VIPCardNo, l.MembershipName, l.SaveMoney, l.DonateMoney, l.PackageName, l.PackageMoney, g.YgID, g.YgName, g.Share"
+                + " FROM KH_CARD_LOG l INNER JOIN KH_CARD_LOG_YG g ON g.LogID = l.LogID"
+                + " WHERE l.LogType = '" + strLogType + "' AND l.IsCancel = 0 AND l.OptTime >= @begin AND l.OptTime < @end"
+                + " AND (@key = '' OR g.YgID LIKE CONCAT('%', @key, '%') OR g.YgName LIKE CONCAT('%', @key, '%'))";
+        }
+
+        private static string[] CardCaptions => new[] { "OptTime", "时间", "LogID", "单号", "VIPCardNo", "卡号", "MembershipName", "会员",
+            "SaveMoney", "存入", "DonateMoney", "赠送", "PackageName", "项目包", "PackageMoney", "项目包金额", "YgID", "工号", "YgName", "员工", "Share", "业绩" };
+
+        /// <summary>
+        /// 时间段内员工的考勤日(KQ_DAY)及其迟到(Late)、早退(Early)标记，按门店的上下班时间
+        /// </summary>
+        public const string AttendanceDays = "SELECT k.RQ, k.USER_ID, y.NAME, k.DAY_OPEN, k.DAY_CLOSE, k.OPEN_TIME, k.CLOSE_TIME, k.BZ,"
+            + " CASE WHEN k.DAY_OPEN = 1 AND CAST(k.OPEN_TIME AS TIME) > CAST(ISNULL(ci.ITEM_VALUE, '09:00') AS TIME) THEN 1 ELSE 0 END AS Late,"
+            + " CASE WHEN k.DAY_CLOSE = 1 AND CAST(k.CLOSE_TIME AS TIME) < CAST(ISNULL(co.ITEM_VALUE, '18:00') AS TIME) THEN 1 ELSE 0 END AS Early"
+            + " FROM KQ_DAY k INNER JOIN base_yg y ON y.ID = k.USER_ID"
+            + " LEFT JOIN SYS_STORE_CONFIG ci ON ci.UFD = y.ufd AND ci.SECTION = 'KQ' AND ci.ITEM = 'ClockInTime'"
+            + " LEFT JOIN SYS_STORE_CONFIG co ON co.UFD = y.ufd AND co.SECTION = 'KQ' AND co.ITEM = 'ClockOutTime'"
+            + " WHERE k.RQ >= @begin AND k.RQ < @end AND (@key = '' OR k.USER_ID LIKE CONCAT('%', @key, '%') OR y.NAME LIKE CONCAT('%', @key, '%'))";
+        /// 收支登记的明细:期间内某类(收入/支出)的每笔登记
+        /// </summary>
+        private static ReportQuery OtherRegisterDetail(string strTitle, string strKind)
+        {
+            return new ReportQuery
+            {
+                Title = strTitle, KeyCaption = strKind + "项目",
+                Sql = "SELECT r.OPT_TIME, r.NAME, r.SZ_MONEY, r.OPT_MAN, r.MD, r.SM FROM QHCZ_EFORM_REGISTER r"
+                    + " WHERE r.STATUS = 3 AND r.LB = '" + strKind + "' AND r.OPT_TIME >= @begin AND r.OPT_TIME < @end"
+                    + " AND (@key = '' OR r.NAME LIKE CONCAT('%', @key, '%')) ORDER BY r.OPT_TIME, r.createtime",
+                Captions = new[] { "OPT_TIME", "日期", "NAME", strKind + "项目", "SZ_MONEY", "金额", "OPT_MAN", "经手人", "MD", "门店", "SM", "说明" },
+                Totals = new[] { "SZ_MONEY" }
+            };
+        }
+
+        /// <summary>
+        /// 收支登记的汇总:期间内某类(收入/支出)按项目的笔数与金额
+        /// </summary>
+        private static ReportQuery OtherRegisterSum(string strTitle, string strKind)
+        {
+            return new ReportQuery
+            {
+                Title = strTitle, KeyCaption = strKind + "项目",
+                Sql = "SELECT r.NAME, COUNT(*) AS Cnt, SUM(r.SZ_MONEY) AS SZ_MONEY FROM QHCZ_EFORM_REGISTER r"
+                    + " WHERE r.STATUS = 3 AND r.LB = '" + strKind + "' AND r.OPT_TIME >= @begin AND r.OPT_TIME < @end"
+                    + " AND (@key = '' OR r.NAME LIKE CONCAT('%', @key, '%')) GROUP BY r.NAME ORDER BY r.NAME",
+                Captions = new[] { "NAME", strKind + "项目", "Cnt", "笔数", "SZ_MONEY", "金额" }
+            };
+        }
 
         private readonly ReportQuery m_query;
         private DateTimePicker dtpBegin;

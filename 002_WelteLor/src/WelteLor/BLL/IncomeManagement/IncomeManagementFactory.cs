@@ -1,37 +1,36 @@
 /*
- * The income-management presenters' factory: each business object for the edition GlobalSettings.Item
- * names, from the one factory (BLLFactory).
+ * The income-management presenters' factory: each business object for the unit GlobalSettings.Item
+ * names (the store), from the one factory (BLLFactory).
  */
-using WelteLor.Common;
 using WelteLor.DAL.Factory;
 
 namespace WelteLor.BLL.IncomeManagement
 {
     public class IncomeManagementFactory
     {
-        public ITimesItemListBLL CreateTimesItemListBLL(SoftTypeEnum softType)
+        public ITimesItemListBLL CreateTimesItemListBLL(string unitName)
         {
-            return BLLFactory<ITimesItemListBLL>.GetBLLInstance(softType.ToString());
+            return BLLFactory<ITimesItemListBLL>.GetBLLInstance(unitName);
         }
 
-        public IWXPayBLL CreateWXPayBLL(SoftTypeEnum softType)
+        public IWXPayBLL CreateWXPayBLL(string unitName)
         {
-            return BLLFactory<IWXPayBLL>.GetBLLInstance(softType.ToString());
+            return BLLFactory<IWXPayBLL>.GetBLLInstance(unitName);
         }
 
-        public IWXPayNativeBLL CreateWXPayNativeBLL(SoftTypeEnum softType)
+        public IWXPayNativeBLL CreateWXPayNativeBLL(string unitName)
         {
-            return BLLFactory<IWXPayNativeBLL>.GetBLLInstance(softType.ToString());
+            return BLLFactory<IWXPayNativeBLL>.GetBLLInstance(unitName);
         }
 
-        public IZFBPayBLL CreateZFBPayBLL(SoftTypeEnum softType)
+        public IZFBPayBLL CreateZFBPayBLL(string unitName)
         {
-            return BLLFactory<IZFBPayBLL>.GetBLLInstance(softType.ToString());
+            return BLLFactory<IZFBPayBLL>.GetBLLInstance(unitName);
         }
 
-        public IVoucherPayBLL CreateVoucherPayBLL(SoftTypeEnum softType)
+        public IVoucherPayBLL CreateVoucherPayBLL(string unitName)
         {
-            return BLLFactory<IVoucherPayBLL>.GetBLLInstance(softType.ToString());
+            return BLLFactory<IVoucherPayBLL>.GetBLLInstance(unitName);
         }
     }
 }
