@@ -357,15 +357,21 @@ namespace QualeTra.Tests
             Assert.Empty(members.Logs.Data);
         }
 
+        private static WelteLor.DTO.Hy.HyCardOptDTO WithEmployee(WelteLor.DTO.Hy.HyCardOptDTO dto)
+        {
+            dto.Employees.Add(new WelteLor.DTO.Hy.HyShareDTO { YgID = "Y01", YgName = "小王", Share = dto.SaveMoney });
+            return dto;
+        }
+
         // 单据管理's member page lists the member log the member screens write: a top-up (客户充值)
-        // shows as 充值 with its amount and gift, the type filter picks it, and a new card's record
+        // shows as 充值 with its amount and its employee, the type filter picks it, and a new card's record
         // (开卡) cannot be revoked there.
         [Fact]
         public void MemberPageListsTopUpsFromTheMemberLog()
         {
             Exec(@"INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDSUM, LDSUM) VALUES ('H5', '孙七', '001', '8005', 100, 0)");
             Tuple<bool, string> topUp = new WelteLor.Presenter.MembershipManagement.HyAddMoneyPresenter(null)
-                .AddMoney(new WelteLor.DTO.Hy.HyCardOptDTO { ClientID = "H5", SaveMoney = 200, Cash = 200 });
+                .AddMoney(WithEmployee(new WelteLor.DTO.Hy.HyCardOptDTO { ClientID = "H5", SaveMoney = 200, Cash = 200 }));
             Assert.True(topUp.Item1, topUp.Item2);
 
             MemberReceiptView members = new MemberReceiptView { BeginDate = DateTime.Today, EndDate = DateTime.Today, QryType = "CARDNO", QryValue = "8005", OptType = "充值", PageSize = 10 };
@@ -375,6 +381,7 @@ namespace QualeTra.Tests
             Assert.Equal("充值", log["KST"]);
             Assert.Equal(200m, Convert.ToDecimal(log["QMONEY"]));
             Assert.Equal(300m, Convert.ToDecimal(log["QKYE"]));
+            Assert.Equal("小王", log["PERFORMANCE"]);
             members.OptType = "消费";
             memberReceipts.DataQry(1);
             Assert.Empty(members.Logs.Data);

@@ -97,7 +97,16 @@ namespace QualeTra.Forms
             m_presenter = new ReceiptListPresenter(this);
             dtpBegin.Value = DateTime.Today;
             dtpEnd.Value = DateTime.Today;
-            // 会员单据页：会员卡的消费、充值等记录
+        }
+
+        /// <summary>
+        /// 会员单据页：会员卡的消费、充值等记录。It is a form inside the tab, made once this window is
+        /// shown: Mono disables every form open when a dialog starts, this page among them had it
+        /// been made before.
+        /// </summary>
+        private void ShowMembershipPage()
+        {
+            if (m_membershipList != null) return;
             m_membershipList = new ReceiptMembershipListForm();
             m_membershipList.TopLevel = false;
             m_membershipList.FormBorderStyle = FormBorderStyle.None;
@@ -117,6 +126,7 @@ namespace QualeTra.Forms
             // These coordinates take effect because the designer sets StartPosition to Manual.
             this.Top = 0;
             this.Left = 0;
+            ShowMembershipPage();
             if (ControlPowerCheck != null && ControlPowerCheck(tpCustomer) && !IsDisposed)
             {
                 btnQry_Click(sender, e);

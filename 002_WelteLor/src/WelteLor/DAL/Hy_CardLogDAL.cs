@@ -94,6 +94,12 @@ namespace WelteLor.DAL
                     AND (@showDel = 1 OR l.IsCancel = '0') AND (@v = '' OR " + col + @" LIKE @like)
                 ORDER BY l.LogDate DESC",
                 new { begin = begin.Date, end = end.Date.AddDays(1), optType = LogTypeCode(optType), showDel = showDel ? 1 : 0, v = qryValue ?? "", like = "%" + qryValue + "%" }));
+            // The loaded text columns keep the lengths of the query's values (PERFORMANCE '' would hold nothing).
+            foreach (DataColumn column in all.Columns)
+            {
+                column.ReadOnly = false;
+                if (column.DataType == typeof(string)) column.MaxLength = -1;
+            }
             List<DataRow> rows = all.Rows.Cast<DataRow>().ToList();
             List<DataRow> page = pageNum < 1 || pageSize < 1 ? rows : rows.Skip((pageNum - 1) * pageSize).Take(pageSize).ToList();
             foreach (DataRow row in page)
