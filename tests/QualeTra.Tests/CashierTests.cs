@@ -357,6 +357,22 @@ namespace QualeTra.Tests
             Assert.Empty(members.Logs.Data);
         }
 
+        // ConstManager's item look-ups price an item as the cashier window does: a service for a
+        // member card at the card type's discount, a product for a walk-in customer at its price;
+        // a solar date reads as its lunar date.
+        [Fact]
+        public void ConstManagerPricesItemsForTheCard()
+        {
+            Exec("INSERT INTO Base_Card (CardID, Name, FWZK, CPZK) VALUES ('K7', '钻卡', 80, 100)");
+            Exec(@"INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDTYPE, CARDSUM) VALUES ('H7', '周八', '001', '8007', 'K7', 0)");
+            QualeTra.Base.TSrvInfoCashiDTO srv = QualeTra.ConstManager.GetSrvInfo("102", "8007");
+            Assert.Equal("面部按摩", srv.ITEM_NAME);
+            Assert.Equal(80m, srv.ZK);
+            Assert.Equal(64m, srv.AMOUNT);
+            Assert.Equal(120m, QualeTra.ConstManager.GetProductInfo("201", "").AMOUNT);
+            Assert.Equal("2024年1月1日", QualeTra.ConstManager.SolarToChineseLunisolarDate(new DateTime(2024, 2, 10)));
+        }
+
         private static WelteLor.DTO.Hy.HyCardOptDTO WithEmployee(WelteLor.DTO.Hy.HyCardOptDTO dto)
         {
             dto.Employees.Add(new WelteLor.DTO.Hy.HyShareDTO { YgID = "Y01", YgName = "小王", Share = dto.SaveMoney });
