@@ -373,6 +373,27 @@ namespace QualeTra.Tests
             Assert.Equal("2024年1月1日", QualeTra.ConstManager.SolarToChineseLunisolarDate(new DateTime(2024, 2, 10)));
         }
 
+        private class PwdView : IPwdCheckView
+        {
+            public string CardID { get; set; }
+        }
+
+        // Before a bill is charged to a card the payment window asks for the card's password when
+        // it has one: a wrong one is refused with 密码错误！, the right one passes; a card without a
+        // password is not asked.
+        [Fact]
+        public void CardWithPasswordIsChargedOnlyWithIt()
+        {
+            Exec(@"INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDSUM, PWD) VALUES ('H8', '吴九', '001', '8008', 100, '1234'), ('H9', '郑十', '001', '8009', 100, NULL)");
+            Assert.True(PwdCheckPresenter.HasPwd("H8"));
+            Assert.False(PwdCheckPresenter.HasPwd("H9"));
+            PwdCheckPresenter presenter = new PwdCheckPresenter(new PwdView { CardID = "H8" });
+            string error = "";
+            Assert.False(presenter.IsPwdRight("0000", ref error));
+            Assert.Equal("密码错误！", error);
+            Assert.True(presenter.IsPwdRight("1234", ref error));
+        }
+
         private static WelteLor.DTO.Hy.HyCardOptDTO WithEmployee(WelteLor.DTO.Hy.HyCardOptDTO dto)
         {
             dto.Employees.Add(new WelteLor.DTO.Hy.HyShareDTO { YgID = "Y01", YgName = "小王", Share = dto.SaveMoney });

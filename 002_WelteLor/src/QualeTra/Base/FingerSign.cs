@@ -6,7 +6,9 @@
  * capture handler relies on that order to turn the engine's match number into an ID; a capture
  * that matches no stored template is handed on as a signature with its template. Capture starts in
  * the constructor, stops and starts again with StopCapture and StartCapture, and ends with
- * CaptureClose (Dispose). CreateInstance opens the reader for a form that only shows the image.
+ * CaptureClose (Dispose). CreateInstance opens the reader for a form that only shows the image; the
+ * window-handle constructor opens it for the password check, which reads its registered fingers
+ * through GetFingerData and restarts with ResetEmp.
  */
 using System;
 using System.Collections.Generic;
@@ -147,6 +149,40 @@ namespace QualeTra.Base
             m_dtInputData = null; m_zwFinger.CancelCapture();
             m_zwFinger.Dispose();
         }
+        /// <summary>
+        /// 为一个窗口(hWnd)打开指纹仪认人(密码检查窗口)：不显示图像，登记的指纹由 GetFingerData 的结果加入
+        /// </summary>
+        public FingerSign(IntPtr hWnd, bool bIdentify)
+            : this(new PictureBox(), new Label(), null, "", "", "")
+        {
+        }
+
+        /// <summary>
+        /// 指纹仪已打开，可以认人
+        /// </summary>
+        public bool CanSend()
+        {
+            return m_zwFinger != null;
+        }
+
+        /// <summary>
+        /// 清掉已加入的登记指纹，重新开始取指纹
+        /// </summary>
+        public void ResetEmp()
+        {
+            m_strUserIDList.Clear();
+            if (m_zwFinger != null) m_zwFinger.BeginCapture();
+        }
+
+        /// <summary>
+        /// 读登记的指纹(程序只有一个数据库，strDbName 不用)；读不到时为 null
+        /// </summary>
+        public DataTable GetFingerData(string strDbName, string strSql)
+        {
+            DataSet ds = new wdb().GetDataSet(strSql, 0);
+            return ds == null || ds.Tables.Count == 0 ? null : ds.Tables[0];
+        }
+
         /// <summary>
         /// 打开本机的指纹仪，显示到 pbImage；没有指纹仪时为 null
         /// </summary>

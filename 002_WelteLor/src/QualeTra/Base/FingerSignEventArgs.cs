@@ -4,6 +4,7 @@
  * with the captured template.
  */
 using System;
+using System.Data;
 
 namespace QualeTra.Base
 {
@@ -49,6 +50,25 @@ namespace QualeTra.Base
         /// 这次取到的指纹模板
         /// </summary>
         public string Template { get; private set; }
+
+        /// <summary>
+        /// 认出的人(列 ID)，一行；未认出时没有行(密码检查窗口读它)
+        /// </summary>
+        public DataTable ResultView
+        {
+            get
+            {
+                DataTable dt = new DataTable("ResultView");
+                dt.Columns.Add("ID", typeof(string));
+                if (CheckResult && SignType == FingerSignType.Identify) dt.Rows.Add(m_strUserID);
+                return dt;
+            }
+        }
+
+        /// <summary>
+        /// 处理者置 true 表示已处理、可继续取下一个指纹
+        /// </summary>
+        public bool bRepeat { get; set; }
     }
 
     /// <summary>

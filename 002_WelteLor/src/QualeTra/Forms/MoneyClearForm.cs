@@ -683,7 +683,7 @@ namespace QualeTra.Forms
         }
 
         /// <summary>
-        /// 确定：有收费金额且分配完时结账；结清后关闭窗口，否则说明原因，单据仍未结
+        /// 确定：有收费金额且分配完时结账(用卡付款时设有密码的卡先输对密码)；结清后关闭窗口，否则说明原因，单据仍未结
         /// </summary>
         private void CloseForm()
         {
@@ -699,6 +699,19 @@ namespace QualeTra.Forms
             {
                 MessageBox.Show(dLeft > 0 ? "还有 " + dLeft.ToString("F2") + " 未支付" : "输入金额大于需付款,请检查");
                 return;
+            }
+            // 用会员卡(余额、赠送或次数)付款时，设有密码的卡先输密码
+            if ((M_dCardPay > 0 || M_dDonatePay > 0 || M_dTimes > 0) && !string.IsNullOrEmpty(m_strCardID)
+                && WelteLor.Presenter.CommonForms.PwdCheckPresenter.HasPwd(m_strCardID))
+            {
+                using (PwdCheckForm pwdForm = new PwdCheckForm(m_strCardID))
+                {
+                    pwdForm.StartPosition = FormStartPosition.CenterParent;
+                    if (pwdForm.ShowDialog(this) != DialogResult.OK)
+                    {
+                        return;
+                    }
+                }
             }
             Tuple<bool, string> result = m_presenter.Clear();
             if (!result.Item1)

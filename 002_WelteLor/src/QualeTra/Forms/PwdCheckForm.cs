@@ -2,12 +2,16 @@
  * Authorizes an action for one card holder, either by a typed password or by a fingerprint scan.
  * Submitting a password first refreshes the fingerprint side: it sets up the reader helper, loads
  * the card holder's enrolled fingers into ten tagged slots, and only then checks the typed text
- * through zkFp.IsPwdRight. The reader helper later raises FingerSigned, and the handler checks the
- * matched finger ID through the same IsPwdRight call. The dialog closes with OK only after one of
+ * against the member card's password through the presenter (IsPwdRight). The reader helper later
+ * raises FingerSigned, and the handler checks the matched finger ID through the same IsPwdRight
+ * call. The cashier's payment window opens it before a bill is charged to a card that has a
+ * password; the reader is the fingerprint stand-in, which never reads a finger. The dialog closes with OK only after one of
  * these checks passes. The card ID, the loaded finger table and the lazily created reader helper
  * are shared by all of these steps.
  */
 using WelteLor.Controls;
+using QualeTra.Base;
+using WelteLor.Presenter.CommonForms;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -20,8 +24,9 @@ namespace QualeTra.Forms
     /// <summary>
     /// 密码检查窗口
     /// </summary>
-    public class PwdCheckForm : Form
+    public class PwdCheckForm : Form, IPwdCheckView
     {
+        private PwdCheckPresenter m_presenter;
         /// <summary>
         /// Card holder key set once by the constructor; it filters the finger query and is the
         /// account passed to every IsPwdRight call.
@@ -54,6 +59,21 @@ namespace QualeTra.Forms
             InitializeComponent();
 
             m_strCardID = strCardID;
+            m_presenter = new PwdCheckPresenter(this);
+            // The finger slots and the reader's area lie over the password box: they are shown
+            // once the reader has loaded the card holder's fingers (GetFingerInfo).
+            pFingfers.Visible = false;
+            panel3.Visible = false;
+            lbInfo.Text = "会员卡密码";
+            lbInfo.Left = 80;
+        }
+
+        /// <summary>
+        /// 会员卡(会员)ID
+        /// </summary>
+        public string CardID
+        {
+            get { return m_strCardID; }
         }
 
         private void gbExit_Click(object sender, EventArgs e)
@@ -108,7 +128,7 @@ namespace QualeTra.Forms
             }
             // The password verdict does not depend on the finger refresh result; strError is
             // filled by IsPwdRight and shown unchanged.
-            if (!PriveRo.Base.PubConfig.zkFp.IsPwdRight(m_strCardID, strPwd, ref strError))
+            if (!m_presenter.IsPwdRight(strPwd, ref strError))
             {
                 // Focus and select-all come before the message box, so after it closes the
                 // operator can type over the rejected text.
@@ -167,6 +187,8 @@ where t0115.CardID = '" + (m_strCardID ?? "").Replace("'", "''") + "'";
                 m_dtFingerData = null;
                 return false;
             }
+            pFingfers.Visible = true;
+            panel3.Visible = true;
 
 
             // First pass blanks all three labels of every slot, so fingers from an earlier load do
@@ -501,7 +523,7 @@ where t0115.CardID = '" + (m_strCardID ?? "").Replace("'", "''") + "'";
                 string strError = "";
                 // The matched finger row ID goes through the same check as a typed password, so
                 // the account data decides whether that finger is accepted.
-                if (!PriveRo.Base.PubConfig.zkFp.IsPwdRight(m_strCardID, e.ResultView.Rows[0]["ID"].ToString(), ref strError))
+                if (!m_presenter.IsPwdRight(e.ResultView.Rows[0]["ID"].ToString(), ref strError))
                 {
                     this.tbPwd.Focus();
                     this.tbPwd.SelectAll();
@@ -699,7 +721,7 @@ where t0115.CardID = '" + (m_strCardID ?? "").Replace("'", "''") + "'";
             // 
             // pbFinger
             // 
-            this.pbFinger.BackgroundImage = global::PriveRoForm.Properties.Resources.PutFinger;
+            this.pbFinger.BackgroundImage = global::QualeTra.Properties.Resources.PutFinger;
             this.pbFinger.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pbFinger.Location = new System.Drawing.Point(0, 0);
             this.pbFinger.Name = "pbFinger";

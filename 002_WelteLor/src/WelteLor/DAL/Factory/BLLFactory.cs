@@ -95,6 +95,7 @@ namespace WelteLor.DAL.Factory
             { typeof(WelteLor.BLL.IncomeManagement.IReceiptCustomerListBLL), () => new WelteLor.BLL.IncomeManagement.ReceiptCustomerListBLL(new Xs_ReceiptDAL()) },
             { typeof(WelteLor.BLL.IncomeManagement.IReceiptCustomerSetBLL), () => new WelteLor.BLL.IncomeManagement.ReceiptCustomerSetBLL(new Xs_ReceiptDAL()) },
             { typeof(WelteLor.BLL.IncomeManagement.IReceiptMembershipSetBLL), () => new WelteLor.BLL.IncomeManagement.ReceiptMembershipSetBLL(new Hy_CardDAL(), new Hy_CardLogDAL()) },
+            { typeof(WelteLor.BLL.CommonForms.IPwdCheckBLL), () => new WelteLor.BLL.CommonForms.PwdCheckBLL(new WelteLor.DAL.Hy_CardOptDAL()) },
             { typeof(WelteLor.BLL.CommonForms.ISrvItemSelectListBLL), () => new WelteLor.BLL.CommonForms.SrvItemSelectListBLL(new WelteLor.DAL.CommonForms.SrvItemSelectListDAL()) },
             { typeof(WelteLor.BLL.CommonForms.IProItemSelectListBLL), () => new WelteLor.BLL.CommonForms.ProItemSelectListBLL(new WelteLor.DAL.CommonForms.SrvItemSelectListDAL()) },
             { typeof(WelteLor.BLL.Login.ILoginBLL), () => new WelteLor.BLL.Login.LoginBLL(new Base_UserDAL(), new Base_VerDAL()) },
