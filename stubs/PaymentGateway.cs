@@ -32,6 +32,14 @@ namespace WelteLor.Pay
             return NotPaid(channel, orderNo);
         }
 
+        /// <summary>
+        /// 收钱吧(SQB)的页面(支付、查询、撤销、退款、激活、取单号)：回答未完成，格式为 SQB 的“-代码|字段=值|”
+        /// </summary>
+        public static string SqbPost(string page, string postData)
+        {
+            return "-0002|errcode=-2|errmsg=" + NotPaid("SQB", "").Message + "|err_code=-2|";
+        }
+
         private static PayGatewayResult NotPaid(string channel, string orderNo)
         {
             return new PayGatewayResult { IsPaid = false, TradeNo = "", Message = "订单未支付" };

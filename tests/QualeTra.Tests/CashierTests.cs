@@ -373,6 +373,20 @@ namespace QualeTra.Tests
             Assert.Equal("2024年1月1日", QualeTra.ConstManager.SolarToChineseLunisolarDate(new DateTime(2024, 2, 10)));
         }
 
+        // The SQB client's payment goes to the gateway stand-in, which answers not paid: the
+        // payment fails with the gateway's message and gives no trade number.
+        [Fact]
+        public void SqbPaymentIsAnsweredNotPaid()
+        {
+            QualeTra.TradeNo tradeNo;
+            string error;
+            QualeTra.Sqb sqb = new QualeTra.Sqb(new QualeTra.SqbClient { SN = "T1", Key = "K" });
+            Assert.False(sqb.Pay("2401010001", "30.00", "134567890123456789", "收银", "admin", out tradeNo, out error));
+            Assert.Null(tradeNo);
+            Assert.Equal("订单未支付", error);
+            Assert.Equal("您没有权限进行该项操作,请联系贵公司管理员", QualeTra.Base.Messages.POWER_CHECK_FAIL);
+        }
+
         private class PwdView : IPwdCheckView
         {
             public string CardID { get; set; }

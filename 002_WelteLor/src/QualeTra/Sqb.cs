@@ -1,5 +1,6 @@
 /*
- * Talks to the payment service over HTTP POST. Each operation builds a form body from the
+ * Talks to the SQB payment service (its pages posted through PostData, which the payment gateway
+ * stand-in answers). Each operation builds a form body from the
  * terminal's SN and Key, which are held in the shared SqbClient, and posts it through PostData.
  * The reply is read by its first character: '-' means failure and '0' means success, and named
  * fields are pulled out by StringHelper.GetValue. The private J-methods return the service's
@@ -8,9 +9,6 @@
  */
 using System;
 using System.Text;
-using System.Web;
-using System.Net;
-using System.IO;
 using System.Security.Cryptography;
 
 namespace QualeTra
@@ -260,57 +258,14 @@ namespace QualeTra
             return (ret == 0)?true:false;
         }
         /// <summary>
-        /// Sends postData as UTF-8 bytes with a form content type and returns the whole reply text.
-        /// Any exception, including the WebException that GetResponse throws for an error status,
-        /// is printed and turned into the fixed reply "-0001|…|". Callers then read that reply as
-        /// an error by its leading '-'.
+        /// Sends postData to the service's page and returns the whole reply text. The service is
+        /// an outside payment platform that cannot be had here: the reply comes from the payment
+        /// gateway stand-in, which answers every request as not done ("-0002|errcode=-2|errmsg=…|"),
+        /// so a payment or query reads as failed with the gateway's message.
         /// </summary>
         private static String PostData(dynamic url, dynamic postData, dynamic client)
         {
-            String res="";
-            Stream outstream = null;
-
-            Stream instream = null;
-            StreamReader sr = null;
-            HttpWebResponse response = null;
-            HttpWebRequest request = null;
-            // 准备请求对象
-            var encoding = Encoding.UTF8;
-            var data = encoding.GetBytes(postData);
-            
-            try
-            {
-                // 配置提交请求  
-                request = (HttpWebRequest)WebRequest.Create(url);
-                request.Method="POST";
-                // ContentLength must be the byte count rather than the character count, because
-                // each Chinese character takes three UTF-8 bytes.
-                request.ContentLength = data.Length;
-                request.ContentType="application/x-www-form-urlencoded";
-                // 提交请求数据
-                outstream = request.GetRequestStream();
-                outstream.Write(data, 0, data.Length);
-                outstream.Close();
-                
-                // 接收返回消息
-                response = (HttpWebResponse)request.GetResponse();
-                instream = response.GetResponseStream();
-                sr = new StreamReader(instream, encoding);
-                res = sr.ReadToEnd();
-            }
-            catch (Exception exp)
-            {
-                Console.WriteLine(exp.Message);
-                return "-0001|没有网络的连接|";
-            }
-            finally
-            {
-                // 关闭请求
-                if (outstream != null) outstream.Close();
-                if (sr != null) sr.Close();
-                if (instream != null) instream.Close();
-            }
-            return res;
+            return WelteLor.Pay.PaymentGateway.SqbPost((String)url, (String)postData);
         }
 
         /// <summary>

@@ -1,7 +1,8 @@
 /*
  * Key and text filters for the number boxes of the set forms (CardTypeSetForm): digits and one
  * decimal point pass, whole-number boxes refuse the point, and text that is not a number is cut
- * back to its leading number.
+ * back to its leading number. GetValue reads a named field of a payment service's reply
+ * ("code|name=value|name=value|").
  */
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -50,6 +51,22 @@ namespace QualeTra
         {
             Match m = Regex.Match(textBox.Text ?? "", @"^\d+(\.\d+)?");
             textBox.Text = m.Success ? m.Value : "0";
+        }
+
+        /// <summary>
+        /// 回复中字段 strName 的值(字段以 | 或 &amp; 分隔，形如 name=value)；没有时为空串
+        /// </summary>
+        public static string GetValue(string strReply, string strName)
+        {
+            foreach (string part in (strReply ?? "").Split('|', '&'))
+            {
+                int i = part.IndexOf('=');
+                if (i > 0 && part.Substring(0, i).Trim() == strName)
+                {
+                    return part.Substring(i + 1);
+                }
+            }
+            return "";
         }
     }
 }
