@@ -305,7 +305,7 @@ namespace QualeTra.Tests
             Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT CARDSUM FROM Base_kh WHERE ID='H1'")));
             Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT CurrentTimes FROM Base_ClientSrvCard WHERE ClientID='H1'")));
             Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT LDCS FROM Base_kh WHERE ID='H1'")));
-            Assert.Equal("20.00", Convert.ToDecimal(Scalar("SELECT CardPrice FROM TemSaleLog WHERE LogType='Cashier' AND SaleNo='" + view.DNO + "'")).ToString("F2"));
+            Assert.Equal("20.00", Convert.ToDecimal(Scalar("SELECT CardPrice FROM KH_CARD_LOG WHERE SaleNo='" + view.DNO + "'")).ToString("F2"));
             Assert.Equal("消费", Scalar("SELECT LogType FROM KH_CARD_LOG WHERE SaleNo='" + view.DNO + "'"));
         }
 
@@ -414,7 +414,7 @@ namespace QualeTra.Tests
             return dto;
         }
 
-        // 单据管理's member page lists the member log the member screens write: a top-up (客户充值)
+        // 单据管理's member page lists the card records the member screens write: a top-up (客户充值)
         // shows as 充值 with its amount and its employee, the type filter picks it, and a new card's record
         // (开卡) cannot be revoked there.
         [Fact]
@@ -437,7 +437,7 @@ namespace QualeTra.Tests
             memberReceipts.DataQry(1);
             Assert.Empty(members.Logs.Data);
 
-            Exec("UPDATE TemSaleLog SET LogType = 'Register' WHERE LogID = '" + topUp.Item2 + "'");
+            Exec("UPDATE KH_CARD_LOG SET LogType = '开卡' WHERE LogID = '" + topUp.Item2 + "'");
             Assert.Equal("开卡记录不能撤销！", memberReceipts.Revoke(topUp.Item2, new List<string>()).Item2);
         }
 

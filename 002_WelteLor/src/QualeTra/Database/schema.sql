@@ -608,12 +608,13 @@ CREATE OR REPLACE PROCEDURE DXC_CHART_OPTIME(IN BEGIN_DATE DATETIME, IN END_DATE
 -- Stock ---------------------------------------------------------------------------------------------
 -- Warehouses. The goods-in form reads them as Repository, the stock-take as tblRepository (cID,
 -- cName, cDepartmentID) and the goods-out form as BaseStore (ID, Name). StkID is the warehouse's
--- code in the stock ledger StkFin; Stk001 is the store's own warehouse, as Base_Card_ZsDAL reads it.
+-- code in the stock ledger StkFin; a store's own warehouse has the store's code, the code under which
+-- the branch products (Base_Cp_UfdDAL) read and set a store's stock.
 CREATE TABLE IF NOT EXISTS Repository (
   RepositoryID INT NOT NULL AUTO_INCREMENT, RepositoryName VARCHAR(100), DepartmentID VARCHAR(20), StkID VARCHAR(50) NOT NULL,
   DeleteTag INT NOT NULL DEFAULT 0, PRIMARY KEY (RepositoryID), UNIQUE KEY (StkID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
-INSERT IGNORE INTO Repository (RepositoryID, RepositoryName, DepartmentID, StkID) VALUES (1, '总仓', '001', 'Stk001');
+INSERT IGNORE INTO Repository (RepositoryID, RepositoryName, DepartmentID, StkID) VALUES (1, '总仓', '001', '001');
 CREATE OR REPLACE VIEW tblRepository AS
   SELECT RepositoryID AS cID, RepositoryName AS cName, DepartmentID AS cDepartmentID FROM Repository WHERE DeleteTag = 0;
 CREATE OR REPLACE VIEW BaseStore AS SELECT RepositoryID AS ID, RepositoryName AS Name, DeleteTag AS IsDelete FROM Repository;
@@ -721,8 +722,9 @@ CREATE TABLE IF NOT EXISTS QHCZ_EFORM_REGISTER (
   OPT_TIME DATETIME, createtime DATETIME, Operator VARCHAR(50), PRIMARY KEY (ID), KEY (OPT_TIME)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
--- A member's points are Base_kh.POINT (the members' section adds the same column with the card).
-ALTER TABLE Base_kh ADD COLUMN IF NOT EXISTS CARDNO VARCHAR(50), ADD COLUMN IF NOT EXISTS POINT DECIMAL(18,2) NOT NULL DEFAULT 0;
+-- A member's points are Base_kh.POINT (members' section). A settled sale (jxc_dan) keeps the points it
+-- gave the member in point, which its voiding takes back.
+ALTER TABLE jxc_dan ADD COLUMN IF NOT EXISTS point DECIMAL(18,2) NOT NULL DEFAULT 0;
 
 -- Gifts bought with points (积分管理\积分礼品): POINT the points one costs; DeleteTag 1 when stopped.
 CREATE TABLE IF NOT EXISTS JF_GIFT (
@@ -740,8 +742,9 @@ CREATE TABLE IF NOT EXISTS JF_GIFT_EXCHANGE (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
 -- The points rules (积分管理\积分设置) are the store's SYS_STORE_CONFIG rows of section POINT:
--- SaleMoney (a sale earns 1 point for each so many yuan) and AddMoney (a top-up likewise), times
--- the card type's rates; 0 earns none. Unset, each is 1.
+-- SaleMoney (a sale earns 1 point for each so many yuan) and AddMoney (a top-up or the money a
+-- card opens with likewise), of the amount times the card type's rate (FWJF services, CPJF
+-- products, CKJF top-ups); whole points; 0 earns none. Unset, each is 1.
 
 -- Staff (员工管理, 考勤, 工资管理) --------------------------------------------------------------------
 -- Employees (base_yg): the employee number is ID; state 1 is working, 0 left (离职), and every list
@@ -939,30 +942,16 @@ ALTER TABLE Base_ClientSrvCard
   ADD COLUMN IF NOT EXISTS LogID VARCHAR(50), ADD COLUMN IF NOT EXISTS CreateTime DATETIME,
   ADD COLUMN IF NOT EXISTS DeleteTag INT NOT NULL DEFAULT 0;
 
--- The card operations are member documents as the slips read them (reports section): a TemSale
--- document (SaleType Register 开卡, SaveMoney 充值, Package 充次), its TemSaleLog entry with how it
--- was paid and the balances after it, and its TemSaleItem lines (COUNT the visit counts added,
--- PACKAGE the package's items, PRODUCT the products that came with it, recorded only: stock is not
--- moved). TemSaleLog also holds what the card got (SaveMoney, DonateMoney gift, CardCost, the
--- package), the group-buy and card-balance payments, the gift balance after it, the member
--- (ClientID), the manual document number and the operator. The employees credited are
--- KH_CARD_LOG_YG (Share the amount credited to each). The member list counts the top-ups under the
--- first commit's name T_CZMXDP (hykh the card number, sfzk the cancel flag).
-ALTER TABLE TemSaleLog
-  ADD COLUMN IF NOT EXISTS ClientID VARCHAR(50), ADD COLUMN IF NOT EXISTS SaveMoney DECIMAL(18,2) NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS DonateMoney DECIMAL(18,2) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS CardCost DECIMAL(18,2) NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS PackageID VARCHAR(50), ADD COLUMN IF NOT EXISTS PackageName VARCHAR(100),
-  ADD COLUMN IF NOT EXISTS PackageMoney DECIMAL(18,2) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS TGPrice DECIMAL(18,2) NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS CardPrice DECIMAL(18,2) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS DonateBalance DECIMAL(18,2) NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS DocNo VARCHAR(50), ADD COLUMN IF NOT EXISTS Operator VARCHAR(50), ADD INDEX IF NOT EXISTS IX_TemSaleLog_ClientID (ClientID);
-
+-- The card records (开卡, 充值, 充次) are KH_CARD_LOG rows (defined with the cashier's records below)
+-- with their employees in KH_CARD_LOG_YG (Share the amount credited to each); each also has its
+-- printed document (reports section: TemSale, a TemSaleLog entry under the record's ID with LogType
+-- Register, SaveMoney or Package, its TemSaleItem lines COUNT, PACKAGE and PRODUCT, the products
+-- recorded only: stock is not moved). The member list counts the top-ups under the first commit's
+-- name T_CZMXDP (hykh the card number, sfzk the cancel flag; at the end of the file).
 CREATE TABLE IF NOT EXISTS KH_CARD_LOG_YG (
   ID INT NOT NULL AUTO_INCREMENT, LogID VARCHAR(50) NOT NULL, PX INT NOT NULL DEFAULT 0, YgID VARCHAR(50), YgName VARCHAR(50),
   Share DECIMAL(18,2) NOT NULL DEFAULT 0, PRIMARY KEY (ID), KEY (LogID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
-
-CREATE OR REPLACE VIEW T_CZMXDP AS SELECT LogID AS id, VIPCardNo AS hykh, IsCancel AS sfzk, 0 AS dr
-  FROM TemSaleLog WHERE LogType = 'SaveMoney';
 
 -- A member's cars (开卡's 车辆信息 page): plate, VIN, type, colour, brand, insurer and insurance date.
 CREATE TABLE IF NOT EXISTS KH_CAR (
@@ -1031,14 +1020,12 @@ CREATE OR REPLACE VIEW V_ITEM_SELECT AS
     CASE WHEN EXISTS (SELECT 1 FROM Base_Thxm x WHERE x.ThID = t.ID AND x.ItemType = '0') THEN '1' ELSE '0' END,
     IFNULL(t.TJG, 0), '2'
   FROM Base_Th t WHERE t.DeleteTag = 0;
--- 单据管理's member page (ReceiptMembershipListForm) over the card records (the member log
--- TemSaleLog: 开卡, 充值, 充次 and the sales charged to a card): whether a record is checked (审核),
--- and the operations done on records there (date changed, revoked, deleted, restored, checked),
--- one row each.
-ALTER TABLE TemSaleLog ADD COLUMN IF NOT EXISTS IsChecked INT NOT NULL DEFAULT 0;
--- The card's ledger (KH_CARD_LOG): the sales charged to a card (LogType 消费, written by the cashier
--- beside its TemSaleLog entry) and the card operations below; 会员交易明细, 欠款和还款 and 跨店消费报表
--- read it. 开卡, 充值 and 充次 are in the member log (TemSaleLog) only.
+-- The card's ledger (KH_CARD_LOG): 开卡, 充值 and 充次 as the member screens write them, the sales
+-- charged to a card (LogType 消费, written by the cashier beside its printed document in TemSale*)
+-- and the card operations below; 单据管理's member page, 会员交易明细, 欠款和还款 and 跨店消费报表
+-- read it. On 单据管理's member page (ReceiptMembershipListForm) a record can be checked (审核,
+-- IsChecked), and the operations done on records there (date changed, revoked, deleted, restored,
+-- checked) are logged one row each (KH_CARD_LOG_OPT).
 CREATE TABLE IF NOT EXISTS KH_CARD_LOG (
   LogID VARCHAR(50) NOT NULL, SaleNo VARCHAR(50), LogType VARCHAR(20), ClientID VARCHAR(50), VIPCardNo VARCHAR(50),
   MembershipName VARCHAR(50), CardTypeID VARCHAR(36), UFD VARCHAR(20), StoreName VARCHAR(100),
@@ -1051,6 +1038,7 @@ CREATE TABLE IF NOT EXISTS KH_CARD_LOG (
   Operator VARCHAR(50), OperatorErpName VARCHAR(50), OptTime DATETIME, IsCancel INT NOT NULL DEFAULT 0,
   PRIMARY KEY (LogID), KEY (ClientID), KEY (SaleNo)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+ALTER TABLE KH_CARD_LOG ADD COLUMN IF NOT EXISTS IsChecked INT NOT NULL DEFAULT 0;
 CREATE TABLE IF NOT EXISTS KH_CARD_LOG_OPT (
   ID INT NOT NULL AUTO_INCREMENT, LogID VARCHAR(50) NOT NULL, OptType VARCHAR(20), OptValue VARCHAR(200),
   Operator VARCHAR(50), OptTime DATETIME, PRIMARY KEY (ID), KEY (LogID)
@@ -1061,6 +1049,10 @@ CREATE TABLE IF NOT EXISTS KH_CARD_LOG_OPT (
 -- percentage of the employee's AMOUNT, or a fixed sum times the line's QTY; none without a setting.
 -- Written when the bill is saved, and again by 提成重算 for the bills of a period.
 ALTER TABLE Xs_Yg ADD COLUMN IF NOT EXISTS TC DECIMAL(18,2) NOT NULL DEFAULT 0;
+-- The card records' commissions (KH_CARD_LOG_YG.TC): 开卡 and 充值 by the setting of the card type
+-- (KH_CARD_LOG.CardTypeID), 充次 by that of the package (PackageID): a percentage of the employee's
+-- Share or the fixed sum once per record.
+ALTER TABLE KH_CARD_LOG_YG ADD COLUMN IF NOT EXISTS TC DECIMAL(18,2) NOT NULL DEFAULT 0;
 
 -- Head office ---------------------------------------------------------------------------------------
 -- The head-office edition (SoftType=BACKGROUND) gives the stores of Base_Branch the card types,
@@ -1112,3 +1104,59 @@ CREATE TABLE IF NOT EXISTS KH_CARD_ADD (
   Relation VARCHAR(50), Remark VARCHAR(500), CreateTime DATETIME, Operator VARCHAR(50), DeleteTag INT NOT NULL DEFAULT 0,
   PRIMARY KEY (ID), UNIQUE KEY (CardNo), KEY (ClientID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- Customer service (回访管理) -------------------------------------------------------------------------
+-- Appointments (预约管理): a KH_ORDER row is one booking of a member (KH_ID = Base_kh.ID, KH_NAME his
+-- name, ORDER_TEL the phone to call) at ORDER_TIME with an employee (YG_ID = base_yg.ID) for a
+-- service item (SRV_ID = Base_Fw.ID, ORDER_ITEM its name). STATE 0 booked (the reminders, the 预约
+-- badge and the messages count these), 1 arrived, 2 cancelled.
+ALTER TABLE KH_ORDER ADD COLUMN IF NOT EXISTS YG_ID VARCHAR(50), ADD COLUMN IF NOT EXISTS SRV_ID VARCHAR(50),
+  ADD COLUMN IF NOT EXISTS MEMO VARCHAR(500), ADD COLUMN IF NOT EXISTS CREATE_BY VARCHAR(50),
+  ADD COLUMN IF NOT EXISTS CREATE_TIME DATETIME, ADD KEY IF NOT EXISTS IX_KH_ORDER_TIME (ORDER_TIME);
+-- Follow-ups (预约回访): a Base_Hf row is a call due to a member (KH_ID) on HF_DATE, about CONTENT
+-- (the service item SRV_NAME, the bill DNO when it follows one), by an employee (YG_ID); STATE 0
+-- due, 1 done. Each call made is a Base_Hf_Log row: when, by whom, its result and content; a next
+-- date keeps the follow-up due on that day. The 回访 badge counts the due ones (HF_DATE up to today).
+CREATE TABLE IF NOT EXISTS Base_Hf (
+  ID INT NOT NULL AUTO_INCREMENT, UFD VARCHAR(20), KH_ID VARCHAR(50) NOT NULL, HF_DATE DATETIME NOT NULL,
+  CONTENT VARCHAR(500), SRV_NAME VARCHAR(100), DNO VARCHAR(50), YG_ID VARCHAR(50), STATE INT NOT NULL DEFAULT 0,
+  CREATE_BY VARCHAR(50), CREATE_TIME DATETIME, PRIMARY KEY (ID), KEY (KH_ID), KEY (HF_DATE)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE TABLE IF NOT EXISTS Base_Hf_Log (
+  ID INT NOT NULL AUTO_INCREMENT, HF_ID INT, UFD VARCHAR(20), KH_ID VARCHAR(50) NOT NULL, LOG_TIME DATETIME NOT NULL,
+  YG_ID VARCHAR(50), RESULT VARCHAR(50), CONTENT VARCHAR(1000), NEXT_DATE DATETIME, CREATE_BY VARCHAR(50),
+  PRIMARY KEY (ID), KEY (KH_ID), KEY (LOG_TIME)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- Hair records (发型档案): a member's bills (jxc_dan type TLT with a card) are the hairstyle list; a
+-- bill's perm (REC_TYPE PERM) and colour (COLOR) records: the hair's state, the product (perm lotion,
+-- colour cream), its spec (rod size, shade number), the mix (developer strength, ratio), minutes taken,
+-- the employee and a note. One record of each kind per bill.
+CREATE TABLE IF NOT EXISTS KH_HAIR_RECORD (
+  ID INT NOT NULL AUTO_INCREMENT, DNO VARCHAR(50) NOT NULL, REC_TYPE VARCHAR(10) NOT NULL, KH_ID VARCHAR(50),
+  HAIR_STATE VARCHAR(100), PRODUCT VARCHAR(100), SPEC VARCHAR(100), MIX VARCHAR(100), MINUTES INT NOT NULL DEFAULT 0,
+  YG_ID VARCHAR(50), MEMO VARCHAR(500), CREATE_BY VARCHAR(50), CREATE_TIME DATETIME,
+  PRIMARY KEY (ID), UNIQUE KEY (DNO, REC_TYPE)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- Cosmetology records (美容档案): a member's visit: skin type and state, the care given, the products
+-- used, the advice, the employee.
+CREATE TABLE IF NOT EXISTS KH_COSMETOLOGY (
+  ID INT NOT NULL AUTO_INCREMENT, UFD VARCHAR(20), KH_ID VARCHAR(50) NOT NULL, REC_DATE DATETIME NOT NULL,
+  SKIN_TYPE VARCHAR(50), SKIN_STATE VARCHAR(500), CARE VARCHAR(500), PRODUCTS VARCHAR(500), ADVICE VARCHAR(500),
+  YG_ID VARCHAR(50), CREATE_BY VARCHAR(50), CREATE_TIME DATETIME, PRIMARY KEY (ID), KEY (KH_ID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- Treatment records (疗程档案, RegimenSetForm): one a member (ClientID = Base_kh.ID), started by a
+-- doctor (DoctorID, an employee): three photos, the measurements (kg, cm), eating, egestion, other
+-- notes, blood pressure high and low and blood sugar (XYG, XYD, XT), the plan and its effect.
+CREATE TABLE IF NOT EXISTS T_RegimenSetInfo (
+  ClientID VARCHAR(50) NOT NULL, DoctorID VARCHAR(50), Ahead LONGBLOB, Side LONGBLOB, Behind LONGBLOB,
+  AddUserID VARCHAR(50), AddTime VARCHAR(30), Weight VARCHAR(20), Height VARCHAR(20), Width1 VARCHAR(20),
+  Width2 VARCHAR(20), Width3 VARCHAR(20), RightArm VARCHAR(20), LeftArm VARCHAR(20), LeftLeg VARCHAR(20),
+  RightLeg VARCHAR(20), OtherInfo VARCHAR(1000), EatInfo VARCHAR(1000), EgestionInfo VARCHAR(1000),
+  XYG VARCHAR(20), XT VARCHAR(20), XYD VARCHAR(20), Plan VARCHAR(2000), Effect VARCHAR(2000), PRIMARY KEY (ClientID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- The reminders' thresholds are the store's SYS_STORE_CONFIG rows of section REMIND: OrderDays (the
+-- days of appointments, default 1: today), BirthdayDays (7), CardExpireDays (30), CardNoMoney (the
+-- balance under which, 100), CardNoCount (the visits left at most, 3), CarDays (7). None is seeded.
+
+-- Members (continued): the member list's count of top-ups (T_CZMXDP) over the card records.
+CREATE OR REPLACE VIEW T_CZMXDP AS SELECT LogID AS id, VIPCardNo AS hykh, IsCancel AS sfzk, 0 AS dr
+  FROM KH_CARD_LOG WHERE LogType = '充值';

@@ -3,9 +3,10 @@
  * lower limit, FJG = the branch's price), one row per product (Base_Cp) and branch
  * (Base_Branch.ufd). Adding copies the product's own limits and skips pairs that exist; the
  * invalid rows are those whose branch is gone or whose product is deleted. A branch's stock is the
- * StkFin rows of warehouse STKID = its ufd (Stkin - Stkout, rows not deleted); clearing it marks
- * those rows deleted, and setting it writes one StkFin row of the difference. The price is the
- * product's (Base_Cp.FJG) until the branch sets its own.
+ * StkFin rows of warehouse STKID = its ufd (the code of its own warehouse in Repository) and of its
+ * other warehouses (Repository rows whose DepartmentID is its ufd) (Stkin - Stkout, rows not
+ * deleted); clearing it marks those rows deleted, and setting it writes one StkFin row of the
+ * difference. The price is the product's (Base_Cp.FJG) until the branch sets its own.
  */
 using System;
 using System.Collections.Generic;
@@ -73,7 +74,8 @@ namespace WelteLor.DAL
         public BranchProductSetDTO GetProInfo(string id)
         {
             DataRow r = DB.Select(@"SELECT u.ID, ISNULL(u.FJG, c.FJG) AS FJG,
-                    ISNULL((SELECT SUM(s.Stkin - s.Stkout) FROM StkFin s WHERE s.ProID = u.ProID AND s.STKID = u.Ufd AND ISNULL(s.DeleteTag,'0') = '0'), 0) AS QTY,
+                    ISNULL((SELECT SUM(s.Stkin - s.Stkout) FROM StkFin s WHERE s.ProID = u.ProID AND ISNULL(s.DeleteTag,'0') = '0'
+                        AND (s.STKID = u.Ufd OR s.STKID IN (SELECT r.StkID FROM Repository r WHERE r.DepartmentID = u.Ufd))), 0) AS QTY,
                     u.FKCSX, u.FKCXX
                 FROM Base_Cp_Ufd u INNER JOIN Base_Cp c ON c.ID = u.ProID WHERE u.ID = @ID", "@ID", id).Rows.Cast<DataRow>().FirstOrDefault();
             if (r == null) return null;
@@ -111,7 +113,8 @@ namespace WelteLor.DAL
         /// </summary>
         public bool StockClear(string ufd)
         {
-            conn.Execute("UPDATE StkFin SET DeleteTag = '1' WHERE STKID = @ufd AND ISNULL(DeleteTag,'0') = '0'", new { ufd });
+            conn.Execute(@"UPDATE StkFin SET DeleteTag = '1' WHERE ISNULL(DeleteTag,'0') = '0'
+                AND (STKID = @ufd OR STKID IN (SELECT StkID FROM Repository WHERE DepartmentID = @ufd))", new { ufd });
             return true;
         }
 

@@ -108,6 +108,15 @@ namespace WelteLor.DAL
         }
 
         /// <summary>
+        /// The appointments the appointment reminder lists (KH_ORDER, still booked, of the store's
+        /// reminder days from today), counted.
+        /// </summary>
+        public int GetRemindCountOrder()
+        {
+            return new Kh_OrderDAL().GetRemindList(Ufd, RemindSettings.Days(RemindSettings.OrderDays)).Count;
+        }
+
+        /// <summary>
         /// Returns the number of the oldest SHT or SHD document with flag V whose sh_flag is empty
         /// or N and whose lower-cased user_id equals LoginUserInfo.FormUser. A connection passed in
         /// is used as is and left open for the caller; otherwise one is opened and disposed here.
@@ -275,7 +284,7 @@ namespace WelteLor.DAL
             IDbConnection c = trans.Connection;
             Func<string, decimal> paid = t => sale.Pays.Where(p => p.PAY_TYPE == t).Sum(p => p.AMOUNT);
             dynamic card = string.IsNullOrEmpty(sale.CARD_ID) ? null
-                : c.Query("SELECT CARDNO, NAME, CARDTYPE, CARDSUM, LDSUM, POINT, Debt FROM Base_kh WHERE ID=@id", new { id = sale.CARD_ID }, trans).FirstOrDefault();
+                : c.Query("SELECT CARDNO, NAME, CARDTYPE, CARDSUM, POINT, Debt FROM Base_kh WHERE ID=@id", new { id = sale.CARD_ID }, trans).FirstOrDefault();
             string user = LoginUserInfo.FormUser;
             c.Execute(@"INSERT INTO TemSale (SaleNo, SaleType, SaleDate, UFD, VIPCardNo, MembershipName, SumMoney, DebtPay, CardSave, DonateSave, Operator)
                 VALUES (@dno, @type, @date, @ufd, @cardNo, @name, @sum, @debt, 0, 0, @user)",
@@ -285,11 +294,10 @@ namespace WelteLor.DAL
                     name = card == null ? CashierSaleDTO.WalkInCustomer : (string)card.NAME, sum = sale.SUM_MONEY, debt = paid(CashierPayDTO.Debt), user
                 }, trans);
             c.Execute(@"INSERT INTO TemSaleLog (LogID, SaleNo, LogType, LogDate, UFD, IsCancel, VIPCardNo, CardTypeID, MembershipName, StoreName,
-                    Balance, Debt, Point, CashPrice, BankPrice, WXPrice, ZFBPrice, OtherPrice, OperatorErpName, DnoDes, HyDes,
-                    ClientID, DonateMoney, TGPrice, CardPrice, DonateBalance, DocNo, Operator)
+                    Balance, Debt, Point, CashPrice, BankPrice, WXPrice, ZFBPrice, OtherPrice, OperatorErpName, DnoDes, HyDes)
                 SELECT @logID, @dno, @type, @date, @ufd, '0', @cardNo, @cardType, @name, b.DepName, @balance, @debt, @point,
                     @cash, @bank, @wx, @zfb, @other, ISNULL((SELECT u.USER_NAME FROM BASE_USER u WHERE u.USER_ID = @user AND u.UFD = @ufd), @user),
-                    @memo, '', @clientID, @donatePay, @tg, @cardPay, @donateBalance, @docNo, @user
+                    @memo, ''
                 FROM Base_Branch b WHERE b.ufd = @ufd",
                 new
                 {
@@ -299,9 +307,7 @@ namespace WelteLor.DAL
                     balance = card == null ? 0m : (decimal)card.CARDSUM, debt = card == null ? 0m : (decimal)card.Debt,
                     point = card == null ? 0 : (int)Convert.ToDecimal(card.POINT),
                     cash = paid(CashierPayDTO.Cash), bank = paid(CashierPayDTO.Bank), wx = paid(CashierPayDTO.WeChat), zfb = paid(CashierPayDTO.Alipay),
-                    other = paid(CashierPayDTO.Other), tg = paid(CashierPayDTO.GroupBuy) + paid(CashierPayDTO.Voucher), user, memo = sale.MEMO ?? "",
-                    clientID = card == null ? null : sale.CARD_ID, cardPay = paid(CashierPayDTO.CardBalance), donatePay = paid(CashierPayDTO.CardDonate),
-                    donateBalance = card == null ? 0m : (decimal)card.LDSUM, docNo = sale.HAND_NO ?? ""
+                    other = paid(CashierPayDTO.Other) + paid(CashierPayDTO.GroupBuy) + paid(CashierPayDTO.Voucher), user, memo = sale.MEMO ?? ""
                 }, trans);
             foreach (CashierItemDTO item in sale.Items)
             {
@@ -376,6 +382,9 @@ namespace WelteLor.DAL
             c.Execute(@"UPDATE Base_kh SET CARDSUM = CARDSUM + @cardPay, LDSUM = LDSUM + @donatePay, XFCS = XFCS - 1,
                     XFSUM = XFSUM - @sum, EDITTIME = @now WHERE ID = @id",
                 new { cardPay, donatePay, sum = sale.SUM_MONEY, now = ModifyDate, id = sale.CARD_ID }, trans);
+            // 本单给的积分收回(已兑换掉的不扣成负数)
+            c.Execute(@"UPDATE Base_kh SET POINT = CASE WHEN POINT > @point THEN POINT - @point ELSE 0 END WHERE ID = @id",
+                new { point = c.ExecuteScalar<decimal>("SELECT point FROM jxc_dan WHERE dno = @dno", new { dno = sale.DNO }, trans), id = sale.CARD_ID }, trans);
             foreach (CashierItemDTO item in sale.Items.Where(i => i.ITEM_TYPE == CashierItemDTO.CountItem))
             {
                 // 次数退回到该项目最近的一条计次记录(不限次数的不动)

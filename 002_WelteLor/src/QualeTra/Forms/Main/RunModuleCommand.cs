@@ -158,6 +158,9 @@ namespace QualeTra.Forms.Main
             // 进销存
             Form("进销存\\产品入库", () => new ProductInSetForm());
             Form("进销存\\产品出库", () => new ProductOutSetForm());
+            Form("进销存\\盘点入出", () => new ProductStockListForm());
+            Form("进销存\\库存盘点", () => new ProductCheckSetForm());
+            Form("进销存\\在途库存", () => new BranchStockClearForm());
             // 积分管理
             Form("积分管理\\积分礼品", () => new GiftListForm());
             Form("积分管理\\积分兑换", () => new GiftExchangeForm());
@@ -203,6 +206,13 @@ namespace QualeTra.Forms.Main
             Form("门店管理\\门店商品", () => EscCloses(new BranchProductForm()));
             Form("门店管理\\门店服务项目", () => EscCloses(new BranchSrvForm()));
             Form("门店管理\\门店项目包", () => EscCloses(new BranchMembershipForm()));
+            // 回访管理
+            Form("回访管理\\预约管理", () => new OrderManagementListForm());
+            Form("回访管理\\预约回访", () => new ReVisitListForm());
+            Form("回访管理\\发型档案", () => new HairstyleListForm());
+            Form("回访管理\\美容档案", () => new CosmetologyListForm());
+            Form("回访管理\\疗程档案", () => new RegimenListForm());
+            Form("回访管理\\会员欠款和还款", () => new HyDebtRepaySetForm());
             #endregion
 
             #region 报表
@@ -229,6 +239,8 @@ namespace QualeTra.Forms.Main
             Report("回访管理\\会员余额提醒", ReportTypeEnum.Customer_CardNoMoneyRemind);
             Report("回访管理\\介绍人统计报表", ReportTypeEnum.Customer_ReferrerReport);
             Report("回访管理\\介绍人明细报表", ReportTypeEnum.Customer_ReferrerDetail);
+            Report("回访管理\\会员余次提醒", ReportTypeEnum.Customer_CardNoCountRemind);
+            Report("回访管理\\回访日志统计报表", ReportTypeEnum.Customer_ReVisitLogReport);
             // 经营决策
             Report("经营决策\\利润分析表", ReportTypeEnum.ManagerDecision_ProfitDissectReport);
             Report("经营决策\\会员业绩消费明细", ReportTypeEnum.ManagerDecision_CardConsumeStatistics);

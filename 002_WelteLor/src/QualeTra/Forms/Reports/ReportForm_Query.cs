@@ -129,15 +129,67 @@ namespace QualeTra.Forms.Reports
                     + " WHERE e.OptTime >= @begin AND e.OptTime < @end AND (@key = '' OR e.GiftName LIKE CONCAT('%', @key, '%'))"
                     + " GROUP BY e.GiftName ORDER BY e.GiftName",
                 Captions = new[] { "GiftName", "礼品", "Cnt", "次数", "Qty", "数量", "TotalPoint", "积分" } } },
-            // 库存预警: the stocked products whose stock (StkFin) is under their lower limit or over their upper one
+            // 库存预警: the products kept in stock (JXC not '0') with a lower limit whose stock (StkFin) is under it,
+            // and how many are lacking (the products the 在途 badge counts, Base_CpDAL.GetRemindCountInventory)
             { ReportTypeEnum.Product_ProductStockRemind, new ReportQuery {
                 Title = "库存预警", KeyCaption = "编号/名称",
-                Sql = "SELECT x.BM, x.NAME, x.DW, x.Stock, x.FKCXX, x.FKCSX FROM (SELECT c.BM, c.NAME, c.DW, c.FKCXX, c.FKCSX,"
+                Sql = "SELECT x.BM, x.NAME, x.DW, x.Stock, x.FKCXX, x.FKCXX - x.Stock AS Lack FROM (SELECT c.BM, c.NAME, c.DW, c.FKCXX,"
                     + " ISNULL((SELECT SUM(s.Stkin - s.Stkout) FROM StkFin s WHERE s.ProID = c.ID AND ISNULL(s.DeleteTag, 0) = 0), 0) AS Stock"
-                    + " FROM Base_Cp c WHERE c.DeleteTag = 0 AND c.JXC = '1' AND (@key = '' OR c.BM LIKE CONCAT('%', @key, '%') OR c.NAME LIKE CONCAT('%', @key, '%'))) x"
-                    + " WHERE x.Stock < ISNULL(x.FKCXX, 0) OR (ISNULL(x.FKCSX, 0) > 0 AND x.Stock > x.FKCSX) ORDER BY x.BM",
-                Captions = new[] { "BM", "编号", "NAME", "名称", "DW", "单位", "Stock", "库存", "FKCXX", "库存下限", "FKCSX", "库存上限" },
-                Totals = new[] { "Stock" } } },
+                    + " FROM Base_Cp c WHERE c.DeleteTag = 0 AND ISNULL(c.JXC, '1') = '1' AND ISNULL(c.FKCXX, 0) > 0 AND (@key = '' OR c.BM LIKE CONCAT('%', @key, '%') OR c.NAME LIKE CONCAT('%', @key, '%'))) x"
+                    + " WHERE x.Stock < x.FKCXX ORDER BY x.BM",
+                Captions = new[] { "BM", "编号", "NAME", "名称", "DW", "单位", "Stock", "库存", "FKCXX", "库存下限", "Lack", "缺少" },
+                Totals = new[] { "Stock", "Lack" } } },
+            // 入库明细: the lines of the goods-in documents (ProductInDoc / ProductIn) of the period
+            { ReportTypeEnum.Product_ProductInDetail, new ReportQuery {
+                Title = "入库明细", KeyCaption = "产品/供应商",
+                Sql = "SELECT d.Date, d.DocumentID, r.RepositoryName, c.BM, c.NAME, c.DW, p.Quantity, p.Price, p.Amount, j.Name AS Supplier, d.[User], d.Remark"
+                    + " FROM ProductIn p JOIN ProductInDoc d ON d.DocumentID = p.DocumentID LEFT JOIN Base_Cp c ON c.ID = p.ProductID"
+                    + " LEFT JOIN Base_Cj j ON j.ID = p.SupplierID LEFT JOIN Repository r ON r.RepositoryID = d.RepositoryID"
+                    + " WHERE d.Date >= @begin AND d.Date < @end AND (@key = '' OR c.BM LIKE CONCAT('%', @key, '%') OR c.NAME LIKE CONCAT('%', @key, '%')"
+                    + " OR j.Name LIKE CONCAT('%', @key, '%')) ORDER BY d.Date, d.DocumentID, p.ID",
+                Captions = new[] { "Date", "日期", "DocumentID", "单号", "RepositoryName", "仓库", "BM", "编号", "NAME", "名称", "DW", "单位",
+                    "Quantity", "数量", "Price", "单价", "Amount", "金额", "Supplier", "供应商", "User", "操作员", "Remark", "描述" },
+                Totals = new[] { "Quantity", "Amount" } } },
+            // 入库汇总: the goods-in quantity and amount of each product in the period
+            { ReportTypeEnum.Product_ProductInSumReport, new ReportQuery {
+                Title = "入库汇总", KeyCaption = "编号/名称",
+                Sql = "SELECT c.BM, c.NAME, c.DW, COUNT(DISTINCT d.DocumentID) AS Docs, SUM(p.Quantity) AS Quantity, SUM(p.Amount) AS Amount"
+                    + " FROM ProductIn p JOIN ProductInDoc d ON d.DocumentID = p.DocumentID JOIN Base_Cp c ON c.ID = p.ProductID"
+                    + " WHERE d.Date >= @begin AND d.Date < @end AND (@key = '' OR c.BM LIKE CONCAT('%', @key, '%') OR c.NAME LIKE CONCAT('%', @key, '%'))"
+                    + " GROUP BY c.ID, c.BM, c.NAME, c.DW ORDER BY c.BM",
+                Captions = new[] { "BM", "编号", "NAME", "名称", "DW", "单位", "Docs", "单据数", "Quantity", "入库数量", "Amount", "入库金额" },
+                Totals = new[] { "Quantity", "Amount" } } },
+            // 出库明细: the lines of the goods-out documents (StoreOutDoc / StoreProductOut) of the period, with their type (出库类型)
+            { ReportTypeEnum.Product_ProductOutDetail, new ReportQuery {
+                Title = "出库明细", KeyCaption = "编号/名称",
+                Sql = "SELECT d.dd_Date, d.dd_DocumentID, t.FieldContentName AS OutType, c.BM, c.NAME, c.DW, p.dp_Count, p.dp_Money, p.dp_Moneys,"
+                    + " ISNULL(u.USER_NAME, u.USER_ID) AS Handler, p.dp_Memo"
+                    + " FROM StoreProductOut p JOIN StoreOutDoc d ON d.dd_DocumentID = p.dp_ddID LEFT JOIN Base_Cp c ON c.CP_NO = p.dp_Product_ID"
+                    + " LEFT JOIN Base_SystemDictionary t ON t.FieldCode = 'ProductOutDoc' AND t.FieldContentCode = CONVERT(VARCHAR(10), d.dd_TypeItemID)"
+                    + " LEFT JOIN BASE_USER u ON u.USER_NO = d.dd_EmployeeID"
+                    + " WHERE d.dd_Date >= @begin AND d.dd_Date < @end AND (@key = '' OR c.BM LIKE CONCAT('%', @key, '%') OR c.NAME LIKE CONCAT('%', @key, '%'))"
+                    + " ORDER BY d.dd_Date, d.dd_DocumentID, p.dp_DetailID",
+                Captions = new[] { "dd_Date", "日期", "dd_DocumentID", "单号", "OutType", "类型", "BM", "编号", "NAME", "名称", "DW", "单位",
+                    "dp_Count", "数量", "dp_Money", "单价", "dp_Moneys", "金额", "Handler", "经手人", "dp_Memo", "备注" },
+                Totals = new[] { "dp_Count", "dp_Moneys" } } },
+            // 出库汇总: the goods-out quantity and amount of each product in the period
+            { ReportTypeEnum.Product_ProductOutSumReport, new ReportQuery {
+                Title = "出库汇总", KeyCaption = "编号/名称",
+                Sql = "SELECT c.BM, c.NAME, c.DW, COUNT(DISTINCT d.dd_DocumentID) AS Docs, SUM(p.dp_Count) AS Quantity, SUM(p.dp_Moneys) AS Amount"
+                    + " FROM StoreProductOut p JOIN StoreOutDoc d ON d.dd_DocumentID = p.dp_ddID JOIN Base_Cp c ON c.CP_NO = p.dp_Product_ID"
+                    + " WHERE d.dd_Date >= @begin AND d.dd_Date < @end AND (@key = '' OR c.BM LIKE CONCAT('%', @key, '%') OR c.NAME LIKE CONCAT('%', @key, '%'))"
+                    + " GROUP BY c.ID, c.BM, c.NAME, c.DW ORDER BY c.BM",
+                Captions = new[] { "BM", "编号", "NAME", "名称", "DW", "单位", "Docs", "单据数", "Quantity", "出库数量", "Amount", "出库金额" },
+                Totals = new[] { "Quantity", "Amount" } } },
+            // 供应商进货汇总: what each supplier delivered in the period (the goods-in lines by supplier)
+            { ReportTypeEnum.Product_SupplierInSumReport, new ReportQuery {
+                Title = "供应商进货汇总", KeyCaption = "供应商",
+                Sql = "SELECT j.Code, j.Name, COUNT(DISTINCT d.DocumentID) AS Docs, COUNT(DISTINCT p.ProductID) AS Products, SUM(p.Quantity) AS Quantity, SUM(p.Amount) AS Amount"
+                    + " FROM ProductIn p JOIN ProductInDoc d ON d.DocumentID = p.DocumentID JOIN Base_Cj j ON j.ID = p.SupplierID"
+                    + " WHERE d.Date >= @begin AND d.Date < @end AND (@key = '' OR j.Code LIKE CONCAT('%', @key, '%') OR j.Name LIKE CONCAT('%', @key, '%'))"
+                    + " GROUP BY j.ID, j.Code, j.Name ORDER BY j.Code",
+                Captions = new[] { "Code", "编码", "Name", "供应商", "Docs", "单据数", "Products", "产品数", "Quantity", "进货数量", "Amount", "进货金额" },
+                Totals = new[] { "Quantity", "Amount" } } },
             // 会员操作统计报表: the card records (KH_CARD_LOG) of the period by kind: how many, the money put on
             // the cards, what was paid, paid from the cards, left owing
             { ReportTypeEnum.Membership_CardOpt, new ReportQuery {
@@ -204,16 +256,16 @@ namespace QualeTra.Forms.Reports
             // 提成明细: each employee's share of each line of the settled bills and its commission
             { ReportTypeEnum.Wages_PercentageDetail, new ReportQuery {
                 Title = "提成明细", KeyCaption = "工号/姓名",
-                Sql = SalesLines + " ORDER BY d.date, d.dno, c.PX, e.YgID",
+                Sql = SalesDetail(""),
                 Captions = SalesCaptions, Totals = new[] { "QTY", "AMOUNT", "TC" } } },
             // 服务业绩明细, 产品业绩明细: the same lines, services (and count items) or products
             { ReportTypeEnum.Wages_SrvPerformanceDetail, new ReportQuery {
                 Title = "服务业绩明细", KeyCaption = "工号/姓名",
-                Sql = SalesLines + " AND c.ITEM_TYPE <> '0' ORDER BY d.date, d.dno, c.PX, e.YgID",
+                Sql = SalesDetail(" AND c.ITEM_TYPE <> '0'"),
                 Captions = SalesCaptions, Totals = new[] { "QTY", "AMOUNT", "TC" } } },
             { ReportTypeEnum.Wages_ProPerformanceDetail, new ReportQuery {
                 Title = "产品业绩明细", KeyCaption = "工号/姓名",
-                Sql = SalesLines + " AND c.ITEM_TYPE = '0' ORDER BY d.date, d.dno, c.PX, e.YgID",
+                Sql = SalesDetail(" AND c.ITEM_TYPE = '0'"),
                 Captions = SalesCaptions, Totals = new[] { "QTY", "AMOUNT", "TC" } } },
             // 员工业绩统计: per employee the performance of services, count items and products, and the commissions
             { ReportTypeEnum.Wages_EmployeePerformanceStatistics, new ReportQuery {
@@ -238,46 +290,85 @@ namespace QualeTra.Forms.Reports
             // 开卡业绩明细, 充值业绩明细, 充次业绩明细: the card records of the kind with the employees credited
             { ReportTypeEnum.Wages_RegisterPerformanceDetail, new ReportQuery {
                 Title = "开卡业绩明细", KeyCaption = "工号/姓名", Sql = CardShares("开卡") + " ORDER BY l.OptTime, l.LogID",
-                Captions = CardCaptions, Totals = new[] { "SaveMoney", "DonateMoney", "PackageMoney", "Share" } } },
+                Captions = CardCaptions, Totals = new[] { "SaveMoney", "DonateMoney", "PackageMoney", "Share", "TC" } } },
             { ReportTypeEnum.Wages_AddMoneyPerformanceDetail, new ReportQuery {
                 Title = "充值业绩明细", KeyCaption = "工号/姓名", Sql = CardShares("充值") + " ORDER BY l.OptTime, l.LogID",
-                Captions = CardCaptions, Totals = new[] { "SaveMoney", "DonateMoney", "PackageMoney", "Share" } } },
+                Captions = CardCaptions, Totals = new[] { "SaveMoney", "DonateMoney", "PackageMoney", "Share", "TC" } } },
             { ReportTypeEnum.Wages_PackagePerformanceDetail, new ReportQuery {
                 Title = "充次业绩明细", KeyCaption = "工号/姓名", Sql = CardShares("充次") + " ORDER BY l.OptTime, l.LogID",
-                Captions = CardCaptions, Totals = new[] { "SaveMoney", "DonateMoney", "PackageMoney", "Share" } } },
+                Captions = CardCaptions, Totals = new[] { "SaveMoney", "DonateMoney", "PackageMoney", "Share", "TC" } } },
             // 开卡业绩汇总: per employee the cards opened and the amount credited
             { ReportTypeEnum.Wages_RegisterPerformanceSum, new ReportQuery {
                 Title = "开卡业绩汇总", KeyCaption = "工号/姓名",
-                Sql = "SELECT x.YgID, x.YgName, COUNT(DISTINCT x.LogID) AS CARDS, SUM(x.Share) AS Share FROM (" + CardShares("开卡") + ") x"
+                Sql = "SELECT x.YgID, x.YgName, COUNT(DISTINCT x.LogID) AS CARDS, SUM(x.Share) AS Share, SUM(x.TC) AS TC FROM (" + CardShares("开卡") + ") x"
                     + " GROUP BY x.YgID, x.YgName ORDER BY x.YgID",
-                Captions = new[] { "YgID", "工号", "YgName", "姓名", "CARDS", "开卡数", "Share", "业绩" } } },
+                Captions = new[] { "YgID", "工号", "YgName", "姓名", "CARDS", "开卡数", "Share", "业绩", "TC", "提成" } } },
+            // 介绍人统计报表: the members who joined in the period (RQ) by who introduced them (INVITER_CARDNO), with their top-ups and spending
+            { ReportTypeEnum.Customer_ReferrerReport, new ReportQuery {
+                Title = "介绍人统计报表", KeyCaption = "介绍人卡号/姓名",
+                Sql = "SELECT k.INVITER_CARDNO AS RefCardNo, ISNULL(r.NAME, '') AS RefName, COUNT(*) AS Members, SUM(k.CKSUM) AS AddMoney, SUM(k.XFSUM) AS Consume"
+                    + " FROM Base_kh k LEFT JOIN Base_kh r ON r.CARDNO = k.INVITER_CARDNO"
+                    + " WHERE k.DeleteTag = 0 AND ISNULL(k.INVITER_CARDNO, '') <> '' AND k.RQ >= @begin AND k.RQ < @end"
+                    + " AND (@key = '' OR k.INVITER_CARDNO LIKE CONCAT('%', @key, '%') OR r.NAME LIKE CONCAT('%', @key, '%'))"
+                    + " GROUP BY k.INVITER_CARDNO, r.NAME ORDER BY COUNT(*) DESC, k.INVITER_CARDNO",
+                Captions = new[] { "RefCardNo", "介绍人卡号", "RefName", "介绍人", "Members", "介绍会员数", "AddMoney", "会员充值", "Consume", "会员消费" } } },
+            // 介绍人明细报表: each member who joined in the period with who introduced him
+            { ReportTypeEnum.Customer_ReferrerDetail, new ReportQuery {
+                Title = "介绍人明细报表", KeyCaption = "介绍人卡号/姓名",
+                Sql = "SELECT k.INVITER_CARDNO AS RefCardNo, ISNULL(r.NAME, '') AS RefName, k.CARDNO, k.NAME, k.MOB, ISNULL(c.Name, '') AS CardType, k.RQ,"
+                    + " k.CKSUM, k.XFSUM FROM Base_kh k LEFT JOIN Base_kh r ON r.CARDNO = k.INVITER_CARDNO LEFT JOIN Base_Card c ON c.CardID = k.CARDTYPE"
+                    + " WHERE k.DeleteTag = 0 AND ISNULL(k.INVITER_CARDNO, '') <> '' AND k.RQ >= @begin AND k.RQ < @end"
+                    + " AND (@key = '' OR k.INVITER_CARDNO LIKE CONCAT('%', @key, '%') OR r.NAME LIKE CONCAT('%', @key, '%'))"
+                    + " ORDER BY k.INVITER_CARDNO, k.RQ",
+                Captions = new[] { "RefCardNo", "介绍人卡号", "RefName", "介绍人", "CARDNO", "会员卡号", "NAME", "会员", "MOB", "电话",
+                    "CardType", "卡类型", "RQ", "开卡时间", "CKSUM", "充值", "XFSUM", "消费" },
+                Totals = new[] { "CKSUM", "XFSUM" } } },
+            // 回访日志统计报表: the follow-up calls recorded in the period (Base_Hf_Log) by employee and result
+            { ReportTypeEnum.Customer_ReVisitLogReport, new ReportQuery {
+                Title = "回访日志统计报表", KeyCaption = "员工",
+                Sql = "SELECT ISNULL(y.NAME, '(未指定)') AS YgName, COUNT(*) AS Calls, COUNT(DISTINCT l.KH_ID) AS Members,"
+                    + " COUNT(CASE WHEN l.RESULT = '满意' THEN 1 END) AS Good, COUNT(CASE WHEN l.RESULT = '一般' THEN 1 END) AS Fair,"
+                    + " COUNT(CASE WHEN l.RESULT = '不满意' THEN 1 END) AS Bad, COUNT(CASE WHEN l.RESULT = '未接通' THEN 1 END) AS NoAnswer"
+                    + " FROM Base_Hf_Log l LEFT JOIN base_yg y ON y.ID = l.YG_ID WHERE l.LOG_TIME >= @begin AND l.LOG_TIME < @end"
+                    + " AND (@key = '' OR y.NAME LIKE CONCAT('%', @key, '%')) GROUP BY l.YG_ID, y.NAME ORDER BY COUNT(*) DESC",
+                Captions = new[] { "YgName", "回访员工", "Calls", "回访次数", "Members", "回访会员数", "Good", "满意", "Fair", "一般",
+                    "Bad", "不满意", "NoAnswer", "未接通" } } },
         };
 
         /// <summary>
         /// 时间段内已结账收银单(jxc_dan TLT, flag Y)各行记到员工的业绩(Xs_Yg)和提成
         /// </summary>
         private const string SalesLines = "SELECT d.date, d.dno, e.YgID, y.NAME, c.ITEM_NAME, c.ITEM_TYPE,"
-            + " CASE c.ITEM_TYPE WHEN '0' THEN '产品' WHEN '1' THEN '服务' ELSE '计次' END AS ITEM_KIND, c.QTY, e.AMOUNT, e.TC"
+            + " CASE c.ITEM_TYPE WHEN '0' THEN '产品' WHEN '1' THEN '服务' ELSE '计次' END AS ITEM_KIND, c.QTY, e.AMOUNT, e.TC, c.PX"
             + " FROM Xs_Yg e INNER JOIN jxc_dan d ON d.dno = e.DNO INNER JOIN Jxc_Cps c ON c.DNO = e.DNO AND c.PX = e.PX LEFT JOIN base_yg y ON y.ID = e.YgID"
             + " WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end"
             + " AND (@key = '' OR e.YgID LIKE CONCAT('%', @key, '%') OR y.NAME LIKE CONCAT('%', @key, '%'))";
 
         private static string[] SalesCaptions => new[] { "date", "时间", "dno", "单号", "YgID", "工号", "NAME", "姓名", "ITEM_NAME", "项目",
-            "ITEM_TYPE", "类型编码", "ITEM_KIND", "类型", "QTY", "数量", "AMOUNT", "业绩", "TC", "提成" };
+            "ITEM_KIND", "类型", "QTY", "数量", "AMOUNT", "业绩", "TC", "提成" };
+
+        /// <summary>
+        /// 业绩明细：各行记到员工的业绩和提成(filter 为再加的条件)
+        /// </summary>
+        private static string SalesDetail(string strFilter)
+        {
+            return "SELECT x.date, x.dno, x.YgID, x.NAME, x.ITEM_NAME, x.ITEM_KIND, x.QTY, x.AMOUNT, x.TC FROM (" + SalesLines + strFilter
+                + ") x ORDER BY x.date, x.dno, x.PX, x.YgID";
+        }
 
         /// <summary>
         /// 时间段内一种会员卡记录(KH_CARD_LOG，未作废)及记到各员工的业绩(KH_CARD_LOG_YG)
         /// </summary>
         private static string CardShares(string strLogType)
         {
-            return "SELECT l.OptTime, l.LogID, l.VIPCardNo, l.MembershipName, l.SaveMoney, l.DonateMoney, l.PackageName, l.PackageMoney, g.YgID, g.YgName, g.Share"
+            return "SELECT l.OptTime, l.LogID, l.VIPCardNo, l.MembershipName, l.SaveMoney, l.DonateMoney, l.PackageName, l.PackageMoney, g.YgID, g.YgName, g.Share, g.TC"
                 + " FROM KH_CARD_LOG l INNER JOIN KH_CARD_LOG_YG g ON g.LogID = l.LogID"
                 + " WHERE l.LogType = '" + strLogType + "' AND l.IsCancel = 0 AND l.OptTime >= @begin AND l.OptTime < @end"
                 + " AND (@key = '' OR g.YgID LIKE CONCAT('%', @key, '%') OR g.YgName LIKE CONCAT('%', @key, '%'))";
         }
 
         private static string[] CardCaptions => new[] { "OptTime", "时间", "LogID", "单号", "VIPCardNo", "卡号", "MembershipName", "会员",
-            "SaveMoney", "存入", "DonateMoney", "赠送", "PackageName", "项目包", "PackageMoney", "项目包金额", "YgID", "工号", "YgName", "员工", "Share", "业绩" };
+            "SaveMoney", "存入", "DonateMoney", "赠送", "PackageName", "项目包", "PackageMoney", "项目包金额", "YgID", "工号", "YgName", "员工", "Share", "业绩", "TC", "提成" };
 
         /// <summary>
         /// 时间段内员工的考勤日(KQ_DAY)及其迟到(Late)、早退(Early)标记，按门店的上下班时间

@@ -73,7 +73,7 @@ namespace WelteLor.BLL.IncomeManagement
             {
                 return new Tuple<bool, string>(false, "没有此记录！");
             }
-            if (head.Item1 == WelteLor.DAL.Xs_DanDAL.PrintSaleType)
+            if (head.Item1 == WelteLor.DAL.Xs_DanDAL.CardLogType)
             {
                 // 消费记录：作废其收银单，退回卡上的余额与次数
                 return m_bllReceiptList.VoidSale(head.Item2);
