@@ -88,6 +88,26 @@ namespace QualeTra.Tests
             public int RecordCount { get; set; }
         }
 
+        private class ReceptionView : IReceiptCustomerSetView, IReceiptCustomerDateSetView, IReceiptCustomerListView, IBedStatusView, IBillOfLadingListView, IReceiptMembershipSetView
+        {
+            public string CustomerName { get; set; }
+            public string Phone { get; set; }
+            public string Sex { get; set; }
+            public string CustomerID { get; set; }
+            public DateTime OrderTime { get; set; }
+            public string OrderItem { get; set; }
+            public DateTime OrderDate { get; set; }
+            public DataTable Orders { get; set; }
+            public DataTable Beds { get; set; }
+            public DateTime BeginDate { get; set; }
+            public DateTime EndDate { get; set; }
+            public DataTable Products { get; set; }
+            public string CardNo { get; set; }
+            public WelteLor.DTO.Hy.HyCardDTO Card { get; set; }
+            public DataTable Logs { get; set; }
+            public DataTable Counts { get; set; }
+        }
+
         private class PickerView : ISrvItemSelectListView, IProItemSelectListView
         {
             public int RecordCount { get; set; }
@@ -285,6 +305,7 @@ namespace QualeTra.Tests
             Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT CARDSUM FROM Base_kh WHERE ID='H1'")));
             Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT CurrentTimes FROM Base_ClientSrvCard WHERE ClientID='H1'")));
             Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT LDCS FROM Base_kh WHERE ID='H1'")));
+            Assert.Equal("20.00", Convert.ToDecimal(Scalar("SELECT CardPrice FROM KH_CARD_LOG WHERE SaleNo='" + view.DNO + "'")).ToString("F2"));
             Assert.Equal("消费", Scalar("SELECT LogType FROM KH_CARD_LOG WHERE SaleNo='" + view.DNO + "'"));
         }
 
@@ -336,6 +357,90 @@ namespace QualeTra.Tests
             Assert.Empty(members.Logs.Data);
         }
 
+        // ConstManager's item look-ups price an item as the cashier window does: a service for a
+        // member card at the card type's discount, a product for a walk-in customer at its price;
+        // a solar date reads as its lunar date.
+        [Fact]
+        public void ConstManagerPricesItemsForTheCard()
+        {
+            Exec("INSERT INTO Base_Card (CardID, Name, FWZK, CPZK) VALUES ('K7', '钻卡', 80, 100)");
+            Exec(@"INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDTYPE, CARDSUM) VALUES ('H7', '周八', '001', '8007', 'K7', 0)");
+            QualeTra.Base.TSrvInfoCashiDTO srv = QualeTra.ConstManager.GetSrvInfo("102", "8007");
+            Assert.Equal("面部按摩", srv.ITEM_NAME);
+            Assert.Equal(80m, srv.ZK);
+            Assert.Equal(64m, srv.AMOUNT);
+            Assert.Equal(120m, QualeTra.ConstManager.GetProductInfo("201", "").AMOUNT);
+            Assert.Equal("2024年1月1日", QualeTra.ConstManager.SolarToChineseLunisolarDate(new DateTime(2024, 2, 10)));
+        }
+
+        // The SQB client's payment goes to the gateway stand-in, which answers not paid: the
+        // payment fails with the gateway's message and gives no trade number.
+        [Fact]
+        public void SqbPaymentIsAnsweredNotPaid()
+        {
+            QualeTra.TradeNo tradeNo;
+            string error;
+            QualeTra.Sqb sqb = new QualeTra.Sqb(new QualeTra.SqbClient { SN = "T1", Key = "K" });
+            Assert.False(sqb.Pay("2401010001", "30.00", "134567890123456789", "收银", "admin", out tradeNo, out error));
+            Assert.Null(tradeNo);
+            Assert.Equal("订单未支付", error);
+            Assert.Equal("您没有权限进行该项操作,请联系贵公司管理员", QualeTra.Base.Messages.POWER_CHECK_FAIL);
+        }
+
+        private class PwdView : IPwdCheckView
+        {
+            public string CardID { get; set; }
+        }
+
+        // Before a bill is charged to a card the payment window asks for the card's password when
+        // it has one: a wrong one is refused with 密码错误！, the right one passes; a card without a
+        // password is not asked.
+        [Fact]
+        public void CardWithPasswordIsChargedOnlyWithIt()
+        {
+            Exec(@"INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDSUM, PWD) VALUES ('H8', '吴九', '001', '8008', 100, '1234'), ('H9', '郑十', '001', '8009', 100, NULL)");
+            Assert.True(PwdCheckPresenter.HasPwd("H8"));
+            Assert.False(PwdCheckPresenter.HasPwd("H9"));
+            PwdCheckPresenter presenter = new PwdCheckPresenter(new PwdView { CardID = "H8" });
+            string error = "";
+            Assert.False(presenter.IsPwdRight("0000", ref error));
+            Assert.Equal("密码错误！", error);
+            Assert.True(presenter.IsPwdRight("1234", ref error));
+        }
+
+        private static WelteLor.DTO.Hy.HyCardOptDTO WithEmployee(WelteLor.DTO.Hy.HyCardOptDTO dto)
+        {
+            dto.Employees.Add(new WelteLor.DTO.Hy.HyShareDTO { YgID = "Y01", YgName = "小王", Share = dto.SaveMoney });
+            return dto;
+        }
+
+        // 单据管理's member page lists the card records the member screens write: a top-up (客户充值)
+        // shows as 充值 with its amount and its employee, the type filter picks it, and a new card's record
+        // (开卡) cannot be revoked there.
+        [Fact]
+        public void MemberPageListsTopUpsFromTheMemberLog()
+        {
+            Exec(@"INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDSUM, LDSUM) VALUES ('H5', '孙七', '001', '8005', 100, 0)");
+            Tuple<bool, string> topUp = new WelteLor.Presenter.MembershipManagement.HyAddMoneyPresenter(null)
+                .AddMoney(WithEmployee(new WelteLor.DTO.Hy.HyCardOptDTO { ClientID = "H5", SaveMoney = 200, Cash = 200 }));
+            Assert.True(topUp.Item1, topUp.Item2);
+
+            MemberReceiptView members = new MemberReceiptView { BeginDate = DateTime.Today, EndDate = DateTime.Today, QryType = "CARDNO", QryValue = "8005", OptType = "充值", PageSize = 10 };
+            ReceiptMembershipListPresenter memberReceipts = new ReceiptMembershipListPresenter(members);
+            memberReceipts.DataQry(1);
+            DataRow log = members.Logs.Data.Single();
+            Assert.Equal("充值", log["KST"]);
+            Assert.Equal(200m, Convert.ToDecimal(log["QMONEY"]));
+            Assert.Equal(300m, Convert.ToDecimal(log["QKYE"]));
+            Assert.Equal("小王", log["PERFORMANCE"]);
+            members.OptType = "消费";
+            memberReceipts.DataQry(1);
+            Assert.Empty(members.Logs.Data);
+
+            Exec("UPDATE KH_CARD_LOG SET LogType = '开卡' WHERE LogID = '" + topUp.Item2 + "'");
+            Assert.Equal("开卡记录不能撤销！", memberReceipts.Revoke(topUp.Item2, new List<string>()).Item2);
+        }
+
         // The cashier's reports count the settled bills only: after a cash sale of two services
         // and a product and a bill that was voided, 每日消费汇总 and 服务项目汇总 total the sale,
         // and its receipt carries its lines and payment.
@@ -371,6 +476,40 @@ namespace QualeTra.Tests
             Assert.Equal("200.00", receipt.StrCashPay);
             Assert.Equal(3, receipt.DtConsumeItemInfo.Rows.Count);
             Assert.Equal("小王", receipt.DtConsumeItemInfo.Rows[0]["Employee"]);
+        }
+
+        // The reception around the cashier: a new customer is registered and booked for tomorrow
+        // (a name is required), the day's bookings list it, an open bill holds its hand number
+        // (bed), a settled bill's product is on the pick-up list, and a card's drill-down shows it.
+        [Fact]
+        public void ReceptionRegistersBooksAndShowsBedsAndPickUps()
+        {
+            ReceptionView view = new ReceptionView { CustomerName = "", Phone = "139" };
+            Assert.False(new ReceiptCustomerSetPresenter(view).Save().Item1);
+            view.CustomerName = "王五";
+            Assert.True(new ReceiptCustomerSetPresenter(view).Save().Item1);
+            view.OrderTime = DateTime.Today.AddDays(1).AddHours(10);
+            view.OrderItem = "面部按摩";
+            Assert.True(new ReceiptCustomerDateSetPresenter(view).Save().Item1);
+            view.OrderDate = DateTime.Today.AddDays(1);
+            new ReceiptCustomerListPresenter(view).DataInit();
+            Assert.Equal("王五", view.Orders.Rows.Cast<DataRow>().Single()["KH_NAME"]);
+
+            string open = OpenBill(30m);
+            new BedStatusPresenter(view).DataInit();
+            Assert.Contains(open, view.Beds.Rows.Cast<DataRow>().Select(r => (string)r["DNO"]));
+            CashierView cashier = new CashierView();
+            CashierPresenter presenter = new CashierPresenter(cashier);
+            presenter.DataInit();
+            presenter.AddItem(CashierItemDTO.Product, "201", "", "");
+            Assert.True(presenter.Save().Item1);
+            Assert.True(new MoneyClearPresenter(new MoneyView { DNO = cashier.DNO, M_dMoneyPay = 120m }).Clear().Item1);
+            view.BeginDate = view.EndDate = DateTime.Today;
+            new BillOfLadingListPresenter(view).DataInit();
+            Assert.Contains(cashier.DNO, view.Products.Rows.Cast<DataRow>().Select(r => (string)r["DNO"]));
+
+            view.CardNo = "none";
+            Assert.False(new ReceiptMembershipSetPresenter(view).DataInit());
         }
 
         // The item picker lists the services by keyword a page at a time, and the products apart.

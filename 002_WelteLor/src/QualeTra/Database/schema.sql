@@ -1020,10 +1020,12 @@ CREATE OR REPLACE VIEW V_ITEM_SELECT AS
     CASE WHEN EXISTS (SELECT 1 FROM Base_Thxm x WHERE x.ThID = t.ID AND x.ItemType = '0') THEN '1' ELSE '0' END,
     IFNULL(t.TJG, 0), '2'
   FROM Base_Th t WHERE t.DeleteTag = 0;
--- 单据管理's member page (ReceiptMembershipListForm) over the card records (KH_CARD_LOG): whether a
--- record is checked (审核), and the operations done on records there (date changed, revoked,
--- deleted, restored, checked), one row each.
--- The card records the cashier writes and 单据管理 reads (KH_CARD_LOG).
+-- The card's ledger (KH_CARD_LOG): 开卡, 充值 and 充次 as the member screens write them, the sales
+-- charged to a card (LogType 消费, written by the cashier beside its printed document in TemSale*)
+-- and the card operations below; 单据管理's member page, 会员交易明细, 欠款和还款 and 跨店消费报表
+-- read it. On 单据管理's member page (ReceiptMembershipListForm) a record can be checked (审核,
+-- IsChecked), and the operations done on records there (date changed, revoked, deleted, restored,
+-- checked) are logged one row each (KH_CARD_LOG_OPT).
 CREATE TABLE IF NOT EXISTS KH_CARD_LOG (
   LogID VARCHAR(50) NOT NULL, SaleNo VARCHAR(50), LogType VARCHAR(20), ClientID VARCHAR(50), VIPCardNo VARCHAR(50),
   MembershipName VARCHAR(50), CardTypeID VARCHAR(36), UFD VARCHAR(20), StoreName VARCHAR(100),

@@ -1,5 +1,6 @@
 /*
- * The card records (KH_CARD_LOG) as 单据管理's member page lists them: a page of records by period,
+ * The card records (KH_CARD_LOG: 开卡, 充值, 充次 as the member screens write them, 消费 as the
+ * cashier does) as 单据管理's member page lists them: a page of records by period,
  * type, card number, name or number, with the columns of its grid; the visit counts and the
  * products of one record; checking, deleting and restoring records; and running a revoke's
  * statements (the page writes them over @LogID and @CardID) in one transaction. The card list
@@ -89,6 +90,12 @@ namespace WelteLor.DAL
                     AND (@showDel = 1 OR l.IsCancel = 0) AND (@v = '' OR " + col + @" LIKE @like)
                 ORDER BY l.OptTime DESC",
                 new { begin = begin.Date, end = end.Date.AddDays(1), optType = optType ?? "", showDel = showDel ? 1 : 0, v = qryValue ?? "", like = "%" + qryValue + "%" }));
+            // The loaded text columns keep the lengths of the query's values (PERFORMANCE '' would hold nothing).
+            foreach (DataColumn column in all.Columns)
+            {
+                column.ReadOnly = false;
+                if (column.DataType == typeof(string)) column.MaxLength = -1;
+            }
             List<DataRow> rows = all.Rows.Cast<DataRow>().ToList();
             List<DataRow> page = pageNum < 1 || pageSize < 1 ? rows : rows.Skip((pageNum - 1) * pageSize).Take(pageSize).ToList();
             foreach (DataRow row in page)

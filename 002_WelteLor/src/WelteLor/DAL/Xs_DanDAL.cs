@@ -325,7 +325,7 @@ namespace WelteLor.DAL
         }
 
         /// <summary>
-        /// 收银在卡记录(KH_CARD_LOG)中的类型
+        /// 收银在卡的账(KH_CARD_LOG，会员交易明细、欠款和跨店消费读它)中的类型
         /// </summary>
         public const string CardLogType = "消费";
 
