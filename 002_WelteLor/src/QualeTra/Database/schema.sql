@@ -1109,3 +1109,8 @@ CREATE TABLE IF NOT EXISTS KH_CARD_ADD (
   Relation VARCHAR(50), Remark VARCHAR(500), CreateTime DATETIME, Operator VARCHAR(50), DeleteTag INT NOT NULL DEFAULT 0,
   PRIMARY KEY (ID), UNIQUE KEY (CardNo), KEY (ClientID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+-- Manager decision reports (经营决策) ---------------------------------------------------------------
+-- 店员预约和到店统计报表 counts each employee's appointments: KH_ORDER.YG_ID (base_yg.ID), the same
+-- column the customer service section (预约管理) adds.
+ALTER TABLE KH_ORDER ADD COLUMN IF NOT EXISTS YG_ID VARCHAR(50);

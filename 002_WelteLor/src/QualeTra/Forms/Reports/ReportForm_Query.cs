@@ -251,6 +251,132 @@ namespace QualeTra.Forms.Reports
                 Sql = "SELECT x.YgID, x.YgName, COUNT(DISTINCT x.LogID) AS CARDS, SUM(x.Share) AS Share FROM (" + CardShares("开卡") + ") x"
                     + " GROUP BY x.YgID, x.YgName ORDER BY x.YgID",
                 Captions = new[] { "YgID", "工号", "YgName", "姓名", "CARDS", "开卡数", "Share", "业绩" } } },
+            // 经营决策: rankings, statistics and profit over the settled bills of the period
+            // 项目消费排行榜: the services and count items by how often they were taken, then by amount
+            { ReportTypeEnum.ManagerDecision_ItemConsumeRanklist, new ReportQuery {
+                Title = "项目消费排行榜", KeyCaption = "项目",
+                Sql = "SELECT ROW_NUMBER() OVER (ORDER BY SUM(CASE WHEN c.ITEM_TYPE = '1' THEN c.QTY ELSE c.TIMES END) DESC, SUM(c.AMOUNT) DESC) AS RankNo,"
+                    + " c.ITEM_NAME, COUNT(DISTINCT d.dno) AS Bills, SUM(CASE WHEN c.ITEM_TYPE = '1' THEN c.QTY ELSE c.TIMES END) AS Uses, SUM(c.AMOUNT) AS Amount"
+                    + SettledLines + " AND c.ITEM_TYPE IN ('1', '2') AND (@key = '' OR c.ITEM_NAME LIKE CONCAT('%', @key, '%'))"
+                    + " GROUP BY c.ITEM_NAME ORDER BY RankNo",
+                Captions = new[] { "RankNo", "名次", "ITEM_NAME", "服务项目", "Bills", "单数", "Uses", "消费次数", "Amount", "金额" },
+                Totals = new[] { "Bills", "Uses", "Amount" } } },
+            // 销售排行榜: the products by the amount sold
+            { ReportTypeEnum.ManagerDecision_SellRanklist, new ReportQuery {
+                Title = "销售排行榜", KeyCaption = "产品",
+                Sql = "SELECT ROW_NUMBER() OVER (ORDER BY SUM(c.AMOUNT) DESC, SUM(c.QTY) DESC) AS RankNo, p.BM, c.ITEM_NAME, SUM(c.QTY) AS Qty, SUM(c.AMOUNT) AS Amount"
+                    + SettledLines.Replace(" WHERE d.type", " LEFT JOIN Base_Cp p ON p.ID = c.ProID WHERE d.type")
+                    + " AND c.ITEM_TYPE = '0' AND (@key = '' OR c.ITEM_NAME LIKE CONCAT('%', @key, '%')) GROUP BY p.BM, c.ITEM_NAME ORDER BY RankNo",
+                Captions = new[] { "RankNo", "名次", "BM", "编码", "ITEM_NAME", "产品", "Qty", "数量", "Amount", "销售额" },
+                Totals = new[] { "Qty", "Amount" } } },
+            // 业绩排行榜: the employees by their performance of services plus products
+            { ReportTypeEnum.ManagerDecision_EmployeePerformanceRanklist, new ReportQuery {
+                Title = "业绩排行榜", KeyCaption = "工号/姓名",
+                Sql = "SELECT ROW_NUMBER() OVER (ORDER BY SUM(CASE WHEN x.ITEM_TYPE <> '2' THEN x.AMOUNT ELSE 0 END) DESC) AS RankNo, x.YgID, x.NAME,"
+                    + " SUM(CASE WHEN x.ITEM_TYPE = '1' THEN x.AMOUNT ELSE 0 END) AS SRV, SUM(CASE WHEN x.ITEM_TYPE = '0' THEN x.AMOUNT ELSE 0 END) AS PRO,"
+                    + " SUM(CASE WHEN x.ITEM_TYPE <> '2' THEN x.AMOUNT ELSE 0 END) AS AMOUNT FROM (" + SalesLines + ") x GROUP BY x.YgID, x.NAME ORDER BY RankNo",
+                Captions = new[] { "RankNo", "名次", "YgID", "工号", "NAME", "姓名", "SRV", "服务业绩", "PRO", "产品业绩", "AMOUNT", "合计业绩" },
+                Totals = new[] { "SRV", "PRO", "AMOUNT" } } },
+            // 未消费客户统计: the members (registered before the period ends) with no settled bill in the period
+            { ReportTypeEnum.ManagerDecision_UnConsumedStatistics, new ReportQuery {
+                Title = "未消费客户统计", KeyCaption = "卡号/姓名",
+                Sql = "SELECT x.CARDNO, x.NAME, x.MOB, x.CardTypeName, x.CARDSUM, x.LDCS, x.LastDate, DATEDIFF(DAY, x.LastDate, GETDATE()) AS Days FROM ("
+                    + "SELECT k.CARDNO, k.NAME, k.MOB, ISNULL(t.Name, '') AS CardTypeName, k.CARDSUM, k.LDCS,"
+                    + " (SELECT MAX(d.date) FROM jxc_dan d WHERE d.card_id = k.ID AND d.type = 'TLT' AND d.flag = 'Y') AS LastDate"
+                    + " FROM Base_kh k LEFT JOIN Base_Card t ON t.CardID = k.CARDTYPE WHERE k.DeleteTag = 0 AND k.CARDNO IS NOT NULL AND ISNULL(k.RQ, @begin) < @end"
+                    + " AND NOT EXISTS (SELECT 1 FROM jxc_dan d WHERE d.card_id = k.ID AND d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end)"
+                    + " AND (@key = '' OR k.CARDNO LIKE CONCAT('%', @key, '%') OR k.NAME LIKE CONCAT('%', @key, '%'))) x ORDER BY x.LastDate, x.CARDNO",
+                Captions = new[] { "CARDNO", "卡号", "NAME", "姓名", "MOB", "手机", "CardTypeName", "卡类型", "CARDSUM", "余额", "LDCS", "剩余次数",
+                    "LastDate", "最后消费", "Days", "未消费天数" },
+                Totals = new[] { "CARDSUM", "LDCS" } } },
+            // 店员消费统计: per employee the bills served, the members among them, the services and products and the average bill
+            { ReportTypeEnum.ManagerDecision_EmployeeAppraiseStatistics, new ReportQuery {
+                Title = "店员消费统计", KeyCaption = "工号/姓名",
+                Sql = "SELECT x.YgID, x.NAME, COUNT(DISTINCT x.dno) AS Bills, COUNT(DISTINCT x.card_id) AS Members,"
+                    + " SUM(CASE x.ITEM_TYPE WHEN '1' THEN x.QTY WHEN '2' THEN x.TIMES ELSE 0 END) AS SrvQty, SUM(CASE WHEN x.ITEM_TYPE <> '0' THEN x.AMOUNT ELSE 0 END) AS SrvAmount,"
+                    + " SUM(CASE WHEN x.ITEM_TYPE = '0' THEN x.QTY ELSE 0 END) AS ProQty, SUM(CASE WHEN x.ITEM_TYPE = '0' THEN x.AMOUNT ELSE 0 END) AS ProAmount,"
+                    + " SUM(x.AMOUNT) AS AMOUNT, CONVERT(DECIMAL(18,2), SUM(x.AMOUNT) / COUNT(DISTINCT x.dno)) AS AvgBill"
+                    + " FROM (" + SalesLines.Replace("SELECT d.date, d.dno,", "SELECT d.date, d.dno, NULLIF(d.card_id, '') AS card_id, c.TIMES,") + ") x"
+                    + " GROUP BY x.YgID, x.NAME ORDER BY x.YgID",
+                Captions = new[] { "YgID", "工号", "NAME", "姓名", "Bills", "单数", "Members", "会员人数", "SrvQty", "服务次数", "SrvAmount", "服务金额",
+                    "ProQty", "产品数量", "ProAmount", "产品金额", "AMOUNT", "合计金额", "AvgBill", "客单价" },
+                Totals = new[] { "Bills", "SrvQty", "SrvAmount", "ProQty", "ProAmount", "AMOUNT" } } },
+            // 顾客消费排行榜: the members by what their settled bills came to (less the bills' discounts)
+            { ReportTypeEnum.ManagerDecision_MembershipConsumeRanklist, new ReportQuery {
+                Title = "顾客消费排行榜", KeyCaption = "卡号/姓名",
+                Sql = "SELECT ROW_NUMBER() OVER (ORDER BY SUM(d.sum_money - ISNULL(d.free_money, 0)) DESC) AS RankNo, k.CARDNO, k.NAME, k.MOB,"
+                    + " COUNT(*) AS Bills, SUM(d.sum_money - ISNULL(d.free_money, 0)) AS Amount, MAX(d.date) AS LastDate"
+                    + " FROM jxc_dan d INNER JOIN Base_kh k ON k.ID = d.card_id WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end"
+                    + " AND (@key = '' OR k.CARDNO LIKE CONCAT('%', @key, '%') OR k.NAME LIKE CONCAT('%', @key, '%'))"
+                    + " GROUP BY k.ID, k.CARDNO, k.NAME, k.MOB ORDER BY RankNo",
+                Captions = new[] { "RankNo", "名次", "CARDNO", "卡号", "NAME", "姓名", "MOB", "手机", "Bills", "消费单数", "Amount", "消费金额", "LastDate", "最后消费" },
+                Totals = new[] { "Bills", "Amount" } } },
+            // 利润分析表: per day the takings (bills paid otherwise than from a card or on credit, money
+            // taken for card operations, other income) less the products' cost (purchase price) and the expenses
+            { ReportTypeEnum.ManagerDecision_ProfitDissectReport, new ReportQuery {
+                Title = "利润分析表", KeyCaption = null,
+                Sql = "SELECT x.SaleDay, SUM(CASE WHEN x.Kind = 'S' THEN x.Cash + x.Bank + x.WX + x.ZFB + x.Other ELSE 0 END) AS SaleIn,"
+                    + " SUM(CASE WHEN x.Kind = 'C' THEN x.Cash + x.Bank + x.WX + x.ZFB + x.Other ELSE 0 END) AS CardIn, SUM(x.OtherIn) AS OtherIn,"
+                    + " SUM(x.Cash + x.Bank + x.WX + x.ZFB + x.Other + x.OtherIn) AS Takings, SUM(x.Cost) AS Cost, SUM(x.Expense) AS Expense,"
+                    + " SUM(x.Cash + x.Bank + x.WX + x.ZFB + x.Other + x.OtherIn - x.Cost - x.Expense) AS Profit"
+                    + " FROM (" + MoneyFlows + ") x GROUP BY x.SaleDay ORDER BY x.SaleDay",
+                Captions = new[] { "SaleDay", "日期", "SaleIn", "收银实收", "CardIn", "会员卡收款", "OtherIn", "其他收入", "Takings", "收入合计",
+                    "Cost", "产品成本", "Expense", "支出", "Profit", "利润" } } },
+            // 会员业绩消费明细: the lines of the members' settled bills
+            { ReportTypeEnum.ManagerDecision_CardConsumeStatistics, new ReportQuery {
+                Title = "会员业绩消费明细", KeyCaption = "卡号/姓名",
+                Sql = "SELECT d.date AS SaleDate, d.dno, k.CARDNO, k.NAME, c.ITEM_NAME, CASE c.ITEM_TYPE WHEN '0' THEN '产品' WHEN '2' THEN '计次' ELSE '服务' END AS ItemType,"
+                    + " c.PRICE, c.QTY, c.AMOUNT, c.TIMES"
+                    + SettledLines.Replace(" WHERE d.type", " INNER JOIN Base_kh k ON k.ID = d.card_id WHERE d.type")
+                    + " AND (@key = '' OR k.CARDNO LIKE CONCAT('%', @key, '%') OR k.NAME LIKE CONCAT('%', @key, '%')) ORDER BY k.CARDNO, d.date, d.dno, c.PX",
+                Captions = new[] { "SaleDate", "时间", "dno", "单号", "CARDNO", "卡号", "NAME", "姓名", "ITEM_NAME", "项目", "ItemType", "类型",
+                    "PRICE", "单价", "QTY", "数量", "AMOUNT", "金额", "TIMES", "计次" },
+                Totals = new[] { "QTY", "AMOUNT", "TIMES" } } },
+            // 部门业绩统计报表: per department (the employees' 业绩组) the services, count items and products
+            { ReportTypeEnum.ManagerDecision_StroePerformanceStatistics, new ReportQuery {
+                Title = "部门业绩统计报表", KeyCaption = "部门",
+                Sql = "SELECT ISNULL(g.mc, '(未分组)') AS DEPT, COUNT(DISTINCT x.YgID) AS EMPLOYEES, COUNT(DISTINCT x.dno) AS BILLS,"
+                    + " SUM(CASE WHEN x.ITEM_TYPE = '1' THEN x.AMOUNT ELSE 0 END) AS SRV, SUM(CASE WHEN x.ITEM_TYPE = '2' THEN x.AMOUNT ELSE 0 END) AS CNT,"
+                    + " SUM(CASE WHEN x.ITEM_TYPE = '0' THEN x.AMOUNT ELSE 0 END) AS PRO, SUM(x.AMOUNT) AS AMOUNT, SUM(x.TC) AS TC"
+                    + " FROM (" + SalesLines.Replace(" AND (@key = ''", " AND ('' = ''") + ") x INNER JOIN base_yg y ON y.ID = x.YgID LEFT JOIN base_department g ON g.id = y.BMID"
+                    + " WHERE (@key = '' OR g.mc LIKE CONCAT('%', @key, '%')) GROUP BY g.mc ORDER BY g.mc",
+                Captions = new[] { "DEPT", "部门", "EMPLOYEES", "人数", "BILLS", "单数", "SRV", "服务业绩", "CNT", "计次业绩", "PRO", "产品业绩",
+                    "AMOUNT", "合计业绩", "TC", "提成" },
+                Totals = new[] { "BILLS", "SRV", "CNT", "PRO", "AMOUNT", "TC" } } },
+            // 店员预约和到店统计报表: per employee the appointments of the period (KH_ORDER: 0 booked, 1
+            // arrived, 2 cancelled) and the bills he served
+            { ReportTypeEnum.ManagerDecision_EmployeeOrderStatistics, new ReportQuery {
+                Title = "店员预约和到店统计报表", KeyCaption = "工号/姓名",
+                Sql = "SELECT y.ID, y.NAME, ISNULL(o.Orders, 0) AS Orders, ISNULL(o.Arrived, 0) AS Arrived, ISNULL(o.Cancelled, 0) AS Cancelled,"
+                    + " ISNULL(o.Booked, 0) AS Booked, ISNULL(s.Bills, 0) AS Bills, ISNULL(s.Members, 0) AS Members, ISNULL(s.Amount, 0) AS Amount"
+                    + " FROM base_yg y LEFT JOIN (SELECT o.YG_ID, COUNT(*) AS Orders, CONVERT(INT, SUM(CASE WHEN o.STATE = 1 THEN 1 ELSE 0 END)) AS Arrived,"
+                    + " CONVERT(INT, SUM(CASE WHEN o.STATE = 2 THEN 1 ELSE 0 END)) AS Cancelled, CONVERT(INT, SUM(CASE WHEN o.STATE = 0 THEN 1 ELSE 0 END)) AS Booked"
+                    + " FROM KH_ORDER o WHERE o.ORDER_TIME >= @begin AND o.ORDER_TIME < @end GROUP BY o.YG_ID) o ON o.YG_ID = y.ID"
+                    + " LEFT JOIN (SELECT e.YgID, COUNT(DISTINCT d.dno) AS Bills, COUNT(DISTINCT NULLIF(d.card_id, '')) AS Members, SUM(e.AMOUNT) AS Amount"
+                    + " FROM Xs_Yg e INNER JOIN jxc_dan d ON d.dno = e.DNO WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end GROUP BY e.YgID) s ON s.YgID = y.ID"
+                    + " WHERE (o.YG_ID IS NOT NULL OR s.YgID IS NOT NULL OR (y.state = 1 AND ISNULL(y.RecordStatus, '') <> 'Deleted'))"
+                    + " AND (@key = '' OR y.ID LIKE CONCAT('%', @key, '%') OR y.NAME LIKE CONCAT('%', @key, '%')) ORDER BY y.ID",
+                Captions = new[] { "ID", "工号", "NAME", "姓名", "Orders", "预约数", "Arrived", "已到店", "Cancelled", "已取消", "Booked", "未到店",
+                    "Bills", "服务单数", "Members", "服务会员", "Amount", "业绩" } } },
+            // 产品毛利统计报表: per product what it sold for, its cost at the purchase price (Base_Cp.FJJ) and the margin
+            { ReportTypeEnum.ManagerDecision_ProProfitReport, new ReportQuery {
+                Title = "产品毛利统计报表", KeyCaption = "产品",
+                Sql = "SELECT p.BM, c.ITEM_NAME, SUM(c.QTY) AS Qty, SUM(c.AMOUNT) AS Amount, ISNULL(p.FJJ, 0) AS CostPrice, CONVERT(DECIMAL(18,2), SUM(c.QTY * ISNULL(p.FJJ, 0))) AS Cost,"
+                    + " CONVERT(DECIMAL(18,2), SUM(c.AMOUNT - c.QTY * ISNULL(p.FJJ, 0))) AS Profit,"
+                    + " CASE WHEN SUM(c.AMOUNT) = 0 THEN NULL ELSE CONVERT(DECIMAL(18,2), SUM(c.AMOUNT - c.QTY * ISNULL(p.FJJ, 0)) * 100 / SUM(c.AMOUNT)) END AS Rate"
+                    + SettledLines.Replace(" WHERE d.type", " LEFT JOIN Base_Cp p ON p.ID = c.ProID WHERE d.type")
+                    + " AND c.ITEM_TYPE = '0' AND (@key = '' OR c.ITEM_NAME LIKE CONCAT('%', @key, '%')) GROUP BY p.BM, c.ITEM_NAME, p.FJJ ORDER BY p.BM",
+                Captions = new[] { "BM", "编码", "ITEM_NAME", "产品", "Qty", "数量", "Amount", "销售额", "CostPrice", "进价", "Cost", "成本", "Profit", "毛利", "Rate", "毛利率%" },
+                Totals = new[] { "Qty", "Amount", "Cost", "Profit" } } },
+            // 财务日结与新会员统计报表: per day what was taken each way (settled bills and card operations),
+            // paid from cards, left owing, and the members registered
+            { ReportTypeEnum.ManagerDecision_RailyReport, new ReportQuery {
+                Title = "财务日结与新会员统计报表", KeyCaption = null,
+                Sql = "SELECT x.SaleDay, COUNT(DISTINCT x.Dno) AS Bills, SUM(x.Cash) AS Cash, SUM(x.Bank) AS Bank, SUM(x.WX) AS WX, SUM(x.ZFB) AS ZFB, SUM(x.Other) AS Other,"
+                    + " SUM(x.Cash + x.Bank + x.WX + x.ZFB + x.Other) AS Takings, SUM(x.CardPay) AS CardPay, SUM(x.Debt) AS Debt, COUNT(x.NewMember) AS NewMembers"
+                    + " FROM (" + MoneyFlows + ") x WHERE x.Kind IN ('S', 'C', 'K') GROUP BY x.SaleDay ORDER BY x.SaleDay",
+                Captions = new[] { "SaleDay", "日期", "Bills", "收银单数", "Cash", "现金", "Bank", "银行卡", "WX", "微信", "ZFB", "支付宝", "Other", "其他",
+                    "Takings", "实收合计", "CardPay", "卡支付", "Debt", "欠款", "NewMembers", "新会员" } } },
         };
 
         /// <summary>
@@ -261,6 +387,34 @@ namespace QualeTra.Forms.Reports
             + " FROM Xs_Yg e INNER JOIN jxc_dan d ON d.dno = e.DNO INNER JOIN Jxc_Cps c ON c.DNO = e.DNO AND c.PX = e.PX LEFT JOIN base_yg y ON y.ID = e.YgID"
             + " WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end"
             + " AND (@key = '' OR e.YgID LIKE CONCAT('%', @key, '%') OR y.NAME LIKE CONCAT('%', @key, '%'))";
+
+        /// <summary>
+        /// 时间段内已结账收银单(jxc_dan TLT, flag Y)的各行(Jxc_Cps)
+        /// </summary>
+        private const string SettledLines = " FROM jxc_dan d INNER JOIN Jxc_Cps c ON c.DNO = d.dno"
+            + " WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end";
+
+        /// <summary>
+        /// 时间段内按日的收支来源:S 已结账收银单的支付(Xs_Pay,卡支付 KY/ZS、欠款 QK 另列),C 会员卡操作收的钱
+        /// (开卡、充值、充次等的 TemSaleLog,补卡、退卡、还款等的 KH_CARD_LOG,收银的记录除外),K 新会员(Base_kh.RQ),
+        /// R 收支登记的收入与支出,P 所售产品按进价(Base_Cp.FJJ)的成本
+        /// </summary>
+        private static string MoneyFlows => "SELECT 'S' AS Kind, CONVERT(VARCHAR(10), d.date, 120) AS SaleDay, d.dno AS Dno,"
+            + " CASE WHEN p.PAY_TYPE = 'XJ' THEN p.AMOUNT ELSE 0 END AS Cash, CASE WHEN p.PAY_TYPE = 'YL' THEN p.AMOUNT ELSE 0 END AS Bank,"
+            + " CASE WHEN p.PAY_TYPE = 'WX' THEN p.AMOUNT ELSE 0 END AS WX, CASE WHEN p.PAY_TYPE = 'ZFB' THEN p.AMOUNT ELSE 0 END AS ZFB,"
+            + " CASE WHEN p.PAY_TYPE IN ('TG', 'DJQ', 'QT') THEN p.AMOUNT ELSE 0 END AS Other, CASE WHEN p.PAY_TYPE IN ('KY', 'ZS') THEN p.AMOUNT ELSE 0 END AS CardPay,"
+            + " CASE WHEN p.PAY_TYPE = 'QK' THEN p.AMOUNT ELSE 0 END AS Debt, NULL AS NewMember, 0 AS OtherIn, 0 AS Cost, 0 AS Expense"
+            + " FROM jxc_dan d LEFT JOIN Xs_Pay p ON p.DNO = d.dno AND p.STATE = 1 WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end"
+            + " UNION ALL SELECT 'C', CONVERT(VARCHAR(10), l.LogDate, 120), NULL, l.CashPrice, l.BankPrice, l.WXPrice, l.ZFBPrice, ISNULL(l.TGPrice, 0) + l.OtherPrice,"
+            + " ISNULL(l.CardPrice, 0), l.Debt, NULL, 0, 0, 0 FROM TemSaleLog l WHERE l.LogType <> 'Cashier' AND l.IsCancel = '0' AND l.LogDate >= @begin AND l.LogDate < @end"
+            + " UNION ALL SELECT 'C', CONVERT(VARCHAR(10), l.OptTime, 120), NULL, l.CashPrice, l.BankPrice, l.WXPrice, l.ZFBPrice, l.TGPrice + l.OtherPrice,"
+            + " l.CardPrice, l.Debt, NULL, 0, 0, 0 FROM KH_CARD_LOG l WHERE l.LogType <> '消费' AND l.IsCancel = 0 AND l.OptTime >= @begin AND l.OptTime < @end"
+            + " UNION ALL SELECT 'K', CONVERT(VARCHAR(10), k.RQ, 120), NULL, 0, 0, 0, 0, 0, 0, 0, k.ID, 0, 0, 0 FROM Base_kh k"
+            + " WHERE k.DeleteTag = 0 AND k.RQ >= @begin AND k.RQ < @end"
+            + " UNION ALL SELECT 'R', CONVERT(VARCHAR(10), r.OPT_TIME, 120), NULL, 0, 0, 0, 0, 0, 0, 0, NULL, CASE WHEN r.LB = '收入' THEN r.SZ_MONEY ELSE 0 END, 0,"
+            + " CASE WHEN r.LB = '支出' THEN r.SZ_MONEY ELSE 0 END FROM QHCZ_EFORM_REGISTER r WHERE r.STATUS = 3 AND r.OPT_TIME >= @begin AND r.OPT_TIME < @end"
+            + " UNION ALL SELECT 'P', CONVERT(VARCHAR(10), d.date, 120), NULL, 0, 0, 0, 0, 0, 0, 0, NULL, 0, CONVERT(DECIMAL(18,2), c.QTY * ISNULL(b.FJJ, 0)), 0"
+            + SettledLines.Replace(" WHERE d.type", " LEFT JOIN Base_Cp b ON b.ID = c.ProID WHERE d.type") + " AND c.ITEM_TYPE = '0'";
 
         private static string[] SalesCaptions => new[] { "date", "时间", "dno", "单号", "YgID", "工号", "NAME", "姓名", "ITEM_NAME", "项目",
             "ITEM_TYPE", "类型编码", "ITEM_KIND", "类型", "QTY", "数量", "AMOUNT", "业绩", "TC", "提成" };
