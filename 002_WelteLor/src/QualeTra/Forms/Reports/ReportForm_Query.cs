@@ -260,7 +260,7 @@ namespace QualeTra.Forms.Reports
                     + SettledLines + " AND c.ITEM_TYPE IN ('1', '2') AND (@key = '' OR c.ITEM_NAME LIKE CONCAT('%', @key, '%'))"
                     + " GROUP BY c.ITEM_NAME ORDER BY RankNo",
                 Captions = new[] { "RankNo", "名次", "ITEM_NAME", "服务项目", "Bills", "单数", "Uses", "消费次数", "Amount", "金额" },
-                Totals = new[] { "Bills", "Uses", "Amount" } } },
+                Totals = new[] { "Uses", "Amount" } } },
             // 销售排行榜: the products by the amount sold
             { ReportTypeEnum.ManagerDecision_SellRanklist, new ReportQuery {
                 Title = "销售排行榜", KeyCaption = "产品",
