@@ -1158,3 +1158,20 @@ CREATE TABLE IF NOT EXISTS T_RegimenSetInfo (
 -- Members (continued): the member list's count of top-ups (T_CZMXDP) over the card records.
 CREATE OR REPLACE VIEW T_CZMXDP AS SELECT LogID AS id, VIPCardNo AS hykh, IsCancel AS sfzk, 0 AS dr
   FROM KH_CARD_LOG WHERE LogType = '充值';
+
+-- Commission sums (考核岗位工资设置, EmployeeRewardSumSetForm) ------------------------------------------
+-- A position's sum reward is one of its scheme's performance bonuses (Yg_Tc_Th, read by the wages):
+-- EmployeeRewardSumSet is that table under the form's names: PostID the scheme (tc_id), PointStart
+-- the performance to reach (th_id), Reward the bonus (value), Sum the period chosen (name); the
+-- form's other choices are kept beside them. Its periods are the dictionary's SalarySetEnum_Arith*.
+ALTER TABLE Yg_Tc_Th ADD COLUMN IF NOT EXISTS RewardType VARCHAR(20), ADD COLUMN IF NOT EXISTS RewardUnit VARCHAR(20),
+  ADD COLUMN IF NOT EXISTS RewardRatio INT, ADD COLUMN IF NOT EXISTS Description VARCHAR(200),
+  ADD COLUMN IF NOT EXISTS BonusUnitArith VARCHAR(50), ADD COLUMN IF NOT EXISTS PerQuota INT,
+  ADD COLUMN IF NOT EXISTS SetQuotaMode VARCHAR(20), ADD COLUMN IF NOT EXISTS PointEnd DECIMAL(18,2);
+CREATE OR REPLACE VIEW EmployeeRewardSumSet AS
+  SELECT CONCAT(tc_id, '/', th_id) AS ID, name AS Sum, RewardType, RewardUnit, tc_id AS PostID, value AS Reward,
+    USER_ID_OPT AS Operator, RewardRatio, Description, BonusUnitArith, PerQuota, SetQuotaMode, th_id AS PointStart, PointEnd
+  FROM Yg_Tc_Th WHERE TF_DEL <> 'T';
+INSERT IGNORE INTO Base_SystemDictionary (ID, FieldCode, FieldContentCode, FieldContentName, DeleteTag) VALUES
+  ('SalarySetEnum_Arith-1', 'SalarySetEnum_Arith', '1', '月服务业绩', 0), ('SalarySetEnum_Arith-2', 'SalarySetEnum_Arith', '2', '月产品业绩', 0),
+  ('SalarySetEnum_Arith0-3', 'SalarySetEnum_Arith0', '3', '月开卡业绩', 0), ('SalarySetEnum_Arith0-4', 'SalarySetEnum_Arith0', '4', '月充值业绩', 0);

@@ -4,7 +4,8 @@
  * position); the pages 服务指标, 产品指标, 会员指标 and 疗程指标 list the service items, products,
  * card types and packages, each with its commission: a percentage of what the employee is credited
  * with, or a fixed sum per unit (固定额), empty for none; 汇总指标 lists the performance a period
- * must reach and the bonus it earns, added and removed above the list. 保存 stores the page shown. Data comes through
+ * must reach and the bonus it earns, added and removed above the list (or added in 考核岗位工资设置,
+ * EmployeeRewardSumSetForm, by a double click on the list). 保存 stores the page shown. Data comes through
  * EmployeeRewardListPresenter with this form as its view.
  */
 using System;
@@ -101,6 +102,17 @@ namespace QualeTra.Forms
         {
             m_presenter = new EmployeeRewardListPresenter(this);
             m_presenter.DataInit();
+            dgThresholds.DoubleClick += dgThresholds_DoubleClick;
+            ShowPage();
+        }
+
+        /// <summary>
+        /// 汇总指标：双击列表在考核岗位工资设置中新增一条汇总奖励
+        /// </summary>
+        private void dgThresholds_DoubleClick(object sender, EventArgs e)
+        {
+            using (EmployeeRewardSumSetForm f = new EmployeeRewardSumSetForm(WelteLor.Common.EditTypeEnum.AddNew, "", SchemeID, SchemeName))
+                f.ShowDialog(this);
             ShowPage();
         }
 

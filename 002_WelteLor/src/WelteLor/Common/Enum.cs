@@ -49,7 +49,7 @@ namespace WelteLor.Common
         NONE = 3,
         SELETE = 4,
         // The names the system-maintenance forms use for the same modes (roles, rooms and beds).
-        Add = ADD, Edit = UPDATE, View = SELETE, eAdd = ADD, eUpdate = UPDATE, eView = SELETE
+        Add = ADD, Edit = UPDATE, View = SELETE, eAdd = ADD, eUpdate = UPDATE, eView = SELETE, AddNew = ADD
     }
 
     //行业类型

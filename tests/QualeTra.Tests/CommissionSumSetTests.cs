@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using System.Linq;
+using WelteLor.DTO;
+using WelteLor.DTO.EmployeeAttendance;
+using WelteLor.Presenter.EmployeeAttendance;
+using Xunit;
+
+namespace QualeTra.Tests
+{
+    [Collection("Database")]
+    public class CommissionSumSetTests : IClassFixture<DatabaseFixture>
+    {
+        class View : IEmployeeRewardListView
+        {
+            public string SchemeID { get; set; }
+            public string SchemeName { get; set; }
+            public CommissionKind Kind { get; set; }
+            public IList<ILookupDTO> Schemes { get; set; }
+            public List<CommissionSetDTO> Settings { get; set; }
+            public List<CommissionThresholdDTO> Thresholds { get; set; }
+        }
+
+        // 考核岗位工资设置 (EmployeeRewardSumSetForm) as its OK button runs it: the period list, the
+        // duplicate check and the insert; the sum reward is one of the scheme's performance bonuses.
+        [Fact]
+        public void SumSettingIsASchemeBonus()
+        {
+            var coordinate = new WelteLor.Coordinate.Coordinate();
+            Dictionary<string, string> periods = coordinate.Dwsoft.GetComboItems("Arith", WelteLor.Coordinate.Items.CoordinateEnum.SalarySetEnum);
+            string sum = new KeyValuePair<string, string>("1", periods["1"]).ToString();
+            string error;
+            string check = "select ID from EmployeeRewardSumSet where Sum like '" + sum + "' and PostID = 'POST9'";
+            Assert.Empty(coordinate.Dwsoft.GetDataSet(check, out error).Tables[0].Rows);
+            string sql = WelteLor.Db.Class1.MysqlAdd("EmployeeRewardSumSet", new[] { "Sum", "RewardType", "RewardUnit", "PostID", "Reward",
+                "Operator", "RewardRatio", "Description", "BonusUnitArith", "PerQuota", "SetQuotaMode", "PointStart", "PointEnd" },
+                sum, "计次", "次", "POST9", "50", "admin", 3, "", sum.Split(',')[0], 0, "比率", "8000".ParseFloat(), "9000".ParseFloat());
+            coordinate.Dwsoft.ExecuteNonQuery(sql, out error);
+            Assert.Equal("", error);
+            Assert.Single(coordinate.Dwsoft.GetDataSet(check, out error).Tables[0].Rows);
+
+            var view = new View { SchemeID = "POST9" };
+            new EmployeeRewardListPresenter(view).GetThresholds();
+            Assert.Equal("8000:50", string.Join(",", view.Thresholds.Select(t => t.THRESHOLD.ToString("0") + ":" + t.BONUS.ToString("0"))));
+        }
+    }
+}
