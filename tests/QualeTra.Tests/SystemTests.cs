@@ -192,6 +192,26 @@ namespace QualeTra.Tests
             Assert.Equal("http://shop.example/store001", again.Url);
         }
 
+        private class CheckView : ICheckView
+        {
+        }
+
+        // 系统自检: a day of the user's attendance left open before today is counted as invalid
+        // and cleared; a day closed is left.
+        [Fact]
+        public void SelfCheckCountsAndClearsInvalidAttendance()
+        {
+            Execute("INSERT INTO BASE_USER (UGUID, USER_ID, USER_NAME, UFD) VALUES ('g-check', 'chk', 'chk', '001')");
+            Execute("INSERT INTO KQ_DAY (RQ, USER_ID, DAY_OPEN, DAY_CLOSE) VALUES ('2020-01-02', 'chk', 1, 0), ('2020-01-03', 'chk', 1, 1)");
+            LoginUserInfo.UserID = "g-check";
+            var presenter = new CheckPresenter(new CheckView(), BLLCreator.Create<ICheckBLL>());
+
+            Assert.Equal(1, presenter.GetCountAttendance());
+            presenter.DeleteInvalidDataAttendance();
+            Assert.Equal(0, presenter.GetCountAttendance());
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM KQ_DAY WHERE USER_ID = 'chk'")));
+        }
+
         private static void Execute(string sql)
         {
             using (SqlConnectionService service = new SqlConnectionService())

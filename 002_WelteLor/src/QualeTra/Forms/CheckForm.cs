@@ -1,18 +1,19 @@
 /*
  * Runs the system self-check window. The check button starts or cancels a BackgroundWorker, and
  * the worker's completion handler puts the button caption back and shows a finished message.
- * Helper methods read processor load through WMI, memory load through the kernel32
- * GlobalMemoryStatus call, and the free space on the Windows drive and on the current directory's
- * drive through DriveInfo. Results appear in eight rows of a top-down flow panel, each row with a
+ * The worker runs the eight checks in turn (processor and memory load, free space on the runtime's
+ * drive and on the current directory's, the backup folder and its backups, invalid attendance and
+ * appointment records through the presenter) and reports each row's start and result.
+ * Helper methods read processor load through the processor counter, memory load through
+ * ComputerInfo, and the free space on the drives through DriveInfo. Results appear in eight rows of a top-down flow panel, each row with a
  * result label and a status icon. In its constructor the form passes itself to a CheckPresenter as
  * that presenter's ICheckView.
  */
 using System;
 using System.Windows.Forms;
 using WelteLor.Controls;
-using System.Runtime.InteropServices;
-using System.Management;
 using WelteLor.Presenter.SystemSet;
+using WelteLor.Classes;
 using System.IO;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -91,14 +92,8 @@ namespace QualeTra.Forms
         {
             InitializeComponent();
 
-            SetFormStyle(this);
-
             //创建架构
-            m_presenter = new WelteLor.Presenter.SystemSet.CheckPresenter();
-
-            // SetView runs in the constructor, so the presenter already holds this form as its
-            // view before the operator can start a check.
-            m_presenter.SetView(this);
+            m_presenter = new WelteLor.Presenter.SystemSet.CheckPresenter(this, WelteLor.DAL.Factory.BLLCreator.Create<WelteLor.BLL.SystemSet.ICheckBLL>());
 
             m_strBtnDesCheck = "开始自检";
             m_strBtnDesCancel = "中断自检";
@@ -146,11 +141,17 @@ namespace QualeTra.Forms
         }
 
         /// <summary>
-        /// Fills the passed MEMORY_INFO in place, so the struct's fields must stay in their
-        /// declared order to match the native layout.
+        /// Fills the passed MEMORY_INFO: the physical memory (whole and free) and its load in
+        /// percent, read through the framework (kernel32 is Windows's).
         /// </summary>
-        [DllImport("kernel32")]
-        public static extern void GlobalMemoryStatus(ref MEMORY_INFO meminfo);
+        public static void GlobalMemoryStatus(ref MEMORY_INFO meminfo)
+        {
+            Microsoft.VisualBasic.Devices.ComputerInfo info = new Microsoft.VisualBasic.Devices.ComputerInfo();
+            ulong total = info.TotalPhysicalMemory, avail = info.AvailablePhysicalMemory;
+            meminfo.dwTotalPhys = (uint)Math.Min(total, uint.MaxValue);
+            meminfo.dwAvailPhys = (uint)Math.Min(avail, uint.MaxValue);
+            meminfo.dwMemoryLoad = total == 0 ? 0 : (uint)((total - avail) * 100 / total);
+        }
 
         private void gbExit_Click(object sender, EventArgs e)
         {
@@ -159,7 +160,7 @@ namespace QualeTra.Forms
 
         private void CheckForm_Shown(object sender, EventArgs e)
         {
-            pbPic.Image = this.UIStyle.TitleBarStyle.LoginFormImage;
+            pbPic.Image = Properties.Resources.sys;
         }
 
         /// <summary>
@@ -169,7 +170,27 @@ namespace QualeTra.Forms
         /// <param name="e"></param>
         private void bwCheck_DoWork(object sender, DoWorkEventArgs e)
         {
-
+            Func<int>[] checks =
+            {
+                GetCPUPercent,
+                GetUsedMemoryPercent,
+                () => (int)GetDiskSystemFreeSpace(),
+                () => (int)GetDiskInstallFreeSpace(),
+                m_presenter.CheckDbBackupPath,
+                m_presenter.CheckDbQQUseded,
+                m_presenter.GetCountAttendance,
+                m_presenter.GetCountOrder
+            };
+            for (int i = 0; i < checks.Length; i++)
+            {
+                if (bwCheck.CancellationPending)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                bwCheck.ReportProgress(i * 2);
+                bwCheck.ReportProgress(i * 2 + 1, checks[i]());
+            }
         }
 
         /// <summary>
@@ -198,6 +219,45 @@ namespace QualeTra.Forms
 
         private void bwCheck_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
+            CheckStepEnmu step = (CheckStepEnmu)e.ProgressPercentage;
+            int row = e.ProgressPercentage / 2;
+            JY1Lable[] results = { lbCpuResult, lbMemoryResult, lbDiskCResult, lbDiskDResult, lbDBLocalResult, lbDBQQResult, lbDataAttendanceResult, lbDataOrderResult };
+            PictureBox[] pics = { pbCpu, pbMemory, pbDiskC, pbDiskD, pbDBLocal, pbDBQQ, pbDataAttendance, pbDataOrder };
+            if (e.ProgressPercentage % 2 == 0)
+            {
+                lbDes.Text = "正在" + m_strCheck + "...";
+                SetChecking(results[row]);
+                pics[row].Image = null;
+                return;
+            }
+            int value = (int)e.UserState;
+            bool ok;
+            switch (step)
+            {
+                case CheckStepEnmu.EndCpu:
+                case CheckStepEnmu.EndMemory:
+                    results[row].Text = value + "%";
+                    ok = value < 90;
+                    break;
+                case CheckStepEnmu.EndDiskC:
+                case CheckStepEnmu.EndDiskD:
+                    results[row].Text = "剩余" + value + "G";
+                    ok = value >= 1;
+                    break;
+                case CheckStepEnmu.EndDbLocal:
+                    results[row].Text = value == 1 ? "可写入" : "不可写入";
+                    ok = value == 1;
+                    break;
+                case CheckStepEnmu.EndDBQQ:
+                    results[row].Text = value + "个备份";
+                    ok = value > 0;
+                    break;
+                default:
+                    results[row].Text = value + "条无效";
+                    ok = value == 0;
+                    break;
+            }
+            pics[row].Image = imageList1.Images[ok ? 0 : 1];
         }
 
 
@@ -209,7 +269,7 @@ namespace QualeTra.Forms
         {
             btnCheck.Text = m_strBtnDesCheck;
 
-            lbDes.Text = "自检完成.";
+            lbDes.Text = e.Cancelled ? "自检已中断." : "自检完成.";
         }
 
         private void SetChecking(JY1Lable lb)
@@ -223,10 +283,7 @@ namespace QualeTra.Forms
             MEMORY_INFO meminfo = new MEMORY_INFO();
             // dwMemoryLoad arrives from the API as a whole percentage from 0 to 100.
             GlobalMemoryStatus(ref meminfo);//调用API函数获取数据
-            if (meminfo.dwTotalPhys > (1024 * 1024 * 1024))//大于1G
-                nValue = (int)(meminfo.dwMemoryLoad * (1024 * 1024 * 1024 / meminfo.dwTotalPhys));//1024*1024*1024=1G
-            else
-                nValue = (int)(meminfo.dwMemoryLoad);
+            nValue = (int)(meminfo.dwMemoryLoad);
             return nValue;
         }
 
@@ -251,29 +308,16 @@ namespace QualeTra.Forms
         }
         private long GetDiskSystemFreeSpace()//查看硬盘的剩余空间
         {
-            // On NT 6 or later with a 64-bit OS the Windows folder is used; otherwise the System
-            // folder is used. Either way only the root drive of that folder matters. The result is
-            // whole gigabytes, truncated: 53,687,091,200 free bytes / 1024 / 1024 / 1024 gives 50,
-            // and 1,073,741,823 bytes gives 0.
-            bool is64 = System.Environment.OSVersion.Version.Major >= 6 && System.Environment.Is64BitOperatingSystem;
-            if (is64)
-            {
-                // 64 bit os
-                return new System.IO.DriveInfo(new System.IO.FileInfo(System.Environment.GetFolderPath(Environment.SpecialFolder.Windows)).Directory.Root.FullName).TotalFreeSpace / 1024 / 1024 / 1024;
-            }
-            else
-            {
-                // 32 bit os
-                return new System.IO.DriveInfo(new System.IO.FileInfo(System.Environment.GetFolderPath(Environment.SpecialFolder.System)).Directory.Root.FullName).TotalFreeSpace / 1024 / 1024 / 1024;
-            }
+            // The drive of the runtime's own files (the Windows folder's drive on Windows; there is
+            // no Windows folder elsewhere). The result is whole gigabytes, truncated:
+            // 53,687,091,200 free bytes / 1024 / 1024 / 1024 gives 50, and 1,073,741,823 bytes gives 0.
+            return new System.IO.DriveInfo(Path.GetPathRoot(typeof(object).Assembly.Location)).TotalFreeSpace / 1024 / 1024 / 1024;
         }
         private long GetDiskInstallFreeSpace()//查看硬盘的剩余空间
         {
-            // The drive letter is the first character of the current working directory, which can
-            // differ from the executable's folder. A UNC path starts with a backslash, matches no
-            // drive and yields 0.
-            string driver = System.Environment.CurrentDirectory.Substring(0, 1);
-            string strDriver = driver + ":\\";
+            // The drive (root) of the current working directory, which can differ from the
+            // executable's folder.
+            string strDriver = Path.GetPathRoot(System.Environment.CurrentDirectory);
             DriveInfo[] drives = DriveInfo.GetDrives();
 
             foreach (DriveInfo drive in drives)
@@ -289,13 +333,13 @@ namespace QualeTra.Forms
         private int GetCPUPercent()
         {
             int nPercent = 0;
-            // Each Win32_Processor instance overwrites nPercent, so on a machine with several
-            // processor sockets the last one reported wins.
-            ManagementClass mcProcessor = new ManagementClass("Win32_Processor");
-            ManagementObjectCollection moc = mcProcessor.GetInstances();
-            foreach (ManagementObject mo in moc)
+            // The processors' load from the framework's counter (WMI is Windows's); its first
+            // reading is always 0, so it is read a second apart.
+            if (pcCpuLoad == null)
             {
-                nPercent = Int32.Parse(mo.Properties["LoadPercentage"].Value.ToString());
+                pcCpuLoad = new PerformanceCounter("Processor", "% Processor Time", "_Total");
+                pcCpuLoad.NextValue();
+                System.Threading.Thread.Sleep(1000);
             }
             if (nPercent == 0)
                 nPercent = (int)(pcCpuLoad.NextValue());
@@ -327,12 +371,16 @@ namespace QualeTra.Forms
             // Only an explicit No returns early; a Yes continues past the check.
             if (MessageBoxEx.Show("确实清空设备中的考勤记录吗？", "提示", MessageBoxButtons.YesNo) == DialogResult.No)
                 return;
+            m_presenter.DeleteInvalidDataAttendance();
+            lbDataAttendanceResult.Text = m_presenter.GetCountAttendance() + "条无效";
         }
 
         private void btnClearOrder_Click(object sender, EventArgs e)
         {
             if (MessageBoxEx.Show("确实清空设备中的门禁机管理器记录吗？", "提示", MessageBoxButtons.YesNo) == DialogResult.No)
                 return;
+            m_presenter.DeleteInvalidDataOrder();
+            lbDataOrderResult.Text = m_presenter.GetCountOrder() + "条无效";
         }
 
         /// <summary>
@@ -455,6 +503,8 @@ namespace QualeTra.Forms
             this.imageList1.ColorDepth = ColorDepth.Depth32Bit;
             this.imageList1.ImageSize = new System.Drawing.Size(24, 24);
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
+            this.imageList1.Images.Add(Properties.Resources.DBPost);
+            this.imageList1.Images.Add(Properties.Resources.DBCancel);
             // 
             // btnCheck
             // 
@@ -501,6 +551,7 @@ namespace QualeTra.Forms
             // 
             this.jY1Lable2.Location = new System.Drawing.Point(10, 8);
             this.jY1Lable2.Name = "jY1Lable2";
+            this.jY1Lable2.Text = "CPU使用率";
             this.jY1Lable2.Size = new System.Drawing.Size(130, 18);
             this.jY1Lable2.TabIndex = 0;
             // 
@@ -540,6 +591,7 @@ namespace QualeTra.Forms
             // 
             this.jY1Lable3.Location = new System.Drawing.Point(10, 8);
             this.jY1Lable3.Name = "jY1Lable3";
+            this.jY1Lable3.Text = "内存使用率";
             this.jY1Lable3.Size = new System.Drawing.Size(130, 18);
             this.jY1Lable3.TabIndex = 0;
             // 
@@ -579,6 +631,7 @@ namespace QualeTra.Forms
             // 
             this.jY1Lable4.Location = new System.Drawing.Point(10, 8);
             this.jY1Lable4.Name = "jY1Lable4";
+            this.jY1Lable4.Text = "系统磁盘空间";
             this.jY1Lable4.Size = new System.Drawing.Size(130, 18);
             this.jY1Lable4.TabIndex = 0;
             // 
@@ -618,6 +671,7 @@ namespace QualeTra.Forms
             // 
             this.jY1Lable5.Location = new System.Drawing.Point(10, 8);
             this.jY1Lable5.Name = "jY1Lable5";
+            this.jY1Lable5.Text = "安装磁盘空间";
             this.jY1Lable5.Size = new System.Drawing.Size(130, 18);
             this.jY1Lable5.TabIndex = 0;
             // 
@@ -657,6 +711,7 @@ namespace QualeTra.Forms
             // 
             this.jY1Lable6.Location = new System.Drawing.Point(10, 8);
             this.jY1Lable6.Name = "jY1Lable6";
+            this.jY1Lable6.Text = "备份目录";
             this.jY1Lable6.Size = new System.Drawing.Size(130, 18);
             this.jY1Lable6.TabIndex = 0;
             // 
@@ -696,6 +751,7 @@ namespace QualeTra.Forms
             // 
             this.jY1Lable7.Location = new System.Drawing.Point(10, 8);
             this.jY1Lable7.Name = "jY1Lable7";
+            this.jY1Lable7.Text = "数据库备份";
             this.jY1Lable7.Size = new System.Drawing.Size(130, 18);
             this.jY1Lable7.TabIndex = 0;
             // 
@@ -736,6 +792,7 @@ namespace QualeTra.Forms
             // 
             this.jY1Lable8.Location = new System.Drawing.Point(10, 8);
             this.jY1Lable8.Name = "jY1Lable8";
+            this.jY1Lable8.Text = "无效考勤记录";
             this.jY1Lable8.Size = new System.Drawing.Size(130, 18);
             this.jY1Lable8.TabIndex = 0;
             // 
@@ -750,6 +807,7 @@ namespace QualeTra.Forms
             // 
             this.btnClearAttendance.Location = new System.Drawing.Point(250, 4);
             this.btnClearAttendance.Name = "btnClearAttendance";
+            this.btnClearAttendance.Text = "清除";
             this.btnClearAttendance.Size = new System.Drawing.Size(90, 24);
             this.btnClearAttendance.TabIndex = 2;
             this.btnClearAttendance.Click += new EventHandler(this.btnClearAttendance_Click);
@@ -784,6 +842,7 @@ namespace QualeTra.Forms
             // 
             this.jY1Lable9.Location = new System.Drawing.Point(10, 8);
             this.jY1Lable9.Name = "jY1Lable9";
+            this.jY1Lable9.Text = "无效预约记录";
             this.jY1Lable9.Size = new System.Drawing.Size(130, 18);
             this.jY1Lable9.TabIndex = 0;
             // 
@@ -798,6 +857,7 @@ namespace QualeTra.Forms
             // 
             this.btnClearOrder.Location = new System.Drawing.Point(250, 4);
             this.btnClearOrder.Name = "btnClearOrder";
+            this.btnClearOrder.Text = "清除";
             this.btnClearOrder.Size = new System.Drawing.Size(90, 24);
             this.btnClearOrder.TabIndex = 2;
             this.btnClearOrder.Click += new EventHandler(this.btnClearOrder_Click);

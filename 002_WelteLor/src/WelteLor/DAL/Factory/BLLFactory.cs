@@ -95,6 +95,7 @@ namespace WelteLor.DAL.Factory
             { typeof(WelteLor.BLL.SystemSet.ICommonPhoneListBLL), () => new WelteLor.BLL.SystemSet.CommonPhoneListBLL(new Base_YgDAL()) },
             { typeof(WelteLor.BLL.SystemSet.ICommonPhoneSetBLL), () => new WelteLor.BLL.SystemSet.CommonPhoneSetBLL(new Base_YgDAL()) },
             { typeof(IWebViewBLL), () => new WebViewBLL(new Sys_StoreConfigDAL()) },
+            { typeof(WelteLor.BLL.SystemSet.ICheckBLL), () => new WelteLor.BLL.SystemSet.CheckBLL(new Kq_LogDAL(), new Kh_YyDAL()) },
         };
 
         /// <summary>

@@ -1,7 +1,6 @@
 /*
- * Connects the data-check view to the check business logic: each call reads CheckInfo (and
- * OrderSource for orders) from the view and hands it to the BLL, returning its counts or running
- * its deletes. The presenter holds no other state.
+ * Connects the data-check view to the check business logic: each call hands on to the BLL,
+ * returning its counts or running its deletes. The presenter holds no other state.
  */
 using WelteLor.BLL.SystemSet;
 
@@ -33,7 +32,7 @@ namespace WelteLor.Presenter.SystemSet
         /// <returns></returns>
         public int GetCountAttendance()
         {
-            return this.m_bll.CheckedAttendanceCount(m_view.CheckInfo);
+            return this.m_bll.GetCountInvalidDataAttendance();
         }
 
         /// <summary>
@@ -42,9 +41,7 @@ namespace WelteLor.Presenter.SystemSet
         /// <returns></returns>
         public int GetCountOrder()
         {
-            // The order check also passes the view's OrderSource, so counts are limited to that
-            // source.
-            return this.m_bll.CheckedOrderCount(m_view.CheckInfo, m_view.OrderSource);
+            return this.m_bll.GetCountInvalidDataOrder();
         }
 
         /// <summary>
@@ -69,7 +66,7 @@ namespace WelteLor.Presenter.SystemSet
         /// </summary>
         public void DeleteInvalidDataAttendance()
         {
-            this.m_bll.DeleteInvalidData(m_view.CheckInfo);
+            this.m_bll.DeleteInvalidDataAttendance();
         }
 
         /// <summary>
@@ -77,7 +74,7 @@ namespace WelteLor.Presenter.SystemSet
         /// </summary>
         public void DeleteInvalidDataOrder()
         {
-            this.m_bll.DeleteInvalidDataOrder(m_view.CheckInfo, m_view.OrderSource);
+            this.m_bll.DeleteInvalidDataOrder();
         }
     }
 }
