@@ -1,6 +1,7 @@
 /*
  * Dialog that records which kind of import it was created for, and lays out a result text box
- * inside a group box together with a progress bar.
+ * inside a group box together with a progress bar. When shown it names the kind of import in its
+ * caption and result box; the importer steps the progress bar and adds the result's lines.
  */
 using System;
 using System.ComponentModel;
@@ -9,7 +10,7 @@ using WelteLor.Common;
 
 namespace QualeTra.Forms
 {
-	public class ImportViewForm : System.Windows.Forms.Form
+	public partial class ImportViewForm : System.Windows.Forms.Form
 	{
 		/// <summary>
 		/// Set once in the constructor from the caller's argument; nothing else in the class writes
@@ -41,40 +42,63 @@ namespace QualeTra.Forms
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
 		}
 
-		#region Windows Form Designer generated code
 		/// <summary>
-		/// Required method for Designer support - do not modify
-		/// the contents of this method with the code editor.
+		/// 添加一行导入结果
 		/// </summary>
-		private void InitializeComponent()
+		public void AddResult(string strLine)
 		{
+			tbResult.AppendText(strLine + Environment.NewLine);
 		}
-		#endregion
 
 		private void ImportViewForm_Shown(object sender, EventArgs e)
 		{
+			switch (m_eType)
+			{
+				case ImportTypeEnum.SRV: ImportSrv(); break;
+				case ImportTypeEnum.PRO: ImportPro(); break;
+				case ImportTypeEnum.CARD: ImportCard(); break;
+				case ImportTypeEnum.COUNT: ImportJC(); break;
+				case ImportTypeEnum.MEMBERSHIP: ImportMembership(); break;
+			}
+		}
+
+		private void ShowKind(string strKind)
+		{
+			Text = "导入" + strKind;
+			gbResult.Text = strKind + "导入结果";
+			tbResult.Text = "导入" + strKind + "：" + Environment.NewLine + tbResult.Text;
 		}
 
 		private void ImportSrv()
 		{
+			ShowKind("服务项目");
 		}
 
 		private void ImportPro()//导入产品
 		{
+			ShowKind("产品");
 		}
 
 		private void ImportCard()
 		{
+			ShowKind("会员卡");
 		}
 
 		private void ImportMembership()
 		{
+			ShowKind("套餐");
 		}
 
 		private void ImportJC()
 		{
+			ShowKind("计次项目");
 		}
 	}
 }
