@@ -258,6 +258,7 @@ namespace QualeTra.Forms
                     break;
             }
             pics[row].Image = imageList1.Images[ok ? 0 : 1];
+            results[row].ForeColor = ok ? System.Drawing.Color.Green : System.Drawing.Color.Red;
         }
 
 
