@@ -608,12 +608,13 @@ CREATE OR REPLACE PROCEDURE DXC_CHART_OPTIME(IN BEGIN_DATE DATETIME, IN END_DATE
 -- Stock ---------------------------------------------------------------------------------------------
 -- Warehouses. The goods-in form reads them as Repository, the stock-take as tblRepository (cID,
 -- cName, cDepartmentID) and the goods-out form as BaseStore (ID, Name). StkID is the warehouse's
--- code in the stock ledger StkFin; Stk001 is the store's own warehouse, as Base_Card_ZsDAL reads it.
+-- code in the stock ledger StkFin; a store's own warehouse has the store's code, the code under which
+-- the branch products (Base_Cp_UfdDAL) read and set a store's stock.
 CREATE TABLE IF NOT EXISTS Repository (
   RepositoryID INT NOT NULL AUTO_INCREMENT, RepositoryName VARCHAR(100), DepartmentID VARCHAR(20), StkID VARCHAR(50) NOT NULL,
   DeleteTag INT NOT NULL DEFAULT 0, PRIMARY KEY (RepositoryID), UNIQUE KEY (StkID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
-INSERT IGNORE INTO Repository (RepositoryID, RepositoryName, DepartmentID, StkID) VALUES (1, '总仓', '001', 'Stk001');
+INSERT IGNORE INTO Repository (RepositoryID, RepositoryName, DepartmentID, StkID) VALUES (1, '总仓', '001', '001');
 CREATE OR REPLACE VIEW tblRepository AS
   SELECT RepositoryID AS cID, RepositoryName AS cName, DepartmentID AS cDepartmentID FROM Repository WHERE DeleteTag = 0;
 CREATE OR REPLACE VIEW BaseStore AS SELECT RepositoryID AS ID, RepositoryName AS Name, DeleteTag AS IsDelete FROM Repository;
@@ -1060,6 +1061,10 @@ CREATE TABLE IF NOT EXISTS KH_CARD_LOG_OPT (
 -- percentage of the employee's AMOUNT, or a fixed sum times the line's QTY; none without a setting.
 -- Written when the bill is saved, and again by 提成重算 for the bills of a period.
 ALTER TABLE Xs_Yg ADD COLUMN IF NOT EXISTS TC DECIMAL(18,2) NOT NULL DEFAULT 0;
+-- The card records' commissions (KH_CARD_LOG_YG.TC): 开卡 and 充值 by the setting of the card type
+-- (KH_CARD_LOG.CardTypeID), 充次 by that of the package (PackageID): a percentage of the employee's
+-- Share or the fixed sum once per record.
+ALTER TABLE KH_CARD_LOG_YG ADD COLUMN IF NOT EXISTS TC DECIMAL(18,2) NOT NULL DEFAULT 0;
 
 -- Head office ---------------------------------------------------------------------------------------
 -- The head-office edition (SoftType=BACKGROUND) gives the stores of Base_Branch the card types,

@@ -96,6 +96,9 @@ namespace WelteLor.DAL.Factory
             { typeof(WelteLor.BLL.SystemSet.ICommonPhoneSetBLL), () => new WelteLor.BLL.SystemSet.CommonPhoneSetBLL(new Base_YgDAL()) },
             { typeof(IWebViewBLL), () => new WebViewBLL(new Sys_StoreConfigDAL()) },
             { typeof(WelteLor.BLL.SystemSet.ICheckBLL), () => new WelteLor.BLL.SystemSet.CheckBLL(new Kq_LogDAL(), new Kh_YyDAL()) },
+            { typeof(IInStoreNoticeListBLL), () => new InStoreNoticeListBLL() },
+            { typeof(IInStoreNoticeSetBLL), () => new InStoreNoticeSetBLL() },
+            { typeof(WelteLor.BLL.ProductManagement.IProductStockBLL), () => new WelteLor.BLL.ProductManagement.ProductStockBLL(new StkFinDAL(), new Base_CpDAL()) },
         };
 
         /// <summary>
