@@ -97,6 +97,10 @@ namespace QualeTra.Forms.Main
             {
                 using (Form form = createForm())
                 {
+                    if (form == null)
+                    {
+                        return;
+                    }
                     // A form that checks whether it may be used (IPowerCheck) opens only when it may.
                     QualeTra.Base.IPowerCheck check = form as QualeTra.Base.IPowerCheck;
                     if (check != null && !check.PowerCheck())
@@ -167,6 +171,8 @@ namespace QualeTra.Forms.Main
             Form("积分管理\\积分设置", () => new PointSetForm());
             // 系统维护
             Form("系统维护\\数据备份", () => new DBBackupToDiskForm());
+            // 数据接收备份还原 is ConstManager's restore, which asks for its file itself and opens no form.
+            Form("系统维护\\数据接收备份还原", () => { ConstManager.DBRestore_JY(); return null; });
             Form("系统维护\\角色管理", () => new RoleListForm());
             Form("系统维护\\登录用户", () => new LoginUserListForm());
             Form("系统维护\\门店包厢维护", () => new RoomListForm());
