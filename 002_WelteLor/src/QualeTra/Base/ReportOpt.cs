@@ -76,7 +76,9 @@ namespace QualeTra.Base
 
                 perForm.reportViewer1.RefreshReport();
 
-                perForm.Show();
+                // Shown as a dialog: under Mono a window shown modeless from a dialog stays disabled
+                // once that dialog closes, and could then be neither used nor closed.
+                perForm.ShowDialog();
             }
   
         }
