@@ -93,6 +93,32 @@ namespace QualeTra.Tests
             Assert.Equal(1m, Scalar("SELECT COUNT(*) FROM ProductIn WHERE ProductID = 'in-a' AND SupplierID = 'cj-in' AND Quantity = 10"));
         }
 
+        // The goods-in slip of a document the form saved, as the form reads it after saving
+        // (ProductPrintsPresenter over the stock tables): one row a line, with the product, its
+        // quantity, amount and supplier, under the document's warehouse and description.
+        [Fact]
+        public void GoodsInSlipListsTheSavedLines()
+        {
+            AddProduct("slip-a", "P1", 0, 0);
+            Execute("INSERT INTO Base_Cj (ID, Code, Name, DeleteTag) VALUES ('cj-slip', 'G2', '美源批发', 0)");
+            using (ProductInSetForm form = new ProductInSetForm())
+            {
+                DataGridView grid = Field<DataGridView>(form, "dgDatas");
+                object supplier = Field<DataGridViewComboBoxColumn>(form, "cSupplier").Items.Cast<WelteLor.Common.ProComBoxItem>().First(i => i.info3 == "cj-slip");
+                Field<TextBox>(form, "tbDes").Text = "补货";
+                while (grid.Rows.Count > 1) grid.Rows.RemoveAt(0);
+                int index = grid.Rows.Add(new object[] { false, "P1", 1, "品P1", "瓶", 4, 25, supplier, 100 });
+                grid.Rows[index].Cells["cID"].Tag = "slip-a";
+                Call(form, "AddOrUpdate");
+                var slip = QualeTra.Base.StockSlip.InData(new WelteLor.Presenter.ProductManagement.ProductPrintsPresenter(form).GetProIn());
+                DataRow row = Assert.Single(slip.DtData.Rows.Cast<DataRow>());
+                Assert.Equal(new object[] { "品P1", "瓶", "25.00", "4.00", "100.00", "美源批发" }, row.ItemArray);
+                Assert.Equal("入库单 " + form.Dno, slip.StrTitle);
+                Assert.Contains("总仓", slip.StrQryInfo);
+                Assert.Contains("补货", slip.StrQryInfo);
+            }
+        }
+
         // A stock-take as the form saves it: 5 in stock, 2 counted: the stock becomes 2 and the
         // sheet records the difference of -3.
         [Fact]
@@ -170,6 +196,21 @@ namespace QualeTra.Tests
             var presenter = new WelteLor.Presenter.Branch.BranchStockClearPresenter(new BranchStockClearForm());
             Assert.True(presenter.StockClear("001"));
             Assert.Equal(0m, Stock("clr-a"));
+        }
+
+        // The head office's 지점재고 정리 for the store chosen in BranchSelectForm (002) clears
+        // only that store's ledger rows: the product's stock in store 001 stays.
+        [Fact]
+        public void HeadOfficeStockClearEmptiesOnlyTheChosenStore()
+        {
+            AddProduct("clr-b", "B2", 5, 0);
+            Execute("INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag) VALUES ('clr-b', '002', 8, 0, 0)");
+            using (var form = new BranchStockClearForm(new System.Collections.Generic.List<string> { "002" }))
+            {
+                Call(form, "AddOrUpdate");
+            }
+            Assert.Equal(0m, Scalar("SELECT SUM(Stkin - Stkout) FROM StkFin WHERE ProID = 'clr-b' AND STKID = '002' AND DeleteTag = 0"));
+            Assert.Equal(5m, Stock("clr-b"));
         }
 
         // The stock reports in the shared report window, from the stock documents: a receipt of

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using WelteLor.Classes;
@@ -26,6 +27,21 @@ namespace QualeTra.Forms
             InitializeComponent();
             presenter = new BranchStockClearPresenter(this);
         }
+
+        /// <summary>
+        /// 总部:清理所选门店的库存
+        /// </summary>
+        public BranchStockClearForm(List<string> ufds)
+            : this()
+        {
+            m_lstUfd = ufds;
+            this.Text += " " + string.Join(",", ufds);
+        }
+
+        /// <summary>
+        /// 所选门店;为 null 时是当前门店
+        /// </summary>
+        private List<string> m_lstUfd;
 
         /// <summary>
         /// 当前门店
@@ -61,7 +77,10 @@ namespace QualeTra.Forms
 
         private void AddOrUpdate()
         {
-            presenter.StockClear(this.Ufd);
+            foreach (string ufd in m_lstUfd ?? new List<string> { this.Ufd })
+            {
+                presenter.StockClear(ufd);
+            }
             wfrmForm.tlsStatus.Text = "재고를 정리하는  완료되었습니다.";
         }
 

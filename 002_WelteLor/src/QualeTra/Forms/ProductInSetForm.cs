@@ -23,8 +23,13 @@ using WelteLor.Api;
 
 namespace QualeTra.Forms
 {
-    public class ProductInSetForm : Form
+    public class ProductInSetForm : Form, WelteLor.Presenter.ProductManagement.IProductPrintsView
     {
+        /// <summary>
+        /// 已保存单据的单号(入库单打印)
+        /// </summary>
+        public string Dno { get; private set; }
+
         public ProductInSetForm()
         {
             InitializeComponent();
@@ -127,6 +132,7 @@ namespace QualeTra.Forms
             if (ProInfo() == true)
             {
                 AddOrUpdate();
+                QualeTra.Base.StockSlip.Show(QualeTra.Base.StockSlip.InData(new WelteLor.Presenter.ProductManagement.ProductPrintsPresenter(this).GetProIn()));
             }
         }
 
@@ -197,6 +203,7 @@ namespace QualeTra.Forms
             {
                 DwModule.SuperManager.DataProvider.excuteSql(item.Key, "@ProductID", item.Value);
             }
+            this.Dno = strDocumentID;
             this.DialogResult = DialogResult.OK;
         }
 

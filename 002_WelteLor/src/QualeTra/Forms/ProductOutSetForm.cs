@@ -19,8 +19,13 @@ using WelteLor.Common;
 using WelteLor.Classes;
 namespace QualeTra.Forms
 {
-    public partial class ProductOutSetForm : Form
+    public partial class ProductOutSetForm : Form, WelteLor.Presenter.ProductManagement.IProductPrintsView
     {
+        /// <summary>
+        /// 已保存单据的单号(出库单打印);未保存时为 null
+        /// </summary>
+        public string Dno { get; private set; }
+
         /// <summary>
         /// Last warehouse ID seen by cmbRepository_SelectedIndexChanged, as a string that is empty
         /// when nothing is selected. It stays null until that handler first runs, and ProInfo
@@ -124,6 +129,10 @@ namespace QualeTra.Forms
             if (ProInfo() == false)
                 return;
             AddOrUpdate();
+            if (this.Dno != null)
+            {
+                QualeTra.Base.StockSlip.Show(QualeTra.Base.StockSlip.OutData(new WelteLor.Presenter.ProductManagement.ProductPrintsPresenter(this).GetProOut()));
+            }
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
@@ -249,6 +258,7 @@ namespace QualeTra.Forms
                 MainForm.m_DBExecuter.RollbackTran();//回滚
                 return;
             }
+            this.Dno = strDocumentID;
         }
         /// <summary>
         /// 添加货物行

@@ -192,7 +192,7 @@ namespace WelteLor.DAL
         /// <summary>
         /// Returns the stock-in label for dno, or null when the master query returns no row. It
         /// fills three parts: the master fields, the tag rows in details and the document lines in
-        /// mingxi. Product and partner names then come from one of two lookups chosen by the
+        /// Details. Product and partner names then come from one of two lookups chosen by the
         /// document type, and a trailing entry is appended to details.
         /// </summary>
         public ProductPrintsInDTO GetPrintProIn(string dno)
@@ -200,55 +200,14 @@ namespace WelteLor.DAL
             using (var conn = helper.OpenConnection())
             {
                 #region  sql            
-                // The inner query folds a document's jxc_dan rows into one row per dno and per set
-                // of stock-print quantities. It skips rows flagged D and types outside the list.
-                // qty sums unit_qty with RKZT, DBT and PDT rows negated, so an RKT row of 5 and a
-                // PDT row of 2 give 3. code falls back to the jxc_danDal row when the grouped code
-                // is null. The y.hz test in WHERE drops documents whose type has no Jxc_DmDAL
-                // entry for Jxc_DanDAL, so those return null.
-                const string sqlmaster = @"
-                             select  a.dno,
-		                             a.date,
-		                             isnull(a.code,b.code) as code,
-                                     a.typecode,
-                                     y.mc as typename,
-		                             a.order_no as cusno,
-		                             n.zp_code as stylno,
-		                             n.memo as stylname,
-		                             a.qty_pack as packqty,
-		                             a.pack_unit as packunit,
-		                             a.qty_deliver as deliverqty,
-		                             a.deliver_unit as deliverunit,
-                                     a.cplot_no as cplotno,
-                                     a.user_id as userid,
-                                     a.date as packdate
-		                     from (
-			                     select	a.dno,
-					                     max(a.date)  as date,
-					                     max(a.type) as typecode,
-					                     max(a.code) as code,
-					                     max(a.order_no) as order_no,
-					                     max(a.flag) as flag,
-					                     a.iso_code as iso_code,
-					                     max(a.cjrq) as cjcode,
-					                     max(a.cplot_no) as cplot_no,
-                                         b.qty_in as qty_pack,
-                                         b.pack_unit as pack_unit,
-                                         b.qty_out as qty_deliver,
-                                         b.deliver_unit as deliver_unit,
-					                     sum(a.unit_qty*case when a.type in ('RKZT','DBT','PDT') then -1 else 1 end) as qty,
-					                     max(a.zsc_code) as zsc_code,
-					                     max(a.wm_code) as wm_code,
-					                     max(a.bc_code) as bc_code,
-					                     max(a.memo) as memo,
-                                         max(a.user_id) as user_id
-			                     from	Jxc_Dan a left join Jxc_Dan_sprintStock b on a.dno=b.dno
-			                     where	isnull(a.flag,'')!='D' and a.type in ('RKZT','RKT','DBT','DBTB','LLT','LLTZ','PDT','PYD','THT')
-			                     GROUP BY a.dno, b.qty_in,b.pack_unit,b.qty_out,  b.deliver_unit,a.iso_code
-		                     ) a
-		                     left join	jxc_danDal b on b.dno=a.dno left join Jxc_Spm n on a.code=n.spm
-                                left join Jxc_DmDAL y on y.code=a.typecode
-		                     where		a.dno=@dno ANd y.hz='Jxc_DanDAL'";
+                // The goods-in document (ProductInDoc, as ProductInSetForm saves it) with its
+                // warehouse; typecode is its kind in the stock ledger StkFin (RK), or the
+                // document's own type while no line has reached the ledger.
+                const string sqlmaster = @"select d.DocumentID as dno, d.Date as date, r.RepositoryName as RepertoryName, r.DepartmentID as Branch,
+                                     d.[User] as OptMan, convert(varchar(19), d.Date, 120) as OptTime, d.Remark as Des, '入库' as OptType,
+                                     isnull((select max(f.BillType) from StkFin f where f.DNO = d.DocumentID), d.[Type]) as typecode
+                             from ProductInDoc d left join Repository r on r.RepositoryID = d.RepositoryID
+                             where d.DocumentID = @dno";
 
                 // Tag rows from jxc_dan_fldal are returned only when the document's code has a
                 // Jxc_Dm entry for Jxc_DanDAL and the row's flxm is Jxc_Dan. Because these tests
@@ -260,16 +219,16 @@ namespace WelteLor.DAL
 			                                    left join	Jxc_DmFl f on c.fl_code=f.code 
 			                                    where a.dno=@dno order by flxm,px";
 
-                // Document lines from jxc_dan_fsd in px order, with spm, zsc_code and wm_code
-                // renamed to the print fields pcno, zscheck and wmcheck.
-                const string sqldetail2 = @"select		b.px,b.fl_code,b.code,c.name as typename,b.tag_value,b.memo,b.spm as pcno,b.zsc_code as zscheck,b.wm_code as wmcheck
-			                                    from		jxc_dan_fsd b 
-			                                    left join	Jxc_DmFl c on b.fl_code=c.code
-			                                    where		b.dno=@dno order by px";
+                // The document's lines (ProductIn) in the order saved, each with its product
+                // (Base_Cp) and supplier (Base_Cj), as the slip's Details.
+                const string sqldetail2 = @"select c.NAME as Name, c.DW as Unit, convert(varchar(20), p.Price) as Price,
+                                                convert(varchar(20), p.Quantity) as Count, convert(varchar(20), p.Amount) as Sum, j.Name as Supplier
+                                            from ProductIn p left join Base_Cp c on c.ID = p.ProductID left join Base_Cj j on j.ID = p.SupplierID
+                                            where p.DocumentID = @dno order by p.ID";
 
                 #endregion
                 // The three result sets are read in the order the statements are joined: master,
-                // then details, then mingxi.
+                // then details, then Details.
                 var model = conn.QueryMultiple(sqlmaster + ";" + sqldetail + ";" + sqldetail2, new { dno });
 
                 //主对像
@@ -279,7 +238,7 @@ namespace WelteLor.DAL
                     return null;
 
                 result.details = model.Read<ProductPrintsInDetailDTO>().ToList();
-                result.mingxi = model.Read<ProductPrintsDetailDTO>().ToList();
+                result.Details = model.Read<ProductPrintsInDTO.Items>().ToList();
 
 
                 // Both sides are upper-cased, so the type matches JYThkjxt in any case. In this
@@ -340,8 +299,8 @@ namespace WelteLor.DAL
         }
 
         /// <summary>
-        /// Returns the stock-out label for dno. It first tries the jxc_dan master with its tag
-        /// rows. If that finds nothing, it falls back to the line table Jxc_dan_fsd for both master
+        /// Returns the stock-out slip for dno. It first tries the goods-out document with its
+        /// lines. If that finds nothing, it falls back to the line table Jxc_dan_fsd for both master
         /// and details, and returns null only when both miss. It then replaces typename, builds the
         /// barcode list from the detail tag values and copies chosen positions into barcode1 to
         /// barcode7.
@@ -351,49 +310,17 @@ namespace WelteLor.DAL
             using (var conn = helper.OpenConnection())
             {
                 #region  sql            
-                // jxc_dan is inner-joined to jxc_spm, so a document whose code has no product row
-                // is not found here. The q and b tables take per-document maxima from Jxc_DanPack
-                // and Jxc_DanUnit twice, once per iso_code and once under an empty iso_code. They
-                // are joined on dno alone, so one document can yield several rows and only the
-                // first read is kept. cplotno is the document's own batch number, or the pack
-                // table's when that is null or empty.
-                const string sqlmaster = @"select			a.dno,
-					                                        a.date,
-					                                        a.code,
-                                                            y.mc as typename,
-                                                            z.shipping_no,
-					                                        a.order_no as cusno,
-					                                        a.iso_code,
-					                                        n.zp_code as stylno,
-					                                        n.cc_code as sizename,
-					                                        n.memo as stylname,
-					                                        m.colorno as colorname,
-					                                        n.ysbs as cuscorname,
-					                                        a.qty as piece,
-					                                        a.unit_qty as pack,
-					                                        q.type_code as typepack,
-					                                        b.type_code as typedeliver,
-					                                        a.ga_code as pasle,
-					                                        case when isnull(a.cplot_no,'')='' then q.cplot_no else a.cplot_no end as cplotno,
-					                                        a.user_id as userid,
-					                                        a.qty_pack as packqty,
-                                                            a.pack_unit as packunit,
-                                                            a.qty_deliver as deliverqty,
-                                                            a.deliver_unit as deliverunit,
-                                                            a.style_name as style_no
-			
-					                                        from jxc_dan a join jxc_spm n on a.code=n.spm 
-					                                        left join jxc_dm m on n.col_code=m.code
-					                                        left join (select t.dno,t.iso_code,max(ga_code) as ga_code,max(t.order_no) order_no,max(type_code) as type_code,max(cplot_no) as cplot_no from
-						                                        (select dno,iso_code,max(ga_code) as ga_code,max(order_no) order_no,max(type_code) as type_code,max(cplot_no) as cplot_no from Jxc_DanPack group by dno,iso_code union
-						                                        select dno,'',max(ga_code) as ga_code,max(order_no) order_no,max(type_code) as type_code,max(cplot_no) as cplot_no from Jxc_DanPack group by dno) t group by t.dno,t.iso_code
-					                                        ) q on a.dno=q.dno 
-                                                             left join (select t.dno,t.iso_code,max(type_code) as type_code,max(cplot_no) as cplot_no from
-						                                        (select dno,iso_code,max(type_code) as type_code,max(cplot_no) as cplot_no from Jxc_DanUnit group by dno,iso_code union
-						                                        select dno,'',max(type_code) as type_code,max(cplot_no) as cplot_no from Jxc_DanUnit group by dno) t group by t.dno,t.iso_code) b on a.dno=b.dno 
-					                                        left join Jxc_DmDAL y on y.code=a.type
-                                                            left join jxc_dan_dyDal z on z.dnoj=a.dno
-                                                            where   1=1 and a.dno =@dno ANd y.hz='Jxc_DanDAL'";
+                // The goods-out document (StoreOutDoc, as ProductOutSetForm saves it): the warehouse
+                // its lines left in the stock ledger StkFin (CK), its type (出库类型, typedeliver,
+                // which becomes typename below), creator and handler.
+                const string sqlmaster = @"select convert(varchar(20), d.dd_DocumentID) as DNO, convert(varchar(19), d.dd_Date, 120) as OptTime,
+                                                r.RepositoryName as RepertoryName, r.DepartmentID as Branch, t.FieldContentName as OptType,
+                                                t.FieldContentName as typedeliver, isnull(s.USER_NAME, s.USER_ID) as OptMan, isnull(u.USER_NAME, u.USER_ID) as [User]
+                                            from StoreOutDoc d
+                                            left join Repository r on r.StkID = (select max(f.STKID) from StkFin f where f.DNO = convert(varchar(20), d.dd_DocumentID) and f.BillType = 'CK')
+                                            left join Base_SystemDictionary t on t.FieldCode = 'ProductOutDoc' and t.FieldContentCode = convert(varchar(10), d.dd_TypeItemID)
+                                            left join BASE_USER s on s.USER_NO = d.dd_SuID left join BASE_USER u on u.USER_NO = d.dd_EmployeeID
+                                            where convert(varchar(20), d.dd_DocumentID) = @dno";
 
                 // Fallback master built from Jxc_dan_fsd lines with a left join to jxc_spm, so
                 // lines without a product still return a row. stylno and style_no both come from
@@ -437,12 +364,11 @@ namespace WelteLor.DAL
                                                                     left join jxc_dan_dyDal z on z.dnoj=a.dno
                                                                     where   1=1 and a.dno =@dno ANd y.hz='Jxc_DanDAL'";
 
-                // Tag rows from jxc_dan_fl ordered by flxm and then px; this order fixes which
-                // values land at the barcode positions picked below.
-                const string sqldetail = @"select f.code,a.px,a.note,f.name as typename,a.tag_value,a.fl_code
-			                                    from jxc_dan_fl a 
-                                                left join Jxc_DmFl f on a.fl_code=f.code 
-			                                    where dno=@dno order by flxm,px";
+                // The document's lines (StoreProductOut) with their products (Base_Cp by CP_NO).
+                const string sqldetail = @"select c.NAME as Name, c.DW as Unit, convert(varchar(20), p.dp_Money) as Price,
+                                                convert(varchar(20), p.dp_Count) as Count, convert(varchar(20), p.dp_Moneys) as Sum
+                                            from StoreProductOut p left join Base_Cp c on c.CP_NO = p.dp_Product_ID
+                                            where convert(varchar(20), p.dp_ddID) = @dno order by p.dp_DetailID";
 
                 // Fallback tag rows from Jxc_Dan_FSD in px order; memo is selected where the main
                 // detail query selects note.
@@ -478,7 +404,7 @@ namespace WelteLor.DAL
                 }
                 else
                 {
-                    result.details = model.Read<ProductPrintsDetailDTO>().ToList();
+                    result.Details = model.Read<ProductPrintsOutDTO.Items>().ToList();
                 }
                 // Replaces the typename read from Jxc_DmDAL with the 出货方式 tag, looked up by the
                 // unit type code typedeliver.

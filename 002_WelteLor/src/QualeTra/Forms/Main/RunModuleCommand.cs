@@ -97,6 +97,10 @@ namespace QualeTra.Forms.Main
             {
                 using (Form form = createForm())
                 {
+                    if (form == null)
+                    {
+                        return;
+                    }
                     // A form that checks whether it may be used (IPowerCheck) opens only when it may.
                     QualeTra.Base.IPowerCheck check = form as QualeTra.Base.IPowerCheck;
                     if (check != null && !check.PowerCheck())
@@ -206,6 +210,7 @@ namespace QualeTra.Forms.Main
             Form("门店管理\\门店商品", () => EscCloses(new BranchProductForm()));
             Form("门店管理\\门店服务项目", () => EscCloses(new BranchSrvForm()));
             Form("门店管理\\门店项目包", () => EscCloses(new BranchMembershipForm()));
+            Form("门店管理\\지점재고 정리", () => ChosenStores(ufds => EscCloses(new BranchStockClearForm(ufds))));
             #endregion
 
             #region 报表
@@ -263,6 +268,17 @@ namespace QualeTra.Forms.Main
             form.KeyPreview = true;
             form.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Escape) form.Close(); };
             return form;
+        }
+
+        /// <summary>
+        /// 先选门店(BranchSelectForm),再为所选门店建窗体;取消时为 null
+        /// </summary>
+        private static Form ChosenStores(Func<List<string>, Form> createForm)
+        {
+            using (BranchSelectForm select = new BranchSelectForm())
+            {
+                return select.ShowDialog(MainBaseForm.Current) == DialogResult.OK ? createForm(select.StrBranchList) : null;
+            }
         }
 
         private static void Report(string strPath, ReportTypeEnum emReport)

@@ -22,6 +22,7 @@ namespace QualeTra.Forms.Main
             this.tsmiBranchProduct = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiBranchSrv = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiBranchMembership = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiBranchStockClear = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
             this.msMain.SuspendLayout();
             this.SuspendLayout();
@@ -35,6 +36,7 @@ namespace QualeTra.Forms.Main
             this.tsmiBranchProduct,
             this.tsmiBranchSrv,
             this.tsmiBranchMembership,
+            this.tsmiBranchStockClear,
             this.tsmiExit});
             this.msMain.Location = new System.Drawing.Point(0, 0);
             this.msMain.Name = "msMain";
@@ -77,6 +79,12 @@ namespace QualeTra.Forms.Main
             this.tsmiBranchMembership.Text = "门店项目包";
             this.tsmiBranchMembership.Click += new System.EventHandler(this.tsmiJob_Click);
             // 
+            // tsmiBranchStockClear
+            // 
+            this.tsmiBranchStockClear.Name = "tsmiBranchStockClear";
+            this.tsmiBranchStockClear.Text = "지점재고 정리";
+            this.tsmiBranchStockClear.Click += new System.EventHandler(this.tsmiJob_Click);
+            // 
             // tsmiExit
             // 
             this.tsmiExit.Name = "tsmiExit";
@@ -106,6 +114,7 @@ namespace QualeTra.Forms.Main
         private System.Windows.Forms.ToolStripMenuItem tsmiBranchProduct;
         private System.Windows.Forms.ToolStripMenuItem tsmiBranchSrv;
         private System.Windows.Forms.ToolStripMenuItem tsmiBranchMembership;
+        private System.Windows.Forms.ToolStripMenuItem tsmiBranchStockClear;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
     }
 }
