@@ -134,6 +134,8 @@ namespace QualeTra.Tests
                 {
                     Func<Form> create;
                     Assert.True(DefaultMenuInitManager.TryGetForm(_MainForm_Background.HeadOfficeModule + "\\" + caption, out create), caption);
+                    // The stock clean-up asks for its stores first (a dialog); it has a test of its own.
+                    if (caption == "지점재고 정리") continue;
                     using (Form form = create())
                         Assert.Equal(caption, form.Text);
                 }

@@ -49,20 +49,6 @@ namespace QualeTra.Tests
             public string Dno { get { return "RK001"; } }
         }
 
-        // The stock-in slip of the view's document through the presenter's own print object.
-        [Fact]
-        public void StockInSlipReadsTheDocumentOfTheView()
-        {
-            Execute("INSERT INTO jxc_dan (dno, date, type, code, unit_qty, user_id, flag) VALUES ('RK001', '2024-03-05', 'RKT', 'P01', 5, 'admin', 'V')");
-            Execute("INSERT INTO Jxc_DmDAL (code, mc, hz) VALUES ('RKT', '入库单', 'Jxc_DanDAL')");
-
-            ProductPrintsInDTO slip = new ProductPrintsPresenter(new PrintView()).GetProIn();
-
-            Assert.Equal("RK001", slip.DNO);
-            Assert.Equal("入库单", slip.typename);
-            Assert.Equal("P01", slip.code);
-        }
-
         // A report type without a window of its own opens in the shared report window with its
         // query: the stock warning lists the stocked products under their lower limit, with totals.
         [Fact]

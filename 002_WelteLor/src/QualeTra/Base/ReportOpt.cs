@@ -76,9 +76,12 @@ namespace QualeTra.Base
 
                 perForm.reportViewer1.RefreshReport();
 
-                // Shown as a dialog: under Mono a window shown modeless from a dialog stays disabled
-                // once that dialog closes, and could then be neither used nor closed.
-                perForm.ShowDialog();
+                // Over a dialog the slip is a dialog too: under Mono a window shown modeless from a
+                // dialog stays disabled once that dialog closes, and can then be neither used nor closed.
+                if (Application.OpenForms.Cast<Form>().Any(f => f.Modal))
+                    perForm.ShowDialog();
+                else
+                    perForm.Show();
             }
   
         }

@@ -212,6 +212,7 @@ namespace QualeTra.Forms.Main
             Form("门店管理\\门店商品", () => EscCloses(new BranchProductForm()));
             Form("门店管理\\门店服务项目", () => EscCloses(new BranchSrvForm()));
             Form("门店管理\\门店项目包", () => EscCloses(new BranchMembershipForm()));
+            Form("门店管理\\지점재고 정리", () => ChosenStores(ufds => EscCloses(new BranchStockClearForm(ufds))));
             // 回访管理
             Form("回访管理\\预约管理", () => new OrderManagementListForm());
             Form("回访管理\\预约回访", () => new ReVisitListForm());
@@ -278,6 +279,17 @@ namespace QualeTra.Forms.Main
             form.KeyPreview = true;
             form.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Escape) form.Close(); };
             return form;
+        }
+
+        /// <summary>
+        /// 先选门店(BranchSelectForm),再为所选门店建窗体;取消时为 null
+        /// </summary>
+        private static Form ChosenStores(Func<List<string>, Form> createForm)
+        {
+            using (BranchSelectForm select = new BranchSelectForm())
+            {
+                return select.ShowDialog(MainBaseForm.Current) == DialogResult.OK ? createForm(select.StrBranchList) : null;
+            }
         }
 
         private static void Report(string strPath, ReportTypeEnum emReport)
