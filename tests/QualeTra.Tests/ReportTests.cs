@@ -43,11 +43,6 @@ namespace QualeTra.Tests
             Assert.Same(slip.DtPackageInfo, items.Value);
             Assert.Equal("李红", slip.GetParametersList().Single(p => p.Name == "StrMembershipName").Values[0]);
         }
-    
-        private class PrintView : IProductPrintsView
-        {
-            public string Dno { get { return "RK001"; } }
-        }
 
         // A report type without a window of its own opens in the shared report window with its
         // query: the stock warning lists the stocked products under their lower limit, with totals.

@@ -1,7 +1,7 @@
 /*
  * What the attendance presenters (absence, attendance, appraisal, clock-in) are built on: the
  * factory their one-argument constructors use, which hands out the business object of the
- * settings' unit from BLLFactory; the settings' unit; and the delegate types of the view members
+ * unit GlobalSettings.Item names from BLLFactory; and the delegate types of the view members
  * the presenters bind to the business objects.
  */
 using System.Collections.Generic;
@@ -14,55 +14,40 @@ namespace WelteLor.Presenter.EmployeeAttendance
 {
     public class EmployeeAttendanceFactory
     {
-        public IAbsenceListBLL CreateAbsenceListBLL(GlobalSettings settings)
+        public IAbsenceListBLL CreateAbsenceListBLL(string unitName)
         {
-            return BLLFactory<IAbsenceListBLL>.GetBLLInstance(settings.UnitName);
+            return BLLFactory<IAbsenceListBLL>.GetBLLInstance(unitName);
         }
 
-        public IAbsenceSetBLL CreateAbsenceSetBLL(GlobalSettings settings)
+        public IAbsenceSetBLL CreateAbsenceSetBLL(string unitName)
         {
-            return BLLFactory<IAbsenceSetBLL>.GetBLLInstance(settings.UnitName);
+            return BLLFactory<IAbsenceSetBLL>.GetBLLInstance(unitName);
         }
 
-        public IAttendanceListBLL CreateAttendanceListBLL(GlobalSettings settings)
+        public IAttendanceListBLL CreateAttendanceListBLL(string unitName)
         {
-            return BLLFactory<IAttendanceListBLL>.GetBLLInstance(settings.UnitName);
+            return BLLFactory<IAttendanceListBLL>.GetBLLInstance(unitName);
         }
 
-        public IAttendanceSetBLL CreateAttendanceSetBLL(GlobalSettings settings)
+        public IAttendanceSetBLL CreateAttendanceSetBLL(string unitName)
         {
-            return BLLFactory<IAttendanceSetBLL>.GetBLLInstance(settings.UnitName);
+            return BLLFactory<IAttendanceSetBLL>.GetBLLInstance(unitName);
         }
 
-        public IEmployeeAppraiseListBLL CreateEmployeeAppraiseListBLL(GlobalSettings settings)
+        public IEmployeeAppraiseListBLL CreateEmployeeAppraiseListBLL(string unitName)
         {
-            return BLLFactory<IEmployeeAppraiseListBLL>.GetBLLInstance(settings.UnitName);
+            return BLLFactory<IEmployeeAppraiseListBLL>.GetBLLInstance(unitName);
         }
 
-        public IEmployeeAppraiseSetBLL CreateEmployeeAppraiseSetBLL(GlobalSettings settings)
+        public IEmployeeAppraiseSetBLL CreateEmployeeAppraiseSetBLL(string unitName)
         {
-            return BLLFactory<IEmployeeAppraiseSetBLL>.GetBLLInstance(settings.UnitName);
+            return BLLFactory<IEmployeeAppraiseSetBLL>.GetBLLInstance(unitName);
         }
 
-        public IClockInSetBLL CreateClockInSetBLL(GlobalSettings settings)
+        public IClockInSetBLL CreateClockInSetBLL(string unitName)
         {
-            return BLLFactory<IClockInSetBLL>.GetBLLInstance(settings.UnitName);
+            return BLLFactory<IClockInSetBLL>.GetBLLInstance(unitName);
         }
-    }
-
-    /// <summary>
-    /// 员工考勤的单元设置
-    /// </summary>
-    public class GlobalSettings
-    {
-        public static readonly GlobalSettings Item = new GlobalSettings("EmployeeAttendance");
-
-        public GlobalSettings(string unitName)
-        {
-            UnitName = unitName;
-        }
-
-        public string UnitName { get; private set; }
     }
 
     public delegate IList<ILookupDTO> delegateGetAllEmployee();

@@ -1,6 +1,6 @@
 /*
  * The password retrieval factory that GetPwdPresenter's one-argument constructor uses: the
- * business object of the settings' unit, from BLLFactory.
+ * business object of the unit GlobalSettings.Item names, from BLLFactory.
  */
 using WelteLor.BLL.GetPwd;
 using WelteLor.DAL.Factory;
@@ -9,24 +9,9 @@ namespace WelteLor.Presenter.GetPwd
 {
     public class GetPwdFactory
     {
-        public IGetPwdBLL CreateGetPwdBLL(GlobalSettings settings)
+        public IGetPwdBLL CreateGetPwdBLL(string unitName)
         {
-            return BLLFactory<IGetPwdBLL>.GetBLLInstance(settings.UnitName);
+            return BLLFactory<IGetPwdBLL>.GetBLLInstance(unitName);
         }
-    }
-
-    /// <summary>
-    /// 找回密码的单元设置
-    /// </summary>
-    public class GlobalSettings
-    {
-        public static readonly GlobalSettings Item = new GlobalSettings("GetPwd");
-
-        public GlobalSettings(string unitName)
-        {
-            UnitName = unitName;
-        }
-
-        public string UnitName { get; private set; }
     }
 }
