@@ -57,7 +57,7 @@ namespace WelteLor.Presenter.BaseInfo
         {
             // Stays false unless the add succeeds.
             bool delegateresult = false;
-                        delegateresult = this.m_bll.Add(this.DtoInit());
+            delegateresult = this.m_bll.Add(this.DtoInit());
             return delegateresult;
         }
 
