@@ -1171,10 +1171,6 @@ CREATE TABLE IF NOT EXISTS T_RegimenSetInfo (
 CREATE OR REPLACE VIEW T_CZMXDP AS SELECT LogID AS id, VIPCardNo AS hykh, IsCancel AS sfzk, 0 AS dr
   FROM KH_CARD_LOG WHERE LogType = '充值';
 
--- Manager decision reports (经营决策) ---------------------------------------------------------------
--- 店员预约和到店统计报表 counts each employee's appointments: KH_ORDER.YG_ID (base_yg.ID), the same
--- column the customer service section (预约管理) adds.
-ALTER TABLE KH_ORDER ADD COLUMN IF NOT EXISTS YG_ID VARCHAR(50);
 -- Commission sums (考核岗位工资设置, EmployeeRewardSumSetForm) ------------------------------------------
 -- A position's sum reward is one of its scheme's performance bonuses (Yg_Tc_Th, read by the wages):
 -- EmployeeRewardSumSet is that table under the form's names: PostID the scheme (tc_id), PointStart
