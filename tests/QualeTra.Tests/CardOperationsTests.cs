@@ -194,6 +194,24 @@ namespace QualeTra.Tests
             Assert.Equal(50m, Convert.ToDecimal(view.Debts.Rows[0]["Unpaid"]));
         }
 
+        // 会员交易明细 (HyConsumeListForm, through its ServComFuncEx* helpers): the member's sales with
+        // their lines (consumed items, then the other lines) and his top-ups, from the member ledger.
+        [Fact]
+        public void ConsumeListShowsSalesWithTheirLinesAndTopUps()
+        {
+            Card("H1", "7451", 0m);
+            Assert.True(new HyAddMoneyPresenter(null).AddMoney(new HyCardOptDTO { ClientID = "H1", SaveMoney = 100m, Cash = 100m }).Item1);
+            Exec("INSERT INTO TemSale (SaleNo, SaleType, SaleDate, VIPCardNo, SumMoney) VALUES ('XS0001', 'Cashier', NOW(), '7451', 90)");
+            Exec("INSERT INTO TemSaleLog (LogID, SaleNo, LogType, VIPCardNo, LogDate) VALUES ('H1L', 'XS0001', 'Cashier', '7451', NOW())");
+            Exec("INSERT INTO TemSaleItem (SaleNo, ItemType, ItemName, Price, Qty, Amount) VALUES ('XS0001', 'CONSUME', '洗发', 50, 2, 90), ('XS0001', 'COUNT', '护理', 0, 1, 0)");
+            DataTable sales = QualeTra.Forms.ServComFuncExHyConsume.GetHyConsumesListInfo("H1", DateTime.Today, DateTime.Today, false).Tables[0];
+            Assert.Equal("XS0001", sales.Rows.Cast<DataRow>().Single()["DNO"]);
+            Assert.Equal("洗发", QualeTra.Forms.ServComFuncExHyConsume.GetHyConsumeDetailListInfo("XS0001", "l").Tables[0].Rows.Cast<DataRow>().Single()["PNAME"]);
+            Assert.Equal("护理", QualeTra.Forms.ServComFuncExHyConsume.GetHyConsumeDetailListInfo("XS0001", "Z").Tables[0].Rows.Cast<DataRow>().Single()["PNAME"]);
+            DataTable saves = QualeTra.Forms.ServComFuncExHySave.GetHySaveListInfo("H1", DateTime.Today.AddDays(-9), DateTime.Today.AddDays(-9), true).Tables[0];
+            Assert.Equal("充值", saves.Rows.Cast<DataRow>().Single()["SAVEMODE"]);
+        }
+
         // A type change gives the card the new type's discounts, which the cashier then applies.
         [Fact]
         public void TypeChangeAppliesTheNewTypesDiscounts()

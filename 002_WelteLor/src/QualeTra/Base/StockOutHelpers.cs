@@ -98,7 +98,11 @@ namespace QualeTra.Forms
         /// <summary>
         /// 进销存
         /// </summary>
-        StoreFunctions = 1
+        StoreFunctions = 1,
+        /// <summary>
+        /// 查看
+        /// </summary>
+        FUNC_SHOW = 2
     }
 
     /// <summary>

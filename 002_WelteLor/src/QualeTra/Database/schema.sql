@@ -1187,3 +1187,15 @@ CREATE OR REPLACE VIEW EmployeeRewardSumSet AS
 INSERT IGNORE INTO Base_SystemDictionary (ID, FieldCode, FieldContentCode, FieldContentName, DeleteTag) VALUES
   ('SalarySetEnum_Arith-1', 'SalarySetEnum_Arith', '1', '月服务业绩', 0), ('SalarySetEnum_Arith-2', 'SalarySetEnum_Arith', '2', '月产品业绩', 0),
   ('SalarySetEnum_Arith0-3', 'SalarySetEnum_Arith0', '3', '月开卡业绩', 0), ('SalarySetEnum_Arith0-4', 'SalarySetEnum_Arith0', '4', '月充值业绩', 0);
+
+-- 会员交易明细 (HyConsumeListForm) ----------------------------------------------------------------
+-- Its tabs are shown by the user's rights 108010103 (储值明细), 108020604 (消费明细) and 108070302
+-- (积分明细), UI resources granted to the administrators. Its point types (V_StoHyPoObjType:
+-- PO_ID, PO_DNAME, PO_SORT) are the kinds of record in the member ledger.
+INSERT IGNORE INTO SYS_UI_RESOURCE (RESOURCE_KEY, GRID_NAME, CAPTION) VALUES
+  ('108010103', '', '会员交易明细:储值明细'), ('108020604', '', '会员交易明细:消费明细'), ('108070302', '', '会员交易明细:积分明细');
+INSERT IGNORE INTO SYS_ROLE_RIGHT (ROLE_ID, RESOURCE_KEY) VALUES ('admin', '108010103'), ('admin', '108020604'), ('admin', '108070302');
+CREATE OR REPLACE VIEW V_StoHyPoObjType AS
+  SELECT DISTINCT LogType AS PO_ID, CASE LogType WHEN 'Register' THEN '开卡' WHEN 'SaveMoney' THEN '充值' WHEN 'Package' THEN '充次'
+    WHEN 'Cashier' THEN '消费' ELSE LogType END AS PO_DNAME, LogType AS PO_SORT
+  FROM TemSaleLog;

@@ -102,7 +102,7 @@ namespace QualeTra.Forms
             this.btnQryConsume = new WelteLor.Controls.JY1Button();
             this.lbConsumeSum = new System.Windows.Forms.Label();
             this.tceCountAndProduct = new QualeTra.Controls.TabControlEx.TabControlEx();
-            this.ptPageInfo = new PageTurn.PageTurn();
+            this.ptPageInfo = new PageTurn();
             this.tpPointDetail = new System.Windows.Forms.TabPage();
             this.dgPoint = new myMultiColHeaderDgv.MultiColHeaderDgv();
             this.cPointDNO = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -514,7 +514,6 @@ namespace QualeTra.Forms
             // btnQrySave
             // 
             this.btnQrySave.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(155)))), ((int)(((byte)(187)))), ((int)(((byte)(89)))));
-            this.btnQrySave.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnQrySave.EffectBound = true;
             this.btnQrySave.ForeColor = System.Drawing.Color.White;
             this.btnQrySave.Location = new System.Drawing.Point(368, 6);
@@ -541,8 +540,8 @@ namespace QualeTra.Forms
             // tpConsumesDetail
             // 
             this.tpConsumesDetail.BackColor = System.Drawing.Color.LightSteelBlue;
-            this.tpConsumesDetail.Controls.Add(this.dgConsume);
             this.tpConsumesDetail.Controls.Add(this.panel4);
+            this.tpConsumesDetail.Controls.Add(this.dgConsume);
             this.tpConsumesDetail.Controls.Add(this.panel2);
             this.tpConsumesDetail.ForeColor = System.Drawing.SystemColors.WindowText;
             this.tpConsumesDetail.Location = new System.Drawing.Point(4, 26);
@@ -903,7 +902,6 @@ namespace QualeTra.Forms
             // btnQryConsume
             // 
             this.btnQryConsume.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(155)))), ((int)(((byte)(187)))), ((int)(((byte)(89)))));
-            this.btnQryConsume.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnQryConsume.EffectBound = true;
             this.btnQryConsume.ForeColor = System.Drawing.Color.White;
             this.btnQryConsume.Location = new System.Drawing.Point(368, 6);
@@ -929,6 +927,9 @@ namespace QualeTra.Forms
             // 
             // tceCountAndProduct
             // 
+            this.tceCountAndProduct.Controls.Add(this.tpConsumesDetail);
+            this.tceCountAndProduct.Controls.Add(this.tpSaveDetail);
+            this.tceCountAndProduct.Controls.Add(this.tpPointDetail);
             this.tceCountAndProduct.BackColor = System.Drawing.Color.LightSteelBlue;
             this.tceCountAndProduct.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("tceCountAndProduct.BackgroundImage")));
             this.tceCountAndProduct.BarItemBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(31)))), ((int)(((byte)(73)))), ((int)(((byte)(125)))));
@@ -981,7 +982,7 @@ namespace QualeTra.Forms
             this.ptPageInfo.Size = new System.Drawing.Size(859, 32);
             this.ptPageInfo.TabIndex = 1;
             this.ptPageInfo.CurrentPageIndex = -1;
-            this.ptPageInfo.PageTurnButton_LinkClicked += new PageTurn.PageTurn.PageTurnButtonLinkHandler(this.ptPageInfo_PageTurnButton_LinkClicked);
+            this.ptPageInfo.PageTurnButton_LinkClicked += new PageTurn.PageTurnButtonEventHandler(this.ptPageInfo_PageTurnButton_LinkClicked);
             // 
             // tpPointDetail
             // 
@@ -1131,7 +1132,6 @@ namespace QualeTra.Forms
             // btnPointQry
             // 
             this.btnPointQry.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(155)))), ((int)(((byte)(187)))), ((int)(((byte)(89)))));
-            this.btnPointQry.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnPointQry.EffectBound = true;
             this.btnPointQry.ForeColor = System.Drawing.Color.White;
             this.btnPointQry.Location = new System.Drawing.Point(366, 5);
@@ -1297,7 +1297,7 @@ namespace QualeTra.Forms
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label6;
         private WelteLor.Controls.JY1Button btnPointQry;
-        private PageTurn.PageTurn ptPageInfo;
+        private PageTurn ptPageInfo;
         private System.Windows.Forms.ComboBox cmbPointType;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Panel panel4;

@@ -76,10 +76,8 @@ namespace QualeTra.Forms
             // alongside them.
             DataSet ds = ServComFuncExHyConsume.GetHyConsumesListInfo(m_strID, dtpBeginConsume.Value, dtpEndConsume.Value, cbAllConsume.Checked);
             dgConsume.DataSource = ds.Tables[0];
-            // The loop uses the table's row count to index grid rows. With AllowUserToAddRows
-            // false, both counts match. Rows whose own back colour equals Color.White get the
-            // shared row and selection colours.
-            for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+            // Rows whose own back colour equals Color.White get the shared row and selection colours.
+            for (int i = 0; i < dgConsume.Rows.Count; i++)
             {
                 if (dgConsume.Rows[i].DefaultCellStyle.BackColor == Color.White)
                 {
@@ -109,7 +107,7 @@ namespace QualeTra.Forms
       
             // Rebinding replaces the items of the previously selected bill.
             dgConsumeDetail.DataSource = ds.Tables[0];
-            for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+            for (int i = 0; i < dgConsumeDetail.Rows.Count; i++)
             {
                 if (dgConsumeDetail.Rows[i].DefaultCellStyle.BackColor == Color.White)
                 {
@@ -124,7 +122,7 @@ namespace QualeTra.Forms
         {
             DataSet ds = ServComFuncExHySave.GetHySaveListInfo(m_strID, dtpBeginSave.Value, dtpEndSave.Value, cbAllSave.Checked);
             dgSave.DataSource = ds.Tables[0];
-            for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+            for (int i = 0; i < dgSave.Rows.Count; i++)
             {
                 if (dgSave.Rows[i].DefaultCellStyle.BackColor == Color.White)
                 {
@@ -144,7 +142,7 @@ namespace QualeTra.Forms
             DataSet ds = ServComFuncExHyChangeFee.GetHyChangeFeeListInfo(m_strID);
             dgChangeFee.DataSource = ds.Tables[0];
 
-            for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+            for (int i = 0; i < dgChangeFee.Rows.Count; i++)
             {
 
                 if (dgChangeFee.Rows[i].DefaultCellStyle.BackColor == Color.White)
@@ -162,7 +160,7 @@ namespace QualeTra.Forms
             // directly. iPageNum picks which page the server returns.
             DataSet ds = ServComFuncExHyConsume.GetHyPointListInfo(m_strID, dtpPointBegin.Value, dtpPointEnd.Value,cmbPointType.SelectedValue.ToString(), iPageNum);
             dgPoint.DataSource = ds.Tables[0];
-            for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+            for (int i = 0; i < dgPoint.Rows.Count; i++)
             {
                 if (dgPoint.Rows[i].DefaultCellStyle.BackColor == Color.White)
                 {

@@ -175,6 +175,55 @@ namespace WelteLor.DAL
                 ORDER BY l.LogDate", new { clientID = string.IsNullOrEmpty(clientID) ? null : clientID, repay = TypeRepay });
         }
 
+        /// <summary>
+        /// 一条记录所付的钱(现金、银行卡、微信、支付宝、团购、其他与卡)
+        /// </summary>
+        private const string Paid = "l.CashPrice + l.BankPrice + l.WXPrice + l.ZFBPrice + l.TGPrice + l.OtherPrice + l.CardPrice";
+
+        private const string InPeriod = "(@all = 1 OR (l.LogDate >= @begin AND l.LogDate < @end))";
+
+        public DataTable GetConsumes(string clientID, DateTime begin, DateTime end, bool all)
+        {
+            return Table(@"SELECT l.SaleNo AS DNO, l.StoreName AS STD_NAME, l.LogDate AS TM, s.SumMoney AS SUM_MONEY,
+                    " + Paid + @" + s.DebtPay AS FEE_MONEY, l.OperatorErpName AS H_NAME, s.DebtPay AS MONEY2, l.CashPrice AS MONEY3,
+                    l.CardPrice AS MONEY4, l.OtherPrice AS MONEY5, l.DonateMoney AS MONEY6, l.DnoDes AS RMK
+                FROM TemSaleLog l JOIN TemSale s ON s.SaleNo = l.SaleNo
+                WHERE " + OfClient + " AND l.LogType = @cashier AND l.IsCancel = '0' AND " + InPeriod + @"
+                ORDER BY l.LogDate DESC", new { clientID, cashier = Xs_DanDAL.PrintSaleType, all = all ? 1 : 0, begin = begin.Date, end = end.Date.AddDays(1) });
+        }
+
+        public DataTable GetConsumeItems(string saleNo, bool consumeLines)
+        {
+            return Table(@"SELECT ID AS PID, ItemName AS PNAME, Qty AS CNT, Price * Qty AS MONEY, Amount AS SUM_MONEY,
+                    CASE WHEN Price * Qty = 0 THEN 100 ELSE ROUND(Amount * 100 / (Price * Qty), 0) END AS FEE_BL, Employee AS RMK
+                FROM TemSaleItem WHERE SaleNo = @saleNo AND (ItemType = 'CONSUME') = @consumeLines ORDER BY ID",
+                new { saleNo, consumeLines });
+        }
+
+        public DataTable GetSaves(string clientID, DateTime begin, DateTime end, bool all)
+        {
+            return Table(@"SELECT l.SaleNo AS SCO_NAME, " + LogTypeName + @" AS SAVEMODE, l.LogDate AS TM, " + Paid + @" AS CD_MONEY,
+                    l.DonateMoney AS ZS_MONEY, ISNULL(s.DebtPay, 0) AS JIANS_MONEY, l.SaveMoney + l.DonateMoney AS ZIC_MONEY,
+                    l.OperatorErpName AS H_NAME
+                FROM TemSaleLog l LEFT JOIN TemSale s ON s.SaleNo = l.SaleNo
+                WHERE " + OfClient + " AND l.LogType IN ('Register', 'SaveMoney', 'Package', @repay) AND l.IsCancel = '0' AND " + InPeriod + @"
+                ORDER BY l.LogDate DESC", new { clientID, repay = TypeRepay, all = all ? 1 : 0, begin = begin.Date, end = end.Date.AddDays(1) });
+        }
+
+        public DataTable GetTransfers(string clientID)
+        {
+            return Table(@"SELECT l.OtherCardNo AS CHANGER, CONCAT(l.LogType, ' ', l.SaveMoney) AS ZHUANXIANG, l.LogDate AS TM
+                FROM TemSaleLog l WHERE " + OfClient + @" AND l.LogType IN (@outType, @inType) ORDER BY l.LogDate DESC",
+                new { clientID, outType = TypeTransferOut, inType = TypeTransferIn });
+        }
+
+        public DataTable GetPoints(string clientID, DateTime begin, DateTime end, string logType)
+        {
+            return Table(@"SELECT l.SaleNo AS DNO, " + LogTypeName + @" AS PO_DNAME, l.Point AS POINTS, l.LogDate AS TM, l.DnoDes AS REMARK
+                FROM TemSaleLog l WHERE " + OfClient + @" AND l.LogType = @logType AND l.LogDate >= @begin AND l.LogDate < @end
+                ORDER BY l.LogDate DESC", new { clientID, logType, begin = begin.Date, end = end.Date.AddDays(1) });
+        }
+
         public string Repay(string clientID, string debtLogID, decimal amount, string payType, string des)
         {
             return DALQuery.InTrans(conn, null, trans =>

@@ -67,6 +67,16 @@ namespace WelteLor.DAL
         DataTable GetDebts(string clientID);
 
         /// <summary>
+        /// 会员交易明细:期间内(all 时不限日期)会员的收银单、储值(开卡、充值、充次、还款)记录,单据的明细行(consumeLines
+        /// 为消费项目,否则其他行),转入转出记录,某类记录的积分(积分为记录后的)
+        /// </summary>
+        DataTable GetConsumes(string clientID, DateTime begin, DateTime end, bool all);
+        DataTable GetConsumeItems(string saleNo, bool consumeLines);
+        DataTable GetSaves(string clientID, DateTime begin, DateTime end, bool all);
+        DataTable GetTransfers(string clientID);
+        DataTable GetPoints(string clientID, DateTime begin, DateTime end, string logType);
+
+        /// <summary>
         /// 还款:amount 记入欠款记录 debtLogID(空时按时间先后),不超过未还的欠款
         /// </summary>
         string Repay(string clientID, string debtLogID, decimal amount, string payType, string des);

@@ -149,7 +149,7 @@ namespace QualeTra.Forms.Main
             Form("会员管理\\附属卡管理", () => new HyAdditionalCardForm());
             Form("会员管理\\会员过户", () => new HyCardTransferSetForm());
             Form("会员管理\\会员密码设置", () => new HyCardPwdSetForm());
-            Form("会员管理\\会员交易明细", () => new HyCardReceiptListForm());
+            Form("会员管理\\会员交易明细", () => ChosenCard(id => new HyConsumeListForm(id)));
             Form("会员管理\\会员欠款和还款", () => new HyDebtRepaySetForm());
             Form("会员管理\\会员赠送", () => new HyMembershipRewardForm());
             Form("会员管理\\微信商城", () => new WebViewForm(BLLCreator.Create<WelteLor.BLL.BaseInfo.IWebViewBLL>().GetStoreUrl()));
@@ -289,6 +289,35 @@ namespace QualeTra.Forms.Main
             using (BranchSelectForm select = new BranchSelectForm())
             {
                 return select.ShowDialog(MainBaseForm.Current) == DialogResult.OK ? createForm(select.StrBranchList) : null;
+            }
+        }
+
+        /// <summary>
+        /// 先查会员卡(卡号回车、查询或读卡后确定),再为该卡的会员(ID)建窗体;取消时为 null
+        /// </summary>
+        private static Form ChosenCard(Func<string, Form> createForm)
+        {
+            using (Form select = new Form())
+            {
+                HyCardInfoPanel cardPanel = new HyCardInfoPanel { Dock = DockStyle.Top };
+                Button btnOK = new Button { Text = "确定", Dock = DockStyle.Bottom, Height = 32 };
+                WelteLor.BLL.MembershipManagement.IMembershipCardBLL bll = new WelteLor.BLL.MembershipManagement.MembershipConsumeListBLLClient();
+                Func<bool> query = () =>
+                {
+                    WelteLor.DTO.Hy.HyCardDTO card;
+                    Tuple<bool, string> result = WelteLor.Presenter.MembershipManagement.MembershipCardQuery.Find(cardPanel.CardNo, bll, out card);
+                    cardPanel.Card = card;
+                    if (!result.Item1) HyCardTip.Show(select, result.Item2);
+                    return result.Item1;
+                };
+                cardPanel.Query += delegate { query(); };
+                btnOK.Click += delegate { if (query()) select.DialogResult = DialogResult.OK; };
+                select.Text = "会员交易明细";
+                select.ClientSize = new System.Drawing.Size(cardPanel.Width, cardPanel.Height + btnOK.Height);
+                select.Controls.Add(cardPanel);
+                select.Controls.Add(btnOK);
+                select.StartPosition = FormStartPosition.CenterParent;
+                return select.ShowDialog(MainBaseForm.Current) == DialogResult.OK ? createForm(cardPanel.Card.ID) : null;
             }
         }
 
