@@ -212,6 +212,33 @@ namespace QualeTra.Tests
             Assert.Equal("充值", saves.Rows.Cast<DataRow>().Single()["SAVEMODE"]);
         }
 
+        // 会员欠款和还款 (HyDebtAndRepayListForm, through HyDebtAndRepayListHelper): a card's open debts and
+        // repayments; a repayment deleted gives its payment back to the debt (the 欠款 badge counts the
+        // member again) and restored pays it again; a debt deleted is written off.
+        [Fact]
+        public void DebtAndRepayListDeletesAndRestoresRepaymentsAndWritesOffDebts()
+        {
+            Card("E1", "7351", 0m);
+            Exec("UPDATE Base_kh SET Debt = 80 WHERE ID = 'E1'");
+            Exec("INSERT INTO TemSale (SaleNo, SaleType, SaleDate, VIPCardNo, DebtPay) VALUES ('HY0351', 'SaveMoney', NOW(), '7351', 80)");
+            Exec("INSERT INTO TemSaleLog (LogID, SaleNo, LogType, ClientID, VIPCardNo, LogDate) VALUES ('E1L', 'HY0351', 'SaveMoney', 'E1', '7351', NOW())");
+            Assert.True(new MembershipRepaymentSetPresenter(new CardView { CardNo = "7351", PayType = "现金", Amount = 80m }).Save().Item1);
+            string min = DateTime.Today.ToString("yyyy-MM-dd"), max = DateTime.Today.AddDays(1).ToString("yyyy-MM-dd");
+            Func<string, DataTable> list = t => QualeTra.Bussiness.HyDebtAndRepayListHelper.GetHyDebtAndRepayListInfo(t, 1, 20, "7351", min, max, false);
+            Assert.Equal(0, list("D").Rows.Count);
+            int badge = new Base_KhDAL().GetRemindCountDebt();
+            int repayID = Convert.ToInt32(list("R").Rows.Cast<DataRow>().Single()["RepayID"]);
+            QualeTra.Bussiness.HyDebtAndRepayListHelper.DeleteDebtOrRepayInfo(repayID, "R");
+            Assert.Equal(80m, Convert.ToDecimal(list("D").Rows.Cast<DataRow>().Single()["SQK"]));
+            Assert.Equal(badge + 1, new Base_KhDAL().GetRemindCountDebt());
+            QualeTra.Bussiness.HyDebtAndRepayListHelper.UndoRepayInfo(repayID);
+            Assert.Equal(0, list("D").Rows.Count);
+            QualeTra.Bussiness.HyDebtAndRepayListHelper.DeleteDebtOrRepayInfo(repayID, "R");
+            QualeTra.Bussiness.HyDebtAndRepayListHelper.DeleteDebtOrRepayInfo(Convert.ToInt32(list("D").Rows[0]["ID"]), "D");
+            Assert.Equal(0, list("D").Rows.Count);
+            Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT Debt FROM Base_kh WHERE ID = 'E1'")));
+        }
+
         // A type change gives the card the new type's discounts, which the cashier then applies.
         [Fact]
         public void TypeChangeAppliesTheNewTypesDiscounts()

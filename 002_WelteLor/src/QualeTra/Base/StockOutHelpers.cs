@@ -102,7 +102,11 @@ namespace QualeTra.Forms
         /// <summary>
         /// 查看
         /// </summary>
-        FUNC_SHOW = 2
+        FUNC_SHOW = 2,
+        /// <summary>
+        /// 会员欠款欠账管理
+        /// </summary>
+        HyQkQzGlSz = 3
     }
 
     /// <summary>

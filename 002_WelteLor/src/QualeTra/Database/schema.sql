@@ -1199,3 +1199,11 @@ CREATE OR REPLACE VIEW V_StoHyPoObjType AS
   SELECT DISTINCT LogType AS PO_ID, CASE LogType WHEN 'Register' THEN '开卡' WHEN 'SaveMoney' THEN '充值' WHEN 'Package' THEN '充次'
     WHEN 'Cashier' THEN '消费' ELSE LogType END AS PO_DNAME, LogType AS PO_SORT
   FROM TemSaleLog;
+
+-- 会员欠款和还款 (HyDebtAndRepayListForm) -------------------------------------------------------------
+-- Its lists name a ledger record by a number (LogNo); a repayment can be checked (IsChecked). The
+-- pages are usable by the right HyQkQzGlSz (欠款欠账管理设置), granted to the administrators.
+ALTER TABLE TemSaleLog ADD COLUMN IF NOT EXISTS LogNo INT NOT NULL AUTO_INCREMENT, ADD UNIQUE KEY IF NOT EXISTS UQ_TemSaleLog_LogNo (LogNo),
+  ADD COLUMN IF NOT EXISTS IsChecked INT NOT NULL DEFAULT 0;
+INSERT IGNORE INTO SYS_UI_RESOURCE (RESOURCE_KEY, GRID_NAME, CAPTION) VALUES ('HyQkQzGlSz', '', '会员欠款欠账管理');
+INSERT IGNORE INTO SYS_ROLE_RIGHT (ROLE_ID, RESOURCE_KEY) VALUES ('admin', 'HyQkQzGlSz');

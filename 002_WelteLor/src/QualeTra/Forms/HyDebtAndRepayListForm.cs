@@ -16,6 +16,8 @@ using System.Text;
 using System.Windows.Forms;
 using WelteLor.Common;
 using WelteLor.Controls;
+using QualeTra.Bussiness;
+using QualeTra.Forms.Reports;
 
 namespace QualeTra.Forms
 {

@@ -51,6 +51,19 @@ namespace QualeTra.Forms
         }
 
         /// <summary>
+        /// 记录数(按每页条数算页数)
+        /// </summary>
+        public int DataTableCount
+        {
+            get { return this.Total; }
+            set
+            {
+                this.Total = value;
+                this.LabelsEnable();
+            }
+        }
+
+        /// <summary>
         /// 显示记录数 iTotal,每页 iPageSize 条(0 时不变)
         /// </summary>
         public void DataSource(int iTotal, int iPageSize)

@@ -7,6 +7,7 @@
  */
 using System;
 using System.Data;
+using System.Linq;
 using Dapper;
 
 namespace WelteLor.DAL
@@ -222,6 +223,107 @@ namespace WelteLor.DAL
             return Table(@"SELECT l.SaleNo AS DNO, " + LogTypeName + @" AS PO_DNAME, l.Point AS POINTS, l.LogDate AS TM, l.DnoDes AS REMARK
                 FROM TemSaleLog l WHERE " + OfClient + @" AND l.LogType = @logType AND l.LogDate >= @begin AND l.LogDate < @end
                 ORDER BY l.LogDate DESC", new { clientID, logType, begin = begin.Date, end = end.Date.AddDays(1) });
+        }
+
+        public DataTable GetDebtAndRepayList(string type, string cardNo, DateTime min, DateTime max, bool withDeleted)
+        {
+            var p = new { cardNo = (cardNo ?? "").Trim(), min, max, repay = TypeRepay, deleted = withDeleted ? 1 : 0 };
+            if (type == "D")
+            {
+                return Table(@"SELECT ROW_NUMBER() OVER (ORDER BY l.LogDate DESC) AS RowNumber, l.LogNo AS ID, k.ID AS KH_ID, k.CARDNO,
+                        k.NAME AS KH_NAME, k.MOB AS KH_TEL, l.SaleNo AS SDNO, l.LogDate AS MDATE, s.SumMoney AS M_HJ, s.DebtPay - s.Repaid AS SQK,
+                        " + LogTypeName + @" AS QK_TYPE, s.Repaid AS QT, l.OperatorErpName AS OPT_MAN
+                    FROM TemSaleLog l JOIN TemSale s ON s.SaleNo = l.SaleNo
+                        JOIN Base_kh k ON k.ID = l.ClientID OR (l.ClientID IS NULL AND k.CARDNO = l.VIPCardNo)
+                    WHERE l.IsCancel = '0' AND s.DebtPay > s.Repaid AND l.LogType <> @repay AND (@cardNo = '' OR k.CARDNO = @cardNo)
+                        AND l.LogDate >= @min AND l.LogDate < @max
+                    ORDER BY l.LogDate DESC", p);
+            }
+            return Table(@"SELECT ROW_NUMBER() OVER (ORDER BY l.LogDate DESC) AS RowNumber, l.LogNo AS ID, l.LogNo AS RepayID, d.LogNo AS HRID,
+                    1 AS HASCARD, CASE WHEN l.IsCancel = '1' THEN 1 ELSE 0 END AS ISDEL, l.IsChecked AS HAS_CHECKED,
+                    CASE WHEN l.IsChecked = 1 THEN '已审核' ELSE '' END AS ISSH, l.MembershipName AS MembershipInfo,
+                    l.VIPCardNo AS CARDNO, l.VIPCardNo AS RepayCARDNO, l.CardTypeID AS RepayCARD_TYPE, k.NAME AS KH_NAME, k.MOB AS KH_TEL,
+                    d.SaleNo AS SDNOINFO, l.SaleNo AS SDNO, CASE WHEN l.CardPrice > 0 THEN '卡' ELSE '现金' END AS QK_TYPE, l.CardPrice AS KQM,
+                    l.CashPrice + l.CardPrice AS MONEYDETAIL, l.LogDate AS MDATE, l.LogDate AS RepayMDATE, l.DnoDes AS PERFORMANCE,
+                    l.OperatorErpName AS OPT_MAN
+                FROM TemSaleLog l LEFT JOIN Base_kh k ON k.ID = l.ClientID LEFT JOIN TemSaleLog d ON d.LogID = l.RepayLogID
+                WHERE l.LogType = @repay AND (@deleted = 1 OR l.IsCancel = '0') AND (@cardNo = '' OR l.VIPCardNo = @cardNo)
+                    AND l.LogDate >= @min AND l.LogDate < @max
+                ORDER BY l.LogDate DESC", p);
+        }
+
+        public bool WriteOffDebt(int logNo)
+        {
+            return DALQuery.InTrans(conn, null, trans =>
+            {
+                IDbConnection c = trans.Connection;
+                dynamic debt = c.Query(@"SELECT k.ID AS ClientID, s.SaleNo, s.DebtPay - s.Repaid AS Unpaid
+                    FROM TemSaleLog l JOIN TemSale s ON s.SaleNo = l.SaleNo
+                        JOIN Base_kh k ON k.ID = l.ClientID OR (l.ClientID IS NULL AND k.CARDNO = l.VIPCardNo)
+                    WHERE l.LogNo = @logNo AND l.LogType <> @repay AND s.DebtPay > s.Repaid", new { logNo, repay = TypeRepay }, trans).FirstOrDefault();
+                if (debt == null) return false;
+                c.Execute("UPDATE TemSale SET DebtPay = Repaid WHERE SaleNo = @SaleNo", new { SaleNo = (string)debt.SaleNo }, trans);
+                c.Execute("UPDATE Base_kh SET Debt = CASE WHEN Debt > @unpaid THEN Debt - @unpaid ELSE 0 END, EDITTIME = @now WHERE ID = @clientID",
+                    new { unpaid = (decimal)debt.Unpaid, now = ModifyDate, clientID = (string)debt.ClientID }, trans);
+                return true;
+            });
+        }
+
+        public bool CancelRepay(int logNo, bool restore)
+        {
+            return DALQuery.InTrans(conn, null, trans =>
+            {
+                IDbConnection c = trans.Connection;
+                dynamic repay = c.Query(@"SELECT LogID, ClientID, RepayLogID, CashPrice + CardPrice AS Amount, CardPrice FROM TemSaleLog
+                    WHERE LogNo = @logNo AND LogType = @repay AND IsCancel = @state",
+                    new { logNo, repay = TypeRepay, state = restore ? "1" : "0" }, trans).FirstOrDefault();
+                if (repay == null) return false;
+                decimal amount = (decimal)repay.Amount, cardPay = (decimal)repay.CardPrice;
+                string clientID = (string)repay.ClientID;
+                int sign = restore ? -1 : 1;
+                int rows = c.Execute(@"UPDATE Base_kh SET Debt = Debt + @debt, CARDSUM = CARDSUM + @card, EDITTIME = @now
+                    WHERE ID = @clientID AND Debt + @debt >= 0 AND CARDSUM + @card >= 0",
+                    new { debt = sign * amount, card = sign * cardPay, now = ModifyDate, clientID }, trans);
+                if (rows == 0) return false;
+                // 删除时后还的先退,还原时先还所还的那条,再按时间先后
+                DataTable debts = new DataTable();
+                using (IDataReader reader = c.ExecuteReader(@"SELECT l.LogID, s.SaleNo, s.DebtPay - s.Repaid AS Unpaid, s.Repaid
+                    FROM TemSaleLog l JOIN TemSale s ON s.SaleNo = l.SaleNo
+                    WHERE " + OfClient + @" AND l.IsCancel = '0' AND l.LogType <> @repay AND s.DebtPay > 0
+                    ORDER BY CASE WHEN l.LogID = @debtLogID THEN 0 ELSE 1 END, l.LogDate " + (restore ? "" : "DESC"),
+                    new { clientID, repay = TypeRepay, debtLogID = (string)repay.RepayLogID }, trans))
+                {
+                    debts.Load(reader);
+                }
+                decimal left = amount;
+                foreach (DataRow row in debts.Rows)
+                {
+                    if (left <= 0) break;
+                    decimal take = Math.Min(left, Convert.ToDecimal(row[restore ? "Unpaid" : "Repaid"]));
+                    c.Execute("UPDATE TemSale SET Repaid = Repaid + @take WHERE SaleNo = @SaleNo", new { take = -sign * take, SaleNo = row["SaleNo"] }, trans);
+                    left -= take;
+                }
+                c.Execute("UPDATE TemSaleLog SET IsCancel = @state WHERE LogNo = @logNo", new { state = restore ? "0" : "1", logNo }, trans);
+                return true;
+            });
+        }
+
+        public bool SetRepayChecked(int logNo, bool isChecked)
+        {
+            return conn.Execute("UPDATE TemSaleLog SET IsChecked = @isChecked WHERE LogNo = @logNo AND LogType = @repay",
+                new { isChecked = isChecked ? 1 : 0, logNo, repay = TypeRepay }) > 0;
+        }
+
+        public int SetRepayDates(DateTime date, int[] logNos)
+        {
+            return logNos.Length == 0 ? 0 : conn.Execute("UPDATE TemSaleLog SET LogDate = @date WHERE LogNo IN @logNos AND LogType = @repay",
+                new { date, logNos, repay = TypeRepay });
+        }
+
+        public void LogOpt(string logID, string optType, string optValue)
+        {
+            conn.Execute("INSERT INTO KH_CARD_LOG_OPT (LogID, OptType, OptValue, Operator, OptTime) VALUES (@logID, @optType, @optValue, @Operator, @now)",
+                new { logID, optType, optValue = optValue.Length > 200 ? optValue.Substring(0, 200) : optValue, Operator, now = ModifyDate });
         }
 
         public string Repay(string clientID, string debtLogID, decimal amount, string payType, string des)

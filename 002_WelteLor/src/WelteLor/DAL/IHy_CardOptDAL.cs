@@ -77,6 +77,37 @@ namespace WelteLor.DAL
         DataTable GetPoints(string clientID, DateTime begin, DateTime end, string logType);
 
         /// <summary>
+        /// 欠款和还款列表:type "D" 未还清的欠款记录,"R" 还款记录(withDeleted 时含已删除的);卡号空时为全部会员,
+        /// 日期 min 起(含)到 max 止(不含)。ID 为记录的序号(LogNo)
+        /// </summary>
+        DataTable GetDebtAndRepayList(string type, string cardNo, DateTime min, DateTime max, bool withDeleted);
+
+        /// <summary>
+        /// 删除欠款:记录未还的部分不再欠(会员欠款随之减少)
+        /// </summary>
+        bool WriteOffDebt(int logNo);
+
+        /// <summary>
+        /// 删除还款:退回它还的欠款(后还的先退)与卡付的钱,记录记为删除;restore 时还原(先还早的)
+        /// </summary>
+        bool CancelRepay(int logNo, bool restore);
+
+        /// <summary>
+        /// 还款记录审核或撤销审核
+        /// </summary>
+        bool SetRepayChecked(int logNo, bool isChecked);
+
+        /// <summary>
+        /// 还款记录的日期改为 date
+        /// </summary>
+        int SetRepayDates(DateTime date, int[] logNos);
+
+        /// <summary>
+        /// 记一条对卡记录的操作(KH_CARD_LOG_OPT)
+        /// </summary>
+        void LogOpt(string logID, string optType, string optValue);
+
+        /// <summary>
         /// 还款:amount 记入欠款记录 debtLogID(空时按时间先后),不超过未还的欠款
         /// </summary>
         string Repay(string clientID, string debtLogID, decimal amount, string payType, string des);

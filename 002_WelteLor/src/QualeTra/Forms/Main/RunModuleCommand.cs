@@ -150,7 +150,7 @@ namespace QualeTra.Forms.Main
             Form("会员管理\\会员过户", () => new HyCardTransferSetForm());
             Form("会员管理\\会员密码设置", () => new HyCardPwdSetForm());
             Form("会员管理\\会员交易明细", () => ChosenCard(id => new HyConsumeListForm(id)));
-            Form("会员管理\\会员欠款和还款", () => new HyDebtRepaySetForm());
+            Form("会员管理\\会员欠款和还款", () => new HyDebtAndRepayListForm());
             Form("会员管理\\会员赠送", () => new HyMembershipRewardForm());
             Form("会员管理\\微信商城", () => new WebViewForm(BLLCreator.Create<WelteLor.BLL.BaseInfo.IWebViewBLL>().GetStoreUrl()));
             Form("会员管理\\客户充值", () => new HyAddMoneyForm());
@@ -219,7 +219,7 @@ namespace QualeTra.Forms.Main
             Form("回访管理\\发型档案", () => new HairstyleListForm());
             Form("回访管理\\美容档案", () => new CosmetologyListForm());
             Form("回访管理\\疗程档案", () => new RegimenListForm());
-            Form("回访管理\\会员欠款和还款", () => new HyDebtRepaySetForm());
+            Form("回访管理\\会员欠款和还款", () => new HyDebtAndRepayListForm());
             #endregion
 
             #region 报表

@@ -246,6 +246,14 @@ namespace QualeTra.Forms.Reports
         {
             get { return Application.StartupPath; }
         }
+
+        /// <summary>
+        /// 数据库服务器的当前时间
+        /// </summary>
+        public static DateTime GetDefaultSqlDate()
+        {
+            return new WelteLor.DAL.Hy_CardOptDAL().GetServerTime();
+        }
     }
 
     public static class DataSetHelper

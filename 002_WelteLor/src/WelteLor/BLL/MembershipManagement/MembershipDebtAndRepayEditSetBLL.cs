@@ -38,6 +38,44 @@ namespace WelteLor.BLL.MembershipManagement
             }
             return Result(m_dalCardOpt.Repay(card.ID, debtLogID, amount, payType, des), "还款失败：欠款已变动，请重新查询！");
         }
+
+        /// <summary>
+        /// 欠款和还款列表(HyDebtAndRepayListForm)的查询与对记录的操作
+        /// </summary>
+        public DataTable GetDebtAndRepayList(string type, string cardNo, DateTime min, DateTime max, bool withDeleted)
+        {
+            return m_dalCardOpt.GetDebtAndRepayList(type, cardNo, min, max, withDeleted);
+        }
+
+        public bool WriteOffDebt(int logNo)
+        {
+            return m_dalCardOpt.WriteOffDebt(logNo);
+        }
+
+        public bool CancelRepay(int logNo, bool restore)
+        {
+            return m_dalCardOpt.CancelRepay(logNo, restore);
+        }
+
+        public bool SetRepayChecked(int logNo, bool isChecked)
+        {
+            return m_dalCardOpt.SetRepayChecked(logNo, isChecked);
+        }
+
+        public int SetRepayDates(DateTime date, int[] logNos)
+        {
+            return m_dalCardOpt.SetRepayDates(date, logNos);
+        }
+
+        public void LogOpt(string logID, string optType, string optValue)
+        {
+            m_dalCardOpt.LogOpt(logID, optType, optValue);
+        }
+
+        public DateTime GetServerTime()
+        {
+            return m_dalCardOpt.GetServerTime();
+        }
     }
 
     public class MembershipDebtAndRepayEditSetBLLClient : MembershipDebtAndRepayEditSetBLL
