@@ -3,6 +3,11 @@
 // aggregator (SQBSrvClient). Each passes the payment to the gateway stand-in (PaymentGateway),
 // which answers not paid, so each answers as its client does when no payment came back: an empty
 // result with the gateway's message as the client's last error.
+// Also the HTTP clients of SaoBei (HttpExtend: its pages answered by PaymentGateway.SaoBeiPost) and
+// of the vendor's web service (WebRequestHelper, ServiceWXOpt's calls): its vouchers are asked of
+// the gateway, which has no payment, so the service answers nothing (no such voucher, not taken);
+// its member and booking downloads answer empty lists.
+using WelteLor.DTO.IncomeManagement;
 using WelteLor.Pay;
 
 namespace QualeTra.Base
@@ -99,5 +104,28 @@ namespace QualeTra.Base
         public string label_no { get; set; }
         public string trade_time { get; set; }
         public string total_fee { get; set; }
+    }
+
+    /// <summary>
+    /// 扫呗的 HTTP 请求
+    /// </summary>
+    public static class HttpExtend
+    {
+        public static string Get(string strUrl)
+        {
+            return PaymentGateway.SaoBeiPost(strUrl, "");
+        }
+    }
+
+    /// <summary>
+    /// 商家网络服务的 JSON 请求
+    /// </summary>
+    public static class WebRequestHelper
+    {
+        public static T GetJsonData<T>(string strUrl)
+        {
+            bool bVoucher = strUrl.Contains("Voucher");
+            return JsonExtend.ToObject<T>(bVoucher && !PaymentGateway.Query(CashierPayDTO.Voucher, "").IsPaid ? "null" : "{}");
+        }
     }
 }

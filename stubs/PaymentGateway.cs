@@ -40,6 +40,16 @@ namespace WelteLor.Pay
             return "-0002|errcode=-2|errmsg=" + NotPaid("SQB", "").Message + "|err_code=-2|";
         }
 
+        /// <summary>
+        /// 扫呗(SaoBei)的接口(下单、付款码、查询、取支付数据)：回答未支付，格式为扫呗的 JSON：
+        /// api/PayQuery 为 [代码,单号,说明,方式]，其余为 {"retcode":代码,"retmsg":说明}；代码 4 为交易失败
+        /// </summary>
+        public static string SaoBeiPost(string page, string postData)
+        {
+            string msg = NotPaid("SaoBei", "").Message;
+            return page.Contains("api/PayQuery") ? "[\"4\",\"\",\"" + msg + "\",\"\"]" : "{\"retcode\":\"4\",\"retmsg\":\"" + msg + "\"}";
+        }
+
         private static PayGatewayResult NotPaid(string channel, string orderNo)
         {
             return new PayGatewayResult { IsPaid = false, TradeNo = "", Message = "订单未支付" };

@@ -42,6 +42,25 @@ namespace QualeTra.Base
         }
 
         /// <summary>
+        /// 读取一节的全部键值
+        /// </summary>
+        public static List<KeyValuePair<string, string>> ReadSection(string section)
+        {
+            List<KeyValuePair<string, string>> list = new List<KeyValuePair<string, string>>();
+            if (!File.Exists(m_strFilePath)) return list;
+            string strSection = "";
+            foreach (string line in File.ReadAllLines(m_strFilePath, Encoding.UTF8))
+            {
+                string s = line.Trim();
+                if (s.StartsWith("[") && s.EndsWith("]"))
+                    strSection = s.Substring(1, s.Length - 2).Trim();
+                else if (string.Equals(strSection, section, StringComparison.OrdinalIgnoreCase) && s.Contains("="))
+                    list.Add(new KeyValuePair<string, string>(s.Substring(0, s.IndexOf('=')).Trim(), s.Substring(s.IndexOf('=') + 1).Trim()));
+            }
+            return list;
+        }
+
+        /// <summary>
         /// 修改键值，节点或键不存在时添加
         /// </summary>
         public static void Modify(string section, string key, string value)

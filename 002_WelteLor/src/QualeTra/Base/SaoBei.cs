@@ -11,6 +11,8 @@ using System.Runtime.Serialization.Json;
 using System.Drawing.Imaging;
 using System.Web;
 using System.Web.Security;
+using WelteLor.Pay;
+using Setup = QualeTra.Base;
 namespace QualeTra.Base
 {
     public partial class SaoBei
@@ -88,9 +90,9 @@ namespace QualeTra.Base
                     return this._access_token;
                 }
             }
-            readonly string _merchant_no = QualeTra.Setup.Setting.PayMch_id;
-            readonly string _terminal_id = QualeTra.Setup.Setting.AppID;
-            readonly string _access_token = QualeTra.Setup.Setting.APIKey;
+            readonly string _merchant_no = Setup.Setting.PayMch_id;
+            readonly string _terminal_id = Setup.Setting.AppID;
+            readonly string _access_token = Setup.Setting.APIKey;
 
             public Client(string merchant_no, string terminal_id, string access_token)
             {
@@ -175,7 +177,7 @@ namespace QualeTra.Base
 
             string strjsondata = JsonExtend.ToJsonString(data);
             var strresult = this.PostData(m_urlHeader + "api/UnifiedOrder", JsonExtend.ToJsonString(data));
-            Log4Debug.Write("wxpay-saobei", "刷呗预支付：" + strjsondata + "  返回：" + strresult);
+            WelteLor.Common.LogHelper.SaveErrorLog("wxpay-saobei", "刷呗预支付：" + strjsondata + "  返回：" + strresult);
             var jsonresult = JsonExtend.ToObject<Dictionary<string, string>>(strresult);
             int result_code = Convert.ToInt32(jsonresult["retcode"]);
             string err_code_des = jsonresult.ContainsKey("retmsg") ? jsonresult["retmsg"] : "";
@@ -401,33 +403,12 @@ namespace QualeTra.Base
             str = str + "key=" + this.m_client.AccessToken;
             return (Encoding.UTF8.GetBytes(str)).Md5().ToLower();
         }
-        private static string PostData(object url, object postData)
+        /// <summary>
+        /// 扫呗是外面的支付平台，这里没有：回答来自支付平台的替身，一律未支付(retcode 4)
+        /// </summary>
+        private string PostData(object url, object postData)
         {
-            HttpWebRequest httpWebRequest = WebRequest.Create(url.ToString()) as HttpWebRequest;
-            httpWebRequest.Credentials = null;
-            httpWebRequest.Method = "POST";
-            httpWebRequest.ContentType = "application/json";
-
-            byte[] bytes = Encoding.UTF8.GetBytes(postData.ToString());
-            httpWebRequest.ContentLength = (long)bytes.Length;
-            using ( Stream requestStream = httpWebRequest.GetRequestStream() )
-            {
-                requestStream.Write(bytes, 0, bytes.Length);
-            }
-            HttpWebResponse httpWebResponse = httpWebRequest.GetResponse() as HttpWebResponse;
-            string result;
-            using ( Stream responseStream = httpWebResponse.GetResponseStream() )
-            {
-				if (responseStream == null)
-				{
-					return null;
-				}
-				using (StreamReader streamReader = new StreamReader(responseStream))
-				{
-					result = streamReader.ReadToEnd();
-				}
-            }
-            return result;
+            return PaymentGateway.SaoBeiPost(url.ToString(), postData.ToString());
         }
         public static PayResult Notify(string jsonData, out string reflect)
         {

@@ -2,9 +2,11 @@
  * The login's settings, read from and saved to the program's settings file through IniReader:
  * the database connection (provider, server, port, database, user, password), the edition, the
  * island, the screen mode, the encoded options the login writes back and the IC-card reader's
- * serial port.
+ * serial port; and the online payment's and vendor service's settings (SaoBei, ServiceWXOpt, which
+ * name this class Setup.Setting), read when asked.
  */
 using System;
+using System.Linq;
 using WelteLor.Common;
 
 namespace QualeTra.Base
@@ -47,6 +49,60 @@ namespace QualeTra.Base
         /// </summary>
         public static string m_strCardPort = "COM1";
         public static int m_iCardBaudRate = 9600;
+
+        /// <summary>
+        /// 网上支付(扫呗)的商户号、终端号与令牌，配置文件 [PAY] 节
+        /// </summary>
+        public static string PayMch_id { get { return IniReader.Read("PAY", "MchId", ""); } }
+        public static string AppID { get { return IniReader.Read("PAY", "AppID", ""); } }
+        public static string APIKey { get { return IniReader.Read("PAY", "APIKey", ""); } }
+        /// <summary>
+        /// 商家服务的地址与身份，配置文件 [SERVICE] 节；社区号为登录的门店
+        /// </summary>
+        public static string OEMKEY { get { return IniReader.Read("SERVICE", "OEMKEY", ""); } }
+        public static string ReqOEMKEY { get { return "?OEMKEY=" + System.Web.HttpUtility.UrlEncode(OEMKEY); } }
+        public static string KEYTOKEN { get { return IniReader.Read("SERVICE", "KeyToken", ""); } }
+        public static string DwsoftNo { get { return IniReader.Read("SERVICE", "DwsoftNo", ""); } }
+        public static string CommunityNo { get { return WelteLor.DAL.LoginUserInfo.Ufd; } }
+        public static string APIBESERVICE { get { return IniReader.Read("SERVICE", "APIBeService", ""); } }
+        public static string RemotingURL { get { return IniReader.Read("SERVICE", "RemotingURL", ""); } }
+        public static string BeServiceURL { get { return IniReader.Read("SERVICE", "BeServiceURL", ""); } }
+        public static string BeServiceUrl { get { return IniReader.Read("SERVICE", "BeServiceHost", ""); } }
+        public static string ClientPort { get { return IniReader.Read("SERVICE", "ClientPort", ""); } }
+        public static string ServerPort { get { return IniReader.Read("SERVICE", "ServerPort", ""); } }
+        public static string AppBeURL { get { return IniReader.Read("SERVICE", "AppBeURL", ""); } }
+        public static string AppWebURL { get { return IniReader.Read("SERVICE", "AppWebURL", ""); } }
+        /// <summary>
+        /// 微信会员与预约下载到的表(schema.sql 中 Base_kh 与 KH_ORDER 上的视图)
+        /// </summary>
+        public const string MEMBERS_TABLE = "WX_MEMBER";
+        public const string TIMEBOOK_TABLE = "WX_TIMEBOOK";
+
+        /// <summary>
+        /// 支付方式：0 经远程服务(RemotingURL)，其他经商家服务(BeServiceURL)；配置文件 [PAYMODE] 节按 OEMKEY
+        /// </summary>
+        public static string QueryPayMode(string strOemKey)
+        {
+            return IniReader.Read("PAYMODE", strOemKey, "0");
+        }
+
+        /// <summary>
+        /// 配置文件一节的全部键值
+        /// </summary>
+        public static System.Collections.Generic.List<ConfigItem> ReadConfigList(string section)
+        {
+            return IniReader.ReadSection(section).Select(kv => new ConfigItem { Key = kv.Key, Value = kv.Value }).ToList();
+        }
+
+        public static string GetMachineName()
+        {
+            return Environment.MachineName;
+        }
+
+        public static string GetMacAddress()
+        {
+            return StaticMethod.GetMacAddress();
+        }
 
         /// <summary>
         /// 从配置文件读取
@@ -95,5 +151,14 @@ namespace QualeTra.Base
             IniReader.Modify("ICCARD", "Port", m_strCardPort);
             IniReader.Modify("ICCARD", "BaudRate", m_iCardBaudRate.ToString());
         }
+    }
+
+    /// <summary>
+    /// 配置文件的一个键值
+    /// </summary>
+    public class ConfigItem
+    {
+        public string Key { get; set; }
+        public string Value { get; set; }
     }
 }

@@ -1187,3 +1187,12 @@ CREATE OR REPLACE VIEW EmployeeRewardSumSet AS
 INSERT IGNORE INTO Base_SystemDictionary (ID, FieldCode, FieldContentCode, FieldContentName, DeleteTag) VALUES
   ('SalarySetEnum_Arith-1', 'SalarySetEnum_Arith', '1', '月服务业绩', 0), ('SalarySetEnum_Arith-2', 'SalarySetEnum_Arith', '2', '月产品业绩', 0),
   ('SalarySetEnum_Arith0-3', 'SalarySetEnum_Arith0', '3', '月开卡业绩', 0), ('SalarySetEnum_Arith0-4', 'SalarySetEnum_Arith0', '4', '月充值业绩', 0);
+
+-- WeChat members and bookings handed down by the vendor's web service (ServiceWXOpt.DownLists,
+-- DownYYs, through DalBase): a member is a Base_kh row (MemberNo its ID, OpenID its WeChat id), a
+-- booking a KH_ORDER row (BookNo its number at the service, EndTime its time, IsUsed its STATE: 2
+-- once past).
+ALTER TABLE Base_kh ADD COLUMN IF NOT EXISTS OpenID VARCHAR(64);
+ALTER TABLE KH_ORDER ADD COLUMN IF NOT EXISTS BOOK_NO VARCHAR(50);
+CREATE OR REPLACE VIEW WX_MEMBER AS SELECT ID AS MemberNo, OpenID FROM Base_kh;
+CREATE OR REPLACE VIEW WX_TIMEBOOK AS SELECT BOOK_NO AS BookNo, ORDER_TIME AS EndTime, STATE AS IsUsed FROM KH_ORDER;

@@ -4,6 +4,8 @@ using System.Web;
 using System.Web.Security;
 using System.Security;
 using System.Data.Common;
+using QualeTra.Base;
+using Setup = QualeTra.Base;
 namespace QualeTra.WebService
 {
     public class ServiceWXOpt
