@@ -7,8 +7,8 @@
  * handler may read either the event's page or the pager's own. Calling LabelsEnable afterwards
  * refreshes which links can be clicked.
  * The forms name the same state in several ways (PageIndex, PageNum, PageNo, CurrentPage,
- * ClsPageNow, ClsPageIndex for CurPage; PageSize and ClsPageSize for ProPageCount; TotalCount,
- * TotalNum, SumCount and blackdata_count for Total; PageCount, PageTotal and TotalPageNum for
+ * ClsPageNow, ClsPageIndex, currentPage for CurPage; PageSize and ClsPageSize for ProPageCount; TotalCount,
+ * TotalNum, SumCount, blackdata_count, RecordCount and PageRow for Total; PageCount, PageTotal and TotalPageNum for
  * TotalPage): each is a plain alias. The pager does no data access of its own.
  */
 using System;
@@ -160,6 +160,9 @@ namespace WelteLor.Controls
 		public int Record { get { return Total; } set { Total = value; } }
 		public int PageRows { get { return ProPageCount; } set { ProPageCount = value; } }
 		public int PageRecordCount { get { return Total; } set { Total = value; LabelsEnable(); } }
+		public int RecordCount { get { return Total; } set { Total = value; LabelsEnable(); } }
+		public int PageRow { get { return Total; } set { Total = value; } }
+		public int currentPage { get { return CurPage; } set { CurPage = value; } }
 		/// <summary>
 		/// 记录数文字的颜色
 		/// </summary>
@@ -390,6 +393,7 @@ namespace WelteLor.Controls
 			public int Operation { get { return pageNumber; } }
 			public int PageNum { get { return pageNumber; } }
 			public int iPageCurrentNumber { get { return pageNumber; } }
+			public int CurrPageNum { get { return pageNumber; } }
 			/// <summary>
 			/// 被点击的按钮项
 			/// </summary>

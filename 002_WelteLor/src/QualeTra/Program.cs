@@ -13,6 +13,11 @@ namespace QualeTra
 {
     static class Program
     {
+        /// <summary>
+        /// 正在打开的模块(菜单项的名称)
+        /// </summary>
+        public static string sModul = "";
+
         [STAThread]
         static void Main()
         {

@@ -65,6 +65,15 @@ namespace myMultiColHeaderDgv
             ColLists = new List<TreeNode>();
         }
 
+        /// <summary>
+        /// 放入窗体的组件容器(随窗体释放)
+        /// </summary>
+        public MultiColHeaderDgv(IContainer container)
+            : this()
+        {
+            container.Add(this);
+        }
+
 
 
         #region 處理回車

@@ -1,8 +1,8 @@
 /*
  * The pager under the name the forms give it (QualeTra.PageTurn): 001's JYPageTurn, with the forms'
  * other names for its state: PerPageRowCount the page size, TotalRowCount the record count as text
- * and PageTotalNumber the page count; FillPageCount shows a query's record count and page, and
- * LabelColor is the colour of its texts. The first commit's own QualeTra/PageTurn.cs is a hollow copy
+ * and PageTotalNumber the page count, SqlStr and PageInfo the query paged; FillPageCount shows a
+ * query's record count and page, and LabelColor is the colour of its texts. The first commit's own QualeTra/PageTurn.cs is a hollow copy
  * kept out of the build.
  */
 using System.Drawing;
@@ -46,6 +46,16 @@ namespace QualeTra
             this.CurPage = iRowsCount == 0 ? 0 : iPageNum;
             this.LabelsEnable();
         }
+
+        /// <summary>
+        /// 分页的查询
+        /// </summary>
+        public string SqlStr { get; set; }
+
+        /// <summary>
+        /// 查询的分页
+        /// </summary>
+        public WelteLor.DAL.PageControl PageInfo { get; set; }
 
         /// <summary>
         /// 文字颜色

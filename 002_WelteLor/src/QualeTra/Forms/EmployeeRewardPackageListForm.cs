@@ -12,6 +12,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using WelteLor.Classes;
+using WelteLor.DAL;
 
 namespace QualeTra.Forms
 {
@@ -58,7 +60,7 @@ namespace QualeTra.Forms
 			// Handlers are attached after InitializeComponent because the controls do not exist
 			// before then.
 			this.tsbMoneySave.Click += new EventHandler(this.tsbMoneySave_Click);
-			this.ptPageInfo.PageTurnButton_Clicked += new PageTurn.PageTurnEventHandler(this.ptPageInfo_PageTurnButton_Clicked);
+			this.ptPageInfo.PageTurnButton_Clicked += new PageTurn.PageTurnButtonEventHandler(this.ptPageInfo_PageTurnButton_Clicked);
 			this.dgDatas.DataError += new DataGridViewDataErrorEventHandler(this.dgDatas_DataError);
 			this.dgDatas.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(this.dgDatas_EditingControlShowing);
 			this.dgDatas.Leave += new EventHandler(this.dgDatas_Leave);
@@ -167,7 +169,7 @@ namespace QualeTra.Forms
 
 		private void CheckKey(object sender, KeyPressEventArgs e)
 		{
-			Forms.Common.CheckNumber(sender, e, 4);
+			e.Handled = WelteLor.Common.KeyPressModule.OnlyReceiveNumber(sender, e.KeyChar);
 		}
 
 		/// <summary>
@@ -374,7 +376,7 @@ namespace QualeTra.Forms
 			this.dgDatas.Size = new System.Drawing.Size(732, 394);
 			this.dgDatas.TabIndex = 3;
 			this.tsbMoneySave.AutoSize = false;
-			this.tsbMoneySave.Image = global::QualeTra.Resources.save;
+			this.tsbMoneySave.Image = global::QualeTra.Properties.Resources.save;
 			this.tsbMoneySave.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			this.tsbMoneySave.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.tsbMoneySave.Name = "tsbMoneySave";

@@ -6,6 +6,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using WelteLor.Common;
+using WelteLor.DAS.FrameWork;
 
 #endregion
 

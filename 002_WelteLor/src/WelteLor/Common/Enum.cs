@@ -49,7 +49,9 @@ namespace WelteLor.Common
         NONE = 3,
         SELETE = 4,
         // The names the system-maintenance forms use for the same modes (roles, rooms and beds).
-        Add = ADD, Edit = UPDATE, View = SELETE, eAdd = ADD, eUpdate = UPDATE, eView = SELETE, AddNew = ADD
+        Add = ADD, Edit = UPDATE, View = SELETE, eAdd = ADD, eUpdate = UPDATE, eView = SELETE, AddNew = ADD,
+        // The commission forms' names (疗程指标, 产品附加提成).
+        ety_Add = ADD, ety_Modify = UPDATE, EAdd = ADD
     }
 
     //行业类型

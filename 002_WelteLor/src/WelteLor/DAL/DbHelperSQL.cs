@@ -2,7 +2,8 @@
  * Runs SQL for the data-access classes on connections from the settings' provider
  * (QualeTra.Base.SqlConnectionService), which copies the callers' SqlParameter objects into the
  * provider's parameters. Each call opens and closes its own connection, except ExecuteReader,
- * whose reader closes the connection when it is closed.
+ * whose reader closes the connection when it is closed. ExecuteSql with a data row binds each
+ * @name of the statement to the row's column of that name.
  */
 using System;
 using System.Data;
@@ -28,6 +29,21 @@ namespace WelteLor.DAL
                 using (DbCommand cmd = svc.CreateCommand(sql, conn, paras))
                     return cmd.ExecuteNonQuery();
             }
+        }
+
+        /// <summary>
+        /// 执行语句，参数 @名称 取数据行同名列的值，返回影响行数
+        /// </summary>
+        public static int ExecuteSql(string sql, DataRow row)
+        {
+            System.Collections.Generic.List<SqlParameter> paras = new System.Collections.Generic.List<SqlParameter>();
+            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(sql, @"@(\w+)"))
+            {
+                string name = m.Groups[1].Value;
+                if (row.Table.Columns.Contains(name) && !paras.Exists(p => string.Equals(p.ParameterName, "@" + name, StringComparison.OrdinalIgnoreCase)))
+                    paras.Add(new SqlParameter("@" + name, row[name]));
+            }
+            return new DbHelperSQL().ExecuteSql(sql, paras.ToArray());
         }
 
         /// <summary>

@@ -1,8 +1,8 @@
 /*
  * The older query helpers that Base_RegDAL and Base_LbDAL are written against: SQLDB builds
  * "select {columns} from {tables} [where ..] [order by ..]" and runs it, SqlHelper runs a
- * statement on a connection the caller holds, and RecordStatus marks a row's status column for a
- * logical delete (LR tells whether a status leaves the record read-only). Every connection and
+ * statement on a connection the caller holds (or, given the text alone, on a new one), and
+ * RecordStatus marks a row's status column for a logical delete (LR tells whether a status leaves the record read-only). Every connection and
  * command comes from the settings' provider through DALHelper / SqlConnectionService, which copy
  * the callers' SqlParameter objects into the provider's parameters.
  */
@@ -115,7 +115,7 @@ namespace WelteLor.DAS.FrameWork
             }
         }
 
-        private static DataTable Fill(IDbConnection conn, string sql, SqlParameter[] paras)
+        internal static DataTable Fill(IDbConnection conn, string sql, SqlParameter[] paras)
         {
             DataTable table = new DataTable();
             using (IDbCommand cmd = Command(conn, null, CommandType.Text, sql, paras))
@@ -138,6 +138,23 @@ namespace WelteLor.DAS.FrameWork
     /// </summary>
     public class SqlHelper
     {
+        /// <summary>
+        /// 在新连接上查询
+        /// </summary>
+        public static DataTable ExecuteDataTable(string sql)
+        {
+            using (IDbConnection conn = new SQLDB().GetSqlConnection())
+                return SQLDB.Fill(conn, sql, null);
+        }
+
+        /// <summary>
+        /// 在新连接上执行，返回影响行数
+        /// </summary>
+        public static int ExecuteNonQuery(string sql)
+        {
+            return new SQLDB().ExecuteNonQuery(CommandType.Text, sql);
+        }
+
         /// <summary>
         /// 执行，返回影响行数(连接由调用方关闭)
         /// </summary>

@@ -95,6 +95,7 @@ namespace QualeTra.Forms.Main
             }
             else if (DefaultMenuInitManager.TryGetForm(strPath, out createForm))
             {
+                Program.sModul = DefaultMenuInitManager.Caption(strPath);
                 using (Form form = createForm())
                 {
                     if (form == null)
