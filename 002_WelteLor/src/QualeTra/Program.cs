@@ -11,7 +11,7 @@ using WelteLor.Common;
 
 namespace QualeTra
 {
-    static class Program
+    static partial class Program
     {
         [STAThread]
         static void Main()

@@ -1187,3 +1187,25 @@ CREATE OR REPLACE VIEW EmployeeRewardSumSet AS
 INSERT IGNORE INTO Base_SystemDictionary (ID, FieldCode, FieldContentCode, FieldContentName, DeleteTag) VALUES
   ('SalarySetEnum_Arith-1', 'SalarySetEnum_Arith', '1', '月服务业绩', 0), ('SalarySetEnum_Arith-2', 'SalarySetEnum_Arith', '2', '月产品业绩', 0),
   ('SalarySetEnum_Arith0-3', 'SalarySetEnum_Arith0', '3', '月开卡业绩', 0), ('SalarySetEnum_Arith0-4', 'SalarySetEnum_Arith0', '4', '月充值业绩', 0);
+
+-- Debts and repayments (还款, HyRepaymentSetForm; 还款彩金, HyDebtAndRepayRewardSetForm) ---------------
+-- A repayment of a debt document is its 还款 ledger entry (TemSaleLog, paid ways on it); the employees
+-- it is credited to, with their shares (percent) and performance, are one HyDebtAndRepayRewardSet row
+-- per repayment. HyDebtAndRepayReward is that row with the repayment's amount, member and card type.
+-- The write-off types (核销类型, by the cashier parameter HYXFLS) are dictionary entries HyWriteoffType; with one, the
+-- reward's pay request (the row itself: EmployeeName, Drawing) gets the names and shares joined by '|'.
+CREATE TABLE IF NOT EXISTS HyDebtAndRepayRewardSet (
+  ID INT NOT NULL AUTO_INCREMENT, LogID VARCHAR(50) NOT NULL, AllowDelegator CHAR(1) NOT NULL DEFAULT 'N',
+  EmployeeID1 VARCHAR(50) NOT NULL DEFAULT '', EmployeeID2 VARCHAR(50) NOT NULL DEFAULT '', EmployeeID3 VARCHAR(50) NOT NULL DEFAULT '',
+  EmployeeID4 VARCHAR(50) NOT NULL DEFAULT '', Drawing1 VARCHAR(20) NOT NULL DEFAULT '0', Drawing2 VARCHAR(20) NOT NULL DEFAULT '0',
+  Drawing3 VARCHAR(20) NOT NULL DEFAULT '0', Drawing4 VARCHAR(20) NOT NULL DEFAULT '0',
+  Performance1 DECIMAL(18,2) NOT NULL DEFAULT 0, Performance2 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Performance3 DECIMAL(18,2) NOT NULL DEFAULT 0, Performance4 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  EmployeeName VARCHAR(200), Drawing VARCHAR(100), WriteoffSet VARCHAR(50),
+  Operator VARCHAR(50), ModifyDate DATETIME, PRIMARY KEY (ID), KEY (LogID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE OR REPLACE VIEW HyDebtAndRepayReward AS
+  SELECT r.ID, r.LogID, CAST(l.CashPrice + l.BankPrice + l.WXPrice + l.ZFBPrice + l.OtherPrice + l.CardPrice AS CHAR) AS MoneySum,
+    l.ClientID AS HyMemberInfoID, l.CardTypeID AS HyCardTypeID, r.AllowDelegator, r.EmployeeID1, r.EmployeeID2, r.EmployeeID3,
+    r.EmployeeID4, r.Drawing1, r.Drawing2, r.Drawing3, r.Drawing4, r.Performance1, r.Performance2, r.Performance3, r.Performance4
+  FROM HyDebtAndRepayRewardSet r JOIN TemSaleLog l ON l.LogID = r.LogID;

@@ -13,6 +13,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
+using WelteLor.DTO.Hy;
 
 namespace QualeTra.Forms
 {
@@ -287,7 +288,7 @@ namespace QualeTra.Forms
                 if (this.cmbEmployee2.SelectedValue.BDbToInt(0) == -1
                     || this.cmbEmployee2.SelectedValue.Equals("Null"))
                 {
-                    WelteLor.Controls.MessageDxc.Show("请选择人员二");
+                    WelteLor.Classes.MessageBoxEx.Show("请选择人员二");
                     this.cmbEmployee2.Focus();
                     return;
                 }
@@ -298,7 +299,7 @@ namespace QualeTra.Forms
                 if (this.cmbEmployee3.SelectedValue.BDbToInt(0) == -1
                     || this.cmbEmployee3.SelectedValue.Equals("Null"))
                 {
-                    WelteLor.Controls.MessageDxc.Show("请选择人员三");
+                    WelteLor.Classes.MessageBoxEx.Show("请选择人员三");
                     this.cmbEmployee3.Focus();
                     return;
                 }
@@ -307,11 +308,11 @@ namespace QualeTra.Forms
             // reward boxes.
             if (tbReward4.Text.BDbToDouble(0) <= 0)
             {
-                WelteLor.Controls.MessageDxc.Show("彩金不能为0");
+                WelteLor.Classes.MessageBoxEx.Show("彩金不能为0");
                 return;
             }
             // Nothing is written unless the user confirms with OK.
-            DialogResult dlgRst = WelteLor.Controls.MessageDxc.Show("是否确定修改?", "提示", MessageBoxButtons.OKCancel);
+            DialogResult dlgRst = WelteLor.Classes.MessageBoxEx.Show("是否确定修改?", "提示", MessageBoxButtons.OKCancel);
             if (dlgRst == DialogResult.OK)
             {
                 // The record is read again instead of reusing DataInit's copy. Only the fields set
@@ -396,7 +397,7 @@ namespace QualeTra.Forms
                     // The current user's name is passed along with the record.
                     HyDebtAndRepayRewardSrvProxy.GetInstance().UpdateHyDebtAndRepayReward(hyReward, AppVars.g_strCurUserName);
 
-                    WelteLor.Controls.MessageDxc.Show("修改成功");
+                    WelteLor.Classes.MessageBoxEx.Show("修改成功");
                     // Runs only after the update call above has returned. The success message has
                     // already been shown by then.
                     if (writeoffType != null)
@@ -591,7 +592,7 @@ namespace QualeTra.Forms
                 if (this.cmbEmployee2.SelectedValue.BDbToInt(0) == -1
                     || this.cmbEmployee2.SelectedValue.BDbToInt(0) == 0)
                 {
-                    WelteLor.Controls.MessageDxc.Show("请选择人员二");
+                    WelteLor.Classes.MessageBoxEx.Show("请选择人员二");
                     this.cmbEmployee2.Focus();
                     return;
                 }
@@ -602,14 +603,14 @@ namespace QualeTra.Forms
                 if (this.cmbEmployee3.SelectedValue.BDbToInt(0) == -1
                     || this.cmbEmployee3.SelectedValue.BDbToInt(0) == 0)
                 {
-                    WelteLor.Controls.MessageDxc.Show("请选择人员三");
+                    WelteLor.Classes.MessageBoxEx.Show("请选择人员三");
                     this.cmbEmployee3.Focus();
                     return;
                 }
             }
             if (this.tbReward4.Text.BDbToDouble(0) <= 0)
             {
-                WelteLor.Controls.MessageDxc.Show("彩金不能为0");
+                WelteLor.Classes.MessageBoxEx.Show("彩金不能为0");
                 return;
             }
             if (strSecond.Equals("Y"))

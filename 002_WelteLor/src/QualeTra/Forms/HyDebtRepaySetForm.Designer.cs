@@ -35,6 +35,8 @@ namespace QualeTra.Forms
             this.cUnpaid = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.gbExit = new WelteLor.Controls.JY1Button();
             this.gbtnOK = new WelteLor.Controls.JY1Button();
+            this.btnRepayDoc = new WelteLor.Controls.JY1Button();
+            this.btnReward = new WelteLor.Controls.JY1Button();
             this.SuspendLayout();
             this.cardPanel.Caption = "会员卡（空时列出全部会员的欠款）";
             this.cardPanel.Location = new System.Drawing.Point(10, 8);
@@ -140,6 +142,17 @@ namespace QualeTra.Forms
             this.gbtnOK.Size = new System.Drawing.Size(80, 28);
             this.gbtnOK.Click += new System.EventHandler(this.gbtnOK_Click);
             this.Controls.Add(this.gbtnOK);
+            this.btnRepayDoc.Text = "按单还款";
+            this.btnRepayDoc.Location = new System.Drawing.Point(10, 542);
+            this.btnRepayDoc.Size = new System.Drawing.Size(80, 28);
+            this.btnRepayDoc.Click += new System.EventHandler(this.btnRepayDoc_Click);
+            this.Controls.Add(this.btnRepayDoc);
+            this.btnReward.Text = "还款彩金";
+            this.btnReward.Location = new System.Drawing.Point(96, 542);
+            this.btnReward.Size = new System.Drawing.Size(80, 28);
+            this.btnReward.Click += new System.EventHandler(this.btnReward_Click);
+            this.Controls.Add(this.btnReward);
+            this.dgDebts.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgDebts_CellDoubleClick);
             // 
             // HyDebtRepaySetForm
             // 
@@ -177,5 +190,7 @@ namespace QualeTra.Forms
         private System.Windows.Forms.DataGridViewTextBoxColumn cUnpaid;
         private WelteLor.Controls.JY1Button gbExit;
         private WelteLor.Controls.JY1Button gbtnOK;
+        private WelteLor.Controls.JY1Button btnRepayDoc;
+        private WelteLor.Controls.JY1Button btnReward;
     }
 }

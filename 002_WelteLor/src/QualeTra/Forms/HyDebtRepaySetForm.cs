@@ -1,7 +1,9 @@
 /*
  * 会员欠款和还款: the debts not yet paid (of a card, or of all members when no card number is
  * given) and a repayment on the card, never more than its debt; the debt chosen in the list is
- * paid first (MembershipDebtAndRepayListPresenter, MembershipRepaymentSetPresenter).
+ * paid first (MembershipDebtAndRepayListPresenter, MembershipRepaymentSetPresenter). 按单还款 repays the chosen
+ * document in the first commit's HyRepaymentSetForm, 还款彩金 opens the employees' shares of the member's last
+ * repayment (HyDebtAndRepayRewardSetForm).
  */
 using System;
 using System.Data;
@@ -63,6 +65,50 @@ namespace QualeTra.Forms
             HyCardTip.Show(this, "还款成功，尚欠" + Card.Debt.ToString("0.00") + "元");
             m_listPresenter.DataQry();
             m_repayPresenter.QueryCard();
+        }
+
+        /// <summary>
+        /// 按单还款:所选欠款单据在还款窗口(HyRepaymentSetForm)中还清,各支付方式及员工分成一并记下
+        /// </summary>
+        private void btnRepayDoc_Click(object sender, EventArgs e)
+        {
+            if (dgDebts.CurrentRow == null)
+            {
+                HyCardTip.Show(this, "请先选择欠款记录！");
+                return;
+            }
+            DataGridViewRow row = dgDebts.CurrentRow;
+            string cardNo = Convert.ToString(row.Cells[cVIPCardNo.Index].Value);
+            using (HyRepaymentSetForm form = new HyRepaymentSetForm(Convert.ToString(row.Cells[cSaleNo.Index].Value),
+                Convert.ToDecimal(row.Cells[cUnpaid.Index].Value).ToString("0.00"), cardNo,
+                Convert.ToString(row.Cells[cMembershipName.Index].Value), Card != null && Card.CardNo == cardNo ? Card.Phone : ""))
+            {
+                form.ShowDialog(this);
+            }
+            m_listPresenter.DataQry();
+            if (Card != null) m_repayPresenter.QueryCard();
+        }
+
+        private void dgDebts_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0) btnRepayDoc_Click(sender, e);
+        }
+
+        /// <summary>
+        /// 还款彩金:会员最近一次还款的员工分成(HyDebtAndRepayRewardSetForm)
+        /// </summary>
+        private void btnReward_Click(object sender, EventArgs e)
+        {
+            int id = Card == null ? 0 : QualeTra.HyDebtAndRepayRewardSrvProxy.GetInstance().GetLastRewardID(Card.ID);
+            if (id == 0)
+            {
+                HyCardTip.Show(this, "该会员没有还款的员工分成记录！");
+                return;
+            }
+            using (HyDebtAndRepayRewardSetForm form = new HyDebtAndRepayRewardSetForm(id.ToString()))
+            {
+                form.ShowDialog(this);
+            }
         }
 
         private void gbExit_Click(object sender, EventArgs e)

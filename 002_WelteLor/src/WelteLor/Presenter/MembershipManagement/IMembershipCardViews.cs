@@ -96,6 +96,13 @@ namespace WelteLor.Presenter.MembershipManagement
     {
     }
 
+    /// <summary>
+    /// 还款彩金(员工的分成)
+    /// </summary>
+    public interface IMembershipDebtAndRepayRewardSetView
+    {
+    }
+
     public interface IAdditionalCardListView : IMembershipCardView
     {
         DataTable AddCards { set; }

@@ -1,0 +1,89 @@
+using System;
+using QualeTra.Base;
+using WelteLor.DAL;
+using WelteLor.DTO.Hy;
+using Xunit;
+
+namespace QualeTra.Tests
+{
+    // 会员欠款和还款's repayment dialog (HyRepaymentSetForm through HyPayBL) and the repayment's
+    // employee reward (HyDebtAndRepayRewardSetForm through HyDebtAndRepayRewardSrvProxy).
+    [Collection("Database")]
+    public class RepaymentTests : IClassFixture<DatabaseFixture>
+    {
+        public RepaymentTests()
+        {
+            LoginUserInfo.Ufd = "001";
+            LoginUserInfo.UserID = "admin";
+            LoginUserInfo.UserName = "admin";
+        }
+
+        private static object Exec(string sql, bool scalar = false)
+        {
+            using (var service = new SqlConnectionService())
+            {
+                var cmd = service.CreateCommand(sql, service.OpenSqlDbConnection());
+                return scalar ? cmd.ExecuteScalar() : cmd.ExecuteNonQuery();
+            }
+        }
+
+        private static void Debt(string id, string cardNo, string saleNo, decimal debt)
+        {
+            Exec("INSERT IGNORE INTO Base_Card (CardID, Name) VALUES ('T1', '金卡')");
+            Exec("INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDTYPE, CARDSUM, LDSUM, POINT, Debt) VALUES ('" + id + "', '会员', '001', '"
+                + cardNo + "', 'T1', 0, 0, 0, " + debt + ")");
+            Exec("INSERT INTO TemSale (SaleNo, SaleType, SaleDate, VIPCardNo, DebtPay) VALUES ('" + saleNo + "', 'SaveMoney', NOW(), '" + cardNo + "', " + debt + ")");
+            Exec("INSERT INTO TemSaleLog (LogID, SaleNo, LogType, ClientID, VIPCardNo, LogDate, CardTypeID) VALUES ('L" + id + "', '" + saleNo
+                + "', 'SaveMoney', '" + id + "', '" + cardNo + "', NOW(), 'T1')");
+        }
+
+        // The dialog's repayment lowers the debt and cannot exceed it; the ways paid and the employee's share are kept.
+        [Fact]
+        public void RepaymentLowersTheDebtWithinItAndCreditsTheEmployee()
+        {
+            Debt("R1", "8101", "HYR001", 80m);
+            Exec("INSERT INTO base_yg (ID, NAME, ufd) VALUES ('01', '李师傅', '001')");
+            double owed;
+            Assert.Equal(0, HyPayBL.GetMoneyPayedSum("HYR001", out owed).nRetCode);
+            Assert.Equal(80d, owed);
+            HyRepayment repayment = new HyRepayment
+            {
+                m_strSaleID = "HYR001", m_dMoney = -20, m_dbank = 100, m_dqita = 100, m_strEmployeeID1 = "01", m_dShareRate1 = 0.5,
+                m_strEmployeeID2 = "", m_strEmployeeID3 = "", m_strEmployeeID4 = ""
+            };
+            Assert.Equal(-1, HyPayBL.PayForRepayment(repayment).nRetCode);
+            repayment.m_dMoney = 30;
+            repayment.m_dqita = 50;
+            JYErrorTable paid = HyPayBL.PayForRepayment(repayment);
+            Assert.Equal(0, paid.nRetCode);
+            Assert.Equal(30m, Convert.ToDecimal(Exec("SELECT Debt FROM Base_kh WHERE ID = 'R1'", true)));
+            Assert.Equal(50m, Convert.ToDecimal(Exec("SELECT OtherPrice FROM TemSaleLog WHERE LogID = '" + paid.m_strRetInfo + "'", true)));
+            HyPayBL.GetMoneyPayedSum("HYR001", out owed);
+            Assert.Equal(30d, owed);
+            HyDebtAndRepayReward reward = HyDebtAndRepayRewardSrvProxy.GetInstance().ModelHyDebtAndRepayReward(
+                HyDebtAndRepayRewardSrvProxy.GetInstance().GetLastRewardID("R1"));
+            Assert.Equal("01", reward.EmployeeID1);
+            Assert.Equal(25m, reward.Performance1);
+            Assert.Equal("50.00", reward.MoneySum);
+        }
+
+        // The reward dialog reads the repayment's reward and the member's card type ratio, and saves the changed shares.
+        [Fact]
+        public void RewardShareIsChangedAndKept()
+        {
+            Debt("R2", "8102", "HYR002", 60m);
+            Exec("INSERT INTO Yg_Tc_Set (tc_id, fl_code, value, tc_rule) VALUES ('POST', 'T1', '5', 0)");
+            HyPayBL.PayForRepayment(new HyRepayment { m_strSaleID = "HYR002", m_strEmployeeID1 = "02", m_dShareRate1 = 0.1 });
+            int id = HyDebtAndRepayRewardSrvProxy.GetInstance().GetLastRewardID("R2");
+            HyDebtAndRepayReward reward = HyDebtAndRepayRewardSrvProxy.GetInstance().ModelHyDebtAndRepayReward(id);
+            Assert.Equal("5", HyCardTypeSrvProxy.GetInstance().ModelHyCardType(HyMemberInfoSrvProxy.GetInstance()
+                .ModelHyMemberInfo(reward.HyMemberInfoID).HyCardTypeID).Percentage);
+            reward.Drawing1 = "20";
+            reward.Performance1 = 12m;
+            HyDebtAndRepayRewardSrvProxy.GetInstance().UpdateHyDebtAndRepayReward(reward, "admin");
+            reward = HyDebtAndRepayRewardSrvProxy.GetInstance().ModelHyDebtAndRepayReward(id);
+            Assert.Equal("20", reward.Drawing1);
+            Assert.Equal(12m, reward.Performance1);
+        }
+    }
+}
