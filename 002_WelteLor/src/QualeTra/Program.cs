@@ -11,7 +11,7 @@ using WelteLor.Common;
 
 namespace QualeTra
 {
-    static class Program
+    static partial class Program
     {
         /// <summary>
         /// 正在打开的模块(菜单项的名称)
