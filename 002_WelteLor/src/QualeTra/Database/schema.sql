@@ -1187,3 +1187,40 @@ CREATE OR REPLACE VIEW EmployeeRewardSumSet AS
 INSERT IGNORE INTO Base_SystemDictionary (ID, FieldCode, FieldContentCode, FieldContentName, DeleteTag) VALUES
   ('SalarySetEnum_Arith-1', 'SalarySetEnum_Arith', '1', '月服务业绩', 0), ('SalarySetEnum_Arith-2', 'SalarySetEnum_Arith', '2', '月产品业绩', 0),
   ('SalarySetEnum_Arith0-3', 'SalarySetEnum_Arith0', '3', '月开卡业绩', 0), ('SalarySetEnum_Arith0-4', 'SalarySetEnum_Arith0', '4', '月充值业绩', 0);
+-- Card operations' first-commit forms (HyCardTransferForm, HyCardPwdForm) ---------------------------
+-- Their SQL names the card tables of another program; these views give those names to this program's
+-- cards (Base_kh), card types (Base_Card), lost numbers (KH_CARD_LOST) and member ledger (TemSaleLog).
+-- XSKH: a card (XSKHGUID its ID, XSKH its number, BALANCEMM/BALANCE the stored balance, SAVETIMES the
+-- top-ups, JF the points, KHLY the store, LXID the card type, SFJY 1 when stopped or returned,
+-- SFOTHERBRANCH 1: a card is used in every store (跨店消费), AVAILMODIFYTIMES its renewals (延期)).
+CREATE OR REPLACE VIEW XSKH AS SELECT k.ID AS XSKHGUID, k.CARDNO AS XSKH, k.NAME AS KHMC, k.SEX AS XB, k.MOB AS SJHM,
+  k.CARDSUM AS BALANCEMM, k.CARDSUM AS BALANCE, k.CKCS AS SAVETIMES, k.POINT AS JF, k.UFD AS KHLY, k.CARDTYPE AS LXID,
+  CASE WHEN k.CARDSTATE = 0 THEN 0 ELSE 1 END AS SFJY, 1 AS SFOTHERBRANCH,
+  (SELECT COUNT(*) FROM TemSaleLog l WHERE l.ClientID = k.ID AND l.LogType = '延期') AS AVAILMODIFYTIMES
+  FROM Base_kh k WHERE k.DeleteTag = 0 AND k.CARDNO IS NOT NULL;
+-- XSKHLX: a card type (LXMC its name, SRKZK its product discount).
+CREATE OR REPLACE VIEW XSKHLX AS SELECT CardID AS LXID, Name AS LXMC, FWZK, CPZK AS SRKZK FROM Base_Card WHERE DeleteTag = 0;
+-- V_CARDSAVESTATUSEND: a card's accounts as they stand (账户余额 the stored balance, 赠送余额 the gift
+-- balance; XZCS the top-ups).
+CREATE OR REPLACE VIEW V_CARDSAVESTATUSEND AS
+  SELECT CARDNO AS XSKH, '账户余额' AS ACCOUNTNAME, CARDSUM AS DATA, CKCS AS XZCS FROM Base_kh WHERE DeleteTag = 0 AND CARDNO IS NOT NULL
+  UNION ALL SELECT CARDNO, '赠送余额', LDSUM, CKCS FROM Base_kh WHERE DeleteTag = 0 AND CARDNO IS NOT NULL;
+-- ZHGL: a card's holder's fingerprint (FCODE, the member's template in FINGER_SIGN, SIGN_TYPE 0).
+CREATE OR REPLACE VIEW ZHGL AS SELECT k.CARDNO AS XSKH, k.ID AS XSKHGUID, f.TEMPLATE AS FCODE
+  FROM Base_kh k JOIN FINGER_SIGN f ON f.SIGN_ID = k.ID AND f.SIGN_TYPE = 0 WHERE k.DeleteTag = 0 AND k.CARDNO IS NOT NULL;
+-- MembershipCard: a card as the card service keeps it (CardID its number, ReplaceCardID a number it
+-- was reissued from, Status 0 stopped, 1 in use; CardType NULL: this program has no WeChat cards).
+CREATE OR REPLACE VIEW MembershipCard AS SELECT k.CARDNO AS CardID, l.CardNo AS ReplaceCardID, CAST(NULL AS CHAR(10)) AS CardType,
+  CASE WHEN k.CARDSTATE = 0 THEN 1 ELSE 0 END AS Status, k.NAME AS MemberName, k.MOB AS MemberTel,
+  CASE WHEN k.SEX = '女' THEN 0 ELSE 1 END AS MemberSex, k.CARDSUM AS CurAccBalance, k.POINT AS CurPoint,
+  IFNULL(c.FWZK, 0) AS SerDiscount, IFNULL(c.CPZK, 0) AS ProDiscount, k.UFD AS BranchID, k.CARDTYPE AS ParamSetID
+  FROM Base_kh k LEFT JOIN Base_Card c ON c.CardID = k.CARDTYPE LEFT JOIN KH_CARD_LOST l ON l.ClientID = k.ID
+  WHERE k.DeleteTag = 0 AND k.CARDNO IS NOT NULL;
+-- MembershipCard_logon: a card's password (the one the cashier's PwdCheckForm asks).
+CREATE OR REPLACE VIEW MembershipCard_logon AS SELECT CARDNO AS CardID, PWD AS password FROM Base_kh
+  WHERE DeleteTag = 0 AND CARDNO IS NOT NULL AND IFNULL(PWD, '') <> '';
+-- CardTypeParameter: a card type's name by its ID.
+CREATE OR REPLACE VIEW CardTypeParameter AS SELECT CardID AS ParameterSetID, Name AS name FROM Base_Card;
+-- CardPointLogUpdate: a card's log entry, written into the member ledger (one table: insertable).
+CREATE OR REPLACE VIEW CardPointLogUpdate AS SELECT LogID AS logid, VIPCardNo AS CardID, DocNo AS POS, LogType AS operatetype,
+  DnoDes AS memo, Operator AS CashierID, SaleNo AS CashierTranNo, LogDate FROM TemSaleLog;

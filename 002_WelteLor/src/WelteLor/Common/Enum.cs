@@ -92,7 +92,12 @@ namespace WelteLor.Common
         /// The edition the member list's batch import is open to; no login sets it, so the import
         /// stays closed.
         /// </summary>
-        IJYSOFT
+        IJYSOFT,
+        /// <summary>
+        /// The market and chain editions, in which HyCardPwdForm registers a card made at the
+        /// cashier with the chain's server; no login sets them.
+        /// </summary>
+        市场版, 连锁版
     }
 
     /// <summary>
