@@ -1205,9 +1205,9 @@ CREATE OR REPLACE VIEW XSKHLX AS SELECT CardID AS LXID, Name AS LXMC, FWZK, CPZK
 CREATE OR REPLACE VIEW V_CARDSAVESTATUSEND AS
   SELECT CARDNO AS XSKH, '账户余额' AS ACCOUNTNAME, CARDSUM AS DATA, CKCS AS XZCS FROM Base_kh WHERE DeleteTag = 0 AND CARDNO IS NOT NULL
   UNION ALL SELECT CARDNO, '赠送余额', LDSUM, CKCS FROM Base_kh WHERE DeleteTag = 0 AND CARDNO IS NOT NULL;
--- ZHGL: a card's holder's fingerprint (FCODE, the member's template in FINGER_SIGN, SIGN_TYPE 0).
+-- ZHGL: a card's holder's fingerprint (FCODE, a template FINGER_SIGN keeps under the member's ID).
 CREATE OR REPLACE VIEW ZHGL AS SELECT k.CARDNO AS XSKH, k.ID AS XSKHGUID, f.TEMPLATE AS FCODE
-  FROM Base_kh k JOIN FINGER_SIGN f ON f.SIGN_ID = k.ID AND f.SIGN_TYPE = 0 WHERE k.DeleteTag = 0 AND k.CARDNO IS NOT NULL;
+  FROM Base_kh k JOIN FINGER_SIGN f ON f.SIGN_ID = k.ID WHERE k.DeleteTag = 0 AND k.CARDNO IS NOT NULL;
 -- MembershipCard: a card as the card service keeps it (CardID its number, ReplaceCardID a number it
 -- was reissued from, Status 0 stopped, 1 in use; CardType NULL: this program has no WeChat cards).
 CREATE OR REPLACE VIEW MembershipCard AS SELECT k.CARDNO AS CardID, l.CardNo AS ReplaceCardID, CAST(NULL AS CHAR(10)) AS CardType,
