@@ -390,6 +390,7 @@ namespace WelteLor.Controls
 			public int Operation { get { return pageNumber; } }
 			public int PageNum { get { return pageNumber; } }
 			public int iPageCurrentNumber { get { return pageNumber; } }
+			public int GoPageNum { get { return pageNumber; } }
 			/// <summary>
 			/// 被点击的按钮项
 			/// </summary>

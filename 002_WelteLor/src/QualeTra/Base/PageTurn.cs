@@ -2,8 +2,9 @@
  * The pager under the name the forms give it (QualeTra.PageTurn): 001's JYPageTurn, with the forms'
  * other names for its state: PerPageRowCount the page size, TotalRowCount the record count as text
  * and PageTotalNumber the page count; FillPageCount shows a query's record count and page, and
- * LabelColor is the colour of its texts. The first commit's own QualeTra/PageTurn.cs is a hollow copy
- * kept out of the build.
+ * LabelColor is the colour of its texts. PageTurnClick (of type PageTurnDotNetSample) is raised with
+ * the pager's page events, and Initialized tells whether a query has filled it (Status 2, 已查询).
+ * The first commit's own QualeTra/PageTurn.cs is a hollow copy kept out of the build.
  */
 using System.Drawing;
 using WelteLor.Controls;
@@ -15,6 +16,33 @@ namespace QualeTra
     /// </summary>
     public class PageTurn : JYPageTurn
     {
+        public delegate void PageTurnDotNetSample(object sender, PageTurnButtonEventArgs e);
+
+        /// <summary>
+        /// 翻页事件(同 PageTurnEvent)
+        /// </summary>
+        public event PageTurnDotNetSample PageTurnClick;
+
+        public PageTurn()
+        {
+            this.PageTurnEvent += delegate(object sender, PageTurnButtonEventArgs e)
+            {
+                if (this.PageTurnClick != null)
+                {
+                    this.PageTurnClick(sender, e);
+                }
+            };
+        }
+
+        /// <summary>
+        /// 是否已由查询填充(Status 2 已查询,1 未查询)
+        /// </summary>
+        public bool Initialized
+        {
+            get { return this.Status == 2; }
+            set { this.Status = value ? 2 : 1; }
+        }
+
         /// <summary>
         /// 每页记录数
         /// </summary>

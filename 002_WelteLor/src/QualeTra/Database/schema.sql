@@ -1187,3 +1187,35 @@ CREATE OR REPLACE VIEW EmployeeRewardSumSet AS
 INSERT IGNORE INTO Base_SystemDictionary (ID, FieldCode, FieldContentCode, FieldContentName, DeleteTag) VALUES
   ('SalarySetEnum_Arith-1', 'SalarySetEnum_Arith', '1', '月服务业绩', 0), ('SalarySetEnum_Arith-2', 'SalarySetEnum_Arith', '2', '月产品业绩', 0),
   ('SalarySetEnum_Arith0-3', 'SalarySetEnum_Arith0', '3', '月开卡业绩', 0), ('SalarySetEnum_Arith0-4', 'SalarySetEnum_Arith0', '4', '月充值业绩', 0);
+
+-- Branch stock report (门店商品库存周转统计表, ReportForm_BranchsProductInventory) ----------------------
+-- The report reads another program's tables; here they are views over this program's stores, products,
+-- stock ledger and sales. A product is named by its code (Base_Cp.BM), valued at its purchase price
+-- (FJJ) and at the store's price (Base_Cp_Ufd.FJG, else the product's FJG). A ledger row (StkFin) is a
+-- store's by its warehouse: the Repository row's DepartmentID, else the warehouse code itself (a
+-- store's own warehouse has the store's code). This program keeps no colour or size of a product.
+CREATE OR REPLACE VIEW Branch AS SELECT ufd AS BranchID, DepName AS BranchName FROM Base_Branch;
+CREATE OR REPLACE VIEW SmartProduct AS
+  SELECT BM AS ItemID, NAME AS ItemName, CAST(NULL AS CHAR(20)) AS Color, CAST(NULL AS CHAR(20)) AS Size, IFNULL(FJJ, 0) AS NCost
+  FROM Base_Cp WHERE DeleteTag = 0;
+CREATE OR REPLACE VIEW StkFin_Branch AS
+  SELECT IFNULL(r.DepartmentID, s.STKID) AS BranchID, c.BM AS ProductID, s.Stkin, s.Stkout, s.DeleteTag,
+    IFNULL(c.FJJ, 0) AS Cost, IFNULL((SELECT u.FJG FROM Base_Cp_Ufd u WHERE u.ProID = c.ID AND u.Ufd = IFNULL(r.DepartmentID, s.STKID) LIMIT 1), IFNULL(c.FJG, 0)) AS Price
+  FROM StkFin s JOIN Base_Cp c ON c.ID = s.ProID LEFT JOIN Repository r ON r.StkID = s.STKID;
+-- StockPile: a store's stock by ledger row (StockPileType 1 the rows in force, 0 those cleared):
+-- the quantity (InstockNum) and its value at cost (InstockCostEx) and at price (InstockPriceEx).
+CREATE OR REPLACE VIEW StockPile AS
+  SELECT BranchID, ProductID, CASE WHEN DeleteTag = 0 THEN 1 ELSE 0 END AS StockPileType, Stkin - Stkout AS InstockNum,
+    (Stkin - Stkout) * Cost AS InstockCostEx, (Stkin - Stkout) * Price AS InstockPriceEx
+  FROM StkFin_Branch;
+-- Report_SaleDetailed: a store's goods in and out (the ledger rows in force: InstockNum and CheckoutNum,
+-- valued at cost and price) and its settled sales of products (bills jxc_dan TLT with flag Y, lines of
+-- ITEM_TYPE 0: SaleNum, SalePrice the amount taken, SaleCost at cost, DisCount the discount given).
+CREATE OR REPLACE VIEW Report_SaleDetailed AS
+  SELECT BranchID, ProductID, 0 AS SaleNum, Stkin AS InstockNum, Stkout AS CheckoutNum, Stkin * Cost AS InstockCost,
+    Stkin * Price AS InstockPrice, Stkout * Price AS CheckoutPrice, 0 AS DisCount, 0 AS SalePrice, 0 AS SaleCost
+  FROM StkFin_Branch WHERE DeleteTag = 0
+  UNION ALL
+  SELECT d.ufd, c.BM, p.QTY, 0, 0, 0, 0, 0, IFNULL(p.QTY * p.PRICE - p.AMOUNT, 0), IFNULL(p.AMOUNT, 0), p.QTY * IFNULL(c.FJJ, 0)
+  FROM jxc_dan d JOIN Jxc_Cps p ON p.DNO = d.dno JOIN Base_Cp c ON c.ID = p.ProID
+  WHERE d.type = 'TLT' AND d.flag = 'Y' AND p.ITEM_TYPE = '0';

@@ -35,7 +35,11 @@ namespace WelteLor.Common
         /// <summary>
         /// 模糊查询(报表按关键字查找)
         /// </summary>
-        FuzzyQry
+        FuzzyQry,
+        /// <summary>
+        /// 分页查询:Normal 为新的查询(从第1页起),ClickLink 为翻页(到所点的页)
+        /// </summary>
+        Normal, ClickLink
     }
     
     /// <summary>

@@ -2,7 +2,8 @@
  * The older query helpers that Base_RegDAL and Base_LbDAL are written against: SQLDB builds
  * "select {columns} from {tables} [where ..] [order by ..]" and runs it, SqlHelper runs a
  * statement on a connection the caller holds, and RecordStatus marks a row's status column for a
- * logical delete (LR tells whether a status leaves the record read-only). Every connection and
+ * logical delete (LR tells whether a status leaves the record read-only). SqlHelper.GetQryTable
+ * gives a report one page of its query through the report's pager. Every connection and
  * command comes from the settings' provider through DALHelper / SqlConnectionService, which copy
  * the callers' SqlParameter objects into the provider's parameters.
  */
@@ -153,6 +154,33 @@ namespace WelteLor.DAS.FrameWork
         {
             using (IDbCommand cmd = SQLDB.Command(conn, trans, type, sql, paras))
                 return cmd.ExecuteNonQuery();
+        }
+
+        /// <summary>
+        /// 报表分页查询:select strSelectList1 from strTableName strSearch strOrder 的一页(QryType.Normal 为
+        /// 新的查询,从第1页起;ClickLink 为翻到第 iPageNum 页),每页为分页控件的条数,分页控件随之显示页数。
+        /// strTableName 以 where 条件结尾,strSearch 为以 and 开始的条件。返回 QryTable(该页的行)和
+        /// Msg(记录数,及 strHJList 所列的合计:逗号分隔的列名,取自 select strSelectList2 的合计行)。
+        /// iReportID 为报表的编号。
+        /// </summary>
+        public static System.Collections.Hashtable GetQryTable(QualeTra.PageTurn pt, WelteLor.Common.QryType emQryType, string strSelectList1,
+            string strSelectList2, string strTableName, string strSearch, string strHJList, string strOrder, int iReportID, int iPageNum)
+        {
+            int iTotal;
+            DataTable dt = pt.DataInit("select " + strSelectList1 + " from " + strTableName + strSearch + strOrder, null, null,
+                emQryType == WelteLor.Common.QryType.ClickLink ? iPageNum : 1, out iTotal);
+            pt.Initialized = true;
+            string strMsg = "共 " + iTotal + " 条记录";
+            if (!string.IsNullOrWhiteSpace(strHJList))
+            {
+                DataRow drSum = LocalData.GetDataTable("select " + strSelectList2 + " from " + strTableName + strSearch).Rows[0];
+                foreach (string strName in strHJList.Split(','))
+                    strMsg += "  " + strName.Trim() + ":" + drSum[strName.Trim()];
+            }
+            System.Collections.Hashtable hashtable = new System.Collections.Hashtable();
+            hashtable["QryTable"] = dt;
+            hashtable["Msg"] = strMsg;
+            return hashtable;
         }
     }
 

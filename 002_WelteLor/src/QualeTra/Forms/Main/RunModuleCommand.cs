@@ -213,6 +213,7 @@ namespace QualeTra.Forms.Main
             Form("门店管理\\门店服务项目", () => EscCloses(new BranchSrvForm()));
             Form("门店管理\\门店项目包", () => EscCloses(new BranchMembershipForm()));
             Form("门店管理\\지점재고 정리", () => ChosenStores(ufds => EscCloses(new BranchStockClearForm(ufds))));
+            Form("门店管理\\门店商品库存周转统计表", () => EscCloses(new Reports.ReportForm_BranchsProductInventory("门店商品库存周转统计表")));
             // 回访管理
             Form("回访管理\\预约管理", () => new OrderManagementListForm());
             Form("回访管理\\预约回访", () => new ReVisitListForm());

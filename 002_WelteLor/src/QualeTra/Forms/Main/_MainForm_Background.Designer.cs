@@ -23,6 +23,7 @@ namespace QualeTra.Forms.Main
             this.tsmiBranchSrv = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiBranchMembership = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiBranchStockClear = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiBranchsProductInventory = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
             this.msMain.SuspendLayout();
             this.SuspendLayout();
@@ -37,6 +38,7 @@ namespace QualeTra.Forms.Main
             this.tsmiBranchSrv,
             this.tsmiBranchMembership,
             this.tsmiBranchStockClear,
+            this.tsmiBranchsProductInventory,
             this.tsmiExit});
             this.msMain.Location = new System.Drawing.Point(0, 0);
             this.msMain.Name = "msMain";
@@ -85,6 +87,12 @@ namespace QualeTra.Forms.Main
             this.tsmiBranchStockClear.Text = "지점재고 정리";
             this.tsmiBranchStockClear.Click += new System.EventHandler(this.tsmiJob_Click);
             // 
+            // tsmiBranchsProductInventory
+            // 
+            this.tsmiBranchsProductInventory.Name = "tsmiBranchsProductInventory";
+            this.tsmiBranchsProductInventory.Text = "门店商品库存周转统计表";
+            this.tsmiBranchsProductInventory.Click += new System.EventHandler(this.tsmiJob_Click);
+            // 
             // tsmiExit
             // 
             this.tsmiExit.Name = "tsmiExit";
@@ -115,6 +123,7 @@ namespace QualeTra.Forms.Main
         private System.Windows.Forms.ToolStripMenuItem tsmiBranchSrv;
         private System.Windows.Forms.ToolStripMenuItem tsmiBranchMembership;
         private System.Windows.Forms.ToolStripMenuItem tsmiBranchStockClear;
+        private System.Windows.Forms.ToolStripMenuItem tsmiBranchsProductInventory;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
     }
 }

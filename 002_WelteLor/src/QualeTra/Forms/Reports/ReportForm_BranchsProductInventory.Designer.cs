@@ -100,7 +100,7 @@ namespace QualeTra.Forms.Reports
             this.dgDatas.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.dgDatas.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.SingleVertical;
             this.dgDatas.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
-            this.dgDatas.ColumnHeadersDefaultCellStyle = new System.Windows.Forms.DataGridViewCellStyle(((System.Windows.Forms.DataGridViewCellStyle)(resources.GetObject("dgDatas.ColumnHeadersDefaultCellStyle"))));
+            this.dgDatas.ColumnHeadersDefaultCellStyle = new System.Windows.Forms.DataGridViewCellStyle(((System.Windows.Forms.DataGridViewCellStyle)(resources.GetObject("dgDatas.ColumnHeadersDefaultCellStyle"))) ?? this.dgDatas.ColumnHeadersDefaultCellStyle);
             this.dgDatas.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.dataGridViewTextBoxColumn1,
             this.dataGridViewTextBoxColumn18,

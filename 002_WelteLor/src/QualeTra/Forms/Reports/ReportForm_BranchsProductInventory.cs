@@ -15,6 +15,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using WelteLor.Common;
+using WelteLor.DAS.FrameWork;
 
 namespace QualeTra.Forms.Reports
 {/// <summary>
@@ -126,7 +127,7 @@ namespace QualeTra.Forms.Reports
             // b.InstockPrice 500, InstockPriceEx 20 and SalePrice 400, PriceLoss is 500+20-400 =
             // 120. "where 1=1" lets each filter be appended starting with " and".
             string strSql = "select  distinct f.BranchID, f.BranchName,c.ItemID,"
-                         +"c.ItemName,c.Color,c.Size,c.NCost,b.SaleNum,b.InstockNum,b.CheckoutNum,b.InstockPrice+b.InstockPriceEx as InstockPrice,b.CheckoutPrice,b.DisCount,b.InstockCost+b.InstockCostEx as instockCost,b.InstockPrice+b.InstockPriceEx-b.SalePrice as PriceLoss,b.InstockCost+b.InstockCostEx-b.SaleCost as CostLoss,InstockNum*c.NCost as NLoss,b.CheckoutPrice-b.SalePrice as asdf,((b.InstockPrice+b.InstockPriceEx-b.CheckoutPrice)/(a.InstockNum)) as DayWsTurnRate,(a.InstockNum/365) as DayCgTurnRate  from ("
+                         +"c.ItemName,c.Color,c.Size,c.NCost,b.SaleNum,b.InstockNum,b.CheckoutNum,b.InstockPrice+a.InstockPriceEx as InstockPrice,b.CheckoutPrice,b.DisCount,b.InstockCost+a.InstockCostEx as instockCost,b.InstockPrice+a.InstockPriceEx-b.SalePrice as PriceLoss,b.InstockCost+a.InstockCostEx-b.SaleCost as CostLoss,a.InstockNum*c.NCost as NLoss,b.CheckoutPrice-b.SalePrice as asdf,((b.InstockPrice+a.InstockPriceEx-b.CheckoutPrice)/(a.InstockNum)) as DayWsTurnRate,(a.InstockNum/365) as DayCgTurnRate  from ("
                          + "select BranchID,ProductID,sum(InstockCostEx) as InstockCostEx,sum(InstockNum) as InstockNum,sum(InstockPriceEx) as InstockPriceEx from StockPile where StockPileType=1 group by BranchID,ProductID"
                          +") as a join ("
                          +"select BranchID,ProductID,sum(SaleNum) as SaleNum ,sum(InstockNum) as InstockNum,sum(CheckoutNum) as CheckoutNum,sum(InstockCost) as InstockCost,sum(InstockPrice) as InstockPrice,sum(CheckoutPrice) as CheckoutPrice,sum(DisCount) as DisCount,sum(SalePrice) as SalePrice,sum(SaleCost) as SaleCost from Report_SaleDetailed group by BranchID,ProductID"
@@ -201,7 +202,7 @@ namespace QualeTra.Forms.Reports
             // is opened.
             if (dtData == null || dtData.Rows.Count == 0)
             {
-                MessageBoxHelper.Show("你还没有选中要打印的项");
+                MsgBox.Show("你还没有选中要打印的项");
 
                 return;
             }
@@ -223,10 +224,10 @@ namespace QualeTra.Forms.Reports
             // strSelectList1 repeats the select list of DataInit_GetProItem, and strSelectList2
             // wraps the same measures in sum(); both go to GetQryTable.
             string strSelectList1 = "  distinct f.BranchID, f.BranchName,c.ItemID,"
-                         + "c.ItemName,c.Color,c.Size,c.NCost,b.SaleNum,b.InstockNum,b.CheckoutNum,b.InstockPrice+b.InstockPriceEx as InstockPrice,b.CheckoutPrice,b.DisCount,b.InstockCost+b.InstockCostEx as instockCost,b.InstockPrice+b.InstockPriceEx-b.SalePrice as PriceLoss,b.InstockCost+b.InstockCostEx-b.SaleCost as CostLoss,InstockNum*c.NCost as NLoss,b.CheckoutPrice-b.SalePrice as asdf,((b.InstockPrice+b.InstockPriceEx-b.CheckoutPrice)/(a.InstockNum)) as DayWsTurnRate,(a.InstockNum/365) as DayCgTurnRate ";
+                         + "c.ItemName,c.Color,c.Size,c.NCost,b.SaleNum,b.InstockNum,b.CheckoutNum,b.InstockPrice+a.InstockPriceEx as InstockPrice,b.CheckoutPrice,b.DisCount,b.InstockCost+a.InstockCostEx as instockCost,b.InstockPrice+a.InstockPriceEx-b.SalePrice as PriceLoss,b.InstockCost+a.InstockCostEx-b.SaleCost as CostLoss,a.InstockNum*c.NCost as NLoss,b.CheckoutPrice-b.SalePrice as asdf,((b.InstockPrice+a.InstockPriceEx-b.CheckoutPrice)/(a.InstockNum)) as DayWsTurnRate,(a.InstockNum/365) as DayCgTurnRate ";
 
            string strSelectList2 = " distinct f.BranchID, f.BranchName,c.ItemID,"
-                         + "c.ItemName,c.Color,c.Size,c.NCost,sum(b.SaleNum) as SaleNum,sum(b.InstockNum) as InstockNum,sum(b.CheckoutNum) as CheckoutNum,sum(b.InstockPrice+b.InstockPriceEx) as InstockPrice,sum(b.CheckoutPrice) ,sum(b.DisCount) as DisCount,sum(b.InstockCost+b.InstockCostEx) as InstockCost,sum(b.InstockPrice+b.InstockPriceEx-b.SalePrice) as PriceLoss,sum(b.InstockCost+b.InstockCostEx-b.SaleCost) as CostLoss,sum(InstockNum*c.NCost) as NLoss,sum(b.CheckoutPrice-b.SalePrice) as Asdf,sum((b.InstockPrice+b.InstockPriceEx-b.CheckoutPrice)/(a.InstockNum)) as DayWsTurnRate,sum(a.InstockNum/365) as DayCgTurnRate ";
+                         + "c.ItemName,c.Color,c.Size,c.NCost,sum(b.SaleNum) as SaleNum,sum(b.InstockNum) as InstockNum,sum(b.CheckoutNum) as CheckoutNum,sum(b.InstockPrice+a.InstockPriceEx) as InstockPrice,sum(b.CheckoutPrice) ,sum(b.DisCount) as DisCount,sum(b.InstockCost+a.InstockCostEx) as InstockCost,sum(b.InstockPrice+a.InstockPriceEx-b.SalePrice) as PriceLoss,sum(b.InstockCost+a.InstockCostEx-b.SaleCost) as CostLoss,sum(a.InstockNum*c.NCost) as NLoss,sum(b.CheckoutPrice-b.SalePrice) as Asdf,sum((b.InstockPrice+a.InstockPriceEx-b.CheckoutPrice)/(a.InstockNum)) as DayWsTurnRate,sum(a.InstockNum/365) as DayCgTurnRate ";
 
             // Same joined source as DataInit_GetProItem, ending in "where 1=1" so that strSearch
             // can begin with " and".
@@ -270,7 +271,7 @@ namespace QualeTra.Forms.Reports
             // On null, the grid and lbSum keep the previous result and only a message is shown.
             if (dtData == null)
             {
-                MessageBoxHelper.Show("没有找到符合条件的数据");
+                MsgBox.Show("没有找到符合条件的数据");
 
                 return;
                 

@@ -1,0 +1,53 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using QualeTra.Forms.Reports;
+using WelteLor.DAL;
+using Xunit;
+
+namespace QualeTra.Tests
+{
+    [Collection("Database")]
+    public class BranchStockReportTests : IClassFixture<DatabaseFixture>
+    {
+        private static void Execute(string sql)
+        {
+            using (IDbConnection conn = new DALHelper().OpenConnection())
+            using (IDbCommand cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        // 门店商品库存周转统计表 by product code: store 002 took in 10, sent out 2 and sold 3 of
+        // it (cost 5), the head store took in 4; each store's row has its own figures, its stock
+        // valued at cost (库存成本金额) 8 x 5 and 4 x 5.
+        [Fact]
+        public void QueryGivesEachStoresStock()
+        {
+            Execute("INSERT INTO Base_Branch (ufd, DepName) VALUES ('002', '东城店')");
+            Execute("INSERT INTO Base_Cp (ID, BM, NAME, FJJ, FJG, DeleteTag) VALUES ('br-p1', 'BR1', '洗发水', 5, 10, 0)");
+            Execute("INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag, BillType) VALUES"
+                + " ('br-p1', '002', 10, 0, 0, 'RK'), ('br-p1', '002', 0, 2, 0, 'CK'), ('br-p1', '001', 4, 0, 0, 'RK')");
+            Execute("INSERT INTO jxc_dan (dno, date, type, flag, ufd) VALUES ('BR-D1', NOW(), 'TLT', 'Y', '002')");
+            Execute("INSERT INTO Jxc_Cps (DNO, PX, ProID, QTY, PRICE, AMOUNT, ITEM_TYPE) VALUES ('BR-D1', 1, 'br-p1', 3, 10, 27, '0')");
+
+            using (ReportForm_BranchsProductInventory form = new ReportForm_BranchsProductInventory("门店商品库存周转统计表"))
+            {
+                const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                ((TextBox)form.GetType().GetField("tbValue", flags).GetValue(form)).Text = "BR1";
+                form.GetType().GetMethod("btnQry_Click", flags).Invoke(form, new object[] { form, EventArgs.Empty });
+
+                DataTable dt = (DataTable)((DataGridView)form.GetType().GetField("dgDatas", flags).GetValue(form)).DataSource;
+                DataRow store = dt.Rows.Cast<DataRow>().Single(r => (string)r["BranchID"] == "002");
+                Assert.Equal(new[] { 10m, 2m, 3m, 40m },
+                    new[] { "InstockNum", "CheckoutNum", "SaleNum", "NLoss" }.Select(c => Convert.ToDecimal(store[c])));
+                Assert.Equal(20m, Convert.ToDecimal(dt.Rows.Cast<DataRow>().Single(r => (string)r["BranchID"] == "001")["NLoss"]));
+                Assert.Equal(2, dt.Rows.Count);
+            }
+        }
+    }
+}
