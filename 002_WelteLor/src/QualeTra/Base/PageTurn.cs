@@ -1,10 +1,11 @@
 /*
  * The pager under the name the forms give it (QualeTra.PageTurn): 001's JYPageTurn, with the forms'
  * other names for its state: PerPageRowCount the page size, TotalRowCount the record count as text
- * and PageTotalNumber the page count; FillPageCount shows a query's record count and page, and
- * LabelColor is the colour of its texts. PageTurnClick (of type PageTurnDotNetSample) is raised with
- * the pager's page events, and Initialized tells whether a query has filled it (Status 2, 已查询).
- * The first commit's own QualeTra/PageTurn.cs is a hollow copy kept out of the build.
+ * and PageTotalNumber the page count, SqlStr and PageInfo the query paged; FillPageCount shows a
+ * query's record count and page, and LabelColor is the colour of its texts. PageTurnClick (of type
+ * PageTurnDotNetSample) is raised with the pager's page events, and Initialized tells whether a
+ * query has filled it (Status 2, 已查询). The first commit's own QualeTra/PageTurn.cs is a hollow copy
+ * kept out of the build.
  */
 using System.Drawing;
 using WelteLor.Controls;
@@ -74,6 +75,16 @@ namespace QualeTra
             this.CurPage = iRowsCount == 0 ? 0 : iPageNum;
             this.LabelsEnable();
         }
+
+        /// <summary>
+        /// 分页的查询
+        /// </summary>
+        public string SqlStr { get; set; }
+
+        /// <summary>
+        /// 查询的分页
+        /// </summary>
+        public WelteLor.DAL.PageControl PageInfo { get; set; }
 
         /// <summary>
         /// 文字颜色

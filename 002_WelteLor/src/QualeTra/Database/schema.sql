@@ -1219,3 +1219,12 @@ CREATE OR REPLACE VIEW Report_SaleDetailed AS
   SELECT d.ufd, c.BM, p.QTY, 0, 0, 0, 0, 0, IFNULL(p.QTY * p.PRICE - p.AMOUNT, 0), IFNULL(p.AMOUNT, 0), p.QTY * IFNULL(c.FJJ, 0)
   FROM jxc_dan d JOIN Jxc_Cps p ON p.DNO = d.dno JOIN Base_Cp c ON c.ID = p.ProID
   WHERE d.type = 'TLT' AND d.flag = 'Y' AND p.ITEM_TYPE = '0';
+
+-- WeChat members and bookings handed down by the vendor's web service (ServiceWXOpt.DownLists,
+-- DownYYs, through DalBase): a member is a Base_kh row (MemberNo its ID, OpenID its WeChat id), a
+-- booking a KH_ORDER row (BookNo its number at the service, EndTime its time, IsUsed its STATE: 2
+-- once past).
+ALTER TABLE Base_kh ADD COLUMN IF NOT EXISTS OpenID VARCHAR(64);
+ALTER TABLE KH_ORDER ADD COLUMN IF NOT EXISTS BOOK_NO VARCHAR(50);
+CREATE OR REPLACE VIEW WX_MEMBER AS SELECT ID AS MemberNo, OpenID FROM Base_kh;
+CREATE OR REPLACE VIEW WX_TIMEBOOK AS SELECT BOOK_NO AS BookNo, ORDER_TIME AS EndTime, STATE AS IsUsed FROM KH_ORDER;
