@@ -1,5 +1,8 @@
 using System;
+using System.Linq;
 using QualeTra.Base;
+using QualeTra.Forms.Reports;
+using WelteLor.Common;
 using WelteLor.DAL;
 using WelteLor.DTO.Hy;
 using Xunit;
@@ -37,7 +40,7 @@ namespace QualeTra.Tests
                 + "', 'SaveMoney', '" + id + "', '" + cardNo + "', NOW(), 'T1')");
         }
 
-        // The dialog's repayment lowers the debt and cannot exceed it; the ways paid and the employee's share are kept.
+        // The dialog's repayment lowers the debt and cannot exceed it; the ways paid and the employee's share are kept, and 还款业绩明细 shows the share.
         [Fact]
         public void RepaymentLowersTheDebtWithinItAndCreditsTheEmployee()
         {
@@ -65,6 +68,9 @@ namespace QualeTra.Tests
             Assert.Equal("01", reward.EmployeeID1);
             Assert.Equal(25m, reward.Performance1);
             Assert.Equal("50.00", reward.MoneySum);
+            var report = new ReportForm_Query(ReportTypeEnum.Wages_RepayPerformanceDetail);
+            report.SetConditions(DateTime.Today, DateTime.Today, "01");
+            Assert.Equal(25m, Convert.ToDecimal(Assert.Single(report.Query().Rows.Cast<System.Data.DataRow>())["Performance"]));
         }
 
         // The reward dialog reads the repayment's reward and the member's card type ratio, and saves the changed shares.
