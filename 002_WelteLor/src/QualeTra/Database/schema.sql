@@ -1207,3 +1207,102 @@ ALTER TABLE TemSaleLog ADD COLUMN IF NOT EXISTS LogNo INT NOT NULL AUTO_INCREMEN
   ADD COLUMN IF NOT EXISTS IsChecked INT NOT NULL DEFAULT 0;
 INSERT IGNORE INTO SYS_UI_RESOURCE (RESOURCE_KEY, GRID_NAME, CAPTION) VALUES ('HyQkQzGlSz', '', '会员欠款欠账管理');
 INSERT IGNORE INTO SYS_ROLE_RIGHT (ROLE_ID, RESOURCE_KEY) VALUES ('admin', 'HyQkQzGlSz');
+-- Branch stock report (门店商品库存周转统计表, ReportForm_BranchsProductInventory) ----------------------
+-- The report reads another program's tables; here they are views over this program's stores, products,
+-- stock ledger and sales. A product is named by its code (Base_Cp.BM), valued at its purchase price
+-- (FJJ) and at the store's price (Base_Cp_Ufd.FJG, else the product's FJG). A ledger row (StkFin) is a
+-- store's by its warehouse: the Repository row's DepartmentID, else the warehouse code itself (a
+-- store's own warehouse has the store's code). This program keeps no colour or size of a product.
+CREATE OR REPLACE VIEW Branch AS SELECT ufd AS BranchID, DepName AS BranchName FROM Base_Branch;
+CREATE OR REPLACE VIEW SmartProduct AS
+  SELECT BM AS ItemID, NAME AS ItemName, CAST(NULL AS CHAR(20)) AS Color, CAST(NULL AS CHAR(20)) AS Size, IFNULL(FJJ, 0) AS NCost
+  FROM Base_Cp WHERE DeleteTag = 0;
+CREATE OR REPLACE VIEW StkFin_Branch AS
+  SELECT IFNULL(r.DepartmentID, s.STKID) AS BranchID, c.BM AS ProductID, s.Stkin, s.Stkout, s.DeleteTag,
+    IFNULL(c.FJJ, 0) AS Cost, IFNULL((SELECT u.FJG FROM Base_Cp_Ufd u WHERE u.ProID = c.ID AND u.Ufd = IFNULL(r.DepartmentID, s.STKID) LIMIT 1), IFNULL(c.FJG, 0)) AS Price
+  FROM StkFin s JOIN Base_Cp c ON c.ID = s.ProID LEFT JOIN Repository r ON r.StkID = s.STKID;
+-- StockPile: a store's stock by ledger row (StockPileType 1 the rows in force, 0 those cleared):
+-- the quantity (InstockNum) and its value at cost (InstockCostEx) and at price (InstockPriceEx).
+CREATE OR REPLACE VIEW StockPile AS
+  SELECT BranchID, ProductID, CASE WHEN DeleteTag = 0 THEN 1 ELSE 0 END AS StockPileType, Stkin - Stkout AS InstockNum,
+    (Stkin - Stkout) * Cost AS InstockCostEx, (Stkin - Stkout) * Price AS InstockPriceEx
+  FROM StkFin_Branch;
+-- Report_SaleDetailed: a store's goods in and out (the ledger rows in force: InstockNum and CheckoutNum,
+-- valued at cost and price) and its settled sales of products (bills jxc_dan TLT with flag Y, lines of
+-- ITEM_TYPE 0: SaleNum, SalePrice the amount taken, SaleCost at cost, DisCount the discount given).
+CREATE OR REPLACE VIEW Report_SaleDetailed AS
+  SELECT BranchID, ProductID, 0 AS SaleNum, Stkin AS InstockNum, Stkout AS CheckoutNum, Stkin * Cost AS InstockCost,
+    Stkin * Price AS InstockPrice, Stkout * Price AS CheckoutPrice, 0 AS DisCount, 0 AS SalePrice, 0 AS SaleCost
+  FROM StkFin_Branch WHERE DeleteTag = 0
+  UNION ALL
+  SELECT d.ufd, c.BM, p.QTY, 0, 0, 0, 0, 0, IFNULL(p.QTY * p.PRICE - p.AMOUNT, 0), IFNULL(p.AMOUNT, 0), p.QTY * IFNULL(c.FJJ, 0)
+  FROM jxc_dan d JOIN Jxc_Cps p ON p.DNO = d.dno JOIN Base_Cp c ON c.ID = p.ProID
+  WHERE d.type = 'TLT' AND d.flag = 'Y' AND p.ITEM_TYPE = '0';
+
+-- WeChat members and bookings handed down by the vendor's web service (ServiceWXOpt.DownLists,
+-- DownYYs, through DalBase): a member is a Base_kh row (MemberNo its ID, OpenID its WeChat id), a
+-- booking a KH_ORDER row (BookNo its number at the service, EndTime its time, IsUsed its STATE: 2
+-- once past).
+ALTER TABLE Base_kh ADD COLUMN IF NOT EXISTS OpenID VARCHAR(64);
+ALTER TABLE KH_ORDER ADD COLUMN IF NOT EXISTS BOOK_NO VARCHAR(50);
+CREATE OR REPLACE VIEW WX_MEMBER AS SELECT ID AS MemberNo, OpenID FROM Base_kh;
+CREATE OR REPLACE VIEW WX_TIMEBOOK AS SELECT BOOK_NO AS BookNo, ORDER_TIME AS EndTime, STATE AS IsUsed FROM KH_ORDER;
+-- Debts and repayments (还款, HyRepaymentSetForm; 还款彩金, HyDebtAndRepayRewardSetForm) ---------------
+-- A repayment of a debt document is its 还款 ledger entry (TemSaleLog, paid ways on it); the employees
+-- it is credited to, with their shares (percent) and performance, are one HyDebtAndRepayRewardSet row
+-- per repayment. HyDebtAndRepayReward is that row with the repayment's amount, member and card type.
+-- The write-off types (核销类型, by the cashier parameter HYXFLS) are dictionary entries HyWriteoffType; with one, the
+-- reward's pay request (the row itself: EmployeeName, Drawing) gets the names and shares joined by '|'.
+CREATE TABLE IF NOT EXISTS HyDebtAndRepayRewardSet (
+  ID INT NOT NULL AUTO_INCREMENT, LogID VARCHAR(50) NOT NULL, AllowDelegator CHAR(1) NOT NULL DEFAULT 'N',
+  EmployeeID1 VARCHAR(50) NOT NULL DEFAULT '', EmployeeID2 VARCHAR(50) NOT NULL DEFAULT '', EmployeeID3 VARCHAR(50) NOT NULL DEFAULT '',
+  EmployeeID4 VARCHAR(50) NOT NULL DEFAULT '', Drawing1 VARCHAR(20) NOT NULL DEFAULT '0', Drawing2 VARCHAR(20) NOT NULL DEFAULT '0',
+  Drawing3 VARCHAR(20) NOT NULL DEFAULT '0', Drawing4 VARCHAR(20) NOT NULL DEFAULT '0',
+  Performance1 DECIMAL(18,2) NOT NULL DEFAULT 0, Performance2 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Performance3 DECIMAL(18,2) NOT NULL DEFAULT 0, Performance4 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  EmployeeName VARCHAR(200), Drawing VARCHAR(100), WriteoffSet VARCHAR(50),
+  Operator VARCHAR(50), ModifyDate DATETIME, PRIMARY KEY (ID), KEY (LogID)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+CREATE OR REPLACE VIEW HyDebtAndRepayReward AS
+  SELECT r.ID, r.LogID, CAST(l.CashPrice + l.BankPrice + l.WXPrice + l.ZFBPrice + l.OtherPrice + l.CardPrice AS CHAR) AS MoneySum,
+    l.ClientID AS HyMemberInfoID, l.CardTypeID AS HyCardTypeID, r.AllowDelegator, r.EmployeeID1, r.EmployeeID2, r.EmployeeID3,
+    r.EmployeeID4, r.Drawing1, r.Drawing2, r.Drawing3, r.Drawing4, r.Performance1, r.Performance2, r.Performance3, r.Performance4
+  FROM HyDebtAndRepayRewardSet r JOIN TemSaleLog l ON l.LogID = r.LogID;
+
+-- Card operations' first-commit forms (HyCardTransferForm, HyCardPwdForm) ---------------------------
+-- Their SQL names the card tables of another program; these views give those names to this program's
+-- cards (Base_kh), card types (Base_Card), lost numbers (KH_CARD_LOST) and member ledger (TemSaleLog).
+-- XSKH: a card (XSKHGUID its ID, XSKH its number, BALANCEMM/BALANCE the stored balance, SAVETIMES the
+-- top-ups, JF the points, KHLY the store, LXID the card type, SFJY 1 when stopped or returned,
+-- SFOTHERBRANCH 1: a card is used in every store (跨店消费), AVAILMODIFYTIMES its renewals (延期)).
+CREATE OR REPLACE VIEW XSKH AS SELECT k.ID AS XSKHGUID, k.CARDNO AS XSKH, k.NAME AS KHMC, k.SEX AS XB, k.MOB AS SJHM,
+  k.CARDSUM AS BALANCEMM, k.CARDSUM AS BALANCE, k.CKCS AS SAVETIMES, k.POINT AS JF, k.UFD AS KHLY, k.CARDTYPE AS LXID,
+  CASE WHEN k.CARDSTATE = 0 THEN 0 ELSE 1 END AS SFJY, 1 AS SFOTHERBRANCH,
+  (SELECT COUNT(*) FROM TemSaleLog l WHERE l.ClientID = k.ID AND l.LogType = '延期') AS AVAILMODIFYTIMES
+  FROM Base_kh k WHERE k.DeleteTag = 0 AND k.CARDNO IS NOT NULL;
+-- XSKHLX: a card type (LXMC its name, SRKZK its product discount).
+CREATE OR REPLACE VIEW XSKHLX AS SELECT CardID AS LXID, Name AS LXMC, FWZK, CPZK AS SRKZK FROM Base_Card WHERE DeleteTag = 0;
+-- V_CARDSAVESTATUSEND: a card's accounts as they stand (账户余额 the stored balance, 赠送余额 the gift
+-- balance; XZCS the top-ups).
+CREATE OR REPLACE VIEW V_CARDSAVESTATUSEND AS
+  SELECT CARDNO AS XSKH, '账户余额' AS ACCOUNTNAME, CARDSUM AS DATA, CKCS AS XZCS FROM Base_kh WHERE DeleteTag = 0 AND CARDNO IS NOT NULL
+  UNION ALL SELECT CARDNO, '赠送余额', LDSUM, CKCS FROM Base_kh WHERE DeleteTag = 0 AND CARDNO IS NOT NULL;
+-- ZHGL: a card's holder's fingerprint (FCODE, a template FINGER_SIGN keeps under the member's ID).
+CREATE OR REPLACE VIEW ZHGL AS SELECT k.CARDNO AS XSKH, k.ID AS XSKHGUID, f.TEMPLATE AS FCODE
+  FROM Base_kh k JOIN FINGER_SIGN f ON f.SIGN_ID = k.ID WHERE k.DeleteTag = 0 AND k.CARDNO IS NOT NULL;
+-- MembershipCard: a card as the card service keeps it (CardID its number, ReplaceCardID a number it
+-- was reissued from, Status 0 stopped, 1 in use; CardType NULL: this program has no WeChat cards).
+CREATE OR REPLACE VIEW MembershipCard AS SELECT k.CARDNO AS CardID, l.CardNo AS ReplaceCardID, CAST(NULL AS CHAR(10)) AS CardType,
+  CASE WHEN k.CARDSTATE = 0 THEN 1 ELSE 0 END AS Status, k.NAME AS MemberName, k.MOB AS MemberTel,
+  CASE WHEN k.SEX = '女' THEN 0 ELSE 1 END AS MemberSex, k.CARDSUM AS CurAccBalance, k.POINT AS CurPoint,
+  IFNULL(c.FWZK, 0) AS SerDiscount, IFNULL(c.CPZK, 0) AS ProDiscount, k.UFD AS BranchID, k.CARDTYPE AS ParamSetID
+  FROM Base_kh k LEFT JOIN Base_Card c ON c.CardID = k.CARDTYPE LEFT JOIN KH_CARD_LOST l ON l.ClientID = k.ID
+  WHERE k.DeleteTag = 0 AND k.CARDNO IS NOT NULL;
+-- MembershipCard_logon: a card's password (the one the cashier's PwdCheckForm asks).
+CREATE OR REPLACE VIEW MembershipCard_logon AS SELECT CARDNO AS CardID, PWD AS password FROM Base_kh
+  WHERE DeleteTag = 0 AND CARDNO IS NOT NULL AND IFNULL(PWD, '') <> '';
+-- CardTypeParameter: a card type's name by its ID.
+CREATE OR REPLACE VIEW CardTypeParameter AS SELECT CardID AS ParameterSetID, Name AS name FROM Base_Card;
+-- CardPointLogUpdate: a card's log entry, written into the member ledger (one table: insertable).
+CREATE OR REPLACE VIEW CardPointLogUpdate AS SELECT LogID AS logid, VIPCardNo AS CardID, DocNo AS POS, LogType AS operatetype,
+  DnoDes AS memo, Operator AS CashierID, SaleNo AS CashierTranNo, LogDate FROM TemSaleLog;

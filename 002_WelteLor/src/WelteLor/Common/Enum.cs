@@ -35,7 +35,11 @@ namespace WelteLor.Common
         /// <summary>
         /// 模糊查询(报表按关键字查找)
         /// </summary>
-        FuzzyQry
+        FuzzyQry,
+        /// <summary>
+        /// 分页查询:Normal 为新的查询(从第1页起),ClickLink 为翻页(到所点的页)
+        /// </summary>
+        Normal, ClickLink
     }
     
     /// <summary>
@@ -49,7 +53,9 @@ namespace WelteLor.Common
         NONE = 3,
         SELETE = 4,
         // The names the system-maintenance forms use for the same modes (roles, rooms and beds).
-        Add = ADD, Edit = UPDATE, View = SELETE, eAdd = ADD, eUpdate = UPDATE, eView = SELETE, AddNew = ADD
+        Add = ADD, Edit = UPDATE, View = SELETE, eAdd = ADD, eUpdate = UPDATE, eView = SELETE, AddNew = ADD,
+        // The commission forms' names (疗程指标, 产品附加提成).
+        ety_Add = ADD, ety_Modify = UPDATE, EAdd = ADD
     }
 
     //行业类型
@@ -92,7 +98,12 @@ namespace WelteLor.Common
         /// The edition the member list's batch import is open to; no login sets it, so the import
         /// stays closed.
         /// </summary>
-        IJYSOFT
+        IJYSOFT,
+        /// <summary>
+        /// The market and chain editions, in which HyCardPwdForm registers a card made at the
+        /// cashier with the chain's server; no login sets them.
+        /// </summary>
+        市场版, 连锁版
     }
 
     /// <summary>

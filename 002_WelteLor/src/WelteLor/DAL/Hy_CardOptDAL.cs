@@ -244,7 +244,7 @@ namespace WelteLor.DAL
                     CASE WHEN l.IsChecked = 1 THEN '已审核' ELSE '' END AS ISSH, l.MembershipName AS MembershipInfo,
                     l.VIPCardNo AS CARDNO, l.VIPCardNo AS RepayCARDNO, l.CardTypeID AS RepayCARD_TYPE, k.NAME AS KH_NAME, k.MOB AS KH_TEL,
                     d.SaleNo AS SDNOINFO, l.SaleNo AS SDNO, CASE WHEN l.CardPrice > 0 THEN '卡' ELSE '现金' END AS QK_TYPE, l.CardPrice AS KQM,
-                    l.CashPrice + l.CardPrice AS MONEYDETAIL, l.LogDate AS MDATE, l.LogDate AS RepayMDATE, l.DnoDes AS PERFORMANCE,
+                    " + Paid + @" AS MONEYDETAIL, l.LogDate AS MDATE, l.LogDate AS RepayMDATE, l.DnoDes AS PERFORMANCE,
                     l.OperatorErpName AS OPT_MAN
                 FROM TemSaleLog l LEFT JOIN Base_kh k ON k.ID = l.ClientID LEFT JOIN TemSaleLog d ON d.LogID = l.RepayLogID
                 WHERE l.LogType = @repay AND (@deleted = 1 OR l.IsCancel = '0') AND (@cardNo = '' OR l.VIPCardNo = @cardNo)
@@ -274,8 +274,8 @@ namespace WelteLor.DAL
             return DALQuery.InTrans(conn, null, trans =>
             {
                 IDbConnection c = trans.Connection;
-                dynamic repay = c.Query(@"SELECT LogID, ClientID, RepayLogID, CashPrice + CardPrice AS Amount, CardPrice FROM TemSaleLog
-                    WHERE LogNo = @logNo AND LogType = @repay AND IsCancel = @state",
+                dynamic repay = c.Query(@"SELECT l.LogID, l.ClientID, l.RepayLogID, " + Paid + @" AS Amount, l.CardPrice FROM TemSaleLog l
+                    WHERE l.LogNo = @logNo AND l.LogType = @repay AND l.IsCancel = @state",
                     new { logNo, repay = TypeRepay, state = restore ? "1" : "0" }, trans).FirstOrDefault();
                 if (repay == null) return false;
                 decimal amount = (decimal)repay.Amount, cardPay = (decimal)repay.CardPrice;
