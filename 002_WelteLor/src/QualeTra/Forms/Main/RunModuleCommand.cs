@@ -221,7 +221,7 @@ namespace QualeTra.Forms.Main
             Form("回访管理\\发型档案", () => new HairstyleListForm());
             Form("回访管理\\美容档案", () => new CosmetologyListForm());
             Form("回访管理\\疗程档案", () => new RegimenListForm());
-            Form("回访管理\\会员欠款和还款", () => new HyDebtAndRepayListForm());
+            Form("回访管理\\会员欠款和还款", () => new HyDebtRepaySetForm());
             #endregion
 
             #region 报表
