@@ -43,6 +43,12 @@ namespace QualeTra.Forms
 		CardType,
 		Register,
 		None,
+		// SendMsgForm's plain message and SendMsgSetForm's filter kinds.
+		Normal,
+		AccessRcord,
+		OutDated,
+		EndCount,
+		EndMinMoney,
 	}
 }
 namespace QualeTra.Forms

@@ -23,6 +23,85 @@ namespace QualeTra.Base
 		}
 
 		/// <summary>
+		/// 带后台工作的等待窗体:显示时先运行 DoWork,再在后台运行 doWork,完成后关闭
+		/// </summary>
+		public Waiting_ProgressForm(DoWorkEventHandler doWork)
+			: this()
+		{
+			this.ProcessWork.DoWork += doWork;
+			this.m_bHasWork = true;
+		}
+
+		private bool m_bHasWork;
+
+		private BackgroundWorker m_worker;
+
+		/// <summary>
+		/// 进度由此报告(ReportProgress 的值为当前进度)
+		/// </summary>
+		public BackgroundWorker ProcessWork
+		{
+			get
+			{
+				if (this.m_worker == null)
+				{
+					this.m_worker = new BackgroundWorker();
+					this.m_worker.WorkerReportsProgress = true;
+					this.m_worker.ProgressChanged += (s, e) => this.CurrentValue = e.ProgressPercentage;
+					this.m_worker.RunWorkerCompleted += (s, e) => this.Close();
+				}
+				return this.m_worker;
+			}
+		}
+
+		/// <summary>
+		/// 显示时先运行的准备工作
+		/// </summary>
+		public System.Action DoWork { get; set; }
+
+		public int MaxValue
+		{
+			get { return this.pbInfo.Maximum; }
+			set { this.pbInfo.Maximum = value; }
+		}
+
+		public int MinValue
+		{
+			get { return this.pbInfo.Minimum; }
+			set { this.pbInfo.Minimum = value; }
+		}
+
+		public int CurrentValue
+		{
+			get { return this.pbInfo.Value; }
+			set { this.pbInfo.Value = System.Math.Max(this.pbInfo.Minimum, System.Math.Min(this.pbInfo.Maximum, value)); }
+		}
+
+		/// <summary>
+		/// 显示等待窗体:说明为 strCaption;没有后台工作时准备工作做完即关闭
+		/// </summary>
+		public DialogResult ShowDialog(CPublic.WaitFormObject position, string strCaption)
+		{
+			this.lbDes.Text = strCaption;
+			this.Shown += (s, e) =>
+			{
+				if (this.DoWork != null)
+				{
+					this.DoWork();
+				}
+				if (this.m_bHasWork)
+				{
+					this.ProcessWork.RunWorkerAsync();
+				}
+				else
+				{
+					this.Close();
+				}
+			};
+			return this.ShowDialog();
+		}
+
+		/// <summary>
 		/// 清理所有正在使用的资源。
 		/// </summary>
 		protected override void Dispose( bool disposing )

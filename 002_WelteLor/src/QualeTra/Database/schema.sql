@@ -1306,3 +1306,16 @@ CREATE OR REPLACE VIEW CardTypeParameter AS SELECT CardID AS ParameterSetID, Nam
 -- CardPointLogUpdate: a card's log entry, written into the member ledger (one table: insertable).
 CREATE OR REPLACE VIEW CardPointLogUpdate AS SELECT LogID AS logid, VIPCardNo AS CardID, DocNo AS POS, LogType AS operatetype,
   DnoDes AS memo, Operator AS CashierID, SaleNo AS CashierTranNo, LogDate FROM TemSaleLog;
+
+-- System maintenance forms written for another program (LoginUsersSetForm, SendMsgForm) ----------
+-- LoginUsersSetForm's user and store tables over this program's: a login user by its number
+-- (USER_NO), login name, password, roles and name, its store the Base_Branch row; no finger is
+-- registered through it.
+CREATE OR REPLACE VIEW UserTable AS SELECT USER_NO AS ID, USER_ID AS UserName, UPWD AS PassWord, USER_ROLES AS UserRole,
+  USER_NAME AS Note, 0 AS Finger1, 0 AS Finger2, UFD AS SotreID FROM BASE_USER;
+CREATE OR REPLACE VIEW StoreTable AS SELECT ufd AS ID, DepName AS StoreName FROM Base_Branch;
+-- SendMsgForm's licence (its PowerCheck reads b_date of right 1): licensing data the vendor issues;
+-- no row is seeded, so the check refuses.
+CREATE TABLE IF NOT EXISTS rpt_rights (
+  c_right_id INT NOT NULL, b_date DATETIME, PRIMARY KEY (c_right_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Web.Script.Serialization;
 using System.Web;
+using QualeTra.Base;
 
 namespace QualeTra.Forms
 {

@@ -55,7 +55,9 @@ namespace WelteLor.Common
         // The names the system-maintenance forms use for the same modes (roles, rooms and beds).
         Add = ADD, Edit = UPDATE, View = SELETE, eAdd = ADD, eUpdate = UPDATE, eView = SELETE, AddNew = ADD,
         // The commission forms' names (疗程指标, 产品附加提成).
-        ety_Add = ADD, ety_Modify = UPDATE, EAdd = ADD
+        ety_Add = ADD, ety_Modify = UPDATE, EAdd = ADD,
+        // LoginUsersSetForm's names.
+        AddType = ADD, EditType = UPDATE
     }
 
     //行业类型
@@ -103,7 +105,12 @@ namespace WelteLor.Common
         /// The market and chain editions, in which HyCardPwdForm registers a card made at the
         /// cashier with the chain's server; no login sets them.
         /// </summary>
-        市场版, 连锁版
+        市场版, 连锁版,
+        /// <summary>
+        /// The roles LoginUsersSetForm (written for another program's user table) offers and tests
+        /// for; no login sets them.
+        /// </summary>
+        CustomerClient, SystemSet, Finger, CustomerFinger, CustomerName
     }
 
     /// <summary>
