@@ -198,6 +198,8 @@ namespace QualeTra.Forms
             this.Name = "LoginUsersSetForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "登录用户";
+            // 是否总管(SetCmb reads it right after InitializeComponent): not the head administrator.
+            this.Tag = "否";
             this.ResumeLayout(false);
         }
 
