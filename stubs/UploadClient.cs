@@ -3,7 +3,10 @@
 // when the store has no cloud account: every table is refused and nothing is sent. The two forms
 // the single window opens (系统维护: 数据上传 and 邮件上传) are written plainly over it: they list the
 // tables that would go up with their row counts in the program's database, and 上传 shows the
-// cloud's answer for each.
+// cloud's answer for each. The cloud delivery manager (JYWebSide.JYWmsFoodManager, which
+// DBInitializeForm calls after resetting the local delivery data: binding the store, clearing it,
+// sending the head office's or a store's delivery data) writes each request into the cloud's data
+// exchange table through the same client, so each is refused as well.
 using System;
 using System.Data;
 using System.Data.Common;
@@ -128,6 +131,47 @@ namespace WelteLor.UploadClient
             Text = "数据上传(自检)";
             m_strSrc = "USB";
             lbSrc.Text = "  自检后上传到云端";
+        }
+    }
+}
+
+namespace JYWebSide
+{
+    /// <summary>
+    /// 云配送管理(替身):请求写入云端的数据交换表,经云端上传客户端,不发送任何数据
+    /// </summary>
+    public static class JYWmsFoodManager
+    {
+        private const string EXCHANGE_TABLE = "SVR_Web_JYWmsFood_DataExchangeDate";
+
+        /// <summary>
+        /// 绑定门店
+        /// </summary>
+        public static int LoadJYWmsFoodSVBangDing()
+        {
+            return Send(WelteLor.DAL.LoginUserInfo.Ufd);
+        }
+
+        /// <summary>
+        /// 清空同店铺ID的数据
+        /// </summary>
+        public static int LoadJYWmsFoodSVQingKong()
+        {
+            return Send(WelteLor.DAL.LoginUserInfo.Ufd);
+        }
+
+        /// <summary>
+        /// 下发:tag 为门店,null 为总店
+        /// </summary>
+        public static int LoadJYWmsFoodSVShangChuan(object tag)
+        {
+            return Send(tag == null ? WelteLor.DAL.LoginUserInfo.Ufd : tag.ToString());
+        }
+
+        private static int Send(string strSrc)
+        {
+            string answer;
+            return new WelteLor.UploadClient.CloudUploadClient().Upload(strSrc, EXCHANGE_TABLE, 0, out answer) ? QualeTra.RETURN.SUCCESS : QualeTra.RETURN.FAILURE;
         }
     }
 }

@@ -1,5 +1,6 @@
 /*
- * The forms' checked list; they use only stock CheckedListBox members on it.
+ * The forms' checked list; they use only stock CheckedListBox members on it. A JYCheckedItem in
+ * it is ticked as its check box is.
  */
 using System.Windows.Forms;
 
@@ -10,5 +11,11 @@ namespace WelteLor.Controls
     /// </summary>
     public class JYCheckedListBox : CheckedListBox
     {
+        protected override void OnItemCheck(ItemCheckEventArgs ice)
+        {
+            JYCheckedItem item = Items[ice.Index] as JYCheckedItem;
+            if (item != null) item.Checked = ice.NewValue == CheckState.Checked;
+            base.OnItemCheck(ice);
+        }
     }
 }

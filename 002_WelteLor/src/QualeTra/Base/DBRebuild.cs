@@ -4,8 +4,7 @@
  * seed rows included: every table, view, procedure and function is dropped, then the schema's
  * statements run one by one through the program's connection. On Windows Vista or later without
  * administrator rights the handler then starts this program again elevated (runas) by
- * rebuilFileName. The first commit's DBInitializeForm (the cloud delivery reset) stays out of the
- * build (README).
+ * rebuilFileName. The first commit's DBInitializeForm is another job (the cloud delivery reset).
  */
 using System;
 using System.Collections.Generic;

@@ -10,7 +10,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using QualeTra.Base;
 using WelteLor.Common;
+using WelteLor.Controls;
+using XMessageBox = WelteLor.Classes.MessageBoxEx;
 
 namespace QualeTra.Forms
 {

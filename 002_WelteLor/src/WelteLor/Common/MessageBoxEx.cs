@@ -16,6 +16,11 @@ namespace WelteLor.Classes
             return MessageBox.Show(Form.ActiveForm, text, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
+        public static DialogResult Show(string text, string caption)
+        {
+            return MessageBox.Show(Form.ActiveForm, text, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
         {
             return MessageBox.Show(Form.ActiveForm, text, caption, buttons, MessageBoxIcon.Question);
