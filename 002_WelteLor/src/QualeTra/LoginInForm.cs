@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -21,8 +22,9 @@ namespace QualeTra
     /// <summary>
     /// 登录窗口
     /// </summary>
-    public class LoginInForm : Form
+    public class LoginInForm : Form, WelteLor.Presenter.Login.ILoginView
     {
+        private WelteLor.Presenter.Login.LoginPresenter m_presenter;
         private WaitingForm wf = new WaitingForm();
         enum LoginTypeEnum
         {
@@ -71,7 +73,42 @@ namespace QualeTra
         public LoginInForm()
         {
             InitializeComponent();
+            m_presenter = new WelteLor.Presenter.Login.LoginPresenter(this, WelteLor.DAL.Factory.BLLCreator.Create<WelteLor.BLL.Login.ILoginBLL>());
         }
+
+        #region ILoginView 成员
+        public string Error
+        {
+            set { this.g_strErr = value; }
+        }
+        public string UserID
+        {
+            get { return this.g_strUserID; }
+        }
+        public string UserName
+        {
+            get { return this.tbUserName.Text.Trim(); }
+            set { this.tbUserName.Text = value; }
+        }
+        public string UserPwd
+        {
+            get { return this.g_strPWD; }
+        }
+        public bool IsSaveUserName
+        {
+            get { return this.cbMemory.Checked; }
+            set { this.cbMemory.Checked = value; }
+        }
+        public string BranchNo
+        {
+            get { return this.tbBranchNo.Text.Trim(); }
+            set { this.tbBranchNo.Text = value; }
+        }
+        public DataTable Fingers
+        {
+            set { this.m_dtFingerData = value; }
+        }
+        #endregion
 
         private void gbtnOK_Click(object sender, EventArgs e)
         {
@@ -87,6 +124,12 @@ namespace QualeTra
             {
                 return;
             }
+            //孤岛被收银机总孤岛管理时不能登录(同 _LoginForm)
+            if (TranslationManageDA.CheckCashierIslandIDLevel(Setting.m_strIslandID))
+            {
+                lbResult.Text = Setting.m_strIslandID + "孤岛被管理,不能登录";
+                return;
+            }
 
             bool blResult = false;
             wf.Show();
@@ -98,10 +141,10 @@ namespace QualeTra
                 #region 普通登录验证
                 if (eLoginType == LoginTypeEnum.PWD)
                 {
-                    blResult = CheckUserByPwd(g_strUser, CommClass.MD5(g_strPWD), g_strBranchNo);
+                    blResult = CheckUserByPwd(g_strUser, g_strPWD, g_strBranchNo);
                     if (!blResult)
                     {
-                        g_strErr = "用户名或密码错误";
+                        if (String.IsNullOrEmpty(g_strErr)) g_strErr = "用户名或密码错误";
                         break;
                     }
                     MYSession.Cookies.UserID = g_strUserID;
@@ -165,7 +208,7 @@ namespace QualeTra
                         {
                             if (m_fingerSign == null) m_fingerSign = new FingerSign(m_dtFingerData);
                             
-                            m_fingerSign.FingerSigned += new FingerSignHandler(m_fingerSign_FingerSigned);
+                            m_fingerSign.FingerSigned += new DFingerSigned(m_fingerSign_FingerSigned);
                             this.ShowInTaskbar = false;
                             wf.UnShow();
                             Application.DoEvents();
@@ -189,7 +232,12 @@ namespace QualeTra
                             Application.DoEvents();
                         }
                     }
-                    blResult = true;
+                    // 指纹登录也经程序的指纹登录检查(LoginBLL.LoginByID)
+                    blResult = CheckUserByID(g_strUserID);
+                    if (!blResult)
+                    {
+                        break;
+                    }
                     MYSession.Cookies.UserID = g_strUserID;
                     MYSession.Cookies.BranchNo = g_strBranchNo;
                 }
@@ -255,48 +303,54 @@ namespace QualeTra
         }
         #endregion 登录信息检查
 
+        /// <summary>
+        /// 程序的登录(LoginBLL.LoginByName：密码、离职、禁止访问，版本的截止日期)，再取用户ID与门店；
+        /// 服务机构号可见时用户须属该门店
+        /// </summary>
         private bool CheckUserByPwd(string strUser, string strPWD, string strBNo)
         {
-            string strSafeUser = strUser == null ? "" : strUser.Replace("'", "''");
+            if (!m_presenter.LoginByName())
+            {
+                return false;
+            }
+            System.Collections.Generic.List<SqlParameter> paras = new System.Collections.Generic.List<SqlParameter>();
             string strWhere = "";
-            strWhere += " (userid='" + strSafeUser + "' or username='" + strSafeUser + "'  or email='" + strSafeUser + "')";
-            strWhere += " and userpwd='" + comm.ToolDB.Filter(strPWD) + "'";
+            strWhere += " USER_ID=@USER_ID";
+            paras.Add(new SqlParameter("@USER_ID", strUser ?? ""));
+            strWhere += " AND UPWD=@UPWD";
+            paras.Add(new SqlParameter("@UPWD", strPWD ?? ""));
             if (this.pBranchNo.Visible && !String.IsNullOrEmpty(strBNo))
             {
-                strWhere += " and exists (select   * from t_sys_groupuser where groupid=t_sys_user.groupid and deptid='" + strBNo.Replace("'", "''") + "') ";
+                strWhere += " AND ISNULL(UFD,'')=@UFD";
+                paras.Add(new SqlParameter("@UFD", strBNo));
             }
 
-            return CheckUser(strWhere);
+            return CheckUser(strWhere, paras.ToArray());
         }
 
+        /// <summary>
+        /// 程序的指纹登录(LoginBLL.LoginByID)，再取用户的门店
+        /// </summary>
         private bool CheckUserByID(string strUserID)
         {
+            g_strUserID = strUserID;
+            if (!m_presenter.LoginByID())
+            {
+                return false;
+            }
             string strWhere = "";
-            strWhere += " userid='" + (strUserID == null ? "" : strUserID.Replace("'", "''")) + "'";
+            strWhere += " UGUID=@UGUID";
 
-            return CheckUser(strWhere);
+            return CheckUser(strWhere, new SqlParameter("@UGUID", strUserID ?? ""));
         }
 
-        private bool CheckUser(string strWhere)
+        private bool CheckUser(string strWhere, params SqlParameter[] paras)
         {
             g_strUserID = "";
             g_strBranchNo = "";
-            SqlParasEntity pEntity = new SqlParasEntity(OptionEnum.Query);
-            pEntity.AddField("userid").AddField("deptid");
-            pEntity.Top = 2;
-            pEntity.TableName = "t_sys_user";
-
-            SqlPartClause whereSql = new SqlPartClause();
-            whereSql.Conditions = strWhere;
-            pEntity.WhereSql = whereSql;
-
-            SqlPartClause groupbyPart = new SqlPartClause();
-            groupbyPart.OtherEnd = " group by userid,deptid  ";
-            pEntity.GroupbySql = groupbyPart;
-
-            DataTable dt = null;
-            bool blResult = BaseBLL.Query(MYSession.GetSessionUser(), MethodBase.GetCurrentMethod().ReflectedType.FullName + "." + MethodBase.GetCurrentMethod().Name, pEntity.ToJson(), out dt);
-            if (!blResult || dt == null || dt.Rows.Count == 0)
+            // 程序的登录用户(BASE_USER)
+            DataTable dt = CWLoginUserDA.FindLoginUsers(strWhere, paras);
+            if (dt == null || dt.Rows.Count == 0)
             {
                 return false;
             }
@@ -331,7 +385,7 @@ namespace QualeTra
             //启动预加载
             bwPreLoad.RunWorkerAsync();
 
-            this.pBranchNo.Visible = JYBasePara.BasePara.SystemType == SoftTypeEnum.Branch;
+            this.pBranchNo.Visible = JYBasePara.BasePara.SystemType == SoftTypeEnum.BranchSoft;
         }
 
         private void bw_DoWork(object sender, DoWorkEventArgs e)
@@ -362,7 +416,9 @@ namespace QualeTra
             string strV = "";
             string strMsg = "影像数据服务,已成功连接至数据服务器。\r\n版本信息：";
             string sql = " select  PARA_VALUE from t_sys_para where PARA_CODE='ImageVerName'";
-            bool blResult = BaseBLL.Query(MYSession.GetSessionUser(), "SELECT'" + sql + "'", "{}", out dt);
+            DataSet ds = new wdb().GetDataSet(sql, 0);
+            bool blResult = ds.Tables.Count > 0;
+            if (blResult) dt = ds.Tables[0];
             if (blResult && dt.Rows.Count > 0)
             {
                 strV =dt.Rows[0].Field<String>(0);
@@ -397,10 +453,9 @@ namespace QualeTra
                     MYSession.IniData["e_addrbuf"] = strAddr;
                     MYSession.IniData["e_addr"] = strNewAddr;
 
-                    JYIniFile Inif = new JYIniFile(Application.StartupPath + "\\system.ini");
                     foreach (string strKey in MYSession.IniData.Keys)
                     {
-                        Inif.WriteInIPara("loginfo", strKey, MYSession.IniData[strKey]);
+                        IniReader.Modify("loginfo", strKey, MYSession.IniData[strKey]);
                     }
                 }
             }
@@ -435,13 +490,8 @@ namespace QualeTra
         #region 获取指纹信息
         private bool GetFingerInfo()
         {
-            SqlParasEntity pEntity = new SqlParasEntity(OptionEnum.Query);
-            pEntity.TableName = "t_sys_user";
-
-            pEntity.AddField("userid").AddField("username").AddField("deptid").AddField("regfinger").AddField("regfingerinfo");
-
-            string sql = pEntity.ToJson();
-            bool bResult = BaseBLL.Query(MYSession.GetSessionUser(), MethodBase.GetCurrentMethod().Name, sql, out m_dtFingerData);
+            // 程序的登录指纹(LoginBLL.GetFingers)：USERID, BCONTENT
+            bool bResult = m_presenter.GetFingers();
             if (!bResult)
             {
                 return false;
@@ -455,25 +505,20 @@ namespace QualeTra
         }
         private void m_fingerSign_FingerSigned(FingerSignEventArgs e)
         {
-            switch (e.FingerStatus)
+            switch (e.SignType)
             {
-                case FingerSignEnum.Signed://签到成功
+                case FingerSignType.Identify://签到成功
                     g_strUserID = e.UserID;
-                    g_strBranchNo = e.DeptID;
                     m_fingerSign.IfSigned = true;
-                    this.Close();
+                    m_fingerSign.Close();
                     break;
-                case FingerSignEnum.NoRegsig://未签过到
+                case FingerSignType.Signature://未签过到
                     m_fingerSign.IfSigned = false;
-                    this.Close();
-                    break;
-                case FingerSignEnum.Failure://签到失败
-                    m_fingerSign.IfSigned = false;
-                    this.Close();
+                    m_fingerSign.Close();
                     break;
                 default://其他未知错误
                     m_fingerSign.IfSigned = false;
-                    this.Close();
+                    m_fingerSign.Close();
                     break;
             }
         }

@@ -2,6 +2,7 @@
  * Checks a login against the user table (BASE_USER): the user name within the store code, the
  * password, and whether the user has left (EMP_TAG) or is barred (BINDING_TYPE). The messages are
  * the ones LoginBLL gives for the same cases. The result's text also goes to the given label.
+ * FindLoginUsers gives the ID and store of the users who may log in (LoginInForm's lookup).
  */
 using System.Data;
 using System.Data.Common;
@@ -41,6 +42,22 @@ namespace QualeTra.Base
             string strID;
             strPwd = row == null ? "" : row["UPWD"].ToString();
             return Check(row, false, null, lbInfo, out strID, out strErr);
+        }
+
+        /// <summary>
+        /// 可登录(未离职、未禁止访问)的用户：用户ID(UGUID)与门店编号(UFD)，最多两行(两行即登录名不唯一)
+        /// </summary>
+        public static DataTable FindLoginUsers(string strWhere, params SqlParameter[] paras)
+        {
+            using (SqlConnectionService service = new SqlConnectionService())
+            {
+                DbConnection conn = service.OpenSqlDbConnection();
+                DbDataAdapter da = service.CreateDataAdapter();
+                da.SelectCommand = service.CreateCommand("SELECT TOP 2 UGUID,ISNULL(UFD,'') UFD FROM BASE_USER WHERE ISNULL(EMP_TAG,0)<>1 AND ISNULL(BINDING_TYPE,0)<>1 AND " + strWhere, conn, paras);
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                return dt;
+            }
         }
 
         private static DataRow FindUser(string strWhere, params SqlParameter[] paras)

@@ -8,7 +8,8 @@
  * the constructor, stops and starts again with StopCapture and StartCapture, and ends with
  * CaptureClose (Dispose). CreateInstance opens the reader for a form that only shows the image; the
  * window-handle constructor opens it for the password check, which reads its registered fingers
- * through GetFingerData and restarts with ResetEmp.
+ * through GetFingerData and restarts with ResetEmp. The login's constructor takes the login's
+ * finger table and shows the reader in its own dialog (ShowDialog) until its handler closes it.
  */
 using System;
 using System.Collections.Generic;
@@ -155,6 +156,55 @@ namespace QualeTra.Base
         public FingerSign(IntPtr hWnd, bool bIdentify)
             : this(new PictureBox(), new Label(), null, "", "", "")
         {
+        }
+
+        /// <summary>
+        /// 为登录打开指纹仪认人：登记的指纹是登录的指纹表(USERID, BCONTENT)，图像显示在 ShowDialog 的窗口里
+        /// </summary>
+        public FingerSign(DataTable dtFingers)
+            : this(new PictureBox(), new Label(), null, "", "", "")
+        {
+            if (m_zwFinger == null) return;
+            foreach (DataRow row in dtFingers.Rows)
+                this.AddRegTemplate(row["USERID"].ToString(), row["BCONTENT"].ToString(), 12);
+        }
+
+        /// <summary>
+        /// 处理者认定指纹通过时置 true
+        /// </summary>
+        public bool IfSigned { get; set; }
+
+        private Form m_frmDialog;
+
+        /// <summary>
+        /// 显示指纹仪的图像和结果，直到处理者关闭(Close)或按 Esc
+        /// </summary>
+        public DialogResult ShowDialog()
+        {
+            using (m_frmDialog = new Form())
+            {
+                m_frmDialog.Text = "指纹验证";
+                m_frmDialog.StartPosition = FormStartPosition.CenterScreen;
+                m_frmDialog.ClientSize = new Size(240, 280);
+                m_frmDialog.KeyPreview = true;
+                m_frmDialog.KeyDown += (sender, e) => { if (e.KeyCode == Keys.Escape) m_frmDialog.Close(); };
+                m_pbImage.Dock = DockStyle.Fill;
+                m_lbResult.Dock = DockStyle.Bottom;
+                m_frmDialog.Controls.Add(m_pbImage);
+                m_frmDialog.Controls.Add(m_lbResult);
+                DialogResult result = m_frmDialog.ShowDialog();
+                m_frmDialog.Controls.Clear();
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// 关闭 ShowDialog 的窗口
+        /// </summary>
+        public void Close()
+        {
+            if (m_frmDialog != null && !m_frmDialog.IsDisposed)
+                m_frmDialog.Close();
         }
 
         /// <summary>

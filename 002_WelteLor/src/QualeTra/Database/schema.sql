@@ -1306,3 +1306,8 @@ CREATE OR REPLACE VIEW CardTypeParameter AS SELECT CardID AS ParameterSetID, Nam
 -- CardPointLogUpdate: a card's log entry, written into the member ledger (one table: insertable).
 CREATE OR REPLACE VIEW CardPointLogUpdate AS SELECT LogID AS logid, VIPCardNo AS CardID, DocNo AS POS, LogType AS operatetype,
   DnoDes AS memo, Operator AS CashierID, SaleNo AS CashierTranNo, LogDate FROM TemSaleLog;
+
+-- The other login window (LoginInForm) ----------------------------------------------------------
+-- t_sys_para: the system parameters its 数据服务 link reads (PARA_VALUE of a PARA_CODE): the
+-- settings of no store (SYS_STORE_CONFIG rows whose UFD is empty), by item.
+CREATE OR REPLACE VIEW t_sys_para AS SELECT ITEM AS PARA_CODE, ITEM_VALUE AS PARA_VALUE FROM SYS_STORE_CONFIG WHERE UFD = '';
