@@ -1319,3 +1319,8 @@ CREATE OR REPLACE VIEW StoreTable AS SELECT ufd AS ID, DepName AS StoreName FROM
 CREATE TABLE IF NOT EXISTS rpt_rights (
   c_right_id INT NOT NULL, b_date DATETIME, PRIMARY KEY (c_right_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+
+-- The other login window (LoginInForm) ----------------------------------------------------------
+-- t_sys_para: the system parameters its 数据服务 link reads (PARA_VALUE of a PARA_CODE): the
+-- settings of no store (SYS_STORE_CONFIG rows whose UFD is empty), by item.
+CREATE OR REPLACE VIEW t_sys_para AS SELECT ITEM AS PARA_CODE, ITEM_VALUE AS PARA_VALUE FROM SYS_STORE_CONFIG WHERE UFD = '';
