@@ -380,6 +380,8 @@ namespace QualeTra.SqlServerStandIn
                         i = after - 1;
                     }
                 }
+                else if (IsWord(i, "LIMIT") && (n >= e || (t[n].Kind != K.Num && t[n].Kind != K.Var)))
+                    units.Add(new Unit { Text = "[" + tok.Text + "]", Ident = true });  // a column LIMIT: MariaDB reserves the word
                 else if (IsOp(i, "*") && units.LastOrDefault(u => !u.Space)?.Text == ",")
                     units.Add(new Unit { Text = Star(i, e) });     // SELECT x, * -> SELECT x, a.*
                 else

@@ -1187,3 +1187,54 @@ CREATE OR REPLACE VIEW EmployeeRewardSumSet AS
 INSERT IGNORE INTO Base_SystemDictionary (ID, FieldCode, FieldContentCode, FieldContentName, DeleteTag) VALUES
   ('SalarySetEnum_Arith-1', 'SalarySetEnum_Arith', '1', '月服务业绩', 0), ('SalarySetEnum_Arith-2', 'SalarySetEnum_Arith', '2', '月产品业绩', 0),
   ('SalarySetEnum_Arith0-3', 'SalarySetEnum_Arith0', '3', '月开卡业绩', 0), ('SalarySetEnum_Arith0-4', 'SalarySetEnum_Arith0', '4', '月充值业绩', 0);
+
+-- Walk-in bills credited to a card (散客单据绑卡, MergeDocSetForm) -----------------------------------
+-- The form is written on another program's tables; they are views over this program's: TB_CARD2 the
+-- card types (Base_Card), TJ_CUSTOMER_ZF the member cards (Base_kh: ID the card's number KH_NO,
+-- BALANCE the stored balance CARDSUM, DONATE the gift balance, CUS_TIME the visits XFCS, ...; the
+-- other program's card fields this program has no counterpart for are the columns added here),
+-- T_SALE_HEAD the cashier's bills (jxc_dan type TLT: KHDM the customer code, 散客 for a walk-in, HYK_KH
+-- the card a bill was charged to, KPLX 0 once settled, XSDE the money paid, DZJE the vouchers) and
+-- T_SALE_BODY their lines (Jxc_Cps). Crediting a bill adds a row under the card (PARENT_CARD, the
+-- walk-in's phone MOVE_TEL): a customer without a card number of his own, so the trigger gives it an
+-- ID and no CARDNO. The history row (TJ_CUSTOMERZFXF) is an entry 并账 of the member ledger
+-- (TemSaleLog), its card and balance taken from the card. The money is put on the card by the
+-- store-value command (a 充值 record) and the bill is then charged to the card.
+ALTER TABLE Base_kh ADD COLUMN IF NOT EXISTS PARENT_CARD VARCHAR(50), ADD COLUMN IF NOT EXISTS CUS_TYPE VARCHAR(20),
+  ADD COLUMN IF NOT EXISTS MOVE_TEL VARCHAR(30), ADD COLUMN IF NOT EXISTS MOVE_TEL1 VARCHAR(30), ADD COLUMN IF NOT EXISTS CDATE VARCHAR(10), ADD COLUMN IF NOT EXISTS CTIME VARCHAR(20),
+  ADD COLUMN IF NOT EXISTS MAC VARCHAR(50), ADD COLUMN IF NOT EXISTS TOTALPOINT DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS CARD_LIMIT DECIMAL(18,2) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS ACTIVED INT NOT NULL DEFAULT 1,
+  ADD COLUMN IF NOT EXISTS STATUS INT NOT NULL DEFAULT 0;
+CREATE OR REPLACE VIEW TB_CARD2 AS SELECT CardID AS ID, Name AS NAME, CardID AS MODEL FROM Base_Card;
+CREATE OR REPLACE VIEW TJ_CUSTOMER_ZF AS SELECT KH_NO AS ID, CARDNO AS CARD_NO, NAME AS USER_NAME, CUS_TYPE, MOB AS PHONE, PWD,
+  MOVE_TEL, MOVE_TEL1, XFCS AS CUS_TIME, BEGINDATE AS CUS_DATE, CDATE, CTIME, MAC, UFD AS COMPANY, CARDTYPE, POINT, LDSUM AS DONATE,
+  CARDSUM AS BALANCE, TOTALPOINT, SYSR AS TOTALDONATE, CKSUM AS TOTALBALANCE, Debt AS NON_PAYMENT, ENDDATE AS EXP_DATE,
+  CARD_LIMIT AS `LIMIT`, ACTIVED, STATUS, INVITER_CARDNO AS SPONSOR_CARD_ID, PARENT_CARD
+  FROM Base_kh;
+CREATE OR REPLACE TRIGGER Base_kh_ParentCard BEFORE INSERT ON Base_kh FOR EACH ROW
+  SET NEW.ID = IF(IFNULL(NEW.PARENT_CARD, '') <> '' AND IFNULL(NEW.ID, '') = '', CAST(UUID() AS CHAR(36)), NEW.ID), NEW.GUID = IFNULL(NEW.GUID, NEW.ID),
+    NEW.CARDNO = IF(IFNULL(NEW.PARENT_CARD, '') <> '' AND NEW.CARDNO = NEW.PARENT_CARD, NULL, NEW.CARDNO);
+CREATE OR REPLACE VIEW TJ_CUSTOMERZFXF AS SELECT ClientID AS CUS_ID, LogDate AS XFRQ, IsCancel AS XFLX, SaleNo AS DNO,
+  Balance AS ZHJE, CashPrice AS XJXF FROM TemSaleLog;
+CREATE OR REPLACE TRIGGER TemSaleLog_CardHistory BEFORE INSERT ON TemSaleLog FOR EACH ROW
+  SET NEW.LogType = IF(IFNULL(NEW.LogID, '') = '', '并账', NEW.LogType),
+    NEW.UFD = IF(IFNULL(NEW.LogID, '') = '', (SELECT k.UFD FROM Base_kh k WHERE k.KH_NO = NEW.ClientID), NEW.UFD),
+    NEW.VIPCardNo = IF(IFNULL(NEW.LogID, '') = '', (SELECT k.CARDNO FROM Base_kh k WHERE k.KH_NO = NEW.ClientID), NEW.VIPCardNo),
+    NEW.CardTypeID = IF(IFNULL(NEW.LogID, '') = '', (SELECT k.CARDTYPE FROM Base_kh k WHERE k.KH_NO = NEW.ClientID), NEW.CardTypeID),
+    NEW.MembershipName = IF(IFNULL(NEW.LogID, '') = '', (SELECT k.NAME FROM Base_kh k WHERE k.KH_NO = NEW.ClientID), NEW.MembershipName),
+    NEW.Balance = IF(IFNULL(NEW.LogID, '') = '', (SELECT k.CARDSUM FROM Base_kh k WHERE k.KH_NO = NEW.ClientID), NEW.Balance),
+    NEW.Point = IF(IFNULL(NEW.LogID, '') = '', (SELECT k.POINT FROM Base_kh k WHERE k.KH_NO = NEW.ClientID), NEW.Point),
+    NEW.ClientID = IF(IFNULL(NEW.LogID, '') = '', (SELECT k.ID FROM Base_kh k WHERE k.KH_NO = NEW.ClientID), NEW.ClientID),
+    NEW.LogID = IF(IFNULL(NEW.LogID, '') = '', CAST(UUID() AS CHAR(36)), NEW.LogID);
+CREATE OR REPLACE VIEW T_SALE_HEAD AS SELECT d.dno AS ID, d.dno AS hid, d.dno AS DNO, d.date AS PDATE, '' AS SEL01, '' AS SEL02,
+  '' AS SEL03, '' AS SEL05, '' AS SEL07, '' AS SEL08,
+  (SELECT IFNULL(SUM(p.AMOUNT), 0) FROM Xs_Pay p WHERE p.DNO = d.dno AND p.STATE = 1 AND p.PAY_TYPE NOT IN ('KY', 'ZS', 'DJQ', 'QK')) AS XSDE,
+  0 AS ZFJE, (SELECT IFNULL(SUM(p.AMOUNT), 0) FROM Xs_Pay p WHERE p.DNO = d.dno AND p.STATE = 1 AND p.PAY_TYPE = 'DJQ') AS DZJE,
+  IFNULL(k.NAME, d.cus_code) AS KHXX, '' AS KHXX1, IFNULL(k.MOB, '') AS KHXX2,
+  CASE WHEN IFNULL(d.card_id, '') = '' THEN '' ELSE d.cus_code END AS HYK_KH, '' AS HYK_KH1, '' AS HYK_KH2, 0 AS YHJE,
+  IFNULL(d.memo, '') AS INFO, d.sign_date AS LDATE, '' AS DNO_OLD, '' AS GDDZ, d.cus_code AS KHDM,
+  CASE WHEN d.flag = 'Y' THEN '0' ELSE '1' END AS KPLX, d.ufd AS POSID, d.user_id AS OPERID, '0' AS PAYTYPE, d.sign_date AS SALETIME
+  FROM jxc_dan d LEFT JOIN Base_kh k ON k.ID = d.card_id WHERE d.type = 'TLT';
+CREATE OR REPLACE VIEW T_SALE_BODY AS SELECT PX AS ID, DNO, ITEM_NAME AS NAME, PRICE,
+  CASE WHEN IFNULL(QTY, 0) = 0 THEN 0 ELSE AMOUNT / QTY END AS DIS_PRICE, CASE WHEN IFNULL(QTY, 0) = 0 THEN 0 ELSE AMOUNT / QTY END AS DISPRICE,
+  QTY AS POSQTY, QTY, AMOUNT AS XSJE FROM Jxc_Cps;

@@ -99,8 +99,8 @@ namespace QualeTra.Forms
         }
 
         /// <summary>
-        /// The receipt number is read from column 7 of the current row. Eighteen characters are
-        /// looked up as they are. Nineteen characters are looked up whole when the configured
+        /// The receipt number is read from column 7 of the current row. Up to eighteen characters
+        /// are looked up as they are (this program's bill numbers are ten). Nineteen characters are looked up whole when the configured
         /// BarHead is empty, and cut to their first 18 otherwise. Any other length, including an
         /// empty cell that Convert.ToString turns into "", does nothing at all.
         /// </summary>
@@ -108,7 +108,7 @@ namespace QualeTra.Forms
         {
             string strSDNO = Convert.ToString(this.dgDatas.CurrentRow.Cells[7].Value);
 
-            if (strSDNO.Length == 18)
+            if (strSDNO.Length > 0 && strSDNO.Length <= 18)
             {
                 this.GetSaleInfo(strSDNO, dgDatas.CurrentRow.Index);
             }
@@ -140,7 +140,7 @@ namespace QualeTra.Forms
                               + "ISNULL(YHJE,0) as YHJE,INFO,LDATE,DNO_OLD,SEL07,SEL08,GDDZ,KHDM,KPLX "
                               + "from T_SALE_HEAD with (nolock) where DNO='" + SqlText(strSDNO) + "'";
                 wdb db = new wdb();
-                SqlDataReader dr = db.GetReadDr(strSql);
+                IDataReader dr = db.GetReadDr(strSql);
                 if (dr.Read())
                 {
                     // A receipt is accepted only when its KHDM equals the configured
@@ -402,7 +402,7 @@ namespace QualeTra.Forms
                 string sql =
                     "select a.ID,a.CARDTYPE,a.CARD_NO,a.USER_NAME,a.PHONE,isnull(a.EXP_DATE, '') as EXP_DATE,a.POINT,a.DONATE,a.BALANCE,a.LIMIT,isnull(a.SPONSOR_CARD_ID,'') as SPONSOR_CARD_ID,a.CUS_TIME,b.ID as CARD_ID,b.NAME as CARD_NAME,a.CUS_TYPE "
                + "from TJ_CUSTOMER_ZF a with (nolock) inner join TB_CARD2 b with (nolock) on a.CARDTYPE=b.MODEL where a.CARD_NO='" + SqlText(strCardNo) + "'";
-                SqlDataReader dr = db.GetReadDr(sql);
+                IDataReader dr = db.GetReadDr(sql);
                 if (dr.Read())
                 {
 
@@ -444,7 +444,7 @@ namespace QualeTra.Forms
                 string strSql =
                    "select a.ID,a.CARDTYPE,a.CARD_NO,a.USER_NAME,a.PHONE,isnull(a.EXP_DATE, '') as EXP_DATE,a.POINT,a.DONATE,a.BALANCE,a.LIMIT,isnull(a.SPONSOR_CARD_ID,'') as SPONSOR_CARD_ID,a.CUS_TIME,b.ID as CARD_ID,b.NAME as CARD_NAME "
               + "from TJ_CUSTOMER_ZF a with (nolock) inner join TB_CARD2 b with (nolock) on a.CARDTYPE=b.MODEL where a.ID='" + SqlText(strCardID) + "'";
-                SqlDataReader dr = db.GetReadDr(strSql);
+                IDataReader dr = db.GetReadDr(strSql);
                 if (dr.Read())
                 {
                     this.m_strCardID = (Convert.ToString(dr["ID"]));
@@ -525,7 +525,7 @@ namespace QualeTra.Forms
                             // loaded card number, name and phone. The row's two phone columns are
                             // both taken from the row's cKH_TEL cell, and its password column
                             // holds the SetMD5 result for a fixed six-zero string.
-                            sql.Add("INSERT INTO TJ_CUSTOMER_ZF (CARD_NO,USER_NAME,CUS_TYPE,PHONE,PWD,MOVE_TEL,MOVE_TEL1,CUS_TIME,CUS_DATE,CTIME,MAC,COMPANY,CARDTYPE,POINT,DONATE,BALANCE,TOTALPOINT,TOTALDONATE,TOTALBALANCE,NON_PAYMENT,EXP_DATE,LIMIT,ACTIVED,STATUS,SPONSOR_CARD_ID,PARENT_CARD) "
+                            sql.Add("INSERT INTO TJ_CUSTOMER_ZF (CARD_NO,USER_NAME,CUS_TYPE,PHONE,PWD,MOVE_TEL,MOVE_TEL1,CUS_TIME,CUS_DATE,CDATE,CTIME,MAC,COMPANY,CARDTYPE,POINT,DONATE,BALANCE,TOTALPOINT,TOTALDONATE,TOTALBALANCE,NON_PAYMENT,EXP_DATE,LIMIT,ACTIVED,STATUS,SPONSOR_CARD_ID,PARENT_CARD) "
                                         + "values ('" + SqlText(this.m_strCardNo) + "','" + SqlText(this.m_strUserName) + "','" + SqlText(Convert.ToString(cardModel.CUS_TYPE)) + "','" + SqlText(this.m_strPhone) + "','" + MainForm.SetMD5("000000") + "',"
                                         + "'" + SqlText(Convert.ToString(this.dgDatas.Rows[i].Cells["cKH_TEL"].Value)) + "','" + SqlText(Convert.ToString(this.dgDatas.Rows[i].Cells["cKH_TEL"].Value)) + "',0,getdate(),convert(varchar(10),getdate(),120),convert(varchar(15),getdate(),108),'','" + SqlText(Convert.ToString(MainForm.m_pubSoftConfig.GSID)) + "',"
                                         + "'" + SqlText(Convert.ToString(this.m_strCardTypeID)) + "',0,0,0,0,0,0,0,'',0,1,1,NULL,'" + SqlText(this.m_strCardNo) + "') ");
@@ -652,7 +652,6 @@ namespace QualeTra.Forms
             }
             else
             {
-                MainForm MainForm = Application.OpenForms["MainForm"] as MainForm;
                 decimal[] temp = MainForm.GetPoint(strSrvID, strCardTypeID, strCardLb);
                 decimal[] temp1 = MainForm.GetCutType(strCou, strCardLb);
                 switch (temp1[3].ToString())
@@ -856,7 +855,7 @@ namespace QualeTra.Forms
 
             string strSql = "select * from T_DIS_EXCHANGE_HEAD with (nolock) where dnid in (" + SqlList(strDNIDs) + ")";
             wdb db = new wdb();
-            SqlDataReader dr = db.GetReadDr(strSql);
+            IDataReader dr = db.GetReadDr(strSql);
             bool bIsFrist = true;
             while (dr.Read())
             {
@@ -903,7 +902,7 @@ namespace QualeTra.Forms
                 string strBodySql = "select a.GDS_EXG as T_QTY,(a.GDS_PRICE*a.GDS_EXG) as T_SXJE,(b.NAME + '|' + b.GUIGE + '|' + b.SEX) as GoodsName from "
                                   + "T_DIS_EXCHANGE_BODY a with (nolock) inner join T_GOODS b with (nolock) on a.GDS_ID=b.ID "
                                   + "where a.DNO='" + SqlText(Convert.ToString(dr["DNO"])) + "' order by cast(a.GDS_EXG as decimal(18,2))*cast(a.GDS_PRICE as decimal(18,2)) desc";
-                SqlDataReader BDr = db.GetReadDr(strBodySql);
+                IDataReader BDr = db.GetReadDr(strBodySql);
                 while (BDr.Read())
                 {
                     MainForm.m_pubPrintImpl = MainForm.m_pubPrintImpl + "RIGHT:" + Convert.ToString(BDr["GoodsName"]) + "\r\n";
@@ -951,7 +950,7 @@ namespace QualeTra.Forms
                     string strDNO = "";
                     double dTotalMoney = 0;
                     string strSql = "select DNO,XSDE from T_SALE_HEAD with (nolock) where ID='" + SqlText(strS) + "'";
-                    SqlDataReader dr = db.GetReadDr(strSql);
+                    IDataReader dr = db.GetReadDr(strSql);
                     if (dr.Read())
                     {
                         strDNO = Convert.ToString(dr["DNO"]);
@@ -991,6 +990,21 @@ namespace QualeTra.Forms
                      MessageBox.Show("短信发送操作成功：发送了" + Convert.ToString(iSend) + "条短信！", "消息提示");
                 }
             }
+        }
+
+        /// <summary>
+        /// Credits the checked receipts to the card found by the query (DataUpdate); a card must
+        /// have been found first.
+        /// </summary>
+        private void tsbSave_Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(this.m_strCardID))
+            {
+                MessageBox.Show("请先查询会员卡！", "消息提示");
+                return;
+            }
+            this.DataUpdate();
+            this.SetSum();
         }
 
         /// <summary>
@@ -1042,17 +1056,18 @@ namespace QualeTra.Forms
             this.btnWalkInClear = new WelteLor.Controls.JY1Button(); ;
             this.tsbAdd = new System.Windows.Forms.ToolStripButton();
             this.tsbDel = new System.Windows.Forms.ToolStripButton();
+            this.tsbSave = new System.Windows.Forms.ToolStripButton();
             this.panel1 = new System.Windows.Forms.Panel();
             this.lSplitter1 = new System.Windows.Forms.Label();
             this.dgDatas = new myMultiColHeaderDgv.MultiColHeaderDgv();
             this.cSelect = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.cID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cDNO = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.textBoxButtonColumn1 = new QualeTra.Forms.TextBoxButtonColumn();
+            this.textBoxButtonColumn1 = new QualeTra.TextBoxButtonColumn();
             this.dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.cSDNO = new QualeTra.Forms.TextBoxButtonColumn();
+            this.cSDNO = new QualeTra.TextBoxButtonColumn();
             this.cKH_NAME = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cKH_TEL = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1061,6 +1076,12 @@ namespace QualeTra.Forms
             this.cSDJ = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cKH_TYPE = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn7 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn8 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn9 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn10 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.cLDATE = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.cDNO_OLD = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lbSum = new System.Windows.Forms.Label();
             this.panel2 = new System.Windows.Forms.Panel();
             this.lSplitter2 = new System.Windows.Forms.Label();
@@ -1083,7 +1104,8 @@ namespace QualeTra.Forms
             this.toolStrip1.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsbAdd,
-            this.tsbDel});
+            this.tsbDel,
+            this.tsbSave});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Padding = new System.Windows.Forms.Padding(0);
@@ -1149,6 +1171,13 @@ namespace QualeTra.Forms
             this.tsbDel.Text = "删除行(F3)";
             this.tsbDel.Click += new System.EventHandler(this.tsbDel_Click);
             // 
+            // tsbSave
+            // 
+            this.tsbSave.Name = "tsbSave";
+            this.tsbSave.Size = new System.Drawing.Size(82, 22);
+            this.tsbSave.Text = "绑卡储值";
+            this.tsbSave.Click += new System.EventHandler(this.tsbSave_Click);
+            // 
             // panel1
             // 
             this.panel1.BackColor = System.Drawing.Color.WhiteSmoke;
@@ -1174,6 +1203,7 @@ namespace QualeTra.Forms
             this.dgDatas.AllowUserToAddRows = false;
             this.dgDatas.AllowUserToDeleteRows = false;
             resources.ApplyResources(this.dgDatas, "dgDatas");
+            this.dgDatas.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgDatas.BackgroundColor = System.Drawing.Color.WhiteSmoke;
             this.dgDatas.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.dgDatas.BorderStyleEx = System.Windows.Forms.BorderStyle.Fixed3D;
@@ -1191,11 +1221,17 @@ namespace QualeTra.Forms
             this.cKH_NAME,
             this.dataGridViewTextBoxColumn5,
             this.cKH_TEL,
-            this.cINFO,
             this.cXJ,
             this.cSDJ,
             this.cKH_TYPE,
-            this.dataGridViewTextBoxColumn6});
+            this.dataGridViewTextBoxColumn6,
+            this.cINFO,
+            this.dataGridViewTextBoxColumn7,
+            this.dataGridViewTextBoxColumn8,
+            this.dataGridViewTextBoxColumn9,
+            this.dataGridViewTextBoxColumn10,
+            this.cLDATE,
+            this.cDNO_OLD});
             this.dgDatas.EnterKeyPostWay = myMultiColHeaderDgv.MultiColHeaderDgv.EnterKeyPostWays.ToRight;
             this.dgDatas.MatchColors = true;
             this.dgDatas.ReadOnlyBackColor = System.Drawing.Color.WhiteSmoke;
@@ -1315,6 +1351,32 @@ namespace QualeTra.Forms
             this.dataGridViewTextBoxColumn6.Frozen = true;
             resources.ApplyResources(this.dataGridViewTextBoxColumn6, "dataGridViewTextBoxColumn6");
             this.dataGridViewTextBoxColumn6.Name = "dataGridViewTextBoxColumn6";
+            // 
+            // dataGridViewTextBoxColumn7 .. 10, cLDATE, cDNO_OLD
+            // 
+            this.dataGridViewTextBoxColumn7.Name = "dataGridViewTextBoxColumn7";
+            this.dataGridViewTextBoxColumn7.Visible = false;
+            this.dataGridViewTextBoxColumn8.Name = "dataGridViewTextBoxColumn8";
+            this.dataGridViewTextBoxColumn8.Visible = false;
+            this.dataGridViewTextBoxColumn9.Name = "dataGridViewTextBoxColumn9";
+            this.dataGridViewTextBoxColumn9.Visible = false;
+            this.dataGridViewTextBoxColumn10.Name = "dataGridViewTextBoxColumn10";
+            this.dataGridViewTextBoxColumn10.Visible = false;
+            this.cLDATE.HeaderText = "结账时间";
+            this.cLDATE.Name = "cLDATE";
+            this.cLDATE.ReadOnly = true;
+            this.cLDATE.Width = 130;
+            this.cDNO_OLD.Name = "cDNO_OLD";
+            this.cDNO_OLD.Visible = false;
+            // The other program's labels (type, way, customer repeated) are kept but not shown.
+            this.cID.Visible = false;
+            this.textBoxButtonColumn1.Visible = false;
+            this.dataGridViewTextBoxColumn2.Visible = false;
+            this.dataGridViewTextBoxColumn3.Visible = false;
+            this.dataGridViewTextBoxColumn4.Visible = false;
+            this.dataGridViewTextBoxColumn5.Visible = false;
+            this.cKH_TYPE.Visible = false;
+            this.dataGridViewTextBoxColumn6.Visible = false;
             // 
             // lbSum
             // 
@@ -1437,6 +1499,7 @@ namespace QualeTra.Forms
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.KeyPreview = true;
             this.Name = "MergeDocSetForm";
+            this.Text = "散客单据绑卡";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
@@ -1462,11 +1525,13 @@ namespace QualeTra.Forms
         private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripButton tsbAdd;
         private System.Windows.Forms.ToolStripButton tsbDel;
+        private System.Windows.Forms.ToolStripButton tsbSave;
         /// <summary>
         /// Column order set in InitializeComponent fixes the numeric indexes used above: cSelect 0,
         /// cID 1, cDNO 2, textBoxButtonColumn1 3, dataGridViewTextBoxColumn2 to 4 are 4 to 6, cSDNO
-        /// 7, cKH_NAME 8, dataGridViewTextBoxColumn5 9, cKH_TEL 10, cINFO 11, cXJ 12, cSDJ 13,
-        /// cKH_TYPE 14, dataGridViewTextBoxColumn6 15.
+        /// 7, cKH_NAME 8, dataGridViewTextBoxColumn5 9, cKH_TEL 10, cXJ 11, cSDJ 12, cKH_TYPE 13,
+        /// dataGridViewTextBoxColumn6 14, cINFO 15, dataGridViewTextBoxColumn7 to 10 are 16 to 19,
+        /// cLDATE 20, cDNO_OLD 21: the 22 cells a new row and a looked-up receipt fill.
         /// </summary>
         private myMultiColHeaderDgv.MultiColHeaderDgv dgDatas;
         private System.Windows.Forms.Label lbSum;
@@ -1498,6 +1563,12 @@ namespace QualeTra.Forms
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn6;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn7;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn8;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn9;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn10;
+        private System.Windows.Forms.DataGridViewTextBoxColumn cLDATE;
+        private System.Windows.Forms.DataGridViewTextBoxColumn cDNO_OLD;
         private System.Windows.Forms.DataGridViewTextBoxColumn cID;
         private System.Windows.Forms.DataGridViewTextBoxColumn cDNO;
         private System.Windows.Forms.DataGridViewCheckBoxColumn cSelect;

@@ -30,6 +30,7 @@ namespace QualeTra.Forms
             this.btnCorrect = new System.Windows.Forms.Button();
             this.btnVoid = new System.Windows.Forms.Button();
             this.btnPrint = new System.Windows.Forms.Button();
+            this.btnMergeDoc = new System.Windows.Forms.Button();
             this.gbExit = new System.Windows.Forms.Button();
             this.dgSales = new System.Windows.Forms.DataGridView();
             this.cDno = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -175,6 +176,12 @@ namespace QualeTra.Forms
             this.ptPageInfo.PageTurnButton_LinkClicked += new WelteLor.Controls.JYPageTurn.PageTurnButtonEventHandler(this.ptPageInfo_PageTurnButton_LinkClicked);
             this.pnlPage.Controls.Add(this.lbSum);
             this.pnlPage.Controls.Add(this.ptPageInfo);
+            this.btnMergeDoc.Name = "btnMergeDoc";
+            this.btnMergeDoc.Text = "散客绑卡";
+            this.btnMergeDoc.Location = new System.Drawing.Point(450, 3);
+            this.btnMergeDoc.Size = new System.Drawing.Size(100, 26);
+            this.btnMergeDoc.Click += new System.EventHandler(this.btnMergeDoc_Click);
+            this.pnlPage.Controls.Add(this.btnMergeDoc);
             this.pnlPage.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlPage.Height = 32;
             // 
@@ -266,6 +273,7 @@ namespace QualeTra.Forms
         private System.Windows.Forms.Button btnCorrect;
         private System.Windows.Forms.Button btnVoid;
         private System.Windows.Forms.Button btnPrint;
+        private System.Windows.Forms.Button btnMergeDoc;
         private System.Windows.Forms.Button gbExit;
         private System.Windows.Forms.DataGridView dgSales;
         private System.Windows.Forms.DataGridViewTextBoxColumn cDno;

@@ -325,6 +325,18 @@ namespace QualeTra.Forms
             }
         }
 
+        /// <summary>
+        /// 散客单据绑卡:把散客的已结单据记到会员卡上(MergeDocSetForm)
+        /// </summary>
+        private void btnMergeDoc_Click(object sender, EventArgs e)
+        {
+            using (MergeDocSetForm form = new MergeDocSetForm())
+            {
+                form.ShowDialog(this);
+            }
+            m_presenter.GetSales(ptPageInfo.CurPage);
+        }
+
         private void tbQry_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)

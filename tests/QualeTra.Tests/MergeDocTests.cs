@@ -1,0 +1,96 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using QualeTra.Forms;
+using WelteLor.DAL;
+using Xunit;
+
+namespace QualeTra.Tests
+{
+    [Collection("Database")]
+    public class MergeDocTests : IClassFixture<DatabaseFixture>
+    {
+        public MergeDocTests()
+        {
+            LoginUserInfo.UserID = "admin";
+            LoginUserInfo.UserName = "admin";
+            LoginUserInfo.Ufd = "001";
+        }
+
+        private static object Scalar(string sql)
+        {
+            using (IDbConnection conn = new DALHelper().OpenConnection())
+            using (IDbCommand cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        private static void Execute(string sql)
+        {
+            using (IDbConnection conn = new DALHelper().OpenConnection())
+            using (IDbCommand cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        private static object Call(object form, string method, params object[] args)
+        {
+            return form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        // A walk-in bill of 80 paid in cash, credited to card 8001 (balance 100) as the window does
+        // it: the card is found, the bill's number looked up in a new row, and the checked row
+        // credited. The card holds 180 with one more top-up (a 充值 record for the bill) and one
+        // more visit, the bill is the card's, and the walk-in's row and the 并账 entry are under it.
+        [Fact]
+        public void CreditingAWalkInBillPutsItsMoneyOnTheCardAndTheBillUnderIt()
+        {
+            Execute("INSERT INTO Base_Card (CardID, Name) VALUES ('ct-merge', '金卡')");
+            Execute(@"INSERT INTO Base_kh (ID, GUID, UFD, CARDNO, NAME, MOB, CARDTYPE, CARDSUM)
+                VALUES ('kh-merge', 'kh-merge', '001', '8001', '张三', '13900000001', 'ct-merge', 100)");
+            Execute(@"INSERT INTO jxc_dan (dno, date, type, cus_code, user_id, flag, sign_date, ufd, sum_money)
+                VALUES ('2612180001', NOW(), 'TLT', '散客', 'admin', 'Y', NOW(), '001', 80)");
+            Execute("INSERT INTO Xs_Pay (DNO, PAY_TYPE, AMOUNT, STATE) VALUES ('2612180001', 'XJ', 80, 1)");
+
+            using (MergeDocSetForm form = new MergeDocSetForm())
+            {
+                DataGridView grid = (DataGridView)form.GetType().GetField("dgDatas", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                TextBox query = (TextBox)form.GetType().GetField("tbQryCardNo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                form.CreateControl();
+                query.Text = "8001";
+                Call(form, "btnQry_Click", null, null);
+                Call(form, "tsbAdd_Click", null, null);
+                grid.Rows[0].Cells[7].Value = "2612180001";
+                grid.CurrentCell = grid.Rows[0].Cells[7];
+                Call(form, "CellButtonOnClick", null, null);
+                Assert.Equal("80.00", Convert.ToDouble(grid.Rows[0].Cells["cXJ"].Value).ToString("0.00"));
+
+                // The window says the crediting is done in a message box; it is closed as it opens.
+                using (Timer timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form open in Application.OpenForms)
+                            if (open != form) { open.Close(); break; }
+                    };
+                    timer.Start();
+                    Call(form, "tsbSave_Click", null, null);
+                }
+            }
+
+            Assert.Equal(180m, Convert.ToDecimal(Scalar("SELECT CARDSUM FROM Base_kh WHERE ID = 'kh-merge'")));
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT CKCS FROM Base_kh WHERE ID = 'kh-merge'")));
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT XFCS FROM Base_kh WHERE ID = 'kh-merge'")));
+            Assert.Equal(80m, Convert.ToDecimal(Scalar("SELECT SaveMoney FROM KH_CARD_LOG WHERE ClientID = 'kh-merge' AND LogType = '充值' AND DocNo = '2612180001'")));
+            Assert.Equal("8001", Scalar("SELECT cus_code FROM jxc_dan WHERE dno = '2612180001'"));
+            Assert.Equal("kh-merge", Scalar("SELECT card_id FROM jxc_dan WHERE dno = '2612180001'"));
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Base_kh WHERE PARENT_CARD = '8001' AND CARDNO IS NULL")));
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TemSaleLog WHERE ClientID = 'kh-merge' AND LogType = '并账'")));
+        }
+    }
+}
