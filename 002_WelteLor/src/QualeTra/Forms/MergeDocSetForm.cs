@@ -85,15 +85,16 @@ namespace QualeTra.Forms
         }
 
         /// <summary>
-        /// Only column index 7 (cSDNO, the receipt number column) gets its editing TextBox capped
-        /// at 18 characters, which matches the column's MaxInputLength.
+        /// Only column index 7 (cSDNO, the receipt number column) gets its editing TextBox (the
+        /// text box of the column's text-and-button editor) capped at 18 characters, which matches
+        /// the column's MaxInputLength.
         /// </summary>
         private void dgDatas_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             if (this.dgDatas.CurrentCell.ColumnIndex == 7)
             {
                 DataGridView dgv = (DataGridView)sender;
-                TextBox tb = (TextBox)e.Control;
+                TextBox tb = ((TextBoxButton)e.Control).ITextBox;
                 tb.MaxLength = 18;
             }
         }
@@ -1124,7 +1125,7 @@ namespace QualeTra.Forms
             // 
             // btnQry
             // 
-            this.btnQry.Location = new System.Drawing.Point(82, 4);
+            this.btnQry.Location = new System.Drawing.Point(157, 4);
             this.btnQry.Name = "btnQry";
             this.btnQry.Size = new System.Drawing.Size(76, 27);
             this.btnQry.TabIndex = 53;
@@ -1144,7 +1145,7 @@ namespace QualeTra.Forms
             // 
             // btnWalkInClear
             // 
-            this.btnWalkInClear.Location = new System.Drawing.Point(161, 4);
+            this.btnWalkInClear.Location = new System.Drawing.Point(238, 4);
             this.btnWalkInClear.Name = "btnWalkInClear";
             this.btnWalkInClear.Size = new System.Drawing.Size(110, 27);
             this.btnWalkInClear.TabIndex = 57;
