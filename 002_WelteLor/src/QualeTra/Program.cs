@@ -11,8 +11,13 @@ using WelteLor.Common;
 
 namespace QualeTra
 {
-    static class Program
+    static partial class Program
     {
+        /// <summary>
+        /// 正在打开的模块(菜单项的名称)
+        /// </summary>
+        public static string sModul = "";
+
         [STAThread]
         static void Main()
         {

@@ -7,6 +7,7 @@
  */
 using System;
 using System.Data;
+using System.Linq;
 using Dapper;
 
 namespace WelteLor.DAL
@@ -173,6 +174,156 @@ namespace WelteLor.DAL
                 WHERE l.IsCancel = '0' AND s.DebtPay > s.Repaid AND l.LogType <> @repay
                     AND (@clientID IS NULL OR k.ID = @clientID)
                 ORDER BY l.LogDate", new { clientID = string.IsNullOrEmpty(clientID) ? null : clientID, repay = TypeRepay });
+        }
+
+        /// <summary>
+        /// 一条记录所付的钱(现金、银行卡、微信、支付宝、团购、其他与卡)
+        /// </summary>
+        private const string Paid = "l.CashPrice + l.BankPrice + l.WXPrice + l.ZFBPrice + l.TGPrice + l.OtherPrice + l.CardPrice";
+
+        private const string InPeriod = "(@all = 1 OR (l.LogDate >= @begin AND l.LogDate < @end))";
+
+        public DataTable GetConsumes(string clientID, DateTime begin, DateTime end, bool all)
+        {
+            return Table(@"SELECT l.SaleNo AS DNO, l.StoreName AS STD_NAME, l.LogDate AS TM, s.SumMoney AS SUM_MONEY,
+                    " + Paid + @" + s.DebtPay AS FEE_MONEY, l.OperatorErpName AS H_NAME, s.DebtPay AS MONEY2, l.CashPrice AS MONEY3,
+                    l.CardPrice AS MONEY4, l.OtherPrice AS MONEY5, l.DonateMoney AS MONEY6, l.DnoDes AS RMK
+                FROM TemSaleLog l JOIN TemSale s ON s.SaleNo = l.SaleNo
+                WHERE " + OfClient + " AND l.LogType = @cashier AND l.IsCancel = '0' AND " + InPeriod + @"
+                ORDER BY l.LogDate DESC", new { clientID, cashier = Xs_DanDAL.PrintSaleType, all = all ? 1 : 0, begin = begin.Date, end = end.Date.AddDays(1) });
+        }
+
+        public DataTable GetConsumeItems(string saleNo, bool consumeLines)
+        {
+            return Table(@"SELECT ID AS PID, ItemName AS PNAME, Qty AS CNT, Price * Qty AS MONEY, Amount AS SUM_MONEY,
+                    CASE WHEN Price * Qty = 0 THEN 100 ELSE ROUND(Amount * 100 / (Price * Qty), 0) END AS FEE_BL, Employee AS RMK
+                FROM TemSaleItem WHERE SaleNo = @saleNo AND (ItemType = 'CONSUME') = @consumeLines ORDER BY ID",
+                new { saleNo, consumeLines });
+        }
+
+        public DataTable GetSaves(string clientID, DateTime begin, DateTime end, bool all)
+        {
+            return Table(@"SELECT l.SaleNo AS SCO_NAME, " + LogTypeName + @" AS SAVEMODE, l.LogDate AS TM, " + Paid + @" AS CD_MONEY,
+                    l.DonateMoney AS ZS_MONEY, ISNULL(s.DebtPay, 0) AS JIANS_MONEY, l.SaveMoney + l.DonateMoney AS ZIC_MONEY,
+                    l.OperatorErpName AS H_NAME
+                FROM TemSaleLog l LEFT JOIN TemSale s ON s.SaleNo = l.SaleNo
+                WHERE " + OfClient + " AND l.LogType IN ('Register', 'SaveMoney', 'Package', @repay) AND l.IsCancel = '0' AND " + InPeriod + @"
+                ORDER BY l.LogDate DESC", new { clientID, repay = TypeRepay, all = all ? 1 : 0, begin = begin.Date, end = end.Date.AddDays(1) });
+        }
+
+        public DataTable GetTransfers(string clientID)
+        {
+            return Table(@"SELECT l.OtherCardNo AS CHANGER, CONCAT(l.LogType, ' ', l.SaveMoney) AS ZHUANXIANG, l.LogDate AS TM
+                FROM TemSaleLog l WHERE " + OfClient + @" AND l.LogType IN (@outType, @inType) ORDER BY l.LogDate DESC",
+                new { clientID, outType = TypeTransferOut, inType = TypeTransferIn });
+        }
+
+        public DataTable GetPoints(string clientID, DateTime begin, DateTime end, string logType)
+        {
+            return Table(@"SELECT l.SaleNo AS DNO, " + LogTypeName + @" AS PO_DNAME, l.Point AS POINTS, l.LogDate AS TM, l.DnoDes AS REMARK
+                FROM TemSaleLog l WHERE " + OfClient + @" AND l.LogType = @logType AND l.LogDate >= @begin AND l.LogDate < @end
+                ORDER BY l.LogDate DESC", new { clientID, logType, begin = begin.Date, end = end.Date.AddDays(1) });
+        }
+
+        public DataTable GetDebtAndRepayList(string type, string cardNo, DateTime min, DateTime max, bool withDeleted)
+        {
+            var p = new { cardNo = (cardNo ?? "").Trim(), min, max, repay = TypeRepay, deleted = withDeleted ? 1 : 0 };
+            if (type == "D")
+            {
+                return Table(@"SELECT ROW_NUMBER() OVER (ORDER BY l.LogDate DESC) AS RowNumber, l.LogNo AS ID, k.ID AS KH_ID, k.CARDNO,
+                        k.NAME AS KH_NAME, k.MOB AS KH_TEL, l.SaleNo AS SDNO, l.LogDate AS MDATE, s.SumMoney AS M_HJ, s.DebtPay - s.Repaid AS SQK,
+                        " + LogTypeName + @" AS QK_TYPE, s.Repaid AS QT, l.OperatorErpName AS OPT_MAN
+                    FROM TemSaleLog l JOIN TemSale s ON s.SaleNo = l.SaleNo
+                        JOIN Base_kh k ON k.ID = l.ClientID OR (l.ClientID IS NULL AND k.CARDNO = l.VIPCardNo)
+                    WHERE l.IsCancel = '0' AND s.DebtPay > s.Repaid AND l.LogType <> @repay AND (@cardNo = '' OR k.CARDNO = @cardNo)
+                        AND l.LogDate >= @min AND l.LogDate < @max
+                    ORDER BY l.LogDate DESC", p);
+            }
+            return Table(@"SELECT ROW_NUMBER() OVER (ORDER BY l.LogDate DESC) AS RowNumber, l.LogNo AS ID, l.LogNo AS RepayID, d.LogNo AS HRID,
+                    1 AS HASCARD, CASE WHEN l.IsCancel = '1' THEN 1 ELSE 0 END AS ISDEL, l.IsChecked AS HAS_CHECKED,
+                    CASE WHEN l.IsChecked = 1 THEN '已审核' ELSE '' END AS ISSH, l.MembershipName AS MembershipInfo,
+                    l.VIPCardNo AS CARDNO, l.VIPCardNo AS RepayCARDNO, l.CardTypeID AS RepayCARD_TYPE, k.NAME AS KH_NAME, k.MOB AS KH_TEL,
+                    d.SaleNo AS SDNOINFO, l.SaleNo AS SDNO, CASE WHEN l.CardPrice > 0 THEN '卡' ELSE '现金' END AS QK_TYPE, l.CardPrice AS KQM,
+                    " + Paid + @" AS MONEYDETAIL, l.LogDate AS MDATE, l.LogDate AS RepayMDATE, l.DnoDes AS PERFORMANCE,
+                    l.OperatorErpName AS OPT_MAN
+                FROM TemSaleLog l LEFT JOIN Base_kh k ON k.ID = l.ClientID LEFT JOIN TemSaleLog d ON d.LogID = l.RepayLogID
+                WHERE l.LogType = @repay AND (@deleted = 1 OR l.IsCancel = '0') AND (@cardNo = '' OR l.VIPCardNo = @cardNo)
+                    AND l.LogDate >= @min AND l.LogDate < @max
+                ORDER BY l.LogDate DESC", p);
+        }
+
+        public bool WriteOffDebt(int logNo)
+        {
+            return DALQuery.InTrans(conn, null, trans =>
+            {
+                IDbConnection c = trans.Connection;
+                dynamic debt = c.Query(@"SELECT k.ID AS ClientID, s.SaleNo, s.DebtPay - s.Repaid AS Unpaid
+                    FROM TemSaleLog l JOIN TemSale s ON s.SaleNo = l.SaleNo
+                        JOIN Base_kh k ON k.ID = l.ClientID OR (l.ClientID IS NULL AND k.CARDNO = l.VIPCardNo)
+                    WHERE l.LogNo = @logNo AND l.LogType <> @repay AND s.DebtPay > s.Repaid", new { logNo, repay = TypeRepay }, trans).FirstOrDefault();
+                if (debt == null) return false;
+                c.Execute("UPDATE TemSale SET DebtPay = Repaid WHERE SaleNo = @SaleNo", new { SaleNo = (string)debt.SaleNo }, trans);
+                c.Execute("UPDATE Base_kh SET Debt = CASE WHEN Debt > @unpaid THEN Debt - @unpaid ELSE 0 END, EDITTIME = @now WHERE ID = @clientID",
+                    new { unpaid = (decimal)debt.Unpaid, now = ModifyDate, clientID = (string)debt.ClientID }, trans);
+                return true;
+            });
+        }
+
+        public bool CancelRepay(int logNo, bool restore)
+        {
+            return DALQuery.InTrans(conn, null, trans =>
+            {
+                IDbConnection c = trans.Connection;
+                dynamic repay = c.Query(@"SELECT l.LogID, l.ClientID, l.RepayLogID, " + Paid + @" AS Amount, l.CardPrice FROM TemSaleLog l
+                    WHERE l.LogNo = @logNo AND l.LogType = @repay AND l.IsCancel = @state",
+                    new { logNo, repay = TypeRepay, state = restore ? "1" : "0" }, trans).FirstOrDefault();
+                if (repay == null) return false;
+                decimal amount = (decimal)repay.Amount, cardPay = (decimal)repay.CardPrice;
+                string clientID = (string)repay.ClientID;
+                int sign = restore ? -1 : 1;
+                int rows = c.Execute(@"UPDATE Base_kh SET Debt = Debt + @debt, CARDSUM = CARDSUM + @card, EDITTIME = @now
+                    WHERE ID = @clientID AND Debt + @debt >= 0 AND CARDSUM + @card >= 0",
+                    new { debt = sign * amount, card = sign * cardPay, now = ModifyDate, clientID }, trans);
+                if (rows == 0) return false;
+                // 删除时后还的先退,还原时先还所还的那条,再按时间先后
+                DataTable debts = new DataTable();
+                using (IDataReader reader = c.ExecuteReader(@"SELECT l.LogID, s.SaleNo, s.DebtPay - s.Repaid AS Unpaid, s.Repaid
+                    FROM TemSaleLog l JOIN TemSale s ON s.SaleNo = l.SaleNo
+                    WHERE " + OfClient + @" AND l.IsCancel = '0' AND l.LogType <> @repay AND s.DebtPay > 0
+                    ORDER BY CASE WHEN l.LogID = @debtLogID THEN 0 ELSE 1 END, l.LogDate " + (restore ? "" : "DESC"),
+                    new { clientID, repay = TypeRepay, debtLogID = (string)repay.RepayLogID }, trans))
+                {
+                    debts.Load(reader);
+                }
+                decimal left = amount;
+                foreach (DataRow row in debts.Rows)
+                {
+                    if (left <= 0) break;
+                    decimal take = Math.Min(left, Convert.ToDecimal(row[restore ? "Unpaid" : "Repaid"]));
+                    c.Execute("UPDATE TemSale SET Repaid = Repaid + @take WHERE SaleNo = @SaleNo", new { take = -sign * take, SaleNo = row["SaleNo"] }, trans);
+                    left -= take;
+                }
+                c.Execute("UPDATE TemSaleLog SET IsCancel = @state WHERE LogNo = @logNo", new { state = restore ? "0" : "1", logNo }, trans);
+                return true;
+            });
+        }
+
+        public bool SetRepayChecked(int logNo, bool isChecked)
+        {
+            return conn.Execute("UPDATE TemSaleLog SET IsChecked = @isChecked WHERE LogNo = @logNo AND LogType = @repay",
+                new { isChecked = isChecked ? 1 : 0, logNo, repay = TypeRepay }) > 0;
+        }
+
+        public int SetRepayDates(DateTime date, int[] logNos)
+        {
+            return logNos.Length == 0 ? 0 : conn.Execute("UPDATE TemSaleLog SET LogDate = @date WHERE LogNo IN @logNos AND LogType = @repay",
+                new { date, logNos, repay = TypeRepay });
+        }
+
+        public void LogOpt(string logID, string optType, string optValue)
+        {
+            conn.Execute("INSERT INTO KH_CARD_LOG_OPT (LogID, OptType, OptValue, Operator, OptTime) VALUES (@logID, @optType, @optValue, @Operator, @now)",
+                new { logID, optType, optValue = optValue.Length > 200 ? optValue.Substring(0, 200) : optValue, Operator, now = ModifyDate });
         }
 
         public string Repay(string clientID, string debtLogID, decimal amount, string payType, string des)
