@@ -210,6 +210,7 @@ namespace QualeTra.Tests
             Assert.Equal("护理", QualeTra.Forms.ServComFuncExHyConsume.GetHyConsumeDetailListInfo("XS0001", "Z").Tables[0].Rows.Cast<DataRow>().Single()["PNAME"]);
             DataTable saves = QualeTra.Forms.ServComFuncExHySave.GetHySaveListInfo("H1", DateTime.Today.AddDays(-9), DateTime.Today.AddDays(-9), true).Tables[0];
             Assert.Equal("充值", saves.Rows.Cast<DataRow>().Single()["SAVEMODE"]);
+            Assert.Equal(100m, Convert.ToDecimal(saves.Rows[0]["ZIC_MONEY"]));
         }
 
         // 会员欠款和还款 (HyDebtAndRepayListForm, through HyDebtAndRepayListHelper): a card's open debts and
