@@ -144,13 +144,7 @@ namespace QualeTra
 
         public static string MD5String(string strText)
         {
-            using (MD5 md5 = MD5.Create())
-            {
-                StringBuilder sb = new StringBuilder();
-                foreach (byte b in md5.ComputeHash(Encoding.UTF8.GetBytes(strText ?? "")))
-                    sb.Append(b.ToString("x2"));
-                return sb.ToString();
-            }
+            return WelteLor.Common.StaticMethod.MD5(strText ?? "");
         }
     }
 

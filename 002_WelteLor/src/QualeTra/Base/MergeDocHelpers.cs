@@ -176,10 +176,7 @@ namespace QualeTra.Forms
         /// </summary>
         public static string SetMD5(string strValue)
         {
-            using (MD5 md5 = MD5.Create())
-            {
-                return string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(strValue)).Select(b => b.ToString("x2")));
-            }
+            return WelteLor.Common.StaticMethod.MD5(strValue);
         }
 
         public static void playSoundA()

@@ -19,6 +19,7 @@ using System.Net.NetworkInformation;
 using System.Data.SqlClient;
 using LitJson;
 using log4net;
+using XtraMessageBox = WelteLor.Controls.JYMessageBox;
 
 namespace QualeTra.Forms
 {
@@ -150,7 +151,7 @@ namespace QualeTra.Forms
                     AddOrUpdate();
                 }
                 else
-                    JYMessageBox.Show(strRet, "提示");
+                    XtraMessageBox.Show(strRet, "提示");
             }
             else
                 AddOrUpdate();
@@ -173,14 +174,14 @@ namespace QualeTra.Forms
             // so it doubles as the "no card chosen" test.
             if (lbOutName.Text=="")
             {
-                JYMessageBox.Show("请先确定转出卡", "提醒");
+                XtraMessageBox.Show("请先确定转出卡", "提醒");
                 tbOutCardNo.Focus();
                 return;
             }
 
             if (lbInName.Text == "")
             {
-                JYMessageBox.Show("请先确定转入卡", "提醒");
+                XtraMessageBox.Show("请先确定转入卡", "提醒");
                 tbInCardNo.Focus();
                 return;
             }
@@ -189,7 +190,7 @@ namespace QualeTra.Forms
             // same number are still caught here.
             if (lbOutCardNo.Text==lbInCardNo.Text)
             {
-                JYMessageBox.Show("转出卡和转入卡不是相同的卡", "提示");
+                XtraMessageBox.Show("转出卡和转入卡不是相同的卡", "提示");
                 return;
             }
             // A balance label that does not parse as a number ends the attempt here without a
@@ -197,7 +198,7 @@ namespace QualeTra.Forms
             if (double.TryParse(lbOutBalance.Text, out dValue) != true) { return; }
             if (Convert.ToDouble(dValue) == 0)
             {
-                JYMessageBox.Show("转出卡余额为零，转出卡里没有钱", "提示");
+                XtraMessageBox.Show("转出卡余额为零，转出卡里没有钱", "提示");
                 return;
             }
 
@@ -205,14 +206,14 @@ namespace QualeTra.Forms
             // member-card rules.
             if (lbOutCardNo.Text==DwPubClass.GetMemberCardRules().m_strIgnoreCard)
             {
-                JYMessageBox.Show("转出会员卡为忽略会员规则的卡，不允许转账", "提示");
+                XtraMessageBox.Show("转出会员卡为忽略会员规则的卡，不允许转账", "提示");
                 return;
             }
 
             // Cards of type "转帐卡" or "授权卡" can never be the source of a transfer.
             if (lbOutCardType.Text == "转帐卡" || lbOutCardType.Text == "授权卡")
             {
-                JYMessageBox.Show("转出卡不能为授权卡或转账卡", "提醒");
+                XtraMessageBox.Show("转出卡不能为授权卡或转账卡", "提醒");
                 return;
             }
 
@@ -226,13 +227,13 @@ namespace QualeTra.Forms
             {
                 if (dValue < 0)
                 {
-                    JYMessageBox.Show("转出卡余额为负数，不允许转账", "提醒");
+                    XtraMessageBox.Show("转出卡余额为负数，不允许转账", "提醒");
                     return;
                 }
             }
             else
             {
-                JYMessageBox.Show("转出卡余额格式不正确", "提醒");
+                XtraMessageBox.Show("转出卡余额格式不正确", "提醒");
                 return;
             }
 
@@ -335,7 +336,7 @@ namespace QualeTra.Forms
                         this.Close();
                     }
                     else
-                        JYMessageBox.Show(strRet, "提示");
+                        XtraMessageBox.Show(strRet, "提示");
                 }
                 else
                 {
@@ -352,7 +353,7 @@ namespace QualeTra.Forms
             {
                 // Exceptions from row building, the permission calls or the procedure are shown
                 // with their message text, and the form stays open.
-                JYMessageBox.Show(ex.Message, "异常");
+                XtraMessageBox.Show(ex.Message, "异常");
                 return;
             }
         }
@@ -376,7 +377,7 @@ namespace QualeTra.Forms
                 }
                 else
                 {
-                    JYMessageBox.Show("已经存在该卡号", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    XtraMessageBox.Show("已经存在该卡号", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
         }
@@ -392,7 +393,7 @@ namespace QualeTra.Forms
                 tbInCardNo.Text = tbInCardNo.Text.ToUpper();
                 if (tbOutCardNo.Text == tbInCardNo.Text)
                 {
-                    JYMessageBox.Show("转出卡和转入卡不是相同的卡", "提示");
+                    XtraMessageBox.Show("转出卡和转入卡不是相同的卡", "提示");
                     return;
                 }
 
@@ -402,7 +403,7 @@ namespace QualeTra.Forms
                 }
                 else
                 {
-                    JYMessageBox.Show("已经存在该卡号", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    XtraMessageBox.Show("已经存在该卡号", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
         }
@@ -420,7 +421,7 @@ namespace QualeTra.Forms
             string strRet = DwPubClass.CheckIsEnableCardTrans();
             if(strRet != "OK")
             {
-                JYMessageBox.Show(strRet, "提示");
+                XtraMessageBox.Show(strRet, "提示");
                 return false;
             }
             else
@@ -429,13 +430,13 @@ namespace QualeTra.Forms
                 // m_blTransferMF for "预付卡".
                 if(lbOutCardType.Text=="储值卡" && DwPubClass.GetMemberCardRules().m_blTransferMoney == false)
                 {
-                    JYMessageBox.Show("系统配置设定会员卡转账时不能让钱在卡之间转账", "提示");
+                    XtraMessageBox.Show("系统配置设定会员卡转账时不能让钱在卡之间转账", "提示");
                     return false;
                 }
 
                 if (lbOutCardType.Text == "预付卡" && DwPubClass.GetMemberCardRules().m_blTransferMF == false)
                 {
-                    JYMessageBox.Show("系统配置设定预付卡转账时不能让面志在卡之间相互转账", "提示");
+                    XtraMessageBox.Show("系统配置设定预付卡转账时不能让面志在卡之间相互转账", "提示");
                     return false;
                 }
 
@@ -446,7 +447,7 @@ namespace QualeTra.Forms
                 {
                     if(Convert.ToInt32(DwPubClass.GetCardItemByCell(lbOutCardNo.Text, "ISNULL(AVAILMODIFYTIMES,0)")) >= DwPubClass.GetMemberCardRules().m_iDefaultAvailModifyTimes)
                     {
-                        JYMessageBox.Show("此卡已修改过有效期" + DwPubClass.GetMemberCardRules().m_iDefaultAvailModifyTimes.ToString() + "次，不允许继续修改，如需继续修改，请与客服联系", "提示");
+                        XtraMessageBox.Show("此卡已修改过有效期" + DwPubClass.GetMemberCardRules().m_iDefaultAvailModifyTimes.ToString() + "次，不允许继续修改，如需继续修改，请与客服联系", "提示");
                         return false;
                     }
                 }
@@ -456,22 +457,22 @@ namespace QualeTra.Forms
             // "预付卡" in card needs a "预付卡" out card, and a "优惠卡" out card needs a "优惠卡" in card.
             if (lbOutCardType.Text == "储值卡" && lbInCardType.Text != "储值卡" && DwPubClass.GetMemberCardRules().m_blTransferMoney == true)
             {
-                JYMessageBox.Show("会员卡转账时可以让钱在卡之间转账，但转出卡和转入卡类型不一致时不运行实际的钱的赠送，以防出入状况", "提示");
+                XtraMessageBox.Show("会员卡转账时可以让钱在卡之间转账，但转出卡和转入卡类型不一致时不运行实际的钱的赠送，以防出入状况", "提示");
                 return false;
             }
             else if (lbInCardType.Text == "预付卡" && lbOutCardType.Text != "预付卡" && DwPubClass.GetMemberCardRules().m_blTransferMF == true)
             {
-                JYMessageBox.Show("预付卡转账时可以让面志在卡之间相互转账，但转出卡和转入卡类型不一致时不运行实际的面值转移，以防出入状况", "提示");
+                XtraMessageBox.Show("预付卡转账时可以让面志在卡之间相互转账，但转出卡和转入卡类型不一致时不运行实际的面值转移，以防出入状况", "提示");
                 return false;
             }
             else if (lbOutCardType.Text == "优惠卡" && lbInCardType.Text != "优惠卡")
             {
-                JYMessageBox.Show("优惠卡转账时不允许和其他卡转账", "提示");
+                XtraMessageBox.Show("优惠卡转账时不允许和其他卡转账", "提示");
                 return false;
             }
             else if (lbInCardType.Text == "预付卡" && lbOutCardType.Text != "预付卡")
             {
-                JYMessageBox.Show("预付卡转账时不允许和其他卡转账", "提示");
+                XtraMessageBox.Show("预付卡转账时不允许和其他卡转账", "提示");
                 return false;
             }
 
@@ -513,14 +514,14 @@ namespace QualeTra.Forms
                     // over 1000, so the transfer is refused. A 0 limit never blocks.
                     if (dBalance + Convert.ToDouble(tbTranferMoney.Text.Trim()) > dMaxSaveValue && dMaxSaveValue > 0)
                     {
-                        JYMessageBox.Show("单卡存储金额最大值限制为" + dMaxSaveValue.ToString(), "提示");
+                        XtraMessageBox.Show("单卡存储金额最大值限制为" + dMaxSaveValue.ToString(), "提示");
                         return false;
                     }
                     // A transfer counts as one more save. Example: AGAINMONEYLIMITCOUNT 5 with
                     // SAVETIMES 5 gives 6, which is over 5, so it is refused.
                     if (iSaveTimes + 1 > iMaxSaveCount && iMaxSaveCount >0)
                     {
-                        JYMessageBox.Show("单卡存储次数最大值限制为" + iMaxSaveCount.ToString(), "提示");
+                        XtraMessageBox.Show("单卡存储次数最大值限制为" + iMaxSaveCount.ToString(), "提示");
                         return false;
                     }
                 }
@@ -554,12 +555,12 @@ namespace QualeTra.Forms
 
                 if (dBalance + Convert.ToDouble(tbTranferMoney.Text.Trim()) > Convert.ToDouble(drHYZCUST["MONEYLIMIT"]) && Convert.ToDouble(drHYZCUST["MONEYLIMIT"])>0)
                 {
-                    JYMessageBox.Show("单卡存储金额最大值限制为" + drHYZCUST["MONEYLIMIT"].ToString(), "提示");
+                    XtraMessageBox.Show("单卡存储金额最大值限制为" + drHYZCUST["MONEYLIMIT"].ToString(), "提示");
                     return false;
                 }
                 if (iSaveTimes + 1 > Convert.ToInt32(drHYZCUST["AGAINMONEYLIMITCOUNT"]) && Convert.ToInt32(drHYZCUST["AGAINMONEYLIMITCOUNT"]) > 0)
                 {
-                    JYMessageBox.Show("单卡存储次数最大值限制为" + drHYZCUST["AGAINMONEYLIMITCOUNT"].ToString(), "提示");
+                    XtraMessageBox.Show("单卡存储次数最大值限制为" + drHYZCUST["AGAINMONEYLIMITCOUNT"].ToString(), "提示");
                     return false;
                 }
             }
@@ -779,7 +780,7 @@ namespace QualeTra.Forms
                         btnInIC.Tag = "";
                         btnInIC.IsFocus = false;
                         btnInIC.StaticStyle = new WelteLor.Controls.State(Color.White, Color.Red);
-                        JYMessageBox.Show(strRet, "提示");
+                        XtraMessageBox.Show(strRet, "提示");
                         return;
                     }
 
@@ -801,7 +802,7 @@ namespace QualeTra.Forms
                         else
                         {
                             LogManager.GetLogger("SQL (FATAL)").Fatal("HyAccountForm-btnReadIC_Click:" + strRet);
-                            JYMessageBox.Show(result.Message, "提示");
+                            XtraMessageBox.Show(result.Message, "提示");
                         }
                     }
 
@@ -828,7 +829,7 @@ namespace QualeTra.Forms
                         btnOutIC.Tag = "";
                         btnOutIC.IsFocus = false;
                         btnOutIC.StaticStyle = new WelteLor.Controls.State(Color.White, Color.Red);
-                        JYMessageBox.Show(strRet, "提示");
+                        XtraMessageBox.Show(strRet, "提示");
                         return;
                     }
 
@@ -846,7 +847,7 @@ namespace QualeTra.Forms
                         else
                         {
                             LogManager.GetLogger("SQL (FATAL)").Fatal("HyAccountForm-btnReadIC_Click:" + strRet);
-                            JYMessageBox.Show(result.Message, "提示");
+                            XtraMessageBox.Show(result.Message, "提示");
                         }
                     }
                 }
@@ -887,7 +888,7 @@ namespace QualeTra.Forms
         {
            if (tbOutCardNo.Text.Trim() == "")
             {
-                JYMessageBox.Show("转出卡卡号不能为空", "提示");
+                XtraMessageBox.Show("转出卡卡号不能为空", "提示");
                 return; 
             }
 
@@ -914,7 +915,7 @@ namespace QualeTra.Forms
                 }
                 else
                 {
-                    JYMessageBox.Show("转出卡卡没有登记指纹信息", "提示");
+                    XtraMessageBox.Show("转出卡卡没有登记指纹信息", "提示");
                 }
             }
             else
@@ -929,7 +930,7 @@ namespace QualeTra.Forms
         {
             if (tbInCardNo.Text.Trim() == "")
             {
-                JYMessageBox.Show("转入卡卡号不能为空", "提示");
+                XtraMessageBox.Show("转入卡卡号不能为空", "提示");
                 return;
             }
 
@@ -948,7 +949,7 @@ namespace QualeTra.Forms
                 }
                 else
                 {
-                    JYMessageBox.Show("转入卡卡没有登记指纹信息", "提示");
+                    XtraMessageBox.Show("转入卡卡没有登记指纹信息", "提示");
                 }
             }
         }

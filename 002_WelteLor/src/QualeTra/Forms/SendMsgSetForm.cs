@@ -13,6 +13,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using WelteLor.Controls;
+using JY1MessageBox = WelteLor.Controls.JYMessageBox;
 
 namespace QualeTra.Forms
 {
@@ -164,7 +165,7 @@ namespace QualeTra.Forms
             {
                 if (this.clbCardType.CheckedItems.Count == 0)
                 {
-                    JYMessageBox.Show("请选择卡片类型", "短信查询条件提示");
+                    JY1MessageBox.Show("请选择卡片类型", "短信查询条件提示");
                     return;
                 }
                 // With a bound DropDownList the first entry is selected, so SelectedValue is set
@@ -182,7 +183,7 @@ namespace QualeTra.Forms
             {
                 if (this.clbCardType.CheckedItems.Count == 0)
                 {
-                    JYMessageBox.Show("请选择卡片类型", "短信查询条件提示");
+                    JY1MessageBox.Show("请选择卡片类型", "短信查询条件提示");
                     return;
                 }
                 int iRes = 0;
@@ -190,9 +191,9 @@ namespace QualeTra.Forms
                 // raw text through M_EndDateCountOrMinMoney.
                 if (!int.TryParse(this.tbValue.Text, out iRes))
                 {
-                    if (m_eType == SendMsgTypeEnum.OutDated) JYMessageBox.Show(" 剩余使用天数仅允许填写数字", "短信查询条件提示");
-                    if (m_eType == SendMsgTypeEnum.EndCount) JYMessageBox.Show("剩余使用次数仅允许填写数字", "短信查询条件提示");
-                    if (m_eType == SendMsgTypeEnum.EndMinMoney) JYMessageBox.Show("金额仅允许填写数字", "短信查询条件提示");
+                    if (m_eType == SendMsgTypeEnum.OutDated) JY1MessageBox.Show(" 剩余使用天数仅允许填写数字", "短信查询条件提示");
+                    if (m_eType == SendMsgTypeEnum.EndCount) JY1MessageBox.Show("剩余使用次数仅允许填写数字", "短信查询条件提示");
+                    if (m_eType == SendMsgTypeEnum.EndMinMoney) JY1MessageBox.Show("金额仅允许填写数字", "短信查询条件提示");
                     return;
                 }
                 // The list is rebuilt on each press, so repeated OK attempts do not pile up codes.

@@ -16,6 +16,7 @@ using System.Linq;
 using System.Windows.Forms;
 using WelteLor.Common;
 using WelteLor.DAS.FrameWork;
+using MessageBoxHelper = QualeTra.MsgBox;
 
 namespace QualeTra.Forms.Reports
 {/// <summary>
@@ -202,7 +203,7 @@ namespace QualeTra.Forms.Reports
             // is opened.
             if (dtData == null || dtData.Rows.Count == 0)
             {
-                MsgBox.Show("你还没有选中要打印的项");
+                MessageBoxHelper.Show("你还没有选中要打印的项");
 
                 return;
             }
@@ -271,7 +272,7 @@ namespace QualeTra.Forms.Reports
             // On null, the grid and lbSum keep the previous result and only a message is shown.
             if (dtData == null)
             {
-                MsgBox.Show("没有找到符合条件的数据");
+                MessageBoxHelper.Show("没有找到符合条件的数据");
 
                 return;
                 

@@ -29,16 +29,8 @@ namespace WelteLor.DB.Proxy
         /// </summary>
         public DataSet GetDataSet(string strSql, string strTableName)
         {
-            DataSet ds = new DataSet();
-            using (SqlConnectionService service = new SqlConnectionService())
-            {
-                DbConnection conn = service.OpenSqlDbConnection();
-                using (DbDataAdapter adapter = service.CreateDataAdapter())
-                {
-                    adapter.SelectCommand = service.CreateCommand(strSql, conn);
-                    adapter.Fill(ds, strTableName);
-                }
-            }
+            DataSet ds = new WelteLor.DAL.DbHelperSQL().Query(strSql);
+            ds.Tables[0].TableName = strTableName;
             return ds;
         }
 
