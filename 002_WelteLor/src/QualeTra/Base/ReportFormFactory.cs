@@ -1,7 +1,8 @@
 /*
  * Pairs a report name with the Windows Forms window that shows it, and offers a factory that maps
  * a report type to such a pair: a report with a window of its own gets its case (the members'
- * reminders of 回访管理 share ReportForm_Remind, the car reminder is CarsInfoForm); a report whose
+ * reminders of 回访管理 share ReportForm_Remind, the car reminder is CarsInfoForm, the 计时 reminder the
+ * unsettled bills MembershipUnClearAccount, 操作时间分析 OPTimeAnalysis); a report whose
  * own window the first commit names but does not hold gets the shared plain report window when
  * that has a query for it (ReportForm_Query.Queries). Any other type yields null, so callers must
  * check for null before using the result.
@@ -27,6 +28,12 @@ namespace QualeTra.Base
                     break;
                 case ReportTypeEnum.Wages_WagesReport:
                     rfTemp = new ReportFormInfo("员工工资报表", new ReportForm_RDLC1(reportType, "员工工资报表"));
+                    break;
+                case ReportTypeEnum.Income_UnClearRemind:
+                    rfTemp = new ReportFormInfo("未结账单", new WelteLor.Forms.Member.MembershipUnClearAccount());
+                    break;
+                case ReportTypeEnum.ManagerDecision_OptLogReport:
+                    rfTemp = new ReportFormInfo("操作时间分析", new QualeTra.Forms.OPTimeAnalysis(QualeTra.Forms.Main.MainBaseForm.Current));
                     break;
                 case ReportTypeEnum.Membership_CarLimitDateRemind:
                     rfTemp = new ReportFormInfo("会员车辆保养提醒", new QualeTra.Forms.CarsInfoForm());

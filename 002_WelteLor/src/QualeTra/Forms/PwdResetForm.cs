@@ -1,6 +1,6 @@
 /*
- * Declares a Windows Forms dialog with three text boxes, a group box, labels and two custom
- * buttons, plus event-handler-shaped methods and a Dispose override.
+ * 划卡消费提取密码: the logged-in user's password (BASE_USER, as the login compares it) is changed
+ * when the old one is right and the new one is typed twice alike (LoginUserBL).
  */
 namespace QualeTra.Forms
 {
@@ -36,10 +36,35 @@ namespace QualeTra.Forms
 
         private void gbtnOK_Click(object sender, System.EventArgs e)
         {
+            if (tbNewPwd.Text.Length == 0 || tbNewPwd.Text != tbRePwd.Text)
+            {
+                Tip(tbNewPwd.Text.Length == 0 ? "请输入新密码！" : "两次输入的新密码不一致！");
+                return;
+            }
+            AddOrUpdate();
         }
 
+        /// <summary>
+        /// 原密码相符时把登录用户(BASE_USER)的密码改为新密码
+        /// </summary>
         private void AddOrUpdate()
         {
+            LoginUserBL bl = new LoginUserBL();
+            LoginUserItem user = bl.Get(WelteLor.DAL.LoginUserInfo.UserID);
+            if (user.Password != tbOldPwd.Text)
+            {
+                Tip("原密码不正确！");
+                return;
+            }
+            user.Password = tbNewPwd.Text;
+            string strErr = bl.Save(user);
+            Tip(strErr.Length == 0 ? "密码修改成功！" : strErr);
+            if (strErr.Length == 0) this.DialogResult = System.Windows.Forms.DialogResult.OK;
+        }
+
+        private void Tip(string strMessage)
+        {
+            System.Windows.Forms.MessageBox.Show(this, strMessage, "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
         }
 
         /// <summary>

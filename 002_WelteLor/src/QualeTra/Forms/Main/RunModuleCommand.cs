@@ -180,6 +180,7 @@ namespace QualeTra.Forms.Main
             Form("系统维护\\单店通用短信号码", () => new CommonPhoneListForm());
             Form("系统维护\\系统参数设置", () => new SystemParameterForm());
             Form("系统维护\\IC卡设置", () => new ICCardSetForm());
+            Form("系统维护\\短信模块", () => new SendMsgForm());
             // 收银管理
             Form("收银管理\\收银开单", () => new CashierForm());
             Form("收银管理\\单据管理", () => new ReceiptListForm());

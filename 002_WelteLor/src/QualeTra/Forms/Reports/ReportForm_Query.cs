@@ -190,6 +190,17 @@ namespace QualeTra.Forms.Reports
                     + " GROUP BY j.ID, j.Code, j.Name ORDER BY j.Code",
                 Captions = new[] { "Code", "编码", "Name", "供应商", "Docs", "单据数", "Products", "产品数", "Quantity", "进货数量", "Amount", "进货金额" },
                 Totals = new[] { "Quantity", "Amount" } } },
+            // 物料消耗统计: the goods taken for use (goods-outs of type 领用出库) of the period by handler and product, at their cost
+            { ReportTypeEnum.Wages_MaterialConsumeStatistics, new ReportQuery {
+                Title = "物料消耗统计", KeyCaption = "经手人/产品",
+                Sql = "SELECT ISNULL(u.USER_NAME, u.USER_ID) AS Handler, c.BM, c.NAME, c.DW, COUNT(DISTINCT d.dd_DocumentID) AS Docs, SUM(p.dp_Count) AS Quantity, SUM(p.dp_Moneys) AS Cost"
+                    + " FROM StoreProductOut p JOIN StoreOutDoc d ON d.dd_DocumentID = p.dp_ddID JOIN Base_Cp c ON c.CP_NO = p.dp_Product_ID"
+                    + " JOIN Base_SystemDictionary t ON t.FieldCode = 'ProductOutDoc' AND t.FieldContentCode = CONVERT(VARCHAR(10), d.dd_TypeItemID) AND t.FieldContentName = '领用出库'"
+                    + " LEFT JOIN BASE_USER u ON u.USER_NO = d.dd_EmployeeID WHERE d.dd_Date >= @begin AND d.dd_Date < @end AND (@key = ''"
+                    + " OR ISNULL(u.USER_NAME, u.USER_ID) LIKE CONCAT('%', @key, '%') OR c.BM LIKE CONCAT('%', @key, '%') OR c.NAME LIKE CONCAT('%', @key, '%'))"
+                    + " GROUP BY d.dd_EmployeeID, u.USER_NAME, u.USER_ID, c.ID, c.BM, c.NAME, c.DW ORDER BY Handler, c.BM",
+                Captions = new[] { "Handler", "经手人", "BM", "编号", "NAME", "名称", "DW", "单位", "Docs", "单据数", "Quantity", "数量", "Cost", "成本" },
+                Totals = new[] { "Quantity", "Cost" } } },
             // 会员操作统计报表: the card records of the member ledger (TemSaleLog: top-ups, sales on a card and
             // card operations) of the period by kind: how many, the money put on the cards, what was paid,
             // paid from the cards, left owing (TemSale.DebtPay)
