@@ -512,6 +512,25 @@ namespace QualeTra.Tests
             Assert.False(new ReceiptMembershipSetPresenter(view).DataInit());
         }
 
+        // 结账: a digit, 0 too, types into the box it is typed in; X, the 微信 box's shortcut, moves there.
+        [Fact]
+        public void PaymentWindowTypesZeroAndTakesXToWeChat()
+        {
+            System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (QualeTra.Forms.MoneyClearForm form = new QualeTra.Forms.MoneyClearForm("", "", 100m, 100m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, ""))
+            {
+                Func<string, object> field = n => typeof(QualeTra.Forms.MoneyClearForm).GetField(n, flags).GetValue(form);
+                Action<char> press = c => typeof(QualeTra.Forms.MoneyClearForm).GetMethod("MoneyClearForm_KeyPress", flags)
+                    .Invoke(form, new object[] { form, new System.Windows.Forms.KeyPressEventArgs(c) });
+                form.Show();
+                ((System.Windows.Forms.Control)field("tbMoney")).Focus();
+                press('0');
+                Assert.Same(field("tbMoney"), form.ActiveControl);
+                press('X');
+                Assert.Same(field("tbWX"), form.ActiveControl);
+            }
+        }
+
         // The item picker lists the services by keyword a page at a time, and the products apart.
         [Fact]
         public void ItemPickerListsServicesAndProducts()

@@ -40,7 +40,7 @@ namespace QualeTra.Forms
             Row(this.label5, "赠送余额(R)：", this.tbCardDonate, this.lbDonate, ref y);
             Row(this.label6, "代金券(M)：", this.tbVoucher, null, ref y);
             Place(this.btnVoucher, "验券", y - 30);
-            Row(this.label7, "微信(0)：", this.tbWX, null, ref y);
+            Row(this.label7, "微信(X)：", this.tbWX, null, ref y);
             Place(this.btnWxCode, "微信扫码", y - 30);
             Row(this.label8, "支付宝(Z)：", this.tbZFB, null, ref y);
             Place(this.btnZFBCode, "支付宝扫码", y - 30);

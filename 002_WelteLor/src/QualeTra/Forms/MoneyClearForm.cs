@@ -365,8 +365,7 @@ namespace QualeTra.Forms
         /// <summary>
         /// KeyPreview lets this handler see keys typed in any child box. KeyChar is cast to Keys,
         /// whose letter values equal uppercase character codes. So 'Q' (81) matches Keys.Q but 'q'
-        /// (113) does not. Keys.D0 equals '0' (48), so typing the digit 0 also takes the WeChat
-        /// branch.
+        /// (113) does not. WeChat is X: a digit must type into the box.
         /// </summary>
         private void MoneyClearForm_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -391,7 +390,7 @@ namespace QualeTra.Forms
                 tbVoucher.Focus();
                 tbVoucher.SelectAll();
             }
-            else if (Keys.D0 == ((Keys)e.KeyChar))
+            else if (Keys.X == ((Keys)e.KeyChar))
             {
                 tbWX.Focus();
                 tbWX.SelectAll();
