@@ -531,6 +531,26 @@ namespace QualeTra.Tests
             }
         }
 
+        // 单据管理's reprint shows the card's balance and points as the sale left them, not as they are now.
+        [Fact]
+        public void ReprintShowsTheCardAsTheSaleLeftIt()
+        {
+            Exec(@"INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDSUM, POINT) VALUES ('H6', '陈六', '001', '8006', 500, 600)");
+            CashierView view = new CashierView();
+            CashierPresenter presenter = new CashierPresenter(view);
+            presenter.DataInit();
+            presenter.SetCard("8006");
+            presenter.AddItem(CashierItemDTO.Service, "101", "", "");
+            Assert.True(presenter.Save().Item1);
+            Assert.True(new MoneyClearPresenter(new MoneyView { DNO = view.DNO, M_dCardPay = 30m }).Clear().Item1);
+            string point = Convert.ToDecimal(Scalar("SELECT POINT FROM Base_kh WHERE ID='H6'")).ToString("0");
+            Exec("UPDATE Base_kh SET CARDSUM = CARDSUM - 36, POINT = POINT + 36 WHERE ID='H6'");
+            ReportDataCasher receipt = CashierReceipt.Create(view.DNO);
+            Assert.Equal("500.00", receipt.StrPreviousBalance);
+            Assert.Equal("470.00", receipt.StrThisBalance);
+            Assert.Equal(point, receipt.StrPoint);
+        }
+
         // The item picker lists the services by keyword a page at a time, and the products apart.
         [Fact]
         public void ItemPickerListsServicesAndProducts()

@@ -1,7 +1,8 @@
 /*
  * The cashier's receipt (收银小票) of a settled bill: ReportDataCasher reads the bill's item tables
  * from the print document written at settlement (TemSaleItem), and its header fields are set here
- * from the bill, its payments, the member's card after the sale and the store's PRINT settings;
+ * from the bill, its payments, the member's card after the sale (its balance, points and debt as the
+ * print document's log TemSaleLog kept them at settlement) and the store's PRINT settings;
  * ReportOpt shows it in ReportViewForm.
  */
 using System.Collections.Generic;
@@ -25,6 +26,15 @@ namespace QualeTra.Base
             CashierSaleDTO sale = bll.GetSale(dno);
             if (sale == null || sale.FLAG == "V") return null;
             HyCardDTO card = bll.GetCardByID(sale.CARD_ID);
+            // 余额、积分与欠款按结账时记下的(小票单据 TemSaleLog)，不按卡的现状
+            System.Data.DataTable log = new wdb().GetDataSet("SELECT Balance, Point, Debt FROM TemSaleLog WHERE SaleNo = @dno AND LogType = @type", 0,
+                new System.Data.SqlClient.SqlParameter("@dno", dno), new System.Data.SqlClient.SqlParameter("@type", Xs_DanDAL.PrintSaleType)).Tables[0];
+            if (card != null && log.Rows.Count > 0)
+            {
+                card.Balance = (decimal)log.Rows[0]["Balance"];
+                card.Point = System.Convert.ToDecimal(log.Rows[0]["Point"]);
+                card.Debt = (decimal)log.Rows[0]["Debt"];
+            }
             IDictionary<string, string> print = new Sys_RightDAL().GetStoreConfig(LoginUserInfo.Ufd, "PRINT");
             System.Func<string, string> setting = k => { string v; return print.TryGetValue(k, out v) ? v : ""; };
             System.Func<string, string> paid = t => sale.Pays.Where(p => p.PAY_TYPE == t).Sum(p => p.AMOUNT).ToString("F2");
