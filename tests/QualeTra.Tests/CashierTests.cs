@@ -551,6 +551,57 @@ namespace QualeTra.Tests
             Assert.Equal(point, receipt.StrPoint);
         }
 
+        // 会员发票 leaves a voided bill's record out, as 客户发票 leaves the bill, even once 恢复 takes the record back.
+        [Fact]
+        public void MemberPageLeavesVoidedBillsOut()
+        {
+            Exec(@"INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDSUM) VALUES ('H4', '赵四', '001', '8004', 100)");
+            CashierView view = new CashierView();
+            CashierPresenter presenter = new CashierPresenter(view);
+            presenter.DataInit();
+            presenter.SetCard("8004");
+            presenter.AddItem(CashierItemDTO.Service, "101", "", "");
+            Assert.True(presenter.Save().Item1);
+            Assert.True(new MoneyClearPresenter(new MoneyView { DNO = view.DNO, M_dMoneyPay = 30m }).Clear().Item1);
+            Assert.True(new ReceiptListPresenter(new ReceiptView()).VoidSale(view.DNO).Item1);
+            MemberReceiptView members = new MemberReceiptView { BeginDate = DateTime.Today, EndDate = DateTime.Today, QryType = "CARDNO", QryValue = "8004", OptType = "", ShowDel = true, PageSize = 10 };
+            ReceiptMembershipListPresenter memberReceipts = new ReceiptMembershipListPresenter(members);
+            memberReceipts.DataQry(1);
+            Assert.True(memberReceipts.SetDeleted((string)members.Logs.Data.Single()["ID"], false, ""));
+            members.ShowDel = false;
+            memberReceipts.DataQry(1);
+            Assert.Empty(members.Logs.Data);
+        }
+
+        // 单据管理: a bill voided on 客户发票 is gone from 会员发票 once that tab is selected.
+        [Fact]
+        public void MemberTabLeavesOutABillVoidedOnTheOtherTab()
+        {
+            LoginUserInfo.UserID = "6f1c2a5e-0d3b-4c7a-9e21-5b8d4f0a7c13"; // the seeded admin, whose role opens 单据管理
+            Exec(@"INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDSUM) VALUES ('H2', '钱二', '001', '8002', 100)");
+            CashierView view = new CashierView();
+            CashierPresenter presenter = new CashierPresenter(view);
+            presenter.DataInit();
+            presenter.SetCard("8002");
+            presenter.AddItem(CashierItemDTO.Service, "101", "", "");
+            Assert.True(presenter.Save().Item1);
+            Assert.True(new MoneyClearPresenter(new MoneyView { DNO = view.DNO, M_dMoneyPay = 30m }).Clear().Item1);
+            System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (QualeTra.Forms.ReceiptListForm form = new QualeTra.Forms.ReceiptListForm())
+            {
+                Func<object, string, object> field = (o, n) => o.GetType().GetField(n, flags).GetValue(o);
+                form.Show();
+                typeof(QualeTra.Forms.ReceiptListForm).GetMethod("ShowMembershipPage", flags).Invoke(form, null);
+                QualeTra.Forms.ReceiptMembershipListForm members = (QualeTra.Forms.ReceiptMembershipListForm)field(form, "m_membershipList");
+                ((System.Windows.Forms.Control)field(members, "tbValue")).Text = "8002";
+                members.GetType().GetMethod("DataQry", flags).Invoke(members, new object[] { 1 });
+                Assert.NotNull(field(members, "m_dtLogs"));
+                Assert.True(new ReceiptListPresenter(new ReceiptView()).VoidSale(view.DNO).Item1);
+                ((System.Windows.Forms.TabControl)field(form, "tbPages")).SelectedTab = (System.Windows.Forms.TabPage)field(form, "tpMembership");
+                Assert.Null(field(members, "m_dtLogs"));
+            }
+        }
+
         // The item picker lists the services by keyword a page at a time, and the products apart.
         [Fact]
         public void ItemPickerListsServicesAndProducts()

@@ -162,7 +162,8 @@ namespace QualeTra.Forms
         //=====================================================
         private void tbPages_SelectedIndexChanged(object sender, EventArgs e)
         {
-
+            // 会员页随客户页的作废、改单而变：选中时重查
+            if (tbPages.SelectedTab == tpMembership && m_membershipList != null) m_membershipList.DataQry(1);
         }
 
 

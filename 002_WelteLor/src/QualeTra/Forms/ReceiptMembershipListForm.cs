@@ -358,7 +358,7 @@ namespace QualeTra.Forms
 		/// one loading routine with different pages.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void DataQry(int iPageNum)
+		internal void DataQry(int iPageNum)
 		{
 			this.m_presenter.DataQry(iPageNum);
 		}

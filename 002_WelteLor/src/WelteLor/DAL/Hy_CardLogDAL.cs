@@ -18,7 +18,7 @@ namespace WelteLor.DAL
     public interface IHy_CardLogDAL : ITransEnable
     {
         /// <summary>
-        /// 卡记录一页；qryType 为 CARDNO、NAME 或 SDNO，optType 为空时全部类型
+        /// 卡记录一页；qryType 为 CARDNO、NAME 或 SDNO，optType 为空时全部类型；取消的记录与作废单据(flag T)的记录只在 showDel 时列出
         /// </summary>
         IDataForPage<DataRow> GetLogs(DateTime begin, DateTime end, string qryType, string qryValue, string optType, bool showDel, int pageNum, int pageSize);
 
@@ -87,7 +87,8 @@ namespace WelteLor.DAL
                     l.IsCancel AS ISDEL, l.ClientID AS KH_ID
                 FROM KH_CARD_LOG l LEFT JOIN Base_kh k ON k.ID = l.ClientID LEFT JOIN Base_Card c ON c.CardID = l.CardTypeID
                 WHERE l.OptTime >= @begin AND l.OptTime < @end AND (@optType = '' OR l.LogType = @optType)
-                    AND (@showDel = 1 OR l.IsCancel = 0) AND (@v = '' OR " + col + @" LIKE @like)
+                    AND (@showDel = 1 OR l.IsCancel = 0
+                        AND NOT EXISTS (SELECT 1 FROM jxc_dan d WHERE d.dno = l.SaleNo AND d.type = 'TLT' AND d.flag = 'T')) AND (@v = '' OR " + col + @" LIKE @like)
                 ORDER BY l.OptTime DESC",
                 new { begin = begin.Date, end = end.Date.AddDays(1), optType = optType ?? "", showDel = showDel ? 1 : 0, v = qryValue ?? "", like = "%" + qryValue + "%" }));
             // The loaded text columns keep the lengths of the query's values (PERFORMANCE '' would hold nothing).
