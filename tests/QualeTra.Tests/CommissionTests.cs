@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using QualeTra.Base;
 using WelteLor.BLL.IncomeManagement;
 using WelteLor.DAL;
@@ -122,6 +124,37 @@ namespace QualeTra.Tests
             detail.SetConditions(DateTime.Today, DateTime.Today, "wg");
             Assert.Equal(new[] { "wg1:护理:25", "wg2:护理:25" }, detail.Query().Rows.Cast<System.Data.DataRow>()
                 .Select(r => r["YgID"] + ":" + r["ITEM_NAME"] + ":" + Convert.ToDecimal(r["TC"]).ToString("0.##")));
+        }
+
+        // 员工工资报表's window: the end date's picker lies inside its panels, the field box offers the
+        // fields and the search keeps to the one chosen, each 查询 shows its own result only, and the
+        // shipped Report/ReportTemplate1.rdlc brings in the commission and attendance sub-reports.
+        [Fact]
+        public void WagesReportWindowShowsEachQueryWithItsSubReports()
+        {
+            LoginUserInfo.Ufd = "001";
+            new Base_YgDAL().AddEmployee(new EmployeeInfoDTO { ID = "rv1", NAME = "美容师丙", DX = 2000 });
+            Execute("INSERT INTO KQ_DAY (RQ, USER_ID, DAY_OPEN, DAY_CLOSE) VALUES (CURDATE(), 'rv1', 1, 1)");
+            using (var form = new ReportForm_RDLC1(ReportTypeEnum.Wages_WagesReport, "员工工资报表"))
+            {
+                Func<string, Control> control = n => (Control)typeof(ReportForm_RDLC1).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Control fpDate2 = control("fpDate2"), rvData = control("rvData");
+                Assert.True(fpDate2.ClientRectangle.Contains(control("dtpEnd").Bounds) && control("fQryType").ClientRectangle.Contains(fpDate2.Bounds));
+                var field = (ComboBox)control("cmbQryType");
+                Assert.Equal(new[] { "员工姓名", "员工编号" }, field.Items.Cast<object>().Select(field.GetItemText));
+                typeof(ReportForm_RDLC1).GetMethod("ReportForm_RDLC1_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                control("tbQryValue").Text = "rv";
+                foreach (int i in new[] { 0, 1 })
+                {
+                    field.SelectedIndex = i;
+                    typeof(ReportForm_RDLC1).GetMethod("btnQry_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                }
+                ((Microsoft.Reporting.WinForms.ReportViewer)rvData).LocalReport.ReportPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report", "ReportTemplate1.rdlc");
+                ((Microsoft.Reporting.WinForms.ReportViewer)rvData).RefreshReport();
+                Assert.Equal(new[] { "WagesReport:rv1 2000", "PercentageDetail:", "EmployeeAttendance4:rv1 1" }, rvData.Controls[0].Controls.OfType<DataGridView>()
+                    .Select(g => (System.Data.DataTable)g.DataSource).Select(t => t.TableName + ":" + string.Join(",", t.Rows.Cast<System.Data.DataRow>()
+                    .Where(r => r[0].ToString().StartsWith("rv")).Select(r => r[0] + " " + Convert.ToDecimal(r[t.Columns.Contains("出勤天数") ? "出勤天数" : "应发工资"]).ToString("0.##")))));
+            }
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.OleDb;
@@ -71,6 +72,7 @@ namespace QualeTra.Forms.Reports
             lbType1.Text = "查询方向";
             cmbType1.Enabled = true;
             cmbType1.DataSource = new string[] { "员工姓名", "员工编号" };
+            cmbQryType.DataSource = cmbType1.DataSource;
             return;
         }
 
@@ -175,7 +177,7 @@ namespace QualeTra.Forms.Reports
                     }
                     return;
                 case ReportTypeEnum.Wages_WagesReport:
-                    sWhereAndOrderBy = cReportParameters.GetOrderBySqlAndWhereSql(ReportHelp.dicWagesReportDefaultWhere, emQryType, tbQryValue.Text.Trim());
+                    sWhereAndOrderBy = cReportParameters.GetOrderBySqlAndWhereSql(ReportHelp.dicWagesReportDefaultWhere.Where(c => c.Value == cmbQryType.Text).ToDictionary(c => c.Key, c => c.Value), emQryType, tbQryValue.Text.Trim());
                     ds = SchemaParameter.clsParameterSchema.QryWagesDetailed(sWhereAndOrderBy, dtpBegin.Value, dtpEnd.Value);
                     sReportName = "WagesReport";
                     break;
@@ -205,6 +207,7 @@ namespace QualeTra.Forms.Reports
                 {
                     m_dsResult = ds;
                     this.rvData.Clear();
+                    this.rvData.LocalReport.DataSources.Clear();
                     ReportDataSource ds1 = new ReportDataSource(sReportName, ds.Tables[0]);
                     this.rvData.LocalReport.DataSources.Add(ds1);
                     this.rvData.SetDisplayMode(DisplayMode.PrintLayout);
@@ -543,8 +546,8 @@ namespace QualeTra.Forms.Reports
             this.fQryType.Controls.Add(this.label6);
             this.fQryType.Controls.Add(this.tbQryValue);
             this.fQryType.Controls.Add(this.fpTypeAndValue);
-            this.fQryType.Controls.Add(this.fpDate1);
             this.fQryType.Controls.Add(this.fpDate2);
+            this.fQryType.Controls.Add(this.fpDate1);
             this.fQryType.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.fQryType.Location = new System.Drawing.Point(3, 3);
             this.fQryType.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
@@ -703,14 +706,14 @@ namespace QualeTra.Forms.Reports
             // fpDate2
             // 
             this.fpDate2.BackColor = System.Drawing.Color.Transparent;
-            this.fpDate2.Controls.Add(this.lbEnd);
-            this.fpDate2.Controls.Add(this.dtpBegin);
             this.fpDate2.Controls.Add(this.lbBegin);
+            this.fpDate2.Controls.Add(this.dtpBegin);
+            this.fpDate2.Controls.Add(this.lbEnd);
             this.fpDate2.Controls.Add(this.dtpEnd);
             this.fpDate2.Location = new System.Drawing.Point(19, 92);
             this.fpDate2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.fpDate2.Name = "fpDate2";
-            this.fpDate2.Size = new System.Drawing.Size(418, 30);
+            this.fpDate2.Size = new System.Drawing.Size(448, 30);
             this.fpDate2.TabIndex = 26;
             // 
             // lbEnd
