@@ -49,5 +49,22 @@ namespace QualeTra.Tests
                 Assert.Equal(2, dt.Rows.Count);
             }
         }
+
+        // A goods-in of 7 at the store's price 68 and cost 30: 入库售价金额 7 x 68 and 入库成本金额 7 x 30,
+        // counted once (not once from each of the views the report reads).
+        [Fact]
+        public void GoodsInIsValuedOnce()
+        {
+            Execute("INSERT INTO Base_Cp (ID, BM, NAME, FJJ, FJG, DeleteTag) VALUES ('br-p2', 'BR2', '精华液', 30, 68, 0)");
+            Execute("INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag, BillType) VALUES ('br-p2', '001', 7, 0, 0, 'RK')");
+            using (ReportForm_BranchsProductInventory form = new ReportForm_BranchsProductInventory("门店商品库存周转统计表"))
+            {
+                const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                ((TextBox)form.GetType().GetField("tbValue", flags).GetValue(form)).Text = "BR2";
+                form.GetType().GetMethod("btnQry_Click", flags).Invoke(form, new object[] { form, EventArgs.Empty });
+                DataRow row = ((DataTable)((DataGridView)form.GetType().GetField("dgDatas", flags).GetValue(form)).DataSource).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { 476m, 210m }, new[] { "InstockPrice", "instockCost" }.Select(c => Convert.ToDecimal(row[c])));
+            }
+        }
     }
 }

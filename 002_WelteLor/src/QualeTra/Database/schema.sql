@@ -1271,11 +1271,12 @@ CREATE OR REPLACE VIEW StkFin_Branch AS
   SELECT IFNULL(r.DepartmentID, s.STKID) AS BranchID, c.BM AS ProductID, s.Stkin, s.Stkout, s.DeleteTag,
     IFNULL(c.FJJ, 0) AS Cost, IFNULL((SELECT u.FJG FROM Base_Cp_Ufd u WHERE u.ProID = c.ID AND u.Ufd = IFNULL(r.DepartmentID, s.STKID) LIMIT 1), IFNULL(c.FJG, 0)) AS Price
   FROM StkFin s JOIN Base_Cp c ON c.ID = s.ProID LEFT JOIN Repository r ON r.StkID = s.STKID;
--- StockPile: a store's stock by ledger row (StockPileType 1 the rows in force, 0 those cleared):
--- the quantity (InstockNum) and its value at cost (InstockCostEx) and at price (InstockPriceEx).
+-- StockPile: a store's stock by ledger row (StockPileType 1 the rows in force, 0 those cleared): the
+-- quantity (InstockNum). The report adds its goods-in values (InstockCostEx, InstockPriceEx) to those of
+-- Report_SaleDetailed, which carries every goods-in of the ledger already, so here they are 0.
 CREATE OR REPLACE VIEW StockPile AS
   SELECT BranchID, ProductID, CASE WHEN DeleteTag = 0 THEN 1 ELSE 0 END AS StockPileType, Stkin - Stkout AS InstockNum,
-    (Stkin - Stkout) * Cost AS InstockCostEx, (Stkin - Stkout) * Price AS InstockPriceEx
+    0 AS InstockCostEx, 0 AS InstockPriceEx
   FROM StkFin_Branch;
 -- Report_SaleDetailed: a store's goods in and out (the ledger rows in force: InstockNum and CheckoutNum,
 -- valued at cost and price) and its settled sales of products (bills jxc_dan TLT with flag Y, lines of
