@@ -279,15 +279,16 @@ namespace WelteLor.DAL
                 new { saleNo, type = PrintType(logType), now, Ufd, due, debt, dto.SaveMoney, donate, Operator, dto.ClientID }, trans);
             c.Execute(@"INSERT INTO TemSaleLog (LogID, SaleNo, LogType, LogDate, UFD, IsCancel, VIPCardNo, CardTypeID, MembershipName, StoreName,
                     Balance, Debt, Point, CashPrice, BankPrice, WXPrice, ZFBPrice, OtherPrice, OperatorErpName, DnoDes, HyDes,
-                    ClientID, SaveMoney, DonateMoney, PackageName, PackageMoney)
+                    ClientID, SaveMoney, DonateMoney, PackageName, PackageMoney, CardCost, CardPrice, DonateBalance)
                 SELECT @logID, @saleNo, @type, @now, @Ufd, '0', k.CARDNO, k.CARDTYPE, k.NAME, b.DepName,
                     k.CARDSUM, @debt, k.POINT, @Cash, @Bank, @WX, @ZFB, @Other, @opName, @Des, k.NOTE,
-                    k.ID, @SaveMoney, @donate, @PackageName, @PackageMoney
+                    k.ID, @SaveMoney, @donate, @PackageName, @PackageMoney, @CardCost, @CardPay, k.LDSUM
                 FROM Base_kh k LEFT JOIN Base_Branch b ON b.ufd = @Ufd WHERE k.ID = @ClientID",
                 new
                 {
                     logID, saleNo, type = PrintType(logType), now, Ufd, debt, dto.Cash, dto.Bank, WX = dto.WX_Pay, dto.ZFB,
-                    Other = dto.Other + dto.TG, opName, dto.Des, dto.ClientID, dto.SaveMoney, donate, dto.PackageName, dto.PackageMoney
+                    Other = dto.Other + dto.TG, opName, dto.Des, dto.ClientID, dto.SaveMoney, donate, dto.PackageName, dto.PackageMoney,
+                    dto.CardCost, dto.CardPay
                 }, trans);
             const string item = @"INSERT INTO TemSaleItem (SaleNo, ItemType, ItemName, Price, Qty, Amount, Times, LeftTimes, Employee)
                 VALUES (@saleNo, @type, @name, @price, @qty, @amount, @times, @left, @employee)";

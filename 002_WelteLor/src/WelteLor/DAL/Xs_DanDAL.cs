@@ -294,10 +294,10 @@ namespace WelteLor.DAL
                     name = card == null ? CashierSaleDTO.WalkInCustomer : (string)card.NAME, sum = sale.SUM_MONEY, debt = paid(CashierPayDTO.Debt), user
                 }, trans);
             c.Execute(@"INSERT INTO TemSaleLog (LogID, SaleNo, LogType, LogDate, UFD, IsCancel, VIPCardNo, CardTypeID, MembershipName, StoreName,
-                    Balance, Debt, Point, CashPrice, BankPrice, WXPrice, ZFBPrice, OtherPrice, OperatorErpName, DnoDes, HyDes)
+                    Balance, Debt, Point, CashPrice, BankPrice, WXPrice, ZFBPrice, OtherPrice, OperatorErpName, DnoDes, HyDes, CardPrice, DonateMoney)
                 SELECT @logID, @dno, @type, @date, @ufd, '0', @cardNo, @cardType, @name, b.DepName, @balance, @debt, @point,
                     @cash, @bank, @wx, @zfb, @other, ISNULL((SELECT u.USER_NAME FROM BASE_USER u WHERE u.USER_ID = @user AND u.UFD = @ufd), @user),
-                    @memo, ''
+                    @memo, '', @cardPay, @donatePay
                 FROM Base_Branch b WHERE b.ufd = @ufd",
                 new
                 {
@@ -307,7 +307,8 @@ namespace WelteLor.DAL
                     balance = card == null ? 0m : (decimal)card.CARDSUM, debt = card == null ? 0m : (decimal)card.Debt,
                     point = card == null ? 0 : (int)Convert.ToDecimal(card.POINT),
                     cash = paid(CashierPayDTO.Cash), bank = paid(CashierPayDTO.Bank), wx = paid(CashierPayDTO.WeChat), zfb = paid(CashierPayDTO.Alipay),
-                    other = paid(CashierPayDTO.Other) + paid(CashierPayDTO.GroupBuy) + paid(CashierPayDTO.Voucher), user, memo = sale.MEMO ?? ""
+                    other = paid(CashierPayDTO.Other) + paid(CashierPayDTO.GroupBuy) + paid(CashierPayDTO.Voucher), user, memo = sale.MEMO ?? "",
+                    cardPay = paid(CashierPayDTO.CardBalance), donatePay = paid(CashierPayDTO.CardDonate)
                 }, trans);
             foreach (CashierItemDTO item in sale.Items)
             {
