@@ -213,6 +213,18 @@ namespace QualeTra.Tests
             Assert.Equal(100m, Convert.ToDecimal(saves.Rows[0]["ZIC_MONEY"]));
         }
 
+        // 会员交易明细's 储值明细: a new card's row shows the money stored (储值 + 赠 = 实储) and the card fee
+        // apart (手续费).
+        [Fact]
+        public void SavesListTheCardFeeApart()
+        {
+            Exec("INSERT IGNORE INTO Base_Card (CardID, Name, FWZK, CPZK) VALUES ('T1', '金卡', 80, 90)");
+            HyCardOptDTO dto = new HyCardOptDTO { CardNo = "7461", Name = "会员", CardTypeID = "T1", SaveMoney = 1000m, CardCost = 10m, Cash = 1010m };
+            Assert.True(new HyRegisterPresenter(null).Register(dto).Item1);
+            DataRow row = QualeTra.Forms.ServComFuncExHySave.GetHySaveListInfo(dto.ClientID, DateTime.Today, DateTime.Today, true).Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal("1000.00:0.00:1000.00:10.00", row["CD_MONEY"] + ":" + row["ZS_MONEY"] + ":" + row["ZIC_MONEY"] + ":" + row["HAND_MONEY"]);
+        }
+
         // 会员欠款和还款 (HyDebtAndRepayListForm, through HyDebtAndRepayListHelper): a card's open debts and
         // repayments; a repayment deleted gives its payment back to the debt (the 欠款 badge counts the
         // member again) and restored pays it again; a debt deleted is written off.

@@ -989,6 +989,7 @@ namespace QualeTra.Forms
             this.tpPointDetail.BackColor = System.Drawing.Color.LightSteelBlue;
             this.tpPointDetail.Controls.Add(this.dgPoint);
             this.tpPointDetail.Controls.Add(this.panel1);
+            this.tpPointDetail.Controls.Add(this.ptPageInfo);
             this.tpPointDetail.ForeColor = System.Drawing.SystemColors.WindowText;
             this.tpPointDetail.Location = new System.Drawing.Point(4, 26);
             this.tpPointDetail.Name = "tpPointDetail";
@@ -1230,7 +1231,6 @@ namespace QualeTra.Forms
             this.ClientSize = new System.Drawing.Size(859, 427);
             this.ControlBox = false;
             this.Controls.Add(this.tceCountAndProduct);
-            this.Controls.Add(this.ptPageInfo);
             this.ForeColor = System.Drawing.SystemColors.WindowText;
             this.MaximizeBox = false;
             this.Name = "HyConsumeListForm";

@@ -186,7 +186,7 @@ namespace WelteLor.DAL
         public DataTable GetConsumes(string clientID, DateTime begin, DateTime end, bool all)
         {
             return Table(@"SELECT l.SaleNo AS DNO, l.StoreName AS STD_NAME, l.LogDate AS TM, s.SumMoney AS SUM_MONEY,
-                    " + Paid + @" + s.DebtPay AS FEE_MONEY, l.OperatorErpName AS H_NAME, s.DebtPay AS MONEY2, l.CashPrice AS MONEY3,
+                    " + Paid + @" + l.DonateMoney + s.DebtPay AS FEE_MONEY, l.OperatorErpName AS H_NAME, s.DebtPay AS MONEY2, l.CashPrice AS MONEY3,
                     l.CardPrice AS MONEY4, l.OtherPrice AS MONEY5, l.DonateMoney AS MONEY6, l.DnoDes AS RMK
                 FROM TemSaleLog l JOIN TemSale s ON s.SaleNo = l.SaleNo
                 WHERE " + OfClient + " AND l.LogType = @cashier AND l.IsCancel = '0' AND " + InPeriod + @"
@@ -203,9 +203,9 @@ namespace WelteLor.DAL
 
         public DataTable GetSaves(string clientID, DateTime begin, DateTime end, bool all)
         {
-            return Table(@"SELECT l.SaleNo AS SCO_NAME, " + LogTypeName + @" AS SAVEMODE, l.LogDate AS TM, " + Paid + @" AS CD_MONEY,
+            return Table(@"SELECT l.SaleNo AS SCO_NAME, " + LogTypeName + @" AS SAVEMODE, l.LogDate AS TM, " + Paid + @" - l.CardPrice - l.CardCost AS CD_MONEY,
                     l.DonateMoney AS ZS_MONEY, ISNULL(s.DebtPay, 0) AS JIANS_MONEY, l.SaveMoney + l.DonateMoney AS ZIC_MONEY,
-                    l.OperatorErpName AS H_NAME
+                    l.CardCost AS HAND_MONEY, l.OperatorErpName AS H_NAME
                 FROM TemSaleLog l LEFT JOIN TemSale s ON s.SaleNo = l.SaleNo
                 WHERE " + OfClient + " AND l.LogType IN ('Register', 'SaveMoney', 'Package', @repay) AND l.IsCancel = '0' AND " + InPeriod + @"
                 ORDER BY l.LogDate DESC", new { clientID, repay = TypeRepay, all = all ? 1 : 0, begin = begin.Date, end = end.Date.AddDays(1) });
