@@ -26,6 +26,30 @@ namespace QualeTra.Tests
             form.GetType().GetMethod("DataQry", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { page });
         }
 
+        // The member picker (HyItemSelectList) shows each card's type, balance, counts left, points and
+        // expiry, and its pager the page and the number of members found.
+        [Fact]
+        public void PickerShowsTheCardsFiguresAndCount()
+        {
+            LoginUserInfo.Ufd = "001";
+            using (var service = new SqlConnectionService())
+            {
+                service.CreateCommand("INSERT INTO Base_Card (CardID, Name, DeleteTag) VALUES ('C9', '银卡', 0); INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, "
+                    + "CARDTYPE, CARDSUM, LDCS, POINT, ENDDATE) VALUES ('P9', '周九', '001', '9301', 'C9', 88, 3, 12, '2030-01-31')", service.OpenSqlDbConnection()).ExecuteNonQuery();
+            }
+            using (HyItemSelectList form = new HyItemSelectList(WelteLor.Common.SeleteCountEnum.Single))
+            {
+                Field<ComboBox>(form, "cmbQryType").SelectedIndex = 1;
+                Field<TextBox>(form, "tbValue").Text = "9301";
+                form.GetType().GetMethod("DataInit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { 0 });
+                DataGridViewRow row = Field<DataGridView>(form, "dgDatas").Rows[0];
+                Assert.Equal("银卡:88.00:3:12.00:2030-01-31", row.Cells["cKN"].Value + ":" + row.Cells["cKYE"].Value + ":" + row.Cells["cKYC"].Value
+                    + ":" + row.Cells["cKJF"].Value + ":" + Convert.ToDateTime(row.Cells["cEDate"].Value).ToString("yyyy-MM-dd"));
+                QualeTra.PageTurn pager = Field<QualeTra.PageTurn>(form, "ptPageInfo");
+                Assert.Equal("1:1", pager.CurPage + ":" + pager.Total);
+            }
+        }
+
         [Fact]
         public void ListFiltersByNameAndPages()
         {

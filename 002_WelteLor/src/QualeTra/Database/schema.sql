@@ -743,7 +743,7 @@ CREATE TABLE IF NOT EXISTS JF_GIFT_EXCHANGE (
 
 -- The points rules (积分管理\积分设置) are the store's SYS_STORE_CONFIG rows of section POINT:
 -- SaleMoney (a sale earns 1 point for each so many yuan) and AddMoney (a top-up or the money a
--- card opens with likewise), of the amount times the card type's rate (FWJF services, CPJF
+-- card opens with likewise), of the amount times the card type's rate in % (FWJF services, CPJF
 -- products, CKJF top-ups); whole points; 0 earns none. Unset, each is 1.
 
 -- Staff (员工管理, 考勤, 工资管理) --------------------------------------------------------------------
@@ -919,9 +919,11 @@ CREATE OR REPLACE VIEW T_VIP AS SELECT ID, GUID, CARDNO, CARDTYPE, REALNAME, NAM
   FREE_CREDIT, WX_CARDNO, INVITER_CARDNO
   FROM Base_kh WHERE CARDNO IS NOT NULL;
 
--- The member picker (HyItemSelectList): CARD_NODES is the member card number, CARD_NO the card's inner number.
-CREATE OR REPLACE VIEW Z_VIEW_CARDINFO AS SELECT ID, CARDNO AS CARD_NODES, NBBH AS CARD_NO, NAME, SEX, MOB AS TEL
-  FROM Base_kh WHERE DeleteTag = 0 AND CARDNO IS NOT NULL;
+-- The member picker (HyItemSelectList): CARD_NODES is the member card number, CARD_NO the card's inner number;
+-- KN the card type, KYE the balance, KYC the visit counts left, KJF the points, EDATE the expiry date.
+CREATE OR REPLACE VIEW Z_VIEW_CARDINFO AS SELECT k.ID, k.CARDNO AS CARD_NODES, k.NBBH AS CARD_NO, k.NAME, k.SEX, k.MOB AS TEL,
+  c.Name AS KN, k.CARDSUM AS KYE, k.LDCS AS KYC, k.POINT AS KJF, k.ENDDATE AS EDATE
+  FROM Base_kh k LEFT JOIN Base_Card c ON c.CardID = k.CARDTYPE WHERE k.DeleteTag = 0 AND k.CARDNO IS NOT NULL;
 
 CREATE OR REPLACE VIEW Base_Client AS SELECT ID AS ClientID, NAME, MOB, CARDNO FROM Base_kh;
 

@@ -141,8 +141,8 @@ namespace QualeTra.Forms
             m_strCheckedIDList = strCheckedIDList;
         }
         /// <summary>
-        /// iPageNum is the page to load; after ReturnPageDataTable returns, the same variable is
-        /// stored as PageTotalNumber, so the ref argument carries the page count back.
+        /// iPageNum is the page to load (below 1 the first); ReturnPageDataTable carries the number
+        /// of rows found back in it, which the pager shows with the page loaded.
         /// </summary>
         private void DataInit(int iPageNum)
         {
@@ -186,10 +186,11 @@ namespace QualeTra.Forms
                 }
                 // Selects all view columns plus an empty WSEX column for cWSEX to bind to, 20 rows
                 // per page, ordered by ID.
+                int iPage = Math.Max(iPageNum, 1);
                 dgDatas.DataSource =
                     Command.ReturnPageDataTable("ID", " A.*,''WSEX ", "Z_VIEW_CARDINFO A", strWhere, "ORDER BY ID", 20, ref iPageNum);
-                ptPageInfo.PageTotalNumber = iPageNum;
-                ptPageInfo.PageNum = 0;
+                ptPageInfo.PerPageRowCount = 20;
+                ptPageInfo.FillPageCount(iPageNum, iPage);
 
                 // cChecked has no DataPropertyName, so it is blank after every bind and this loop
                 // is the only way ticks come back.
@@ -540,30 +541,35 @@ namespace QualeTra.Forms
             // 
             // cKN
             // 
+            this.cKN.DataPropertyName = "KN";
             this.cKN.HeaderText = "卡类型";
             this.cKN.Name = "cKN";
             this.cKN.ReadOnly = true;
             // 
             // cKYE
             // 
+            this.cKYE.DataPropertyName = "KYE";
             this.cKYE.HeaderText = "卡余额";
             this.cKYE.Name = "cKYE";
             this.cKYE.ReadOnly = true;
             // 
             // cKYC
             // 
+            this.cKYC.DataPropertyName = "KYC";
             this.cKYC.HeaderText = "卡余次";
             this.cKYC.Name = "cKYC";
             this.cKYC.ReadOnly = true;
             // 
             // cKJF
             // 
+            this.cKJF.DataPropertyName = "KJF";
             this.cKJF.HeaderText = "卡积分";
             this.cKJF.Name = "cKJF";
             this.cKJF.ReadOnly = true;
             // 
             // cEDate
             // 
+            this.cEDate.DataPropertyName = "EDATE";
             this.cEDate.HeaderText = "到期日期";
             this.cEDate.Name = "cEDate";
             this.cEDate.ReadOnly = true;

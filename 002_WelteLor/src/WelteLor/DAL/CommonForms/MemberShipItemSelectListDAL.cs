@@ -18,15 +18,14 @@ namespace WelteLor.DAL.CommonForms
         }
 
         public DataTable GetPage(string fields, string source, string where, string order, IDictionary<string, object> parameters,
-            int pageNum, int pageSize, out int pageCount)
+            int pageNum, int pageSize, out int rowCount)
         {
             DynamicParameters p = new DynamicParameters();
             foreach (KeyValuePair<string, object> kv in parameters)
             {
                 p.Add(kv.Key, kv.Value);
             }
-            int count = conn.ExecuteScalar<int>("SELECT COUNT(*) FROM " + source + " WHERE " + where, p);
-            pageCount = pageSize < 1 ? 1 : (count + pageSize - 1) / pageSize;
+            rowCount = conn.ExecuteScalar<int>("SELECT COUNT(*) FROM " + source + " WHERE " + where, p);
             if (pageNum < 1) pageNum = 1;
             DataTable result = new DataTable();
             using (IDataReader reader = conn.ExecuteReader("SELECT " + fields + " FROM " + source + " WHERE " + where + " " + order

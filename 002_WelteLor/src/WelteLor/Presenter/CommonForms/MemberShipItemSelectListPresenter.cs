@@ -46,15 +46,15 @@ namespace WelteLor.Presenter.CommonForms
         }
 
         /// <summary>
-        /// 取一页:iPageNum 进为页号(小于 1 为第一页),出为总页数;用过的参数随即清空
+        /// 取一页:iPageNum 进为页号(小于 1 为第一页),出为总记录数;用过的参数随即清空
         /// </summary>
         public DataTable ReturnPageDataTable(string key, string fields, string source, string where, string order, int pageSize, ref int iPageNum)
         {
-            int pageCount;
+            int rowCount;
             try
             {
-                DataTable dt = m_bll.GetPage(fields, source, where, order, m_parameters, iPageNum, pageSize > 0 ? pageSize : m_view.PageSize, out pageCount);
-                iPageNum = pageCount;
+                DataTable dt = m_bll.GetPage(fields, source, where, order, m_parameters, iPageNum, pageSize > 0 ? pageSize : m_view.PageSize, out rowCount);
+                iPageNum = rowCount;
                 return dt;
             }
             finally
