@@ -259,7 +259,7 @@ namespace QualeTra.Tests
 
         // A member's sale earns the points the rules give (积分设置: 1 point for each 10 yuan of
         // the services times the card type's service rate plus the products times its product
-        // rate, whole points); voiding the sale takes them back.
+        // rate, rates in %, whole points); voiding the sale takes them back.
         [Fact]
         public void SaleEarnsThePointsTheRulesGive()
         {
@@ -273,7 +273,7 @@ namespace QualeTra.Tests
             Assert.True(p.Save().Item1);
             Execute("INSERT INTO Base_Fw (ID, BM, MC, DJ) VALUES ('sf1', '901', '洗剪吹', 30)");
             Execute("INSERT INTO Base_Cp (ID, BM, NAME, FJG) VALUES ('sp1', '902', '洗发水', 120)");
-            Execute("INSERT INTO Base_Card (CardID, Name, FWZK, CPZK, FWJF, CPJF) VALUES ('jk', '积分卡', 100, 100, 1.5, 1)");
+            Execute("INSERT INTO Base_Card (CardID, Name, FWZK, CPZK, FWJF, CPJF) VALUES ('jk', '积分卡', 100, 100, 150, 100)");
             Execute("INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDTYPE, CARDSUM, POINT) VALUES ('m2', '赵敏', '001', '8002', 'jk', 0, 5)");
 
             var view = new CashierView();
@@ -293,6 +293,31 @@ namespace QualeTra.Tests
             Assert.True(BLLCreator.Create<IReceiptListBLL>().VoidSale(view.DNO).Item1);
             exchange.FindMember();
             Assert.Equal(5m, member.MemberPoint);
+        }
+
+        // A package and a sale paid from the card keep the card's part in the member ledger: 会员交易明细's
+        // 折后金额 and 会员操作统计报表's 卡支付 show it.
+        [Fact]
+        public void CardPaymentsAreKeptInTheMemberLedger()
+        {
+            LoginUserInfo.Ufd = "001";
+            Execute("INSERT INTO Base_Fw (ID, BM, MC, DJ) VALUES ('sf9', '909', '修眉', 27)");
+            Execute("INSERT INTO Base_Card (CardID, Name, FWZK, CPZK) VALUES ('kk', '储值卡', 100, 100)");
+            Execute("INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDTYPE, CARDSUM) VALUES ('m9', '钱七', '001', '8009', 'kk', 500)");
+            var package = new WelteLor.DTO.Hy.HyCardOptDTO { ClientID = "m9", PackageID = "p9", PackageName = "套餐", PackageMoney = 200, CardPay = 200 };
+            Assert.True(new WelteLor.Presenter.MembershipManagement.HyAddPackagePresenter(null).AddPackage(package).Item1);
+            var view = new CashierView();
+            var cashier = new CashierPresenter(view);
+            cashier.DataInit();
+            Assert.True(cashier.SetCard("8009").Item1);
+            cashier.AddItem(CashierItemDTO.Service, "909", "", "");
+            Assert.True(cashier.Save().Item1);
+            Assert.True(new MoneyClearPresenter(new MoneyView { DNO = view.DNO, M_dCardPay = 27m }).Clear().Item1);
+
+            DataTable sales = QualeTra.Forms.ServComFuncExHyConsume.GetHyConsumesListInfo("m9", DateTime.Today, DateTime.Today, true).Tables[0];
+            Assert.Equal(27m, Convert.ToDecimal(sales.Rows.Cast<DataRow>().Single()["FEE_MONEY"]));
+            DataTable opt = Report(ReportTypeEnum.Membership_CardOpt, DateTime.Today, DateTime.Today);
+            Assert.Equal(new[] { "充次:200.00", "消费:27.00" }, opt.Rows.Cast<DataRow>().Select(r => r["LogType"] + ":" + r["CardPrice"]).OrderBy(s => s).ToArray());
         }
     }
 }

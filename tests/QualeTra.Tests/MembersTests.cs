@@ -36,7 +36,7 @@ namespace QualeTra.Tests
             LoginUserInfo.Ufd = "001";
             LoginUserInfo.UserID = "admin";
             Execute("DELETE FROM Base_Card; DELETE FROM Base_Card_Zs; DELETE FROM Base_Th; DELETE FROM Base_Thxm; DELETE FROM Base_Fw");
-            Execute("INSERT INTO Base_Card (CardID, Name, KF, NOFKNF, KLB, CKJF, ZSJF, DeleteTag) VALUES ('C1', '金卡', 20, 12, '月', 1, 100, 0)");
+            Execute("INSERT INTO Base_Card (CardID, Name, KF, NOFKNF, KLB, CKJF, ZSJF, DeleteTag) VALUES ('C1', '金卡', 20, 12, '月', 100, 100, 0)");
             // Top-up gifts of the card type: 50 from 500, 10% from 1000, and an expired 300 from 800.
             Execute("INSERT INTO Base_Card_Zs (ID, CardTypeID, SaveMoney, DonateMoney, DonateType, DeleteTag, EndDate) VALUES "
                 + "('Z1', 'C1', 500, 50, '金额', 0, NULL), ('Z2', 'C1', 1000, 10, '比例', 0, NULL), ('Z3', 'C1', 800, 300, '金额', 0, '2000-01-01')");

@@ -36,5 +36,26 @@ namespace QualeTra.Tests
             HyAddPackageOutDTO package = BLLCreator.Create<IMembershipAddPackageBLL>().GetInitData();
             Assert.Equal(new[] { "1:现金" }, package.PayTypes.Select(l => l.ID + ":" + l.Text).ToArray());
         }
+
+        // 客户充值 shows the points the amount typed will add (本次积分): the amount times the card type's
+        // 充值积分比例 in %, 1 point for each 积分设置 yuan; the top-up adds as many.
+        [Fact]
+        public void TopUpShowsAndAddsThePointsOfTheRate()
+        {
+            LoginUserInfo.Ufd = "001";
+            Execute("INSERT INTO SYS_STORE_CONFIG (UFD, SECTION, ITEM, ITEM_VALUE) VALUES ('001', 'POINT', 'AddMoney', '10')");
+            Execute("INSERT INTO Base_Card (CardID, Name, CKJF) VALUES ('J1', '积分卡', 100)");
+            Execute("INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDTYPE, POINT) VALUES ('K1', '孙八', '001', '8301', 'J1', 0)");
+            using (var form = new QualeTra.Forms.HyAddMoneyForm())
+            {
+                System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                form.GetType().GetMethod("DataQryByID", flags).Invoke(form, new object[] { "K1", false });
+                ((System.Windows.Forms.TextBox)form.GetType().GetField("tbSave", flags).GetValue(form)).Text = "100";
+                Assert.Equal("本次积分:10", ((System.Windows.Forms.Label)form.GetType().GetField("lbPointDes", flags).GetValue(form)).Text);
+            }
+            var p = new WelteLor.Presenter.MembershipManagement.HyAddMoneyPresenter(null);
+            Assert.True(p.AddMoney(new HyCardOptDTO { ClientID = "K1", SaveMoney = 100, Cash = 100 }).Item1);
+            Assert.Equal(10m, p.GetCardByID("K1").Point);
+        }
     }
 }

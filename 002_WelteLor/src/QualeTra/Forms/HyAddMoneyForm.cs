@@ -1150,7 +1150,6 @@ namespace QualeTra.Forms
         private void tbDonate_TextChanged(object sender, EventArgs e)
         {
             lbDonatePay.Text = "赠送金额:";
-            lbPointDes.Text = "本次积分:" + (GetDecimal(tbSave.Text) * m_dCKJF).ToString("0");
         }
         #endregion
 
@@ -1289,6 +1288,7 @@ namespace QualeTra.Forms
             }
             tbDebt.Text = Math.Max(0, dDue - dPaid).ToString("0.00");
             tbDonate.Text = (string.IsNullOrEmpty(m_strCardTypeID) ? 0m : m_presenter.GetDonate(m_strCardTypeID, dDue)).ToString("0.00");
+            lbPointDes.Text = "本次积分:" + m_presenter.GetPoint(dDue, m_dCKJF).ToString("0");
             ShareManag(null);
         }
 

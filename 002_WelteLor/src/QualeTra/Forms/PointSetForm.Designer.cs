@@ -86,7 +86,7 @@ namespace QualeTra.Forms
             this.lbHint.Location = new Point(15, 95);
             this.lbHint.Name = "lbHint";
             this.lbHint.Size = new Size(330, 36);
-            this.lbHint.Text = "填 0 为不积分。所得积分再乘会员卡类型的积分倍率(会员卡类维护),取整。";
+            this.lbHint.Text = "填 0 为不积分。金额按会员卡类型的积分比例(%,会员卡类维护)计,取整。";
             // 
             // gbtnOK / gbExit
             // 

@@ -15,7 +15,7 @@ namespace WelteLor.BLL
         /// <summary>
         /// 积分规则默认值：每消费1元积1分
         /// </summary>
-        public const string DefaultJFRule = "1";
+        public const string DefaultJFRule = "100";
 
         /// <summary>
         /// 查询类型：表0 (ID, Name) 为查询方式，表1 (Name, IsSenior) 为是否高级查询

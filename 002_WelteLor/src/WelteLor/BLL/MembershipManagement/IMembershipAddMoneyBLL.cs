@@ -27,6 +27,11 @@ namespace WelteLor.BLL.MembershipManagement
         decimal GetDonate(string cardTypeID, decimal saveMoney);
 
         /// <summary>
+        /// 充值金额按卡类型的充值积分比例(%)与积分设置所得的积分
+        /// </summary>
+        decimal GetPoint(decimal saveMoney, decimal pointRate);
+
+        /// <summary>
         /// 充值:成功时 Item2 为充值记录 ID,否则为提示
         /// </summary>
         Tuple<bool, string> AddMoney(HyCardOptDTO dto);

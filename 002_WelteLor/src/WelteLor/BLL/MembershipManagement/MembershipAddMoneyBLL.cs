@@ -168,6 +168,11 @@ namespace WelteLor.BLL.MembershipManagement
             return DonateRule.Compute(this.m_dalHyCard.GetDonateRules(cardTypeID), cardTypeID, saveMoney, System.DateTime.Now.Date);
         }
 
+        public decimal GetPoint(decimal saveMoney, decimal pointRate)
+        {
+            return WelteLor.BLL.PointManagement.PointSetBLL.Earn(saveMoney * pointRate, this.m_dalGift.GetRule().AddMoney);
+        }
+
         /// <summary>
         /// 充值:卡上加充值金额及卡类型的赠送、充值积分(积分设置),按所填时长延长有效期,写充值记录及业绩员工
         /// </summary>
@@ -192,8 +197,7 @@ namespace WelteLor.BLL.MembershipManagement
             dto.CardTypeID = card.CardTypeID;
             decimal donate = this.GetDonate(card.CardTypeID, dto.SaveMoney);
             return new System.Tuple<bool, string>(true,
-                this.m_dalHyCard.AddMoney(dto, donate,
-                    WelteLor.BLL.PointManagement.PointSetBLL.Earn(dto.SaveMoney * card.AddMoneyPointRate, this.m_dalGift.GetRule().AddMoney), endDate));
+                this.m_dalHyCard.AddMoney(dto, donate, this.GetPoint(dto.SaveMoney, card.AddMoneyPointRate), endDate));
         }
 
         public HyCardLogDTO GetLog(string logID)

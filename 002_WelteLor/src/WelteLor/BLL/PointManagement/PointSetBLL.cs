@@ -1,6 +1,6 @@
 /*
  * The store's points rules: a sale and a top-up earn 1 point for each so many yuan (0 earns none)
- * of their amount times the card type's rate. Earn gives the points of such an amount; the
+ * of their amount times the card type's rate (a percentage: 100 counts the amount once). Earn gives the points of such an amount; the
  * cashier's settling, the top-up and the card's opening ask it.
  */
 using System;
@@ -34,12 +34,12 @@ namespace WelteLor.BLL.PointManagement
         }
 
         /// <summary>
-        /// 金额(已乘卡类型的积分倍率)按每 moneyPerPoint 元积1分所得的整数积分;moneyPerPoint 未设或为 0、金额不为正时为 0
+        /// 金额(已乘卡类型的积分比例,%)按每 moneyPerPoint 元积1分所得的整数积分;moneyPerPoint 未设或为 0、金额不为正时为 0
         /// </summary>
         public static decimal Earn(decimal amount, decimal? moneyPerPoint)
         {
             if (amount <= 0 || moneyPerPoint == null || moneyPerPoint <= 0) return 0m;
-            return Math.Floor(amount / moneyPerPoint.Value);
+            return Math.Floor(amount / 100m / moneyPerPoint.Value);
         }
     }
 }

@@ -78,6 +78,11 @@ namespace WelteLor.Presenter.MembershipManagement
             return this.m_bll.GetDonate(cardTypeID, saveMoney);
         }
 
+        public decimal GetPoint(decimal saveMoney, decimal pointRate)
+        {
+            return this.m_bll.GetPoint(saveMoney, pointRate);
+        }
+
         /// <summary>
         /// 充值:成功时 Item2 为充值记录 ID,否则为提示
         /// </summary>
