@@ -1,7 +1,8 @@
 /*
  * The store's points rules: a sale and a top-up earn 1 point for each so many yuan (0 earns none)
- * of their amount times the card type's rate (a percentage: 100 counts the amount once). Earn gives the points of such an amount; the
- * cashier's settling, the top-up and the card's opening ask it.
+ * of their amount times the card type's rate, a percentage (100 counts the amount once). Earn
+ * gives the points of such an amount; the cashier's settling, the top-up and the card's opening
+ * ask it.
  */
 using System;
 using WelteLor.DAL;
