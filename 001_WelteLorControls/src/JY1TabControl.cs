@@ -85,6 +85,19 @@ namespace WelteLor.Controls
             }
         }
 
+        /// <summary>
+        /// Mono moves the focus off a page being removed before it corrects the selected index, so
+        /// closing the selected page while a control on it has the focus entered this control with
+        /// an index past its pages (and it never drew again); that Enter is skipped.
+        /// </summary>
+        protected override void OnEnter(System.EventArgs e)
+        {
+            if (SelectedIndex < TabCount)
+            {
+                base.OnEnter(e);
+            }
+        }
+
         private JY1TabPage FindPage(string strTitle)
         {
             foreach (TabPage page in base.TabPages)

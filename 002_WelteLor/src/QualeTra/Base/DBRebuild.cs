@@ -1,6 +1,6 @@
 /*
  * The database rebuild that the single window's 数据库初始化 item starts: creating it returns the
- * program's database to what the schema shipped beside the program (Database/schema.sql) makes,
+ * program's database to what the schema shipped beside the program (database/schema.sql) makes,
  * seed rows included: every table, view, procedure and function is dropped, then the schema's
  * statements run one by one through the program's connection. On Windows Vista or later without
  * administrator rights the handler then starts this program again elevated (runas) by
@@ -32,7 +32,7 @@ namespace DBService
         public DBRebuild()
         {
             rebuilFileName = Application.ExecutablePath;
-            Rebuild(Path.Combine(Path.GetDirectoryName(typeof(DBRebuild).Assembly.Location), "Database", "schema.sql"));
+            Rebuild(Path.Combine(Path.GetDirectoryName(typeof(DBRebuild).Assembly.Location), "database", "schema.sql"));
         }
 
         /// <summary>

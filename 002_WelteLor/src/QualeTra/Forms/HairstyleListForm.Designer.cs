@@ -49,7 +49,7 @@ namespace QualeTra.Forms
 
         /// <summary>
         /// The layout InitializeComponent reads from no resources (its resources hold the texts):
-        /// a window with a title bar, the query bar on top (the query type and value, the dates,
+        /// the query bar on top (the query type and value, the dates,
         /// 查询; the value's caption in the panel's text colour), the grid with the pager below it;
         /// the member's ID column hidden, the amounts and the date formatted.
         /// </summary>
@@ -57,12 +57,7 @@ namespace QualeTra.Forms
         {
             this.SuspendLayout();
             this.AutoSize = false;
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable;
-            this.MaximizeBox = true;
             this.ClientSize = new System.Drawing.Size(1100, 560);
-            // Esc closes it, as the report windows: the first commit's window has no exit button.
-            this.KeyPreview = true;
-            this.KeyDown += delegate(object sender, System.Windows.Forms.KeyEventArgs e) { if (e.KeyCode == System.Windows.Forms.Keys.Escape) this.Close(); };
             this.panel2.AutoSize = false;
             this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel3.AutoSize = false;

@@ -141,8 +141,9 @@ namespace QualeTra.Forms
         //=====================================================
         private void gbExit_Click(object sender, EventArgs e)
         {
-            // Disposing the form also releases the tab control and both tabs it contains.
-            this.Dispose();
+            // The dispatcher shows this window modally: closing it ends the dialog, which the
+            // dispatcher then disposes (disposing it here left the main window disabled).
+            this.Close();
         }
 
         //======================================================

@@ -65,11 +65,11 @@ namespace WelteLor.DAL
         }
 
         /// <summary>
-        /// 产品在分店(@ufd)的列：价格、库存(仓库为门店编号)、上下限；分店未铺货时 ISDEL 为 "1"
+        /// 产品在分店(@ufd)的列：价格、库存(仓库为门店编号)、上下限(整数,窗体按整数读)；分店未铺货时 ISDEL 为 "1"
         /// </summary>
         private const string UfdCols = @"c.ID AS CENTERPRODUCTID, c.BM, c.NAME, c.LB, l.lbmc AS LBName, ISNULL(u.FJG, c.FJG) AS FJG, c.DZ, c.JF,
                 ISNULL((SELECT SUM(s.Stkin-s.Stkout) FROM StkFin s WHERE s.ProID=c.ID AND s.STKID=@ufd AND ISNULL(s.DeleteTag,'0')='0'),0) AS FKC,
-                ISNULL(u.FKCSX, c.FKCSX) AS FKCSX, ISNULL(u.FKCXX, c.FKCXX) AS FKCXX, CASE WHEN u.ID IS NULL THEN '1' ELSE '0' END AS ISDEL";
+                CONVERT(INT, ISNULL(u.FKCSX, c.FKCSX)) AS FKCSX, CONVERT(INT, ISNULL(u.FKCXX, c.FKCXX)) AS FKCXX, CASE WHEN u.ID IS NULL THEN '1' ELSE '0' END AS ISDEL";
 
         /// <summary>
         /// 最大的数字编号加一，无产品时为 "1"

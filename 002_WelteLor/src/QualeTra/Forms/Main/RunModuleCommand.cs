@@ -2,7 +2,7 @@
  * The module dispatcher behind the main forms' menus. A menu handler names its job by a module
  * path under 系统基础 ("系统基础\会员管理\客户资料" and so on); DefaultMenuInitManager holds the one
  * mapping from each path to what opens it: a form of the program (shown modally over the main
- * window) or a report (opened in the main window's tabs through IMainForm.AddTabPage). A path whose
+ * window; a list with no way to close itself in the main window's tabs, closed by their 关闭) or a report (opened in the main window's tabs through IMainForm.AddTabPage). A path whose
  * form is not in the program yet answers that the function is not open yet. The root path
  * 系统基础 with an empty sub-path is the home page.
  */
@@ -150,8 +150,8 @@ namespace QualeTra.Forms.Main
             Form("会员管理\\附属卡管理", () => new HyAdditionalCardForm());
             Form("会员管理\\会员过户", () => new HyCardTransferSetForm());
             Form("会员管理\\会员密码设置", () => new HyCardPwdSetForm());
-            Form("会员管理\\会员交易明细", () => ChosenCard(id => new HyConsumeListForm(id)));
-            Form("会员管理\\会员欠款和还款", () => new HyDebtAndRepayListForm());
+            Form("会员管理\\会员交易明细", () => InTab(ChosenCard(id => new HyConsumeListForm(id))));
+            Form("会员管理\\会员欠款和还款", () => InTab(new HyDebtAndRepayListForm()));
             Form("会员管理\\会员赠送", () => new HyMembershipRewardForm());
             Form("会员管理\\微信商城", () => new WebViewForm(BLLCreator.Create<WelteLor.BLL.BaseInfo.IWebViewBLL>().GetStoreUrl()));
             Form("会员管理\\客户充值", () => new HyAddMoneyForm());
@@ -208,7 +208,7 @@ namespace QualeTra.Forms.Main
             Form("工资管理\\提成重算", () => new PercentageReSetForm());
             // 门店管理(总部主界面的菜单;作业窗体没有关闭按钮,Esc 关闭)
             Form("门店管理\\门店列表", () => EscCloses(new BranchListForm()));
-            Form("门店管理\\门店卡管理", () => EscCloses(new BranchCardForm()));
+            Form("门店管理\\门店卡管理", () => InTab(new BranchCardForm()));
             Form("门店管理\\总部商品铺货", () => EscCloses(new BranchCenterProductForm()));
             Form("门店管理\\门店商品", () => EscCloses(new BranchProductForm()));
             Form("门店管理\\门店服务项目", () => EscCloses(new BranchSrvForm()));
@@ -218,7 +218,7 @@ namespace QualeTra.Forms.Main
             // 回访管理
             Form("回访管理\\预约管理", () => new OrderManagementListForm());
             Form("回访管理\\预约回访", () => new ReVisitListForm());
-            Form("回访管理\\发型档案", () => new HairstyleListForm());
+            Form("回访管理\\发型档案", () => InTab(new HairstyleListForm()));
             Form("回访管理\\美容档案", () => new CosmetologyListForm());
             Form("回访管理\\疗程档案", () => new RegimenListForm());
             Form("回访管理\\会员欠款和还款", () => new HyDebtRepaySetForm());
@@ -281,6 +281,19 @@ namespace QualeTra.Forms.Main
             form.KeyPreview = true;
             form.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Escape) form.Close(); };
             return form;
+        }
+
+        /// <summary>
+        /// 在主界面的选项卡中打开(标题为菜单项),由选项卡的 关闭 关闭,null;主界面没有选项卡或窗体不许用时原样返回
+        /// </summary>
+        private static Form InTab(Form form)
+        {
+            MainBaseForm main = MainBaseForm.Current;
+            QualeTra.Base.IPowerCheck check = form as QualeTra.Base.IPowerCheck;
+            if (form == null || main == null || main.MainTabControl == null || (check != null && !check.PowerCheck())) return form;
+            main.MainTabControl.RemoveTabPage(Program.sModul);
+            main.MainTabControl.AddTabPage(Program.sModul, form);
+            return null;
         }
 
         /// <summary>

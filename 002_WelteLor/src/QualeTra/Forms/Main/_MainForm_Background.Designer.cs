@@ -15,7 +15,11 @@ namespace QualeTra.Forms.Main
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.msMain = new System.Windows.Forms.MenuStrip();
+            this.tcMain = new WelteLor.Controls.JY1TabControl();
+            this.cmTab = new WelteLor.Controls.JY1ContextMenuStrip(this.components);
+            this.tsmiCloseTab = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiBranchList = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiBranchCard = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiBranchCenterProduct = new System.Windows.Forms.ToolStripMenuItem();
@@ -99,11 +103,20 @@ namespace QualeTra.Forms.Main
             this.tsmiExit.Text = "退出";
             this.tsmiExit.Click += new System.EventHandler(this.tsmiExit_Click);
             // 
+            // tcMain: the jobs opened in tabs; its menu's 关闭 closes the current one
+            // 
+            this.tcMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tcMain.ContextMenuStrip = this.cmTab;
+            this.cmTab.Items.Add(this.tsmiCloseTab);
+            this.tsmiCloseTab.Text = "关闭";
+            this.tsmiCloseTab.Click += new System.EventHandler(this.tsmiCloseTab_Click);
+            // 
             // _MainForm_Background
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(1000, 680);
+            this.Controls.Add(this.tcMain);
             this.Controls.Add(this.msMain);
             this.MainMenuStrip = this.msMain;
             this.Name = "_MainForm_Background";
@@ -125,5 +138,8 @@ namespace QualeTra.Forms.Main
         private System.Windows.Forms.ToolStripMenuItem tsmiBranchStockClear;
         private System.Windows.Forms.ToolStripMenuItem tsmiBranchsProductInventory;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
+        private WelteLor.Controls.JY1TabControl tcMain;
+        private WelteLor.Controls.JY1ContextMenuStrip cmTab;
+        private System.Windows.Forms.ToolStripMenuItem tsmiCloseTab;
     }
 }
