@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using QualeTra.Base;
 using QualeTra.Forms;
 using WelteLor.DAL;
@@ -54,6 +55,35 @@ namespace QualeTra.Tests
                 Setting.m_strSqlUser = "root";
                 Setting.m_strSqlPassword = "";
                 DatabaseFixture.Mysql("-e \"DROP USER '" + m_db.Name + "'@'localhost'\"", null);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        // 数据备份 then 数据接收备份还原 (ConstManager.DBRestore_JY): the backup is copied to
+        // database\cc.bak in the program's folder as the build makes it, and the database attached
+        // from that copy: a row added after the backup is gone.
+        [Fact]
+        public void RestoreFromTheCopyInTheProgramsFolderDropsRowsAddedAfterTheBackup()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            try
+            {
+                Assert.True(DBHelper.Default.BackupDatabase(folder));
+                Scalar("INSERT INTO Base_Branch (ufd, DepName) VALUES ('003', '分店')");
+                string copy = Path.GetDirectoryName(typeof(ConstManager).Assembly.Location) + "\\database\\cc.bak";
+                File.Copy(Directory.GetFiles(folder, "*.bak").Single(), copy, true);
+                string db = Setting.m_strDatabase;
+                new wdb(jyxt_CommandData.SVRNAME).ExecuteNonQuery(@" USE master  " +
+                        @" if exists(select * from sysdatabases where name='" + db + @"')
+                                       EXEC sp_detach_db '" + db + @"';
+                                  --EXEC sp_detach sql08 '" + db + @",' 'true' " + Environment.NewLine +
+                        @" EXEC sp_attach_db @dbname = '" + db + @"',
+                                    @filename1 = '" + copy + "'");
+                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Base_Branch WHERE ufd = '003'")));
+            }
+            finally
+            {
                 Directory.Delete(folder, true);
             }
         }

@@ -136,8 +136,9 @@ namespace QualeTra.Tests
                     Assert.True(DefaultMenuInitManager.TryGetForm(_MainForm_Background.HeadOfficeModule + "\\" + caption, out create), caption);
                     // The stock clean-up asks for its stores first (a dialog); it has a test of its own.
                     if (caption == "지점재고 정리") continue;
+                    // A job that cannot close itself opens in the window's tabs (the create answers null).
                     using (Form form = create())
-                        Assert.Equal(caption, form.Text);
+                        Assert.Equal(caption, (form ?? main.MainTabControl.GetTabPage(caption)).Text);
                 }
             }
         }
@@ -213,6 +214,27 @@ namespace QualeTra.Tests
             Assert.True(p.ProDel(new BranchCenterProductDTO { CENTERPRODUCTID = "ho-p1", UFD = "301" }));
             p.GetCPs(1);
             Assert.Equal("1", v.Products.Data.Single(x => x.CENTERPRODUCTID == "ho-p1").ISDEL);
+        }
+
+        // 总部商品铺货's 全部保存 gives the store every product of the page with its limits (the form
+        // reads them as whole numbers).
+        [Fact]
+        public void CenterProductsAllSavedToTheStore()
+        {
+            AddStore("701", "庚店");
+            Execute("INSERT INTO Base_Cp (ID, BM, NAME, FJG, FKCSX, FKCXX, DeleteTag) VALUES ('ho-p7', 'P07', '发膜', 45, 100, 5, 0), ('ho-p8', 'P08', '精油', 60, 50, 2, 0)");
+            const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (var form = new QualeTra.Forms.BranchCenterProductForm())
+            {
+                form.CreateControl();
+                form.GetType().GetMethod("BranchCenterProductForm_Shown", flags).Invoke(form, new object[] { form, EventArgs.Empty });
+                ((ComboBox)form.GetType().GetField("cmbStores", flags).GetValue(form)).SelectedValue = "701";
+                form.GetType().GetMethod("btnAll_Click", flags).Invoke(form, new object[] { form, EventArgs.Empty });
+            }
+            var v = new CenterView { SelectedUFD = "701" };
+            new BranchCenterProductPresenter(v).GetCPs(1);
+            Assert.Equal(100m, decimal.Parse(v.Products.Data.Single(x => x.CENTERPRODUCTID == "ho-p7").FKCSX));
+            Assert.All(v.Products.Data, x => Assert.Equal("0", x.ISDEL));
         }
 
         // A product given to a store is in its list; its store price, stock and limits are set

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using QualeTra.Forms;
 using QualeTra.Forms.Main;
@@ -33,6 +34,40 @@ namespace QualeTra.Tests
             ReportTypeEnum report;
             Assert.False(DefaultMenuInitManager.TryGetForm("系统基础\\系统维护\\微信设置", out create));
             Assert.False(DefaultMenuInitManager.TryGetReport("系统基础\\系统维护\\微信设置", out report));
+        }
+
+        // 单据管理's 退出 (and Esc) ends the dialog it is shown in, so the window under it takes input
+        // again (disposing itself left that window disabled).
+        [Fact]
+        public void ReceiptListExitEndsItsDialog()
+        {
+            using (Form owner = new Form())
+            using (ReceiptListForm form = new ReceiptListForm())
+            {
+                owner.Show();
+                form.Shown += delegate { form.GetType().GetMethod("gbExit_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty }); };
+                form.ShowDialog(owner);
+                Assert.False(form.IsDisposed);
+                Assert.True(owner.Enabled);
+            }
+        }
+
+        // The lists that cannot close themselves open in the main window's tabs (closed by the tab
+        // strip's 关闭), not as dialogs.
+        [Fact]
+        public void ListsWithoutAWayToCloseOpenInTheMainWindowsTabs()
+        {
+            using (var main = new _MainForm_Background())
+            {
+                foreach (string path in new[] { "回访管理\\发型档案", "会员管理\\会员欠款和还款", "门店管理\\门店卡管理" })
+                {
+                    Func<Form> create;
+                    Assert.True(DefaultMenuInitManager.TryGetForm("系统基础\\" + path, out create));
+                    Assert.Null(create());
+                    Assert.NotNull(main.MainTabControl.GetTabPage(DefaultMenuInitManager.Caption(path)));
+                }
+                Assert.Equal(3, main.MainTabControl.TabCount);
+            }
         }
 
         // Password recovery shows the session user's name and password, and with nobody logged in

@@ -79,38 +79,6 @@ namespace QualeTra.Tests
             Assert.Equal(new[] { "1床", "2床" }, SessionService.Session.ZY_RoomBed.Where(b => b.ROOM_ID == roomId).Select(b => b.NAME).OrderBy(n => n));
         }
 
-        // 数据备份 then 数据接收备份还原: rows deleted after the backup come back when
-        // ConstManager.DBRestore_JY's batch (detach the database, attach it from the copied
-        // backup file) runs on the program's connection.
-        [Fact]
-        public void RestoreBringsBackRowsDeletedAfterTheBackup()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
-            try
-            {
-                long rows = Convert.ToInt64(Scalar("SELECT COUNT(*) FROM SYS_UI_RESOURCE"));
-                Assert.True(DBHelper.Default.BackupDatabase(folder));
-                string file = Directory.GetFiles(folder, "*.bak").Single();
-                Execute("DELETE FROM SYS_UI_RESOURCE");
-                Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM SYS_UI_RESOURCE")));
-
-                string db = Setting.m_strDatabase;
-                Execute(@" USE master  " +
-                        @" if exists(select * from sysdatabases where name='" + db + @"')
-                                       EXEC sp_detach_db '" + db + @"';
-                                  --EXEC sp_detach sql08 '" + db + @",' 'true' " + Environment.NewLine +
-                        @" EXEC sp_attach_db @dbname = '" + db + @"',
-                                    @filename1 = '" + file + "'");
-
-                Assert.Equal(rows, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM SYS_UI_RESOURCE")));
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
-        }
-
         class PhoneListView : ICommonPhoneListView
         {
             public DataTable List;

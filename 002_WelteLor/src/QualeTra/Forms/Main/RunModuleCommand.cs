@@ -284,15 +284,15 @@ namespace QualeTra.Forms.Main
         }
 
         /// <summary>
-        /// 在主界面的选项卡中打开(标题为菜单项),由选项卡的 关闭 关闭,null;主界面没有选项卡或窗体不许用时原样返回
+        /// 在主界面的选项卡中打开(标题为窗体的,如 ShowTabForm),由选项卡的 关闭 关闭,null;主界面没有选项卡或窗体不许用时原样返回
         /// </summary>
         private static Form InTab(Form form)
         {
             MainBaseForm main = MainBaseForm.Current;
             QualeTra.Base.IPowerCheck check = form as QualeTra.Base.IPowerCheck;
             if (form == null || main == null || main.MainTabControl == null || (check != null && !check.PowerCheck())) return form;
-            main.MainTabControl.RemoveTabPage(Program.sModul);
-            main.MainTabControl.AddTabPage(Program.sModul, form);
+            main.MainTabControl.RemoveTabPage(form.Text);
+            main.MainTabControl.AddTabPage(form.Text, form);
             return null;
         }
 
