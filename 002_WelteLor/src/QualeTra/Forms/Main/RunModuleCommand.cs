@@ -2,7 +2,8 @@
  * The module dispatcher behind the main forms' menus. A menu handler names its job by a module
  * path under 系统基础 ("系统基础\会员管理\客户资料" and so on); DefaultMenuInitManager holds the one
  * mapping from each path to what opens it: a form of the program (shown modally over the main
- * window; a list with no way to close itself in the main window's tabs, closed by their 关闭) or a report (opened in the main window's tabs through IMainForm.AddTabPage). A path whose
+ * window; a list with no way to close itself opens in the main window's tabs, closed by their
+ * 关闭) or a report (opened in the main window's tabs through IMainForm.AddTabPage). A path whose
  * form is not in the program yet answers that the function is not open yet. The root path
  * 系统基础 with an empty sub-path is the home page.
  */
