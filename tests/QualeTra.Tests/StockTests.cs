@@ -119,6 +119,31 @@ namespace QualeTra.Tests
             }
         }
 
+        // A supplier picked from the line's dropdown (Mono's combo cell keeps the picked text, not
+        // the item) and a line with none chosen: both lines are saved, the first with its supplier.
+        [Fact]
+        public void GoodsInTakesTheSupplierPickedFromTheDropdownOrNone()
+        {
+            AddProduct("dd-a", "D1", 0, 0);
+            Execute("INSERT INTO Base_Cj (ID, Code, Name, DeleteTag) VALUES ('cj-dd', 'G3', '丽人批发', 0)");
+            using (ProductInSetForm form = new ProductInSetForm())
+            {
+                DataGridView grid = Field<DataGridView>(form, "dgDatas");
+                form.Show();
+                Field<TextBox>(form, "tbDes").Text = "进货";
+                while (grid.Rows.Count > 1) grid.Rows.RemoveAt(0);
+                for (int i = 0; i < 2; i++) grid.Rows[grid.Rows.Add(new object[] { false, "D1", 1, "品D1", "瓶", 3, 30, null, 90 })].Cells["cID"].Tag = "dd-a";
+                grid.CurrentCell = grid.Rows[0].Cells["cSupplier"];
+                grid.BeginEdit(true);
+                ComboBox box = (ComboBox)grid.EditingControl;
+                box.SelectedIndex = box.FindStringExact("丽人批发");
+                grid.EndEdit();
+                Call(form, "AddOrUpdate");
+            }
+            Assert.Equal(6m, Stock("dd-a"));
+            Assert.Equal(1m, Scalar("SELECT COUNT(*) FROM ProductIn WHERE ProductID = 'dd-a' AND SupplierID = 'cj-dd'"));
+        }
+
         // A stock-take as the form saves it: 5 in stock, 2 counted: the stock becomes 2 and the
         // sheet records the difference of -3.
         [Fact]

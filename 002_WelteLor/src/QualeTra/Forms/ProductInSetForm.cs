@@ -155,9 +155,12 @@ namespace QualeTra.Forms
                     strSQL += "','" + Convert.ToInt32(item.Cells["cMoney"].Value);
                     strSQL += "','" + Convert.ToInt32(item.Cells["cMoney"].Value);
                     strSQL += "','" + Convert.ToInt32(item.Cells["cCount"].Value) * Convert.ToInt32(item.Cells["cMoney"].Value);
-                    // The supplier is taken from info3 of the ProComBoxItem in the cSupplier cell,
-                    // with single quotes doubled so the value stays inside its quoted literal.
-                    strSQL += "','" + Convert.ToString(((WelteLor.Common.ProComBoxItem)item.Cells["cSupplier"].Value).info3).Replace("'", "''") + "')";
+                    // The supplier is info3 of the cSupplier cell's ProComBoxItem: the item the code
+                    // put there, or the one of the text picked from its dropdown (Mono's combo cell
+                    // keeps the text); none chosen writes no supplier. Single quotes are doubled so
+                    // the value stays inside its quoted literal.
+                    WelteLor.Common.ProComBoxItem supplier = item.Cells["cSupplier"].Value as WelteLor.Common.ProComBoxItem ?? this.cSupplier.Items.Cast<WelteLor.Common.ProComBoxItem>().FirstOrDefault(s => s.Text == Convert.ToString(item.Cells["cSupplier"].Value));
+                    strSQL += "','" + (supplier == null ? "" : supplier.info3).Replace("'", "''") + "')";
                     strReSQL.Add(new KeyValuePair<string, object>(strSQL, b));
                 }
             }
@@ -195,11 +198,13 @@ namespace QualeTra.Forms
             // header and every line share it.
             string strDocumentID = WelteLor.Api.DataBaseHelper.CreateDocID("YB", "ADJ", this.dtpDate.Value);
 
-            // The header is executed first and the line INSERTs follow in a separate excuteSql
-            // call.
+            // The line INSERTs are built before anything is written, so a line that cannot be
+            // built leaves no header without lines; the header is executed first and the line
+            // INSERTs follow in separate excuteSql calls.
+            List<KeyValuePair<string, object>> lines = GetProductsSQLs(strDocumentID);
             DwModule.SuperManager.DataProvider.excuteSql(GetDocumentSQL(strDocumentID));
 
-            foreach (KeyValuePair<string, object> item in GetProductsSQLs(strDocumentID))
+            foreach (KeyValuePair<string, object> item in lines)
             {
                 DwModule.SuperManager.DataProvider.excuteSql(item.Key, "@ProductID", item.Value);
             }
