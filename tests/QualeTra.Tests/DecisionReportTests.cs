@@ -100,5 +100,20 @@ namespace QualeTra.Tests
             Assert.Equal(new[] { "2026-03-05:1:340.00:0.00:340.00:100.00:1", "2026-03-06:1:20.00:90.00:110.00:0.00:1" },
                 Rows(ReportTypeEnum.ManagerDecision_RailyReport, "", "SaleDay", "Bills", "Cash", "WX", "Takings", "CardPay", "NewMembers"));
         }
+
+        // A card opened with 500 in cash is one card record (KH_CARD_LOG) and its printed entry
+        // (TemSaleLog, same ID): its money is counted once
+        [Fact]
+        public void CardMoneyIsCountedOnce()
+        {
+            Execute("INSERT INTO KH_CARD_LOG (LogID, SaleNo, LogType, SaveMoney, CashPrice, OptTime) VALUES ('C9', 'HY9', '开卡', 500, 500, '2026-04-10 10:00')");
+            Execute("INSERT INTO TemSaleLog (LogID, SaleNo, LogType, LogDate, IsCancel, CashPrice) VALUES ('C9', 'HY9', 'Register', '2026-04-10 10:00', '0', 500)");
+            foreach (ReportTypeEnum report in new[] { ReportTypeEnum.ManagerDecision_ProfitDissectReport, ReportTypeEnum.ManagerDecision_RailyReport })
+            {
+                ReportForm_Query form = (ReportForm_Query)ReportFormFactory.Create(report).ReportForm;
+                form.SetConditions(new DateTime(2026, 4, 10), new DateTime(2026, 4, 10), "");
+                Assert.Equal(500m, form.Query().Rows.Cast<DataRow>().Single()["Takings"]);
+            }
+        }
     }
 }

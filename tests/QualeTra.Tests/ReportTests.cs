@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using Microsoft.Reporting.WinForms;
 using QualeTra.Base;
@@ -58,6 +59,70 @@ namespace QualeTra.Tests
             Assert.Equal("库存预警", info.Name);
             Assert.Equal(new[] { "P01:5.00" }, rows.Rows.Cast<DataRow>().Select(r => r["BM"] + ":" + r["Stock"]).ToArray());
             Assert.Null(ReportFormFactory.Create(ReportTypeEnum.ChainStore_BranchsOtherIncomStatistics));
+        }
+
+        private static ReportForm_Query Report(ReportTypeEnum report, int month, string key = "")
+        {
+            ReportForm_Query form = (ReportForm_Query)ReportFormFactory.Create(report).ReportForm;
+            form.SetConditions(new DateTime(2026, month, 1), new DateTime(2026, month, 28), key);
+            return form;
+        }
+
+        // The query run as the window runs it, without the window's message box on an error
+        private static DataTable Run(ReportTypeEnum report, int month)
+        {
+            wdb db = new wdb();
+            DataSet ds = db.GetDataSet(ReportForm_Query.Queries[report].Sql, 0, new SqlParameter("@begin", new DateTime(2026, month, 1)),
+                new SqlParameter("@end", new DateTime(2026, month, 28)), new SqlParameter("@key", ""));
+            Assert.Equal("", db.StrLastWdbMessage);
+            return ds.Tables[0];
+        }
+
+        private static string[] Rows(DataTable rows, params string[] columns)
+        {
+            return rows.Rows.Cast<DataRow>().Select(r => string.Join(":", columns.Select(c => Convert.ToString(r[c])))).ToArray();
+        }
+
+        // 服务类别汇总 and 产品类别汇总 sum by the category of 基础资料 the item is in (a main category, Base_MainType)
+        [Fact]
+        public void CategorySumsGroupByTheItemsCategory()
+        {
+            Execute("INSERT INTO Base_MainType (id, lb, label, typeCode) VALUES (91, '91', '美发', '1'), (92, '92', '护肤品', '2')");
+            Execute("INSERT INTO Base_Fw (ID, LBID, BM, MC) VALUES ('rf9', '91', 'F9', '剪发')");
+            Execute("INSERT INTO Base_Cp (ID, BM, NAME, LB) VALUES ('rp9', 'P9', '面霜', '92')");
+            Execute("INSERT INTO jxc_dan (dno, date, type, flag) VALUES ('RT9', '2026-01-10 10:00', 'TLT', 'Y')");
+            Execute("INSERT INTO Jxc_Cps (DNO, PX, ProID, ITEM_TYPE, ITEM_NAME, QTY, AMOUNT) VALUES ('RT9', 1, 'rf9', '1', '剪发', 1, 50), ('RT9', 2, 'rp9', '0', '面霜', 2, 80)");
+
+            Assert.Equal(new[] { "美发:1:50.00" }, Rows(Run(ReportTypeEnum.Income_SrnTypeSum, 1), "TypeName", "Cnt", "Amount"));
+            Assert.Equal(new[] { "护肤品:1:2.00:80.00" }, Rows(Run(ReportTypeEnum.Income_ProTypeSum, 1), "TypeName", "Cnt", "Qty", "Amount"));
+        }
+
+        // A card opened for 500 shared by two employees: 开卡业绩明细 gives the document number and
+        // totals the employees' shares, not the deposit once per employee
+        [Fact]
+        public void CardPerformanceDetailShowsTheDocumentAndTotalsTheShares()
+        {
+            Execute("INSERT INTO KH_CARD_LOG (LogID, SaleNo, LogType, VIPCardNo, SaveMoney, CashPrice, OptTime) VALUES ('rl3', 'HY2602050001', '开卡', 'V3', 500, 500, '2026-02-05 10:00')");
+            Execute("INSERT INTO KH_CARD_LOG_YG (LogID, PX, YgID, YgName, Share, TC) VALUES ('rl3', 0, 'r31', '甲', 250, 25), ('rl3', 1, 'r32', '乙', 250, 20)");
+
+            ReportForm_Query form = Report(ReportTypeEnum.Wages_RegisterPerformanceDetail, 2);
+            Assert.Equal(new[] { "HY2602050001:r31", "HY2602050001:r32" }, Rows(form.Query(), "SaleNo", "YgID"));
+            Assert.Equal("共 2 行    合计  业绩: 500.00  提成: 45.00", form.Controls.OfType<System.Windows.Forms.Label>().Single().Text);
+        }
+
+        // 提成明细 and 员工业绩统计 count the commissions of card records as the wage report does
+        [Fact]
+        public void PercentageReportsCountTheCardCommissions()
+        {
+            Execute("INSERT INTO base_yg (ID, NAME) VALUES ('r41', '丙')");
+            Execute("INSERT INTO jxc_dan (dno, date, type, flag) VALUES ('RT4', '2026-03-10 10:00', 'TLT', 'Y')");
+            Execute("INSERT INTO Jxc_Cps (DNO, PX, ProID, ITEM_TYPE, ITEM_NAME, QTY, AMOUNT) VALUES ('RT4', 1, 'rf4', '1', '护理', 1, 300)");
+            Execute("INSERT INTO Xs_Yg (DNO, PX, YgID, AMOUNT, TC) VALUES ('RT4', 1, 'r41', 300, 30)");
+            Execute("INSERT INTO KH_CARD_LOG (LogID, SaleNo, LogType, VIPCardNo, SaveMoney, OptTime) VALUES ('rl4', 'HY2603110001', '充值', 'V4', 150, '2026-03-11 10:00')");
+            Execute("INSERT INTO KH_CARD_LOG_YG (LogID, PX, YgID, YgName, Share, TC) VALUES ('rl4', 0, 'r41', '丙', 150, 15)");
+
+            Assert.Equal(new[] { "RT4:护理:30.00", "HY2603110001:V4:15.00" }, Rows(Report(ReportTypeEnum.Wages_PercentageDetail, 3, "r41").Query(), "dno", "ITEM_NAME", "TC"));
+            Assert.Equal(new[] { "r41:300.00:150.00:450.00:45.00" }, Rows(Report(ReportTypeEnum.Wages_EmployeePerformanceStatistics, 3, "r41").Query(), "YgID", "SRV", "CARD", "AMOUNT", "TC"));
         }
     }
 }

@@ -69,12 +69,12 @@ namespace QualeTra.Forms.Reports
             // 服务类别汇总: services by their category
             { ReportTypeEnum.Income_SrnTypeSum, new ReportQuery {
                 Title = "服务类别汇总", KeyCaption = "类别",
-                Sql = "SELECT ISNULL(l.lbmc, '未分类') AS TypeName, COUNT(*) AS Lines, SUM(CASE WHEN c.ITEM_TYPE = '1' THEN c.QTY ELSE 0 END) AS Qty,"
+                Sql = "SELECT ISNULL(l.lbmc, '未分类') AS TypeName, COUNT(*) AS Cnt, SUM(CASE WHEN c.ITEM_TYPE = '1' THEN c.QTY ELSE 0 END) AS Qty,"
                     + " SUM(c.TIMES) AS Times, SUM(c.AMOUNT) AS Amount"
                     + " FROM jxc_dan d INNER JOIN Jxc_Cps c ON c.DNO = d.dno WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end AND c.ITEM_TYPE IN ('1', '2')"
-                    .Replace("WHERE d.type", "LEFT JOIN Base_Fw f ON f.ID = c.ProID LEFT JOIN Base_lb l ON l.lbid = f.LBID WHERE d.type")
+                    .Replace("WHERE d.type", "LEFT JOIN Base_Fw f ON f.ID = c.ProID LEFT JOIN (SELECT lbid, lbmc FROM Base_lb UNION ALL SELECT CONVERT(VARCHAR(20), id), label FROM Base_MainType) l ON l.lbid = f.LBID WHERE d.type")
                     + " AND (@key = '' OR ISNULL(l.lbmc, '') LIKE CONCAT('%', @key, '%')) GROUP BY ISNULL(l.lbmc, '未分类') ORDER BY TypeName",
-                Captions = new[] { "TypeName", "服务类别", "Lines", "笔数", "Qty", "次数", "Times", "计次", "Amount", "金额" } } },
+                Captions = new[] { "TypeName", "服务类别", "Cnt", "笔数", "Qty", "次数", "Times", "计次", "Amount", "金额" } } },
             // 产品项目汇总: products by item
             { ReportTypeEnum.Income_ProItemSum, new ReportQuery {
                 Title = "产品项目汇总", KeyCaption = "产品",
@@ -86,11 +86,11 @@ namespace QualeTra.Forms.Reports
             // 产品类别汇总: products by their category
             { ReportTypeEnum.Income_ProTypeSum, new ReportQuery {
                 Title = "产品类别汇总", KeyCaption = "类别",
-                Sql = "SELECT ISNULL(l.lbmc, '未分类') AS TypeName, COUNT(*) AS Lines, SUM(c.QTY) AS Qty, SUM(c.AMOUNT) AS Amount"
+                Sql = "SELECT ISNULL(l.lbmc, '未分类') AS TypeName, COUNT(*) AS Cnt, SUM(c.QTY) AS Qty, SUM(c.AMOUNT) AS Amount"
                     + " FROM jxc_dan d INNER JOIN Jxc_Cps c ON c.DNO = d.dno WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end AND c.ITEM_TYPE = '0'"
-                    .Replace("WHERE d.type", "LEFT JOIN Base_Cp p ON p.ID = c.ProID LEFT JOIN Base_lb l ON l.lbid = p.LB WHERE d.type")
+                    .Replace("WHERE d.type", "LEFT JOIN Base_Cp p ON p.ID = c.ProID LEFT JOIN (SELECT lbid, lbmc FROM Base_lb UNION ALL SELECT CONVERT(VARCHAR(20), id), label FROM Base_MainType) l ON l.lbid = p.LB WHERE d.type")
                     + " AND (@key = '' OR ISNULL(l.lbmc, '') LIKE CONCAT('%', @key, '%')) GROUP BY ISNULL(l.lbmc, '未分类') ORDER BY TypeName",
-                Captions = new[] { "TypeName", "产品类别", "Lines", "笔数", "Qty", "数量", "Amount", "金额" } } },
+                Captions = new[] { "TypeName", "产品类别", "Cnt", "笔数", "Qty", "数量", "Amount", "金额" } } },
             // 产品消费统计: the products each customer bought
             { ReportTypeEnum.Income_ProConsumStatistics, new ReportQuery {
                 Title = "产品消费统计", KeyCaption = "客户/产品",
@@ -259,7 +259,7 @@ namespace QualeTra.Forms.Reports
             // 提成明细: each employee's share of each line of the settled bills and its commission
             { ReportTypeEnum.Wages_PercentageDetail, new ReportQuery {
                 Title = "提成明细", KeyCaption = "工号/姓名",
-                Sql = SalesDetail(""),
+                Sql = SalesDetail(CardLines),
                 Captions = SalesCaptions, Totals = new[] { "QTY", "AMOUNT", "TC" } } },
             // 服务业绩明细, 产品业绩明细: the same lines, services (and count items) or products
             { ReportTypeEnum.Wages_SrvPerformanceDetail, new ReportQuery {
@@ -270,13 +270,14 @@ namespace QualeTra.Forms.Reports
                 Title = "产品业绩明细", KeyCaption = "工号/姓名",
                 Sql = SalesDetail(" AND c.ITEM_TYPE = '0'"),
                 Captions = SalesCaptions, Totals = new[] { "QTY", "AMOUNT", "TC" } } },
-            // 员工业绩统计: per employee the performance of services, count items and products, and the commissions
+            // 员工业绩统计: per employee the performance of services, count items, products and card records, and the commissions
             { ReportTypeEnum.Wages_EmployeePerformanceStatistics, new ReportQuery {
                 Title = "员工业绩统计", KeyCaption = "工号/姓名",
                 Sql = "SELECT x.YgID, x.NAME, SUM(CASE WHEN x.ITEM_TYPE = '1' THEN x.AMOUNT ELSE 0 END) AS SRV,"
                     + " SUM(CASE WHEN x.ITEM_TYPE = '2' THEN x.AMOUNT ELSE 0 END) AS CNT, SUM(CASE WHEN x.ITEM_TYPE = '0' THEN x.AMOUNT ELSE 0 END) AS PRO,"
-                    + " SUM(x.AMOUNT) AS AMOUNT, SUM(x.TC) AS TC FROM (" + SalesLines + ") x GROUP BY x.YgID, x.NAME ORDER BY x.YgID",
-                Captions = new[] { "YgID", "工号", "NAME", "姓名", "SRV", "服务业绩", "CNT", "计次业绩", "PRO", "产品业绩", "AMOUNT", "合计业绩", "TC", "提成" } } },
+                    + " SUM(CASE WHEN x.ITEM_TYPE = 'K' THEN x.AMOUNT ELSE 0 END) AS CARD,"
+                    + " SUM(x.AMOUNT) AS AMOUNT, SUM(x.TC) AS TC FROM (" + SalesLines + CardLines + ") x GROUP BY x.YgID, x.NAME ORDER BY x.YgID",
+                Captions = new[] { "YgID", "工号", "NAME", "姓名", "SRV", "服务业绩", "CNT", "计次业绩", "PRO", "产品业绩", "CARD", "开卡充值业绩", "AMOUNT", "合计业绩", "TC", "提成" } } },
             // 员工销售额统计: per employee the bills taken part in and the amount of the shares
             { ReportTypeEnum.Wages_EmployeeSaleAmountStatistics, new ReportQuery {
                 Title = "员工销售额统计", KeyCaption = "工号/姓名",
@@ -293,13 +294,13 @@ namespace QualeTra.Forms.Reports
             // 开卡业绩明细, 充值业绩明细, 充次业绩明细: the card records of the kind with the employees credited
             { ReportTypeEnum.Wages_RegisterPerformanceDetail, new ReportQuery {
                 Title = "开卡业绩明细", KeyCaption = "工号/姓名", Sql = CardShares("开卡") + " ORDER BY l.OptTime, l.LogID",
-                Captions = CardCaptions, Totals = new[] { "SaveMoney", "DonateMoney", "PackageMoney", "Share", "TC" } } },
+                Captions = CardCaptions, Totals = new[] { "Share", "TC" } } },
             { ReportTypeEnum.Wages_AddMoneyPerformanceDetail, new ReportQuery {
                 Title = "充值业绩明细", KeyCaption = "工号/姓名", Sql = CardShares("充值") + " ORDER BY l.OptTime, l.LogID",
-                Captions = CardCaptions, Totals = new[] { "SaveMoney", "DonateMoney", "PackageMoney", "Share", "TC" } } },
+                Captions = CardCaptions, Totals = new[] { "Share", "TC" } } },
             { ReportTypeEnum.Wages_PackagePerformanceDetail, new ReportQuery {
                 Title = "充次业绩明细", KeyCaption = "工号/姓名", Sql = CardShares("充次") + " ORDER BY l.OptTime, l.LogID",
-                Captions = CardCaptions, Totals = new[] { "SaveMoney", "DonateMoney", "PackageMoney", "Share", "TC" } } },
+                Captions = CardCaptions, Totals = new[] { "Share", "TC" } } },
             // 还款业绩明细: the repayments (还款 records) with the employees credited in 按单还款 and their performance
             { ReportTypeEnum.Wages_RepayPerformanceDetail, new ReportQuery {
                 Title = "还款业绩明细", KeyCaption = "工号/姓名",
@@ -318,7 +319,7 @@ namespace QualeTra.Forms.Reports
             // 开卡业绩汇总: per employee the cards opened and the amount credited
             { ReportTypeEnum.Wages_RegisterPerformanceSum, new ReportQuery {
                 Title = "开卡业绩汇总", KeyCaption = "工号/姓名",
-                Sql = "SELECT x.YgID, x.YgName, COUNT(DISTINCT x.LogID) AS CARDS, SUM(x.Share) AS Share, SUM(x.TC) AS TC FROM (" + CardShares("开卡") + ") x"
+                Sql = "SELECT x.YgID, x.YgName, COUNT(DISTINCT x.SaleNo) AS CARDS, SUM(x.Share) AS Share, SUM(x.TC) AS TC FROM (" + CardShares("开卡") + ") x"
                     + " GROUP BY x.YgID, x.YgName ORDER BY x.YgID",
                 Captions = new[] { "YgID", "工号", "YgName", "姓名", "CARDS", "开卡数", "Share", "业绩", "TC", "提成" } } },
             // 介绍人统计报表: the members who joined in the period (RQ) by who introduced them (INVITER_CARDNO), with their top-ups and spending
@@ -489,6 +490,14 @@ namespace QualeTra.Forms.Reports
             + " AND (@key = '' OR e.YgID LIKE CONCAT('%', @key, '%') OR y.NAME LIKE CONCAT('%', @key, '%'))";
 
         /// <summary>
+        /// 接在 SalesLines 后:时间段内会员卡记录(开卡、充值、充次,KH_CARD_LOG 未作废)记到员工的业绩(KH_CARD_LOG_YG)和提成,同员工工资报表
+        /// </summary>
+        private const string CardLines = " UNION ALL SELECT l.OptTime, l.SaleNo, g.YgID, y.NAME, CASE WHEN l.LogType = '充次' THEN l.PackageName ELSE l.VIPCardNo END,"
+            + " 'K', l.LogType, NULL, g.Share, g.TC, g.PX FROM KH_CARD_LOG_YG g INNER JOIN KH_CARD_LOG l ON l.LogID = g.LogID LEFT JOIN base_yg y ON y.ID = g.YgID"
+            + " WHERE l.IsCancel = 0 AND l.OptTime >= @begin AND l.OptTime < @end"
+            + " AND (@key = '' OR g.YgID LIKE CONCAT('%', @key, '%') OR y.NAME LIKE CONCAT('%', @key, '%'))";
+
+        /// <summary>
         /// 时间段内已结账收银单(jxc_dan TLT, flag Y)的各行(Jxc_Cps)
         /// </summary>
         private const string SettledLines = " FROM jxc_dan d INNER JOIN Jxc_Cps c ON c.DNO = d.dno"
@@ -496,7 +505,7 @@ namespace QualeTra.Forms.Reports
 
         /// <summary>
         /// 时间段内按日的收支来源:S 已结账收银单的支付(Xs_Pay,卡支付 KY/ZS、欠款 QK 另列),C 会员卡操作收的钱
-        /// (开卡、充值、充次等的 TemSaleLog,补卡、退卡、还款等的 KH_CARD_LOG,收银的记录除外),K 新会员(Base_kh.RQ),
+        /// (开卡、充值、充次的 KH_CARD_LOG,补卡、退卡、还款等的 TemSaleLog,收银的记录除外;同一操作只记一次),K 新会员(Base_kh.RQ),
         /// R 收支登记的收入与支出,P 所售产品按进价(Base_Cp.FJJ)的成本
         /// </summary>
         private static string MoneyFlows => "SELECT 'S' AS Kind, CONVERT(VARCHAR(10), d.date, 120) AS SaleDay, d.dno AS Dno,"
@@ -507,6 +516,7 @@ namespace QualeTra.Forms.Reports
             + " FROM jxc_dan d LEFT JOIN Xs_Pay p ON p.DNO = d.dno AND p.STATE = 1 WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end"
             + " UNION ALL SELECT 'C', CONVERT(VARCHAR(10), l.LogDate, 120), NULL, l.CashPrice, l.BankPrice, l.WXPrice, l.ZFBPrice, ISNULL(l.TGPrice, 0) + l.OtherPrice,"
             + " ISNULL(l.CardPrice, 0), l.Debt, NULL, 0, 0, 0 FROM TemSaleLog l WHERE l.LogType <> 'Cashier' AND l.IsCancel = '0' AND l.LogDate >= @begin AND l.LogDate < @end"
+            + " AND NOT EXISTS (SELECT 1 FROM KH_CARD_LOG k WHERE k.LogID = l.LogID)"
             + " UNION ALL SELECT 'C', CONVERT(VARCHAR(10), l.OptTime, 120), NULL, l.CashPrice, l.BankPrice, l.WXPrice, l.ZFBPrice, l.TGPrice + l.OtherPrice,"
             + " l.CardPrice, l.Debt, NULL, 0, 0, 0 FROM KH_CARD_LOG l WHERE l.LogType <> '消费' AND l.IsCancel = 0 AND l.OptTime >= @begin AND l.OptTime < @end"
             + " UNION ALL SELECT 'K', CONVERT(VARCHAR(10), k.RQ, 120), NULL, 0, 0, 0, 0, 0, 0, 0, k.ID, 0, 0, 0 FROM Base_kh k"
@@ -533,13 +543,13 @@ namespace QualeTra.Forms.Reports
         /// </summary>
         private static string CardShares(string strLogType)
         {
-            return "SELECT l.OptTime, l.LogID, l.VIPCardNo, l.MembershipName, l.SaveMoney, l.DonateMoney, l.PackageName, l.PackageMoney, g.YgID, g.YgName, g.Share, g.TC"
+            return "SELECT l.OptTime, l.SaleNo, l.VIPCardNo, l.MembershipName, l.SaveMoney, l.DonateMoney, l.PackageName, l.PackageMoney, g.YgID, g.YgName, g.Share, g.TC"
                 + " FROM KH_CARD_LOG l INNER JOIN KH_CARD_LOG_YG g ON g.LogID = l.LogID"
                 + " WHERE l.LogType = '" + strLogType + "' AND l.IsCancel = 0 AND l.OptTime >= @begin AND l.OptTime < @end"
                 + " AND (@key = '' OR g.YgID LIKE CONCAT('%', @key, '%') OR g.YgName LIKE CONCAT('%', @key, '%'))";
         }
 
-        private static string[] CardCaptions => new[] { "OptTime", "时间", "LogID", "单号", "VIPCardNo", "卡号", "MembershipName", "会员",
+        private static string[] CardCaptions => new[] { "OptTime", "时间", "SaleNo", "单号", "VIPCardNo", "卡号", "MembershipName", "会员",
             "SaveMoney", "存入", "DonateMoney", "赠送", "PackageName", "项目包", "PackageMoney", "项目包金额", "YgID", "工号", "YgName", "员工", "Share", "业绩", "TC", "提成" };
 
         /// <summary>
