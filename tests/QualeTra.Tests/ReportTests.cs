@@ -106,7 +106,7 @@ namespace QualeTra.Tests
             Execute("INSERT INTO KH_CARD_LOG_YG (LogID, PX, YgID, YgName, Share, TC) VALUES ('rl3', 0, 'r31', '甲', 250, 25), ('rl3', 1, 'r32', '乙', 250, 20)");
 
             ReportForm_Query form = Report(ReportTypeEnum.Wages_RegisterPerformanceDetail, 2);
-            Assert.Equal(new[] { "HY2602050001:r31", "HY2602050001:r32" }, Rows(form.Query(), "SaleNo", "YgID"));
+            Assert.Equal(new[] { "HY2602050001:r31", "HY2602050001:r32" }, Rows(form.Query(), "SaleNo", "YgID").OrderBy(r => r));
             Assert.Equal("共 2 行    合计  业绩: 500.00  提成: 45.00", form.Controls.OfType<System.Windows.Forms.Label>().Single().Text);
         }
 

@@ -277,7 +277,7 @@ namespace QualeTra.Forms.Reports
                     + " SUM(CASE WHEN x.ITEM_TYPE = '2' THEN x.AMOUNT ELSE 0 END) AS CNT, SUM(CASE WHEN x.ITEM_TYPE = '0' THEN x.AMOUNT ELSE 0 END) AS PRO,"
                     + " SUM(CASE WHEN x.ITEM_TYPE = 'K' THEN x.AMOUNT ELSE 0 END) AS CARD,"
                     + " SUM(x.AMOUNT) AS AMOUNT, SUM(x.TC) AS TC FROM (" + SalesLines + CardLines + ") x GROUP BY x.YgID, x.NAME ORDER BY x.YgID",
-                Captions = new[] { "YgID", "工号", "NAME", "姓名", "SRV", "服务业绩", "CNT", "计次业绩", "PRO", "产品业绩", "CARD", "开卡充值业绩", "AMOUNT", "合计业绩", "TC", "提成" } } },
+                Captions = new[] { "YgID", "工号", "NAME", "姓名", "SRV", "服务业绩", "CNT", "计次业绩", "PRO", "产品业绩", "CARD", "开卡/充值/充次业绩", "AMOUNT", "合计业绩", "TC", "提成" } } },
             // 员工销售额统计: per employee the bills taken part in and the amount of the shares
             { ReportTypeEnum.Wages_EmployeeSaleAmountStatistics, new ReportQuery {
                 Title = "员工销售额统计", KeyCaption = "工号/姓名",
