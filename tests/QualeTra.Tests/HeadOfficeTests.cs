@@ -223,12 +223,15 @@ namespace QualeTra.Tests
         {
             AddStore("701", "庚店");
             Execute("INSERT INTO Base_Cp (ID, BM, NAME, FJG, FKCSX, FKCXX, DeleteTag) VALUES ('ho-p7', 'P07', '发膜', 45, 100, 5, 0), ('ho-p8', 'P08', '精油', 60, 50, 2, 0)");
+            for (int i = 0; i < 10; i++) Execute("INSERT INTO Base_Cp (ID, BM, NAME, FJG, DeleteTag) VALUES ('ho-q" + i + "', 'Q0" + i + "', '护理" + i + "', 10, 0)");
             const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
             using (var form = new QualeTra.Forms.BranchCenterProductForm())
             {
                 form.CreateControl();
                 form.GetType().GetMethod("BranchCenterProductForm_Shown", flags).Invoke(form, new object[] { form, EventArgs.Empty });
                 ((ComboBox)form.GetType().GetField("cmbStores", flags).GetValue(form)).SelectedValue = "701";
+                // the pager counts the rows a page as the grid loads them: all on one page
+                Assert.Equal(1, ((WelteLor.Controls.JYPageTurn)form.GetType().GetField("ptPageInfo", flags).GetValue(form)).PageTotal);
                 form.GetType().GetMethod("btnAll_Click", flags).Invoke(form, new object[] { form, EventArgs.Empty });
             }
             var v = new CenterView { SelectedUFD = "701" };

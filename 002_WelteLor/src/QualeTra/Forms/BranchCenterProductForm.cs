@@ -147,7 +147,8 @@ namespace QualeTra.Forms
             {
                 #region 列表数据绑定
 
-                // The total record count goes to the pager, which it uses for its page total.
+                // The total record count and the rows a page goes to the pager, which it uses for its page total.
+                ptPageInfo.PageSize = this.PageSize;
                 ptPageInfo.blackdata_count = value.RowCount;
                 dgDatas.Rows.Clear();
                 // A null items list leaves the grid empty but still updates the count.
