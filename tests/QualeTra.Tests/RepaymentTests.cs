@@ -40,7 +40,7 @@ namespace QualeTra.Tests
                 + "', 'SaveMoney', '" + id + "', '" + cardNo + "', NOW(), 'T1')");
         }
 
-        // The dialog's repayment lowers the debt and cannot exceed it; the ways paid and the employee's share are kept, and 还款业绩明细 shows the share.
+        // The dialog's repayment lowers the debt and cannot exceed it; the ways paid and the employee's share are kept, and 还款业绩明细 shows the share under the document number.
         [Fact]
         public void RepaymentLowersTheDebtWithinItAndCreditsTheEmployee()
         {
@@ -70,7 +70,9 @@ namespace QualeTra.Tests
             Assert.Equal("50.00", reward.MoneySum);
             var report = new ReportForm_Query(ReportTypeEnum.Wages_RepayPerformanceDetail);
             report.SetConditions(DateTime.Today, DateTime.Today, "01");
-            Assert.Equal(25m, Convert.ToDecimal(Assert.Single(report.Query().Rows.Cast<System.Data.DataRow>())["Performance"]));
+            System.Data.DataRow row = Assert.Single(report.Query().Rows.Cast<System.Data.DataRow>());
+            Assert.Equal(25m, Convert.ToDecimal(row["Performance"]));
+            Assert.Equal(Exec("SELECT SaleNo FROM TemSaleLog WHERE LogID = '" + paid.m_strRetInfo + "'", true), row["SaleNo"]);
         }
 
         // The reward dialog reads the repayment's reward and the member's card type ratio, and saves the changed shares.

@@ -315,7 +315,7 @@ namespace QualeTra.Forms.Reports
             // 还款业绩明细: the repayments (还款 records) with the employees credited in 按单还款 and their performance
             { ReportTypeEnum.Wages_RepayPerformanceDetail, new ReportQuery {
                 Title = "还款业绩明细", KeyCaption = "工号/姓名",
-                Sql = "SELECT l.LogDate, l.LogID, l.VIPCardNo, l.MembershipName, l.CashPrice + l.BankPrice + l.WXPrice + l.ZFBPrice + l.OtherPrice AS Repay,"
+                Sql = "SELECT l.LogDate, l.SaleNo, l.VIPCardNo, l.MembershipName, l.CashPrice + l.BankPrice + l.WXPrice + l.ZFBPrice + l.OtherPrice AS Repay,"
                     + " x.YgID, y.NAME AS YgName, x.Drawing, x.Performance FROM TemSaleLog l INNER JOIN ("
                     + "SELECT LogID, EmployeeID1 AS YgID, Drawing1 AS Drawing, Performance1 AS Performance FROM HyDebtAndRepayRewardSet"
                     + " UNION ALL SELECT LogID, EmployeeID2, Drawing2, Performance2 FROM HyDebtAndRepayRewardSet"
@@ -324,7 +324,7 @@ namespace QualeTra.Forms.Reports
                     + " LEFT JOIN base_yg y ON y.ID = x.YgID"
                     + " WHERE l.LogType = '还款' AND l.IsCancel = '0' AND x.YgID <> '' AND l.LogDate >= @begin AND l.LogDate < @end"
                     + " AND (@key = '' OR x.YgID LIKE CONCAT('%', @key, '%') OR y.NAME LIKE CONCAT('%', @key, '%')) ORDER BY l.LogDate, l.LogID",
-                Captions = new[] { "LogDate", "时间", "LogID", "单号", "VIPCardNo", "卡号", "MembershipName", "会员", "Repay", "还款金额",
+                Captions = new[] { "LogDate", "时间", "SaleNo", "单号", "VIPCardNo", "卡号", "MembershipName", "会员", "Repay", "还款金额",
                     "YgID", "工号", "YgName", "员工", "Drawing", "比例", "Performance", "业绩" },
                 Totals = new[] { "Performance" } } },
             // 开卡业绩汇总: per employee the cards opened and the amount credited
