@@ -602,16 +602,19 @@ namespace QualeTra.Tests
             }
         }
 
-        // The item picker lists the services by keyword a page at a time, and the products apart.
+        // The item picker lists the services by keyword a page at a time, and the products apart with their main category (基础资料).
         [Fact]
         public void ItemPickerListsServicesAndProducts()
         {
+            Exec("INSERT INTO Base_MainType (id, lb, label) VALUES (901, 'CP', '护肤品')");
+            Exec("UPDATE Base_Cp SET LB = '901' WHERE ID = 'P1'");
             PickerView view = new PickerView();
             DataTable page = new SrvItemSelectListPresenter(view).Item(new List<string>(), "面", 1, 2);
             Assert.Equal(2, view.RecordCount);
             Assert.Equal("103", page.Rows.Cast<DataRow>().Single()["F_BM"]);
             DataTable products = new ProItemSelectListPresenter(view).Sp(new List<string> { " and (" + JYS.IF_IS_NOT_SRV_SQL("a.F_IS_SRV_ITEM") + ") " }, "", 20, 1);
             Assert.Equal("保湿面霜", products.Rows.Cast<DataRow>().Single()["F_NAME"]);
+            Assert.Equal("护肤品", products.Rows.Cast<DataRow>().Single()["F_HXLBMC"]);
         }
     }
 }

@@ -1006,16 +1006,16 @@ CREATE TABLE IF NOT EXISTS Xs_Yg (
   AMOUNT DECIMAL(18,2) NOT NULL DEFAULT 0, PRIMARY KEY (ID), KEY (DNO), KEY (YgID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 -- The item picker (SrvItemSelectListForm): services (F_KIND 1), products (0) and packages (2) under
--- the column names its filters use: F_HXLBBM/F_HXLBMC the category, F_IS_SRV_ITEM '1' for a service
--- (for a package: it holds services), F_IS_SRV_ADD '1' for a package that holds products, F_RFTYPE
--- the withdrawal type (none here), F_PRICE the price.
+-- the column names its filters use: F_HXLBBM/F_HXLBMC the category (Base_lb's or a main category,
+-- Base_MainType), F_IS_SRV_ITEM '1' for a service (for a package: it holds services), F_IS_SRV_ADD '1'
+-- for a package that holds products, F_RFTYPE the withdrawal type (none here), F_PRICE the price.
 CREATE OR REPLACE VIEW V_ITEM_SELECT AS
   SELECT f.ID AS F_ID, f.BM AS F_BM, f.MC AS F_NAME, f.FIRSTLTR AS F_FPY, f.LBID AS F_HXLBBM, l.lbmc AS F_HXLBMC,
     '' AS F_RFTYPE, '1' AS F_IS_SRV_ITEM, '0' AS F_IS_SRV_ADD, IFNULL(f.DJ, 0) AS F_PRICE, '1' AS F_KIND
-  FROM Base_Fw f LEFT JOIN Base_lb l ON l.lbid = f.LBID WHERE f.DOWNFLAG = 0
+  FROM Base_Fw f LEFT JOIN (SELECT lbid, lbmc FROM Base_lb UNION ALL SELECT CAST(id AS CHAR(20)), label FROM Base_MainType) l ON l.lbid = f.LBID WHERE f.DOWNFLAG = 0
   UNION ALL
   SELECT p.ID, p.BM, p.NAME, p.FPY, p.LB, l.lbmc, '', '0', '0', IFNULL(p.FJG, 0), '0'
-  FROM Base_Cp p LEFT JOIN Base_lb l ON l.lbid = p.LB WHERE p.DeleteTag = 0
+  FROM Base_Cp p LEFT JOIN (SELECT lbid, lbmc FROM Base_lb UNION ALL SELECT CAST(id AS CHAR(20)), label FROM Base_MainType) l ON l.lbid = p.LB WHERE p.DeleteTag = 0
   UNION ALL
   SELECT t.ID, t.TBM, t.NAME, '', '', '', '',
     CASE WHEN EXISTS (SELECT 1 FROM Base_Thxm x WHERE x.ThID = t.ID AND x.ItemType = '1') THEN '1' ELSE '0' END,
