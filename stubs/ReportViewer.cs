@@ -196,6 +196,7 @@ namespace Microsoft.Reporting.WinForms
             {
                 part.Location = new Point(8, top);
                 m_pPage.Controls.Add(part);
+                (part as DataGridView)?.AutoResizeColumns(); // bound once added: Mono's grid sizes no column to its cells by itself
                 top += part.Height;
             }
         }
