@@ -110,7 +110,7 @@ namespace QualeTra.Tests
             Assert.Equal("共 2 行    合计  业绩: 500.00  提成: 45.00", form.Controls.OfType<System.Windows.Forms.Label>().Single().Text);
         }
 
-        // 提成明细 and 员工业绩统计 count the commissions of card records as the wage report does
+        // 提成明细, 员工业绩统计 and the wage report's 提成明细 count the commissions of card records as the wage report does
         [Fact]
         public void PercentageReportsCountTheCardCommissions()
         {
@@ -123,6 +123,9 @@ namespace QualeTra.Tests
 
             Assert.Equal(new[] { "RT4:护理:30.00", "HY2603110001:V4:15.00" }, Rows(Report(ReportTypeEnum.Wages_PercentageDetail, 3, "r41").Query(), "dno", "ITEM_NAME", "TC"));
             Assert.Equal(new[] { "r41:300.00:150.00:450.00:45.00" }, Rows(Report(ReportTypeEnum.Wages_EmployeePerformanceStatistics, 3, "r41").Query(), "YgID", "SRV", "CARD", "AMOUNT", "TC"));
+            DataTable sub = SchemaParameter.clsParameterSchema.QryWagesDetailed(new ReportParameters().GetOrderBySqlAndWhereSql(ReportHelp.dicWagesReportDefaultWhere,
+                QryType.FuzzyQry, "r41"), new DateTime(2026, 3, 1), new DateTime(2026, 3, 31)).Tables["PercentageDetail"];
+            Assert.Equal(new[] { "HY2603110001:15.00", "RT4:30.00" }, Rows(sub, "单号", "提成").OrderBy(r => r));
         }
     }
 }

@@ -63,12 +63,14 @@ namespace QualeTra.Forms.Reports
             WHERE ISNULL(y.RecordStatus, '') <> 'Deleted' AND (y.state = 1 OR s.YgID IS NOT NULL OR r.EMPLOYEE_ID IS NOT NULL)) w WHERE 1 = 1";
 
         /// <summary>
-        /// 员工一段时间的提成明细
+        /// 员工一段时间的提成明细(收银单各行及会员卡记录的业绩和提成，同工资汇总)
         /// </summary>
         public const string PercentageSql = @"SELECT w.* FROM (SELECT d.date AS RQ, d.dno AS DNO, e.YgID AS EMPLOYEE_ID, y.NAME AS EMPLOYEE_NAME,
                 c.ITEM_NAME, CASE c.ITEM_TYPE WHEN '0' THEN '产品' WHEN '1' THEN '服务' ELSE '计次' END AS ITEM_TYPE, c.QTY, e.AMOUNT, e.TC
             FROM Xs_Yg e INNER JOIN jxc_dan d ON d.dno = e.DNO INNER JOIN Jxc_Cps c ON c.DNO = e.DNO AND c.PX = e.PX
-            LEFT JOIN base_yg y ON y.ID = e.YgID WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end) w WHERE 1 = 1";
+            LEFT JOIN base_yg y ON y.ID = e.YgID WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end
+            UNION ALL SELECT l.OptTime, l.SaleNo, g.YgID, g.YgName, CASE WHEN l.LogType = '充次' THEN l.PackageName ELSE l.VIPCardNo END, l.LogType, NULL, g.Share, g.TC
+            FROM KH_CARD_LOG_YG g INNER JOIN KH_CARD_LOG l ON l.LogID = g.LogID WHERE l.IsCancel = 0 AND l.OptTime >= @begin AND l.OptTime < @end) w WHERE 1 = 1";
 
         private static DataSet Query(string strSql, params SqlParameter[] parameters)
         {
