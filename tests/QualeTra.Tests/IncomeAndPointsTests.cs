@@ -259,7 +259,7 @@ namespace QualeTra.Tests
 
         // A member's sale earns the points the rules give (积分设置: 1 point for each 10 yuan of
         // the services times the card type's service rate plus the products times its product
-        // rate, rates in %, whole points); voiding the sale takes them back.
+        // rate, rates in %, whole points); voiding the sale takes them back, and 会员交易明细's 积分明细 no longer lists it.
         [Fact]
         public void SaleEarnsThePointsTheRulesGive()
         {
@@ -293,6 +293,7 @@ namespace QualeTra.Tests
             Assert.True(BLLCreator.Create<IReceiptListBLL>().VoidSale(view.DNO).Item1);
             exchange.FindMember();
             Assert.Equal(5m, member.MemberPoint);
+            Assert.Empty(new WelteLor.BLL.MembershipManagement.MembershipConsumeListBLLClient().GetPoints("m2", DateTime.Today, DateTime.Today, "Cashier").Rows);
         }
 
         // A package and a sale paid from the card keep the card's part in the member ledger: 会员交易明细's

@@ -221,7 +221,7 @@ namespace WelteLor.DAL
         public DataTable GetPoints(string clientID, DateTime begin, DateTime end, string logType)
         {
             return Table(@"SELECT l.SaleNo AS DNO, " + LogTypeName + @" AS PO_DNAME, l.Point AS POINTS, l.LogDate AS TM, l.DnoDes AS REMARK
-                FROM TemSaleLog l WHERE " + OfClient + @" AND l.LogType = @logType AND l.LogDate >= @begin AND l.LogDate < @end
+                FROM TemSaleLog l WHERE " + OfClient + @" AND l.LogType = @logType AND l.IsCancel = '0' AND l.LogDate >= @begin AND l.LogDate < @end
                 ORDER BY l.LogDate DESC", new { clientID, logType, begin = begin.Date, end = end.Date.AddDays(1) });
         }
 
