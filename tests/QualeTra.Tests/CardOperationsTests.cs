@@ -342,6 +342,17 @@ namespace QualeTra.Tests
             Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT POINT FROM Base_kh WHERE ID = 'G2'")));
         }
 
+        // A card operation's record names the login's user (LoginUserInfo.UserID is his UGUID), not the ID.
+        [Fact]
+        public void OperationRecordNamesTheOperator()
+        {
+            Card("N1", "7751", 0m);
+            LoginUserInfo.UserID = "6f1c2a5e-0d3b-4c7a-9e21-5b8d4f0a7c13";
+            try { new Hy_CardOptDAL().Gift("N1", 10m, ""); }
+            finally { LoginUserInfo.UserID = "admin"; }
+            Assert.Equal("管理员", Scalar("SELECT OperatorErpName FROM TemSaleLog WHERE ClientID = 'N1'"));
+        }
+
         // The three member reports open in the shared report window, computed from the cards and their records.
         [Fact]
         public void MemberReportsCountTheCardsAndTheirRecords()

@@ -476,7 +476,7 @@ namespace WelteLor.DAL
                     Balance, Debt, Point, CashPrice, OperatorErpName, DnoDes, HyDes, ClientID, SaveMoney, CardPrice, DonateBalance, Operator,
                     OtherCardNo, RepayLogID)
                 SELECT @logID, @saleNo, @logType, @now, @Ufd, '0', k.CARDNO, k.CARDTYPE, k.NAME, b.DepName,
-                    k.CARDSUM, 0, k.POINT, @cost, ISNULL((SELECT u.USER_NAME FROM BASE_USER u WHERE u.USER_ID = @Operator AND u.UFD = @Ufd), @Operator),
+                    k.CARDSUM, 0, k.POINT, @cost, ISNULL((SELECT u.USER_NAME FROM BASE_USER u WHERE u.UGUID = @Operator AND u.UFD = @Ufd), @Operator),
                     @des, k.NOTE, k.ID, @saveMoney, @cardPay, k.LDSUM, @Operator, @otherCardNo, @repayLogID
                 FROM Base_kh k LEFT JOIN Base_Branch b ON b.ufd = @Ufd WHERE k.ID = @clientID",
                 new { logID, saleNo, logType, now, Ufd, cost, Operator, des, saveMoney, cardPay, otherCardNo, repayLogID, clientID }, trans);
