@@ -75,6 +75,16 @@ namespace QualeTra.Tests
             Assert.Equal(Exec("SELECT SaleNo FROM TemSaleLog WHERE LogID = '" + paid.m_strRetInfo + "'", true), row["SaleNo"]);
         }
 
+        // A document owed on a card that was reissued since is repaid on the member's new card (it said 请先查询会员卡！).
+        [Fact]
+        public void DocumentOfAReissuedCardIsRepaid()
+        {
+            Debt("R3", "8103", "HYR003", 40m);
+            Assert.False(string.IsNullOrEmpty(new Hy_CardOptDAL().Reissue("R3", "8104", 0m, "")));
+            Assert.Equal(0, HyPayBL.PayForRepayment(new HyRepayment { m_strSaleID = "HYR003", m_dMoney = 10 }).nRetCode);
+            Assert.Equal(10m, Convert.ToDecimal(Exec("SELECT Debt FROM Base_kh WHERE ID = 'R3'", true)));
+        }
+
         // The reward dialog reads the repayment's reward and the member's card type ratio, and saves the changed shares.
         [Fact]
         public void RewardShareIsChangedAndKept()

@@ -25,8 +25,8 @@ namespace WelteLor.DAL
         public DataRow GetSaleDebt(string saleNo)
         {
             DataTable dt = new DataTable();
-            using (IDataReader reader = conn.ExecuteReader(@"SELECT l.LogID, l.VIPCardNo, s.DebtPay - s.Repaid AS Unpaid
-                FROM TemSale s JOIN TemSaleLog l ON l.SaleNo = s.SaleNo
+            using (IDataReader reader = conn.ExecuteReader(@"SELECT l.LogID, ISNULL(k.CARDNO, l.VIPCardNo) AS VIPCardNo, s.DebtPay - s.Repaid AS Unpaid
+                FROM TemSale s JOIN TemSaleLog l ON l.SaleNo = s.SaleNo LEFT JOIN Base_kh k ON k.ID = l.ClientID
                 WHERE s.SaleNo = @saleNo AND l.IsCancel = '0' AND l.LogType <> @repay",
                 new { saleNo, repay = Hy_CardOptDAL.TypeRepay }))
             {
