@@ -93,6 +93,23 @@ namespace QualeTra.Tests
             Assert.Equal(1m, Scalar("SELECT COUNT(*) FROM ProductIn WHERE ProductID = 'in-a' AND SupplierID = 'cj-in' AND Quantity = 10"));
         }
 
+        // A line's price keeps its cents: 2 at 12.5 are saved at 12.50 for 25.00 (the price was
+        // made a whole number: 12, for 24, under a header total of 25).
+        [Fact]
+        public void GoodsInKeepsTheLinePrice()
+        {
+            AddProduct("cent-a", "E1", 0, 0);
+            using (ProductInSetForm form = new ProductInSetForm())
+            {
+                DataGridView grid = Field<DataGridView>(form, "dgDatas");
+                Field<TextBox>(form, "tbDes").Text = "进货";
+                while (grid.Rows.Count > 1) grid.Rows.RemoveAt(0);
+                grid.Rows[grid.Rows.Add(new object[] { false, "E1", 1, "品E1", "瓶", 2, 12.5, null, 25 })].Cells["cID"].Tag = "cent-a";
+                Call(form, "AddOrUpdate");
+            }
+            Assert.Equal(37.5m, Scalar("SELECT Price + Amount FROM ProductIn WHERE ProductID = 'cent-a'"));
+        }
+
         // The goods-in slip of a document the form saved, as the form reads it after saving
         // (ProductPrintsPresenter over the stock tables): one row a line, with the product, its
         // quantity, amount and supplier, under the document's warehouse and description.

@@ -138,8 +138,8 @@ namespace QualeTra.Forms
 
         /// <summary>
         /// Builds one INSERT per committed row, each with the row's product ID (the cID cell's Tag)
-        /// for its @ProductID. Quantity and price are converted to integers before the amount is
-        /// formed; for example, quantity 3 and price 12 give amount 36.
+        /// for its @ProductID. The quantity is converted to an integer and the price kept as a double,
+        /// as the grid's amount and the header's total form them; for example, 3 at 12.5 give 37.5.
         /// </summary>
         private List<KeyValuePair<string, object>> GetProductsSQLs(string strDocumentID)
         {
@@ -152,9 +152,9 @@ namespace QualeTra.Forms
 
               string strSQL = "INSERT INTO ProductIn(DocumentID,ProductID,Quantity,Price,CostPrice,Amount,SupplierID)";
                     strSQL += "values ('" + strDocumentID + "',@ProductID,'" + Convert.ToInt32(item.Cells["cCount"].Value);
-                    strSQL += "','" + Convert.ToInt32(item.Cells["cMoney"].Value);
-                    strSQL += "','" + Convert.ToInt32(item.Cells["cMoney"].Value);
-                    strSQL += "','" + Convert.ToInt32(item.Cells["cCount"].Value) * Convert.ToInt32(item.Cells["cMoney"].Value);
+                    strSQL += "','" + Convert.ToDouble(item.Cells["cMoney"].Value);
+                    strSQL += "','" + Convert.ToDouble(item.Cells["cMoney"].Value);
+                    strSQL += "','" + Convert.ToInt32(item.Cells["cCount"].Value) * Convert.ToDouble(item.Cells["cMoney"].Value);
                     // The supplier is info3 of the cSupplier cell's ProComBoxItem: the item the code
                     // put there, or the one of the text picked from its dropdown (Mono's combo cell
                     // keeps the text); none chosen writes no supplier. Single quotes are doubled so
