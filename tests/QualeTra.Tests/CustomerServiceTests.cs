@@ -332,6 +332,22 @@ namespace QualeTra.Tests
             Assert.Equal("已建|郑医生|62|每周两次理疗", string.Join("|", member.PLAN_STATE, member.DOCTOR_NAME, member.WEIGHT, member.PLAN));
         }
 
+        // RegimenSetForm fits a 1400x900 screen with its panels and buttons apart, and no label lies over 体重
+        // (it was 1004 high, 保存 over 返回, the plan panels under the 氧饱和度 panel).
+        [Fact]
+        public void RegimenFormFitsTheScreen()
+        {
+            Execute("INSERT INTO T_RegimenSetInfo (ClientID, DoctorID) VALUES ('K-g2', 'd1')");
+            using (var f = new QualeTra.Forms.RegimenSetForm("K-g2", "冯二", ""))
+            {
+                Assert.InRange(f.Height, 1, 900);
+                var parts = f.Controls.Cast<System.Windows.Forms.Control>().ToList();
+                Assert.DoesNotContain(parts, a => parts.Any(b => a != b && a.Bounds.IntersectsWith(b.Bounds)));
+                var weight = f.Controls.Find("tbWeight", true).Single();
+                Assert.DoesNotContain(weight.Parent.Controls.Cast<System.Windows.Forms.Control>(), c => c != weight && c.Bounds.IntersectsWith(weight.Bounds));
+            }
+        }
+
         // The members' reminders list exactly the members past the store's threshold, and the
         // birthday and car badges count their lists: a birthday in 3 days but not in 10 (7 days),
         // a card ending in 10 days but not in 40 (30 days), a balance of 50 but not 500 (under 100),
