@@ -332,8 +332,8 @@ namespace QualeTra.Tests
             Assert.Equal("已建|郑医生|62|每周两次理疗", string.Join("|", member.PLAN_STATE, member.DOCTOR_NAME, member.WEIGHT, member.PLAN));
         }
 
-        // RegimenSetForm fits a 1400x900 screen with its panels and buttons apart, and no label lies over 体重
-        // (it was 1004 high, 保存 over 返回, the plan panels under the 氧饱和度 panel).
+        // RegimenSetForm fits a 1400x900 screen, and neither its panels and buttons nor the fields of its first panel
+        // overlap (it was 1004 high, 保存 over 返回, the 氧饱和度 panel over the plan, a label over 体重).
         [Fact]
         public void RegimenFormFitsTheScreen()
         {
@@ -341,10 +341,11 @@ namespace QualeTra.Tests
             using (var f = new QualeTra.Forms.RegimenSetForm("K-g2", "冯二", ""))
             {
                 Assert.InRange(f.Height, 1, 900);
-                var parts = f.Controls.Cast<System.Windows.Forms.Control>().ToList();
-                Assert.DoesNotContain(parts, a => parts.Any(b => a != b && a.Bounds.IntersectsWith(b.Bounds)));
-                var weight = f.Controls.Find("tbWeight", true).Single();
-                Assert.DoesNotContain(weight.Parent.Controls.Cast<System.Windows.Forms.Control>(), c => c != weight && c.Bounds.IntersectsWith(weight.Bounds));
+                foreach (var box in new[] { f, f.Controls.Find("groupBox1", true).Single() })
+                {
+                    var parts = box.Controls.Cast<System.Windows.Forms.Control>().ToList();
+                    Assert.DoesNotContain(parts, a => parts.Any(b => a != b && a.Bounds.IntersectsWith(b.Bounds)));
+                }
             }
         }
 
