@@ -84,13 +84,14 @@ namespace QualeTra.Tests
         public void DiscountAddedForAnItemListedAndRepeatRefused()
         {
             string card = "ZK-" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Execute("INSERT INTO Base_SrvType (Code, Name, ClassType, deletetag) VALUES ('" + card + "', '美发类', '9', 0)");
+            string item = new Random().Next(100000, 999999).ToString();
+            Execute("INSERT INTO Base_MainType (id, lb, label, typeCode) VALUES (" + item + ", '" + card + "', '美发类', '1')");
 
-            DiscountSet set = new DiscountSet { CardTypeID = card, ItemID = card, DiscountType = "D", DiscountValue = "85", PointType = "P", PointValue = "100" };
+            DiscountSet set = new DiscountSet { CardTypeID = card, ItemID = item, DiscountType = "D", DiscountValue = "85", PointType = "P", PointValue = "100" };
             DiscountSetPresenter sp = new DiscountSetPresenter(set);
             sp.GetItems();
             Assert.Contains(set.Items, o => o.Value == "" && o.Text == "全部门店");
-            Assert.Contains(set.Items, o => o.Value == card && o.Text == "美发类");
+            Assert.Contains(set.Items, o => o.Value == item && o.Text == "美发类");
             Assert.True(sp.Add().Item1);
             Assert.False(sp.Add().Item1);
             set.DiscountValue = "120";
@@ -108,7 +109,7 @@ namespace QualeTra.Tests
             DiscountSetPresenter ep = new DiscountSetPresenter(edit);
             ep.GetDiscountInfo();
             Assert.Equal(card, edit.CardTypeID);
-            Assert.Equal(card, edit.ItemID);
+            Assert.Equal(item, edit.ItemID);
             edit.DiscountValue = "80";
             Assert.True(ep.Update().Item1);
             lp.GetList();

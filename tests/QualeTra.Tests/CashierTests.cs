@@ -117,7 +117,7 @@ namespace QualeTra.Tests
         {
             LoginUserInfo.Ufd = "001";
             LoginUserInfo.UserName = "admin";
-            Exec(@"INSERT IGNORE INTO Base_Fw (ID, BM, MC, FIRSTLTR, DJ, TypeClasCode) VALUES
+            Exec(@"INSERT IGNORE INTO Base_Fw (ID, BM, MC, FIRSTLTR, DJ, LBID) VALUES
                 ('S1', '101', '洗脸', 'XL', 30, 'T1'), ('S2', '102', '面部按摩', 'MBAM', 80, 'T1'), ('S3', '103', '补水面膜', 'BSMM', 50, 'T2')");
             Exec("INSERT IGNORE INTO Base_Cp (ID, BM, NAME, FPY, FJJ, FJG) VALUES ('P1', '201', '保湿面霜', 'BSMS', 40, 120)");
             Exec("INSERT IGNORE INTO base_yg (ID, NAME, ufd) VALUES ('Y01', '小王', '001')");
@@ -263,6 +263,23 @@ namespace QualeTra.Tests
             Assert.Equal(247m, sale.SUM_MONEY);
             bll.PriceItems(sale, "");
             Assert.Equal(280m, sale.SUM_MONEY);
+        }
+
+        // A card type's discount for a service category (Base_MainType, listed as Base_SrvType)
+        // prices an item filed under one of its sub-categories (Base_lb).
+        [Fact]
+        public void CategoryDiscountReachesItemsOfItsSubCategory()
+        {
+            Exec("INSERT INTO Base_MainType (id, lb, label, typeCode) VALUES (71, '71', '美体', '1')");
+            Exec("INSERT INTO Base_lb (lbid, lb, lbmc, subject_id) VALUES ('L71', '7101', '按摩', '71')");
+            Exec("INSERT INTO Base_Fw (ID, BM, MC, DJ, LBID) VALUES ('S71', '171', '肩颈按摩', 100, 'L71')");
+            Exec("INSERT INTO Base_Card (CardID, Name, FWZK, CPZK) VALUES ('K71', '美体卡', 100, 100)");
+            Exec("INSERT INTO Base_Card_Zk (ID, CardTypeID, ItemType, ItemID, DiscountValue, DiscountType) VALUES ('Z71', 'K71', '2', '71', 80, 'D')");
+            ICashierBLL bll = BLLCreator.Create<ICashierBLL>();
+            CashierSaleDTO sale = new CashierSaleDTO();
+            sale.Items.Add(bll.GetItem("1", "171"));
+            bll.PriceItems(sale, "K71");
+            Assert.Equal(80m, sale.SUM_MONEY);
         }
 
         // A member's card pays from its balance and its visit counts: both go down by the sale;

@@ -134,10 +134,6 @@ CREATE TABLE IF NOT EXISTS Base_Card_Zk_SrvType (
   ModifyDate DATETIME, Operator VARCHAR(50), PRIMARY KEY (ID), KEY (CardZkID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
-CREATE TABLE IF NOT EXISTS Base_SrvType (
-  Code VARCHAR(50) NOT NULL, Name VARCHAR(100), ClassType VARCHAR(10), deletetag INT NOT NULL DEFAULT 0, PRIMARY KEY (Code)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
-
 CREATE TABLE IF NOT EXISTS Base_Card_Zs (
   ID VARCHAR(50) NOT NULL, CardTypeID VARCHAR(50), SaveMoney DECIMAL(18,2), EndDate DATETIME, Remark VARCHAR(500),
   DeleteTag INT NOT NULL DEFAULT 0, ModifyDate DATETIME, Operator VARCHAR(50),
@@ -247,6 +243,8 @@ CREATE TABLE IF NOT EXISTS Base_MainType (
   id INT NOT NULL AUTO_INCREMENT, lb VARCHAR(50), label VARCHAR(100), typeCode VARCHAR(50), colSpace VARCHAR(20),
   px INT NOT NULL DEFAULT 0, PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
+-- the service categories (typeCode '1') as the card-type discounts' service types (Base_Card_ZkDAL)
+CREATE OR REPLACE VIEW Base_SrvType AS SELECT CAST(id AS CHAR(20)) AS Code, label AS Name, '9' AS ClassType, 0 AS deletetag FROM Base_MainType WHERE typeCode = '1';
 
 -- Employee commission settings (Yg_Tc_*DAL); TF_DEL is 'T' when deleted, 'V' otherwise -----------
 CREATE TABLE IF NOT EXISTS Yg_Tc (

@@ -405,7 +405,8 @@ namespace WelteLor.DAL
                 ? @"SELECT '0' AS ITEM_TYPE, ID AS ITEM_ID, BM AS ITEM_CODE, NAME AS ITEM_NAME, LB AS TYPE_CODE, ISNULL(FJG, 0) AS PRICE,
                         CASE WHEN ISNULL(DZ, '1')='0' THEN 0 ELSE 1 END AS DISCOUNTABLE
                     FROM Base_Cp WHERE (ID=@v OR BM=@v) AND DeleteTag=0"
-                : @"SELECT '1' AS ITEM_TYPE, ID AS ITEM_ID, BM AS ITEM_CODE, MC AS ITEM_NAME, TypeClasCode AS TYPE_CODE, ISNULL(DJ, 0) AS PRICE,
+                : @"SELECT '1' AS ITEM_TYPE, ID AS ITEM_ID, BM AS ITEM_CODE, MC AS ITEM_NAME, ISNULL((SELECT CONVERT(VARCHAR(20), m.id) FROM Base_lb b JOIN Base_MainType m ON m.lb = b.subject_id
+                        WHERE b.lbid = Base_Fw.LBID), LBID) AS TYPE_CODE, ISNULL(DJ, 0) AS PRICE,
                         CASE WHEN ISNULL(DZ, '1')='0' THEN 0 ELSE 1 END AS DISCOUNTABLE
                     FROM Base_Fw WHERE (ID=@v OR BM=@v) AND DOWNFLAG=0";
             CashierItemDTO item = conn.Query<CashierItemDTO>(sql, new { v = idOrCode }).FirstOrDefault();
