@@ -85,6 +85,20 @@ namespace QualeTra.Tests
             Assert.Equal(10m, Convert.ToDecimal(Exec("SELECT Debt FROM Base_kh WHERE ID = 'R3'", true)));
         }
 
+        // 会员欠款和还款's 欠款 page: its pager counts the debts found (it said 0 records beside a row).
+        [Fact]
+        public void DebtPagerCountsTheDebtsFound()
+        {
+            Debt("R4", "8105", "HYR004", 30m);
+            using (var form = new QualeTra.Forms.HyDebtAndRepayListForm())
+            {
+                const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                ((System.Windows.Forms.TextBox)form.GetType().GetField("tbCardNoDebt", flags).GetValue(form)).Text = "8105";
+                form.GetType().GetMethod("DataDebtQry", flags).Invoke(form, new object[] { 1 });
+                Assert.Equal(1, ((QualeTra.Forms.PageTurn)form.GetType().GetField("ptPageInfoDebt", flags).GetValue(form)).DataTableCount);
+            }
+        }
+
         // The reward dialog reads the repayment's reward and the member's card type ratio, and saves the changed shares.
         [Fact]
         public void RewardShareIsChangedAndKept()

@@ -72,6 +72,7 @@ namespace QualeTra.Forms
             DataTable dtbDebtInfo
                 = Bussiness.HyDebtAndRepayListHelper.GetHyDebtAndRepayListInfo("D", iPageNum, 20, this.tbCardNoDebt.Text, strDateMin, strDateMax, false);
             this.dgDebtInfo.SetDTSource(dtbDebtInfo);
+            ptPageInfoDebt.DataTableCount = HyDebtAndRepayListHelper.GetCount();
 
             OrderRulesHelper.CalculateColValue(this.dgDebtInfo, "cDebtMDATE", false, this.lbSum, 3, Color.Empty, null);
         }
