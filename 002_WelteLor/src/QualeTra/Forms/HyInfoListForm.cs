@@ -1010,7 +1010,7 @@ namespace QualeTra.Forms
             this.flowLayoutPanel2.Controls.Add(this.lbCount);
             this.flowLayoutPanel2.Location = new System.Drawing.Point(454, 26);
             this.flowLayoutPanel2.Name = "flowLayoutPanel2";
-            this.flowLayoutPanel2.Size = new System.Drawing.Size(373, 31);
+            this.flowLayoutPanel2.Size = new System.Drawing.Size(430, 62);
             this.flowLayoutPanel2.TabIndex = 62;
             // 
             // label2
