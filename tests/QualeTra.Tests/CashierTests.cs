@@ -548,21 +548,29 @@ namespace QualeTra.Tests
             }
         }
 
+        // A bill of service 101 on the card, saved and settled by the payment given; its number.
+        private static string SettledCardBill(string cardNo, MoneyView pay)
+        {
+            CashierView view = new CashierView();
+            CashierPresenter presenter = new CashierPresenter(view);
+            presenter.DataInit();
+            presenter.SetCard(cardNo);
+            presenter.AddItem(CashierItemDTO.Service, "101", "", "");
+            Assert.True(presenter.Save().Item1);
+            pay.DNO = view.DNO;
+            Assert.True(new MoneyClearPresenter(pay).Clear().Item1);
+            return view.DNO;
+        }
+
         // 单据管理's reprint shows the card's balance and points as the sale left them, not as they are now.
         [Fact]
         public void ReprintShowsTheCardAsTheSaleLeftIt()
         {
             Exec(@"INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDSUM, POINT) VALUES ('H6', '陈六', '001', '8006', 500, 600)");
-            CashierView view = new CashierView();
-            CashierPresenter presenter = new CashierPresenter(view);
-            presenter.DataInit();
-            presenter.SetCard("8006");
-            presenter.AddItem(CashierItemDTO.Service, "101", "", "");
-            Assert.True(presenter.Save().Item1);
-            Assert.True(new MoneyClearPresenter(new MoneyView { DNO = view.DNO, M_dCardPay = 30m }).Clear().Item1);
+            string dno = SettledCardBill("8006", new MoneyView { M_dCardPay = 30m });
             string point = Convert.ToDecimal(Scalar("SELECT POINT FROM Base_kh WHERE ID='H6'")).ToString("0");
             Exec("UPDATE Base_kh SET CARDSUM = CARDSUM - 36, POINT = POINT + 36 WHERE ID='H6'");
-            ReportDataCasher receipt = CashierReceipt.Create(view.DNO);
+            ReportDataCasher receipt = CashierReceipt.Create(dno);
             Assert.Equal("500.00", receipt.StrPreviousBalance);
             Assert.Equal("470.00", receipt.StrThisBalance);
             Assert.Equal(point, receipt.StrPoint);
@@ -573,14 +581,8 @@ namespace QualeTra.Tests
         public void MemberPageLeavesVoidedBillsOut()
         {
             Exec(@"INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDSUM) VALUES ('H4', '赵四', '001', '8004', 100)");
-            CashierView view = new CashierView();
-            CashierPresenter presenter = new CashierPresenter(view);
-            presenter.DataInit();
-            presenter.SetCard("8004");
-            presenter.AddItem(CashierItemDTO.Service, "101", "", "");
-            Assert.True(presenter.Save().Item1);
-            Assert.True(new MoneyClearPresenter(new MoneyView { DNO = view.DNO, M_dMoneyPay = 30m }).Clear().Item1);
-            Assert.True(new ReceiptListPresenter(new ReceiptView()).VoidSale(view.DNO).Item1);
+            string dno = SettledCardBill("8004", new MoneyView { M_dMoneyPay = 30m });
+            Assert.True(new ReceiptListPresenter(new ReceiptView()).VoidSale(dno).Item1);
             MemberReceiptView members = new MemberReceiptView { BeginDate = DateTime.Today, EndDate = DateTime.Today, QryType = "CARDNO", QryValue = "8004", OptType = "", ShowDel = true, PageSize = 10 };
             ReceiptMembershipListPresenter memberReceipts = new ReceiptMembershipListPresenter(members);
             memberReceipts.DataQry(1);
@@ -596,13 +598,7 @@ namespace QualeTra.Tests
         {
             LoginUserInfo.UserID = "6f1c2a5e-0d3b-4c7a-9e21-5b8d4f0a7c13"; // the seeded admin, whose role opens 单据管理
             Exec(@"INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDSUM) VALUES ('H2', '钱二', '001', '8002', 100)");
-            CashierView view = new CashierView();
-            CashierPresenter presenter = new CashierPresenter(view);
-            presenter.DataInit();
-            presenter.SetCard("8002");
-            presenter.AddItem(CashierItemDTO.Service, "101", "", "");
-            Assert.True(presenter.Save().Item1);
-            Assert.True(new MoneyClearPresenter(new MoneyView { DNO = view.DNO, M_dMoneyPay = 30m }).Clear().Item1);
+            string dno = SettledCardBill("8002", new MoneyView { M_dMoneyPay = 30m });
             System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
             using (QualeTra.Forms.ReceiptListForm form = new QualeTra.Forms.ReceiptListForm())
             {
@@ -613,7 +609,7 @@ namespace QualeTra.Tests
                 ((System.Windows.Forms.Control)field(members, "tbValue")).Text = "8002";
                 members.GetType().GetMethod("DataQry", flags).Invoke(members, new object[] { 1 });
                 Assert.NotNull(field(members, "m_dtLogs"));
-                Assert.True(new ReceiptListPresenter(new ReceiptView()).VoidSale(view.DNO).Item1);
+                Assert.True(new ReceiptListPresenter(new ReceiptView()).VoidSale(dno).Item1);
                 ((System.Windows.Forms.TabControl)field(form, "tbPages")).SelectedTab = (System.Windows.Forms.TabPage)field(form, "tpMembership");
                 Assert.Null(field(members, "m_dtLogs"));
             }

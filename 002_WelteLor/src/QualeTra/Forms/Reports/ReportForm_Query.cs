@@ -72,7 +72,7 @@ namespace QualeTra.Forms.Reports
                 Sql = "SELECT ISNULL(l.lbmc, '未分类') AS TypeName, COUNT(*) AS Cnt, SUM(CASE WHEN c.ITEM_TYPE = '1' THEN c.QTY ELSE 0 END) AS Qty,"
                     + " SUM(c.TIMES) AS Times, SUM(c.AMOUNT) AS Amount"
                     + " FROM jxc_dan d INNER JOIN Jxc_Cps c ON c.DNO = d.dno WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end AND c.ITEM_TYPE IN ('1', '2')"
-                    .Replace("WHERE d.type", "LEFT JOIN Base_Fw f ON f.ID = c.ProID LEFT JOIN (SELECT lbid, lbmc FROM Base_lb UNION ALL SELECT CONVERT(VARCHAR(20), id), label FROM Base_MainType) l ON l.lbid = f.LBID WHERE d.type")
+                    .Replace("WHERE d.type", "LEFT JOIN Base_Fw f ON f.ID = c.ProID LEFT JOIN " + Categories + " l ON l.lbid = f.LBID WHERE d.type")
                     + " AND (@key = '' OR ISNULL(l.lbmc, '') LIKE CONCAT('%', @key, '%')) GROUP BY ISNULL(l.lbmc, '未分类') ORDER BY TypeName",
                 Captions = new[] { "TypeName", "服务类别", "Cnt", "笔数", "Qty", "次数", "Times", "计次", "Amount", "金额" } } },
             // 产品项目汇总: products by item
@@ -88,7 +88,7 @@ namespace QualeTra.Forms.Reports
                 Title = "产品类别汇总", KeyCaption = "类别",
                 Sql = "SELECT ISNULL(l.lbmc, '未分类') AS TypeName, COUNT(*) AS Cnt, SUM(c.QTY) AS Qty, SUM(c.AMOUNT) AS Amount"
                     + " FROM jxc_dan d INNER JOIN Jxc_Cps c ON c.DNO = d.dno WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end AND c.ITEM_TYPE = '0'"
-                    .Replace("WHERE d.type", "LEFT JOIN Base_Cp p ON p.ID = c.ProID LEFT JOIN (SELECT lbid, lbmc FROM Base_lb UNION ALL SELECT CONVERT(VARCHAR(20), id), label FROM Base_MainType) l ON l.lbid = p.LB WHERE d.type")
+                    .Replace("WHERE d.type", "LEFT JOIN Base_Cp p ON p.ID = c.ProID LEFT JOIN " + Categories + " l ON l.lbid = p.LB WHERE d.type")
                     + " AND (@key = '' OR ISNULL(l.lbmc, '') LIKE CONCAT('%', @key, '%')) GROUP BY ISNULL(l.lbmc, '未分类') ORDER BY TypeName",
                 Captions = new[] { "TypeName", "产品类别", "Cnt", "笔数", "Qty", "数量", "Amount", "金额" } } },
             // 产品消费统计: the products each customer bought
@@ -499,6 +499,11 @@ namespace QualeTra.Forms.Reports
             + " FROM Xs_Yg e INNER JOIN jxc_dan d ON d.dno = e.DNO INNER JOIN Jxc_Cps c ON c.DNO = e.DNO AND c.PX = e.PX LEFT JOIN base_yg y ON y.ID = e.YgID"
             + " WHERE d.type = 'TLT' AND d.flag = 'Y' AND d.date >= @begin AND d.date < @end"
             + " AND (@key = '' OR e.YgID LIKE CONCAT('%', @key, '%') OR y.NAME LIKE CONCAT('%', @key, '%'))";
+
+        /// <summary>
+        /// 项目的类别(lbid, lbmc):小类(Base_lb)与基础资料的大类(Base_MainType,以 id 为 lbid)
+        /// </summary>
+        private const string Categories = "(SELECT lbid, lbmc FROM Base_lb UNION ALL SELECT CONVERT(VARCHAR(20), id), label FROM Base_MainType)";
 
         /// <summary>
         /// 接在 SalesLines 后:时间段内会员卡记录(开卡、充值、充次,KH_CARD_LOG 未作废)记到员工的业绩(KH_CARD_LOG_YG)和提成,同员工工资报表
