@@ -562,6 +562,36 @@ namespace QualeTra.Tests
             return view.DNO;
         }
 
+        // 结账's 欠款(O) box leaves part of a member's bill owed: 会员欠款和还款 and the 欠款 badge show it, 按单还款 repays it.
+        [Fact]
+        public void DebtPartOfABillIsListedAndRepaid()
+        {
+            Exec(@"INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDSUM) VALUES ('H10', '周九', '001', '9001', 100)");
+            CashierView view = new CashierView();
+            CashierPresenter presenter = new CashierPresenter(view);
+            presenter.DataInit();
+            presenter.SetCard("9001");
+            presenter.AddItem(CashierItemDTO.Service, "101", "", "");
+            Assert.True(presenter.Save().Item1);
+            int badge = new Base_KhDAL().GetRemindCountDebt();
+            using (QualeTra.Forms.MoneyClearForm form = new QualeTra.Forms.MoneyClearForm("H10", "", 30m, 0m, 0m, 10m, 0m, 0m, 0m, 0m, 0m, 0m, 100m, 0m, 0m, 0m, ""))
+            {
+                System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                form.DNO = view.DNO;
+                ((System.Windows.Forms.TextBox)typeof(QualeTra.Forms.MoneyClearForm).GetField("tbDebt", flags).GetValue(form)).Text = "20";
+                typeof(QualeTra.Forms.MoneyClearForm).GetMethod("MoneySet", flags).Invoke(form, null);
+                Assert.True(new MoneyClearPresenter(form).Clear().Item1);
+            }
+            string day = DateTime.Today.ToString("yyyy-MM-dd"), next = DateTime.Today.AddDays(1).ToString("yyyy-MM-dd");
+            DataRow debt = QualeTra.Bussiness.HyDebtAndRepayListHelper.GetHyDebtAndRepayListInfo("D", 1, 20, "9001", day, next, false).Rows.Cast<DataRow>().Single();
+            Assert.Equal(view.DNO, debt["SDNO"]);
+            Assert.Equal(20m, Convert.ToDecimal(debt["SQK"]));
+            Assert.Equal(badge + 1, new Base_KhDAL().GetRemindCountDebt());
+            Assert.Equal(0, HyPayBL.PayForRepayment(new HyRepayment { m_strSaleID = view.DNO }).nRetCode);
+            Assert.Empty(QualeTra.Bussiness.HyDebtAndRepayListHelper.GetHyDebtAndRepayListInfo("D", 1, 20, "9001", day, next, false).Rows);
+            Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT Debt FROM Base_kh WHERE ID='H10'")));
+        }
+
         // 单据管理's reprint shows the card's balance and points as the sale left them, not as they are now.
         [Fact]
         public void ReprintShowsTheCardAsTheSaleLeftIt()

@@ -269,7 +269,7 @@ namespace QualeTra.Forms
         }
         /// <summary>
         /// Re-reads each amount box into its field, each in its own try, so one box that fails to
-        /// parse only zeroes its own field. tbDebt, tbJFUse and tbBack are not read here.
+        /// parse only zeroes its own field. tbJFUse and tbBack are not read here.
         /// </summary>
         private void MoneySet()
         {
@@ -348,6 +348,14 @@ namespace QualeTra.Forms
             catch
             {
                 m_dQTPay = 0;
+            }
+            try
+            {
+                m_dDebt = Common.Functions.ModMath.CovToDecimal(tbDebt.Text.Trim());
+            }
+            catch
+            {
+                m_dDebt = 0;
             }
           
             try

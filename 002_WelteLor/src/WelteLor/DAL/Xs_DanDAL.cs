@@ -334,9 +334,10 @@ namespace WelteLor.DAL
         {
             IDbConnection c = trans.Connection;
             int rows = c.Execute(@"UPDATE Base_kh SET CARDSUM = CARDSUM - @cardPay, LDSUM = LDSUM - @donatePay, XFCS = XFCS + 1,
-                    XFSUM = XFSUM + @sum, EDITTIME = @now
+                    XFSUM = XFSUM + @sum, Debt = Debt + @debt, EDITTIME = @now
                 WHERE ID = @id AND DeleteTag = 0 AND CARDSUM >= @cardPay AND LDSUM >= @donatePay",
-                new { cardPay, donatePay, sum = sale.SUM_MONEY, now = ModifyDate, id = sale.CARD_ID }, trans);
+                new { cardPay, donatePay, sum = sale.SUM_MONEY, debt = sale.Pays.Where(p => p.PAY_TYPE == CashierPayDTO.Debt).Sum(p => p.AMOUNT),
+                    now = ModifyDate, id = sale.CARD_ID }, trans);
             if (rows == 0) return "会员卡余额不足！";
             foreach (CashierItemDTO item in sale.Items.Where(i => i.ITEM_TYPE == CashierItemDTO.CountItem))
             {
@@ -380,9 +381,11 @@ namespace WelteLor.DAL
             IDbConnection c = trans.Connection;
             decimal cardPay = sale.Pays.Where(p => p.PAY_TYPE == CashierPayDTO.CardBalance).Sum(p => p.AMOUNT);
             decimal donatePay = sale.Pays.Where(p => p.PAY_TYPE == CashierPayDTO.CardDonate).Sum(p => p.AMOUNT);
+            // 本单欠款中未还的部分不再欠
             c.Execute(@"UPDATE Base_kh SET CARDSUM = CARDSUM + @cardPay, LDSUM = LDSUM + @donatePay, XFCS = XFCS - 1,
-                    XFSUM = XFSUM - @sum, EDITTIME = @now WHERE ID = @id",
-                new { cardPay, donatePay, sum = sale.SUM_MONEY, now = ModifyDate, id = sale.CARD_ID }, trans);
+                    XFSUM = XFSUM - @sum, Debt = Debt - ISNULL((SELECT s.DebtPay - s.Repaid FROM TemSale s WHERE s.SaleNo = @dno), 0),
+                    EDITTIME = @now WHERE ID = @id",
+                new { cardPay, donatePay, sum = sale.SUM_MONEY, dno = sale.DNO, now = ModifyDate, id = sale.CARD_ID }, trans);
             // 本单给的积分收回(已兑换掉的不扣成负数)
             c.Execute(@"UPDATE Base_kh SET POINT = CASE WHEN POINT > @point THEN POINT - @point ELSE 0 END WHERE ID = @id",
                 new { point = c.ExecuteScalar<decimal>("SELECT point FROM jxc_dan WHERE dno = @dno", new { dno = sale.DNO }, trans), id = sale.CARD_ID }, trans);

@@ -51,6 +51,11 @@ namespace WelteLor.BLL.IncomeManagement
             {
                 return new Tuple<bool, string>(false, "散客不能用会员卡支付！");
             }
+            if (sale.IsWalkIn && pays.Any(p => p.PAY_TYPE == CashierPayDTO.Debt))
+            {
+                // 欠款记在会员名下(欠款提醒、会员欠款和还款、还款都按会员)
+                return new Tuple<bool, string>(false, "散客不能欠款！");
+            }
             decimal cardPay = pays.Where(p => p.PAY_TYPE == CashierPayDTO.CardBalance).Sum(p => p.AMOUNT);
             decimal donatePay = pays.Where(p => p.PAY_TYPE == CashierPayDTO.CardDonate).Sum(p => p.AMOUNT);
             if (!sale.IsWalkIn)
