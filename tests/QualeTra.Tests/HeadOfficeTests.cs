@@ -240,6 +240,36 @@ namespace QualeTra.Tests
             Assert.All(v.Products.Data, x => Assert.Equal("0", x.ISDEL));
         }
 
+        // 总部商品铺货's 后一页 loads page 2's rows (the pager makes the page current before its
+        // event; the form counted on from it and kept page 1's rows, which 全部保存 then saved).
+        [Fact]
+        public void CenterProductsNextPageLoadsItsRows()
+        {
+            AddStore("702", "辛店");
+            const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (var form = new QualeTra.Forms.BranchCenterProductForm())
+            {
+                for (int i = 0; i <= form.PageSize; i++) Execute("INSERT INTO Base_Cp (ID, BM, NAME, FJG, DeleteTag) VALUES ('ho-n" + i + "', 'N" + i + "', '面膜" + i + "', 10, 0)");
+                try
+                {
+                    form.CreateControl();
+                    form.GetType().GetMethod("BranchCenterProductForm_Shown", flags).Invoke(form, new object[] { form, EventArgs.Empty });
+                    ((ComboBox)form.GetType().GetField("cmbStores", flags).GetValue(form)).SelectedValue = "702";
+                    var pager = (WelteLor.Controls.JYPageTurn)form.GetType().GetField("ptPageInfo", flags).GetValue(form);
+                    var grid = (DataGridView)form.GetType().GetField("dgDatas", flags).GetValue(form);
+                    object first = grid.Rows[0].Cells[0].Value;
+                    typeof(WelteLor.Controls.JYPageTurn).GetMethod("lbDownPage_Clicked", flags).Invoke(pager, new object[] { pager, EventArgs.Empty });
+                    Assert.Equal(2, pager.PageNum);
+                    Assert.Equal(Math.Min(form.PageSize, pager.Total - form.PageSize), grid.Rows.Count);
+                    Assert.NotEqual(first, grid.Rows[0].Cells[0].Value);
+                }
+                finally
+                {
+                    Execute("DELETE FROM Base_Cp WHERE ID LIKE 'ho-n%'");
+                }
+            }
+        }
+
         // A product given to a store is in its list; its store price, stock and limits are set
         // through the product's setting form and shown in the store's list; deleted, it is gone.
         [Fact]

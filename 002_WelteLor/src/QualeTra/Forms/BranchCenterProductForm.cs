@@ -484,54 +484,8 @@ namespace QualeTra.Forms
         #region 分页
         private void ptPageInfo_PageTurnButton_LinkClicked(object sender, WelteLor.Controls.JYPageTurn.PageTurnButtonEventArgs e)
         {
-            {
-                switch (e.ClickedItem)
-                {
-                    case WelteLor.Controls.JYPageTurn.PageButtonItem.Last:
-                        {
-                            DataInit(1);
-                        }
-                        break;
-                    case WelteLor.Controls.JYPageTurn.PageButtonItem.Next:
-                        {
-                            // Moves forward only while below the pager's page total, so Next on
-                            // the last page does nothing.
-                            if (this.PageNum < ptPageInfo.PageTotal)
-                            {
-                                DataInit(this.PageNum + 1);
-                            }
-                        }
-                        break;
-                    case WelteLor.Controls.JYPageTurn.PageButtonItem.Prev:
-                        {
-                            // Prev on page 1 does nothing.
-                            if (this.PageNum > 1)
-                            {
-                                DataInit(this.PageNum - 1);
-                            }
-                        }
-                        break;
-                    case WelteLor.Controls.JYPageTurn.PageButtonItem.Redirect:
-                        {
-
-                            // Requests beyond the total are clamped to the last page, for example
-                            // 9 with 5 pages gives 5.
-                            if (e.RequestedPageNum > ptPageInfo.PageTotal)
-                            {
-                                this.PageNum = ptPageInfo.PageTotal;
-                            }
-                            else
-                            {
-                                this.PageNum = e.RequestedPageNum;
-                            }
-
-                            DataInit(this.PageNum);
-                        }
-                        break;
-                    default:
-                        break;
-                }
-            }
+            // The pager control already holds the page that was chosen.
+            DataInit(this.PageNum);
         }
         #endregion
 
