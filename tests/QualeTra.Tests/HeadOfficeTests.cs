@@ -270,6 +270,23 @@ namespace QualeTra.Tests
             }
         }
 
+        // 门店商品, 门店服务项目 and 门店项目包 give the pager the rows a page their grids load (it
+        // counted 10, so 41 products made 5 pages of 12 and page 5 was empty).
+        [Fact]
+        public void StoreListsPagerCountsTheRowsAPageLoaded()
+        {
+            const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            foreach (Form form in new Form[] { new QualeTra.Forms.BranchProductForm(), new QualeTra.Forms.BranchSrvForm(), new QualeTra.Forms.BranchMembershipForm() })
+                using (form)
+                {
+                    form.CreateControl();
+                    var shown = form.GetType().GetMethod(form.GetType().Name + "_Shown", flags);
+                    if (shown != null) shown.Invoke(form, new object[] { form, EventArgs.Empty });
+                    var pager = (WelteLor.Controls.JYPageTurn)form.GetType().GetField("ptPageInfo", flags).GetValue(form);
+                    Assert.Equal(form.GetType().GetProperty("PageSize").GetValue(form), pager.PageSize);
+                }
+        }
+
         // A product given to a store is in its list; its store price, stock and limits are set
         // through the product's setting form and shown in the store's list; deleted, it is gone.
         [Fact]

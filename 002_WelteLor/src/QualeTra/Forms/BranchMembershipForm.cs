@@ -38,6 +38,7 @@ namespace QualeTra.Forms
         {
             set
             {
+                ptPageInfo.PageSize = this.PageSize;
                 ptPageInfo.blackdata_count = value.RowCount;
                 dgDatas.Rows.Clear();
                 foreach (BranchMembershipDTO dto in value.Data)

@@ -200,6 +200,7 @@ namespace QualeTra.Forms
         {
             set
             {
+                ptPageInfo.PageSize = this.PageSize;
                 ptPageInfo.blackdata_count = value.RowCount;
                 dgDatas.Rows.Clear();
                 // 设置 and 删除 are a store's: the head office's rows have none.
