@@ -548,6 +548,19 @@ namespace QualeTra.Tests
             }
         }
 
+        // 结账 takes a bill paid by 银联卡 alone as a payment (it was answered 请输入收费金额).
+        [Fact]
+        public void PaymentWindowTakesABankCardAlone()
+        {
+            System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (QualeTra.Forms.MoneyClearForm form = new QualeTra.Forms.MoneyClearForm("", "", 30m, 0m, 30m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, ""))
+            {
+                typeof(QualeTra.Forms.MoneyClearForm).GetMethod("MoneySet", flags).Invoke(form, null);
+                object[] args = { null };
+                Assert.True((bool)typeof(QualeTra.Forms.MoneyClearForm).GetMethod("CheckPayMoney", flags).Invoke(form, args));
+            }
+        }
+
         // A bill of service 101 on the card, saved and settled by the payment given; its number.
         private static string SettledCardBill(string cardNo, MoneyView pay)
         {

@@ -609,7 +609,7 @@ namespace QualeTra.Forms
         {
             strMsg = string.Empty;
            
-            if (m_dTGPay !=0||m_dMoneyPay!=0||m_dCardPay!=0||m_dDonatePay!=0||m_dWXPay!=0||m_dZFBPay!=0||m_dVoucherPay!=0|| m_dQTPay != 0
+            if (m_dTGPay !=0||m_dMoneyPay!=0||m_dBankPay!=0||m_dCardPay!=0||m_dDonatePay!=0||m_dWXPay!=0||m_dZFBPay!=0||m_dVoucherPay!=0|| m_dQTPay != 0
                 ||m_dJFDX!=0 ||m_dConcessional!=0)
             {
             
