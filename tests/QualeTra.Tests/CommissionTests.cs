@@ -156,5 +156,31 @@ namespace QualeTra.Tests
                     .Where(r => r[0].ToString().StartsWith("rv")).Select(r => r[0] + " " + Convert.ToDecimal(r[t.Columns.Contains("出勤天数") ? "出勤天数" : "应发工资"]).ToString("0.##")))));
             }
         }
+
+        // 员工工资报表 for one employee: its 考勤统计 sub-report keeps to the query's employee as the
+        // wage and commission tables do, and the report lies above the window's bottom band.
+        [Fact]
+        public void WagesReportAttendanceFollowsTheQuery()
+        {
+            LoginUserInfo.Ufd = "001";
+            new Base_YgDAL().AddEmployee(new EmployeeInfoDTO { ID = "kq1", NAME = "技师甲" });
+            new Base_YgDAL().AddEmployee(new EmployeeInfoDTO { ID = "kq2", NAME = "技师乙" });
+            Execute("INSERT INTO KQ_DAY (RQ, USER_ID, DAY_OPEN, DAY_CLOSE) VALUES (CURDATE(), 'kq1', 1, 1), (CURDATE(), 'kq2', 1, 1)");
+            using (var form = new ReportForm_RDLC1(ReportTypeEnum.Wages_WagesReport, "员工工资报表"))
+            {
+                Func<string, Control> control = n => (Control)typeof(ReportForm_RDLC1).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                form.PerformLayout();
+                Assert.True(control("pTopAndCenter").Bottom <= control("pBottom").Top);
+                typeof(ReportForm_RDLC1).GetMethod("ReportForm_RDLC1_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                ((ComboBox)control("cmbQryType")).SelectedIndex = 1;
+                control("tbQryValue").Text = "kq2";
+                typeof(ReportForm_RDLC1).GetMethod("btnQry_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                var rvData = (Microsoft.Reporting.WinForms.ReportViewer)control("rvData");
+                rvData.LocalReport.ReportPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report", "ReportTemplate1.rdlc");
+                rvData.RefreshReport();
+                var attendance = rvData.Controls[0].Controls.OfType<DataGridView>().Select(g => (System.Data.DataTable)g.DataSource).Single(t => t.TableName == "EmployeeAttendance4");
+                Assert.Equal(new[] { "kq2:1" }, attendance.Rows.Cast<System.Data.DataRow>().Select(r => r["工号"] + ":" + r["出勤天数"]));
+            }
+        }
     }
 }

@@ -851,8 +851,8 @@ namespace QualeTra.Forms.Reports
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(1218, 659);
-            this.Controls.Add(this.pBottom);
             this.Controls.Add(this.pTopAndCenter);
+            this.Controls.Add(this.pBottom);
             this.Font = new System.Drawing.Font("宋体", 9F);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Location = new System.Drawing.Point(0, 0);

@@ -91,7 +91,8 @@ namespace QualeTra.Forms.Reports
         {
             DataSet ds = new DataSet();
             AddTable(ds, Query(WagesSql + strWhereAndOrderBy, Period(dBegin, dEnd)), "WagesReport");
-            AddTable(ds, Query(ReportForm_Query.Queries[ReportTypeEnum.EmployeeAttendance_AttendanceStatistics].Sql,
+            AddTable(ds, Query("SELECT w.* FROM (SELECT s.ID AS EMPLOYEE_ID, s.NAME AS EMPLOYEE_NAME, s.WorkDays, s.LateDays, s.EarlyDays, s.AbsentDays, s.LeaveDays FROM ("
+                + ReportForm_Query.Queries[ReportTypeEnum.EmployeeAttendance_AttendanceStatistics].Sql + ") s) w WHERE 1 = 1" + strWhereAndOrderBy,
                 Period(dBegin, dEnd).Concat(new[] { new SqlParameter("@key", "") }).ToArray()), "EmployeeAttendance4");
             AddTable(ds, Query(PercentageSql + strWhereAndOrderBy, Period(dBegin, dEnd)), "PercentageDetail");
             return ds;
