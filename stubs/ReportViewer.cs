@@ -209,6 +209,7 @@ namespace Microsoft.Reporting.WinForms
                 AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells, ScrollBars = ScrollBars.Horizontal,
                 Width = Math.Max(200, m_pPage.ClientSize.Width - 24), Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right
             };
+            grid.DataBindingComplete += (s, e) => grid.AutoResizeColumns(); // rows bound later (a window not shown yet): sized then
             grid.DataSource = value;
             int rows = value is DataTable ? ((DataTable)value).Rows.Count : 0;
             grid.Height = grid.ColumnHeadersHeight + Math.Max(rows, 1) * grid.RowTemplate.Height + 20;
