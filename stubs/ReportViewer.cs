@@ -196,7 +196,6 @@ namespace Microsoft.Reporting.WinForms
             {
                 part.Location = new Point(8, top);
                 m_pPage.Controls.Add(part);
-                (part as DataGridView)?.AutoResizeColumns(); // bound once added: Mono's grid sizes no column to its cells by itself
                 top += part.Height;
             }
         }
@@ -209,7 +208,7 @@ namespace Microsoft.Reporting.WinForms
                 AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells, ScrollBars = ScrollBars.Horizontal,
                 Width = Math.Max(200, m_pPage.ClientSize.Width - 24), Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right
             };
-            grid.DataBindingComplete += (s, e) => grid.AutoResizeColumns(); // rows bound later (a window not shown yet): sized then
+            grid.DataBindingComplete += (s, e) => grid.AutoResizeColumns(); // Mono's grid sizes no column to its cells by itself: sized once its rows are bound
             grid.DataSource = value;
             int rows = value is DataTable ? ((DataTable)value).Rows.Count : 0;
             grid.Height = grid.ColumnHeadersHeight + Math.Max(rows, 1) * grid.RowTemplate.Height + 20;

@@ -333,11 +333,11 @@ namespace WelteLor.DAL
         public string ChargeCard(CashierSaleDTO sale, decimal cardPay, decimal donatePay, IDbTransaction trans)
         {
             IDbConnection c = trans.Connection;
+            Func<string, decimal> paid = t => sale.Pays.Where(p => p.PAY_TYPE == t).Sum(p => p.AMOUNT);
             int rows = c.Execute(@"UPDATE Base_kh SET CARDSUM = CARDSUM - @cardPay, LDSUM = LDSUM - @donatePay, XFCS = XFCS + 1,
                     XFSUM = XFSUM + @sum, Debt = Debt + @debt, EDITTIME = @now
                 WHERE ID = @id AND DeleteTag = 0 AND CARDSUM >= @cardPay AND LDSUM >= @donatePay",
-                new { cardPay, donatePay, sum = sale.SUM_MONEY, debt = sale.Pays.Where(p => p.PAY_TYPE == CashierPayDTO.Debt).Sum(p => p.AMOUNT),
-                    now = ModifyDate, id = sale.CARD_ID }, trans);
+                new { cardPay, donatePay, sum = sale.SUM_MONEY, debt = paid(CashierPayDTO.Debt), now = ModifyDate, id = sale.CARD_ID }, trans);
             if (rows == 0) return "会员卡余额不足！";
             foreach (CashierItemDTO item in sale.Items.Where(i => i.ITEM_TYPE == CashierItemDTO.CountItem))
             {
@@ -358,7 +358,6 @@ namespace WelteLor.DAL
             }
             c.Execute(@"UPDATE Base_kh SET LDCS = (SELECT ISNULL(SUM(s.CurrentTimes), 0) FROM Base_ClientSrvCard s
                     WHERE s.ClientID = @id AND s.DeleteTag = 0 AND s.Unlimited = 0) WHERE ID = @id", new { id = sale.CARD_ID }, trans);
-            Func<string, decimal> paid = t => sale.Pays.Where(p => p.PAY_TYPE == t).Sum(p => p.AMOUNT);
             c.Execute(@"INSERT INTO KH_CARD_LOG (LogID, SaleNo, LogType, ClientID, VIPCardNo, MembershipName, CardTypeID, UFD, StoreName,
                     CashPrice, BankPrice, WXPrice, ZFBPrice, TGPrice, OtherPrice, CardPrice, DonateMoney, Debt, Balance, DonateBalance,
                     Point, DocNo, DnoDes, Operator, OperatorErpName, OptTime, IsCancel)
