@@ -605,18 +605,19 @@ namespace QualeTra.Tests
             Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT Debt FROM Base_kh WHERE ID='H10'")));
         }
 
-        // 单据管理's reprint shows the card's balance and points as the sale left them, not as they are now.
+        // 单据管理's reprint shows the card's balance, points and debt as the sale left them, not as they are now.
         [Fact]
         public void ReprintShowsTheCardAsTheSaleLeftIt()
         {
-            Exec(@"INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDSUM, POINT) VALUES ('H6', '陈六', '001', '8006', 500, 600)");
-            string dno = SettledCardBill("8006", new MoneyView { M_dCardPay = 30m });
+            Exec(@"INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDSUM, POINT, Debt) VALUES ('H6', '陈六', '001', '8006', 500, 600, 200)");
+            string dno = SettledCardBill("8006", new MoneyView { M_dCardPay = 20m, M_dDebt = 10m });
             string point = Convert.ToDecimal(Scalar("SELECT POINT FROM Base_kh WHERE ID='H6'")).ToString("0");
-            Exec("UPDATE Base_kh SET CARDSUM = CARDSUM - 36, POINT = POINT + 36 WHERE ID='H6'");
+            Exec("UPDATE Base_kh SET CARDSUM = CARDSUM - 36, POINT = POINT + 36, Debt = Debt + 36 WHERE ID='H6'");
             ReportDataCasher receipt = CashierReceipt.Create(dno);
             Assert.Equal("500.00", receipt.StrPreviousBalance);
-            Assert.Equal("470.00", receipt.StrThisBalance);
+            Assert.Equal("480.00", receipt.StrThisBalance);
             Assert.Equal(point, receipt.StrPoint);
+            Assert.Equal("200.00", receipt.StrPreviousDebt);
         }
 
         // 会员发票 leaves a voided bill's record out, as 客户发票 leaves the bill, even once 恢复 takes the record back.

@@ -2,7 +2,8 @@
  * The cashier's receipt (收银小票) of a settled bill: ReportDataCasher reads the bill's item tables
  * from the print document written at settlement (TemSaleItem), and its header fields are set here
  * from the bill, its payments, the member's card after the sale (its balance, points and debt as the
- * print document's log TemSaleLog kept them at settlement) and the store's PRINT settings;
+ * print document's log TemSaleLog kept them at settlement; the previous balance and debt take this
+ * bill's card and debt parts back off) and the store's PRINT settings;
  * ReportOpt shows it in ReportViewForm.
  */
 using System.Collections.Generic;
@@ -62,7 +63,7 @@ namespace QualeTra.Base
             data.StrThisCount = card == null ? "" : card.Counts.ToString();
             data.StrPreviousCount = card == null ? "" : (card.Counts + times).ToString("0");
             data.StrPoint = card == null ? "" : card.Point.ToString("0");
-            data.StrPreviousDebt = card == null ? "" : card.Debt.ToString("F2");
+            data.StrPreviousDebt = card == null ? "" : (card.Debt - sale.Pays.Where(p => p.PAY_TYPE == CashierPayDTO.Debt).Sum(p => p.AMOUNT)).ToString("F2");
             data.StrSumPay = sale.SUM_MONEY.ToString("F2");
             data.StrFreeMoney = sale.FREE_MONEY.ToString("F2");
             data.StrCashPay = paid(CashierPayDTO.Cash);
