@@ -38,8 +38,9 @@ namespace QualeTra.Base
             }
             IDictionary<string, string> print = new Sys_RightDAL().GetStoreConfig(LoginUserInfo.Ufd, "PRINT");
             System.Func<string, string> setting = k => { string v; return print.TryGetValue(k, out v) ? v : ""; };
-            System.Func<string, string> paid = t => sale.Pays.Where(p => p.PAY_TYPE == t).Sum(p => p.AMOUNT).ToString("F2");
-            decimal cardPay = sale.Pays.Where(p => p.PAY_TYPE == CashierPayDTO.CardBalance).Sum(p => p.AMOUNT);
+            System.Func<string, decimal> sum = t => sale.Pays.Where(p => p.PAY_TYPE == t).Sum(p => p.AMOUNT);
+            System.Func<string, string> paid = t => sum(t).ToString("F2");
+            decimal cardPay = sum(CashierPayDTO.CardBalance);
             decimal times = sale.Items.Where(i => i.ITEM_TYPE == CashierItemDTO.CountItem).Sum(i => i.TIMES);
             int footLines;
 
@@ -63,7 +64,7 @@ namespace QualeTra.Base
             data.StrThisCount = card == null ? "" : card.Counts.ToString();
             data.StrPreviousCount = card == null ? "" : (card.Counts + times).ToString("0");
             data.StrPoint = card == null ? "" : card.Point.ToString("0");
-            data.StrPreviousDebt = card == null ? "" : (card.Debt - sale.Pays.Where(p => p.PAY_TYPE == CashierPayDTO.Debt).Sum(p => p.AMOUNT)).ToString("F2");
+            data.StrPreviousDebt = card == null ? "" : (card.Debt - sum(CashierPayDTO.Debt)).ToString("F2");
             data.StrSumPay = sale.SUM_MONEY.ToString("F2");
             data.StrFreeMoney = sale.FREE_MONEY.ToString("F2");
             data.StrCashPay = paid(CashierPayDTO.Cash);
