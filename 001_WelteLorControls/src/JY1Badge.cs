@@ -48,7 +48,8 @@ namespace WelteLor.Controls
             pevent.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
 
             // Fill in the rectangle to make it easy to see.
-            pevent.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(250 ,0, 0)), 0,0, this.Width, this.Height);
+            using (SolidBrush backBrush = new SolidBrush(Color.FromArgb(250 ,0, 0)))
+                pevent.Graphics.FillRectangle(backBrush, 0,0, this.Width, this.Height);
 
             Rectangle rect= new Rectangle(0, 0, this.Width, this.Height);
             // Each arc is a quarter of the ellipse inscribed in the whole client rectangle, swept
@@ -62,10 +63,13 @@ namespace WelteLor.Controls
 
             // Fill the arcs in the graphics path.
             pevent.Graphics.FillPath(myBrush, myPath);
+            myBrush.Dispose();
+            myPath.Dispose();
 
             // Text starts at (5,2) from the top-left corner, so TextAlign has no effect on this
             // drawing.
-            pevent.Graphics.DrawString(this.Text,this.Font,new SolidBrush(this.ForeColor) ,new Point(5,2));
+            using (SolidBrush textBrush = new SolidBrush(this.ForeColor))
+                pevent.Graphics.DrawString(this.Text,this.Font,textBrush ,new Point(5,2));
         }
 
         protected override void Dispose(bool disposing)
