@@ -66,7 +66,7 @@ namespace WelteLor.Controls
             // branch.
             m_backColorMouseEnter = GetBackColorForMouseEnter();
             // The same default values make BtnBackColor equal to BtnBackColorMouseDown, so the
-            // pressed colour is derived from BtnBackColorMouseEnter with the factor -0.2f.
+            // pressed colour is derived from the stored hover colour with the factor -0.2f.
             m_backColorMouseDown = GetBackColorForMouseDown();
 
             // Removing each handler first keeps it attached only once even if Init runs again;
@@ -109,7 +109,7 @@ namespace WelteLor.Controls
         ///标签背景色
         ///</summary>
         [Browsable(false)]
-        public override System.Drawing.Color BackColor { get; set; }
+        public override System.Drawing.Color BackColor { get { return base.BackColor; } set { base.BackColor = value; } }
 
         /// <summary>
         /// 组件的背景色
@@ -131,8 +131,8 @@ namespace WelteLor.Controls
 
         private void Btn_MouseEnter(object sender, EventArgs e)
         {
-            // The colour goes through base.BackColor and bypasses the overridden BackColor
-            // property, which only stores its own value.
+            // The colour goes through base.BackColor, which the overridden BackColor property
+            // reads and writes.
             base.BackColor = m_backColorMouseEnter;
         }
 
@@ -187,11 +187,11 @@ namespace WelteLor.Controls
         private Color GetBackColorForMouseDown()
         {
             // When the pressed colour matches either the base colour or the hover colour,
-            // BtnBackColorMouseEnter is passed with -0.2f; otherwise BtnBackColorMouseDown itself
+            // the stored hover colour is passed with -0.2f; otherwise BtnBackColorMouseDown itself
             // is passed with -0.1f.
             if (this.BtnBackColorMouseDown == null || this.BtnBackColor == this.BtnBackColorMouseDown || this.BtnBackColorMouseEnter == this.BtnBackColorMouseDown)
             {
-                return m_backColorMouseDown = GraphicsHelper.GetColor(this.BtnBackColorMouseEnter, -0.2f);
+                return m_backColorMouseDown = GraphicsHelper.GetColor(m_backColorMouseEnter, -0.2f);
             }
             return m_backColorMouseDown = GraphicsHelper.GetColor(this.BtnBackColorMouseDown, -0.1f);
         }
