@@ -82,6 +82,8 @@ namespace QualeTra.Base
        /// </summary>
        public void Dispose()
        {
+           if (this.m_fViewForm != null)
+               this.m_fViewForm.Activated -= new EventHandler(this.MainForm_Activated);
            this.CloseInterfaces();
            // 释放图像资源
            if (m_pImage != null)
@@ -133,11 +135,19 @@ namespace QualeTra.Base
 
            // On success the graph is already running, so the frame is grabbed at once and the
            // Activated handler is disarmed.
-           if (this.StartupVideo(Deviceobj.Mon))
+           try
            {
-               this.firstActive = false;
-               //调用图像抓取的方法
-               OnCaptureDone();
+               if (this.StartupVideo(Deviceobj.Mon))
+               {
+                   this.firstActive = false;
+                   //调用图像抓取的方法
+                   OnCaptureDone();
+               }
+           }
+           catch
+           {
+               this.Dispose();
+               throw;
            }
        }
 
@@ -530,7 +540,13 @@ namespace QualeTra.Base
            if (firstActive)
            {
                if ((this.capDevices != null) && (this.capDevices.Count > 0))
+               {
+                   ArrayList devices = this.capDevices;
+                   this.capDevices = null;
+                   this.CloseInterfaces();
+                   this.capDevices = devices;
                    this.StartupVideo(((DsDevice)this.capDevices[0]).Mon);
+               }
                firstActive = false;
            }
        }
