@@ -112,7 +112,7 @@ namespace QualeTra.Base
 
             #region 文件上传
             reqFTP.KeepAlive = false;
-            reqFTP.Method = WebRequestMethods.Ftp.UploadFileWithUniqueName;
+            reqFTP.Method = WebRequestMethods.Ftp.UploadFile;
             // ContentLength is the whole local file size, taken before reading starts.
             reqFTP.ContentLength = fileinfo.Length;
 
@@ -120,10 +120,11 @@ namespace QualeTra.Base
             byte[] buff = new byte[buffLength];
             int contentLen;
             FileStream fs = fileinfo.OpenRead();
+            Stream strm = null;
             try
             {
                 //把内容写入请求流
-                Stream strm = reqFTP.GetRequestStream();
+                strm = reqFTP.GetRequestStream();
                 contentLen = fs.Read(buff, 0, buffLength);
                 //连续读写分段上传
                 while (contentLen != 0 && !m_bIsStop)
@@ -142,10 +143,14 @@ namespace QualeTra.Base
                 // Cleared whether the loop ended at end of file or by Stop, so the next upload
                 // starts unstopped.
                 m_bIsStop = false;
+                if (contentLen != 0)
+                {
+                    return;
+                }
 
                 // The rename targets the path the upload was sent to, rebuilt from the request URI
                 // on hostname.
-                reqFTP = GetRequest(hostname + Uri.EscapeUriString(reqFTP.RequestUri.AbsolutePath), username, password);
+                reqFTP = GetRequest(hostname + reqFTP.RequestUri.AbsolutePath, username, password);
                 reqFTP.Method = WebRequestMethods.Ftp.Rename;
                 // The new name is the base name plus the local extension, e.g.
                 // report.PauseDownload becomes report.pdf; for base names containing swf in any
@@ -178,6 +183,10 @@ namespace QualeTra.Base
             {
                 // The local file is closed before the exception is passed on to the caller.
                 fs.Close();
+                if (strm != null)
+                {
+                    strm.Close();
+                }
                 throw ex;
             }
             #endregion
@@ -204,11 +213,12 @@ namespace QualeTra.Base
                 request.UseBinary = true;
                 request.UsePassive = true;
                 request.KeepAlive = true;
-                FtpWebResponse response = (FtpWebResponse)request.GetResponse();
+                using (FtpWebResponse response = (FtpWebResponse)request.GetResponse())
+                using (Stream responseStream = response.GetResponseStream())
                 // FileMode.Create overwrites an existing local file of the same name.
                 using (FileStream fileStream = new FileStream(GetLocalPath(localDir, FtpFile), FileMode.Create))
                 {
-                    response.GetResponseStream().CopyTo(fileStream);
+                    responseStream.CopyTo(fileStream);
                 }
             }
             catch (Exception ex)
@@ -267,7 +277,11 @@ namespace QualeTra.Base
                     {
                         if (file.Length > 0)
                         {
-                            string[] result1 = file.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                            string[] result1 = file.Split(new[] { ' ' }, 9, StringSplitOptions.RemoveEmptyEntries);
+                            if (result1.Length < 9)
+                            {
+                                continue;
+                            }
                             // Expects a Unix-style line: permissions, link count, owner, group,
                             // size, three date and time fields, then the name as the ninth field.
                             string fileName = result1[8];
