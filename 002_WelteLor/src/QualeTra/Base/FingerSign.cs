@@ -117,7 +117,12 @@ namespace QualeTra.Base
             }
             catch (Exception ex)
             {
-
+                // 打不开指纹仪或登记的指纹读不出时不留半开的指纹仪和半张名单：按本机没有指纹仪处理
+                // (CreateInstance 为 null, CanSend 为 false)
+                if (m_zwFinger != null)
+                    m_zwFinger.Dispose();
+                m_zwFinger = null;
+                m_strUserIDList.Clear();
             }
         }
         private void m_zwFinger_OnImageReceived(object sender, IZKFPEngXEvents_OnImageReceivedEvent e)
