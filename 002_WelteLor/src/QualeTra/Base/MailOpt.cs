@@ -116,7 +116,7 @@ namespace QualeTra.Base
             mSmtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;//发送邮件方式，指定使用SMTP服务器
             // Because this is assigned after UseDefaultCredentials, these credentials replace the
             // default ones.
-            mSmtpClient.Credentials = new NetworkCredential( mSenderUsername ,  mSenderPassword );//网络凭证验证用户名和密码
+            mSmtpClient.Credentials = mEnablePwdAuthentication ? new NetworkCredential( mSenderUsername ,  mSenderPassword ) : null;//网络凭证验证用户名和密码
             mSmtpClient.SendCompleted += new SendCompletedEventHandler(SendCompleted1);
             // SmtpClient allows only one pending send at a time. The type passed as the token
             // comes back as UserState in the completion arguments.
@@ -136,6 +136,10 @@ namespace QualeTra.Base
         /// </summary>
         public void SendCompleted1(object sender, AsyncCompletedEventArgs e)
         {
+            SendCompletedEventHandler handler = SendCompleted;
+            if (handler != null)
+                handler(sender, e);
+            mMailMessage.Dispose();
         }
     }
 }
