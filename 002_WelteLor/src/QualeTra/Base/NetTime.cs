@@ -64,9 +64,8 @@ namespace QualeTra.Base
             // The fraction is in units of 2^-32 seconds, so 0x80000000 adds 500 ms.
             var milliseconds = (intPart * 1000L) + ((fractPart * 1000L) / 0x100000000L);
 
-            // NTP counts from 1900-01-01, and starting the base at 08:00 shifts the result to
-            // UTC+8 clock time.
-            var networkDateTime = (new DateTime(1900, 1, 1, 8, 0, 0, DateTimeKind.Utc)).AddMilliseconds((long)milliseconds);
+            // NTP counts from 1900-01-01 00:00 UTC, so the result is UTC time.
+            var networkDateTime = (new DateTime(1900, 1, 1, 0, 0, 0, DateTimeKind.Utc)).AddMilliseconds((long)milliseconds);
 
             return networkDateTime;
         }
