@@ -178,9 +178,9 @@ namespace QualeTra.Base
             string strjsondata = JsonExtend.ToJsonString(data);
             var strresult = this.PostData(m_urlHeader + "api/UnifiedOrder", JsonExtend.ToJsonString(data));
             WelteLor.Common.LogHelper.SaveErrorLog("wxpay-saobei", "刷呗预支付：" + strjsondata + "  返回：" + strresult);
-            var jsonresult = JsonExtend.ToObject<Dictionary<string, string>>(strresult);
-            int result_code = Convert.ToInt32(jsonresult["retcode"]);
-            string err_code_des = jsonresult.ContainsKey("retmsg") ? jsonresult["retmsg"] : "";
+            var jsonresult = ParseReply(strresult);
+            int result_code = jsonresult != null && jsonresult.ContainsKey("retcode") && jsonresult["retcode"] != null ? Convert.ToInt32(jsonresult["retcode"]) : -1;
+            string err_code_des = jsonresult == null ? strresult : jsonresult.ContainsKey("retmsg") ? jsonresult["retmsg"] : "";
             if ( result_code == 0 )
             {
                 var qrCode = jsonresult.ContainsKey("payUrl") ? jsonresult["payUrl"] : null;
@@ -229,8 +229,8 @@ namespace QualeTra.Base
             data.Add("sign", signature);
 
             var strresult = this.PostData(m_urlHeader + "api/Authcodepay", JsonExtend.ToJsonString(data));
-            var jsonresult = JsonExtend.ToObject<Dictionary<string, string>>(strresult);
-            if ( jsonresult["retcode"] != null )
+            var jsonresult = ParseReply(strresult);
+            if ( jsonresult != null && jsonresult.ContainsKey("retcode") && jsonresult["retcode"] != null )
             {
                 int result_code = Convert.ToInt32(jsonresult["retcode"]);
                 string err_code_des = jsonresult.ContainsKey("retmsg") ? jsonresult["retmsg"] : "";
@@ -360,8 +360,8 @@ namespace QualeTra.Base
             data.Add("sign", signature);
 
             var strresult = this.PostData(m_urlHeader + "api/File", JsonExtend.ToJsonString(data));
-            var jsonresult = JsonExtend.ToObject<Dictionary<string, string>>(strresult);
-            if ( jsonresult["retcode"] != null )
+            var jsonresult = ParseReply(strresult);
+            if ( jsonresult != null && jsonresult.ContainsKey("retcode") && jsonresult["retcode"] != null )
             {
                 int result_code = Convert.ToInt32(jsonresult["retcode"]);
                 string err_code_des = jsonresult.ContainsKey("retmsg") ? jsonresult["retmsg"] : "";
@@ -409,6 +409,20 @@ namespace QualeTra.Base
         private string PostData(object url, object postData)
         {
             return PaymentGateway.SaoBeiPost(url.ToString(), postData.ToString());
+        }
+        /// <summary>
+        /// 扫呗的回答读成键值；不是 JSON 的回答(如出错的网页)为 null，按失败处理
+        /// </summary>
+        private static Dictionary<string, string> ParseReply(string strresult)
+        {
+            try
+            {
+                return JsonExtend.ToObject<Dictionary<string, string>>(strresult);
+            }
+            catch ( Exception )
+            {
+                return null;
+            }
         }
         public static PayResult Notify(string jsonData, out string reflect)
         {
