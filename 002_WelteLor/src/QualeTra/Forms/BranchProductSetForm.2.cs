@@ -100,10 +100,24 @@ namespace QualeTra.Forms
         private void AddOrUpdate()
         {
             presenter.ProductID = m_strProID;
-            presenter.Price = Convert.ToDecimal(tbMoney.Text);
-            presenter.InventoryCount = Convert.ToInt32(tbCount.Text);
-            presenter.InventoryMax = Convert.ToInt32(tbMax.Text);
-            presenter.InventoryMin = Convert.ToInt32(tbMin.Text);
+            decimal dPrice;
+            int iCount, iMax, iMin;
+            if (!decimal.TryParse(tbMoney.Text, out dPrice))
+            {
+                AlertBox.Show("请填写正确的产品价格", AlertBoxIcon.Warn, 3000);
+                tbMoney.Focus();
+                return;
+            }
+            if (!TryGetInt(tbCount, "请填写正确的产品库存数量", out iCount)
+                || !TryGetInt(tbMax, "请填写正确的产品库存上限", out iMax)
+                || !TryGetInt(tbMin, "请填写正确的产品库存下限", out iMin))
+            {
+                return;
+            }
+            presenter.Price = dPrice;
+            presenter.InventoryCount = iCount;
+            presenter.InventoryMax = iMax;
+            presenter.InventoryMin = iMin;
 
             int iResult = presenter.SumbitInfo();
             // A result of 0 means a change and 1 means an addition. Both show success for 1000 ms
@@ -126,6 +140,18 @@ namespace QualeTra.Forms
                     AlertBox.Show("添加失败", AlertBoxIcon.Error, 3000);
                     break;
             }
+        }
+        private bool TryGetInt(Control textBox, string strWarn, out int iValue)
+        {
+            // An empty box gives 0: only price and stock count are required (gbtnOK_Click), so
+            // the stock limits may be left empty.
+            if (int.TryParse(textBox.Text, out iValue) || textBox.Text.Length == 0)
+            {
+                return true;
+            }
+            AlertBox.Show(strWarn, AlertBoxIcon.Warn, 3000);
+            textBox.Focus();
+            return false;
         }
         #endregion
 
