@@ -101,11 +101,44 @@ namespace QualeTra.Forms
         #region 添加和修改菜品信息
         private void AddOrUpdate()
         {
+            decimal dPrice;
+            if (!decimal.TryParse(tbMoney.Text, out dPrice))
+            {
+                AlertBox.Show("请填写正确的产品价格", AlertBoxIcon.Warn, 3000);
+                tbMoney.Focus();
+                return;
+            }
+
+            int iCount;
+            if (!int.TryParse(tbCount.Text, out iCount))
+            {
+                AlertBox.Show("请填写正确的产品库存数量", AlertBoxIcon.Warn, 3000);
+                tbCount.Focus();
+                return;
+            }
+
+            // The stock limits may be left empty, which saves 0.
+            int iMax = 0;
+            if (!string.IsNullOrEmpty(tbMax.Text) && !int.TryParse(tbMax.Text, out iMax))
+            {
+                AlertBox.Show("请填写正确的产品库存上限", AlertBoxIcon.Warn, 3000);
+                tbMax.Focus();
+                return;
+            }
+
+            int iMin = 0;
+            if (!string.IsNullOrEmpty(tbMin.Text) && !int.TryParse(tbMin.Text, out iMin))
+            {
+                AlertBox.Show("请填写正确的产品库存下限", AlertBoxIcon.Warn, 3000);
+                tbMin.Focus();
+                return;
+            }
+
             presenter.ProductID = m_strProID;
-            presenter.Price = Convert.ToDecimal(tbMoney.Text);
-            presenter.InventoryCount = Convert.ToInt32(tbCount.Text);
-            presenter.InventoryMax = Convert.ToInt32(tbMax.Text);
-            presenter.InventoryMin = Convert.ToInt32(tbMin.Text);
+            presenter.Price = dPrice;
+            presenter.InventoryCount = iCount;
+            presenter.InventoryMax = iMax;
+            presenter.InventoryMin = iMin;
 
             int iResult = presenter.SumbitInfo();
             // Codes 0 and 1 report a change or an addition and set DialogResult to OK, which
