@@ -208,6 +208,10 @@
                       QualeTra.Forms.Main.ExceptionLoger.Log4NetErrorLog(this.Text, ex);
                       MessageBox.Show("请重新启动收银机或者点击后台设置->刷新,然后再重启收银机!");
                   }
+                  else
+                  {
+                      MessageBox.Show(ex.Message);
+                  }
               }
 
           }
