@@ -72,6 +72,11 @@ namespace QualeTra.Forms
                                 // This is the same upload call used for each store below, but here
                                 // it is passed null instead of a store's Tag.
                                 int rets = JYWebSide.JYWmsFoodManager.LoadJYWmsFoodSVShangChuan (null);
+                                if (rets != RETURN.SUCCESS)
+                                {
+                                    XMessageBox.Show ("数据初始化失败" , "提 示");
+                                    return;
+                                }
                             }
                             else if (rb6.Checked)
                             {       //下发总店
@@ -120,6 +125,11 @@ namespace QualeTra.Forms
                                 }
                                 //当系统下发不成功时可以先同步门店
                                 int ret2 = JYWebSide.JYWmsFoodManager.LoadJYWmsFoodSVShangChuan (null);       //下发总店。同时下发门店
+                                if (ret2 != RETURN.SUCCESS)
+                                {
+                                    XMessageBox.Show ("数据初始化失败" , "提 示");
+                                    return;
+                                }
                             }
                         }
 
