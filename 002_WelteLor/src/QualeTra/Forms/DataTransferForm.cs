@@ -2,7 +2,7 @@
  * Shows a backup-in-progress label whose counter a one-second timer advances, and lets the user
  * ask to stop through a confirmation dialog. The stop request is a flag that the background
  * worker's DoWork handler reads before it calls CheckIsSuccess, and when the worker completes the
- * form closes itself. The Shown handler also closes the form and swallows any exception.
+ * form closes itself. The Shown handler starts the background worker and swallows any exception.
  */
 using QualeTra.Base;
 using System;
@@ -46,7 +46,7 @@ namespace QualeTra.Forms
         {
             try
             {
-                Close();
+                bWork.RunWorkerAsync();
             }
             catch { }
         }
