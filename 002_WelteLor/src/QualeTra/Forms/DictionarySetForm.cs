@@ -134,10 +134,12 @@ namespace QualeTra.Forms
                     // directly. If the confirmation dialog is closed without OK, nothing is saved.
                     if (dictRetValue != null)
                     {
-                        DictionaryRetValueForm f = new DictionaryRetValueForm(dictRetValue);
-                        if (f.ShowDialog() == DialogResult.OK)
+                        using (DictionaryRetValueForm f = new DictionaryRetValueForm(dictRetValue))
                         {
-                            AddOrUpdate();
+                            if (f.ShowDialog() == DialogResult.OK)
+                            {
+                                AddOrUpdate();
+                            }
                         }
                     }
                     else
