@@ -189,6 +189,7 @@ namespace QualeTra.Forms
 				m_iRowEdit = e.RowIndex;
 				dgDatas.Rows[m_iRowEdit].Tag = "true";
 				AddOrUpdate();
+				dgDatas.Rows[m_iRowEdit].Tag = "false";
 			}
 		}
 
