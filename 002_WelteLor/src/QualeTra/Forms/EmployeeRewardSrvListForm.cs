@@ -13,6 +13,7 @@ namespace QualeTra.Forms
     public class EmployeeRewardSrvListForm : Form
     {
         private bool m_isDeled;
+        private bool m_isSettingType;
         private int m_iRowEdit;
         private EditTypeEnum m_eEditType;
         private int m_iOldRowIndex;
@@ -81,6 +82,12 @@ namespace QualeTra.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbType_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (this.m_isSettingType)
+            {
+                return;
+            }
+            int iSelected = this.cmbType.SelectedIndex;
+            this.m_isSettingType = true;
             if (this.m_strType != "Post")
             {
                 if (this.m_strType == "Card")
@@ -96,11 +103,20 @@ namespace QualeTra.Forms
             {
                 this.SetCmbTypePost();
             }
+            if (iSelected < this.cmbType.Items.Count)
+            {
+                this.cmbType.SelectedIndex = iSelected;
+            }
+            this.m_isSettingType = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private int AddOrUpdateCardReward()
         {
+            if (null == this.tvCard.SelectedNode)
+            {
+                return 0;
+            }
             string strCommand = "";
             foreach (DataGridViewRow row in this.dgCard.Rows)
             {
@@ -188,7 +204,8 @@ namespace QualeTra.Forms
         {
             string sqlStr = string.Concat(new object[] { "SELECT * FROM ( SELECT * FROM ( SELECT ROW_NUMBER() OVER (ORDER BY cBM DESC) as nRbc,* FROM dbo.vWagesSrv as a) as b  WHERE nRbc BETWEEN 1 AND 25 * ", iPageNum, " ) as c WHERE nRbc BETWEEN (" + iPageNum, " - 1) * 25 + 1 AND 25*(", iPageNum, ")" });
             this.dgDatas.DataSource = DbHelper.Instance.GetDataTable(sqlStr);
-            this.ptPageInfo.RecordCount = (null != this.dgDatas.DataSource) ? ((DataTable) this.dgDatas.DataSource).Rows.Count : 0;
+            DataTable dtCount = DbHelper.Instance.GetDataTable("SELECT COUNT(*) FROM dbo.vWagesSrv");
+            this.ptPageInfo.RecordCount = ((null != dtCount) && (dtCount.Rows.Count > 0)) ? Convert.ToInt32(dtCount.Rows[0][0]) : 0;
             this.ptPageInfo.currentPage = iPageNum;
         }
 
