@@ -188,9 +188,9 @@ namespace QualeTra.Forms
                 return;
             }
             this.AddOrUpdate();
-            // The button is hidden after the first save attempt, so it cannot be pressed a second
-            // time.
-            gbtnOK.Visible = false;
+            // The button is hidden once a successful save has closed the form, and stays visible
+            // while a failed save leaves the form open.
+            gbtnOK.Visible = this.Visible;
         }
 
 
@@ -290,7 +290,8 @@ namespace QualeTra.Forms
 
         private void tbMin_KeyPress(object sender, KeyPressEventArgs e) {
             // Handles KeyPress for both tbMin and tbMax.
-            WelteLor.Classes.VerifyInput.NumberTextBox(e, ref tbMin, 0, int.MaxValue, 0, int.MaxValue);
+            TextBox tbSender = (TextBox)sender;
+            WelteLor.Classes.VerifyInput.NumberTextBox(e, ref tbSender, 0, int.MaxValue, 0, int.MaxValue);
         }
 
         private void tbReward_KeyPress(object sender, KeyPressEventArgs e) {
@@ -298,16 +299,16 @@ namespace QualeTra.Forms
         }
 
         private void rbTypeByMoney_CheckedChanged(object sender, System.EventArgs e) {
-            // By amount, the unit labels and the dash are shown and the range boxes are locked; by
-            // count, they are hidden and the boxes are unlocked. This handler is wired only to
+            // By amount, the unit labels and the dash are shown; by count, they are hidden. The
+            // range boxes are unlocked in both cases. This handler is wired only to
             // rbTypeByMoney, and it runs whenever either button in panel1 changes that button's
             // state.
             if (this.rbTypeByMoney.Checked) {
                 this.lbRewardUnit.Visible = true;
                 this.lbTypeUnit.Visible = true;
                 this.label12.Visible = true;
-                this.tbMin.Enabled = false;
-                this.tbMax.Enabled = false;
+                this.tbMin.Enabled = true;
+                this.tbMax.Enabled = true;
                 this.tbReward.TextAlign = HorizontalAlignment.Right;
             }
             else {
