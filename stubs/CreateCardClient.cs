@@ -15,5 +15,12 @@ namespace CreateCard.Server.CashierCreateCard
         {
             throw new EndpointNotFoundException("会员卡服务器未连接，无法创建会员卡 " + strCardID);
         }
+
+        /// <summary>
+        /// 关闭客户端：没有打开的通道，无需释放
+        /// </summary>
+        public void Close()
+        {
+        }
     }
 }

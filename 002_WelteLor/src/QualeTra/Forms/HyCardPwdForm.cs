@@ -75,6 +75,7 @@ namespace QualeTra.Forms
                     CreateCard.Server.CashierCreateCard.CreateCardClient client = new CreateCard.Server.CashierCreateCard.CreateCardClient();
                     // The WCF call registers the card with an empty second argument.
                     client.AddCreateCard(m_strCardIDFromCashi, string.Empty);
+                    client.Close();
                     #endregion
                 }
                 #endregion
@@ -82,7 +83,7 @@ namespace QualeTra.Forms
 
             // The OK button is hidden whenever the Tag contains "密码重置", so the reset mode is
             // driven only by btnClear.
-            gbtnOK.Visible = !this.Tag.ToString().Contains("密码重置");
+            gbtnOK.Visible = !Convert.ToString(this.Tag).Contains("密码重置");
             m_strCardID = cardID;
             if (m_strCardID == "VIP")
                 m_strCardID = CommonFuns.GetStoreParameterByType("VIPCard");
@@ -152,7 +153,7 @@ namespace QualeTra.Forms
             #region 手机输入密码
             // Only the "输入密码" mode checks passwords; in any other mode the click ends after the
             // status checks without closing the form.
-            if (this.Tag.ToString() == "输入密码")
+            if (Convert.ToString(this.Tag) == "输入密码")
             {
                 if (string.IsNullOrEmpty(m_strCardOldPwd) || m_strCardOldPwd == "-1")
                 {
