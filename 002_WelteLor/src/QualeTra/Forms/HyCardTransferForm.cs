@@ -32,8 +32,8 @@ namespace QualeTra.Forms
         string m_strOutCardID = "", m_strInCardID = "";
         /// <summary>
         /// Holds the out card's "账户余额" amount from V_CARDSAVESTATUSEND and is written to the
-        /// wbalanceframe column. DataQryByID_Out assigns it only when the view returns a row, so
-        /// otherwise it keeps the value from an earlier lookup.
+        /// wbalanceframe column. DataQryByID_Out sets it from the view row, or to 0 when the view
+        /// returns no row.
         /// </summary>
         double m_dOutCardSaveMoney = 0;
         /// <summary>
@@ -214,6 +214,14 @@ namespace QualeTra.Forms
             if (lbOutCardType.Text == "转帐卡" || lbOutCardType.Text == "授权卡")
             {
                 XtraMessageBox.Show("转出卡不能为授权卡或转账卡", "提醒");
+                return;
+            }
+
+            double dTransfer = 0;
+            if (double.TryParse(tbTranferMoney.Text.Trim(), out dTransfer) == false || dTransfer <= 0 || dTransfer * m_iRate > dValue)
+            {
+                XtraMessageBox.Show("转账金额不正确", "提示");
+                tbTranferMoney.Focus();
                 return;
             }
 
@@ -612,7 +620,8 @@ namespace QualeTra.Forms
 
                 // Runs before the null check on the main result. It assumes GetDataSet returns a
                 // data set with at least one table for this query.
-                DataTable dtSaveMoney = dataAccessProxy.GetDataSet(string.Format(@"SELECT ISNULL(DATA,0) AS SAVEMONEY FROM V_CARDSAVESTATUSEND WHERE XSKH='{0}' AND ACCOUNTNAME='账户余额'", tbOutCardNo.Text.Replace("'", "''"))).Tables[0];
+                DataTable dtSaveMoney = dataAccessProxy.GetDataSet(string.Format(@"SELECT ISNULL(DATA,0) AS SAVEMONEY FROM V_CARDSAVESTATUSEND WHERE XSKH=(SELECT XSKH FROM XSKH WHERE XSKHGUID='{0}') AND ACCOUNTNAME='账户余额'", cardID.Replace("'", "''"))).Tables[0];
+                m_dOutCardSaveMoney = 0;
                 if (dtSaveMoney.Rows.Count > 0)
                     m_dOutCardSaveMoney = Convert.ToDouble(dtSaveMoney.Rows[0][0]);
 
@@ -694,9 +703,10 @@ namespace QualeTra.Forms
                         lbInCardNo.Text = ds.Tables[0].Rows[0]["XSKH"].ToString();
                         lbInCardType.Text = ds.Tables[0].Rows[0]["LXMC"].ToString();
 
-                        // When the view has no "账户余额" row, lbInBalance keeps its previous text.
-                        // The query uses the typed in-card number.
-                        strSql = string.Format(@"SELECT ISNULL(DATA,0) AS BALANCE FROM V_CARDSAVESTATUSEND WHERE XSKH='{0}' AND ACCOUNTNAME='账户余额'",tbInCardNo.Text.Replace("'", "''"));
+                        // When the view has no "账户余额" row, lbInBalance shows 0.
+                        // The query uses the loaded in-card number.
+                        strSql = string.Format(@"SELECT ISNULL(DATA,0) AS BALANCE FROM V_CARDSAVESTATUSEND WHERE XSKH='{0}' AND ACCOUNTNAME='账户余额'",lbInCardNo.Text.Replace("'", "''"));
+                        lbInBalance.Text = "0";
                         DataTable dt = dataAccessProxy.GetDataSet(strSql).Tables[0];
                         if(dt.Rows.Count>0)
                         {
