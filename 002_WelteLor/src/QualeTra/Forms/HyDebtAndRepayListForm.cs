@@ -158,7 +158,7 @@ namespace QualeTra.Forms
                 }
                 // Reloads page 1 whether or not the delete succeeded.
                 DataDebtQry(1);
-                DrRegHelper.IputInfo = string.Format("删除欠款欠账记录{0}", iCurID, drCur["CARDNO"]);
+                DrRegHelper.IputInfo = string.Format("删除欠款欠账记录{0},{1}", iCurID, drCur["CARDNO"]);
             }
         }
         #endregion
@@ -367,13 +367,15 @@ namespace QualeTra.Forms
             string strCardNo = Convert.ToString(drCur["RepayCARDNO"]);
 
             //弹出会员收费
-            CashPaymentForm form = new CashPaymentForm(IndicatorType.HyQkZfRec, this.dgRepayInfo.CurrentRow);
-            form.StartPosition = FormStartPosition.CenterParent;
-            form.Text = "会员欠账导出";
-            SoftFormInit.SetForm(form);
-            SoftFormInit.ApplyStyle(form);
-            SoftFormInit.GlobeInit(form);
-            form.ShowDialog(this);
+            using (CashPaymentForm form = new CashPaymentForm(IndicatorType.HyQkZfRec, this.dgRepayInfo.CurrentRow))
+            {
+                form.StartPosition = FormStartPosition.CenterParent;
+                form.Text = "会员欠账导出";
+                SoftFormInit.SetForm(form);
+                SoftFormInit.ApplyStyle(form);
+                SoftFormInit.GlobeInit(form);
+                form.ShowDialog(this);
+            }
         }
 
         /// <summary>
