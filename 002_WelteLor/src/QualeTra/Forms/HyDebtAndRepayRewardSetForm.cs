@@ -95,11 +95,11 @@ namespace QualeTra.Forms
             drNewRow["EmpName"] = "";
             m_dtEmployee.Rows.InsertAt(drNewRow, 0);
 
-            // All four combo boxes are bound to the same DataTable instance.
+            // All four combo boxes show the same DataTable, each through its own view.
             this.cmbEmployee1.DataSource = m_dtEmployee;
-            this.cmbEmployee2.DataSource = m_dtEmployee;
-            this.cmbEmployee3.DataSource = m_dtEmployee;
-            this.cmbEmployee4.DataSource = m_dtEmployee;
+            this.cmbEmployee2.DataSource = new DataView(m_dtEmployee);
+            this.cmbEmployee3.DataSource = new DataView(m_dtEmployee);
+            this.cmbEmployee4.DataSource = new DataView(m_dtEmployee);
         }
 
         /// <summary>
@@ -285,7 +285,8 @@ namespace QualeTra.Forms
                 strSecond = "Y";
                 // The "Null" test catches the blank row added in SetCmb. The message box and the
                 // early return leave the dialog open for a correction.
-                if (this.cmbEmployee2.SelectedValue.BDbToInt(0) == -1
+                if (this.cmbEmployee2.SelectedValue == null
+                    || this.cmbEmployee2.SelectedValue.BDbToInt(0) == -1
                     || this.cmbEmployee2.SelectedValue.Equals("Null"))
                 {
                     WelteLor.Classes.MessageBoxEx.Show("请选择人员二");
@@ -296,7 +297,8 @@ namespace QualeTra.Forms
             if (this.tbShare3.Visible == true)
             {
                 strThird = "Y";
-                if (this.cmbEmployee3.SelectedValue.BDbToInt(0) == -1
+                if (this.cmbEmployee3.SelectedValue == null
+                    || this.cmbEmployee3.SelectedValue.BDbToInt(0) == -1
                     || this.cmbEmployee3.SelectedValue.Equals("Null"))
                 {
                     WelteLor.Classes.MessageBoxEx.Show("请选择人员三");
