@@ -115,7 +115,7 @@ namespace QualeTra.Forms
             this.label7.Size = new Size(70, 17);
             this.label7.TabIndex = 0x1bb;
             this.label7.Text = "预清理类型";
-            this.cmbType.DropDownStyle = ComboBoxStyle.Simple;
+            this.cmbType.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbType.FlatStyle = FlatStyle.Flat;
             this.cmbType.FormattingEnabled = true;
             this.cmbType.Location = new Point(112, 37);
