@@ -250,12 +250,13 @@ namespace QualeTra.Forms
                 CommFunction.ShowErr(retErr, this.WindowState);
                 return;
             }
-            // The stored sum must equal the debt text exactly as doubles. If they differ, the box
-            // is rewritten to stored minus entered and the user must press repay again; for
-            // example, stored 120 and entered 100 leaves 20.
+            // The stored sum must equal the debt text exactly as doubles. If they differ, the debt
+            // and cash boxes are rewritten to the stored sum and the user must press repay again;
+            // for example, stored 120 and entered 100 leaves 120.
             if (dbPayedMoneySum != Convert.ToDouble(strDebtOld))
             {
-                this.tbDebt.Text = (dbPayedMoneySum - dbCurMoney).ToString();
+                this.tbDebt.Text = dbPayedMoneySum.ToString();
+                this.tbMoney.Text = dbPayedMoneySum.ToString();
                 string strErr = StringTable.GetString("客户的还款金额已不是：") + strDebtOld + "\n"
                     + StringTable.GetString("系统提示客户的还款金额已被修改为：") + dbPayedMoneySum.ToString();
                 MessageBox.Show(strErr
@@ -346,7 +347,10 @@ namespace QualeTra.Forms
                 return;
             }
 
-            Print(ret2.m_strRetInfo);
+            if (cbPrint.Checked)
+            {
+                Print(ret2.m_strRetInfo);
+            }
 
             DialogResult = DialogResult.OK;
             this.Close();
