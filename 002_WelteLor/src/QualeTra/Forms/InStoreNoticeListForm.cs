@@ -312,9 +312,9 @@ namespace QualeTra.Forms
             this.dgDatas.Columns[1].ReadOnly = true;
             foreach (DataGridViewRow row in this.dgDatas.Rows)
             {
-                // Numbers run on across pages from the zero-based row position: on page 2 with 30
-                // rows per page, the first row shows 30 and the next shows 31.
-                row.Cells[this.cRowNumber.Index].Value = (iPageNum - 1) * this.ptPageInfo.ClsPageSize + row.Index;
+                // Numbers run on across pages from the one-based row position: on page 2 with 30
+                // rows per page, the first row shows 31 and the next shows 32.
+                row.Cells[this.cRowNumber.Index].Value = (iPageNum - 1) * this.ptPageInfo.ClsPageSize + row.Index + 1;
             }
         }
 
