@@ -16,6 +16,7 @@ namespace QualeTra.Forms
         string m_strUpDateType;
         string m_strFinger1;
         string m_strFinger2;
+        bool m_bSaved;
 
         public LoginUsersSetForm(EditTypeEnum eEditType, string strUpDateType, string strID)
         {
@@ -31,7 +32,7 @@ namespace QualeTra.Forms
                     if (ds19.Tables[0].Rows.Count < 1)
                         return;
                     this.tbName.Text = ds19.Tables[0].Rows[0]["UserName"].ToString();
-                    this.tbPwd1.Text = this.m_strUpDateType != "0" ? "_!@#xdwirj_@i" : ds19.Tables[0].Rows[0]["PassWord"].ToString();
+                    this.tbPwd1.Text = "_!@#xdwirj_@i";
                     this.tbPwd2.Text = this.tbPwd1.Text;
                     this.tbDes.Text = ds19.Tables[0].Rows[0]["Note"].ToString();
                     this.m_strFinger1 = ds19.Tables[0].Rows[0]["Finger1"].ToString();
@@ -63,7 +64,8 @@ namespace QualeTra.Forms
                 {
                     this.Tag = (object)"\u662F";
                     this.cmbRole.Items.Add((object)SoftTypeEnum.SystemSet);
-                    this.cmbRole.Items.Add((object)SoftTypeEnum.CustomerClient);
+                    if (!this.cmbRole.Items.Contains((object)SoftTypeEnum.CustomerClient))
+                        this.cmbRole.Items.Add((object)SoftTypeEnum.CustomerClient);
                 }
                 else
                 {
@@ -112,8 +114,10 @@ namespace QualeTra.Forms
         {
             try
             {
+                this.m_bSaved = false;
                 this.AddOrUpdate();
-                this.DialogResult = DialogResult.OK;
+                if (this.m_bSaved)
+                    this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
@@ -129,7 +133,7 @@ namespace QualeTra.Forms
                 {
                     var role = this.cmbRole.SelectedItem;
                     var pwd = (role.Equals((object)SoftTypeEnum.CustomerFinger) ? "SoftTypeEnum.CustomerFinger" : role.ToString());
-                    new SQLDALConnection().ExecuteSql("insert into UserTable(UserName,PassWord,UserRole,Note,Finger" + this.m_strUpDateType + ",SotreID) values('\u4EBA\u6307'," + MD5Encrypt.MD5Encrypt.DESEncrypt(pwd) + ",0,'',1,1)");
+                    new SQLDALConnection().ExecuteSql("insert into UserTable(UserName,PassWord,UserRole,Note,Finger" + this.m_strUpDateType + ",SotreID) values('\u4EBA\u6307','" + MD5Encrypt.MD5Encrypt.DESEncrypt(pwd) + "',0,'',1,1)");
                 }
                 else
                 {
@@ -165,7 +169,7 @@ namespace QualeTra.Forms
                 {
                     try
                     {
-                        new SQLDALConnection().ExecuteSql("insert into UserTable(UserName,Finger1,Finger2,PassWord,UserRole,Note,SotreID) values('" + this.tbName.Text.Replace("'", "''") + "',0,0,'" + MD5Encrypt.MD5Encrypt.DESEncrypt(str1) + "'," + MD5Encrypt.MD5Encrypt.DESEncrypt(this.cmbRole.SelectedItem.ToString()) + ",'" + this.tbDes.Text.Replace("'", "''") + "'," + (this.cmbStores.SelectedItem as DataItem).Tag + ")");
+                        new SQLDALConnection().ExecuteSql("insert into UserTable(UserName,Finger1,Finger2,PassWord,UserRole,Note,SotreID) values('" + this.tbName.Text.Replace("'", "''") + "',0,0,'" + MD5Encrypt.MD5Encrypt.DESEncrypt(str1) + "','" + MD5Encrypt.MD5Encrypt.DESEncrypt(this.cmbRole.SelectedItem.ToString()) + "','" + this.tbDes.Text.Replace("'", "''") + "'," + (this.cmbStores.SelectedItem as DataItem).Tag + ")");
                     }
                     catch (SqlException ex)
                     {
@@ -174,10 +178,11 @@ namespace QualeTra.Forms
                             string str3 = ex.ToString();
                             if (str3.IndexOf("违反了") > -1 || str3.IndexOf("违反唯一键") > -1)
                             {
-                                WelteLor.Controls.JY1Dialog0K.ShowDialog(0, "已经登记过该用户名！离开后，重新登录，管理员登录密码为tiger/初级部门别名登录密码为Employee，并且还要开通相关部门权限！", "提示");
+                                WelteLor.Controls.JY1Dialog0K.ShowDialog(0, "已经登记过该用户名！", "提示");
                                 return;
                             }
                         }
+                        throw;
                     }
                     catch (Exception ex)
                     {
@@ -194,7 +199,7 @@ namespace QualeTra.Forms
                     }
                     try
                     {
-                        sqldalConnection.ExecuteSql("update UserTable set UserName='" + this.tbName.Text.Replace("'", "''") + "',PassWord='" + MD5Encrypt.MD5Encrypt.DESEncrypt(str1) + "',UserRole=" + MD5Encrypt.MD5Encrypt.DESEncrypt(this.cmbRole.SelectedItem.ToString()) + ",Note='" + this.tbDes.Text.Replace("'", "''") + "',SotreID=" + (this.cmbStores.SelectedItem as DataItem).Tag + " where ID=" + this.m_strID);
+                        sqldalConnection.ExecuteSql("update UserTable set UserName='" + this.tbName.Text.Replace("'", "''") + "',PassWord=" + (this.tbPwd1.Text == "_!@#xdwirj_@i" ? "PassWord" : "'" + MD5Encrypt.MD5Encrypt.DESEncrypt(str1) + "'") + ",UserRole='" + MD5Encrypt.MD5Encrypt.DESEncrypt(this.cmbRole.SelectedItem.ToString()) + "',Note='" + this.tbDes.Text.Replace("'", "''") + "',SotreID=" + (this.cmbStores.SelectedItem as DataItem).Tag + " where ID=" + this.m_strID);
                     }
                     catch (SqlException ex)
                     {
@@ -203,10 +208,11 @@ namespace QualeTra.Forms
                             string str3 = ex.ToString();
                             if (str3.IndexOf("违反了") > -1 || str3.IndexOf("违反唯一键") > -1)
                             {
-                                WelteLor.Controls.JY1Dialog0K.ShowDialog(0, "已经登记过该用户名！离开后，重新登录，管理员登录密码为tiger/初级部门别名登录密码为Employee，并且还要开通相关部门权限！", "提示");
+                                WelteLor.Controls.JY1Dialog0K.ShowDialog(0, "已经登记过该用户名！", "提示");
                                 return;
                             }
                         }
+                        throw;
                     }
                     catch (Exception ex)
                     {
@@ -215,6 +221,7 @@ namespace QualeTra.Forms
                     }
                 }
             }
+            this.m_bSaved = true;
         }
 
         private void btnFinger_Click(object sender, EventArgs e)
