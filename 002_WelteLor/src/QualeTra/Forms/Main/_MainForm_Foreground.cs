@@ -325,6 +325,9 @@ namespace QualeTra.Forms.Main
         /// </summary>
         public void NewMenuForm()
         {
+            pHeader.MouseDown -= new MouseEventHandler(this.pHeader_MouseDown);
+            pBody.MouseMove -= new MouseEventHandler(this.MenuForm_MouseMove);
+            pBody.MouseUp -= new MouseEventHandler(this.MenuForm_MouseUp);
             pHeader.MouseDown += new MouseEventHandler(this.pHeader_MouseDown);
             pBody.MouseMove += new MouseEventHandler(this.MenuForm_MouseMove);
             pBody.MouseUp += new MouseEventHandler(this.MenuForm_MouseUp);
@@ -1167,21 +1170,9 @@ namespace QualeTra.Forms.Main
             // hide.
             dgPhoneDatas.Columns.Clear();
             this.dgPhoneDatas.SelectRowWhenClick(false,false,false);
-            // A new CellDoubleClick handler is subscribed each time this item is clicked.
-            this.dgPhoneDatas.CellDoubleClick += (sender1,e1)=> 
-            {
-                // A negative RowIndex means the column header was double-clicked, so copying
-                // happens only for data rows.
-                if (e1.RowIndex >= 0)
-                {
-                    // Index 2 is the third column added below, "cTEL", so the phone number of the
-                    // current row is copied to the clipboard and echoed in the status bar.
-                    var text = this.dgPhoneDatas.CurrentRow.Cells[2].Value.ToString();
-                    Clipboard.SetText(text);
-
-                    this.toolStripStatusLabel2.Text = string.Format("电话号码：{0} 已复制！",text);
-                }
-            };
+            // The CellDoubleClick handler is detached before it is attached, so it stays subscribed once.
+            this.dgPhoneDatas.CellDoubleClick -= dgPhoneDatas_CellDoubleClick;
+            this.dgPhoneDatas.CellDoubleClick += dgPhoneDatas_CellDoubleClick;
             this.dgPhoneDatas.AddColumn("cID", "ID", 40);
             this.dgPhoneDatas.AddColumn("cName", "姓名", 80);
             this.dgPhoneDatas.AddColumn("cTEL", "电话", 120);
@@ -1190,6 +1181,21 @@ namespace QualeTra.Forms.Main
             // Setting CurrentCell to null leaves no cell selected when the panel opens.
             this.dgPhoneDatas.CurrentCell = null;
             this.pCommonPhone.Show();
+        }
+
+        private void dgPhoneDatas_CellDoubleClick(object sender1, DataGridViewCellEventArgs e1)
+        {
+            // A negative RowIndex means the column header was double-clicked, so copying
+            // happens only for data rows.
+            if (e1.RowIndex >= 0)
+            {
+                // Index 2 is the third column, "cTEL", so the phone number of the
+                // current row is copied to the clipboard and echoed in the status bar.
+                var text = this.dgPhoneDatas.CurrentRow.Cells[2].Value.ToString();
+                Clipboard.SetText(text);
+
+                this.toolStripStatusLabel2.Text = string.Format("电话号码：{0} 已复制！",text);
+            }
         }
 
         private void tsmiSystemParameter_Click(object sender, EventArgs e)
