@@ -240,6 +240,7 @@ namespace QualeTra.Forms
                 string sEndDate = dtpEnd.Value.ToString("yyyy-MM-dd 23:59:59");
                 // Same query as DataInit, except the page is fixed at 1 and "ID" is passed where
                 // DataInit passes an empty string.
+                ptPageInfo.PageIndex = 1;
                 DataSet ds = m_presenter.PageQuery("QHCZ_EFORM_REGISTER", new string[] { "ID", "NAME", "LB", "SZ_MONEY", "MD", "OPT_MAN", "SM" }, "STATUS = 3 and OPT_TIME Between '" + sStartDate + "' and '" + sEndDate + "' ORDER BY createtime Desc", null, "ID", ptPageInfo.PageSize, 1, true);
                 ptPageInfo.DrawControl(Convert.ToInt32(ds.Tables[1].Rows[0]["count"].ToString()));
 
