@@ -117,7 +117,7 @@ namespace QualeTra.Forms
         {
 
             dgDatas.CurrentCell = null;
-            if (dgDatas.RowCount == 0)
+            if (dgDatas.RowCount == 0 && !m_bIsEdit)
                 return;
             if (!m_bIsEdit)//如果不是编辑状态出口
             {
@@ -126,7 +126,7 @@ namespace QualeTra.Forms
             }
 
             
-                string strSql = string.Format(@"DELETE FROM CP_OUT_INFO WHERE ID_PRODUCT={0}", Convert.ToString(m_strID));
+                string strSql = string.Format(@"DELETE FROM CP_OUT_INFO WHERE ID_PRODUCT={0}", string.IsNullOrEmpty(m_strID) ? "NULL" : Convert.ToString(m_strID));
                 SqlHelper.ExecuteNonQuery(strSql);
                 foreach (DataGridViewRow dr in dgDatas.Rows)
                 {
@@ -201,10 +201,12 @@ namespace QualeTra.Forms
 
         private void dgDatas_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgDatas.CurrentRow == null)
+            if (e.RowIndex < 0)
                 return;
             m_bIsEdit = true;
-            dgDatas.CurrentRow.Cells["cChecked"].Value = true;
+            if (dgDatas.Columns[e.ColumnIndex].Name == "cChecked")
+                return;
+            dgDatas.Rows[e.RowIndex].Cells["cChecked"].Value = true;
         }
 
         private string GetItemSQL()
@@ -229,7 +231,7 @@ WHERE B.REMARK_TYPE=2 AND B.ID=A.ID_REMARK AND ID_PRODUCT=@ID
 ) B
 ", GlobalStaticObj.UserInfo.WORKER_ID, Convert.ToString(GlobalStaticObj.OutRemarkList[0].ID));
 
-            strSQL = strSQL.Replace("@ID", Convert.ToString(m_strID));
+            strSQL = strSQL.Replace("@ID", string.IsNullOrEmpty(m_strID) ? "NULL" : Convert.ToString(m_strID));
 
             return strSQL;
         }
