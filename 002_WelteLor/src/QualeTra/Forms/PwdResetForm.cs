@@ -73,6 +73,11 @@ namespace QualeTra.Forms
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }
