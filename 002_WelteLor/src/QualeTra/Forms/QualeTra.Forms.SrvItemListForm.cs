@@ -228,8 +228,8 @@ namespace QualeTra.Forms
 
         /// <summary>
         /// Collects the DTO from each selected cell's row Tag and skips untagged rows. With
-        /// FullRowSelect each column's cell is visited, so one selected row can add the same DTO
-        /// once per column. If nothing is selected, an empty list still reaches the presenter once
+        /// FullRowSelect each column's cell is visited, but a DTO already in the list is not added
+        /// again. If nothing is selected, an empty list still reaches the presenter once
         /// the user confirms.
         /// </summary>
         private void tsbDel_Click(object sender, EventArgs e)
@@ -239,7 +239,7 @@ namespace QualeTra.Forms
             {
                 foreach (DataGridViewCell dataGridViewCell in this.dgDatas.SelectedCells)
                 {
-                    if (dataGridViewCell.OwningRow.Tag == null)
+                    if (dataGridViewCell.OwningRow.Tag == null || dtoList.Contains(dataGridViewCell.OwningRow.Tag as SrvItemListDTO))
                         continue;
                     else
                     {
@@ -285,7 +285,7 @@ namespace QualeTra.Forms
         }
 
         /// <summary>
-        /// Builds the list the same way as delete, one entry per selected cell with a tagged row,
+        /// Builds the list the same way as delete, one entry per tagged row of the selected cells,
         /// and asks the presenter to restore the items after confirmation.
         /// </summary>
         private void tsbRestore_Click(object sender, EventArgs e)
@@ -293,7 +293,7 @@ namespace QualeTra.Forms
             List<SrvItemListDTO> dtoList = new List<SrvItemListDTO>();
             foreach (DataGridViewCell dataGridViewCell in this.dgDatas.SelectedCells)
             {
-                if (dataGridViewCell.OwningRow.Tag == null)
+                if (dataGridViewCell.OwningRow.Tag == null || dtoList.Contains(dataGridViewCell.OwningRow.Tag as SrvItemListDTO))
                     continue;
                 else
                 {
