@@ -58,7 +58,10 @@ namespace QualeTra.Forms
             {
                 //权限退出
                 if (dnUserPowerConfig.PowerExit)
+                {
                     this.Close();
+                    return false;
+                }
 
 
                 // The handler's bool result decides whether the sender may proceed; both tabs
