@@ -172,6 +172,7 @@ namespace QualeTra.Forms
         /// </summary>
         private void AddOrUpdate()
         {
+            object objTag = base.Tag;
             try
             {
                 RegimenSetInfo info;
@@ -182,38 +183,47 @@ namespace QualeTra.Forms
                 // before any SQL or entity is built.
                 if (!clsBase.CheckIntNull(this.tbHeight, 70, 230, ""))
                 {
+                    this.gbtnOK.Enabled = true;
                     return;
                 }
                 if (!clsBase.CheckIntNull(this.tbWeight, 30, 200, ""))
                 {
+                    this.gbtnOK.Enabled = true;
                     return;
                 }
                 if (!clsBase.CheckIntNull(this.tbWidth1, 40, 0x7d, ""))
                 {
+                    this.gbtnOK.Enabled = true;
                     return;
                 }
                 if (!clsBase.CheckIntNull(this.tbWidth2, 40, 0x7d, ""))
                 {
+                    this.gbtnOK.Enabled = true;
                     return;
                 }
                 if (!clsBase.CheckIntNull(this.tbWidth3, 40, 0x7d, ""))
                 {
+                    this.gbtnOK.Enabled = true;
                     return;
                 }
                 if (!clsBase.CheckIntNull(this.tbRightArm, 10, 150, ""))
                 {
+                    this.gbtnOK.Enabled = true;
                     return;
                 }
                 if (!clsBase.CheckIntNull(this.tbLeftArm, 10, 150, ""))
                 {
+                    this.gbtnOK.Enabled = true;
                     return;
                 }
                 if (!clsBase.CheckIntNull(this.tbLeftLeg, 0x27, 0x7d, ""))
                 {
+                    this.gbtnOK.Enabled = true;
                     return;
                 }
                 if (!clsBase.CheckIntNull(this.tbRightLeg, 0x27, 0x7d, ""))
                 {
+                    this.gbtnOK.Enabled = true;
                     return;
                 }
                 // strID is the key passed on to the save helpers: empty for an insert, m_strID for
@@ -367,6 +377,7 @@ namespace QualeTra.Forms
                 if (clsBase.RunInsertOrUpdate(clsDBPulicParam.g_dbEntity.ParseSqlParameter(str3, paras), strID) == SaveResult.Failed)
                 {
                     clsBase.ShowMessageError(this, "保存失败：" + clsDBPulicParam.g_strLastError);
+                    base.Tag = objTag;
                     // On failure, Save is re-enabled after 1000 ms (0x3e8). gbtnOK_Click disabled
                     // it before this method ran, and a successful save closes the form instead.
                     clsBase.DelayExec(0x3e8, delegate {
@@ -384,6 +395,8 @@ namespace QualeTra.Forms
                 // Validation failures never reach this handler because they return early. Encoding
                 // and database exceptions both end up here.
                 clsBase.ShowMessageError("无法连接数据库，请先检查数据库是否已经启动或者数据库文件是否可用\r\n" + exception.Message);
+                base.Tag = objTag;
+                this.gbtnOK.Enabled = true;
             }
         }
 
