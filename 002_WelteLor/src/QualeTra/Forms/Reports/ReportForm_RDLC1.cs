@@ -197,7 +197,7 @@ namespace QualeTra.Forms.Reports
             }
 
             //先检验返回结果
-            if (ds.Tables[0].Rows.Count < 0)
+            if (ds == null || ds.Tables.Count == 0)
             {
                 MessageDialog.ShowErrorMessage("查询员工工资发生错误！");
             }
@@ -218,6 +218,7 @@ namespace QualeTra.Forms.Reports
                 catch (Exception ex)
                 {
                     string aa = ex.ToString();
+                    MessageDialog.ShowErrorMessage(ex.Message);
                 }
 
             }
