@@ -30,6 +30,7 @@ namespace QualeTra.Forms
         /// Record id used only by the Edit branch of DataInit; Add mode ignores it.
         /// </summary>
         private string m_strID = "";
+        private bool m_bSaved = false;
 
         /// <summary>
         /// The order matters: DataInit in Edit mode selects entries by searching the combo items,
@@ -208,6 +209,7 @@ namespace QualeTra.Forms
                             this.cmbItem.SelectedItem = (System.Collections.Specialized.NameValueCollection)this.cmbItem.Items[i];
                             break;
                         }
+                        this.tbMoney.Text = dtInfo.Rows[0]["EMPLOYEE_REWARD_PUNISH_MONEY"].ToString();
                     }
                     break;
             }
@@ -231,7 +233,8 @@ namespace QualeTra.Forms
             AddOrUpdate();
             // When the form is shown with ShowDialog, setting DialogResult hides it and returns OK
             // to the caller.
-            DialogResult = DialogResult.OK;
+            if (this.m_bSaved)
+                DialogResult = DialogResult.OK;
         }
         /// <summary>
         /// Both branches build the same fields; Edit also adds EMPLOYEE_REWARD_PUNISH_ID, taken
@@ -240,6 +243,7 @@ namespace QualeTra.Forms
         private void AddOrUpdate()
         {
             string strError = "";
+            this.m_bSaved = false;
             switch (this.m_eEditType)
             {
                 case EditTypeEnum.ADD:
@@ -269,6 +273,7 @@ namespace QualeTra.Forms
                             break;
                         }
                         MessageBox.Show(ConstObject.Message.InsertSuccess, this.GetType().FullName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        this.m_bSaved = true;
                     } break;
                 case EditTypeEnum.UPDATE:
                     {
@@ -289,16 +294,17 @@ namespace QualeTra.Forms
                         // Every Tag holds the same id from DataInit in Edit mode, so this yields
                         // the record id whichever branch is taken.
                         inObj.Set("EMPLOYEE_REWARD_PUNISH_ID", this.rbReward.Checked
-                                                                    ? rbReward.Tag.ToString()
+                                                                    ? Convert.ToString(rbReward.Tag)
                                                                     : this.rbPunishment.Checked
-                                                                        ? rbPunishment.Tag.ToString()
-                                                                        : rbBorrow.Tag.ToString());
+                                                                        ? Convert.ToString(rbPunishment.Tag)
+                                                                        : Convert.ToString(rbBorrow.Tag));
                         if (!client.Update(inObj, ref strError))
                         {
                             MessageBox.Show(strError, this.GetType().FullName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             break;
                         }
                         MessageBox.Show(ConstObject.Message.UpdateSuccess, this.GetType().FullName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        this.m_bSaved = true;
                     } break;
             }
            
