@@ -122,6 +122,8 @@ namespace QualeTra.Forms
             else if (this.m_eEditType == EditTypeEnum.eUpdate)
             {
                 ZY_RoomBed info = SessionService.Session.ZY_RoomBed.FirstOrDefault(o => o.ROOMBEDID == m_strBedID);
+                string strOldName = info.NAME;
+                string strOldRoomID = info.ROOM_ID;
 
                 info.NAME = tbName.Text;
                 info.ROOM_ID = m_strRoomID;
@@ -131,6 +133,8 @@ namespace QualeTra.Forms
                 ZY_RoomBed existInfo = SessionService.Session.ZY_RoomBed.FirstOrDefault(o => o.NAME == info.NAME && o.ROOM_ID == m_strRoomID && o.ROOMBEDID != info.ROOMBEDID);
                 if (existInfo != null)
                 {
+                    info.NAME = strOldName;
+                    info.ROOM_ID = strOldRoomID;
                     PubFunc.ShowInfoMessage("该名称已存在！");
                     return;
                 }
@@ -143,6 +147,8 @@ namespace QualeTra.Forms
                 }
                 else
                 {
+                    info.NAME = strOldName;
+                    info.ROOM_ID = strOldRoomID;
                     PubFunc.ShowInfoMessage("操作失败！");
                 }
             }
