@@ -91,8 +91,10 @@ namespace QualeTra.Forms
             {
                 // The bed ID is empty because the bed dialog only needs the room ID to show the
                 // room name.
-                RoomBedSetForm frm = new RoomBedSetForm(EditTypeEnum.eView, "", m_strID);
-                frm.ShowDialog();
+                using (RoomBedSetForm frm = new RoomBedSetForm(EditTypeEnum.eView, "", m_strID))
+                {
+                    frm.ShowDialog();
+                }
             }
         }
 
@@ -140,6 +142,14 @@ namespace QualeTra.Forms
             {
                 ZY_Room info = SessionService.Session.ZY_Room.FirstOrDefault(o => o.ROOMID == m_strID);
 
+                ZY_Room existInfo = SessionService.Session.ZY_Room.FirstOrDefault(o => o.NAME == tbName.Text && o.ROOMID != m_strID);
+                if (existInfo != null)
+                {
+                    PubFunc.ShowInfoMessage("该名称已存在！");
+                    return;
+                }
+
+                string strOldName = info.NAME;
                 info.NAME = tbName.Text;
 
                 if (PubClientWinSocket.SocketAccess.UpdateRoom(info))
@@ -148,6 +158,7 @@ namespace QualeTra.Forms
                 }
                 else
                 {
+                    info.NAME = strOldName;
                     PubFunc.ShowInfoMessage("操作失败！");
                 }
             }
