@@ -26,6 +26,8 @@ namespace QualeTra.Forms
 
         private int m_iProMsgPhoneCount = 0;//常规拓资源短信发送成功数
 
+        private bool m_bMsgInfoSaved = false;//短信记录是否已保存
+
         Base.Waiting_ProgressForm wait = null;
 
         private System.ComponentModel.IContainer components;
@@ -129,10 +131,12 @@ namespace QualeTra.Forms
                 return;
             }
 
+            string strSendTime = rbSendOnTime.Checked ? dtpDate.Value.ToString() : DateTime.Now.ToString();//定时发送时为所定时间
+
             CmbPackageNameInfoArr cmbPackageNameInfoArr = (CmbPackageNameInfoArr)CPublic.CacheControl.GetCache("CmbPackageNameInfoArr");
             //套餐过期通知
             string strCheckStr = this.tbMsgInfo.Text;		//取得输入字符串。
-            if (strCheckStr.IndexOf("＠套餐４＠") > 0 && strCheckStr.IndexOf("＠余单量＠") > 0)
+            if (strCheckStr.IndexOf("＠套餐４＠") >= 0 && strCheckStr.IndexOf("＠余单量＠") >= 0)
             {
                 if (cmbPackageNameInfoArr == null)
                 {
@@ -173,7 +177,7 @@ namespace QualeTra.Forms
                             }
                         }
 
-                        this.SendMsg(CPublic.Var.LocalUserID, new List<string>() { phones[j] }, this.tbMsgInfo.Text.Replace(strSearchWord, strReplyWord).Trim(), "2", DateTime.Now.ToString(), "", "0");
+                        this.SendMsg(CPublic.Var.LocalUserID, new List<string>() { phones[j] }, this.tbMsgInfo.Text.Replace(strSearchWord, strReplyWord).Trim(), "2", strSendTime, "", "0");
                         wait.ProcessWork.ReportProgress(++i);
                     }
 
@@ -186,7 +190,7 @@ namespace QualeTra.Forms
                     string cardType = "";
 
                     string strSql1 = "";
-                    if (TConvert.ToString(this.tbMsgInfo.Text).IndexOf("＠会员卡类＠") > 0)
+                    if (TConvert.ToString(this.tbMsgInfo.Text).IndexOf("＠会员卡类＠") >= 0)
                     {
                         strSql1 = @"select RPT_CARD_INFO.CARD_NO as '会员卡号',RPT_CARD_INFO.B_SUB_ID as '分店',RPT_M_PACKAGE.TYPENAME AS '会员卡类' from RPT_CARD_INFO
                     LEFT join RPT_M_PACKAGE
@@ -201,7 +205,7 @@ namespace QualeTra.Forms
                     }
 
                     string strSql2 = "";
-                    if (TConvert.ToString(this.tbMsgInfo.Text).IndexOf("＠账户余额＠") > 0)
+                    if (TConvert.ToString(this.tbMsgInfo.Text).IndexOf("＠账户余额＠") >= 0)
                     {
                         strSql2 = @"select RPT_CARD_INFO.CARD_NO as '会员卡号',RPT_CARD_INFO.B_SUB_ID AS '分店',RPT_CARD_INFO.LAST_TOTAL AS '账户余额' from RPT_CARD_INFO WHERE CARD_NO = '" + phones[i].Replace("'", "''") + "'";
                     }
@@ -217,7 +221,7 @@ namespace QualeTra.Forms
 
                     this.SendMsg(CPublic.Var.LocalUserID, new List<string>() { phones[i] },
                         this.tbMsgInfo.Text.Replace("＠会员卡类＠", cardType).Replace("＠账户余额＠", 账户余额), "2",
-                        DateTime.Now.ToString(), "", "0");
+                        strSendTime, "", "0");
                 }
             }
 
@@ -647,7 +651,7 @@ namespace QualeTra.Forms
 
         private List<string> GetPhoneList()
         {
-            return this.tbPhoneList2.Text.Trim().Split(',').ToList();
+            return this.tbPhoneList2.Text.Trim().Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
         }
 
         private void 粘贴ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -694,7 +698,9 @@ namespace QualeTra.Forms
 
         private void bwSendMsg_DoWork(object sender, DoWorkEventArgs e)
         {
-            this.SendMsg(CPublic.Var.LocalUserID, GetPhoneList(), this.tbMsgInfo.Text, "2", DateTime.Now.ToString(), "", "0");
+            List<string> phones = (List<string>)this.Invoke(new Func<List<string>>(GetPhoneList));
+            string strMsg = (string)this.Invoke(new Func<string>(() => this.tbMsgInfo.Text));
+            this.SendMsg(CPublic.Var.LocalUserID, phones, strMsg, "2", DateTime.Now.ToString(), "", "0");
         }
 
         private void bwSendMsg_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -722,14 +728,18 @@ namespace QualeTra.Forms
             };
             wait.ShowDialog(CPublic.WaitFormObject.Next, "正在发送");
 
-            CPublic.CmdHelper.OpInsert("BAS_MSG_INFO", new string[][]
-                        {
-                            new string[]{"MSGBM",this.m_strBM },
-                            new string[]{"SENDWHO",TConvert.ToString(CPublic.Var.LocalUserID)},
-                            new string[]{"RECVLIST",this.tbPhoneList2.Text.Trim()},
-                            new string[]{"MSG",this.tbMsgInfo.Text.Trim()},
-                            new string[]{"SENDSTATE","0"},
-                        });
+            if (!m_bMsgInfoSaved)
+            {
+                CPublic.CmdHelper.OpInsert("BAS_MSG_INFO", new string[][]
+                            {
+                                new string[]{"MSGBM",this.m_strBM },
+                                new string[]{"SENDWHO",TConvert.ToString(CPublic.Var.LocalUserID)},
+                                new string[]{"RECVLIST",this.tbPhoneList2.Text.Trim()},
+                                new string[]{"MSG",this.tbMsgInfo.Text.Trim()},
+                                new string[]{"SENDSTATE","0"},
+                            });
+                m_bMsgInfoSaved = true;
+            }
 
             HtmlElement elm = doc.CreateElement("div");
             elm.SetAttribute("class", "span5 boxMsg text-center");
@@ -746,7 +756,7 @@ namespace QualeTra.Forms
     <td><img src='http://convert.example:88/convert.png?url=https://image.example/&cover=no' alt=''></td>
   </tr>
 </table>
-                        <br /><p id = ""pTools"" style="""">" + this.tbMsgInfo.Text.Trim() + @"</p>
+                        <br /><p id = ""pTools"" style="""">" + StringFilter(this.tbMsgInfo.Text.Trim()) + @"</p>
                         <img style=""width:168px;height:168px;"" id=""idVipPic"" src=""img/vip_qrcode.png"" alt="""" />
                         <img style=""width:70px;height:70px;position: relative;top: -85px;left: 0px;"" id=""pImzimg"" src=""img/mianImz.png"" alt=""""   /></div>
                     <div class=""h3 opt-color"" style=""font-family:Microsoft YaHei;font-weight:bold;color:#FF0000;font-size:30px""><span id=""pStoreName"">" + CPublic.Var.localSet.ShopName + @"</span></div>";
