@@ -157,7 +157,7 @@ namespace QualeTra.Forms
 
         /// <summary>
         /// Every failed check returns without setting DialogResult, so the dialog stays open for
-        /// correction. All modes require at least one checked card type.
+        /// correction. Modes that show the card-type list require at least one checked card type.
         /// </summary>
         private void gbtnOK_Click(object sender, EventArgs e)
         {
@@ -181,7 +181,7 @@ namespace QualeTra.Forms
             }
             if (m_eType == SendMsgTypeEnum.OutDated || m_eType == SendMsgTypeEnum.EndCount || m_eType == SendMsgTypeEnum.EndMinMoney)
             {
-                if (this.clbCardType.CheckedItems.Count == 0)
+                if (this.gbCardType.Visible && this.clbCardType.CheckedItems.Count == 0)
                 {
                     JY1MessageBox.Show("请选择卡片类型", "短信查询条件提示");
                     return;
