@@ -78,6 +78,8 @@ namespace QualeTra.Forms
         {
             // RowIndex is -1 for the column header, and a header double-click must not confirm.
             if (e.RowIndex < 0) return;
+            // The double-clicked package counts as ticked.
+            dgDatasPro.Rows[e.RowIndex].Cells[0].Value = true;
             gbOK.PerformClick();
         }
 
@@ -98,8 +100,8 @@ namespace QualeTra.Forms
 
         private void gbOK_Click(object sender, EventArgs e)
         {
-            DataGridViewCheckBoxCell dgCheckBox = (DataGridViewCheckBoxCell)dgDatasPro.Rows[0].Cells[0];
-            dgCheckBox.Value = true;
+            // A tick still being edited is committed before the ticks are read.
+            dgDatasPro.EndEdit();
             DataTable dt = (DataTable)dgDatasPro.DataSource;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
