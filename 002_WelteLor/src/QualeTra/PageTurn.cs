@@ -157,6 +157,11 @@ namespace QualeTra
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
         #region 组件设计器生成的代码
         /// <summary>
