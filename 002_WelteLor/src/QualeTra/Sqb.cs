@@ -155,7 +155,8 @@ namespace QualeTra
             
             String strErrcode = StringHelper.GetValue(strResult, "errcode");
             strErrmsg = StringHelper.GetValue(strResult, "errmsg");
-           return Int32.Parse(strErrcode);
+            int nErrcode;
+            return Int32.TryParse(strErrcode, out nErrcode) ? nErrcode : -1;
         }
         public static String String2Unicode(String source)
         {
@@ -204,7 +205,8 @@ namespace QualeTra
             
             String strErrcode = StringHelper.GetValue(strResult, "errcode");
             strErrmsg = StringHelper.GetValue(strResult, "errmsg");
-            return Int32.Parse(strErrcode);
+            int nErrcode;
+            return Int32.TryParse(strErrcode, out nErrcode) ? nErrcode : -1;
         }
         /// <summary>
         /// Activation uses a JSON body instead of form fields. The body holds SN, the binding code,
