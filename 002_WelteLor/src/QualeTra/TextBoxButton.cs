@@ -184,7 +184,6 @@ namespace QualeTra
             // container.
             this.tbChild.Focus();
             tbChild.BackColor = Color.Blue;
-            tbChild.Text = ""; 
         }
         #endregion
 
