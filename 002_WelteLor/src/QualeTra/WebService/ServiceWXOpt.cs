@@ -24,6 +24,10 @@ namespace QualeTra.WebService
             var result = Setup.WebRequestHelper.GetJsonData<QualeTra.WebService.BePrivate.BeRep>(strUrl);
             iTotalCount = 0;
             strErrorUserNameList = new List<string>();
+            if (result == null)
+            {
+                return -1;
+            }
             if (result.MemberReps.Count > 0)
             {
                 iTotalCount = result.MemberReps.Count;
@@ -74,6 +78,10 @@ namespace QualeTra.WebService
             var result = Setup.WebRequestHelper.GetJsonData<QualeTra.WebService.BePrivate.BeRep>(strUrl);
             iTotalCount = 0;
             iErrorCount = 0;
+            if (result == null)
+            {
+                return -1;
+            }
             if (result.RepReps.Count > 0)
             {
                 iTotalCount = result.RepReps.Count;
