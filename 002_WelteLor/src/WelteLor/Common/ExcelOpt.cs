@@ -185,9 +185,9 @@ namespace WelteLor.Common
                 //循环生成excel
                 for (int j = 0; j < iColsHeadLevel; j++)
                 {
-                    // For header level j, each table contributes the j-th level string from the
-                    // first root of its tree, followed by one String cell per column caption of
-                    // that table.
+                    // For header level j, each table contributes the j-th level string from all
+                    // roots of its tree or, when it has no tree, one String cell per column
+                    // caption of that table.
                     sw.WriteLine("<ss:Row>");
 
                     for (int i = 0; i < dtList.Count; i++)
@@ -197,8 +197,9 @@ namespace WelteLor.Common
                             List<string> stringList = new List<string>();
                             // The level strings are rebuilt for every j and i. GetTreeNodeInfo
                             // appends the cell of each node at depth d to element d, so element j
-                            // holds all depth-j cells under that root.
-                            GetTreeNodeInfo(tnColumnsInfoList[i][0], 0, ref stringList);
+                            // holds all depth-j cells under the roots of that tree.
+                            for (int r = 0; r < tnColumnsInfoList[i].Count; r++)
+                                GetTreeNodeInfo(tnColumnsInfoList[i][r], 0, ref stringList);
                             // A level past the tree's depth has no element, so nothing from the
                             // tree is written for it.
                             if (stringList != null && stringList.Count > j && stringList[j] != null)
@@ -206,14 +207,14 @@ namespace WelteLor.Common
                                 sw.WriteLine(stringList[j].ToString());
                             }
                         }
-                        if (dtList.Count > i && dtList[i] != null)
+                        else if (dtList.Count > i && dtList[i] != null)
                         {
                             dt = dtList[i];
                             for (int k = 0; k < dt.Columns.Count; k++)
                             {
                                 // 输出列头信息                                
                                 sw.WriteLine("<ss:Cell>");
-                                sw.WriteLine("<ss:Data ss:Type=\"String\">" + dt.Columns[k].Caption + "</ss:Data>");
+                                sw.WriteLine("<ss:Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(dt.Columns[k].Caption) + "</ss:Data>");
                                 sw.WriteLine("</ss:Cell>");
                             }
                         }
@@ -265,9 +266,10 @@ namespace WelteLor.Common
                                 // String.
                                 strColumnsType = "String";
                             }
-                            // The cell text is whatever ToString returns, so DBNull gives an empty
-                            // Data element.
-                            sw.WriteLine("<ss:Data ss:Type=\"" + strColumnsType + "\">" + dr[k].ToString() + "</ss:Data>");
+                            // The cell text is whatever ToString returns, with dates in ISO form,
+                            // so DBNull gives an empty Data element.
+                            string strValue = (dr[k] is DateTime) ? ((DateTime)dr[k]).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) : dr[k].ToString();
+                            sw.WriteLine("<ss:Data ss:Type=\"" + strColumnsType + "\">" + System.Security.SecurityElement.Escape(strValue) + "</ss:Data>");
                             sw.WriteLine("</ss:Cell>");
                         }
                         sw.WriteLine("</ss:Row>");
@@ -314,7 +316,7 @@ namespace WelteLor.Common
             foreach (DataGridViewColumn dgColumn in dg.Columns)
             {
                 sw.WriteLine("<ss:Cell>");
-                sw.WriteLine("    <ss:Data ss:Type=\"String\">" + dgColumn.HeaderText + "</ss:Data>");
+                sw.WriteLine("    <ss:Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(dgColumn.HeaderText) + "</ss:Data>");
                 sw.WriteLine("</ss:Cell>");
             }
 
@@ -351,8 +353,9 @@ namespace WelteLor.Common
                     }
                     sw.WriteLine("<ss:Cell>");
                     // Convert.ToString turns a null Value into an empty string, so empty cells
-                    // give empty Data elements.
-                    sw.WriteLine("<ss:Data ss:Type=\"" + strColumnsType + "\">" + Convert.ToString(dgCell.Value) + "</ss:Data>");
+                    // give empty Data elements; dates are written in ISO form.
+                    string strValue = (dgCell.Value is DateTime) ? ((DateTime)dgCell.Value).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) : Convert.ToString(dgCell.Value);
+                    sw.WriteLine("<ss:Data ss:Type=\"" + strColumnsType + "\">" + System.Security.SecurityElement.Escape(strValue) + "</ss:Data>");
                     sw.WriteLine("</ss:Cell>");
                 }
 
@@ -392,7 +395,7 @@ namespace WelteLor.Common
         {
             //获得树本层信息                
             String strReturn = "<ss:Cell ss:MergeDown=\"" + (GetLeafCount(tn) - 1).ToString() + "\">" + "\n" + 
-                               "    <ss:Data ss:Type=\"String\">" + ((TreeNode)tn).Text + "</ss:Data>" + "\n" + 
+                               "    <ss:Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(((TreeNode)tn).Text) + "</ss:Data>" + "\n" + 
                                "</ss:Cell>" + "\n" ;
 
             //给各层信息集赋值
@@ -497,29 +500,35 @@ namespace WelteLor.Common
 
             //获取表的Schema信息
             myConn = new OleDbConnection(strConnection);
-            myConn.Open();
-            // The Tables schema has one row per readable table in the workbook, with its name in
-            // TABLE_NAME.
-            DataTable dt = myConn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
-
-            //遍历表Schema信息，并将表数据添加到返回的DataSet中
-            DataSet ds = new DataSet();
-            foreach (DataRow r in dt.Rows)
+            try
             {
-                // Names already ending in $ are selected as they are; any other name gets a $
-                // appended in the query.
-                if (r["TABLE_NAME"].ToString().EndsWith("$"))
-                    myAdapterSchema = new OleDbDataAdapter("select * from [" + r["TABLE_NAME"] + "]", myConn);
-                else
-                    myAdapterSchema = new OleDbDataAdapter("select * from [" + r["TABLE_NAME"] + "$]", myConn);
+                myConn.Open();
+                // The Tables schema has one row per readable table in the workbook, with its name in
+                // TABLE_NAME.
+                DataTable dt = myConn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
 
-                // Each table is filled under its schema name, so a sheet named S yields a
-                // DataTable named S$.
-                myAdapterSchema.Fill(ds, r["TABLE_NAME"].ToString());
+                //遍历表Schema信息，并将表数据添加到返回的DataSet中
+                DataSet ds = new DataSet();
+                foreach (DataRow r in dt.Rows)
+                {
+                    // Names already ending in $ are selected as they are; any other name gets a $
+                    // appended in the query.
+                    if (r["TABLE_NAME"].ToString().EndsWith("$"))
+                        myAdapterSchema = new OleDbDataAdapter("select * from [" + r["TABLE_NAME"] + "]", myConn);
+                    else
+                        myAdapterSchema = new OleDbDataAdapter("select * from [" + r["TABLE_NAME"] + "$]", myConn);
+
+                    // Each table is filled under its schema name, so a sheet named S yields a
+                    // DataTable named S$.
+                    myAdapterSchema.Fill(ds, r["TABLE_NAME"].ToString());
+                }
+
+                return ds;
             }
-            myConn.Close();
-
-            return ds;
+            finally
+            {
+                myConn.Close();
+            }
         }
 
 
@@ -570,6 +579,8 @@ namespace WelteLor.Common
             //表格属性所在的命名空间
             string ssNamespace = "urn:schemas-microsoft-com:office:spreadsheet";
 
+            try
+            {
             //循环读取数据行
             while (true)
             {
@@ -579,13 +590,13 @@ namespace WelteLor.Common
                 DataTable resultTable = new DataTable();
 
                 //获取空白行，并确认是否有表经存在
-                while (reader.Read() && (reader.NodeType != XmlNodeType.Element || reader.Name != "Row")) ;
+                while (reader.Read() && (reader.NodeType != XmlNodeType.Element || reader.LocalName != "Row")) ;
 
-                // Names are compared exactly as written, prefix included, so only unprefixed Row,
-                // Cell, Data and Table elements are recognised. If the document ends before
+                // Names are compared by local name, so Row, Cell, Data and Table elements are
+                // recognised with or without a prefix. If the document ends before
                 // another Row start tag, the loop stops and the tables gathered so far are
                 // returned.
-                if (reader.NodeType != XmlNodeType.Element || reader.Name != "Row")
+                if (reader.NodeType != XmlNodeType.Element || reader.LocalName != "Row")
                     break;
 
                 //添加列并付类型
@@ -599,11 +610,11 @@ namespace WelteLor.Common
 
                 // Reads the defining row up to its end tag, or up to the Table end tag; only Cell
                 // and Data elements are acted on.
-                while (reader.Read() && (reader.NodeType != XmlNodeType.EndElement || !(reader.Name == "Row" || reader.Name == "Table")))
+                while (reader.Read() && (reader.NodeType != XmlNodeType.EndElement || !(reader.LocalName == "Row" || reader.LocalName == "Table")))
                 {
                     if (reader.NodeType == XmlNodeType.Element)
                     {
-                        if (reader.Name == "Cell")
+                        if (reader.LocalName == "Cell")
                         {
                             //有ss:Index时按其定位列，否则顺序递增
                             strIndex = reader.GetAttribute("Index", ssNamespace);
@@ -612,7 +623,7 @@ namespace WelteLor.Common
                             else
                                 columnNumber = ++aTriggerColumnNumber;
                         }
-                        else if (reader.Name == "Data")
+                        else if (reader.LocalName == "Data")
                         {
                             columnType = reader.GetAttribute("Type", ssNamespace);
                             // Steps onto the Data element's text node, whose Value is the header
@@ -652,18 +663,18 @@ namespace WelteLor.Common
 
                 // If the defining row ended at the Table end tag there are no data rows, and the
                 // table is never added.
-                if (reader.NodeType != XmlNodeType.EndElement || reader.Name != "Table")
+                if (reader.NodeType != XmlNodeType.EndElement || reader.LocalName != "Table")
                 {
                     // A Row is taken as data only once rowNumber has reached iTitleLineCoount.
-                    // rowNumber grows in the else branch below. With iTitleLineCoount 0, every Row
+                    // rowNumber grows for each Row skipped below. With iTitleLineCoount 0, every Row
                     // after the defining row is data.
                     int rowNumber = 0;
 
                     //添加数据行
-                    while (reader.Read() && (reader.NodeType != XmlNodeType.EndElement || reader.Name != "Table"))
+                    while (reader.Read() && (reader.NodeType != XmlNodeType.EndElement || reader.LocalName != "Table"))
                     {
                         //当节点到行位置时，如果不是标题头，添加行
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Row" && rowNumber >= iTitleLineCoount)
+                        if (reader.NodeType == XmlNodeType.Element && reader.LocalName == "Row" && rowNumber >= iTitleLineCoount)
                         {
                             row = resultTable.NewRow();
                             // Positions restart for each data row, so cells are placed the same
@@ -671,10 +682,10 @@ namespace WelteLor.Common
                             aTriggerColumnNumber = 0;
 
                             //单行数据赋值
-                            while (reader.Read() && (reader.NodeType != XmlNodeType.EndElement || reader.Name != "Row"))
+                            while (reader.Read() && (reader.NodeType != XmlNodeType.EndElement || reader.LocalName != "Row"))
                             {
                                 //当节点到单元格位置赋值
-                                if (reader.NodeType == XmlNodeType.Element && reader.Name == "Cell")
+                                if (reader.NodeType == XmlNodeType.Element && reader.LocalName == "Cell")
                                 {
                                     strIndex = reader.GetAttribute("Index", ssNamespace);
                                     if (strIndex != null)
@@ -697,12 +708,12 @@ namespace WelteLor.Common
 
                                     // Skips to the next node named Data; only a start tag leads to
                                     // a value being read.
-                                    while (reader.Read() && (reader.Name != "Data" || (reader.NodeType != XmlNodeType.Element && reader.NodeType != XmlNodeType.EndElement)))
+                                    while (reader.Read() && (reader.LocalName != "Data" || (reader.NodeType != XmlNodeType.Element && reader.NodeType != XmlNodeType.EndElement)))
                                         ;
                                     if (reader.NodeType == XmlNodeType.Element)
                                     {
                                         // Each branch reads the text node after Data. Empty text
-                                        // stores DBNull for String and 0 for the other types. Text
+                                        // stores DBNull for String and DateTime and 0 for the other types. Text
                                         // that fails to parse raises an exception with a
                                         // conversion-error message.
                                         switch (columnType)
@@ -775,7 +786,7 @@ namespace WelteLor.Common
                                                 reader.Read();
                                                 if (reader.Value == string.Empty)
                                                 {
-                                                    row[columnNumber - 1] = 0;
+                                                    row[columnNumber - 1] = DBNull.Value;
                                                     break;
                                                 }
                                                 try
@@ -798,7 +809,7 @@ namespace WelteLor.Common
                             // Every data Row adds a row, even one whose cells were all empty.
                             resultTable.Rows.Add(row);
                         }
-                        else
+                        else if (reader.NodeType == XmlNodeType.Element && reader.LocalName == "Row")
                         {
                             rowNumber += 1;
                         }
@@ -812,6 +823,11 @@ namespace WelteLor.Common
                     if (resultTable.Rows.Count > 0)  //如果所做的表存在记录，才记录数据，否则不不记录
                         resultDataset.Tables.Add(resultTable);
                 }
+            }
+            }
+            finally
+            {
+                reader.Close();
             }
 
             return resultDataset;       //返回DataSet
