@@ -83,7 +83,7 @@ namespace WelteLor.Common
             try
             {
                 ProcessStartInfo info = new ProcessStartInfo();
-                info.Arguments = strFileName;
+                info.Arguments = "\"" + strFileName + "\"";
                 info.WindowStyle = ProcessWindowStyle.Hidden;
                 info.FileName = "Excel.exe";
                 Process p = Process.Start(info);
@@ -274,8 +274,8 @@ namespace WelteLor.Common
             // and reuses ChineseMonth[3] like month 4, and month 6 shifts back to ChineseMonth[4].
             System.String mDateString = ((mMonth == mLeapMonth) ? "闰" : "") + "" + ChineseMonth[(((mLeapMonth > 0) && (mMonth > mLeapMonth)) ? (mMonth - 1) : mMonth) - 1] + "月";
             // Days 20 and 30 take whole words for the tens part. Other days take ChineseDay[tens]
-            // plus 十, then ChineseDay[units - 1], so day 23 gives ChineseDay[2], 十, ChineseDay[2].
-            mDateString += ((mDay == 20) ? "二十" : ((mDay == 30) ? "三十" : (ChineseDay[(int)(mDay / 10)] + "十"))) + ChineseDay[mDay % 10 - 1];
+            // plus 十, then ChineseDay[units - 1] unless units is 0, so day 23 gives ChineseDay[2], 十, ChineseDay[2].
+            mDateString += ((mDay == 20) ? "二十" : ((mDay == 30) ? "三十" : (ChineseDay[(int)(mDay / 10)] + "十"))) + ((mDay % 10 == 0) ? "" : ChineseDay[mDay % 10 - 1]);
             return mDateString;
         }
 
