@@ -66,7 +66,7 @@ namespace WelteLor.DAL
                     }
                     else //跟据商品
                     {
-                        InsertProZK(dto.List_Pro[0].ProID, dto.ID, trans);
+                        InsertProZK(dto.ID, dto.List_Pro[0].ProID, trans);
                     }
                     #endregion
                     trans.Commit();
@@ -142,20 +142,22 @@ namespace WelteLor.DAL
                                  Operator = @Operator
                                  where ID=@ID", dto, trans);
                     #region 判断商品 或跟据商品类别
-                    // Only the detail table of the chosen branch is cleared. Rows in the other
-                    // detail table keep their current DeleteTag. Old rows stay as DeleteTag=1
+                    // The detail rows in both detail tables are cleared before the new one is
+                    // inserted. Old rows stay as DeleteTag=1
                     // history next to the freshly inserted one.
                     if (dto.List_LB.Count > 0)//跟据商品类别
                     {
                         /*先将原有折扣类别删除*/
                         UpdateSrvToDelByLB(dto.ID, trans);
+                        UpdateProToDelByLB(dto.ID, trans);
                         InsertSrvZK(dto.List_LB[0].ItemID, dto.ID, trans);
                     }
                     else //跟据商品
                     {
                         /*先将原有折扣类别删除*/
                         UpdateProToDelByLB(dto.ID, trans);
-                        InsertProZK(dto.List_Pro[0].ProID, dto.ID, trans);
+                        UpdateSrvToDelByLB(dto.ID, trans);
+                        InsertProZK(dto.ID, dto.List_Pro[0].ProID, trans);
                     }
                     #endregion
                     trans.Commit();
