@@ -162,11 +162,11 @@ VALUES  ( @TypeID , -- ID - varchar(50)
         UPDATE_BY = @UserID 
         WHERE ID = @TypeID";
 
-            // Null values become empty strings, because a SqlParameter whose Value is null is not
-            // sent at all.
+            // Null values become empty strings (a missing TypeID gets a new ID), because a
+            // SqlParameter whose Value is null is not sent at all.
             SqlParameter[] parameters = new SqlParameter[]
             {
-                new SqlParameter("@TypeID", (object)dto.TypeID ?? ""),
+                new SqlParameter("@TypeID", string.IsNullOrEmpty(dto.TypeID) ? Guid.NewGuid().ToString() : dto.TypeID),
                 new SqlParameter("@TypeBM", (object)dto.TypeBM ?? ""),
                 new SqlParameter("@TypeName", (object)dto.TypeName ?? ""),
                 new SqlParameter("@Time", DateTime.Now),
