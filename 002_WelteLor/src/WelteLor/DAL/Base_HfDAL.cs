@@ -55,7 +55,7 @@ AND d.[访单等级] IN ({0}) AND d.RowStatus = 3 ";
             string importantDegree = @"一级,二级";
             if (!string.IsNullOrEmpty(this.CurrentUserInfo.ImportantDegree))
             {
-                importantDegree = this.CurrentUserInfo.ImportantDegree.Replace("'", "").Replace(",", "','");
+                importantDegree = this.CurrentUserInfo.ImportantDegree.Replace("'", "");
             }
 
 
@@ -64,9 +64,9 @@ AND d.[访单等级] IN ({0}) AND d.RowStatus = 3 ";
             pc.AddParam("@EndTime", DateTime.Now);
             pc.AddParam("@FenDan", importantDegree);
 
-            // Example: a user list "A,B" becomes "A','B" above and "'A','B'" here, which fills IN
+            // Example: a user list "A,B" becomes "'A','B'" here, which fills IN
             // ({0}).
-            string importantValue = string.Format("'{0}'", importantDegree);
+            string importantValue = string.Format("'{0}'", importantDegree.Replace(",", "','"));
 
 
             return DbHelperSQL.ToInt(DbHelperSQL.GetSingle(string.Format(sql2, importantValue), pc.ToSqlParams()));
