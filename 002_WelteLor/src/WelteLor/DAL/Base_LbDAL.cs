@@ -384,7 +384,7 @@ namespace WelteLor.DAL
             // directly, so a NULL in any of them throws InvalidCastException.
             DataRow row = SQLDB.QuerySingle(columnName, tableJoin, where, para);
 
-            info.ID = row["lb"].ToString();
+            info.ID = row["id"].ToString();
             info.lbCode = row["lb"].ToString();
             info.typeLabelName = (string)row["label"];
             info.typeFatherCode = (string)row["typeCode"];
