@@ -360,7 +360,7 @@ namespace WelteLor.DAL
                                                                     left join (select t.dno,t.iso_code,max(type_code) as type_code,max(cplot_no) as cplot_no from
 						                                                (select dno,iso_code,max(type_code) as type_code,max(cplot_no) as cplot_no from Jxc_DanUnit group by dno,iso_code union
 						                                                select dno,'',max(type_code) as type_code,max(cplot_no) as cplot_no from Jxc_DanUnit group by dno) t group by t.dno,t.iso_code) b on a.dno=b.dno 
-					                                                left join Jxc_DmDAL y on y.code=y.code
+					                                                left join Jxc_DmDAL y on y.code=(select max(d.type) from jxc_dan d where d.dno=a.dno)
                                                                     left join jxc_dan_dyDal z on z.dnoj=a.dno
                                                                     where   1=1 and a.dno =@dno ANd y.hz='Jxc_DanDAL'";
 
@@ -389,6 +389,7 @@ namespace WelteLor.DAL
                 if (result == null)
                 {
                     //主表
+                    model.Dispose();
                     model = conn.QueryMultiple(sqlmasterSpace, new { dno });
                     // The fallback statements run one at a time; if this master also returns
                     // nothing, the method returns null.
@@ -427,11 +428,11 @@ namespace WelteLor.DAL
                     result.barcode1 = result.barcode[17];
                 if (result.barcode.Count > 14)
                     result.barcode2 = result.barcode[14];
-                if (result.barcode.Count > 30)
+                if (result.barcode.Count > 24)
                     result.barcode3 = result.barcode[24];
-                if (result.barcode.Count > 40)
+                if (result.barcode.Count > 36)
                     result.barcode4 = result.barcode[36];
-                if (result.barcode.Count > 50)
+                if (result.barcode.Count > 48)
                     result.barcode5 = result.barcode[48];
                 if (result.barcode.Count > 61)
                     result.barcode6 = result.barcode[61];
