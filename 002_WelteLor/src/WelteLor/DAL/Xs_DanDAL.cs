@@ -31,8 +31,8 @@ namespace WelteLor.DAL
                 // 1=1, so exactly one row comes back. (flag is read as a.flag: jxc_dm, joined here,
                 // has a FLAG column too, which makes a bare flag ambiguous on any server.) y2 counts TLT documents with flag V dated no
                 // later than now, across windows of 3, 60, 90 and 360 days with extra month, day
-                // and year tests. UNION ALL keeps duplicates, so a document meeting several
-                // windows, such as one dated today, is counted once per window.
+                // and year tests. UNION ALL keeps duplicates, but each document number is counted
+                // once however many windows it meets, such as one dated today.
                 string strSql = @"
                     select isnull(y2.no_gys, 0) cnt from (
                         select count(x.dno) no_gys from (
@@ -46,7 +46,7 @@ namespace WelteLor.DAL
 						    left join jxc_dm on a.code=jxc_dm.code
 						    where (a.flag='V' and (a.type in('TLT') and isnull(a.sign_date,'')=''))
                     ) x
-                    ) y1 left join (select count(x.dno) no_gys from (
+                    ) y1 left join (select count(distinct x.dno) no_gys from (
 
 						    select dno,date,shipping_no as code,a.user_id,order_no as memo1,cus_code as unit, 
                             qty, qty_pack 
