@@ -33,7 +33,7 @@ namespace QualeTra.SqlServerStandIn
         static readonly HashSet<string> NotAlias = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
             { "WHERE", "JOIN", "LEFT", "RIGHT", "INNER", "OUTER", "CROSS", "FULL", "ON", "GROUP", "ORDER", "UNION", "HAVING", "WITH" };
         static readonly Dictionary<string, string> Renamed = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
-            { { "ISNULL", "IFNULL" }, { "GETDATE", "NOW" }, { "NEWID", "UUID" }, { "CHARINDEX", "LOCATE" } };
+            { { "ISNULL", "IFNULL" }, { "GETDATE", "NOW" }, { "NEWID", "UUID" }, { "CHARINDEX", "LOCATE" }, { "SCOPE_IDENTITY", "LAST_INSERT_ID" } };
         static readonly HashSet<string> Special = new HashSet<string>(Renamed.Keys.Concat(new[] { "LEN", "CONVERT", "CAST", "DATEDIFF", "SUBSTRING", "SERVERPROPERTY" }), StringComparer.OrdinalIgnoreCase);
 
         readonly List<Tok> t;

@@ -575,14 +575,14 @@ namespace WelteLor.DataAccess
                     trans = this.Connection.BeginTransaction();
                 }
 
-                int iret = this.ExecSQL(insertSQL, trans);
+                int iret = this.Type == DBType.SQLServer ? 0 : this.ExecSQL(insertSQL, trans);
                 // The identity is read inside the same transaction, hence on the insert's
-                // connection, because both functions report the last value generated in the
-                // current session.
+                // connection; on SQL Server it is read in the insert's own batch so that only the
+                // value generated in that scope is returned.
                 if (this.Type == DBType.SQLServer)
                 {
 
-                    object obj = this.GetSingle("select @@identity", trans);
+                    object obj = this.GetSingle(insertSQL + ";select SCOPE_IDENTITY()", trans);
                     // An identity of 42 becomes the string 42; a null result throws here, which
                     // leads to rollback when the transaction is owned.
                     newID = obj.ToString();
@@ -607,7 +607,7 @@ namespace WelteLor.DataAccess
             }
             catch
             {
-                if (newTransaction == true)
+                if (newTransaction == true && trans != null)
                 {
                     // Rolls back only an owned transaction; the bare throw rethrows the original
                     // exception with its stack trace.
@@ -674,7 +674,7 @@ namespace WelteLor.DataAccess
             }
             catch
             {
-                if (newTransaction == true)
+                if (newTransaction == true && trans != null)
                 {
                     trans.Rollback();
                 }
