@@ -51,7 +51,7 @@ namespace myMultiColHeaderDgv
         /// </summary>
         [Browsable(true), Description("一层表头的高度,ColumnHeadersHeight属性无效，会被重新计算"), Category("多维表头"), DefaultValue(23)]
         public Int32 ICellHeight { get { return iCellHeight; } set { iCellHeight = value; } }
-        private Int32 iCellHeight;
+        private Int32 iCellHeight = 23;
         /// <summary>
         /// 列表头選擇UI
         /// </summary>
@@ -266,12 +266,15 @@ namespace myMultiColHeaderDgv
                 r2.Y = 0;
                 r2.Width = GetUnitHeaderWidth(node);//多个单元格宽度（即多个
                 r2.Height = iCellHeight * (iNodeLevels - level + 1);//多行高度
-                e.Graphics.FillRectangle(new SolidBrush(Color.Gainsboro), r2);//填充颜色
+                using (SolidBrush brush = new SolidBrush(Color.Gainsboro))
+                    e.Graphics.FillRectangle(brush, r2);//填充颜色
                 e.Graphics.DrawRectangle(System.Drawing.Pens.Black, r2);//平面矩形
 
-                StringFormat stringFormat = new StringFormat();
-                stringFormat.Alignment = StringAlignment.Center;
-                e.Graphics.DrawString(node.Text, e.CellStyle.Font, Brushes.Black, RectangleF.Inflate(r2, -2, -2), stringFormat);//定位
+                using (StringFormat stringFormat = new StringFormat())
+                {
+                    stringFormat.Alignment = StringAlignment.Center;
+                    e.Graphics.DrawString(node.Text, e.CellStyle.Font, Brushes.Black, RectangleF.Inflate(r2, -2, -2), stringFormat);//定位
+                }
             }
             else//非第一级表头，以第一级表头确定呈现的初始位置
             {
@@ -322,11 +325,14 @@ namespace myMultiColHeaderDgv
                 // column in _trueRoot's Tag.
                 r.Width = this.Columns[Convert.ToInt32(_trueRoot.Tag)].Width;
                 r.Height = iCellHeight;//高度为一个单元格（多级表头情形下）
-                e.Graphics.FillRectangle(new SolidBrush(Color.Gainsboro), r);//填充颜色
+                using (SolidBrush brush = new SolidBrush(Color.Gainsboro))
+                    e.Graphics.FillRectangle(brush, r);//填充颜色
                 e.Graphics.DrawRectangle(System.Drawing.Pens.Black, r);//平面矩形
-                StringFormat stringFormat = new StringFormat();
-                stringFormat.Alignment = StringAlignment.Center;
-                e.Graphics.DrawString(node.Text, e.CellStyle.Font, Brushes.Black, RectangleF.Inflate(r, -2, -2), stringFormat);
+                using (StringFormat stringFormat = new StringFormat())
+                {
+                    stringFormat.Alignment = StringAlignment.Center;
+                    e.Graphics.DrawString(node.Text, e.CellStyle.Font, Brushes.Black, RectangleF.Inflate(r, -2, -2), stringFormat);
+                }
 
             }
 
@@ -342,6 +348,11 @@ namespace myMultiColHeaderDgv
         /// </summary>
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
+            // A CellPainting subscriber that painted the cell itself marks it handled; it is then
+            // not painted again here.
+            base.OnCellPainting(e);
+            if (e.Handled)
+                return;
             // The list is rebuilt only while empty, so later changes to the tree are not picked up
             // unless ColLists is empty again. Root leaves are added directly, and each root is
             // handed to InitColListNode.
@@ -372,8 +383,10 @@ namespace myMultiColHeaderDgv
                         Rectangle cellBound;
                         // Only the very first column keeps its left edge; every other cell starts
                         // one pixel further left, and all use column 0's width less one.
-                        if (this.FirstDisplayedScrollingColumnIndex == 0 && e.ColumnIndex + FirstDisplayedScrollingRowIndex == 0) cellBound = new Rectangle(iColumnIndex, 0, this.Columns[0].Width - 1, ColumnHeadersHeight);
+                        if (this.FirstDisplayedScrollingColumnIndex == 0 && e.ColumnIndex == 0) cellBound = new Rectangle(iColumnIndex, 0, this.Columns[0].Width - 1, ColumnHeadersHeight);
                         else cellBound = new Rectangle(iColumnIndex - 1, 0, this.Columns[0].Width - 1, ColumnHeadersHeight);
+                        e.PaintBackground(e.ClipBounds, true);
+                        myNodeLevels();
                         // For nodes below the top level, every ancestor is painted from the parent
                         // up to the root before the leaf, and the level count is refreshed after
                         // each one.
@@ -390,7 +403,7 @@ namespace myMultiColHeaderDgv
                         }
                         //描绘列的标题内容区域
                         PaintUnitHeader(ColLists[e.ColumnIndex - this.FirstDisplayedScrollingColumnIndex], e, base.FirstDisplayedScrollingRowIndex + (iNodeLevels - 1), cellBound);
-                        e.PaintBackground(e.ClipBounds, true);
+                        e.Handled = true;
                     }
                     else//若树对象不存在
                     {
