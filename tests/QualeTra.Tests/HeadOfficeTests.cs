@@ -318,6 +318,35 @@ namespace QualeTra.Tests
             Assert.Empty(v.Products.Data);
         }
 
+        // 门店商品's 设置 form saves with the stock limits left empty (only price and count are
+        // required) and refuses a count with a decimal point with a warning instead of crashing.
+        [Fact]
+        public void StoreProductSetFormSavesEmptyLimitsAndRefusesFractionalCount()
+        {
+            AddStore("402", "壬店");
+            Execute("INSERT INTO Base_Cp (ID, BM, NAME, FJG, DeleteTag) VALUES ('ho-p3', 'P03', '沐浴露', 40, 0)");
+            var v = new ProductView { SelectedUFD = "402" };
+            var p = new BranchProductPresenter(v);
+            p.AddSomeCpsToUFDs(new List<string> { "ho-p3" }, new List<string> { "402" });
+            p.GetCPs(1);
+            string link = v.Products.Data.Single().ID;
+            const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (var form = new QualeTra.Forms.BranchProductSetForm(link, "沐浴露"))
+            {
+                Func<string, Control> box = n => (Control)form.GetType().GetField(n, flags).GetValue(form);
+                var ok = form.GetType().GetMethod("gbtnOK_Click", flags);
+                box("tbMoney").Text = "35"; box("tbCount").Text = "1.5"; box("tbMax").Text = ""; box("tbMin").Text = "";
+                ok.Invoke(form, new object[] { form, EventArgs.Empty });
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+                box("tbCount").Text = "6";
+                ok.Invoke(form, new object[] { form, EventArgs.Empty });
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            p.GetCPs(1);
+            BranchCenterProductDTO row = v.Products.Data.Single();
+            Assert.Equal("35|6|0", decimal.Parse(row.FJG).ToString("0.##") + "|" + decimal.Parse(row.FKC).ToString("0.##") + "|" + decimal.Parse(row.FKCXX).ToString("0.##"));
+        }
+
         // Service items given to a store are in its list at the head office's price until the
         // store's own is set; one is taken away again.
         [Fact]
