@@ -92,5 +92,31 @@ namespace QualeTra.Tests
             Assert.True(client.Delete(row.ID.ToString(), ref err));
             Assert.Empty(client.GetList(new DateTime(2024, 7, 1), new DateTime(2024, 7, 31), ref err));
         }
+
+        // 员工奖惩's edit form shows the amount registered, not the rule's default amount that
+        // selecting the rule puts in the box.
+        [Fact]
+        public void RewardEditFormShowsTheRegisteredAmount()
+        {
+            new Base_YgDAL().AddEmployee(new EmployeeInfoDTO { ID = "rp3", NAME = "编辑员工" });
+            new Yg_RewardDAL().AddRule(new StoreRuleDTO { NAME = "全勤", TYPE = 0, MONEY = 100 });
+            string err = "";
+            NameValueCollection item = new SYS_RewardAndPunishmentItemClientService().GetListById(ref err).Cast<NameValueCollection>().Single(i => i.ToString().Contains("全勤"));
+            var client = new RewardAndPunishmentClientService();
+            var inObj = new JYNameValueCollection();
+            inObj.Set(ConstObject.TradingObject.SUPPLIER_ID, "rp3");
+            inObj.Set(ConstObject.TradingObject.SYS_REWARD_AND_PUNISHMENT_ITEM_ID, item[ConstObject.TradingObject.SYS_REWARD_AND_PUNISHMENT_ITEM_ID]);
+            inObj.Set("EMPLOYEE_REWARD_PUNISH_TYPE", 0);
+            inObj.Set("EMPLOYEE_REWARD_PUNISH_DATE", new DateTime(2024, 8, 8));
+            inObj.Set("EMPLOYEE_REWARD_PUNISH_MONEY", "80");
+            Assert.True(client.Add(inObj, ref err), err);
+            RewardPunishDTO row = Assert.Single(client.GetList(new DateTime(2024, 8, 1), new DateTime(2024, 8, 31), ref err));
+            using (var form = new QualeTra.Forms.RewardAndPunishmentSetForm(EditTypeEnum.UPDATE, row.ID.ToString()))
+            {
+                var tbMoney = (System.Windows.Forms.TextBox)form.GetType().GetField("tbMoney", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                Assert.Equal(80m, decimal.Parse(tbMoney.Text));
+            }
+            Assert.True(client.Delete(row.ID.ToString(), ref err));
+        }
     }
 }
