@@ -42,5 +42,18 @@ namespace QualeTra.Tests
             new EmployeeRewardListPresenter(view).GetThresholds();
             Assert.Equal("8000:50", string.Join(",", view.Thresholds.Select(t => t.THRESHOLD.ToString("0") + ":" + t.BONUS.ToString("0"))));
         }
+
+        // 考核岗位工资设置 by amount (金额) requires a range, so its range boxes can be filled.
+        [Fact]
+        public void SumSettingByAmountTakesARange()
+        {
+            using (var form = new QualeTra.Forms.EmployeeRewardSumSetForm(WelteLor.Common.EditTypeEnum.AddNew, "", "POST8", "店长"))
+            {
+                System.Func<string, System.Windows.Forms.Control> control = n => (System.Windows.Forms.Control)form.GetType()
+                    .GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                ((System.Windows.Forms.RadioButton)control("rbTypeByMoney")).Checked = true;
+                Assert.True(control("tbMin").Enabled && control("tbMax").Enabled);
+            }
+        }
     }
 }
