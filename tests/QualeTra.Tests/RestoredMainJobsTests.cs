@@ -86,6 +86,22 @@ namespace QualeTra.Tests
             }
         }
 
+        // A bill opened now falls in each of the badge's 3-, 60-, 90- and 360-day windows and is
+        // counted once, as the unsettled-bills list shows it.
+        [Fact]
+        public void UnsettledBadgeCountsABillOfNowOnce()
+        {
+            Execute("INSERT INTO jxc_dan (dno, date, type, flag, user_id) VALUES ('T3', NOW(), 'TLT', 'V', 'admin')");
+            try
+            {
+                Assert.Equal(new Xs_DanDAL().GetRemindListUnClear().Rows.Count, new Xs_DanDAL().GetRemindCountUnClear());
+            }
+            finally
+            {
+                Execute("DELETE FROM jxc_dan WHERE dno = 'T3'");
+            }
+        }
+
         // The background sender tries today's appointment reminder; the gateway sends nothing and
         // the try is logged.
         [Fact]
