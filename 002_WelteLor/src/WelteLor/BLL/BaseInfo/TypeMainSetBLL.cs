@@ -56,7 +56,7 @@ namespace WelteLor.BLL.BaseInfo
         public TypeMainSetDTO GetInfo(string id, string typeCode)
         {
             TypeMainSetDTO dto = m_dalBaseLb.GetMainInfo(id, typeCode);
-            // GetMainInfo gives the code as ID; the form edits the row by its own id
+            // the form edits the row by its own id
             dto.ID = id;
             dto.LBName = dto.typeLabelName;
             dto.ItemTypeCode = dto.typeFatherCode;
