@@ -66,5 +66,29 @@ namespace QualeTra.Tests
                 Assert.Equal(new[] { 476m, 210m }, new[] { "InstockPrice", "instockCost" }.Select(c => Convert.ToDecimal(row[c])));
             }
         }
+
+        // 导出Excel (ExcelHelper.SaveSheet) writes the grid's captions over the columns, one per
+        // column in each header row as in the data rows, and a date in the ISO form its
+        // DateTime cell needs.
+        [Fact]
+        public void ExportPutsEachCaptionOverItsColumn()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("BM").Caption = "品目编码";
+            dt.Columns.Add("RQ", typeof(DateTime)).Caption = "日期";
+            dt.Rows.Add("BR1", new DateTime(2024, 3, 5, 14, 30, 0));
+            string strFile = System.IO.Path.GetTempFileName();
+            try
+            {
+                WelteLor.Common.ExcelOpt.OutXML(dt, null, strFile);
+                System.Xml.Linq.XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
+                Assert.Equal(new[] { "品目编码|日期", "品目编码|日期", "BR1|2024-03-05T14:30:00" }, System.Xml.Linq.XDocument.Load(strFile).Descendants(ss + "Row")
+                    .Select(r => string.Join("|", r.Elements(ss + "Cell").Select(c => c.Value.Trim()))));
+            }
+            finally
+            {
+                System.IO.File.Delete(strFile);
+            }
+        }
     }
 }
