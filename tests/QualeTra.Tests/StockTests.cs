@@ -161,6 +161,27 @@ namespace QualeTra.Tests
             Assert.Equal(1m, Scalar("SELECT COUNT(*) FROM ProductIn WHERE ProductID = 'dd-a' AND SupplierID = 'cj-dd'"));
         }
 
+        // A goods-in line's product code opened again for editing keeps its code: the code
+        // cell's text-and-button editor shows it and ending the edit leaves it in the cell.
+        [Fact]
+        public void GoodsInCodeCellKeepsItsCodeWhenEditedAgain()
+        {
+            AddProduct("ed-a", "E1", 0, 0);
+            using (ProductInSetForm form = new ProductInSetForm())
+            {
+                DataGridView grid = Field<DataGridView>(form, "dgDatas");
+                form.Show();
+                while (grid.Rows.Count > 1) grid.Rows.RemoveAt(0);
+                grid.Rows[grid.Rows.Add(new object[] { false, "E1", 1, "品E1", "瓶", 2, 30, null, 60 })].Cells["cID"].Tag = "ed-a";
+                grid.CurrentCell = grid.Rows[0].Cells["cBM"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Focus();
+                Assert.Equal("E1", grid.EditingControl.Text);
+                grid.EndEdit();
+                Assert.Equal("E1", grid.Rows[0].Cells["cBM"].Value);
+            }
+        }
+
         // A stock-take as the form saves it: 5 in stock, 2 counted: the stock becomes 2 and the
         // sheet records the difference of -3.
         [Fact]
