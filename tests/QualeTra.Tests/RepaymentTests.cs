@@ -99,6 +99,23 @@ namespace QualeTra.Tests
             }
         }
 
+        // The reward dialog shows persons two to four each with their own employee (all three showed the last one set).
+        [Fact]
+        public void RewardDialogShowsEachPersonsEmployee()
+        {
+            Debt("R5", "8106", "HYR005", 60m);
+            Exec("INSERT INTO base_yg (ID, NAME, ufd) VALUES ('11', '甲', '001'), ('12', '乙', '001'), ('13', '丙', '001')");
+            HyPayBL.PayForRepayment(new HyRepayment { m_strSaleID = "HYR005", m_strEmployeeID1 = "11", m_strEmployeeID2 = "12",
+                m_strEmployeeID3 = "13", m_strEmployeeID4 = "11", m_dShareRate1 = 0.1, m_dShareRate2 = 0.1, m_dShareRate3 = 0.1, m_dShareRate4 = 0.1 });
+            int id = HyDebtAndRepayRewardSrvProxy.GetInstance().GetLastRewardID("R5");
+            using (var form = new QualeTra.Forms.HyDebtAndRepayRewardSetForm(id.ToString()))
+            {
+                Func<string, object> value = name => ((System.Windows.Forms.ComboBox)form.GetType().GetField(name,
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).SelectedValue;
+                Assert.Equal(new object[] { "12", "13", "11" }, new[] { value("cmbEmployee2"), value("cmbEmployee3"), value("cmbEmployee4") });
+            }
+        }
+
         // The reward dialog reads the repayment's reward and the member's card type ratio, and saves the changed shares.
         [Fact]
         public void RewardShareIsChangedAndKept()
