@@ -326,6 +326,24 @@ namespace QualeTra.Tests
             Assert.Equal("消费", Scalar("SELECT LogType FROM KH_CARD_LOG WHERE SaleNo='" + view.DNO + "'"));
         }
 
+        // 计次项目: the package ticked is the one chosen (the first was always added as well).
+        [Fact]
+        public void TimesItemListReturnsTheTickedPackage()
+        {
+            Exec(@"INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDSUM) VALUES ('H11', '钱二', '001', '8011', 0)");
+            Exec(@"INSERT INTO Base_ClientSrvCard (SrvCardID, ClientID, CurrentTimes, SrvName, Times, Unlimited, DeleteTag)
+                VALUES ('S1', 'H11', 2, '洗脸', 2, 0, 0), ('S1', 'H11', 3, '洗脸', 3, 0, 0)");
+            using (var form = new QualeTra.Forms.TimesItemListForm("H11", ""))
+            {
+                const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                form.GetType().GetMethod("DataInit", flags).Invoke(form, null);
+                var grid = (System.Windows.Forms.DataGridView)form.GetType().GetField("dgDatasPro", flags).GetValue(form);
+                grid.Rows[1].Cells[0].Value = true;
+                form.GetType().GetMethod("gbOK_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { Convert.ToString(grid.Rows[1].Cells["cProBM"].Value) }, form.StrSrvBMs);
+            }
+        }
+
         // 单据管理: the bills of the day are listed and searched; a voided bill gives the card back
         // what it took (balance and visit counts), leaves the list unless voided bills are shown,
         // and its card record on the member page is cancelled.
