@@ -79,6 +79,35 @@ namespace QualeTra.Tests
             Assert.Equal(new[] { "1床", "2床" }, SessionService.Session.ZY_RoomBed.Where(b => b.ROOM_ID == roomId).Select(b => b.NAME).OrderBy(n => n));
         }
 
+        // 修改包厢: renaming a room to another room's name is refused (its message closed as it
+        // opens) and saves nothing; saved under its own name the room still saves.
+        [Fact]
+        public void RoomRenamedToAnotherRoomsNameIsRefused()
+        {
+            Execute("INSERT INTO ZY_ROOM (ROOMID, NAME, UFD) VALUES ('rn-1', 'A房', '001'), ('rn-2', 'B房', '001')");
+            try
+            {
+                LoginUserInfo.Ufd = "001";
+                SessionService.Reload();
+                int messages = 0;
+                using (Timer timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => { foreach (Form open in Application.OpenForms) if (open.Modal) { open.Close(); messages++; break; } };
+                    timer.Start();
+                    Save(new RoomSetForm(EditTypeEnum.eUpdate, "rn-2"), "A房");
+                    Assert.Equal(1, messages);
+                    Save(new RoomSetForm(EditTypeEnum.eUpdate, "rn-2"), "B房");
+                    Assert.Equal(1, messages);
+                }
+                Assert.Equal("B房", Scalar("SELECT NAME FROM ZY_ROOM WHERE ROOMID = 'rn-2'"));
+            }
+            finally
+            {
+                Execute("DELETE FROM ZY_ROOM WHERE ROOMID IN ('rn-1', 'rn-2')");
+                SessionService.Reload();
+            }
+        }
+
         class PhoneListView : ICommonPhoneListView
         {
             public DataTable List;
