@@ -349,6 +349,25 @@ namespace QualeTra.Tests
             }
         }
 
+        // 疗程档案's 保存 with a height out of range is refused (its message closed as it opens), and
+        // 保存 can be pressed again once the value is corrected.
+        [Fact]
+        public void RegimenSaveCanBePressedAgainAfterAValueOutOfRange()
+        {
+            Execute("INSERT INTO T_RegimenSetInfo (ClientID, DoctorID) VALUES ('K-g3', 'd1')");
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (var f = new QualeTra.Forms.RegimenSetForm("K-g3", "冯三", ""))
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) => { foreach (System.Windows.Forms.Form open in System.Windows.Forms.Application.OpenForms) if (open.Modal) { open.Close(); break; } };
+                timer.Start();
+                ((System.Windows.Forms.TextBox)f.GetType().GetField("tbWeight", flags).GetValue(f)).Text = "60";
+                ((System.Windows.Forms.TextBox)f.GetType().GetField("tbHeight", flags).GetValue(f)).Text = "300";
+                f.GetType().GetMethod("gbtnOK_Click", flags).Invoke(f, new object[] { null, EventArgs.Empty });
+                Assert.True(((System.Windows.Forms.Control)f.GetType().GetField("gbtnOK", flags).GetValue(f)).Enabled);
+            }
+        }
+
         // The members' reminders list exactly the members past the store's threshold, and the
         // birthday and car badges count their lists: a birthday in 3 days but not in 10 (7 days),
         // a card ending in 10 days but not in 40 (30 days), a balance of 50 but not 500 (under 100),
