@@ -101,6 +101,20 @@ namespace QualeTra.Tests
             Assert.Equal(0, ds.Tables[0].Rows.Count);
         }
 
+        // 收支登记's 查询 pressed on page 2 shows page 1, and the pager says page 1 with it.
+        [Fact]
+        public void RegisterQueryReturnsThePagerToPageOne()
+        {
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (var form = new QualeTra.Forms.OtherRegisterListForm())
+            {
+                var pager = (WelteLor.Controls.JYPageTurn)form.GetType().GetField("ptPageInfo", flags).GetValue(form);
+                pager.PageIndex = 2;
+                form.GetType().GetMethod("btnQry_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal(1, pager.PageIndex);
+            }
+        }
+
         private static DataTable Report(ReportTypeEnum type, DateTime begin, DateTime end)
         {
             ReportForm_Query form = (ReportForm_Query)ReportFormFactory.Create(type).ReportForm;
