@@ -17,7 +17,7 @@ fi
 # The database, made from the schema when it is absent, and its user.
 if ! mysql -e "USE qualetra" 2>/dev/null; then
   mysql -e "CREATE DATABASE qualetra CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci"
-  mysql qualetra < 002_WelteLor/src/QualeTra/Database/schema.sql
+  mysql qualetra < QualeTra/Database/schema.sql
 fi
 # SELECT on mysql.proc lets the backup (mysqldump --routines) read routines another user created.
 mysql -e "CREATE USER IF NOT EXISTS 'qualetra'@'localhost' IDENTIFIED BY 'qualetra';

@@ -16,7 +16,7 @@ namespace QualeTra.Tests
 
         public DatabaseFixture()
         {
-            string schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../002_WelteLor/src/QualeTra/Database/schema.sql");
+            string schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../QualeTra/Database/schema.sql");
             Mysql("-e \"CREATE DATABASE " + Name + " CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci\"", null);
             Mysql(Name, File.ReadAllText(schema));
             Setting.m_strProvider = "QualeTra.SqlServerStandIn";

@@ -1,5 +1,5 @@
 /*
- * The pager under the name the forms give it (QualeTra.PageTurn): 001's JYPageTurn, with the forms'
+ * The pager under the name the forms give it (QualeTra.PageTurn): the controls' JYPageTurn, with the forms'
  * other names for its state: PerPageRowCount the page size, TotalRowCount the record count as text
  * and PageTotalNumber the page count, SqlStr and PageInfo the query paged; FillPageCount shows a
  * query's record count and page, and LabelColor is the colour of its texts. PageTurnClick (of type

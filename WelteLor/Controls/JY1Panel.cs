@@ -1,5 +1,5 @@
 /*
- * The forms' second name for 001's panel: JY1Panel is JYPanel under the other spelling. The forms
+ * The forms' second name for the controls' panel: JY1Panel is JYPanel under the other spelling. The forms
  * use only stock Panel members on it.
  */
 namespace WelteLor.Controls

@@ -1,5 +1,5 @@
 /*
- * The forms' name for 001's label: JYLable is JY1Lable plus the few members that the forms set on
+ * The forms' name for the controls' label: JYLable is JY1Lable plus the few members that the forms set on
  * it. FontStyle restyles the current font; the other members only keep their value.
  */
 using System.Drawing;

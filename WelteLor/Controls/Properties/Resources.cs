@@ -1,5 +1,5 @@
 /*
- * The images that 001's controls read: JY1Button's default arrow (Next) and JYPageTurn's page
+ * The images that the custom controls read: JY1Button's default arrow (Next) and JYPageTurn's page
  * buttons (PageTurn). There is no .resx behind them; each is a blank placeholder bitmap made in
  * code on first use and then reused.
  */
