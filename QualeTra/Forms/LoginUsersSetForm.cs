@@ -55,23 +55,23 @@ namespace QualeTra.Forms
         {
             try
             {
-                foreach (object datum in new SQLDALConnection().GetDataSetSql("select *   from StoreTable order by ID desc").Tables[0].Rows)
-                    this.cmbStores.Items.Add((object)new DataItem((DataRow)datum, "StoreName", "ID"));
+                foreach (DataRow datum in new SQLDALConnection().GetDataSetSql("select *   from StoreTable order by ID desc").Tables[0].Rows)
+                    this.cmbStores.Items.Add(new DataItem(datum, "StoreName", "ID"));
                 this.cmbStores.SelectedIndex = 0;
-                this.cmbRole.Items.Add((object)SoftTypeEnum.CustomerClient);
+                this.cmbRole.Items.Add(SoftTypeEnum.CustomerClient);
 
                 if ((this.Tag as string).Contains("\u662F"))
                 {
-                    this.Tag = (object)"\u662F";
-                    this.cmbRole.Items.Add((object)SoftTypeEnum.SystemSet);
-                    if (!this.cmbRole.Items.Contains((object)SoftTypeEnum.CustomerClient))
-                        this.cmbRole.Items.Add((object)SoftTypeEnum.CustomerClient);
+                    this.Tag = "\u662F";
+                    this.cmbRole.Items.Add(SoftTypeEnum.SystemSet);
+                    if (!this.cmbRole.Items.Contains(SoftTypeEnum.CustomerClient))
+                        this.cmbRole.Items.Add(SoftTypeEnum.CustomerClient);
                 }
                 else
                 {
                     this.cmbRole.SelectedIndex = 0;
                     this.cmbRole.Enabled = false;
-                    this.Tag = (object)"\u5426";
+                    this.Tag = "\u5426";
                 }
                 this.cmbRole.SelectedIndex = 0;
             }
@@ -88,7 +88,7 @@ namespace QualeTra.Forms
 
         private void ControlManager()
         {
-            if ((this.cmbRole.SelectedItem as object).Equals((object)SoftTypeEnum.Finger) || (this.cmbRole.SelectedItem as object).Equals((object)SoftTypeEnum.CustomerFinger))
+            if (this.cmbRole.SelectedItem.Equals(SoftTypeEnum.Finger) || this.cmbRole.SelectedItem.Equals(SoftTypeEnum.CustomerFinger))
             {
                 this.pName.Visible = false;
                 this.pPwd.Visible = false;
@@ -127,12 +127,12 @@ namespace QualeTra.Forms
 
         private void AddOrUpdate()
         {
-            if ((this.cmbRole.SelectedItem as object).Equals((object)SoftTypeEnum.CustomerFinger) || (this.cmbRole.SelectedItem as object).Equals((object)SoftTypeEnum.Finger))
+            if (this.cmbRole.SelectedItem.Equals(SoftTypeEnum.CustomerFinger) || this.cmbRole.SelectedItem.Equals(SoftTypeEnum.Finger))
             {
                 if (this.m_eEditType == EditTypeEnum.AddType)
                 {
                     var role = this.cmbRole.SelectedItem;
-                    var pwd = (role.Equals((object)SoftTypeEnum.CustomerFinger) ? "SoftTypeEnum.CustomerFinger" : role.ToString());
+                    var pwd = (role.Equals(SoftTypeEnum.CustomerFinger) ? "SoftTypeEnum.CustomerFinger" : role.ToString());
                     new SQLDALConnection().ExecuteSql("insert into UserTable(UserName,PassWord,UserRole,Note,Finger" + this.m_strUpDateType + ",SotreID) values('\u4EBA\u6307','" + MD5Encrypt.MD5Encrypt.DESEncrypt(pwd) + "',0,'',1,1)");
                 }
                 else
@@ -146,16 +146,16 @@ namespace QualeTra.Forms
                 string str1;
                 if (this.tbPwd1.Text == "_!@#xdwirj_@i")
                 {
-                    if ((this.cmbRole.SelectedItem as object).Equals((object)SoftTypeEnum.CustomerName))
+                    if (this.cmbRole.SelectedItem.Equals(SoftTypeEnum.CustomerName))
                         str1 = this.m_strUpDateType != "0" ? "1" : "0";
                     else
-                        str1 = (this.cmbRole.SelectedItem as object).Equals((object)SoftTypeEnum.SystemSet) ? "1" : "0";
+                        str1 = this.cmbRole.SelectedItem.Equals(SoftTypeEnum.SystemSet) ? "1" : "0";
                 }
                 else
                     str1 = this.tbPwd1.Text;
                 string str2 = sqldalConnection.ExecuteSqlRet("select UserRole from UserTable where ID=" + this.m_strID).ToString();
                 sqldalConnection.GetDataSetSql("select * from UserTable where UserName='" + str1.Replace("'", "''") + "' and ID<>" + this.m_strID);
-                if (!((("admin" + SoftTypeEnum.SystemSet.ToString() + "1").Equals(this.tbName.Text)) & ((this.cmbRole.SelectedItem as object).Equals((object)SoftTypeEnum.SystemSet))) && !("14SystemSetC4ca4238a0b923820dcc509a6f75849b".Equals(str2) || "9SystemSetC4ca4238a0b923820dcc509a6f75849b".Equals(this.cmbRole.SelectedItem) || "2SystemSetC4ca4238a0b923820dcc509a6f75849b".Equals(this.cmbRole.SelectedItem)))
+                if (!((("admin" + SoftTypeEnum.SystemSet.ToString() + "1").Equals(this.tbName.Text)) & (this.cmbRole.SelectedItem.Equals(SoftTypeEnum.SystemSet))) && !("14SystemSetC4ca4238a0b923820dcc509a6f75849b".Equals(str2) || "9SystemSetC4ca4238a0b923820dcc509a6f75849b".Equals(this.cmbRole.SelectedItem) || "2SystemSetC4ca4238a0b923820dcc509a6f75849b".Equals(this.cmbRole.SelectedItem)))
                 {
                     SystemSet ss = WelteLor.DAL.EquipmentInfo.DWEquipmentInfo.SystemSet(WelteLor.DAL.EquipmentInfo.DWEquipmentInfo.PubSystemConfigXmlPath);
                     if(ss.Fh_Set)
@@ -192,7 +192,7 @@ namespace QualeTra.Forms
                 }
                 else if (EditTypeEnum.EditType == this.m_eEditType)
                 {
-                    if ((("admin" + SoftTypeEnum.SystemSet.ToString() + "1").Equals(this.tbName.Text)) && !((this.cmbRole.SelectedItem as object).Equals((object)SoftTypeEnum.SystemSet)))
+                    if ((("admin" + SoftTypeEnum.SystemSet.ToString() + "1").Equals(this.tbName.Text)) && !(this.cmbRole.SelectedItem.Equals(SoftTypeEnum.SystemSet)))
                     {
                         WelteLor.Controls.JY1Dialog0K.ShowDialog(0, "不能修改总管admin的身份权限！", "提示");
                         return;

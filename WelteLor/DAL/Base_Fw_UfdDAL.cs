@@ -167,10 +167,10 @@ VALUES  ( @TypeID , -- ID - varchar(50)
             SqlParameter[] parameters = new SqlParameter[]
             {
                 new SqlParameter("@TypeID", string.IsNullOrEmpty(dto.TypeID) ? Guid.NewGuid().ToString() : dto.TypeID),
-                new SqlParameter("@TypeBM", (object)dto.TypeBM ?? ""),
-                new SqlParameter("@TypeName", (object)dto.TypeName ?? ""),
+                new SqlParameter("@TypeBM", dto.TypeBM ?? ""),
+                new SqlParameter("@TypeName", dto.TypeName ?? ""),
                 new SqlParameter("@Time", DateTime.Now),
-                new SqlParameter("@UserID", (object)this.CurrentUserInfo.UserID ?? "")
+                new SqlParameter("@UserID", this.CurrentUserInfo.UserID ?? "")
             };
 
             // A null or empty TypeID selects the insert, which sets TEP to 0, so new categories
