@@ -218,7 +218,7 @@ namespace QualeTra.Forms
                 // Column names and values pair up by position, thirteen each. RewardRatio is 1 for
                 // card, 2 for money and 3 otherwise. BonusUnitArith gets the text before the first
                 // comma of the selected item's ToString.
-                strSQL = WelteLor.Db.Class1.MysqlAdd("EmployeeRewardSumSet", new string[] { "Sum", "RewardType", "RewardUnit", "PostID", "Reward",
+                strSQL = WelteLor.Db.SqlTextBuilder.MysqlAdd("EmployeeRewardSumSet", new string[] { "Sum", "RewardType", "RewardUnit", "PostID", "Reward",
                     "Operator", "RewardRatio", "Description", "BonusUnitArith",
                     "PerQuota"
                     ,"SetQuotaMode", "PointStart", "PointEnd"},
@@ -237,7 +237,7 @@ namespace QualeTra.Forms
             else {
                 // Repeats the insert's columns and values, limited to the row whose ID is m_strID;
                 // any change to one list must be mirrored in the other.
-                strSQL = WelteLor.Db.Class1.MysqlUpdate("EmployeeRewardSumSet", "ID='" + m_strID.Replace("'", "''") + "'", new string[] { "Sum", "RewardType", "RewardUnit", "PostID", "Reward",
+                strSQL = WelteLor.Db.SqlTextBuilder.MysqlUpdate("EmployeeRewardSumSet", "ID='" + m_strID.Replace("'", "''") + "'", new string[] { "Sum", "RewardType", "RewardUnit", "PostID", "Reward",
                     "Operator", "RewardRatio", "Description", "BonusUnitArith",
                     "PerQuota"
                     ,"SetQuotaMode", "PointStart", "PointEnd"},

@@ -1,4 +1,4 @@
-// Message contracts of the payment and WeChat member services (aa.cs's JZFBServiceSoap and getmembersSoap).
+// Message contracts of the payment and WeChat member services (SharedTypes.cs's JZFBServiceSoap and getmembersSoap).
 // Nothing in the program calls these services; the messages carry no members of their own here.
 namespace QualeTra.JYServiceZFB
 {

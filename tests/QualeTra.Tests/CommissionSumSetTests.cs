@@ -31,7 +31,7 @@ namespace QualeTra.Tests
             string error;
             string check = "select ID from EmployeeRewardSumSet where Sum like '" + sum + "' and PostID = 'POST9'";
             Assert.Empty(coordinate.Dwsoft.GetDataSet(check, out error).Tables[0].Rows);
-            string sql = WelteLor.Db.Class1.MysqlAdd("EmployeeRewardSumSet", new[] { "Sum", "RewardType", "RewardUnit", "PostID", "Reward",
+            string sql = WelteLor.Db.SqlTextBuilder.MysqlAdd("EmployeeRewardSumSet", new[] { "Sum", "RewardType", "RewardUnit", "PostID", "Reward",
                 "Operator", "RewardRatio", "Description", "BonusUnitArith", "PerQuota", "SetQuotaMode", "PointStart", "PointEnd" },
                 sum, "计次", "次", "POST9", "50", "admin", 3, "", sum.Split(',')[0], 0, "比率", "8000".ParseFloat(), "9000".ParseFloat());
             coordinate.Dwsoft.ExecuteNonQuery(sql, out error);

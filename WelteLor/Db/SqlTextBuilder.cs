@@ -12,7 +12,7 @@ namespace WelteLor.Db
     /// <summary>
     /// SQL 语句生成
     /// </summary>
-    public static class Class1
+    public static class SqlTextBuilder
     {
         /// <summary>
         /// insert into 表 (列...) values (值...)
