@@ -120,62 +120,36 @@ namespace QualeTra.Forms
             string strCommand = "";
             foreach (DataGridViewRow row in this.dgCard.Rows)
             {
-                string str2;
-                string str3;
-                string str4;
                 strCommand = strCommand + "EXEC sp_AddOrUpdateCardReward ";
                 if (row.Cells["cCardIsNew"].Value.ToString() == "新")
                 {
-                    str2 = strCommand;
-                    strCommand = str2 + "'','" + this.tvCard.SelectedNode.Tag.ToString().Replace("'", "''") + "',";
+                    strCommand = strCommand + "'','" + this.tvCard.SelectedNode.Tag.ToString().Replace("'", "''") + "',";
                 }
                 else
                 {
-                    str3 = strCommand;
-                    strCommand = str3 + "'" + row.Cells["cCardID"].Value.ToString().Replace("'", "''") + "','" + this.tvCard.SelectedNode.Tag.ToString().Replace("'", "''") + "',";
+                    strCommand = strCommand + "'" + row.Cells["cCardID"].Value.ToString().Replace("'", "''") + "','" + this.tvCard.SelectedNode.Tag.ToString().Replace("'", "''") + "',";
                 }
-                str4 = strCommand;
-                strCommand = str4 + "'" + DbHelper.Instance.ToSqlText(row.Cells["cID"].Value) + "',";
-                str3 = strCommand;
-                strCommand = str3 + "'" + DbHelper.Instance.ToSqlText(row.Cells["cName"].Value) + "',";
-                str2 = strCommand;
-                strCommand = str2 + "'" + DbHelper.Instance.ToSqlText(row.Cells["cLB"].Value) + "',";
-                str4 = strCommand;
-                strCommand = str4 + "'" + DbHelper.Instance.ToSqlText(row.Cells["cFLB"].Value) + "',";
-                str3 = strCommand;
-                strCommand = str3 + "'" + DbHelper.Instance.ToSqlText(row.Cells["cFJG"].Value) + "',";
-                str2 = strCommand;
-                strCommand = str2 + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardKTYPE"].Value) + "',";
-                str4 = strCommand;
-                strCommand = str4 + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardYZW"].Value) + "',";
-                str3 = strCommand;
-                strCommand = str3 + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardPayType"].Value) + "',";
-                str2 = strCommand;
-                strCommand = str2 + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardFCB"].Value) + "',";
-                str4 = strCommand;
-                strCommand = str4 + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardFCBFS"].Value) + "',";
-                str3 = strCommand;
-                strCommand = str3 + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardSGTC"].Value) + "',";
-                str2 = strCommand;
-                strCommand = str2 + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardTCFS"].Value) + "',";
-                str4 = strCommand;
-                strCommand = str4 + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardFYJ"].Value) + "',";
-                str3 = strCommand;
-                strCommand = str3 + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardFYJFS"].Value) + "',";
-                str2 = strCommand;
-                strCommand = str2 + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardFDKYJ"].Value) + "',";
-                str4 = strCommand;
-                strCommand = str4 + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardFDKYJFS"].Value) + "',";
-                str3 = strCommand;
-                strCommand = str3 + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardFTC"].Value) + "',";
-                str2 = strCommand;
-                strCommand = str2 + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardFTCFS"].Value) + "',";
-                str4 = strCommand;
-                strCommand = str4 + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardFDKTC"].Value) + "',";
-                str3 = strCommand;
-                strCommand = str3 + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardFDKTCFS"].Value) + "',";
-                str2 = strCommand;
-                strCommand = str2 + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardYZW"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardFCB"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardFCBFS"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardSGTC"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardTCFS"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardFYJ"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardFYJFS"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardFDKYJ"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardFDKYJFS"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardFTC"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardFTCFS"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardFDKTC"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardFDKTCFS"].Value) + "'; ";
+                strCommand = strCommand + "'" + DbHelper.Instance.ToSqlText(row.Cells["cID"].Value) + "',";
+                strCommand = strCommand + "'" + DbHelper.Instance.ToSqlText(row.Cells["cName"].Value) + "',";
+                strCommand = strCommand + "'" + DbHelper.Instance.ToSqlText(row.Cells["cLB"].Value) + "',";
+                strCommand = strCommand + "'" + DbHelper.Instance.ToSqlText(row.Cells["cFLB"].Value) + "',";
+                strCommand = strCommand + "'" + DbHelper.Instance.ToSqlText(row.Cells["cFJG"].Value) + "',";
+                strCommand = strCommand + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardKTYPE"].Value) + "',";
+                strCommand = strCommand + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardYZW"].Value) + "',";
+                strCommand = strCommand + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardPayType"].Value) + "',";
+                strCommand = strCommand + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardFCB"].Value) + "',";
+                strCommand = strCommand + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardFCBFS"].Value) + "',";
+                strCommand = strCommand + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardSGTC"].Value) + "',";
+                strCommand = strCommand + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardTCFS"].Value) + "',";
+                strCommand = strCommand + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardFYJ"].Value) + "',";
+                strCommand = strCommand + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardFYJFS"].Value) + "',";
+                strCommand = strCommand + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardFDKYJ"].Value) + "',";
+                strCommand = strCommand + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardFDKYJFS"].Value) + "',";
+                strCommand = strCommand + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardFTC"].Value) + "',";
+                strCommand = strCommand + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardFTCFS"].Value) + "',";
+                strCommand = strCommand + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardFDKTC"].Value) + "',";
+                strCommand = strCommand + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardFDKTCFS"].Value) + "',";
+                strCommand = strCommand + "'" + DbHelper.Instance.ToSqlText(row.Cells["cCardYZW"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardFCB"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardFCBFS"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardSGTC"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardTCFS"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardFYJ"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardFYJFS"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardFDKYJ"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardFDKYJFS"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardFTC"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardFTCFS"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardFDKTC"].Value) + ";" + DbHelper.Instance.ToSqlText(row.Cells["cCardFDKTCFS"].Value) + "'; ";
             }
             DataSet set = DbHelper.Instance.GetDataSet(strCommand);
             try

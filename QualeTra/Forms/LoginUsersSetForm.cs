@@ -28,15 +28,15 @@ namespace QualeTra.Forms
             {
                 try
                 {
-                    DataSet ds19 = new SQLDALConnection().GetDataSetSql("select * from UserTable where ID=" + this.m_strID);
-                    if (ds19.Tables[0].Rows.Count < 1)
+                    DataSet dsUser = new SQLDALConnection().GetDataSetSql("select * from UserTable where ID=" + this.m_strID);
+                    if (dsUser.Tables[0].Rows.Count < 1)
                         return;
-                    this.tbName.Text = ds19.Tables[0].Rows[0]["UserName"].ToString();
+                    this.tbName.Text = dsUser.Tables[0].Rows[0]["UserName"].ToString();
                     this.tbPwd1.Text = "_!@#xdwirj_@i";
                     this.tbPwd2.Text = this.tbPwd1.Text;
-                    this.tbDes.Text = ds19.Tables[0].Rows[0]["Note"].ToString();
-                    this.m_strFinger1 = ds19.Tables[0].Rows[0]["Finger1"].ToString();
-                    this.m_strFinger2 = ds19.Tables[0].Rows[0]["Finger2"].ToString();
+                    this.tbDes.Text = dsUser.Tables[0].Rows[0]["Note"].ToString();
+                    this.m_strFinger1 = dsUser.Tables[0].Rows[0]["Finger1"].ToString();
+                    this.m_strFinger2 = dsUser.Tables[0].Rows[0]["Finger2"].ToString();
                 }
                 catch (Exception ex)
                 {
@@ -175,8 +175,8 @@ namespace QualeTra.Forms
                     {
                         if (ex.Source.IndexOf(".Net SqlClient Data Provider") > -1)
                         {
-                            string str3 = ex.ToString();
-                            if (str3.IndexOf("违反了") > -1 || str3.IndexOf("违反唯一键") > -1)
+                            string strError = ex.ToString();
+                            if (strError.IndexOf("违反了") > -1 || strError.IndexOf("违反唯一键") > -1)
                             {
                                 WelteLor.Controls.JY1Dialog0K.ShowDialog(0, "已经登记过该用户名！", "提示");
                                 return;
@@ -205,8 +205,8 @@ namespace QualeTra.Forms
                     {
                         if (ex.Source.IndexOf(".Net SqlClient Data Provider") > -1)
                         {
-                            string str3 = ex.ToString();
-                            if (str3.IndexOf("违反了") > -1 || str3.IndexOf("违反唯一键") > -1)
+                            string strError = ex.ToString();
+                            if (strError.IndexOf("违反了") > -1 || strError.IndexOf("违反唯一键") > -1)
                             {
                                 WelteLor.Controls.JY1Dialog0K.ShowDialog(0, "已经登记过该用户名！", "提示");
                                 return;

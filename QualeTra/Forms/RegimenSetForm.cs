@@ -227,15 +227,15 @@ namespace QualeTra.Forms
                     return;
                 }
                 // strID is the key passed on to the save helpers: empty for an insert, m_strID for
-                // an update. str3 is the command text. selectSql stays empty on the insert path.
+                // an update. strSql is the command text. selectSql stays empty on the insert path.
                 string strID = "";
                 string selectSql = "";
-                string str3 = "";
+                string strSql = "";
                 if (string.IsNullOrEmpty(this.m_strID))
                 {
                     // The insert always lists all three photo columns. Photos not present are left
                     // unset on the entity rather than omitted from the column list.
-                    str3 = "insert into T_RegimenSetInfo(DoctorID, ClientID, Ahead, Side, Behind, AddUserID, AddTime, Weight,  Height,  Width1, Width2, Width3, RightArm, LeftArm,  LeftLeg, RightLeg, OtherInfo, EatInfo, EgestionInfo, XYG, XT, XYD,Plan,Effect)  values(@DoctorID, @ClientID, @Ahead, @Side, @Behind, @AddUserID, @AddTime, @Weight, @Height, @Width1, @Width2, @Width3, @RightArm, @LeftArm, @LeftLeg, @RightLeg, @OtherInfo, @EatInfo, @EgestionInfo, @XYG, @XT, @XYD,@Plan,@Effect)";
+                    strSql = "insert into T_RegimenSetInfo(DoctorID, ClientID, Ahead, Side, Behind, AddUserID, AddTime, Weight,  Height,  Width1, Width2, Width3, RightArm, LeftArm,  LeftLeg, RightLeg, OtherInfo, EatInfo, EgestionInfo, XYG, XT, XYD,Plan,Effect)  values(@DoctorID, @ClientID, @Ahead, @Side, @Behind, @AddUserID, @AddTime, @Weight, @Height, @Width1, @Width2, @Width3, @RightArm, @LeftArm, @LeftLeg, @RightLeg, @OtherInfo, @EatInfo, @EgestionInfo, @XYG, @XT, @XYD,@Plan,@Effect)";
                     strID = "";
                     // DoctorID is read from the form's Tag, which the caller must have set to an
                     // EntityUserInfo before saving a new record. Tag is overwritten later in this
@@ -275,22 +275,22 @@ namespace QualeTra.Forms
                     // The base update always rewrites the measurements, texts, plan, effect and
                     // the add user and time. Photo columns are appended one at a time below, each
                     // starting with a comma so the SET list stays valid in any combination.
-                    str3 = "update T_RegimenSetInfo set AddUserID = @AddUserID, AddTime = @AddTime, Weight = @Weight, Height = @Height, Width1 = @Width1, Width2 = @Width2, Width3 = @Width3, RightArm = @RightArm, LeftArm = @LeftArm,  LeftLeg = @LeftLeg, RightLeg = @RightLeg, OtherInfo = @OtherInfo, EatInfo = @EatInfo, EgestionInfo = @EgestionInfo, XYG = @XYG, XT = @XT, XYD = @XYD,Plan=@Plan,Effect=@Effect ";
+                    strSql = "update T_RegimenSetInfo set AddUserID = @AddUserID, AddTime = @AddTime, Weight = @Weight, Height = @Height, Width1 = @Width1, Width2 = @Width2, Width3 = @Width3, RightArm = @RightArm, LeftArm = @LeftArm,  LeftLeg = @LeftLeg, RightLeg = @RightLeg, OtherInfo = @OtherInfo, EatInfo = @EatInfo, EgestionInfo = @EgestionInfo, XYG = @XYG, XT = @XT, XYD = @XYD,Plan=@Plan,Effect=@Effect ";
                     if (this.m_bAheadEdit)
                     {
-                        str3 = str3 + ",Ahead = @Ahead ";
+                        strSql = strSql + ",Ahead = @Ahead ";
                     }
                     if (this.m_bSideEdit)
                     {
-                        str3 = str3 + ",Side = @Side ";
+                        strSql = strSql + ",Side = @Side ";
                     }
                     if (this.m_bBehindEdit)
                     {
-                        str3 = str3 + ",Behind =@Behind ";
+                        strSql = strSql + ",Behind =@Behind ";
                     }
                     // The update is keyed by ClientID, so every row with that client key receives
                     // the same values.
-                    str3 = str3 + "where ClientID=@ClientID";
+                    strSql = strSql + "where ClientID=@ClientID";
                     strID = this.m_strID;
                     // Single quotes in the key are doubled before concatenation; for example, the
                     // key a'b becomes 'a''b' in the query text.
@@ -374,7 +374,7 @@ namespace QualeTra.Forms
                 SqlParameter param2 = this.GetDBImageParam("@Side");
                 SqlParameter param3 = this.GetDBImageParam("@Behind");
                 List<SqlParameter> paras = new List<SqlParameter> { item, param2, param3 };
-                if (clsBase.RunInsertOrUpdate(clsDBPulicParam.g_dbEntity.ParseSqlParameter(str3, paras), strID) == SaveResult.Failed)
+                if (clsBase.RunInsertOrUpdate(clsDBPulicParam.g_dbEntity.ParseSqlParameter(strSql, paras), strID) == SaveResult.Failed)
                 {
                     clsBase.ShowMessageError(this, "保存失败：" + clsDBPulicParam.g_strLastError);
                     base.Tag = objTag;
