@@ -58,19 +58,19 @@ namespace WelteLor.Presenter.BaseInfo
         }
 
         /// <summary>
-        /// Logically deletes each item once (a row may come once per selected cell).
+        /// Logically deletes each item the form lists.
         /// </summary>
         public void Del(IList<SrvItemListDTO> dtos, string qryValue)
         {
-            foreach (string id in DistinctIDs(dtos))
-                DeleteSrv(id);
+            foreach (SrvItemListDTO dto in dtos)
+                DeleteSrv(dto.ID);
             GetSrvs(1);
         }
 
         public void Restore(IList<SrvItemListDTO> dtos)
         {
-            foreach (string id in DistinctIDs(dtos))
-                RestoreSrv(id);
+            foreach (SrvItemListDTO dto in dtos)
+                RestoreSrv(dto.ID);
             GetSrvs(1);
         }
 
@@ -113,15 +113,6 @@ namespace WelteLor.Presenter.BaseInfo
             }
             GetSrvs(1);
             return string.Format("导入{0}个项目。", added) + (refused.Count > 0 ? "\r\n未导入：\r\n" + string.Join("\r\n", refused) : "");
-        }
-
-        private static List<string> DistinctIDs(IList<SrvItemListDTO> dtos)
-        {
-            List<string> ids = new List<string>();
-            if (dtos != null)
-                foreach (SrvItemListDTO dto in dtos)
-                    if (dto != null && !ids.Contains(dto.ID)) ids.Add(dto.ID);
-            return ids;
         }
 
         private SrvItemListQryArg QryArg()
