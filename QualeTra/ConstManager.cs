@@ -667,14 +667,20 @@ namespace QualeTra
         public static string PowerCheck(IPowerCheck checkForm)
         {
             // The result is "y" when UserLoginDAO.IsNotTimeout reports that the login is still
-            // valid. Otherwise the DAO's last error is shown and also returned, so callers must
-            // test for "y" rather than for empty text.
+            // valid and the form's own PowerCheck lets the user in. Otherwise the DAO's last error,
+            // or Messages.POWER_CHECK_FAIL, is shown and also returned, so callers must test for
+            // "y" rather than for empty text.
             UserLoginDAO dao = new UserLoginDAO();
             bool bNow = dao.IsNotTimeout();
             if (!bNow)
             {
                 JYMessageBox.Show(dao.StrLastErrorMessage);
                 return dao.StrLastErrorMessage;
+            }
+            if (!checkForm.PowerCheck())
+            {
+                JYMessageBox.Show(Messages.POWER_CHECK_FAIL);
+                return Messages.POWER_CHECK_FAIL;
             }
             return "y";
         }

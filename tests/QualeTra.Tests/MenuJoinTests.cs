@@ -90,5 +90,23 @@ namespace QualeTra.Tests
                     Assert.Equal(old == "admin" ? "0" : "1", new Base_UserDAL().LoginByName("admin", "new1").StatusCode);
                 }
         }
+
+        private class RefusingForm : IPowerCheck
+        {
+            public bool PowerCheck() { return false; }
+        }
+
+        // ConstManager.PowerCheck lets a logged-in user in only when the form's own check does.
+        [Fact]
+        public void PowerCheckAsksTheForm()
+        {
+            LoginUserInfo.UserID = "6f1c2a5e-0d3b-4c7a-9e21-5b8d4f0a7c13";
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) => { foreach (Form open in Application.OpenForms) { open.Close(); break; } };
+                timer.Start();
+                Assert.Equal(Messages.POWER_CHECK_FAIL, ConstManager.PowerCheck(new RefusingForm()));
+            }
+        }
     }
 }
