@@ -219,9 +219,9 @@ namespace WelteLor.Common
         {
             get
             {
-				// Reads the txtBackupPath key, passing null as the third argument, and looks it up
+				// Reads the txtDBBackupDate key, passing null as the third argument, and looks it up
 				// again on every access.
-				String configValue = JsonHelper.GetJsonString(LjYinteDaiMa.SoftConfigJson, "txtBackupPath", null);
+				String configValue = JsonHelper.GetJsonString(LjYinteDaiMa.SoftConfigJson, "txtDBBackupDate", null);
 				return configValue;
 			}
 		}
