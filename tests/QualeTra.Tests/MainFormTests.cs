@@ -95,5 +95,30 @@ namespace QualeTra.Tests
                 }
             }
         }
+
+        // The front desk's appointment reminder sends one message per booking: to the booking's
+        // number, or to the customer's mobile when the booking has none.
+        [Fact]
+        public void FrontDeskAppointmentReminderGoesOutOncePerBooking()
+        {
+            LogIn(AdminID);
+            Execute("INSERT INTO Base_kh (ID, NAME, MOB) VALUES ('K-fg1', '赵敏', '13900000001'), ('K-fg2', '钱红', '13900000002')");
+            Execute("INSERT INTO KH_ORDER (UFD, KH_ID, KH_NAME, ORDER_TEL, ORDER_TIME, ORDER_ITEM) VALUES ('001', 'K-fg1', '赵敏', '13700000001', DATE_ADD(CURDATE(), INTERVAL 20 HOUR), '染发'), ('001', 'K-fg2', '钱红', '', DATE_ADD(CURDATE(), INTERVAL 20 HOUR), '染发')");
+            try
+            {
+                using (QualeTra.Forms.Main._MainForm_Foreground main = new QualeTra.Forms.Main._MainForm_Foreground())
+                    ((WelteLor.Presenter.Main.IMainForegroundView)main).SendOrderRemind(1);
+                using (IDbConnection conn = new DALHelper().OpenConnection())
+                using (IDbCommand cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = "SELECT GROUP_CONCAT(CONCAT(KH_NAME, ':', TEL) ORDER BY TEL) FROM SMS_SEND_LOG WHERE ITEM='染发'";
+                    Assert.Equal("赵敏:13700000001,钱红:13900000002", System.Convert.ToString(cmd.ExecuteScalar()));
+                }
+            }
+            finally
+            {
+                Execute("DELETE FROM KH_ORDER WHERE ORDER_ITEM='染发'");
+            }
+        }
     }
 }

@@ -474,7 +474,9 @@ namespace QualeTra.Forms.Main
                         if (message != "")
                             this.SendMessage(i, strName2, strTel1, message, strOrderItem, "预约项目", Instance.StoreConfig.SMS.ContentOrderRemind80);
                     }
-                    else
+                    // With no second name and no ORDER_TEL the first message had no number to go
+                    // to, so it goes to KH_NAME at the customer's mobile (KH_MOB) instead.
+                    else if (strTel1.Trim().Length == 0)
                     {
                         if (strI6 == 1)
                         {
@@ -493,7 +495,7 @@ namespace QualeTra.Forms.Main
                             message = Instance.StoreConfig.SMS.ContentOrderRemind5;
                         }
                         if (message != "")
-                            this.SendMessage(i, strName2, strTel2, message, strOrderItem, "预约项目", Instance.StoreConfig.SMS.ContentOrderRemind80);
+                            this.SendMessage(i, strName1, strTel2, message, strOrderItem, "预约项目", Instance.StoreConfig.SMS.ContentOrderRemind80);
                     }
                 }
             }
