@@ -251,8 +251,8 @@ namespace QualeTra.Forms
 
             try
             {
-                // Cleared first; the null and empty checks after the fetch decide whether the grid
-                // is rebuilt.
+                // Cleared first; the grid is emptied after the fetch, and the null and empty checks
+                // decide whether it is refilled.
                 m_dtSrvItems = null;
 
                 // sqlList collects " and ..." filter fragments for the query; sqlDesc collects the
@@ -357,8 +357,9 @@ namespace QualeTra.Forms
                         break;
 
                 }
-                // A null or empty result returns before the grid is cleared, so the rows from the
-                // previous query stay on screen.
+                // The grid is cleared before a null or empty result returns, so no row of the
+                // previous query stays on screen.
+                dgDatas.Rows.Clear();
                 if (m_dtSrvItems == null)
                 {
                     return;
@@ -370,7 +371,6 @@ namespace QualeTra.Forms
 
                 // Every row starts unchecked; SetCheckedStauts applies the pre-checked IDs after
                 // the loop.
-                dgDatas.Rows.Clear();
                 foreach (DataRow drRow in m_dtSrvItems.Rows)
                 {
                     int iRow = dgDatas.Rows.Add();

@@ -344,6 +344,28 @@ namespace QualeTra.Tests
             }
         }
 
+        // 加项目's picker: a search that finds nothing empties the grid; the rows of the search
+        // before it are not left there to be chosen.
+        [Fact]
+        public void ItemPickerSearchFindingNothingEmptiesTheGrid()
+        {
+            Exec("INSERT INTO Base_Fw (ID, BM, MC, DJ, DOWNFLAG) VALUES ('PK1', '901', 'pickcut', 30, 0)");
+            using (var form = new QualeTra.Forms.SrvItemSelectListForm(SeleteCountEnum.IsMutiSelect))
+            {
+                const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                Func<string, object> field = n => form.GetType().GetField(n, flags).GetValue(form);
+                Action query = () => form.GetType().GetMethod("gbQry_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                ((System.Windows.Forms.ComboBox)field("cmbQryType")).SelectedIndex = 0;
+                var grid = (System.Windows.Forms.DataGridView)field("dgDatas");
+                ((System.Windows.Forms.TextBox)field("tbValue")).Text = "pickcut";
+                query();
+                Assert.Equal(1, grid.Rows.Count);
+                ((System.Windows.Forms.TextBox)field("tbValue")).Text = "nosuchitem";
+                query();
+                Assert.Equal(0, grid.Rows.Count);
+            }
+        }
+
         // 单据管理: the bills of the day are listed and searched; a voided bill gives the card back
         // what it took (balance and visit counts), leaves the list unless voided bills are shown,
         // and its card record on the member page is cancelled.
