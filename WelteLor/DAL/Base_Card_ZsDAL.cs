@@ -209,7 +209,7 @@ namespace WelteLor.DAL
                     LEFT JOIN (
                         SELECT * FROM (SELECT Sum(Stkin-Stkout) AS QTY,ProID,ROW_NUMBER() OVER(PARTITION BY ProID ORDER BY ProID DESC) AS ROW,STKID FROM StkFin WHERE STKID = 'Stk001' AND ISNULL(DeleteTag,'0')= 0 GROUP BY ProID,STKID) AS kc WHERE kc.ROW=1
                     ) AS S ON S.ProID = B.ID
-                WHERE A.DeleteTag = '0' AND A.ID=@ID 
+                WHERE A.DeleteTag = '0' AND A1.DeleteTag = '0' AND A.ID=@ID 
                 ORDER BY A1.ID", new { ID = id }).ToList();
             return result;
 

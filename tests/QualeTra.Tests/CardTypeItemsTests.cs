@@ -197,5 +197,20 @@ namespace QualeTra.Tests
             lp.GetDonates();
             Assert.Single(list.Donates);
         }
+
+        // A gift whose lines were changed reads back with its current lines only; the lines the
+        // change replaced are not listed beside them.
+        [Fact]
+        public void GiftReadsBackOnlyItsCurrentLines()
+        {
+            Execute("INSERT INTO Goods (ID, Name, ItemType) VALUES ('G-zs1', '洗发水', '0'), ('G-zs2', '护发素', '0')");
+            var dal = new WelteLor.DAL.Base_Card_ZsDAL();
+            var dto = new DonateSetDTO { ID = "ZS-lines", CardTypeID = "K-zs", SaveMoney = 300, ModifyDate = DateTime.Now, Remark = "" };
+            dto.List.Add(new DonateListDTO { ZsID = dto.ID, ProID = "G-zs1", ProQty = 1, Remark = "", ModifyDate = DateTime.Now });
+            Assert.True(dal.Add(dto));
+            dto.List = new List<DonateListDTO> { new DonateListDTO { ZsID = dto.ID, ProID = "G-zs2", ProQty = 2, Remark = "", ModifyDate = DateTime.Now } };
+            Assert.True(dal.Update(dto));
+            Assert.Equal(new[] { "G-zs2" }, dal.GetDonateInfo(dto.ID).List.Select(l => l.ProID).ToArray());
+        }
     }
 }
