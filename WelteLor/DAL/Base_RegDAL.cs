@@ -32,12 +32,13 @@ namespace WelteLor.DAL
             using (IDbConnection conn = SQLDB.GetSqlConnection())
             {
                 StringBuilder sb = new StringBuilder();
-                // Columns map as dz Address, yb PostNumber, km AccountName, khh OpenBank, xxbmjd
-                // SetMonthSale and cpjd SetMonthTask; Update and GetBranchInfo use the same
-                // mapping. The result is true when a row was written.
-                sb.AppendFormat("  insert  into Reg (   dz ,yb ,km ,khh ,xxbmjd ,cpjd )");
-                sb.AppendFormat("  values (  @dz ,@yb ,@km ,@khh ,@xxbmjd ,@cpjd)  ");
+                // The row is the store's (ufd UFD); columns map as dz Address, yb PostNumber, km
+                // AccountName, khh OpenBank, xxbmjd SetMonthSale and cpjd SetMonthTask; Update and
+                // GetBranchInfo use the same mapping. The result is true when a row was written.
+                sb.AppendFormat("  insert  into Reg (  ufd ,dz ,yb ,km ,khh ,xxbmjd ,cpjd )");
+                sb.AppendFormat("  values (  @ufd ,@dz ,@yb ,@km ,@khh ,@xxbmjd ,@cpjd)  ");
                 List<SqlParameter> param = new List<SqlParameter>();
+                param.Add(new SqlParameter("@ufd", dto.UFD));
                 param.Add(new SqlParameter("@dz", dto.Address));
                 param.Add(new SqlParameter("@yb", dto.PostNumber));
                 param.Add(new SqlParameter("@km", dto.AccountName));

@@ -70,5 +70,18 @@ namespace QualeTra.Tests
             Assert.False(refused.Item1);
             Assert.Contains("已存在", refused.Item2);
         }
+
+        // A registration added for a store is that store's: it reads back under its code.
+        [Fact]
+        public void RegistrationAddedIsTheStores()
+        {
+            using (var service = new QualeTra.Base.SqlConnectionService())
+            {
+                service.CreateCommand("INSERT INTO Base_Branch (ufd, DepName) VALUES ('003', '城西店')", service.OpenSqlDbConnection()).ExecuteNonQuery();
+            }
+            var dal = new WelteLor.DAL.Base_RegDAL();
+            Assert.True(dal.Add(new WelteLor.DTO.Branch.BranchSetDTO { UFD = "003", Address = "城西路", PostNumber = "310012", AccountName = "城西店", OpenBank = "农业银行", SetMonthSale = 1000, SetMonthTask = 2 }));
+            Assert.Equal("城西路", dal.GetBranchInfo("003").Address);
+        }
     }
 }
