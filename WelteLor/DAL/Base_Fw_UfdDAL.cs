@@ -41,10 +41,10 @@ namespace WelteLor.DAL
         /// </summary>
         public void AddAllToUFDs(List<string> ufds)
         {
-            // Pairs every row of Base_Employee_SrvUpperClass with every item whose LBID starts
-            // with 'FWCL' for branch software or 'FWYG' otherwise, deleted items included. NOT
-            // EXISTS keeps pairs unique, so a rerun adds only missing ones. Example: 3 groups and
-            // 4 matching items make 12 pairs; with 5 already stored, 7 are inserted.
+            // Pairs each row of Base_Employee_SrvUpperClass that ufds names with every item whose
+            // LBID starts with 'FWCL' for branch software or 'FWYG' otherwise, deleted items
+            // included. NOT EXISTS keeps pairs unique, so a rerun adds only missing ones. Example:
+            // 3 groups and 4 matching items make 12 pairs; with 5 already stored, 7 are inserted.
             string sql = @"INSERT INTO dbo.Base_Fw_Ufd
         ( ID ,
           UpperClaId ,
@@ -53,10 +53,12 @@ namespace WelteLor.DAL
           CreateTime
         )
 SELECT NEWID(),a.ID,b.ID,@CreateBy,@CreateTime FROM dbo.Base_Employee_SrvUpperClass a JOIN dbo.Base_Fw b
-ON ((@IsCilent = 1 AND b.LBID LIKE 'FWCL%') OR (@IsCilent = 2 AND b.LBID LIKE 'FWYG%')) WHERE NOT EXISTS(SELECT 1 FROM dbo.Base_Fw_Ufd WHERE UpperClaId = a.ID AND SrvID = b.ID) ";
+ON ((@IsCilent = 1 AND b.LBID LIKE 'FWCL%') OR (@IsCilent = 2 AND b.LBID LIKE 'FWYG%')) WHERE NOT EXISTS(SELECT 1 FROM dbo.Base_Fw_Ufd WHERE UpperClaId = a.ID AND SrvID = b.ID)
+AND [dbo].FNC_ParseWords(@UpperClaIds,a.ID) > '' ";
 
 
             DbHelperSQL.ExecuteTransacSql(sql, new SqlParameter("@IsCilent", this.CurrentUserInfo.SoftType == SoftTypeEnum.BranchSoft ? 1 : 2),
+                  new SqlParameter("@UpperClaIds", string.Join(",", ufds)),
                   new SqlParameter("@CreateBy", this.CurrentUserInfo.UserID),
                   new SqlParameter("@CreateTime", DateTime.Now));
         }

@@ -370,6 +370,21 @@ namespace QualeTra.Tests
             Assert.Equal(new[] { "802" }, v.Srvs.Data.Select(s => s.BM).ToArray());
         }
 
+        // Loading all the employees' items into the chosen service groups fills those groups
+        // only; a group not chosen gets no item.
+        [Fact]
+        public void AllItemsGoToTheChosenGroupsOnly()
+        {
+            Execute("INSERT INTO Base_Employee_SrvUpperClass (ID) VALUES ('ho-g1'), ('ho-g2')");
+            Execute("INSERT INTO Base_Fw (ID, LBID, BM, MC, DJ, DOWNFLAG) VALUES ('ho-y1', 'FWYG01', '811', '修眉', 20, 0)");
+            new WelteLor.DAL.Base_Fw_UfdDAL().AddAllToUFDs(new List<string> { "ho-g1" });
+            using (var service = new SqlConnectionService())
+            {
+                var groups = service.CreateCommand("SELECT GROUP_CONCAT(UpperClaId) FROM Base_Fw_Ufd WHERE SrvID = 'ho-y1'", service.OpenSqlDbConnection()).ExecuteScalar();
+                Assert.Equal("ho-g1", Convert.ToString(groups));
+            }
+        }
+
         // A package given to a store is in its list (the head office lists every package) and is
         // taken away again.
         [Fact]
