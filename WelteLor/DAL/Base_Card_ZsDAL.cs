@@ -228,13 +228,13 @@ namespace WelteLor.DAL
             // an edit does not report a clash with itself.
             if (id == "")
             {
-                sql = "select 1 from Base_Card_Zs where SaveMoney = @SaveMoney and cardTypeID in (select CardTypeID from Base_Card_Zs where SaveMoney = @SaveMoney and DeleteTag='0') and deletetag = 0";
+                sql = "select 1 from Base_Card_Zs where SaveMoney = @SaveMoney and cardTypeID = @CardTypeID and deletetag = 0";
             }
             else
             {
-                sql = "select 1 from Base_Card_Zs where SaveMoney = @SaveMoney and cardTypeID in (select CardTypeID from Base_Card_Zs where SaveMoney = @SaveMoney and DeleteTag='0') and deletetag = 0 and id <> @id";
+                sql = "select 1 from Base_Card_Zs where SaveMoney = @SaveMoney and cardTypeID = @CardTypeID and deletetag = 0 and id <> @id";
             }
-            // Returns true when no active row with the same SaveMoney is found.
+            // Returns true when no active row of the card type with the same SaveMoney is found.
             return
                 conn.ExecuteScalar(
                     sql,

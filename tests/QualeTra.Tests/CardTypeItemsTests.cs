@@ -212,5 +212,15 @@ namespace QualeTra.Tests
             Assert.True(dal.Update(dto));
             Assert.Equal(new[] { "G-zs2" }, dal.GetDonateInfo(dto.ID).List.Select(l => l.ProID).ToArray());
         }
+
+        // A top-up amount one card type has set is still free for another card type.
+        [Fact]
+        public void GiftAmountOfOneCardTypeIsFreeForAnother()
+        {
+            var dal = new WelteLor.DAL.Base_Card_ZsDAL();
+            Assert.True(dal.Add(new DonateSetDTO { ID = "ZS-rep", CardTypeID = "K-rep1", SaveMoney = 700, ModifyDate = DateTime.Now, Remark = "" }));
+            Assert.False(dal.IsNonRepeate(700, "K-rep1"));
+            Assert.True(dal.IsNonRepeate(700, "K-rep2"));
+        }
     }
 }
