@@ -180,8 +180,8 @@ namespace QualeTra.Forms
 
         /// <summary>
         /// Sets the toolbar from the state of the row. A deleted row offers only restore. A row
-        /// that has not been checked offers approve, delete and edit. A checked row hides all five
-        /// actions, including revoke. A null ISDEL value counts as not deleted, and a null
+        /// that has not been checked offers approve, delete and edit. A checked row offers revoke
+        /// (撤销审核) instead. A null ISDEL value counts as not deleted, and a null
         /// HAS_CHECKED value counts as not checked.
         /// </summary>
         private void dgRepayInfo_RowEnter(object sender, DataGridViewCellEventArgs e)
@@ -200,7 +200,8 @@ namespace QualeTra.Forms
             }
             else
             {
-                this.tsbUndo.Visible = this.tsbUnChecked.Visible = false;
+                this.tsbUndo.Visible = false;
+                this.tsbUnChecked.Visible = true;
                 this.tsbCheckOK.Visible = this.tsbDel.Visible = this.tsbEdit.Visible = false;
             }
         }

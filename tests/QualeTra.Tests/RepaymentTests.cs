@@ -99,6 +99,24 @@ namespace QualeTra.Tests
             }
         }
 
+        // 会员欠款和还款's 还款 page: a checked repayment offers 撤销审核 (it was hidden for every row).
+        [Fact]
+        public void CheckedRepaymentOffersRevoke()
+        {
+            Debt("R6", "8107", "HYR006", 30m);
+            Assert.Equal(0, HyPayBL.PayForRepayment(new HyRepayment { m_strSaleID = "HYR006", m_dMoney = 10 }).nRetCode);
+            Exec("UPDATE TemSaleLog SET IsChecked = 1 WHERE VIPCardNo = '8107' AND LogType = '还款'");
+            using (var form = new QualeTra.Forms.HyDebtAndRepayListForm())
+            {
+                const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                form.CreateControl();
+                ((System.Windows.Forms.TextBox)form.GetType().GetField("tbCardNoRepay", flags).GetValue(form)).Text = "8107";
+                form.GetType().GetMethod("DataRepayQry", flags).Invoke(form, new object[] { 1 });
+                form.GetType().GetMethod("dgRepayInfo_RowEnter", flags).Invoke(form, new object[] { null, new System.Windows.Forms.DataGridViewCellEventArgs(0, 0) });
+                Assert.True(((System.Windows.Forms.ToolStripItem)form.GetType().GetField("tsbUnChecked", flags).GetValue(form)).Available);
+            }
+        }
+
         // The reward dialog shows persons two to four each with their own employee (all three showed the last one set).
         [Fact]
         public void RewardDialogShowsEachPersonsEmployee()
