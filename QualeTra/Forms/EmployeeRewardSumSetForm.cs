@@ -216,8 +216,8 @@ namespace QualeTra.Forms
 
             if (m_eEditType == WelteLor.Common.EditTypeEnum.AddNew) {
                 // Column names and values pair up by position, thirteen each. RewardRatio is 1 for
-                // card, 2 for money and 3 otherwise. BonusUnitArith gets the text before the first
-                // comma of the selected item's ToString.
+                // card, 2 for money and 3 otherwise. BonusUnitArith gets the key of the selected
+                // period.
                 strSQL = WelteLor.Db.SqlTextBuilder.MysqlAdd("EmployeeRewardSumSet", new string[] { "Sum", "RewardType", "RewardUnit", "PostID", "Reward",
                     "Operator", "RewardRatio", "Description", "BonusUnitArith",
                     "PerQuota"
@@ -229,7 +229,7 @@ namespace QualeTra.Forms
                     tbReward.Text.Trim(),
                     this.GetOperatorName(),
                     this.rbCard.Checked ? 1 : (this.rbMoney.Checked ? 2 : 3),
-                    "", this.cmbSum.Items[cmbSum.SelectedIndex].ToString().Split(',')[0],
+                    "", ((KeyValuePair<string, string>)this.cmbSum.SelectedItem).Key,
                     iPerQuota,
                     (this.rbPoint.Checked ? "分值" : "比率"), PointStart, PointEnd
                     );
@@ -248,7 +248,7 @@ namespace QualeTra.Forms
                     tbReward.Text.Trim(),
                     this.GetOperatorName(),
                     this.rbCard.Checked ? 1 : (this.rbMoney.Checked ? 2 : 3),
-                    "", this.cmbSum.Items[cmbSum.SelectedIndex].ToString().Split(',')[0],
+                    "", ((KeyValuePair<string, string>)this.cmbSum.SelectedItem).Key,
                     iPerQuota,
                      this.rbPoint.Checked ? "分值" : "比率", PointStart, PointEnd
                     );

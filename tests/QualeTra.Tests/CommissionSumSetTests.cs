@@ -43,6 +43,28 @@ namespace QualeTra.Tests
             Assert.Equal("8000:50", string.Join(",", view.Thresholds.Select(t => t.THRESHOLD.ToString("0") + ":" + t.BONUS.ToString("0"))));
         }
 
+        // 考核岗位工资设置's OK keeps the chosen period's key as BonusUnitArith (it kept "[1", the pair's text up to its comma).
+        [Fact]
+        public void SumSettingKeepsThePeriodsKey()
+        {
+            using (var form = new QualeTra.Forms.EmployeeRewardSumSetForm(WelteLor.Common.EditTypeEnum.AddNew, "", "POST7", "店长"))
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                System.Func<string, System.Windows.Forms.Control> control = n => (System.Windows.Forms.Control)form.GetType().GetField(n, flags).GetValue(form);
+                ((System.Windows.Forms.ComboBox)control("cmbSum")).SelectedIndex = 1;
+                control("tbMin").Text = "8000";
+                control("tbMax").Text = "9000";
+                control("tbReward").Text = "50";
+                timer.Tick += (s, e) => { foreach (System.Windows.Forms.Form open in System.Windows.Forms.Application.OpenForms) if (open.Modal) { open.Close(); break; } };
+                timer.Start();
+                form.GetType().GetMethod("gbtnOK_Click", flags).Invoke(form, new object[] { null, System.EventArgs.Empty });
+            }
+            string error;
+            System.Data.DataSet ds = new WelteLor.Coordinate.Coordinate().Dwsoft.GetDataSet("select BonusUnitArith from EmployeeRewardSumSet where PostID = 'POST7'", out error);
+            Assert.Equal("1", Assert.Single(ds.Tables[0].Rows.Cast<System.Data.DataRow>())["BonusUnitArith"]);
+        }
+
         // 考核岗位工资设置 by amount (金额) requires a range, so its range boxes can be filled.
         [Fact]
         public void SumSettingByAmountTakesARange()
