@@ -93,6 +93,9 @@ namespace QualeTra.Forms
             int iNumPerPage = this.ptPageInfo.PerPageRowCount;
             int iStartRow = (iPageNum - 1) * iNumPerPage;
             string strQryValue = this.tbValue.Text.Trim().Replace("'", "''");
+            // 会员类型 and 授权人员 are chosen in the combo box (全部: all), not typed.
+            if (this.cmbQryType.Text == "会员类型" || this.cmbQryType.Text == "授权人员")
+                strQryValue = this.cmbCardType.Text == "全部" ? "" : this.cmbCardType.Text.Trim().Replace("'", "''");
 
             string strSQL = "";
             if (this.cmbQryType.Text == "==全部==")
@@ -286,11 +289,25 @@ namespace QualeTra.Forms
             {
                 case "发卡日期": this.tbValue.Visible = false; this.cmbCardType.Visible = false; this.pDate.Visible = true; break;
                 case "过期日期": this.tbValue.Visible = false; this.cmbCardType.Visible = false; this.pDate.Visible = true; break;
-                case "会员类型": this.tbValue.Visible = false; this.cmbCardType.Visible = true; this.pDate.Visible = false; break;
-                case "授权人员": this.tbValue.Visible = false; this.cmbCardType.Visible = true; this.pDate.Visible = false; break;
+                case "会员类型": this.tbValue.Visible = false; this.cmbCardType.Visible = true; this.pDate.Visible = false; SetCmbValues(m_dtCardTypes, "CARDTYPENAME"); break;
+                case "授权人员": this.tbValue.Visible = false; this.cmbCardType.Visible = true; this.pDate.Visible = false; SetCmbValues(m_dtEmployees, "NAME"); break;
                
                 default: this.tbValue.Visible = true; this.cmbCardType.Visible = false; this.pDate.Visible = false; break;
             }
+        }
+
+        /// <summary>
+        /// The combo box lists the card types or the employees to choose from, 全部 chosen.
+        /// </summary>
+        private void SetCmbValues(DataTable dtValues, string strColumn)
+        {
+            this.cmbCardType.Items.Clear();
+            this.cmbCardType.Items.Add("全部");
+            foreach (DataRow dr in dtValues.Rows)
+            {
+                this.cmbCardType.Items.Add(dr[strColumn].ToString());
+            }
+            this.cmbCardType.SelectedItem = "全部";
         }
         #endregion
 
@@ -902,6 +919,7 @@ namespace QualeTra.Forms
             // 
             // cmbCardType
             // 
+            this.cmbCardType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbCardType.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cmbCardType.FormattingEnabled = true;
             this.cmbCardType.Location = new System.Drawing.Point(199, 34);

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using QualeTra.Base;
@@ -47,6 +48,36 @@ namespace QualeTra.Tests
                     + ":" + row.Cells["cKJF"].Value + ":" + Convert.ToDateTime(row.Cells["cEDate"].Value).ToString("yyyy-MM-dd"));
                 QualeTra.PageTurn pager = Field<QualeTra.PageTurn>(form, "ptPageInfo");
                 Assert.Equal("1:1", pager.CurPage + ":" + pager.Total);
+            }
+        }
+
+        // 会员类型 and 授权人员 search by the entry chosen in the combo box (they read the hidden, emptied
+        // text box and listed every member).
+        [Fact]
+        public void ListFiltersByTheTypeAndGrantorChosen()
+        {
+            LoginUserInfo.Ufd = "001";
+            using (var service = new SqlConnectionService())
+            {
+                service.CreateCommand("INSERT INTO Base_Card (CardID, Name, DeleteTag) VALUES ('C7', '铜卡', 0), ('C8', '铁卡', 0); "
+                    + "INSERT INTO base_yg (ID, NAME, ufd) VALUES ('71', '赵师傅', '001'); INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDTYPE, REALNAME, "
+                    + "BEGINDATE, ENDDATE) VALUES ('P7', '周七', '001', '9701', 'C7', '71', '2026-01-01', '2030-01-31'), "
+                    + "('P8', '周八', '001', '9702', 'C8', NULL, '2026-01-01', '2030-01-31')", service.OpenSqlDbConnection()).ExecuteNonQuery();
+            }
+            using (HyInfoListForm form = new HyInfoListForm())
+            {
+                form.GetType().GetMethod("SetCmb", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                ComboBox type = Field<ComboBox>(form, "cmbQryType");
+                ComboBox value = Field<ComboBox>(form, "cmbCardType");
+                DataGridView grid = Field<DataGridView>(form, "dgDatas");
+                type.SelectedItem = "会员类型";
+                value.SelectedItem = "铁卡";
+                Query(form, 1);
+                Assert.Equal("9702", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["cCARDNO"].Value);
+                type.SelectedItem = "授权人员";
+                value.SelectedItem = "赵师傅";
+                Query(form, 1);
+                Assert.Equal("9701", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["cCARDNO"].Value);
             }
         }
 
