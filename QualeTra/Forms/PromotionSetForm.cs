@@ -323,8 +323,10 @@ namespace QualeTra.Forms
         {
             if (string.IsNullOrEmpty(tbSrvDiscount.Text)) return;
             // Values above 100 are clamped, so typing 150 leaves "100". Setting Text raises this
-            // handler again, which then sees 100 and stops.
-            if (Convert.ToDecimal(tbSrvDiscount.Text) > 100)
+            // handler again, which then sees 100 and stops. Pasted text that is no number is left
+            // as it is for the save to refuse.
+            decimal dValue;
+            if (decimal.TryParse(tbSrvDiscount.Text, out dValue) && dValue > 100)
             {
                 tbSrvDiscount.Text = "100";
                 tbSrvDiscount.SelectAll();

@@ -107,5 +107,20 @@ namespace QualeTra.Tests
             lp.GetDots();
             Assert.Equal("春季护肤节", Assert.Single(list.Promotions).NAME);
         }
+
+        // Text pasted into 服务优惠 that is no number stays for the save to refuse; 150 is held at 100.
+        [Fact]
+        public void PastedServiceDiscountThatIsNoNumberIsKept()
+        {
+            using (var form = new QualeTra.Forms.PromotionSetForm(EditTypeEnum.ADD, ""))
+            {
+                var box = (System.Windows.Forms.TextBox)form.GetType().GetField("tbSrvDiscount",
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                box.Text = "abc";
+                Assert.Equal("abc", box.Text);
+                box.Text = "150";
+                Assert.Equal("100", box.Text);
+            }
+        }
     }
 }
