@@ -242,7 +242,7 @@ namespace QualeTra.Forms
             {
                 if ( e.KeyChar == 46 )
                 {
-                    if ( this.tbMoney.Text.Contains(".") || this.tbMoney.Text.Length == 0 )
+                    if ( ((TextBox)sender).Text.Contains(".") || ((TextBox)sender).Text.Length == 0 )
                         e.Handled = true;
                     return;
                 }
@@ -348,24 +348,25 @@ namespace QualeTra.Forms
         }
 
         /// <summary>
-        /// Only the count column gets the numeric key filter. The grid reuses its editing control,
-        /// so the handler is removed before being added to keep it attached once.
+        /// The count column gets the numeric key filter on the grid's text editing control. The grid
+        /// reuses that control, so the handler is removed before being added to keep it attached
+        /// once, and it stays on for the price cells edited after a count.
         /// </summary>
         private void dgSrv_EditingControlShowing( object sender , DataGridViewEditingControlShowingEventArgs e )
         {
-            if ( this.dgSrv.CurrentCell.ColumnIndex == this.cSrvCounts.Index && e.Control is WelteLor.Controls.JYTextBox )
+            if ( this.dgSrv.CurrentCell.ColumnIndex == this.cSrvCounts.Index && e.Control is TextBox )
             {
-                ((WelteLor.Controls.JYTextBox)e.Control).KeyPress -= new KeyPressEventHandler(tbMoney_KeyPress);
-                ((WelteLor.Controls.JYTextBox)e.Control).KeyPress += new KeyPressEventHandler(tbMoney_KeyPress);
+                ((TextBox)e.Control).KeyPress -= new KeyPressEventHandler(tbMoney_KeyPress);
+                ((TextBox)e.Control).KeyPress += new KeyPressEventHandler(tbMoney_KeyPress);
             }        
         }
 
         private void dgPro_EditingControlShowing( object sender , DataGridViewEditingControlShowingEventArgs e )
         {
-            if ( this.dgPro.CurrentCell.ColumnIndex == this.cProCount.Index && e.Control is WelteLor.Controls.JYTextBox )
+            if ( this.dgPro.CurrentCell.ColumnIndex == this.cProCount.Index && e.Control is TextBox )
             {
-                ((WelteLor.Controls.JYTextBox)e.Control).KeyPress -= new KeyPressEventHandler(tbMoney_KeyPress);
-                ((WelteLor.Controls.JYTextBox)e.Control).KeyPress += new KeyPressEventHandler(tbMoney_KeyPress);
+                ((TextBox)e.Control).KeyPress -= new KeyPressEventHandler(tbMoney_KeyPress);
+                ((TextBox)e.Control).KeyPress += new KeyPressEventHandler(tbMoney_KeyPress);
             }        
         }
 

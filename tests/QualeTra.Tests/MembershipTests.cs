@@ -103,5 +103,33 @@ namespace QualeTra.Tests
                 Assert.Equal(38m, row.Cells["cDJ"].Value);
             }
         }
+
+        // The package form's count cells take digits and one point, not letters.
+        [Fact]
+        public void PackageCountCellsTakeOnlyANumber()
+        {
+            using (MembershipSetForm form = new MembershipSetForm(EditTypeEnum.ADD, ""))
+            {
+                form.Show();
+                foreach (string[] names in new[] { new[] { "dgSrv", "cSrvCounts" }, new[] { "dgPro", "cProCount" } })
+                {
+                    DataGridView grid = (DataGridView)form.Controls.Find(names[0], true)[0];
+                    grid.Rows[grid.Rows.Add()].Cells[names[1]].Value = 1;
+                    grid.CurrentCell = grid.Rows[0].Cells[names[1]];
+                    grid.BeginEdit(true);
+                    System.Func<char, bool> refused = c =>
+                    {
+                        var args = new KeyPressEventArgs(c);
+                        typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(grid.EditingControl, new object[] { args });
+                        return args.Handled;
+                    };
+                    Assert.True(refused('a'));
+                    Assert.False(refused('5'));
+                    Assert.False(refused('.'));
+                    grid.EndEdit();
+                }
+            }
+        }
     }
 }
