@@ -327,18 +327,6 @@ namespace QualeTra.Forms
                     System.Windows.Forms.MessageBoxIcon.Information);
                 return;
             }
-            if (this.PointValue.IndexOf(".") > -1)
-            {
-                MessageBox.Show(Resources.pleaseNumber,
-                    Resources.Tip,
-                    MessageBoxButtons.OK,
-                    MessageBoxIcon.Information);
-                this.tbPoint.Clear();
-                this.tbPoint.Focus();
-
-                e.Cancel = true;
-                return;
-            }
             try
             {
                 Convert.ToDouble(textbox.Text);
@@ -366,7 +354,7 @@ namespace QualeTra.Forms
         /// <summary>
         /// Enter submits the form directly, and Handled stops the key from reaching the box. Focus
         /// does not move, so the Validating checks do not run on this path and only AddOrUpdate's
-        /// emptiness checks apply.
+        /// checks apply.
         /// </summary>
         private void tbDiscount_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -419,7 +407,8 @@ namespace QualeTra.Forms
 
         /// <summary>
         /// Checks run in on-screen order and stop at the first failure, moving focus to the control
-        /// at fault. Only emptiness is tested here; number format is left to tbDiscount_Validating.
+        /// at fault. Emptiness and a whole 积分值 are tested here; the discount's number format is
+        /// left to tbDiscount_Validating.
         /// </summary>
         private void AddOrUpdate()
         {
@@ -447,6 +436,18 @@ namespace QualeTra.Forms
             if (null != this.tbPoint.Text && string.IsNullOrEmpty(this.tbPoint.Text))
             {
                 MessageBox.Show(Resources.pleaseInputPointValue,
+                    Resources.Tip,
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Information);
+                this.tbPoint.Clear();
+                this.tbPoint.Focus();
+                return;
+            }
+            // 积分值 is a whole number: "1.5" is refused, "100.00" as stored is 100.
+            decimal dPoint;
+            if (decimal.TryParse(this.PointValue, out dPoint) && dPoint != decimal.Truncate(dPoint))
+            {
+                MessageBox.Show(Resources.pleaseNumber,
                     Resources.Tip,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Information);

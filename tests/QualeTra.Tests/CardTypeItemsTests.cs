@@ -120,6 +120,46 @@ namespace QualeTra.Tests
             Assert.Empty(list.Discounts);
         }
 
+        // A stored discount opened for editing: leaving the discount box keeps the stored 积分值
+        // (100.00, a whole number), a 积分值 of 12.5 is refused, and the save takes the new discount.
+        [Fact]
+        public void DiscountEditedKeepsItsWholePointValue()
+        {
+            string card = "ZE-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Execute("INSERT INTO Base_Card (CardID, Name) VALUES ('" + card + "', '白金卡')");
+            DiscountSet set = new DiscountSet { CardTypeID = card, ItemID = "", DiscountType = "D", DiscountValue = "85", PointType = "P", PointValue = "100" };
+            Assert.True(new DiscountSetPresenter(set).Add().Item1);
+            DiscountList list = new DiscountList { ItemID = card, ItemTypeCode = "" };
+            DiscountListPresenter lp = new DiscountListPresenter(list);
+            lp.GetList();
+            string id = list.Discounts.Single().ID;
+
+            // Closes a message box the form may show, so a refusal fails the test instead of hanging it.
+            var closer = new System.Windows.Forms.Timer { Interval = 300 };
+            closer.Tick += (s, e) => { foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList()) f.Close(); };
+            closer.Start();
+            using (var form = new QualeTra.Forms.DiscountSetForm(WelteLor.Common.EditTypeEnum.UPDATE, "", "", "白金卡", id))
+            {
+                form.Show();
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                var discount = (System.Windows.Forms.TextBox)form.GetType().GetField("tbDiscount", flags).GetValue(form);
+                Assert.Equal(100m, decimal.Parse(form.PointValue));
+                discount.Text = "80";
+                var leave = new System.ComponentModel.CancelEventArgs();
+                form.GetType().GetMethod("tbDiscount_Validating", flags).Invoke(form, new object[] { discount, leave });
+                Assert.False(leave.Cancel);
+                Assert.Equal(100m, decimal.Parse(form.PointValue));
+                form.PointValue = "12.5";
+                form.GetType().GetMethod("AddOrUpdate", flags).Invoke(form, null);
+                Assert.Equal("", form.PointValue);
+                form.PointValue = "100";
+                form.GetType().GetMethod("AddOrUpdate", flags).Invoke(form, null);
+            }
+            closer.Stop();
+            lp.GetList();
+            Assert.Equal(80m, decimal.Parse(list.Discounts.Single().ZK));
+        }
+
         // A counted service item is added to a card type, refused when the service is repeated,
         // listed with its times, and deleted.
         [Fact]
