@@ -428,6 +428,23 @@ namespace QualeTra.Forms
         }
 
         /// <summary>
+        /// The product grid's price and count, as dgSrv_CellValidating does for the services: text
+        /// that is no number sets the cell to "0.00" and cancels the edit, so the save can read it.
+        /// </summary>
+        private void dgPro_CellValidating( object sender , DataGridViewCellValidatingEventArgs e )
+        {
+            if ( e.ColumnIndex == this.cProPrice.Index || e.ColumnIndex == this.cProCount.Index )
+            {
+                decimal dResult = 0m;
+                if ( decimal.TryParse(Convert.ToString(e.FormattedValue) , out dResult) )
+                    return;
+                this.dgPro.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "0.00";
+                this.dgPro.CancelEdit();
+                e.Cancel = true;
+            }
+        }
+
+        /// <summary>
         /// Commits an edit as soon as the cell turns dirty, so ticking the unlimited box raises
         /// CellValueChanged and relocks the count at once instead of waiting for the cell to lose
         /// focus.
@@ -816,6 +833,7 @@ namespace QualeTra.Forms
             this.dgPro.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.dgPro.Size = new System.Drawing.Size(546, 263);
             this.dgPro.TabIndex = 1;
+            this.dgPro.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgPro_CellValidating);
             this.dgPro.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgPro_EditingControlShowing);
             // 
             // cProItemID

@@ -104,6 +104,24 @@ namespace QualeTra.Tests
             }
         }
 
+        // A product price typed as text is not kept: the cell falls back to 0.00, so the save can
+        // read the package's products.
+        [Fact]
+        public void PackageProductPriceThatIsNoNumberIsNotKept()
+        {
+            using (MembershipSetForm form = new MembershipSetForm(EditTypeEnum.ADD, ""))
+            {
+                form.Show();
+                DataGridView grid = (DataGridView)form.Controls.Find("dgPro", true)[0];
+                grid.Rows.Add("", "P1", "洗发水", "10.00", 1);
+                grid.CurrentCell = grid.Rows[0].Cells["cProPrice"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "abc";
+                grid.EndEdit();
+                Assert.Equal("0.00", form.Donates.Single().ProPrice);
+            }
+        }
+
         // The package form's count cells take digits and one point, not letters.
         [Fact]
         public void PackageCountCellsTakeOnlyANumber()
