@@ -2,8 +2,8 @@
  * Collects the settings of one membership card type in a dialog and hands them to a presenter
  * through the view interface, whose properties read and write the form's controls directly as
  * strings. The constructor builds the controls, stores the edit mode and ID, and then creates the
- * presenter with this form as its view. On OK the name is required, AddOrUpdate either clears some
- * fields for another entry or closes the form, and then the presenter's Save is called. Key-press,
+ * presenter with this form as its view. On OK the name is required, the presenter's Add or Update
+ * saves the entry, and then AddOrUpdate clears some fields (add) or closes the form. Key-press,
  * text-change and validating handlers restrict the numeric boxes, and the category combo decides
  * whether the validity period can be edited.
  */
@@ -26,8 +26,8 @@ namespace QualeTra.Forms
 
         #region 私有成员
         /// <summary>
-        /// Set by the constructor and changed only on OK: an Add form becomes None after its first
-        /// OK, and any non-Add mode becomes EDIT on the next OK.
+        /// Set by the constructor and never changed: ADD saves through presenter.Add, any other
+        /// mode through presenter.Update.
         /// </summary>
         private EditTypeEnum m_eEditType = EditTypeEnum.NONE;   //编辑操作
         /// <summary>
@@ -36,7 +36,7 @@ namespace QualeTra.Forms
         /// </summary>
         private string m_strID = "";                            //会员卡类型ID
         /// <summary>
-        /// Created in the constructor with this form as its view; OK calls its Save.
+        /// Created in the constructor with this form as its view; OK calls its Add or Update.
         /// </summary>
         private WelteLor.Presenter.BaseInfo.CardTypeSetPresenter presenter;
         #endregion
@@ -329,7 +329,7 @@ namespace QualeTra.Forms
         private void gbtnOK_Click(object sender, EventArgs e)
         {
 
-            // An empty name returns before the mode change, the reset and the save.
+            // An empty name returns before the save and the reset.
             if (string.IsNullOrEmpty(CardTypeName))
             {
                 MessageBox.Show(this, "请输入会员卡类型名称!", "提示");
@@ -352,7 +352,8 @@ namespace QualeTra.Forms
         /// </summary>
         private void AddOrUpdate()
         {
-            // Add mode stays open for the next entry with the fields cleared; edit mode closes.
+            // Add mode clears the fields (the OK result set before this still closes the dialog);
+            // edit mode closes.
             if (m_eEditType == EditTypeEnum.ADD)
             {
                 tbName.Text = "";
