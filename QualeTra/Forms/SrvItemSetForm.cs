@@ -3,9 +3,8 @@
  * The constructor records the mode, item ID and default category, creates the presenter and builds
  * the controls. DataInit then lets the presenter fill the form, which it does through the view
  * properties. Key handlers restrict the price and code input, and typing a name refills the
- * abbreviation. On OK the form reads its properties into an ItemDTO and calls the presenter to add
- * or update it. It then saves the picture according to m_eImageEditType, which the image link and
- * the OK handler set.
+ * abbreviation. On OK the presenter adds or updates the item, reading every field from the form's
+ * properties, the picture shown included (none shown saves none).
  */
 using System;
 using System.Collections.Generic;
@@ -25,8 +24,8 @@ namespace QualeTra.Forms
         private EditTypeEnum m_eEditType;
         private string m_strID;
         /// <summary>
-        /// Tells AddOrUpdate what to do with the picture. The image link sets it to AddNormal or
-        /// DeleteNormal, and gbtnOK_Click can set it again just before saving.
+        /// The picture's last change: the image link sets it to ADD or DEL, and gbtnOK_Click can set
+        /// it again just before saving. The save does not read it; the presenter takes the picture shown.
         /// </summary>
         private EditTypeEnum m_eImageEditType;
         private string m_strDefaultTypeID;
@@ -234,8 +233,8 @@ namespace QualeTra.Forms
         #region 新增或编辑
         private void gbtnOK_Click(object sender, EventArgs e)
         {
-            // In edit mode the picture mode becomes EditNormal here whatever the link set earlier.
-            // In add mode it becomes AddNormal only if a picture is shown, and otherwise keeps the
+            // In edit mode the picture mode becomes UPDATE here whatever the link set earlier.
+            // In add mode it becomes ADD only if a picture is shown, and otherwise keeps the
             // link's value.
             if (m_eEditType == EditTypeEnum.UPDATE)
             {
