@@ -49,7 +49,7 @@ namespace QualeTra.Forms
             // 
             // gbtnOK
             // 
-            this.gbtnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.gbtnOK.DialogResult = System.Windows.Forms.DialogResult.None;
             this.gbtnOK.ForeColor = System.Drawing.SystemColors.WindowText;
             this.gbtnOK.Location = new System.Drawing.Point(480, 191);
             this.gbtnOK.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);

@@ -405,5 +405,24 @@ namespace QualeTra.Tests
             p.GetMemberships(1);
             Assert.Equal(2, v.Memberships.RowCount);
         }
+
+        // The store picker with every store cleared warns on 确定 and stays open: it does not
+        // close as OK with no store for its caller.
+        [Fact]
+        public void StorePickerWithNoStoreTickedDoesNotConfirm()
+        {
+            using (var form = new QualeTra.Forms.BranchSelectForm())
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                var stores = (CheckedListBox)form.Controls.Find("clbStores", true)[0];
+                for (int i = 0; i < stores.Items.Count; i++)
+                    stores.SetItemChecked(i, false);
+                timer.Tick += (s, e) => { foreach (Form open in Application.OpenForms) if (open.Modal) { open.Close(); break; } };
+                timer.Start();
+                ((IButtonControl)form.Controls.Find("gbtnOK", true)[0]).PerformClick();
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+                Assert.Empty(form.StrBranchList);
+            }
+        }
     }
 }
