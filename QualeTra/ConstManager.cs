@@ -1052,10 +1052,11 @@ namespace QualeTra
 
             WxApiClient client = new WxApiClient(strSrvAddress);
 
-            // The order number is the current yyyyMMdd followed by "1". strPayment receives the
-            // payment text that is stored and parsed below.
+            // The order number is the current time to the millisecond (yyyyMMddHHmmssfff), so a
+            // second payment on the same day is a new order. strPayment receives the payment text
+            // that is stored and parsed below.
             string strPayResult = client.PayForCash(
-                DateTime.Now.ToString("yyyyMMdd") + "1",
+                DateTime.Now.ToString("yyyyMMddHHmmssfff"),
                 dPaylMoney,
                 "扫描支付",
                 "JYXT0",
@@ -1255,10 +1256,10 @@ namespace QualeTra
             // The client is built with the configured SQBApiAddress and the fixed tag "ALLXT".
             SQBSrvClient client = new SQBSrvClient(strSrvAddress, "ALLXT");
 
-            // payOnline receives the same date-plus-"1" order number, the amount and "00", and
-            // fills strPayment with the payment text.
+            // payOnline receives an order number made as in ZFBPay (the time to the millisecond),
+            // the amount and "00", and fills strPayment with the payment text.
             string strPayResult = client.payOnline(
-                DateTime.Now.ToString("yyyyMMdd") + "1",
+                DateTime.Now.ToString("yyyyMMddHHmmssfff"),
                 dPaylMoney,
                 "00",
                 out strPayment);
