@@ -1,10 +1,11 @@
 /*
  * Makes a Label act as a flat button whose background switches between a base colour, a hover
  * colour and a pressed colour as the mouse moves over it and presses it. Init fixes the size and
- * alignment, sets the base colour, derives the hover and pressed colours once and attaches the
- * four mouse handlers. The handlers then only write those stored colours to base.BackColor. The
- * AutoSize and TextAlign overrides pin those settings, and the Btn colour properties are read only
- * when the colours are derived during construction.
+ * alignment, sets the base colour, derives the hover and pressed colours and attaches the four
+ * mouse handlers. BtnBackColor is the base colour (setting it recolours the label at once), and
+ * the hover and pressed colours are derived again from the Btn colour properties each time the
+ * mouse enters or presses, so colours set after construction take effect. The AutoSize and
+ * TextAlign overrides pin those settings.
  */
 using System;
 using System.ComponentModel;
@@ -41,8 +42,8 @@ namespace WelteLor.Controls
         }
 
         /// <summary>
-        /// These fields hold the colours the mouse handlers actually apply; only Init computes
-        /// them, so changing the Btn colour properties later does not change them.
+        /// These fields hold the colours the mouse handlers apply: m_backColor is BtnBackColor's
+        /// value, and the hover and pressed colours are derived from the Btn colour properties.
         /// </summary>
         private Color m_backColor;          //背景色
         private Color m_backColorMouseEnter;//光标移动到组件上方的背景色
@@ -61,12 +62,11 @@ namespace WelteLor.Controls
             m_backColor = Color.FromArgb(0x59, 0x59, 0x59);
             base.BackColor = m_backColor;
 
-            // At construction BtnBackColor and BtnBackColorMouseEnter still both hold the default
-            // Color value, so they compare equal and the hover colour comes from the fixed #3c3c3c
-            // branch.
+            // At construction BtnBackColorMouseEnter is still unset (Color.Empty), so the hover
+            // colour comes from the fixed #3c3c3c branch.
             m_backColorMouseEnter = GetBackColorForMouseEnter();
-            // The same default values make BtnBackColor equal to BtnBackColorMouseDown, so the
-            // pressed colour is derived from the stored hover colour with the factor -0.2f.
+            // BtnBackColorMouseDown is unset too, so the pressed colour is derived from the stored
+            // hover colour with the factor -0.2f.
             m_backColorMouseDown = GetBackColorForMouseDown();
 
             // Removing each handler first keeps it attached only once even if Init runs again;
@@ -115,7 +115,7 @@ namespace WelteLor.Controls
         /// 组件的背景色
         /// </summary>
         [Browsable(true), Category("外观"), Description("组件的背景色\r\n替代原来BackColor属性")]
-        public Color BtnBackColor { get; set; }
+        public Color BtnBackColor { get { return m_backColor; } set { m_backColor = value; base.BackColor = value; } }
 
         /// <summary>
         /// 鼠标在组件上时,组建的背景色
@@ -132,8 +132,8 @@ namespace WelteLor.Controls
         private void Btn_MouseEnter(object sender, EventArgs e)
         {
             // The colour goes through base.BackColor, which the overridden BackColor property
-            // reads and writes.
-            base.BackColor = m_backColorMouseEnter;
+            // reads and writes; it is derived from the Btn colour properties as they are now.
+            base.BackColor = GetBackColorForMouseEnter();
         }
 
         private void Btn_MouseLeave(object sender, EventArgs e)
@@ -143,7 +143,7 @@ namespace WelteLor.Controls
 
         private void Btn_MouseDown(object sender, EventArgs e)
         {
-            base.BackColor = m_backColorMouseDown;
+            base.BackColor = GetBackColorForMouseDown();
         }
 
         private void Btn_MouseUp(object sender, EventArgs e)
@@ -168,16 +168,16 @@ namespace WelteLor.Controls
         /// <returns></returns>
         private Color GetBackColorForMouseEnter()
         {
-            // Equal base and hover colours mean no separate hover colour was chosen, so a fixed
-            // colour is used; otherwise the hover colour is GraphicsHelper.GetColor applied to
-            // BtnBackColor with -0.1f. Either branch also stores the result in
-            // m_backColorMouseEnter.
-            if (this.BtnBackColorMouseEnter == null || this.BtnBackColor == this.BtnBackColorMouseEnter)
+            // An unset hover colour, or one equal to the base colour, means no separate hover
+            // colour was chosen, so a fixed colour is used; otherwise the hover colour is
+            // GraphicsHelper.GetColor applied to BtnBackColorMouseEnter with -0.1f. Either branch
+            // also stores the result in m_backColorMouseEnter.
+            if (this.BtnBackColorMouseEnter.IsEmpty || this.BtnBackColor == this.BtnBackColorMouseEnter)
             {
                 return m_backColorMouseEnter = ColorTranslator.FromHtml("#3c3c3c");
             }
 
-            return m_backColorMouseEnter = GraphicsHelper.GetColor(this.BtnBackColor, -0.1f);
+            return m_backColorMouseEnter = GraphicsHelper.GetColor(this.BtnBackColorMouseEnter, -0.1f);
         }
 
         /// <summary>
@@ -186,10 +186,10 @@ namespace WelteLor.Controls
         /// <returns></returns>
         private Color GetBackColorForMouseDown()
         {
-            // When the pressed colour matches either the base colour or the hover colour,
-            // the stored hover colour is passed with -0.2f; otherwise BtnBackColorMouseDown itself
-            // is passed with -0.1f.
-            if (this.BtnBackColorMouseDown == null || this.BtnBackColor == this.BtnBackColorMouseDown || this.BtnBackColorMouseEnter == this.BtnBackColorMouseDown)
+            // When the pressed colour is unset or matches either the base colour or the hover
+            // colour, the stored hover colour is passed with -0.2f; otherwise BtnBackColorMouseDown
+            // itself is passed with -0.1f.
+            if (this.BtnBackColorMouseDown.IsEmpty || this.BtnBackColor == this.BtnBackColorMouseDown || this.BtnBackColorMouseEnter == this.BtnBackColorMouseDown)
             {
                 return m_backColorMouseDown = GraphicsHelper.GetColor(m_backColorMouseEnter, -0.2f);
             }
