@@ -67,6 +67,18 @@ namespace QualeTra.Tests
                 Assert.True(int.Parse(count()) >= 0);
         }
 
+        // A reminder badge paints itself on screen (not only when printed): red behind its number.
+        [Fact]
+        public void BadgePaintsRedOnScreen()
+        {
+            using (var badge = new WelteLor.Controls.JY1Badge { Text = "3", Size = new System.Drawing.Size(30, 20) })
+            using (var bmp = new System.Drawing.Bitmap(30, 20))
+            {
+                badge.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, 30, 20));
+                Assert.Equal(System.Drawing.Color.FromArgb(250, 0, 0).ToArgb(), bmp.GetPixel(25, 17).ToArgb());
+            }
+        }
+
         // Today's appointment gets its reminder tried once a day: the gateway sends nothing, the
         // try is logged as not sent, and a second run does not try again.
         [Fact]
