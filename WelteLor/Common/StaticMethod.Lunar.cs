@@ -14,19 +14,21 @@ namespace WelteLor.Common
     }
 
     /// <summary>
-    /// 今天的农历日期
+    /// 某一天(不给日期时为今天)的农历日期
     /// </summary>
     public class LunarCalendar
     {
-        public LunarCalendar()
+        public LunarCalendar() : this(DateTime.Today)
+        {
+        }
+        public LunarCalendar(DateTime date)
         {
             System.Globalization.ChineseLunisolarCalendar calendar = new System.Globalization.ChineseLunisolarCalendar();
-            DateTime today = DateTime.Today;
-            this.LunarYear = calendar.GetYear(today);
-            int month = calendar.GetMonth(today);
+            this.LunarYear = calendar.GetYear(date);
+            int month = calendar.GetMonth(date);
             int leapMonth = calendar.GetLeapMonth(this.LunarYear);
             this.LunarMonth = (leapMonth > 0 && month >= leapMonth) ? month - 1 : month;
-            this.LunarDay = calendar.GetDayOfMonth(today);
+            this.LunarDay = calendar.GetDayOfMonth(date);
         }
         public int LunarYear { get; private set; }
         public int LunarMonth { get; private set; }

@@ -281,7 +281,7 @@ namespace WelteLor.Common
 
         public static DateTime GetLunarDate(DateTime solarDateTime)
         {
-            LunarCalendar lunar = new LunarCalendar();
+            LunarCalendar lunar = new LunarCalendar(solarDateTime);
 
 
             return new DateTime(lunar.LunarYear, lunar.LunarMonth, lunar.LunarDay);

@@ -430,6 +430,15 @@ namespace QualeTra.Tests
             Assert.Equal("2024年1月1日", QualeTra.ConstManager.SolarToChineseLunisolarDate(new DateTime(2024, 2, 10)));
         }
 
+        // StaticMethod.GetLunarDate gives the lunar date of the day it is given (it gave today's
+        // for every day); after a leap month (2023's 闰二月) the months keep their own numbers.
+        [Fact]
+        public void LunarDateIsTheGivenDays()
+        {
+            Assert.Equal(new DateTime(2024, 1, 1), WelteLor.Common.StaticMethod.GetLunarDate(new DateTime(2024, 2, 10)));
+            Assert.Equal(new DateTime(2023, 4, 1), WelteLor.Common.StaticMethod.GetLunarDate(new DateTime(2023, 5, 19)));
+        }
+
         // The SQB client's payment goes to the gateway stand-in, which answers not paid: the
         // payment fails with the gateway's message and gives no trade number.
         [Fact]
