@@ -308,8 +308,7 @@ INSERT INTO [dbo].[Base_Card]
             // The date from CommonUtils.GetDate is converted by ToDateStringNullAble and spliced
             // into the SQL text as a quoted literal rather than bound as a parameter. After the
             // three date slots, the audit columns get fixed literals, with two exceptions. @meid,
-            // filled from dto.InputMan, lands on the Checkman position, and @CreateMan lands on
-            // CreateMan.
+            // filled from dto.InputMan, lands on Inputman, and @CreateMan lands on CreateMan.
             sql.Append(@")
      VALUES
            (@CardID
@@ -335,9 +334,9 @@ INSERT INTO [dbo].[Base_Card]
            ,'"
            + CommonUtils_GetDate.ToDateStringNullAble() +
            @"'
-           ,'krt'
-           ,'否'
            ,@meid
+           ,'否'
+           ,'krt'
            ,'1980-01-01'
            ,'1980-01-01'
            ,@CreateMan

@@ -103,6 +103,18 @@ namespace QualeTra.Tests
             Assert.Single(list.Cards.Data);
         }
 
+        // A card type added with its input user keeps that user in Inputman (the user went to
+        // Checkman, and Inputman got the literal 'krt').
+        [Fact]
+        public void CardAddedKeepsItsInputUser()
+        {
+            string id = new WelteLor.DAL.Base_CardDAL().Add(new CardTypeSetDTO { NAME = "录入", InputMan = "u1" });
+            using (var service = new QualeTra.Base.SqlConnectionService())
+            {
+                Assert.Equal("u1", service.CreateCommand("SELECT Inputman FROM Base_Card WHERE CardID = '" + id + "'", service.OpenSqlDbConnection()).ExecuteScalar());
+            }
+        }
+
         // Amounts typed as text are fixed to the asked decimals; anything else is refused.
         [Fact]
         public void FixStrByNumFixesNumbersAndRefusesText()
