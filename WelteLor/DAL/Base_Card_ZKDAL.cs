@@ -97,10 +97,11 @@ namespace WelteLor.DAL
         /// <summary>
         /// 逻辑删除方法
         /// </summary>
+        /// <param name="id">折扣ID</param>
         /// <param name="trans"></param>
-        public void DeleteIsDel(IDbTransaction trans = null)
+        public void DeleteIsDel(string id, IDbTransaction trans = null)
         {
-            conn.Execute(@"update Base_Card_Zk set DeleteTag = '1',ModifyDate=@ModifyDate where id=@ID", new { ID = "1", ModifyDate = ModifyDate }, trans);
+            conn.Execute(@"update Base_Card_Zk set DeleteTag = '1',ModifyDate=@ModifyDate where id=@ID", new { ID = id, ModifyDate = ModifyDate }, trans);
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace WelteLor.DAL
         /// Also accepts an optional transaction, so it can run in the same transaction as the
         /// category-level updates and inserts above.
         /// </summary>
-        void DeleteIsDel(IDbTransaction trans = null);
+        void DeleteIsDel(string id, IDbTransaction trans = null);
 
         /// <summary>
         /// 保存折扣值、折扣方式、积分值、积分方式

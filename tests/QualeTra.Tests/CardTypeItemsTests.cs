@@ -120,6 +120,19 @@ namespace QualeTra.Tests
             Assert.Empty(list.Discounts);
         }
 
+        // A discount rule deleted logically is the one whose ID is given (the row with ID 1 was
+        // marked instead, and the rule stayed active).
+        [Fact]
+        public void DiscountDeletedLogicallyIsTheOneGiven()
+        {
+            Execute("INSERT INTO Base_Card_Zk (ID, CardTypeID, ItemType, ItemID, DeleteTag) VALUES ('1', 'ZD-a', '1', '', 0), ('ZD-del', 'ZD-b', '1', '', 0)");
+            new WelteLor.DAL.Base_Card_ZkDAL().DeleteIsDel("ZD-del");
+            using (var service = new SqlConnectionService())
+            {
+                Assert.Equal("ZD-del", service.CreateCommand("SELECT GROUP_CONCAT(ID) FROM Base_Card_Zk WHERE ID IN ('1', 'ZD-del') AND DeleteTag = 1", service.OpenSqlDbConnection()).ExecuteScalar());
+            }
+        }
+
         // A stored discount opened for editing: leaving the discount box keeps the stored 积分值
         // (100.00, a whole number), a 积分值 of 12.5 is refused, and the save takes the new discount.
         [Fact]
