@@ -257,9 +257,10 @@ namespace WelteLor.DAL
         {
             // GetSPCommonConds(false) supplies shared values by position: index 1 feeds @djrq, 2
             // feeds @czry and 3 feeds @czyxm, so these indexes must follow the order that method
-            // returns.
+            // returns. The procedure runs in the caller's transaction when one is given (on its
+            // connection), else on this DAL's own connection.
             SqlParameter[] sps = this.GetSPCommonConds(false);
-            SQLDB.ExecuteNonQuery(CommandType.StoredProcedure, @"sp_dic_clear ",
+            SqlHelper.ExecuteNonQuery(trans.On(conn), trans, CommandType.StoredProcedure, @"sp_dic_clear ",
                 new SqlParameter("@type",type),//清零类别  1 序号清零 2档案分析
                 new SqlParameter("@ufd",ufd),
                 new SqlParameter("@djrq", sps[1].Value),

@@ -71,6 +71,37 @@ namespace QualeTra.Tests
             Assert.Contains("已存在", refused.Item2);
         }
 
+        // DbClear given the caller's transaction runs in it: the caller's rollback undoes the clear
+        // (it ran on a connection of its own and stayed done). The procedure here marks the
+        // store's Reg row with the clear type, so the clear can be seen.
+        [Fact]
+        public void ClearInTheCallersTransactionIsRolledBackWithIt()
+        {
+            const string proc = "CREATE OR REPLACE PROCEDURE sp_dic_clear(IN type VARCHAR(10), IN ufd VARCHAR(20), IN djrq DATETIME, IN czry VARCHAR(50), IN czyxm VARCHAR(50)) SQL SECURITY INVOKER ";
+            DatabaseFixture.Mysql(QualeTra.Base.Setting.m_strDatabase, proc + "UPDATE Reg SET lxr = CONCAT('clear', type) WHERE Reg.ufd = ufd;");
+            try
+            {
+                using (var service = new QualeTra.Base.SqlConnectionService())
+                {
+                    service.CreateCommand("INSERT INTO Reg (ufd, RecordStatus) VALUES ('dc1', 'Normal')", service.OpenSqlDbConnection()).ExecuteNonQuery();
+                }
+                var dal = new WelteLor.DAL.Base_RegDAL();
+                using (var trans = dal.BeginTrans())
+                {
+                    dal.DbClear("1", "dc1", trans.Trans);
+                    trans.Rollback();
+                }
+                using (var service = new QualeTra.Base.SqlConnectionService())
+                {
+                    Assert.Equal(System.DBNull.Value, service.CreateCommand("SELECT lxr FROM Reg WHERE ufd = 'dc1'", service.OpenSqlDbConnection()).ExecuteScalar());
+                }
+            }
+            finally
+            {
+                DatabaseFixture.Mysql(QualeTra.Base.Setting.m_strDatabase, proc + "BEGIN END;");
+            }
+        }
+
         // A registration added for a store is that store's: it reads back under its code.
         [Fact]
         public void RegistrationAddedIsTheStores()
