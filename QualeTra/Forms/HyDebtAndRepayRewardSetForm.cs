@@ -385,14 +385,23 @@ namespace QualeTra.Forms
                         hyReward.Drawing1 = "8";
                     }
 
-                    // These assignments run on every path, after the branch above.
+                    // Person one's performance is taken on every path. The shares are taken from
+                    // the boxes only where the branch above reset none: shares one and two when
+                    // person two takes part, share three when person three does, so the reset
+                    // shares (8 and 0) are kept rather than the hidden boxes' old texts.
                     hyReward.Performance1 = this.tbPerformance1.Text.BDbToDecimal(0);
-                    hyReward.Drawing1 = this.tbShare1.Text;
-                    hyReward.Drawing2 = this.tbShare2.Text;
-                    hyReward.Drawing3 = this.tbShare3.Text;
-                    // The total share is the numeric sum turned into text by concatenation, so it
-                    // uses default double formatting rather than "0.00".
-                    hyReward.Drawing4 = this.tbShare1.Text.BDbToDouble(0) + this.tbShare2.Text.BDbToDouble(0) + this.tbShare3.Text.BDbToDouble(0) + "";
+                    if (strSecond.Equals("Y"))
+                    {
+                        hyReward.Drawing1 = this.tbShare1.Text;
+                        hyReward.Drawing2 = this.tbShare2.Text;
+                    }
+                    if (strThird.Equals("Y"))
+                    {
+                        hyReward.Drawing3 = this.tbShare3.Text;
+                    }
+                    // The total share is the numeric sum of the three shares saved, turned into
+                    // text by concatenation, so it uses default double formatting rather than "0.00".
+                    hyReward.Drawing4 = hyReward.Drawing1.BDbToDouble(0) + hyReward.Drawing2.BDbToDouble(0) + hyReward.Drawing3.BDbToDouble(0) + "";
                     hyReward.MoneySum = this.m_strMoneySum;
                     hyReward.HyCardTypeID = this.m_strCardTypeID;
 

@@ -134,6 +134,29 @@ namespace QualeTra.Tests
             }
         }
 
+        // The reward dialog saved with person two hidden (employee IDs not two long) keeps the
+        // reset shares, 8 for person one and 0 for person two, and totals the shares saved (the
+        // hidden box's old share 10 was saved, and the total counted it).
+        [Fact]
+        public void RewardSavedWithPersonTwoHiddenKeepsTheResetShares()
+        {
+            Debt("R7", "8108", "HYR007", 60m);
+            Exec("INSERT INTO base_yg (ID, NAME, ufd) VALUES ('101', '丁', '001'), ('102', '戊', '001'), ('103', '己', '001')");
+            HyPayBL.PayForRepayment(new HyRepayment { m_strSaleID = "HYR007", m_strEmployeeID1 = "101", m_strEmployeeID2 = "102",
+                m_strEmployeeID3 = "103", m_dShareRate1 = 0.1, m_dShareRate2 = 0.1, m_dShareRate3 = 0.1 });
+            int id = HyDebtAndRepayRewardSrvProxy.GetInstance().GetLastRewardID("R7");
+            using (var answer = new System.Windows.Forms.Timer { Interval = 200 })
+            using (var form = new QualeTra.Forms.HyDebtAndRepayRewardSetForm(id.ToString()))
+            {
+                answer.Tick += (s, e) => { foreach (System.Windows.Forms.Form open in System.Windows.Forms.Application.OpenForms) if (open.Modal) { open.DialogResult = System.Windows.Forms.DialogResult.OK; break; } };
+                answer.Start();
+                form.Show();
+                form.GetType().GetMethod("gbtnOK_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            HyDebtAndRepayReward reward = HyDebtAndRepayRewardSrvProxy.GetInstance().ModelHyDebtAndRepayReward(id);
+            Assert.Equal(new[] { "8", "0", "10", "18" }, new[] { reward.Drawing1, reward.Drawing2, reward.Drawing3, reward.Drawing4 });
+        }
+
         // The reward dialog reads the repayment's reward and the member's card type ratio, and saves the changed shares.
         [Fact]
         public void RewardShareIsChangedAndKept()
