@@ -3,8 +3,9 @@
  * box, date picker and description box, and whose lines come from blank grid rows or from products
  * picked in a selection dialog. Picked products are filled from inventory rows for the chosen
  * warehouse. Grid events keep each line amount equal to quantity times unit price and reject
- * non-numeric or negative cell input. OK runs ProInfo first and only then AddOrUpdate, which
- * creates one document ID, writes the header row and then the line rows. The constructor must call
+ * non-numeric or negative cell input and a quantity that is not a whole number. OK runs ProInfo
+ * first and only then AddOrUpdate, which creates one document ID, writes the header row and then
+ * the line rows. The constructor must call
  * InitializeComponent before DataInit, because DataInit binds and wires controls that
  * InitializeComponent creates.
  */
@@ -338,16 +339,18 @@ namespace QualeTra.Forms
         private void dgDatas_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             double num;
+            int count;
             // Checks the typed text before the value is committed; e.Cancel keeps the cell in edit
-            // mode until the input passes.
+            // mode until the input passes. A quantity must be a whole number (1.5 is refused), as
+            // the amount, the total, the lines and ProInfo read it as an integer.
             if (e.ColumnIndex == 5)
             {
-                if (!double.TryParse(e.FormattedValue.ToString(), out num))
+                if (!int.TryParse(e.FormattedValue.ToString(), out count))
                 {
-                    this.dgDatas.Rows[e.RowIndex].ErrorText = "数量必须为数值类型";
+                    this.dgDatas.Rows[e.RowIndex].ErrorText = "数量必须为整数";
                     e.Cancel = true;
                 }
-                else if (num < 1)
+                else if (count < 1)
                 {
                     this.dgDatas.Rows[e.RowIndex].ErrorText = "数量不能为负数且最小为1";
                     e.Cancel = true;

@@ -182,6 +182,33 @@ namespace QualeTra.Tests
             }
         }
 
+        // A goods-in quantity typed as 1.5 in a line added empty is refused in its cell
+        // (quantities are whole pieces), and 2 typed then is taken: amount 60, saved as 2 (1.5
+        // was taken, and the amount's and OK's whole-number reading of it threw a format error).
+        [Fact]
+        public void GoodsInRefusesAFractionalQuantity()
+        {
+            AddProduct("frac-a", "F1", 0, 0);
+            using (ProductInSetForm form = new ProductInSetForm())
+            {
+                DataGridView grid = Field<DataGridView>(form, "dgDatas");
+                form.Show();
+                Field<TextBox>(form, "tbDes").Text = "进货";
+                while (grid.Rows.Count > 1) grid.Rows.RemoveAt(0);
+                grid.Rows[grid.Rows.Add(new object[] { false, "F1", 1, "品F1", "瓶", null, 30, null, null })].Cells["cID"].Tag = "frac-a";
+                grid.CurrentCell = grid.Rows[0].Cells["cCount"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "1.5";
+                grid.EndEdit();
+                Assert.Null(grid.Rows[0].Cells["cCount"].Value);
+                grid.EditingControl.Text = "2";
+                Assert.True(grid.EndEdit());
+                Assert.Equal(60d, grid.Rows[0].Cells["cSum"].Value);
+                Click(form, "gbtnOK_Click");
+            }
+            Assert.Equal(2m, Stock("frac-a"));
+        }
+
         // A stock-take as the form saves it: 5 in stock, 2 counted: the stock becomes 2 and the
         // sheet records the difference of -3.
         [Fact]
