@@ -129,10 +129,14 @@ namespace QualeTra.Forms
             if (ProInfo() == false)
                 return;
             AddOrUpdate();
-            if (this.Dno != null)
+            // A save that did not commit (no document number) says so and leaves the dialog open;
+            // only a saved document shows its slip and closes the dialog as OK.
+            if (this.Dno == null)
             {
-                QualeTra.Base.StockSlip.Show(QualeTra.Base.StockSlip.OutData(new WelteLor.Presenter.ProductManagement.ProductPrintsPresenter(this).GetProOut()));
+                MessageBoxEx.Show("保存失败!");
+                return;
             }
+            QualeTra.Base.StockSlip.Show(QualeTra.Base.StockSlip.OutData(new WelteLor.Presenter.ProductManagement.ProductPrintsPresenter(this).GetProOut()));
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
