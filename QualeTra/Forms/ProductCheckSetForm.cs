@@ -87,11 +87,12 @@ namespace QualeTra.Forms
             }
 
             // An empty result means there is no warehouse to count, so the user is told and the
-            // form is closed.
+            // form closes as soon as it loads (it is still being constructed here, and closing a
+            // form that has no window yet would dispose it before its caller shows it).
             if (dt.Rows.Count == 0)
             {
                 MessageBox.Show("对不起，您的部门无默认仓库，不允许执行该操作！", "系统提示:执行制单出现错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                this.Close();
+                this.Load += delegate { this.Close(); };
             }
             else
             {

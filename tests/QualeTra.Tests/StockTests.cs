@@ -231,6 +231,32 @@ namespace QualeTra.Tests
             Assert.Equal(-3m, Scalar("SELECT fDiffer FROM tblProductCheckSetBody WHERE cProductsID = 'chk-a'"));
         }
 
+        // A store with no warehouse: the stock-take says so and closes as its caller shows it (it
+        // was disposed while still being made, so the caller's ShowDialog failed).
+        [Fact]
+        public void StockTakeWithNoWarehouseClosesWhenShown()
+        {
+            Execute("UPDATE Repository SET DeleteTag = 1");
+            try
+            {
+                bool closedByTest = false;
+                using (Timer timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => { foreach (Form open in Application.OpenForms) if (open.Modal) { closedByTest |= open is ProductCheckSetForm; open.Close(); break; } };
+                    timer.Start();
+                    using (ProductCheckSetForm form = new ProductCheckSetForm())
+                    {
+                        Assert.Equal(DialogResult.Cancel, form.ShowDialog());
+                    }
+                }
+                Assert.False(closedByTest);
+            }
+            finally
+            {
+                Execute("UPDATE Repository SET DeleteTag = 0");
+            }
+        }
+
         // 盘点入出 and the warning: a product with 3 in stock and a lower limit of 5 is listed
         // as low and counted by the 在途 badge; one with enough stock or no limit is not.
         [Fact]
