@@ -482,12 +482,13 @@ namespace QualeTra.Forms
         }
 
         /// <summary>
-        /// A new selection updates AppCache.CheckRepository only while Tag is still empty, and only
-        /// after ProInfo confirms that a warehouse is chosen.
+        /// A new selection updates AppCache.CheckRepository only while a new sheet is being made
+        /// (Tag "-1"), and only after ProInfo confirms that a warehouse is chosen; the lines added
+        /// after it take their book quantity from that warehouse.
         /// </summary>
         private void cmbRepository_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(this.tsbAdd.Tag.ToString()))
+            if (this.tsbAdd.Tag.ToString() == "-1")
             {
                 if (!this.ProInfo()) return;
                 AppCache.CheckRepository = this.cmbRepository.SelectedValue.ToString();

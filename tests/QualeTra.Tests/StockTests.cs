@@ -231,6 +231,41 @@ namespace QualeTra.Tests
             Assert.Equal(-3m, Scalar("SELECT fDiffer FROM tblProductCheckSetBody WHERE cProductsID = 'chk-a'"));
         }
 
+        // A stock-take of the store's second warehouse (the store lists all its warehouses): a
+        // line's book quantity is the product's stock there, 9, not the 5 in the first warehouse,
+        // and the count of 7 becomes its stock there.
+        [Fact]
+        public void StockTakeOfTheChosenWarehouseReadsAndSetsItsStock()
+        {
+            AddProduct("chk-w", "W1", 5, 0);
+            Execute("INSERT INTO Repository (RepositoryID, RepositoryName, DepartmentID, StkID) VALUES (2, '二仓', '001', '002')");
+            Execute("INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag) VALUES ('chk-w', '002', 9, 0, 0)");
+            Execute("INSERT INTO SYS_STORE_CONFIG (UFD, SECTION, ITEM, ITEM_VALUE) VALUES ('001', 'Storage', 'IsAutoWareHourseSelect', 'true')");
+            try
+            {
+                using (ProductCheckSetForm form = new ProductCheckSetForm())
+                {
+                    DataGridView grid = Field<DataGridView>(form, "dgDatas");
+                    Field<ComboBox>(form, "cmbRepository").SelectedValue = 2;
+                    Click(form, "tsbAdd_Click");
+                    int row = grid.Rows.Count - 2;
+                    Field<CheckSetLines>(form, "dt").SetProductValue(row, "W1");
+                    Assert.Equal(9m, Convert.ToDecimal(grid.Rows[row].Cells["cStockCount"].Value));
+                    grid.Rows[row].Cells["cCheckCount"].Value = 7;
+                    Call(form, "CaculateMoney", row);
+                    grid.Rows[row].Cells["cChecked"].Value = true;
+                    Call(form, "AddOrUpdate");
+                }
+                Assert.Equal(7m, Scalar("SELECT SUM(Stkin - Stkout) FROM StkFin WHERE ProID = 'chk-w' AND STKID = '002' AND DeleteTag = 0"));
+                Assert.Equal(-2m, Scalar("SELECT fDiffer FROM tblProductCheckSetBody WHERE cProductsID = 'chk-w'"));
+            }
+            finally
+            {
+                Execute("DELETE FROM SYS_STORE_CONFIG WHERE SECTION = 'Storage'");
+                Execute("DELETE FROM Repository WHERE RepositoryID = 2");
+            }
+        }
+
         // A store with no warehouse: the stock-take says so and closes as its caller shows it (it
         // was disposed while still being made, so the caller's ShowDialog failed).
         [Fact]
