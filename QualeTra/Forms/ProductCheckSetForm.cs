@@ -507,9 +507,10 @@ namespace QualeTra.Forms
                 return;
             }
 
-            // Only leaving the cID column is validated. A row whose cID is DBNull, null or empty
-            // is let through.
-            if (e.ColumnIndex != this.dgDatas.Columns["cID"].Index) return;   //只对产品ID进行验证
+            // Only leaving the product code column (cBM) is validated: cID is hidden and
+            // read-only, so it is never the cell being left. A row whose cID is DBNull, null or
+            // empty (no product filled in yet) is let through.
+            if (e.ColumnIndex != this.dgDatas.Columns["cBM"].Index) return;   //只对产品编码进行验证
 
             DataGridViewRow d = this.dgDatas.Rows[e.RowIndex];
             
@@ -518,9 +519,10 @@ namespace QualeTra.Forms
             if (d.Cells["cID"].Value.ToString() == "") return;
 
             // The count includes the row itself, so two or more matches means a duplicate. For
-            // example, barcodes A, B, A give counts 2 for either A row, and the change is
-            // cancelled. Matching is done on cBM, and rows with an empty barcode are never
-            // counted.
+            // example, barcodes A, B, A give counts 2 for either A row: the warning is shown and
+            // leaving the cell is cancelled, so the cursor stays on the code until another
+            // product is chosen. Matching is done on cBM, and rows with an empty barcode are
+            // never counted.
             int counts = 0;
             for (int i = 0; i < dgDatas.Rows.Count; i++)
             {

@@ -231,6 +231,34 @@ namespace QualeTra.Tests
             Assert.Equal(-3m, Scalar("SELECT fDiffer FROM tblProductCheckSetBody WHERE cProductsID = 'chk-a'"));
         }
 
+        // The same product picked on a second line of a stock-take: leaving its code cell is
+        // refused with a warning, so the cursor stays on it (the first line's code cell is left
+        // as usual).
+        [Fact]
+        public void StockTakeRefusesTheSameProductOnTwoLines()
+        {
+            AddProduct("chk-d", "D2", 5, 0);
+            using (Timer timer = new Timer { Interval = 100 })
+            using (ProductCheckSetForm form = new ProductCheckSetForm())
+            {
+                timer.Tick += (s, e) => { foreach (Form open in Application.OpenForms) if (open.Modal) { open.Close(); break; } };
+                timer.Start();
+                myMultiColHeaderDgv.MultiColHeaderDgv grid = Field<myMultiColHeaderDgv.MultiColHeaderDgv>(form, "dgDatas");
+                form.Show();
+                Click(form, "tsbAdd_Click");
+                Click(form, "tsbAdd_Click");
+                int first = grid.Rows.Count - 3, second = grid.Rows.Count - 2;
+                foreach (int row in new[] { first, second })
+                {
+                    grid.CurrentCell = grid.Rows[row].Cells["cBM"];
+                    Field<CheckSetLines>(form, "dt").SetProductValue(row, "D2");
+                    grid.TabToNextCell();
+                }
+                Assert.Equal("cBM", grid.CurrentCell.OwningColumn.Name);
+                Assert.Equal(second, grid.CurrentCell.RowIndex);
+            }
+        }
+
         // A stock-take of the store's second warehouse (the store lists all its warehouses): a
         // line's book quantity is the product's stock there, 9, not the 5 in the first warehouse,
         // and the count of 7 becomes its stock there.
