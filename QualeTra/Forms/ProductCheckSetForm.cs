@@ -257,10 +257,10 @@ namespace QualeTra.Forms
         }
 
         /// <summary>
-        /// Saves or approves the sheet with a single ExecuteSQL call. If the warehouse check fails,
-        /// the method returns without closing the form. An exception from bill-code generation or
-        /// from the SQL propagates to gbtnOK_Click. In both cases the finally block still restores
-        /// the cursor, but DialogResult is not set. Only a completed call sets DialogResult to OK,
+        /// Saves or approves the sheet with a single ExecuteSQL call. If the warehouse check fails
+        /// or the grid's edit cannot end, the method returns without closing the form. An
+        /// exception from bill-code generation or from the SQL propagates to gbtnOK_Click. In
+        /// these cases the finally block still restores the cursor, but DialogResult is not set. Only a completed call sets DialogResult to OK,
         /// which closes a form shown with ShowDialog.
         /// </summary>
         private void AddOrUpdate() //保存方法
@@ -269,6 +269,9 @@ namespace QualeTra.Forms
             try
             {
                 if (!this.ProInfo()) return;
+                // The grid's edit ends first, so a tick or counted quantity still being edited is
+                // saved too; an edit the grid refuses (a duplicate product) stops the save.
+                if (!this.dgDatas.EndEdit()) return;
                 object strDocumentID = null;
 
                 if (this.tsbAdd.Tag.ToString() == "-1") //新增状态

@@ -225,10 +225,36 @@ namespace QualeTra.Tests
                 grid.Rows[row].Cells["cCheckCount"].Value = 2;
                 Call(form, "CaculateMoney", row);
                 grid.Rows[row].Cells["cChecked"].Value = true;
+                // A click ticks the cell being edited (the tick column is current after 盘点), and the save ends that edit.
+                ((IDataGridViewEditingCell)grid.Rows[row].Cells["cChecked"]).EditingCellFormattedValue = true;
                 Call(form, "AddOrUpdate");
             }
             Assert.Equal(2m, Stock("chk-a"));
             Assert.Equal(-3m, Scalar("SELECT fDiffer FROM tblProductCheckSetBody WHERE cProductsID = 'chk-a'"));
+        }
+
+        // A counted quantity still being typed when 确定 is clicked is saved: 5 in stock, 2
+        // typed, the stock becomes 2 (the grid's edit was not ended, so the book quantity was
+        // saved as the count).
+        [Fact]
+        public void StockTakeSavesTheCountStillBeingTyped()
+        {
+            AddProduct("chk-t", "T1", 5, 0);
+            using (ProductCheckSetForm form = new ProductCheckSetForm())
+            {
+                DataGridView grid = Field<DataGridView>(form, "dgDatas");
+                form.Show();
+                Click(form, "tsbAdd_Click");
+                int row = grid.Rows.Count - 2;
+                Field<CheckSetLines>(form, "dt").SetProductValue(row, "T1");
+                grid.CurrentCell = grid.Rows[row].Cells["cCheckCount"];
+                grid.Rows[row].Cells["cChecked"].Value = true;
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "2";
+                Call(form, "AddOrUpdate");
+            }
+            Assert.Equal(2m, Stock("chk-t"));
+            Assert.Equal(-3m, Scalar("SELECT fDiffer FROM tblProductCheckSetBody WHERE cProductsID = 'chk-t'"));
         }
 
         // The same product picked on a second line of a stock-take: leaving its code cell is
@@ -282,6 +308,8 @@ namespace QualeTra.Tests
                     grid.Rows[row].Cells["cCheckCount"].Value = 7;
                     Call(form, "CaculateMoney", row);
                     grid.Rows[row].Cells["cChecked"].Value = true;
+                    // A click ticks the cell being edited (the tick column is current after 盘点), and the save ends that edit.
+                    ((IDataGridViewEditingCell)grid.Rows[row].Cells["cChecked"]).EditingCellFormattedValue = true;
                     Call(form, "AddOrUpdate");
                 }
                 Assert.Equal(7m, Scalar("SELECT SUM(Stkin - Stkout) FROM StkFin WHERE ProID = 'chk-w' AND STKID = '002' AND DeleteTag = 0"));
