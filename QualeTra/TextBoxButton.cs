@@ -1,6 +1,7 @@
 /*
  * A user control that puts a borderless text box to the right of a flat button docked on the left.
- * Text, SelectionStart and SelectedText are forwarded to the inner text box. A button click is
+ * Text, SelectionStart and SelectedText are forwarded to the inner text box, and a change of the
+ * inner text box's text (typed or set) is raised as this control's TextChanged. A button click is
  * raised again as ExButtonClicked, with this control as the sender. The layout handler keeps the
  * control as tall as the button and stretches the text box across the rest of the width. Entering
  * the control moves focus into the text box.
@@ -164,6 +165,16 @@ namespace QualeTra
         }
         #endregion
 
+        #region tbChild控件文本改变的方法
+        /// <summary>
+        /// Text is the inner text box's text, so its change is this control's text change.
+        /// </summary>
+        private void tbChild_TextChanged(object sender, EventArgs e)
+        {
+            this.OnTextChanged(e);
+        }
+        #endregion
+
         #region tbChild控件获得焦点的方法
         /// <summary>
         /// tbChild进入时间处理事件
@@ -237,6 +248,7 @@ namespace QualeTra
             this.tbChild.Size = new Size(128, 21);
             this.tbChild.TabIndex = 0;
             this.tbChild.Enter += new EventHandler(this.tbChild_Enter);
+            this.tbChild.TextChanged += new EventHandler(this.tbChild_TextChanged);
             // 
             // TextBoxButton
             // 

@@ -92,5 +92,27 @@ namespace QualeTra.Tests
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Base_kh WHERE PARENT_CARD = '8001' AND CARDNO IS NULL")));
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TemSaleLog WHERE ClientID = 'kh-merge' AND LogType = '并账'")));
         }
+
+        // A receipt number typed into the 输入单号 cell's editor: the editor tells the grid its value
+        // changed (the grid commits an edit by that report), as a text box cell's editor does.
+        [Fact]
+        public void TypingIntoTheReceiptCellReportsTheChangeToTheGrid()
+        {
+            using (MergeDocSetForm form = new MergeDocSetForm())
+            {
+                DataGridView grid = (DataGridView)form.GetType().GetField("dgDatas", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                form.Show();
+                Call(form, "tsbAdd_Click", null, null);
+                grid.CurrentCell = grid.Rows[0].Cells[7];
+                Assert.True(grid.BeginEdit(true));
+                TextBoxButtonEditingControl editor = (TextBoxButtonEditingControl)grid.EditingControl;
+                Assert.False(editor.EditingControlValueChanged);
+
+                editor.ITextBox.Text = "2612180001";
+
+                Assert.True(editor.EditingControlValueChanged);
+                Assert.Equal("2612180001", grid.CurrentCell.GetEditedFormattedValue(0, DataGridViewDataErrorContexts.Formatting));
+            }
+        }
     }
 }
