@@ -100,13 +100,16 @@ namespace QualeTra.Forms
         }
 
         /// <summary>
-        /// The receipt number is read from column 7 of the current row. Up to eighteen characters
-        /// are looked up as they are (this program's bill numbers are ten). Nineteen characters are looked up whole when the configured
-        /// BarHead is empty, and cut to their first 18 otherwise. Any other length, including an
+        /// The button sits in the cell's editor, so the number typed there is committed to the cell
+        /// first; the receipt number is then read from column 7 of the current row. Up to eighteen
+        /// characters are looked up as they are (this program's bill numbers are ten). Nineteen
+        /// characters are looked up whole when the configured BarHead is empty, and cut to their
+        /// first 18 otherwise. Any other length, including an
         /// empty cell that Convert.ToString turns into "", does nothing at all.
         /// </summary>
         private void CellButtonOnClick(object sender, EventArgs e)
         {
+            this.dgDatas.CommitEdit(DataGridViewDataErrorContexts.Commit);
             string strSDNO = Convert.ToString(this.dgDatas.CurrentRow.Cells[7].Value);
 
             if (strSDNO.Length > 0 && strSDNO.Length <= 18)

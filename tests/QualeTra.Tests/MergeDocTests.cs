@@ -114,5 +114,31 @@ namespace QualeTra.Tests
                 Assert.Equal("2612180001", grid.CurrentCell.GetEditedFormattedValue(0, DataGridViewDataErrorContexts.Formatting));
             }
         }
+
+        // A walk-in bill's number typed into a new row's 输入单号 cell and looked up by the cell's
+        // button at once (the edit still open) fills the row with that bill.
+        [Fact]
+        public void ANumberTypedIntoTheCellIsLookedUpByTheCellsButton()
+        {
+            Execute(@"INSERT INTO jxc_dan (dno, date, type, cus_code, user_id, flag, sign_date, ufd, sum_money)
+                VALUES ('2612180003', NOW(), 'TLT', '散客', 'admin', 'Y', NOW(), '001', 60)");
+            Execute("INSERT INTO Xs_Pay (DNO, PAY_TYPE, AMOUNT, STATE) VALUES ('2612180003', 'XJ', 60, 1)");
+
+            using (MergeDocSetForm form = new MergeDocSetForm())
+            {
+                DataGridView grid = (DataGridView)form.GetType().GetField("dgDatas", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                form.Show();
+                Call(form, "tsbAdd_Click", null, null);
+                grid.CurrentCell = grid.Rows[0].Cells[7];
+                Assert.True(grid.BeginEdit(true));
+                TextBoxButtonEditingControl editor = (TextBoxButtonEditingControl)grid.EditingControl;
+                editor.ITextBox.Text = "2612180003";
+
+                editor.IButton.PerformClick();
+
+                Assert.Equal("2612180003", grid.Rows[0].Cells["cDNO"].Value);
+                Assert.Equal("60.00", Convert.ToDouble(grid.Rows[0].Cells["cXJ"].Value).ToString("0.00"));
+            }
+        }
     }
 }
