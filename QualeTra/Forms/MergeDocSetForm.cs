@@ -131,12 +131,13 @@ namespace QualeTra.Forms
 
         /// <summary>
         /// Reads one T_SALE_HEAD row by DNO and, if it qualifies, writes its fields into the
-        /// current grid row; iRowIndex is not read. Any exception thrown anywhere in the body is
-        /// swallowed by the empty catch, so no message is shown and any cells already written stay
-        /// as they are.
+        /// current grid row; iRowIndex is not read. An exception thrown anywhere in the body (the
+        /// database cannot be reached, say) closes the reader if it was opened and is shown in a
+        /// message; any cells already written stay as they are.
         /// </summary>
         private void GetSaleInfo(string strSDNO, int iRowIndex)
         {
+            IDataReader dr = null;
             try
             {
                 string strSql = "select ID,DNO,PDATE,SEL01,SEL02,SEL03,XSDE,ISNULL(ZFJE,0) as ZFJE,ISNULL(DZJE,0) as DZJE,"
@@ -144,7 +145,7 @@ namespace QualeTra.Forms
                               + "ISNULL(YHJE,0) as YHJE,INFO,LDATE,DNO_OLD,SEL07,SEL08,GDDZ,KHDM,KPLX "
                               + "from T_SALE_HEAD with (nolock) where DNO='" + SqlText(strSDNO) + "'";
                 wdb db = new wdb();
-                IDataReader dr = db.GetReadDr(strSql);
+                dr = db.GetReadDr(strSql);
                 if (dr.Read())
                 {
                     // A receipt is accepted only when its KHDM equals the configured
@@ -231,8 +232,13 @@ namespace QualeTra.Forms
                 dr.Close();
                 dr.Dispose();
             }
-            catch
+            catch (Exception ex)
             {
+                if (dr != null)
+                {
+                    dr.Close();
+                }
+                MessageBox.Show(ex.Message, "消息提示");
             }
         }
 

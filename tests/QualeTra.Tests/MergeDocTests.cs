@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
+using QualeTra.Base;
 using QualeTra.Forms;
 using WelteLor.DAL;
 using Xunit;
@@ -138,6 +139,41 @@ namespace QualeTra.Tests
 
                 Assert.Equal("2612180003", grid.Rows[0].Cells["cDNO"].Value);
                 Assert.Equal("60.00", Convert.ToDouble(grid.Rows[0].Cells["cXJ"].Value).ToString("0.00"));
+            }
+        }
+
+        // A bill looked up while the database cannot be reached: the lookup fails, and the window
+        // says so in a message instead of doing nothing.
+        [Fact]
+        public void ALookupThatFailsIsReported()
+        {
+            using (MergeDocSetForm form = new MergeDocSetForm())
+            {
+                DataGridView grid = (DataGridView)form.GetType().GetField("dgDatas", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                form.CreateControl();
+                Call(form, "tsbAdd_Click", null, null);
+                grid.Rows[0].Cells[7].Value = "2612180001";
+                grid.CurrentCell = grid.Rows[0].Cells[7];
+
+                int messages = 0;
+                string database = Setting.m_strDatabase;
+                Setting.m_strDatabase = database + "_gone";
+                try
+                {
+                    using (Timer timer = new Timer { Interval = 100 })
+                    {
+                        timer.Tick += (s, e) => { foreach (Form open in Application.OpenForms) if (open.Modal) { open.Close(); messages++; break; } };
+                        timer.Start();
+                        Call(form, "CellButtonOnClick", null, null);
+                    }
+                }
+                finally
+                {
+                    Setting.m_strDatabase = database;
+                }
+
+                Assert.Equal(1, messages);
+                Assert.Equal("", Convert.ToString(grid.Rows[0].Cells["cDNO"].Value));
             }
         }
     }
