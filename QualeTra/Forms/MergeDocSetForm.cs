@@ -3,9 +3,10 @@
  * typed into the query box is looked up in TJ_CUSTOMER_ZF joined with TB_CARD2; the result is kept
  * in the m_str card fields and shown in a label. Each grid row takes a receipt number, and its
  * cell button fetches the T_SALE_HEAD row and fills the row in. Checked rows are totalled into the
- * sum label. DataUpdate turns the checked rows into one SQL batch, per-row store-value commands
- * and an optional text message, then reloads the card once the batch succeeds. Other helpers build
- * printer scripts for sale and exchange slips and queue sale text messages.
+ * sum label. DataUpdate turns the checked rows that hold a looked-up receipt into one SQL batch,
+ * per-row store-value commands and an optional text message, then reloads the card once the batch
+ * succeeds. Other helpers build printer scripts for sale and exchange slips and queue sale text
+ * messages.
  */
 using System;
 using System.Data;
@@ -501,9 +502,10 @@ namespace QualeTra.Forms
 
         /// <summary>
         /// Needs a loaded card, since m_strCardID is parsed as Int64 before any row is read and an
-        /// empty ID throws FormatException. For each checked row, three SQL statements are queued
-        /// in one batch, and a store-value command goes to m_NetHelper straight away. After the
-        /// loop, text-message statements may be added, and the batch then runs in a single db.Exec.
+        /// empty ID throws FormatException. For each checked row with a bill looked up in it, three
+        /// SQL statements are queued in one batch, and a store-value command goes to m_NetHelper
+        /// straight away. After the loop, text-message statements may be added, and the batch then
+        /// runs in a single db.Exec.
         /// The network commands and DocSync calls happen as each row is processed, before Exec, so
         /// the result of Exec does not affect them.
         /// </summary>
@@ -524,7 +526,9 @@ namespace QualeTra.Forms
                     double dTempSum = 0;
                     for (int i = 0; i < this.dgDatas.RowCount; i++)
                     {
-                        if (Convert.ToBoolean(this.dgDatas.Rows[i].Cells["cSelect"].Value))
+                        // A checked row in which no bill was looked up (cDNO empty) has nothing to
+                        // credit and is passed over.
+                        if (Convert.ToBoolean(this.dgDatas.Rows[i].Cells["cSelect"].Value) && Convert.ToString(this.dgDatas.Rows[i].Cells["cDNO"].Value) != "")
                         {
                             // The running total is rounded to two places at every step: 100.004 +
                             // 20 + 0.001 gives 120.00 rather than 120.005. It feeds only the

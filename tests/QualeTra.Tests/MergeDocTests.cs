@@ -176,5 +176,45 @@ namespace QualeTra.Tests
                 Assert.Equal("", Convert.ToString(grid.Rows[0].Cells["cDNO"].Value));
             }
         }
+
+        // Crediting with a spare new row left checked (a new row starts checked) and no bill looked
+        // up in it: only the looked-up bill counts. The card gets one visit, one customer row and one
+        // 并账 entry, for that bill.
+        [Fact]
+        public void ACheckedRowWithNoBillIsNotCredited()
+        {
+            Execute("INSERT INTO Base_Card (CardID, Name) VALUES ('ct-spare', '银卡')");
+            Execute(@"INSERT INTO Base_kh (ID, GUID, UFD, CARDNO, NAME, MOB, CARDTYPE, CARDSUM)
+                VALUES ('kh-spare', 'kh-spare', '001', '8002', '李四', '13900000002', 'ct-spare', 10)");
+            Execute(@"INSERT INTO jxc_dan (dno, date, type, cus_code, user_id, flag, sign_date, ufd, sum_money)
+                VALUES ('2612180004', NOW(), 'TLT', '散客', 'admin', 'Y', NOW(), '001', 30)");
+            Execute("INSERT INTO Xs_Pay (DNO, PAY_TYPE, AMOUNT, STATE) VALUES ('2612180004', 'XJ', 30, 1)");
+
+            using (MergeDocSetForm form = new MergeDocSetForm())
+            {
+                DataGridView grid = (DataGridView)form.GetType().GetField("dgDatas", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                TextBox query = (TextBox)form.GetType().GetField("tbQryCardNo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                form.CreateControl();
+                query.Text = "8002";
+                Call(form, "btnQry_Click", null, null);
+                Call(form, "tsbAdd_Click", null, null);
+                Call(form, "tsbAdd_Click", null, null);
+                grid.Rows[0].Cells[7].Value = "2612180004";
+                grid.CurrentCell = grid.Rows[0].Cells[7];
+                Call(form, "CellButtonOnClick", null, null);
+
+                using (Timer timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => { foreach (Form open in Application.OpenForms) if (open.Modal) { open.Close(); break; } };
+                    timer.Start();
+                    Call(form, "tsbSave_Click", null, null);
+                }
+            }
+
+            Assert.Equal(40m, Convert.ToDecimal(Scalar("SELECT CARDSUM FROM Base_kh WHERE ID = 'kh-spare'")));
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT XFCS FROM Base_kh WHERE ID = 'kh-spare'")));
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Base_kh WHERE PARENT_CARD = '8002' AND CARDNO IS NULL")));
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TemSaleLog WHERE ClientID = 'kh-spare' AND LogType = '并账'")));
+        }
     }
 }
