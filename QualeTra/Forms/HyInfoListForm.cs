@@ -204,6 +204,7 @@ namespace QualeTra.Forms
                         strSQL = @"select row_number() over (order by h.cardno desc) as rownumber,h.* from T_VIP as h
                                where h.dr = 0 and " + (this.cbIsDel.Checked ? "1 = 1" : "h.isdel = 0");
                         if (m_dtHYFrom.Rows.Count > 0) strSQL += "and h.hyfrom in (" + m_dtHYFrom.Rows[0][0].ToString() + ")";
+                        strSQL += " and H.CARDTYPE = '" + drs[0][0] + "'";
                     }
                 }
             }

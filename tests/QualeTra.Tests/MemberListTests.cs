@@ -81,6 +81,28 @@ namespace QualeTra.Tests
             }
         }
 
+        // 充值类型 with a card type's name typed lists that type's members (the type was looked up
+        // and no filter added, so every member was listed).
+        [Fact]
+        public void ListFiltersByTheTopUpTypeTyped()
+        {
+            LoginUserInfo.Ufd = "001";
+            using (var service = new SqlConnectionService())
+            {
+                service.CreateCommand("INSERT INTO Base_Card (CardID, Name, DeleteTag) VALUES ('C5', '锡卡', 0), ('C6', '铅卡', 0); "
+                    + "INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, CARDTYPE, BEGINDATE, ENDDATE) VALUES ('P5', '周五', '001', '9501', 'C5', '2026-01-01', '2030-01-31'), "
+                    + "('P6', '周六', '001', '9502', 'C6', '2026-01-01', '2030-01-31')", service.OpenSqlDbConnection()).ExecuteNonQuery();
+            }
+            using (HyInfoListForm form = new HyInfoListForm())
+            {
+                form.GetType().GetMethod("SetCmb", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                Field<ComboBox>(form, "cmbQryType").SelectedItem = "充值类型";
+                Field<TextBox>(form, "tbValue").Text = "铅卡";
+                Query(form, 1);
+                Assert.Equal("9502", Assert.Single(Field<DataGridView>(form, "dgDatas").Rows.Cast<DataGridViewRow>()).Cells["cCARDNO"].Value);
+            }
+        }
+
         [Fact]
         public void ListFiltersByNameAndPages()
         {
