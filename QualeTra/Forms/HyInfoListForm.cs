@@ -209,6 +209,10 @@ namespace QualeTra.Forms
                 }
             }
 
+            // A type or name typed that matches none, or a search type with no filter of its own
+            // (消费类型), finds no member.
+            if (strSQL == "") strSQL = "select 0 as rownumber, h.* from T_VIP as h where 1 = 0";
+
             // The pager learns the filter's row count and the page shown.
             this.ptPageInfo.TotalRowCount = LocalData.GetDataCount("select count(*) from (" + strSQL + ") c").ToString();
             this.ptPageInfo.CurrentPage = iPageNum;

@@ -103,6 +103,35 @@ namespace QualeTra.Tests
             }
         }
 
+        // A 充值类型 typed that names no card type, and 消费类型 (no filter of its own), find no member
+        // (the query was left empty, and the search threw on it).
+        [Fact]
+        public void ListFindsNoMemberForATypeThatMatchesNone()
+        {
+            LoginUserInfo.Ufd = "001";
+            using (var service = new SqlConnectionService())
+            {
+                service.CreateCommand("INSERT INTO Base_Card (CardID, Name, DeleteTag) VALUES ('C4', '木卡', 0); INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, "
+                    + "CARDTYPE, BEGINDATE, ENDDATE) VALUES ('P4', '周四', '001', '9401', 'C4', '2026-01-01', '2030-01-31')", service.OpenSqlDbConnection()).ExecuteNonQuery();
+            }
+            using (HyInfoListForm form = new HyInfoListForm())
+            {
+                form.GetType().GetMethod("SetCmb", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                ComboBox type = Field<ComboBox>(form, "cmbQryType");
+                DataGridView grid = Field<DataGridView>(form, "dgDatas");
+                PageTurn pager = Field<PageTurn>(form, "ptPageInfo");
+                Query(form, 1);
+                Assert.NotEqual(0, grid.Rows.Count);
+                type.SelectedItem = "充值类型";
+                Field<TextBox>(form, "tbValue").Text = "无此卡";
+                Query(form, 1);
+                Assert.Equal("0:0", grid.Rows.Count + ":" + pager.TotalRowCount);
+                type.SelectedItem = "消费类型";
+                Query(form, 1);
+                Assert.Equal("0:0", grid.Rows.Count + ":" + pager.TotalRowCount);
+            }
+        }
+
         [Fact]
         public void ListFiltersByNameAndPages()
         {
