@@ -48,8 +48,8 @@ namespace QualeTra.Forms
         /// </summary>
         private HyRegisterPresenter m_presenter;
         /// <summary>
-        /// Container for designer-created components such as toolTip1 and contextMenuStrip1. A
-        /// Dispose override is where it would be released.
+        /// Container for designer-created components such as toolTip1 and contextMenuStrip1; the
+        /// Dispose override releases it.
         /// </summary>
         private IContainer components;
         private JY1Button gbExit;
