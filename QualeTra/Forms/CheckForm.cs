@@ -1,6 +1,7 @@
 /*
  * Runs the system self-check window. The check button starts or cancels a BackgroundWorker, and
- * the worker's completion handler puts the button caption back and shows a finished message.
+ * the worker's completion handler puts the button caption back and shows how the run ended
+ * (finished, interrupted, or the error a check threw).
  * The worker runs the eight checks in turn (processor and memory load, free space on the runtime's
  * drive and on the current directory's, the backup folder and its backups, invalid attendance and
  * appointment records through the presenter) and reports each row's start and result.
@@ -270,7 +271,7 @@ namespace QualeTra.Forms
         {
             btnCheck.Text = m_strBtnDesCheck;
 
-            lbDes.Text = e.Cancelled ? "自检已中断." : "自检完成.";
+            lbDes.Text = e.Error != null ? "自检出错：" + e.Error.Message : e.Cancelled ? "自检已中断." : "自检完成.";
         }
 
         private void SetChecking(JY1Lable lb)

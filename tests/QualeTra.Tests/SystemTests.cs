@@ -209,6 +209,18 @@ namespace QualeTra.Tests
             Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM KQ_DAY WHERE USER_ID = 'chk'")));
         }
 
+        // 系统自检: a run that ends on a check's error says so (it said 自检完成.).
+        [Fact]
+        public void SelfCheckEndedByAnErrorIsNotShownAsDone()
+        {
+            using (var form = new CheckForm())
+            {
+                form.GetType().GetMethod("bwCheck_RunWorkerCompleted", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, new System.ComponentModel.RunWorkerCompletedEventArgs(null, new InvalidOperationException("数据库连接失败"), false) });
+                Assert.Equal("自检出错：数据库连接失败", ((Control)form.GetType().GetField("lbDes", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text);
+            }
+        }
+
         private static void Execute(string sql)
         {
             using (SqlConnectionService service = new SqlConnectionService())
