@@ -175,7 +175,7 @@ namespace QualeTra.Forms
                 strSQL = @"select row_number() over (order by h.cardno desc) as rownumber,h.* from T_VIP as h
                            where h.dr = 0 and " + (this.cbIsDel.Checked ? "1 = 1" : "h.isdel = 0");
                 if (m_dtHYFrom.Rows.Count > 0) strSQL += "and h.hyfrom in (" + m_dtHYFrom.Rows[0][0].ToString() + ")";
-                strSQL += " and h.begindate >= '" + dtBegin + "' and h.begindate < '" + dtEnd + "' ";
+                strSQL += " and h.begindate >= '" + dtBegin.ToString("yyyy-MM-dd") + "' and h.begindate < '" + dtEnd.ToString("yyyy-MM-dd") + "' ";
 
             }
             else if (this.cmbQryType.Text == "过期日期")
@@ -185,7 +185,7 @@ namespace QualeTra.Forms
                 strSQL = @"select row_number() over (order by h.cardno desc) as rownumber,h.* from T_VIP as h
                            where h.dr = 0 and " + (this.cbIsDel.Checked ? "1 = 1" : "h.isdel = 0");
                 if (m_dtHYFrom.Rows.Count > 0) strSQL += "and h.hyfrom in (" + m_dtHYFrom.Rows[0][0].ToString() + ")";
-                strSQL += " and h.enddate >= '" + dtBegin + "' and h.enddate < '" + dtEnd + "' ";
+                strSQL += " and h.enddate >= '" + dtBegin.ToString("yyyy-MM-dd") + "' and h.enddate < '" + dtEnd.ToString("yyyy-MM-dd") + "' ";
 
             }
             else if (this.cmbQryType.Text == "充值类型")

@@ -132,6 +132,37 @@ namespace QualeTra.Tests
             }
         }
 
+        // 发卡日期 and 过期日期 list the members whose card was issued or runs out in the period (the
+        // dates went into the query in the display's form, which the database does not read, and
+        // none was found).
+        [Fact]
+        public void ListFiltersByIssueAndExpiryDate()
+        {
+            LoginUserInfo.Ufd = "001";
+            using (var service = new SqlConnectionService())
+            {
+                service.CreateCommand("INSERT INTO Base_kh (ID, NAME, UFD, CARDNO, BEGINDATE, ENDDATE) VALUES ('P25', '周二五', '001', '9251', '2026-03-05', '2031-06-30'), "
+                    + "('P26', '周二六', '001', '9252', '2026-03-06', '2031-07-01')", service.OpenSqlDbConnection()).ExecuteNonQuery();
+            }
+            using (HyInfoListForm form = new HyInfoListForm())
+            {
+                ComboBox type = Field<ComboBox>(form, "cmbQryType");
+                DateTimePicker begin = Field<DateTimePicker>(form, "dtpBegin"), end = Field<DateTimePicker>(form, "dtpEnd");
+                DataGridView grid = Field<DataGridView>(form, "dgDatas");
+                // The pickers keep the text set only once created, as on screen.
+                Assert.NotEqual(IntPtr.Zero, begin.Handle);
+                Assert.NotEqual(IntPtr.Zero, end.Handle);
+                type.SelectedItem = "发卡日期";
+                begin.Text = end.Text = new DateTime(2026, 3, 5).ToShortDateString();
+                Query(form, 1);
+                Assert.Equal("9251", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["cCARDNO"].Value);
+                type.SelectedItem = "过期日期";
+                begin.Text = end.Text = new DateTime(2031, 7, 1).ToShortDateString();
+                Query(form, 1);
+                Assert.Equal("9252", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["cCARDNO"].Value);
+            }
+        }
+
         [Fact]
         public void ListFiltersByNameAndPages()
         {
