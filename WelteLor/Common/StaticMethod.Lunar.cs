@@ -14,13 +14,10 @@ namespace WelteLor.Common
     }
 
     /// <summary>
-    /// 某一天(不给日期时为今天)的农历日期
+    /// 某一天的农历日期
     /// </summary>
     public class LunarCalendar
     {
-        public LunarCalendar() : this(DateTime.Today)
-        {
-        }
         public LunarCalendar(DateTime date)
         {
             System.Globalization.ChineseLunisolarCalendar calendar = new System.Globalization.ChineseLunisolarCalendar();
