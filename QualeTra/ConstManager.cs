@@ -1027,6 +1027,11 @@ namespace QualeTra
             string strMessage = string.Empty;
             string strWXPayMinMoney = GetSystemParm("ZFBPayMinMoney");
 
+            if (tbMoney.Text == "")
+            {
+                JYMessageBox.ShowError("请输入付款金额后再试!");
+                return false;
+            }
             double dPaylMoney = Convert.ToDouble(tbMoney.Text);
 
             // For example, with a minimum of "1", an amount of 0.5 is refused and the message

@@ -722,5 +722,23 @@ namespace QualeTra.Tests
             Assert.Equal("保湿面霜", products.Rows.Cast<DataRow>().Single()["F_NAME"]);
             Assert.Equal("护肤品", products.Rows.Cast<DataRow>().Single()["F_HXLBMC"]);
         }
+
+        // 支付宝支付 with an empty amount box asks for the amount and pays nothing (it threw
+        // FormatException out of the payment handler).
+        [Fact]
+        public void AlipayWithNoAmountAsksForIt()
+        {
+            Exec("CREATE TABLE IF NOT EXISTS tSystemParm (SelectFlag VARCHAR(1), ZFBPayMinMoney VARCHAR(10), WXApiAddress VARCHAR(100))");
+            Exec("INSERT INTO tSystemParm VALUES ('1', '1', 'http://127.0.0.1/')");
+            GlobalManager._wdb = new wdb();
+            using (var answer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                answer.Tick += (s, e) => { foreach (System.Windows.Forms.Form open in System.Windows.Forms.Application.OpenForms) if (open.Modal) { open.DialogResult = System.Windows.Forms.DialogResult.OK; break; } };
+                answer.Start();
+                string id;
+                Assert.False(QualeTra.ConstManager.ZFBPay(new System.Windows.Forms.TextBox(), new WelteLor.Controls.JY1Button(), "", out id));
+                Assert.Equal("", id);
+            }
+        }
     }
 }
