@@ -930,9 +930,9 @@ namespace QualeTra
             int areaHeight = picBox.Height;//设置显示区域高度
 
             // The image is fitted to the PictureBox along its longer side. A 400x300 image in a
-            // 200x100 box gives scale 2, width 200 and height 150, and the loop then sets the
-            // height to 100. A 300x600 image in the same box gives scale 6, width 50 and height
-            // 100, and the loop does not run.
+            // 200x100 box gives scale 2, width 200 and height 150, and the loop then fits it to
+            // the height, 133x100. A 300x600 image in the same box gives scale 6, width 50 and
+            // height 100, and the loop does not run.
             double scaleResult;
             int newHeight = bmp.Height;
             int newWidth = bmp.Width;
@@ -945,10 +945,10 @@ namespace QualeTra
                 //保证长宽在区域内
                 while (newHeight > areaHeight)
                 {
-                    // Subtracting the overshoot leaves newHeight equal to areaHeight and newWidth
-                    // equal to areaWidth, so this loop body runs at most once.
-                    newHeight -= newHeight - areaHeight;
-                    newWidth -= newWidth - areaWidth;
+                    // Fitted to the height instead, the width kept in proportion, so this loop
+                    // body runs at most once.
+                    newWidth = (int)(bmp.Width * areaHeight / (double)bmp.Height);
+                    newHeight = areaHeight;
                 }
             }
             else//如果是高大于等于宽
@@ -959,9 +959,9 @@ namespace QualeTra
 
                 while (newWidth > areaWidth)
                 {
-                    // Mirror of the wide case: one pass sets both sizes to the box size.
-                    newWidth -= (newWidth - areaWidth);
-                    newHeight -= (newHeight - areaHeight);
+                    // Mirror of the wide case: one pass fits the image to the width.
+                    newHeight = (int)(bmp.Height * areaWidth / (double)bmp.Width);
+                    newWidth = areaWidth;
                 }
             }
 

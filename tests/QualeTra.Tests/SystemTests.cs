@@ -221,6 +221,20 @@ namespace QualeTra.Tests
             }
         }
 
+        // A picture too tall for the box once fitted to its width is fitted to its height and
+        // keeps its shape (it was stretched to the whole box); a too-wide tall one likewise.
+        [Fact]
+        public void ResizedImageKeepsItsShape()
+        {
+            using (PictureBox box = new PictureBox { Width = 200, Height = 100 })
+            using (System.Drawing.Image wide = QualeTra.ConstManager.ResizeImage(new System.Drawing.Bitmap(400, 300), box))
+            using (System.Drawing.Image tall = QualeTra.ConstManager.ResizeImage(new System.Drawing.Bitmap(300, 400), new PictureBox { Width = 50, Height = 100 }))
+            {
+                Assert.Equal(new System.Drawing.Size(133, 100), wide.Size);
+                Assert.Equal(new System.Drawing.Size(50, 66), tall.Size);
+            }
+        }
+
         private static void Execute(string sql)
         {
             using (SqlConnectionService service = new SqlConnectionService())
