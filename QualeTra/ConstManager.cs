@@ -1804,12 +1804,15 @@ namespace QualeTra
         {
             #region 系统参数
 
-            // Must run before the BIs flags, StrSrvAddress and StrDataBaseName return configured
-            // values. Each key is read from the Set section and decrypted.
+            // Must run before the BIs flags, the mail and message times, StrSrvAddress and
+            // StrDataBaseName return configured values. Each key is read from the Set section
+            // and decrypted.
             GetIniValueString("DataBaseName", string.Empty, ref m_strDataBaseName);
 
             #region 读Mail参数
             GetIniValueBool("UseDBEmail", ref m_strIsUseDBEmail);
+            GetIniValueString("DBEmailHour", string.Empty, ref m_strDBEmailHour);
+            GetIniValueString("DBEmailMinute", string.Empty, ref m_strDBEmailMinute);
             #endregion
 
             #region 读数据库传输参数
@@ -1827,6 +1830,10 @@ namespace QualeTra
             ConstManager.StrSrvAddress = GetIniValueString("SrvAddress", string.Empty, ref strSrvAddress);
             //自动发送报表设置读取
             GetIniValueBool("BIsUseSendReportMsg", ref m_strIsUseSendReportMsg);
+            //消息发送时间与生日祝福设置读取
+            GetIniValueString("DataMsgSendTime", string.Empty, ref m_strDataMsgSendTime);
+            GetIniValueString("BirthdayMsgSendTime", string.Empty, ref m_strBirthdayMsgSendTime);
+            GetIniValueBool("BIsUseSendBirthdayMsg", ref m_strIsUseSendBirthdayMsg);
             #endregion
             #endregion
         }
