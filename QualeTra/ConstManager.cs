@@ -1387,10 +1387,12 @@ namespace QualeTra
                 else
                 {
                     bool bIsOpenSuccess = false;
-                    // Process.Start does not wait for regsvr32 to finish, so success is judged
-                    // only by whether the OCX file is present in the system directory at that
-                    // moment.
-                    Process.Start(psi);
+                    // regsvr32 registers the OCX where it lies (it copies nothing), so its exit
+                    // code, awaited here, tells success; an OCX already in the system directory
+                    // also counts as installed.
+                    Process pReg = Process.Start(psi);
+                    pReg.WaitForExit();
+                    bIsOpenSuccess = pReg.ExitCode == 0;
                     if (i == 2)
                     {
                         strSystemPath = System.Environment.SystemDirectory + @"\biokey.ocx";
