@@ -1378,11 +1378,11 @@ namespace QualeTra
             psi.Arguments = tPath;
             try
             {
-                // A missing source file only shows an error, and the method then goes on to return
-                // true.
+                // A missing source file shows an error and returns false.
                 if (!File.Exists(psi.Arguments))
                 {
                     JYMessageBox.ShowError("指定注册文件:" + tPath + "，不存在，无法注册指纹设备的ocx驱动");
+                    return false;
                 }
                 else
                 {

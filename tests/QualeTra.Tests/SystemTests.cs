@@ -235,6 +235,19 @@ namespace QualeTra.Tests
             }
         }
 
+        // The fingerprint driver's registration with its OCX missing from the install folder
+        // says so and reports failure (it reported success after the error).
+        [Fact]
+        public void DriverRegistrationWithNoOcxFails()
+        {
+            using (var answer = new Timer { Interval = 200 })
+            {
+                answer.Tick += (s, e) => { foreach (Form open in Application.OpenForms) if (open.Modal) { open.DialogResult = DialogResult.OK; break; } };
+                answer.Start();
+                Assert.False(QualeTra.ConstManager.OCXRegister());
+            }
+        }
+
         private static void Execute(string sql)
         {
             using (SqlConnectionService service = new SqlConnectionService())
