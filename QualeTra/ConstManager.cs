@@ -836,6 +836,7 @@ namespace QualeTra
                 // The service and the file rights are Windows's; elsewhere (the stand-in over
                 // MariaDB) there is no SQL Server service to stop and no ACL to grant.
                 bool bIsWindows = Environment.OSVersion.Platform == PlatformID.Win32NT;
+                bool bIsRestored = false;
                 try
                 {
                     QualeTra.Base.WaitingForm waitingForm = new QualeTra.Base.WaitingForm(
@@ -881,7 +882,12 @@ namespace QualeTra
                     // exists and attaches it again from cc.bak. The double-dash line is an SQL
                     // comment inside the string and does not run; the attach starts a line of its
                     // own, or the comment would take it in.
-                    new wdb(jyxt_CommandData.SVRNAME).ExecuteNonQuery(strSql);
+                    // A failed statement leaves its message in StrLastWdbMessage; it is raised to
+                    // the catch below, as an exception from the restore is.
+                    wdb dbRestore = new wdb(jyxt_CommandData.SVRNAME);
+                    dbRestore.ExecuteNonQuery(strSql);
+                    if (dbRestore.StrLastWdbMessage != string.Empty) throw new Exception(dbRestore.StrLastWdbMessage);
+                    bIsRestored = true;
                     waitingForm.Close();
                 }
                 catch (Exception sos)
@@ -907,7 +913,7 @@ namespace QualeTra
                     //恢复服务自动状态
                     if (bIsWindows) ServiceHelper.Change(jyxt_CommandData.SVRNAME, ServiceStartMode.Automatic);
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    MessageBox.Show(@"覆盖恢复数据库成功,请稍等服务重新启动再试！", @"操作提示", buttons);
+                    if (bIsRestored) MessageBox.Show(@"覆盖恢复数据库成功,请稍等服务重新启动再试！", @"操作提示", buttons);
                     // Kill ends the process at once on either path, so no code after DBRestore_JY
                     // runs and no form receives its closing events.
                     Process.GetCurrentProcess().Kill();
