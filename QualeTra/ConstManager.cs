@@ -787,9 +787,16 @@ namespace QualeTra
                 string strSQL = @"backup database [" + GlobalManager._wdb.DataBase + @"]" +
                                 @" to DISK = '" + strDataBasePath.Replace("'", "''") + @"'";
                 // The statement runs on a new wdb built from jyxt_CommandData.SVRNAME, not on
-                // GlobalManager._wdb.
-                new wdb(jyxt_CommandData.SVRNAME).ExecuteNonQuery(strSQL);
+                // GlobalManager._wdb. A statement the server refuses leaves its message in
+                // StrLastWdbMessage, which is shown, and the backup returns false.
+                wdb dbBackup = new wdb(jyxt_CommandData.SVRNAME);
+                dbBackup.ExecuteNonQuery(strSQL);
                 waitingForm.Close();
+                if (dbBackup.StrLastWdbMessage != string.Empty)
+                {
+                    JYMessageBox.Show(dbBackup.StrLastWdbMessage);
+                    return false;
+                }
                 try
                 {
                     // The status goes into the StatusDBBackup section of set.ini as plain text,
