@@ -602,7 +602,7 @@ namespace QualeTra.Forms
                                ,[BIRTHDAY], [NAME], [FLAG], [COST_ID], [SEX], [TEL]
                                ,[BALANCE], [PAID_BALANCE], [CREDIT], [FREE_CREDIT], [APPNUM], [MEMBERNO], [BEGINDATE])
                          VALUES
-                            ('0', '" + strGUID + "', NULL, NULL, NULL, NULL, '" + strCARDNO + @"', NULL, NULL, '0', NULL, NULL, '0', '0', '0.00', '0.00', '0', '0.00', '" + strCardType + @"',
+                            ('0', '" + strGUID + "', NULL, NULL, NULL, NULL, '" + strCARDNO + @"', '" + strGUID + @"', NULL, '0', NULL, NULL, '0', '0', '0.00', '0.00', '0', '0.00', '" + strCardType + @"',
                             '0', '0', '0', NULL, '0', '" + System.DateTime.Now.ToString("yyyy-MM-dd") + @"', NULL, NULL, '0.00', '0.00', NULL, '" + strTimeNow + @"', NULL, NULL, NULL, NULL, NULL, '0.00', '0.00',
                             NULL, '" + d["会员姓名"].Replace("'", "''") + @"', NULL, '', '', '" + d["会员电话"].Replace("'", "''") + @"', '0.00', '0.00', '" + d["消费金额"].Replace("'", "''") + @"', '" + d["消费剩余金额"].Replace("'", "''") + @"', '" + d["用建虹订单号"].Replace("'", "''") + "', '" + d["会员id"].Replace("'", "''") + "', '" + System.DateTime.Now.ToString("yyyy-MM-dd") + @"')";
                 tfConnection.Instance.SqlExecute(query, PubVar.m_strOtherServerIP);
