@@ -475,7 +475,7 @@ namespace QualeTra.Forms
                     string dsex = dtTempMembershipResult.Rows[i][3].ToString().Trim() == "M" ? "M" : "F";
                     string dTel = dtTempMembershipResult.Rows[i][7].ToString().Trim();
                     string dIDCard = dtTempMembershipResult.Rows[i][24].ToString().Trim();
-                    decimal dZhye = (int)Convert.ToDecimal(dtTempMembershipResult.Rows[i][8].ToString().Trim());
+                    decimal dZhye = Convert.ToDecimal(dtTempMembershipResult.Rows[i][8].ToString().Trim());
                     decimal dSysr = Convert.ToDecimal(dtTempMembershipResult.Rows[i][13].ToString().Trim());
                     
                     if(dName == " " || dName == "" || dsex == " " || dsex == "" || dTel == " " || dTel == "" || dZhye == 0 || Convert.ToInt32(dZhye) == 0)
