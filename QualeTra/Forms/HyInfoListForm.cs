@@ -691,14 +691,14 @@ namespace QualeTra.Forms
                     if (p == "18")
                     {
                         d.Add("余额类型", "");
-                        d.Add("会员余额", (Convert.ToDecimal(dr["CKSUM"]) + Convert.ToDecimal(dr["CARDSUM"])).ToString());
+                        d.Add("会员余额", ((dr["CKSUM"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["CKSUM"])) + Convert.ToDecimal(dr["CARDSUM"])).ToString());
                     }
                     if (p == "19")
                         d.Add("会员有效期", dr["ENDDATE"].ToString());
                     if (p == "23")
                     {
                         d.Add("会员充值笔数", dr["CKCS"].ToString());
-                        d.Add("会员充值总金额", Convert.ToDecimal(dr["CKSUM"]).ToString());
+                        d.Add("会员充值总金额", (dr["CKSUM"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["CKSUM"])).ToString());
                     }
                     if (p == "24")
                     {
