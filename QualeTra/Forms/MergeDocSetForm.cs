@@ -503,11 +503,11 @@ namespace QualeTra.Forms
         /// <summary>
         /// Needs a loaded card, since m_strCardID is parsed as Int64 before any row is read and an
         /// empty ID throws FormatException. For each checked row with a bill looked up in it, three
-        /// SQL statements are queued in one batch, and a store-value command goes to m_NetHelper
-        /// straight away. After the loop, text-message statements may be added, and the batch then
-        /// runs in a single db.Exec.
-        /// The network commands and DocSync calls happen as each row is processed, before Exec, so
-        /// the result of Exec does not affect them.
+        /// SQL statements are queued in one batch, and a store-value command is queued beside it.
+        /// After the loop, text-message statements may be added, and the batch then runs in a
+        /// single db.Exec; the store-value commands go to m_NetHelper only when it succeeds, so a
+        /// failed batch credits no card.
+        /// The DocSync calls happen as each row is processed, before Exec.
         /// </summary>
         private void DataUpdate()
         {
@@ -524,6 +524,7 @@ namespace QualeTra.Forms
 
                     iCount = 0;
                     double dTempSum = 0;
+                    List<INetCommand> storeValueCommands = new List<INetCommand>();
                     for (int i = 0; i < this.dgDatas.RowCount; i++)
                     {
                         // A checked row in which no bill was looked up (cDNO empty) has nothing to
@@ -577,7 +578,7 @@ namespace QualeTra.Forms
                                                   Convert.ToDecimal(dShaled),
                                                   dReduceMoney,
                                                   MainForm.DNo);
-                                MainForm.m_NetHelper.ProcessCommand(intr);
+                                storeValueCommands.Add(intr);
                             }
 
                             DocSync.StartSync();
@@ -605,11 +606,15 @@ namespace QualeTra.Forms
                         sql.Add(MainForm.RecordSMSAccount(1,"JY_1"));
                     }
 
-                    // Exec returning 1 is taken as success. Only then are checked rows cleared and
-                    // the card reloaded from the query box text, so the label shows the new
-                    // balance; on failure the grid is kept for another try.
+                    // Exec returning 1 is taken as success. Only then are the store-value commands
+                    // run, the checked rows cleared and the card reloaded from the query box text,
+                    // so the label shows the new balance; on failure the grid is kept for another try.
                     if (db.Exec(sql) == 1)
                     {
+                        foreach (INetCommand command in storeValueCommands)
+                        {
+                            MainForm.m_NetHelper.ProcessCommand(command);
+                        }
                         this.ClearGridInfo();
                         if (MainForm.m_pubSoftConfig.JYSound == "1")
                         {

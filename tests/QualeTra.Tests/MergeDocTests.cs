@@ -94,6 +94,52 @@ namespace QualeTra.Tests
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TemSaleLog WHERE ClientID = 'kh-merge' AND LogType = '并账'")));
         }
 
+        // A walk-in bill credited to card 8003 (balance 50) while the database refuses the walk-in's
+        // customer row (the batch fails): the window says the crediting failed, and the card is not
+        // credited either: its balance, top-ups and the bill stay as they were.
+        [Fact]
+        public void ACreditingWhoseBatchFailsPutsNoMoneyOnTheCard()
+        {
+            Execute("INSERT INTO Base_Card (CardID, Name) VALUES ('ct-fail', '金卡')");
+            Execute(@"INSERT INTO Base_kh (ID, GUID, UFD, CARDNO, NAME, MOB, CARDTYPE, CARDSUM)
+                VALUES ('kh-fail', 'kh-fail', '001', '8003', '王五', '13900000003', 'ct-fail', 50)");
+            Execute(@"INSERT INTO jxc_dan (dno, date, type, cus_code, user_id, flag, sign_date, ufd, sum_money)
+                VALUES ('2612180005', NOW(), 'TLT', '散客', 'admin', 'Y', NOW(), '001', 40)");
+            Execute("INSERT INTO Xs_Pay (DNO, PAY_TYPE, AMOUNT, STATE) VALUES ('2612180005', 'XJ', 40, 1)");
+            // The walk-in's row under card 8003 takes the card's own key, so the database refuses it.
+            Execute("CREATE TRIGGER Base_kh_Taken BEFORE INSERT ON Base_kh FOR EACH ROW SET NEW.ID = IF(NEW.PARENT_CARD = '8003', 'kh-fail', NEW.ID)");
+            try
+            {
+                using (MergeDocSetForm form = new MergeDocSetForm())
+                {
+                    DataGridView grid = (DataGridView)form.GetType().GetField("dgDatas", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    TextBox query = (TextBox)form.GetType().GetField("tbQryCardNo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    form.CreateControl();
+                    query.Text = "8003";
+                    Call(form, "btnQry_Click", null, null);
+                    Call(form, "tsbAdd_Click", null, null);
+                    grid.Rows[0].Cells[7].Value = "2612180005";
+                    grid.CurrentCell = grid.Rows[0].Cells[7];
+                    Call(form, "CellButtonOnClick", null, null);
+
+                    using (Timer timer = new Timer { Interval = 100 })
+                    {
+                        timer.Tick += (s, e) => { foreach (Form open in Application.OpenForms) if (open.Modal) { open.Close(); break; } };
+                        timer.Start();
+                        Call(form, "tsbSave_Click", null, null);
+                    }
+                }
+            }
+            finally
+            {
+                Execute("DROP TRIGGER Base_kh_Taken");
+            }
+
+            Assert.Equal(50m, Convert.ToDecimal(Scalar("SELECT CARDSUM FROM Base_kh WHERE ID = 'kh-fail'")));
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM KH_CARD_LOG WHERE DocNo = '2612180005'")));
+            Assert.Equal("散客", Scalar("SELECT cus_code FROM jxc_dan WHERE dno = '2612180005'"));
+        }
+
         // A receipt number typed into the 输入单号 cell's editor: the editor tells the grid its value
         // changed (the grid commits an edit by that report), as a text box cell's editor does.
         [Fact]
