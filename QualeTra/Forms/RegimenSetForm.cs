@@ -402,8 +402,8 @@ namespace QualeTra.Forms
 
         /// <summary>
         /// Loads the row for m_strID into the form. When no row is found, the fields keep their
-        /// defaults. Any exception is discarded, so fields filled before the failure keep their new
-        /// values.
+        /// defaults. When the row cannot be read (a database error, a photo that is no image), the
+        /// form says so and turns Save off, so the fields left unfilled are not saved over the row.
         /// </summary>
         private void DataInit()
         {
@@ -458,8 +458,10 @@ namespace QualeTra.Forms
                     this.tbEffect.Text = dataRow["Effect"].ToString();
                 }
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                clsBase.ShowMessageError("读取治疗方案失败，不能保存\r\n" + exception.Message);
+                this.gbtnOK.Enabled = false;
             }
         }
 

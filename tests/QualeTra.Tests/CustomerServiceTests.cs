@@ -368,6 +368,27 @@ namespace QualeTra.Tests
             }
         }
 
+        // 疗程档案 opened on a plan whose front photo cannot be read (its stored bytes are no image):
+        // the form says the plan could not be read and its 保存 is off, so the fields it left empty
+        // are not saved over the plan.
+        [Fact]
+        public void RegimenPlanThatCannotBeReadIsNotSavedOver()
+        {
+            Execute("INSERT INTO T_RegimenSetInfo (ClientID, DoctorID, Ahead, Weight, Plan) VALUES ('K-g4', 'd1', 'no image', '60', '每周一次')");
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            int messages = 0;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) => { foreach (System.Windows.Forms.Form open in System.Windows.Forms.Application.OpenForms) if (open.Modal) { open.Close(); messages++; break; } };
+                timer.Start();
+                using (var f = new QualeTra.Forms.RegimenSetForm("K-g4", "冯四", ""))
+                {
+                    Assert.Equal(1, messages);
+                    Assert.False(((System.Windows.Forms.Control)f.GetType().GetField("gbtnOK", flags).GetValue(f)).Enabled);
+                }
+            }
+        }
+
         // The members' reminders list exactly the members past the store's threshold, and the
         // birthday and car badges count their lists: a birthday in 3 days but not in 10 (7 days),
         // a card ending in 10 days but not in 40 (30 days), a balance of 50 but not 500 (under 100),
