@@ -131,8 +131,8 @@ namespace QualeTra.Forms
         }
 
         /// <summary>
-        /// Reads one T_SALE_HEAD row by DNO and, if it qualifies, writes its fields into the
-        /// current grid row; iRowIndex is not read. An exception thrown anywhere in the body (the
+        /// Reads one T_SALE_HEAD row by DNO and, if it qualifies and no other row holds it already,
+        /// writes its fields into the current grid row; iRowIndex is not read. An exception thrown anywhere in the body (the
         /// database cannot be reached, say) closes the reader if it was opened and is shown in a
         /// message; any cells already written stay as they are.
         /// </summary>
@@ -165,6 +165,17 @@ namespace QualeTra.Forms
                             if(strHYKH.Substring(0, 1) == MainForm.m_pubSoftConfig.CardTypeDefHead)
                             MessageBox.Show("该单据使用会员卡消费，非储值单据！", "消息提示");
                             return;
+                        }
+
+                        // A bill already looked up in another row would be credited twice.
+                        foreach (DataGridViewRow row in this.dgDatas.Rows)
+                        {
+                            if (row != this.dgDatas.CurrentRow && Convert.ToString(row.Cells["cDNO"].Value) == Convert.ToString(dr["DNO"]))
+                            {
+                                dr.Close();
+                                MessageBox.Show("该单据已在绑卡列表中！", "消息提示");
+                                return;
+                            }
                         }
 
                         // SEL01 of "1" or "2" picks one of two fixed labels; any other value,

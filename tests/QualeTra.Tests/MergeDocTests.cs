@@ -140,6 +140,41 @@ namespace QualeTra.Tests
             Assert.Equal("散客", Scalar("SELECT cus_code FROM jxc_dan WHERE dno = '2612180005'"));
         }
 
+        // The same walk-in bill of 25 looked up in two rows and credited to card 8004 (balance 0):
+        // the second lookup is refused, so the card gets the bill's 25 once.
+        [Fact]
+        public void ABillLookedUpInTwoRowsIsCreditedOnce()
+        {
+            Execute("INSERT INTO Base_Card (CardID, Name) VALUES ('ct-twice', '金卡')");
+            Execute(@"INSERT INTO Base_kh (ID, GUID, UFD, CARDNO, NAME, MOB, CARDTYPE, CARDSUM)
+                VALUES ('kh-twice', 'kh-twice', '001', '8004', '赵六', '13900000004', 'ct-twice', 0)");
+            Execute(@"INSERT INTO jxc_dan (dno, date, type, cus_code, user_id, flag, sign_date, ufd, sum_money)
+                VALUES ('2612180006', NOW(), 'TLT', '散客', 'admin', 'Y', NOW(), '001', 25)");
+            Execute("INSERT INTO Xs_Pay (DNO, PAY_TYPE, AMOUNT, STATE) VALUES ('2612180006', 'XJ', 25, 1)");
+
+            using (MergeDocSetForm form = new MergeDocSetForm())
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                DataGridView grid = (DataGridView)form.GetType().GetField("dgDatas", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                TextBox query = (TextBox)form.GetType().GetField("tbQryCardNo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                timer.Tick += (s, e) => { foreach (Form open in Application.OpenForms) if (open.Modal) { open.Close(); break; } };
+                timer.Start();
+                form.CreateControl();
+                query.Text = "8004";
+                Call(form, "btnQry_Click", null, null);
+                for (int i = 0; i < 2; i++)
+                {
+                    Call(form, "tsbAdd_Click", null, null);
+                    grid.Rows[i].Cells[7].Value = "2612180006";
+                    grid.CurrentCell = grid.Rows[i].Cells[7];
+                    Call(form, "CellButtonOnClick", null, null);
+                }
+                Call(form, "tsbSave_Click", null, null);
+            }
+
+            Assert.Equal(25m, Convert.ToDecimal(Scalar("SELECT CARDSUM FROM Base_kh WHERE ID = 'kh-twice'")));
+        }
+
         // A receipt number typed into the 输入单号 cell's editor: the editor tells the grid its value
         // changed (the grid commits an edit by that report), as a text box cell's editor does.
         [Fact]
