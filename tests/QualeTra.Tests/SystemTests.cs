@@ -209,6 +209,17 @@ namespace QualeTra.Tests
             Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM KQ_DAY WHERE USER_ID = 'chk'")));
         }
 
+        // 系统自检 through the presenter made with its view alone: it counts the invalid
+        // attendance days (it had no business object and threw).
+        [Fact]
+        public void SelfCheckPresenterMadeWithItsViewAloneCounts()
+        {
+            Execute("INSERT INTO BASE_USER (UGUID, USER_ID, USER_NAME, UFD) VALUES ('g-check1', 'chk1', 'chk1', '001')");
+            Execute("INSERT INTO KQ_DAY (RQ, USER_ID, DAY_OPEN, DAY_CLOSE) VALUES ('2020-01-02', 'chk1', 1, 0)");
+            LoginUserInfo.UserID = "g-check1";
+            Assert.Equal(1, new CheckPresenter(new CheckView()).GetCountAttendance());
+        }
+
         // 系统自检: a run that ends on a check's error says so (it said 自检完成.).
         [Fact]
         public void SelfCheckEndedByAnErrorIsNotShownAsDone()

@@ -3,6 +3,7 @@
  * returning its counts or running its deletes. The presenter holds no other state.
  */
 using WelteLor.BLL.SystemSet;
+using WelteLor.DAL.Factory;
 
 namespace WelteLor.Presenter.SystemSet
 {
@@ -18,10 +19,10 @@ namespace WelteLor.Presenter.SystemSet
         }
 
         /// <summary>
-        /// Leaves m_bll null, so every method below then throws NullReferenceException; they need
-        /// the two-argument constructor.
+        /// Takes the check business object from the factory.
         /// </summary>
         public CheckPresenter(ICheckView view)
+            : this(view, BLLCreator.Create<ICheckBLL>())
         {
             this.m_view = view;
         }
