@@ -5,7 +5,8 @@
  * with the table, to the list overload. That overload writes blank title rows, then one row per
  * header-tree level, then the data rows. Recursive TreeNode helpers supply the leaf count, the
  * depth and the per-level header cells. ImportExcelXML scans the XML forward-only: the first row
- * of each table defines the columns and the rows after it become data.
+ * of each table defines the columns (without headers it is also the first data row) and the rows
+ * after it become data.
  */
 using System;
 using System.Collections.Generic;
@@ -607,6 +608,8 @@ namespace WelteLor.Common
                 int aTriggerColumnNumber = 0;
                 string columnName, columnType;
                 string strIndex;
+                // Without headers, the defining row's texts by column, added as the first data row.
+                Hashtable firstRow = new Hashtable();
 
                 // Reads the defining row up to its end tag, or up to the Table end tag; only Cell
                 // and Data elements are acted on.
@@ -640,8 +643,8 @@ namespace WelteLor.Common
                             // With headers, the cell text names the column, typed from ss:Type
                             // only when autoDetectColumnType is set, otherwise String. Two cells
                             // with the same text make Columns.Add throw DuplicateNameException.
-                            // Without headers, this row only sets column types, and its values are
-                            // not added as data.
+                            // Without headers, this row sets the column types and its values are
+                            // kept for the first data row.
                             if (hasHeaders)
                             {
                                 DataColumn dc = new DataColumn(columnName);
@@ -651,7 +654,10 @@ namespace WelteLor.Common
                                 resultTable.Columns.Add(dc);
                             }
                             else
+                            {
                                 resultTable.Columns[columnNumber - 1].DataType = ((ColumnType)dataTypes[columnType]).type;
+                                firstRow[columnNumber - 1] = columnName == string.Empty ? (object)DBNull.Value : columnName;
+                            }
                         }
                     }
                 }
@@ -660,6 +666,16 @@ namespace WelteLor.Common
                 // next Row becomes the defining row of a fresh table.
                 if (resultTable.Columns.Count < 1)
                     continue;
+
+                // Without headers the defining row is the first data row; each text is converted
+                // by its column's type.
+                if (!hasHeaders)
+                {
+                    row = resultTable.NewRow();
+                    foreach (DictionaryEntry cell in firstRow)
+                        row[(int)cell.Key] = cell.Value;
+                    resultTable.Rows.Add(row);
+                }
 
                 // If the defining row ended at the Table end tag there are no data rows, and the
                 // table is never added.

@@ -90,5 +90,24 @@ namespace QualeTra.Tests
                 System.IO.File.Delete(strFile);
             }
         }
+
+        // An Excel XML import without a header row keeps the first row as data (it was lost).
+        [Fact]
+        public void ImportWithoutHeadersKeepsTheFirstRow()
+        {
+            string strFile = System.IO.Path.GetTempFileName();
+            try
+            {
+                System.IO.File.WriteAllText(strFile, "<Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' xmlns:ss='urn:schemas-microsoft-com:office:spreadsheet'><Worksheet><Table>"
+                    + "<Row><Cell><Data ss:Type='String'>A1</Data></Cell><Cell><Data ss:Type='Number'>1</Data></Cell></Row>"
+                    + "<Row><Cell><Data ss:Type='String'>B2</Data></Cell><Cell><Data ss:Type='Number'>2</Data></Cell></Row></Table></Worksheet></Workbook>");
+                DataTable dt = WelteLor.Common.ExcelOpt.ImportExcelXML(strFile, 0, false, false).Tables[0];
+                Assert.Equal(new[] { "A1|1", "B2|2" }, dt.Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]));
+            }
+            finally
+            {
+                System.IO.File.Delete(strFile);
+            }
+        }
     }
 }
