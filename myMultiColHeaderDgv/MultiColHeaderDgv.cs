@@ -376,10 +376,9 @@ namespace myMultiColHeaderDgv
                 {
                     if (ColLists.Count > 0)//若具有树对象
                     {
-                        // The visible position of the column, counted from the first displayed
-                        // column, picks the ColLists node. Its sibling offset plus the row header
-                        // width gives the left edge.
-                        int iColumnIndex = GetColumnListNodeIndex(ColLists[e.ColumnIndex - this.FirstDisplayedScrollingColumnIndex]) + base.RowHeadersWidth;
+                        // The column's index picks its ColLists node. Its sibling offset plus the
+                        // row header width gives the left edge.
+                        int iColumnIndex = GetColumnListNodeIndex(ColLists[e.ColumnIndex]) + base.RowHeadersWidth;
                         Rectangle cellBound;
                         // Only the very first column keeps its left edge; every other cell starts
                         // one pixel further left, and all use column 0's width less one.
@@ -390,9 +389,9 @@ namespace myMultiColHeaderDgv
                         // For nodes below the top level, every ancestor is painted from the parent
                         // up to the root before the leaf, and the level count is refreshed after
                         // each one.
-                        if (ColLists[e.ColumnIndex - this.FirstDisplayedScrollingColumnIndex].Level != 0)//高度很重要
+                        if (ColLists[e.ColumnIndex].Level != 0)//高度很重要
                         {
-                            TreeNode root = ColLists[e.ColumnIndex - this.FirstDisplayedScrollingColumnIndex].Parent;
+                            TreeNode root = ColLists[e.ColumnIndex].Parent;
                             while (root != null)//向上寻找非末端节点
                             {
                                 PaintUnitHeader(root, e, root.Level, cellBound);
@@ -402,7 +401,7 @@ namespace myMultiColHeaderDgv
 
                         }
                         //描绘列的标题内容区域
-                        PaintUnitHeader(ColLists[e.ColumnIndex - this.FirstDisplayedScrollingColumnIndex], e, base.FirstDisplayedScrollingRowIndex + (iNodeLevels - 1), cellBound);
+                        PaintUnitHeader(ColLists[e.ColumnIndex], e, base.FirstDisplayedScrollingRowIndex + (iNodeLevels - 1), cellBound);
                         e.Handled = true;
                     }
                     else//若树对象不存在

@@ -285,6 +285,47 @@ namespace QualeTra.Tests
             }
         }
 
+        // A grid with a header tree scrolled to its third column paints that column's header
+        // as unscrolled (it painted the first column's).
+        [Fact]
+        public void ScrolledTreeHeaderPaintsItsOwnColumn()
+        {
+            using (Form form = new Form { Width = 300 })
+            using (myMultiColHeaderDgv.MultiColHeaderDgv grid = new myMultiColHeaderDgv.MultiColHeaderDgv { Width = 150, RowHeadersVisible = false })
+            {
+                TreeView tree = new TreeView();
+                for (int i = 0; i < 6; i++)
+                {
+                    grid.Columns[grid.Columns.Add("c" + i, "c" + i)].Width = 60;
+                    if (i % 2 == 0)
+                        tree.Nodes.Add("G" + i);
+                    tree.Nodes[i / 2].Nodes.Add("L" + i).Tag = i;
+                }
+                grid.myColHeaderTreeView = tree;
+                form.Controls.Add(grid);
+                form.Show();
+                Func<string> paint = () =>
+                {
+                    using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(200, 60))
+                    using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
+                    {
+                        var box = new System.Drawing.Rectangle(0, 0, 60, grid.ColumnHeadersHeight);
+                        typeof(DataGridView).GetMethod("OnCellPainting", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellPaintingEventArgs(grid, g, box, box, -1, 2,
+                            DataGridViewElementStates.None, "c2", "c2", "", grid.ColumnHeadersDefaultCellStyle, new DataGridViewAdvancedBorderStyle(), DataGridViewPaintParts.All) });
+                        using (var ms = new System.IO.MemoryStream())
+                        {
+                            bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                            return Convert.ToBase64String(ms.ToArray());
+                        }
+                    }
+                };
+                string unscrolled = paint();
+                grid.FirstDisplayedScrollingColumnIndex = 2;
+                Assert.Equal(2, grid.FirstDisplayedScrollingColumnIndex);
+                Assert.Equal(unscrolled, paint());
+            }
+        }
+
         // A stock-take of the store's second warehouse (the store lists all its warehouses): a
         // line's book quantity is the product's stock there, 9, not the 5 in the first warehouse,
         // and the count of 7 becomes its stock there.
