@@ -1,8 +1,8 @@
 /*
- * Carries the two top-up bonus rules, A and B, between the settings view and the business layer.
- * GetDonateInfo loads each rule into the view as its own DTO. Add and Update pack both rules from
- * the view into a single DTO through DtoInit and return the business layer's success flag and
- * message.
+ * Carries one top-up gift (top-up amount, gift amount or ratio, gift type) between the settings
+ * view and the business layer. GetDonateInfo loads the stored gift into the view. Add and Update
+ * pack the view's values into a DTO through DtoInit and return the business layer's success flag
+ * and message.
  */
 using System;
 using WelteLor.DAL.Factory;
