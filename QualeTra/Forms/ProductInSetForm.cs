@@ -38,8 +38,8 @@ namespace QualeTra.Forms
         }
 
         /// <summary>
-        /// Last warehouse value recorded by cmbRepository_SelectedIndexChanged. It stays null until
-        /// that handler first runs, so the first change is only recorded and never prompts.
+        /// Last warehouse value: the one bound at start (recorded by DataInit), then each one
+        /// recorded by cmbRepository_SelectedIndexChanged, so the first change prompts as well.
         /// </summary>
         private string m_strOldRepository;
 
@@ -112,8 +112,10 @@ namespace QualeTra.Forms
             // time.
             this.dtpDate.Value = this.dtpDate.Value.AddDays(-1);
 
-            // This is wired only after SetCmb, so the initial binding does not reach the handler
-            // or the m_strOldRepository logic.
+            // This is wired only after SetCmb, so the initial binding does not reach the handler;
+            // the warehouse it selected is recorded here, so the first change asks before the
+            // lines of that warehouse are kept or cleared.
+            this.m_strOldRepository = Convert.ToString(this.cmbRepository.SelectedValue);
             this.cmbRepository.SelectedValueChanged += new EventHandler(cmbRepository_SelectedIndexChanged);
             dgDatas.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(dgDatas_EditingControlShowing);
             dgDatas.CellValueChanged += new DataGridViewCellEventHandler(dgDatas_CellValueChanged);

@@ -209,6 +209,33 @@ namespace QualeTra.Tests
             Assert.Equal(2m, Stock("frac-a"));
         }
 
+        // A goods-in line added, then the warehouse changed for the first time: the form asks
+        // (更换仓库会清除现有数据) and, answered OK, clears the line (it asked only from the
+        // second change on, so the first warehouse's lines silently stayed).
+        [Fact]
+        public void GoodsInAsksOnTheFirstWarehouseChangeAndClearsTheLines()
+        {
+            Execute("INSERT INTO Repository (RepositoryID, RepositoryName, DepartmentID, StkID) VALUES (3, '三仓', '001', '003')");
+            try
+            {
+                using (Timer answer = new Timer { Interval = 100 })
+                using (ProductInSetForm form = new ProductInSetForm())
+                {
+                    answer.Tick += (s, e) => { foreach (Form open in Application.OpenForms) if (open.Modal) { open.DialogResult = DialogResult.OK; break; } };
+                    answer.Start();
+                    DataGridView grid = Field<DataGridView>(form, "dgDatas");
+                    while (grid.Rows.Count > 1) grid.Rows.RemoveAt(0);
+                    grid.Rows.Add(new object[] { false, "X1", 1, "品X1", "瓶", 2, 30, null, 60 });
+                    Field<ComboBox>(form, "cmbRepository").SelectedValue = 3;
+                    Assert.Equal(0, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                }
+            }
+            finally
+            {
+                Execute("DELETE FROM Repository WHERE RepositoryID = 3");
+            }
+        }
+
         // A stock-take as the form saves it: 5 in stock, 2 counted: the stock becomes 2 and the
         // sheet records the difference of -3.
         [Fact]
