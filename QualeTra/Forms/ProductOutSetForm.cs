@@ -172,8 +172,9 @@ namespace QualeTra.Forms
                     continue;
                 string strDetailID = TableNames.StoreProductOut + FieldNames.ID;
                // Price, count and amount are read from the cells as stored; a null cell converts
-               // to 0.
-               double dMoney=Convert.ToDouble(dr.Cells[TableNames.StoreProductOut+"Money"].Value);
+               // to 0, and so does a price cell the user emptied.
+               double dMoney;
+               double.TryParse(Convert.ToString(dr.Cells[TableNames.StoreProductOut+"Money"].Value), out dMoney);
                double dCount=Convert.ToDouble(dr.Cells[TableNames.StoreProductOut+"Count"].Value);
                double dMoneys=Convert.ToDouble(dr.Cells[TableNames.StoreProductOut+"Moneys"].Value);
                 // Single quotes are doubled so the remark can sit inside a quoted SQL literal;
@@ -392,10 +393,10 @@ namespace QualeTra.Forms
             DataGridViewRow drCur = dg.CurrentRow;
             if (drCur == null)
                 return;
-            // Amount is count times price in decimal, with null cells counted as 0, stored as text
-            // with two decimals; e.g. count 3 and price 2.5 give "7.50".
-            drCur.Cells[TableNames.StoreProductOut+"Moneys"].Value = (Convert.ToDecimal(dg.Rows[e.RowIndex].Cells[TableNames.StoreProductOut+"Count"].Value == null ? 0 : dg.Rows[e.RowIndex].Cells[TableNames.StoreProductOut+"Count"].Value) *                                                       
-                                                                        Convert.ToDecimal(dg.Rows[e.RowIndex].Cells[TableNames.StoreProductOut+"Money"].Value == null ? 0 : dg.Rows[e.RowIndex].Cells[TableNames.StoreProductOut+"Money"].Value)).ToString("0.00");
+            // Amount is count times price in decimal, with null or emptied cells counted as 0,
+            // stored as text with two decimals; e.g. count 3 and price 2.5 give "7.50".
+            drCur.Cells[TableNames.StoreProductOut+"Moneys"].Value = (Convert.ToDecimal(string.IsNullOrEmpty(Convert.ToString(dg.Rows[e.RowIndex].Cells[TableNames.StoreProductOut+"Count"].Value)) ? 0 : dg.Rows[e.RowIndex].Cells[TableNames.StoreProductOut+"Count"].Value) *                                                       
+                                                                        Convert.ToDecimal(string.IsNullOrEmpty(Convert.ToString(dg.Rows[e.RowIndex].Cells[TableNames.StoreProductOut+"Money"].Value)) ? 0 : dg.Rows[e.RowIndex].Cells[TableNames.StoreProductOut+"Money"].Value)).ToString("0.00");
         }
         /// <summary>
         /// 删除明细
@@ -483,8 +484,9 @@ namespace QualeTra.Forms
                     return false;
                 }
                 // A count of 0 or less stops validation and selects that count cell; e.g. 0 is
-                // rejected, 0.5 passes.
-                double decCount = Convert.ToDouble(dr.Cells[TableNames.StoreProductOut + "Count"].EditedFormattedValue);
+                // rejected, 0.5 passes. An empty count reads as 0, so it is rejected the same way.
+                double decCount;
+                double.TryParse(Convert.ToString(dr.Cells[TableNames.StoreProductOut + "Count"].EditedFormattedValue), out decCount);
                 if (decCount <= 0)
                 {
                     MessageBoxEx.Show("数量不能小于等于0!");

@@ -462,6 +462,67 @@ namespace QualeTra.Tests
             Assert.Equal(6m, Stock("out-a"));
         }
 
+        // A ticked goods-out line whose typed 数量 was cleared, then 确定: its amount reads 0.00
+        // and the form says 数量不能小于等于0 and saves nothing (converting the empty count threw a
+        // format error, in the amount and crashing the save).
+        [Fact]
+        public void GoodsOutRefusesATickedLineWithNoCount()
+        {
+            Execute("INSERT INTO Base_Cp (ID, BM, NAME, DW, FJJ, DeleteTag) VALUES ('out-e', 'O2', '护发素', '瓶', 30, '0')");
+            int no = (int)Scalar("SELECT CP_NO FROM Base_Cp WHERE ID = 'out-e'");
+            using (Timer answer = new Timer { Interval = 100 })
+            using (ProductOutSetForm form = new ProductOutSetForm())
+            {
+                answer.Tick += (s, e) => { foreach (Form open in Application.OpenForms) if (open.Modal) { open.Close(); break; } };
+                answer.Start();
+                DataGridView grid = Field<DataGridView>(form, "dgDatas");
+                form.Show();
+                Click(form, "tsbAdd_Click");
+                DataGridViewRow row = grid.Rows[grid.Rows.Count - 1];
+                row.Cells[TableNames.CommCheck].Value = true;
+                row.Cells[TableNames.StoreProductOut + "Code"].Value = "O2";
+                row.Cells[TableNames.StoreProductOut + "ProductsID"].Value = no;
+                row.Cells[TableNames.StoreProductOut + "Money"].Value = 30m;
+                row.Cells[TableNames.StoreProductOut + "Count"].Value = "1";
+                grid.CurrentCell = row.Cells[TableNames.StoreProductOut + "Count"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "";
+                grid.EndEdit();
+                Assert.Equal("0.00", row.Cells[TableNames.StoreProductOut + "Moneys"].Value);
+                Click(form, "gbtnOK_Click");
+                Assert.Null(form.Dno);
+            }
+            Assert.Equal(0m, Scalar("SELECT COUNT(*) FROM StoreProductOut WHERE dp_Product_ID = " + no));
+        }
+
+        // A ticked goods-out line of 2 whose typed 单价 was cleared is saved at a price of 0
+        // (reading the empty price threw a format error, crashing the save).
+        [Fact]
+        public void GoodsOutSavesALineWithAnEmptiedPriceAtZero()
+        {
+            Execute("INSERT INTO Base_Cp (ID, BM, NAME, DW, FJJ, DeleteTag) VALUES ('out-p', 'O3', '面膜', '片', 30, '0')");
+            int no = (int)Scalar("SELECT CP_NO FROM Base_Cp WHERE ID = 'out-p'");
+            using (ProductOutSetForm form = new ProductOutSetForm())
+            {
+                DataGridView grid = Field<DataGridView>(form, "dgDatas");
+                form.Show();
+                Click(form, "tsbAdd_Click");
+                DataGridViewRow row = grid.Rows[grid.Rows.Count - 1];
+                row.Cells[TableNames.CommCheck].Value = true;
+                row.Cells[TableNames.StoreProductOut + "Code"].Value = "O3";
+                row.Cells[TableNames.StoreProductOut + "ProductsID"].Value = no;
+                row.Cells[TableNames.StoreProductOut + "Count"].Value = 2;
+                row.Cells[TableNames.StoreProductOut + "Money"].Value = "30";
+                grid.CurrentCell = row.Cells[TableNames.StoreProductOut + "Money"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "";
+                grid.EndEdit();
+                Click(form, "gbtnOK_Click");
+                Assert.NotNull(form.Dno);
+            }
+            Assert.Equal(2m, Scalar("SELECT dp_Count + dp_Money FROM StoreProductOut WHERE dp_Product_ID = " + no));
+        }
+
         // 在途库存 as its dialog clears the store's stock: the presenter marks the ledger rows of
         // the store's warehouses deleted, so every product's stock there is 0.
         [Fact]
