@@ -124,6 +124,9 @@ namespace QualeTra.Forms
         /// <param name="e"></param>
         private void gbtnOK_Click(object sender, EventArgs e)
         {
+            // The grid's edit ends first, so a count or tick still being edited is saved too; an
+            // edit the grid refuses stays in its editor, where ProInfo checks it.
+            dgDatas.EndEdit();
             // Validation runs first; a false result leaves the dialog open with the offending cell
             // selected so the user can correct it.
             if (ProInfo() == false)

@@ -495,6 +495,32 @@ namespace QualeTra.Tests
             Assert.Equal(0m, Scalar("SELECT COUNT(*) FROM StoreProductOut WHERE dp_Product_ID = " + no));
         }
 
+        // A goods-out count still being typed (3 over the picked 1) when 确定 is clicked is saved:
+        // the stock drops by 3 (the grid's edit was not ended, so the count of 1 was saved).
+        [Fact]
+        public void GoodsOutSavesTheCountStillBeingTyped()
+        {
+            Execute("INSERT INTO Base_Cp (ID, BM, NAME, DW, FJJ, DeleteTag) VALUES ('out-t', 'O4', '精油', '瓶', 30, '0')");
+            Execute("INSERT INTO StkFin (ProID, STKID, Stkin, Stkout, DeleteTag) VALUES ('out-t', '001', 10, 0, 0)");
+            using (ProductOutSetForm form = new ProductOutSetForm())
+            {
+                DataGridView grid = Field<DataGridView>(form, "dgDatas");
+                form.Show();
+                Click(form, "tsbAdd_Click");
+                DataGridViewRow row = grid.Rows[grid.Rows.Count - 1];
+                row.Cells[TableNames.CommCheck].Value = true;
+                row.Cells[TableNames.StoreProductOut + "Code"].Value = "O4";
+                row.Cells[TableNames.StoreProductOut + "ProductsID"].Value = (int)Scalar("SELECT CP_NO FROM Base_Cp WHERE ID = 'out-t'");
+                row.Cells[TableNames.StoreProductOut + "Money"].Value = 30m;
+                row.Cells[TableNames.StoreProductOut + "Count"].Value = 1;
+                grid.CurrentCell = row.Cells[TableNames.StoreProductOut + "Count"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "3";
+                Click(form, "gbtnOK_Click");
+            }
+            Assert.Equal(7m, Stock("out-t"));
+        }
+
         // A ticked goods-out line of 2 whose typed 单价 was cleared is saved at a price of 0
         // (reading the empty price threw a format error, crashing the save).
         [Fact]
