@@ -125,9 +125,13 @@ namespace QualeTra.Forms
                 return;
             }
 
-            
+            // The old records are deleted and the checked rows inserted in one transaction, so an
+            // insert that fails rolls the delete back and the product keeps its records.
+            using (IDbConnection conn = new SQLDB().GetSqlConnection())
+            using (IDbTransaction trans = conn.BeginTransaction())
+            {
                 string strSql = string.Format(@"DELETE FROM CP_OUT_INFO WHERE ID_PRODUCT={0}", string.IsNullOrEmpty(m_strID) ? "NULL" : Convert.ToString(m_strID));
-                SqlHelper.ExecuteNonQuery(strSql);
+                new SqlHelper().ExecuteNonQuery(conn, trans, CommandType.Text, strSql);
                 foreach (DataGridViewRow dr in dgDatas.Rows)
                 {
                     
@@ -144,9 +148,10 @@ namespace QualeTra.Forms
                                           dr.Cells["REMARK_TYPE"].Tag,Convert.ToString(m_strID),dr.Cells["REMARK_NAME"].Tag, GlobalStaticObj.UserInfo.ID, EscapeSqlText(dr.Cells["COMMISSION"].Value), EscapeSqlText(dr.Cells["COMMISSION_REATE"].Value), EscapeSqlText(dr.Cells["COLLECTION"].Value));
 
 
-                    SqlHelper.ExecuteNonQuery(strSql);
+                    new SqlHelper().ExecuteNonQuery(conn, trans, CommandType.Text, strSql);
                 }
-
+                trans.Commit();
+            }
 
             Close();
         }
