@@ -131,6 +131,13 @@ namespace QualeTra.Forms
         }
         private void gbtnOK_Click(object sender, EventArgs e)
         {
+            // The grid's edit ends first, so a quantity or price still being typed is saved too;
+            // an entry the cell check refuses stops the save (its row shows why). The new-row
+            // placeholder is left alone, as ending its edit would make it an empty line.
+            if ((this.dgDatas.CurrentRow != null) && (this.dgDatas.CurrentRow.IsNewRow == false) && (this.dgDatas.EndEdit() == false))
+            {
+                return;
+            }
             // Nothing is written unless every check in ProInfo passes.
             if (ProInfo() == true)
             {

@@ -209,6 +209,27 @@ namespace QualeTra.Tests
             Assert.Equal(2m, Stock("frac-a"));
         }
 
+        // A goods-in quantity still being typed (5 over 2) when 确定 is clicked is saved: the
+        // stock rises by 5 (the grid's edit was not ended, so 2 was saved).
+        [Fact]
+        public void GoodsInSavesTheQuantityStillBeingTyped()
+        {
+            AddProduct("in-t", "T5", 0, 0);
+            using (ProductInSetForm form = new ProductInSetForm())
+            {
+                DataGridView grid = Field<DataGridView>(form, "dgDatas");
+                form.Show();
+                Field<TextBox>(form, "tbDes").Text = "进货";
+                while (grid.Rows.Count > 1) grid.Rows.RemoveAt(0);
+                grid.Rows[grid.Rows.Add(new object[] { false, "T5", 1, "品T5", "瓶", 2, 30, null, 60 })].Cells["cID"].Tag = "in-t";
+                grid.CurrentCell = grid.Rows[0].Cells["cCount"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "5";
+                Click(form, "gbtnOK_Click");
+            }
+            Assert.Equal(5m, Stock("in-t"));
+        }
+
         // A goods-in line added, then the warehouse changed for the first time: the form asks
         // (更换仓库会清除现有数据) and, answered OK, clears the line (it asked only from the
         // second change on, so the first warehouse's lines silently stayed).
