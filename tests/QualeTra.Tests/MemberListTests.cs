@@ -209,18 +209,18 @@ namespace QualeTra.Tests
             using (Timer timer = new Timer { Interval = 100 })
             using (HyInfoListForm form = new HyInfoListForm())
             {
-                // The file dialog is given the file and opened; the message that follows is closed.
+                // The file dialog (the topmost modal form) is given the file's folder and name and
+                // opened; the message that follows is closed.
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form open in Application.OpenForms)
-                    {
-                        if (!open.Modal) continue;
-                        FileDialog dialog = open.GetType().GetField("owner", flags)?.GetValue(open) as FileDialog;
-                        if (dialog == null) { open.Close(); break; }
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = file;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
-                        break;
-                    }
+                    Form open = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                    if (open == null) return;
+                    FileDialog dialog = open.GetType().GetField("owner", flags)?.GetValue(open) as FileDialog;
+                    if (dialog == null) { open.Close(); return; }
+                    object view = typeof(FileDialog).GetField("mwfFileView", flags).GetValue(dialog);
+                    view.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(view, new object[] { dialog, Path.GetDirectoryName(file) });
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = file;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
                 };
                 timer.Start();
                 for (int i = 0; i < 2; i++)
