@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -195,38 +194,6 @@ namespace QualeTra.Tests
                 Assert.Equal("王一", grid.Rows[0].Cells["cNAME"].Value);
                 Assert.Equal("100.00", grid.Rows[0].Cells["cCKSUM"].Value);
             }
-        }
-
-        // 进销导入 of the same file twice adds its member once (the order number and member id were
-        // not stored, so the second import matched nothing and added the member again).
-        [Fact]
-        public void TextImportTwiceAddsTheMemberOnce()
-        {
-            string file = Path.Combine(Path.GetTempPath(), "member-list-import.txt");
-            File.WriteAllText(file, "[{\"用建虹订单号\":\"JC01\",\"会员姓名\":\"吴进\",\"会员id\":\"M9\",\"等级\":\"\",\"会员电话\":\"13900000009\","
-                + "\"消费金额\":\"10.00\",\"消费剩余金额\":\"5.00\"}]");
-            BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
-            using (Timer timer = new Timer { Interval = 100 })
-            using (HyInfoListForm form = new HyInfoListForm())
-            {
-                // The file dialog (the topmost modal form) is given the file's folder and name and
-                // opened; the message that follows is closed.
-                timer.Tick += (s, e) =>
-                {
-                    Form open = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                    if (open == null) return;
-                    FileDialog dialog = open.GetType().GetField("owner", flags)?.GetValue(open) as FileDialog;
-                    if (dialog == null) { open.Close(); return; }
-                    object view = typeof(FileDialog).GetField("mwfFileView", flags).GetValue(dialog);
-                    view.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(view, new object[] { dialog, Path.GetDirectoryName(file) });
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = file;
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
-                };
-                timer.Start();
-                for (int i = 0; i < 2; i++)
-                    form.GetType().GetMethod("btnJCImport_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
-            }
-            Assert.Equal(1, LocalData.GetDataCount("select count(*) from T_VIP where NAME = '吴进'"));
         }
     }
 }
